@@ -1,0 +1,67 @@
+using ElsaFen.LibInternal.Basics.Enumerations;
+using ElsaFen.LibInternal.Basics.Interfaces.EntityTranslator;
+using ElsaFen.LibInternal.Basics.EntityTranslator.Helpers;
+using ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20150930;
+
+namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V20150930.Enums
+{
+	/// <summary>
+	/// Translates the four DHCP modes of the TCP settings. NoDHCP is an explicit mode with its own
+	/// wire value; it is not the absence of a value.
+	/// </summary>
+	public class TcpSettingsDhcpModeEnumTranslator : EntityMapperTranslator<TcpSettingsDhcpMode, DhcpModeType>
+	{
+		private const string NotDefined = "Unknown DHCP mode";
+		/// <summary>
+		/// Every business mode needs a case here. Otherwise applying TCP settings fails with an
+		/// exception instead of sending a guessed mode.
+		/// </summary>
+		protected override DhcpModeType BusinessToService ( IEntityTranslatorService service , 
+                                                            TcpSettingsDhcpMode       value ) 
+		{
+			switch ( value )
+			{
+				case TcpSettingsDhcpMode.DHCPClientQueryHostName:
+					return DhcpModeType.DHCP_CLIENT_QUERY_HOSTNAME;
+					
+				case TcpSettingsDhcpMode.DHCPClientSendHostName:
+					return DhcpModeType.DHCP_CLIENT_SEND_HOSTNAME;
+					
+				case TcpSettingsDhcpMode.DHCPServer:
+					return DhcpModeType.DHCP_SERVER;
+					
+				case TcpSettingsDhcpMode.NoDHCP:
+					return DhcpModeType.NO_DHCP;
+					
+				default:
+					throw new CommunicationTranslatorException ( NotDefined );
+			}
+		}
+		
+		/// <summary>
+		/// Mirrors BusinessToService case for case. A mode the device reports without a counterpart
+		/// here throws, and the settings read fails.
+		/// </summary>
+		protected override TcpSettingsDhcpMode ServiceToBusiness (  IEntityTranslatorService service , 
+                                                                    DhcpModeType            value )
+		{
+			switch ( value )
+			{
+				case DhcpModeType.DHCP_CLIENT_QUERY_HOSTNAME:
+					return TcpSettingsDhcpMode.DHCPClientQueryHostName;
+					
+				case DhcpModeType.DHCP_CLIENT_SEND_HOSTNAME:
+					return TcpSettingsDhcpMode.DHCPClientSendHostName;
+					
+				case DhcpModeType.DHCP_SERVER:
+					return TcpSettingsDhcpMode.DHCPServer;
+					
+				case DhcpModeType.NO_DHCP:
+					return TcpSettingsDhcpMode.NoDHCP;
+					
+				default:
+					throw new CommunicationTranslatorException ( NotDefined );
+			}
+		}
+	}
+}

@@ -1,0 +1,54 @@
+using System;
+using ElsaFen.LibInternal.Basics.EntityTranslator;
+using ElsaFen.LibInternal.Basics.EntityTranslator.Helpers;
+using ElsaFen.LibInternal.Basics.Interfaces.EntityTranslator;
+using ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities;
+using ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20150930;
+
+
+namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V20150930
+{
+	/// <summary>
+	/// Plain field-for-field copy of version information in both directions; no values are parsed
+	/// or checked.
+	/// </summary>
+	public class NhVersionInfoTranslator : EntityMapperTranslator<NhVersionInfo, VersionInfoType>
+	{
+		protected override VersionInfoType BusinessToService(IEntityTranslatorService service, NhVersionInfo value)
+		{
+            try
+            {
+                return new VersionInfoType
+                {
+                    Comment = value.Comment,
+                    Name = value.Name,
+                    Value = value.Value
+                };
+            }
+            catch (Exception ex)
+            {
+                // This only reports the source type, since none of the shown assignments can
+                // throw.
+                throw new CommunicationTranslatorException(string.Format("Cannot translate {0}", typeof(NhVersionInfo)), ex);
+            }
+        }
+
+
+		protected override NhVersionInfo ServiceToBusiness(IEntityTranslatorService service, VersionInfoType value)
+		{
+            try
+            {
+                return new NhVersionInfo
+                {
+                    Comment = value.Comment,
+                    Name = value.Name,
+                    Value = value.Value
+                };
+            }
+            catch (Exception ex)
+            {
+                throw new CommunicationTranslatorException(string.Format("Cannot translate {0}", typeof(VersionInfoType)), ex);
+            }
+        }
+	}
+}

@@ -1,0 +1,52 @@
+using ElsaFen.LibInternal.Basics.EntityTranslator.Helpers;
+using ElsaFen.LibInternal.Basics.Interfaces.EntityTranslator;
+using ElsaFen.LibInternal.Basics.Translators;
+using ElsaFen.LibInternal.NhBusinessEntities.CommunicationSearchCriterias.Base;
+using ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20150930;
+using System;
+
+namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V20150930.SearchCriteria
+{
+    /// <summary>
+    /// Maps a 32-bit number filter; the operand is copied across unchanged and only the operator
+    /// goes through the translator service.
+    /// </summary>
+    public class NhUInt32SearchCriteriaTranslator : EntityMapperTranslator<NhUInt32SearchCriteria, Uint32SearchCriteria>
+    {
+        protected override Uint32SearchCriteria BusinessToService(IEntityTranslatorService service, NhUInt32SearchCriteria value)
+        {
+            try
+            {
+                return new Uint32SearchCriteria()
+                {
+                    Operand = value.Operand,
+                    Operator = service.Translate<SearchCriteriaOperator>(value.Operator)
+                };
+            }
+            catch (Exception ex)
+            {
+                throw new CommunicationTranslatorException(string.Format("Cannot translate {0}", typeof(NhUInt32SearchCriteria)), ex);
+            }
+        }
+
+        /// <summary>
+        /// Reverses BusinessToService; the operator is converted into the Basics.Enumerations type
+        /// because both enums share the name SearchCriteriaOperator.
+        /// </summary>
+        protected override NhUInt32SearchCriteria ServiceToBusiness(IEntityTranslatorService service, Uint32SearchCriteria value)
+        {
+            try
+            {
+                return new NhUInt32SearchCriteria
+                {
+                    Operand = value.Operand,
+                    Operator = service.Translate<Basics.Enumerations.SearchCriteriaOperator>(value.Operator)
+                };
+            }
+            catch (Exception ex)
+            {
+                throw new CommunicationTranslatorException(string.Format("Cannot translate {0}", typeof(Uint32SearchCriteria)), ex);
+            }
+        }
+    }
+}

@@ -1,0 +1,70 @@
+namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V20160713.Enums
+{
+    using ElsaFen.LibInternal.Basics.Enumerations;
+    using ElsaFen.LibInternal.Basics.EntityTranslator.Helpers;
+    using ElsaFen.LibInternal.Basics.Interfaces.EntityTranslator;
+    using ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20160713 ;
+
+    /// <summary>
+    /// Maps the trigger calculation method both ways between the application enumeration and the
+    /// device service type; each direction lists the same six members so a value survives a round
+    /// trip unchanged.
+    /// </summary>
+    public class TriggerValidatorCalculationEnumTranslator :  EntityMapperTranslator<TriggerValidatorCalculation, TriggerValidatorCalculationType>
+    {
+        private const string NotDefined = "Not defined calculation type";
+
+        /// <summary>
+        /// The default branch catches any member without a case, including a newly added
+        /// enumeration member or an undefined integer cast to the enum, and raises a translation
+        /// error instead of sending a guessed value.
+        /// </summary>
+        protected override TriggerValidatorCalculationType BusinessToService( IEntityTranslatorService service, TriggerValidatorCalculation value)
+        {
+            switch ( value)
+            {
+                case TriggerValidatorCalculation.Crest:
+                    return TriggerValidatorCalculationType.calculation_type_crest;
+                case TriggerValidatorCalculation.DC:
+                    return TriggerValidatorCalculationType.calculation_type_dc;
+                case TriggerValidatorCalculation.Peak:
+                    return TriggerValidatorCalculationType.calculation_type_peak;
+                case TriggerValidatorCalculation.PeakToPeak:
+                    // PeakToPeak corresponds to the service member spelled peak2peak; keep both
+                    // directions paired when renaming either side.
+                    return TriggerValidatorCalculationType.calculation_type_peak2peak;
+                case TriggerValidatorCalculation.RMS:
+                    return TriggerValidatorCalculationType.calculation_type_rms;
+                case TriggerValidatorCalculation.SignedPeak:
+                    return TriggerValidatorCalculationType.calculation_type_signed_peak;
+                default:
+                    throw new CommunicationTranslatorException( NotDefined);
+            }
+        }
+
+        /// <summary>
+        /// Values arriving from the service that no case covers, such as a member added in a newer
+        /// service contract, fail here rather than defaulting to some calculation.
+        /// </summary>
+        protected override TriggerValidatorCalculation ServiceToBusiness( IEntityTranslatorService service, TriggerValidatorCalculationType value)
+        {
+            switch ( value)
+            {
+                case TriggerValidatorCalculationType.calculation_type_crest:
+                    return TriggerValidatorCalculation.Crest;
+                case TriggerValidatorCalculationType.calculation_type_dc:
+                    return TriggerValidatorCalculation.DC;
+                case TriggerValidatorCalculationType.calculation_type_peak:
+                    return TriggerValidatorCalculation.Peak;
+                case TriggerValidatorCalculationType.calculation_type_peak2peak:
+                    return TriggerValidatorCalculation.PeakToPeak;
+                case TriggerValidatorCalculationType.calculation_type_rms:
+                    return TriggerValidatorCalculation.RMS;
+                case TriggerValidatorCalculationType.calculation_type_signed_peak:
+                    return TriggerValidatorCalculation.SignedPeak;
+                default:
+                    throw new CommunicationTranslatorException( NotDefined);
+            }
+        }
+    }
+}

@@ -1,0 +1,58 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using ElsaFen.LibInternal.Basics.EntityTranslator.Helpers;
+using ElsaFen.LibInternal.Basics.Interfaces.EntityTranslator;
+using ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities;
+using ElsaFen.LibInternal.NhBusinessEntities.ReadWriteTypes;
+using ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20160713;
+
+namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V20160713
+{
+    /// <summary>
+    /// The write set adds external sources to what the read set carries.
+    /// </summary>
+    public class NhMachineStructureWriteTranslator : EntityMapperTranslator<NhMachineStructureReadWriteType, ConfigurationWriteType>
+    {
+        protected override ConfigurationWriteType BusinessToService(IEntityTranslatorService service, NhMachineStructureReadWriteType value)
+        {
+            try
+            {
+                // All four lists must be non-null; ToArray on a null list throws, and the catch
+                // reports it as a failed translation of the business type.
+                return new ConfigurationWriteType
+                {
+                    ExternalSource = service.Translate<ExternalSourceType[]>(value.ExternalSources.ToArray()),
+                    Machine = service.Translate<MachineType[]>(value.Machines.ToArray()),
+                    MachineBearingCacheMap = service.Translate<MachineBearingCacheMapType[]>(value.MachineBearingMaps.ToArray()),
+                    Structure = service.Translate<StructureType[]>(value.Structures.ToArray()),
+                };
+            }
+            catch (Exception e)
+            {
+                throw new CommunicationTranslatorException($"Cannot translate {typeof(NhMachineStructureReadWriteType)}", e);
+            }
+        }
+
+        protected override NhMachineStructureReadWriteType ServiceToBusiness(IEntityTranslatorService service, ConfigurationWriteType value)
+        {
+            try
+            {
+                // A missing array becomes an empty list, so callers can enumerate every list
+                // without null checks, and writing it back then sends empty arrays instead of
+                // omitted ones.
+                return new NhMachineStructureReadWriteType
+                {
+                    ExternalSources = value.ExternalSource != null ? service.Translate<NhExternalSource[]>(value.ExternalSource).ToList() : new List<NhExternalSource>(),
+                    Machines = value.Machine != null ? service.Translate<NhMachine[]>(value.Machine).ToList() : new List<NhMachine>(),
+                    MachineBearingMaps = value.MachineBearingCacheMap != null ? service.Translate<NhMachineBearingMap[]>(value.MachineBearingCacheMap).ToList() : new List<NhMachineBearingMap>(),
+                    Structures = value.Structure != null ? service.Translate<NhStructure[]>(value.Structure).ToList() : new List<NhStructure>(),
+                };
+            }
+            catch (Exception e)
+            {
+                throw new CommunicationTranslatorException($"Cannot translate {typeof(ConfigurationWriteType)}", e);
+            }
+        }
+    }
+}

@@ -1,0 +1,62 @@
+using ElsaFen.LibInternal.Basics.EntityTranslator.Helpers;
+using ElsaFen.LibInternal.Basics.Enumerations;
+using ElsaFen.LibInternal.Basics.Interfaces.EntityTranslator;
+using ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20181030;
+
+namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V20181030.Enums
+{
+    /// <summary>
+    /// Maps the analog voltage input ranges. The service names do not follow one pattern: three use
+    /// an underscore and Range1_5V maps to Item1V5.
+    /// </summary>
+    public class InputVoltageRangeEnumTranslator : EntityMapperTranslator<InputVoltageRange, InputVoltageRangeType>
+    {
+        private const string NotDefined = "Not defined voltage range";
+
+        /// <summary>
+        /// Five ranges are supported. A value outside them throws.
+        /// </summary>
+        protected override InputVoltageRangeType BusinessToService(IEntityTranslatorService service,
+            InputVoltageRange value)
+        {
+            switch (value)
+            {
+                case InputVoltageRange.Range0_10V:
+                    return InputVoltageRangeType.Item0_10V;
+                case InputVoltageRange.Range0_24V:
+                    return InputVoltageRangeType.Item0_24V;
+                // Range1_5V maps to Item1V5, not to an Item1_5V name. Keep this exact pairing so
+                // the two directions stay inverses.
+                case InputVoltageRange.Range1_5V:
+                    return InputVoltageRangeType.Item1V5;
+                case InputVoltageRange.Range5V:
+                    return InputVoltageRangeType.Item5V;
+                case InputVoltageRange.Range10V:
+                    return InputVoltageRangeType.Item10V;
+            }
+            throw new CommunicationTranslatorException(NotDefined);
+        }
+
+        /// <summary>
+        /// Every service range maps back to the application range it came from. An unknown range
+        /// throws.
+        /// </summary>
+        protected override InputVoltageRange ServiceToBusiness(IEntityTranslatorService service, InputVoltageRangeType value)
+        {
+            switch (value)
+            {
+                case InputVoltageRangeType.Item0_10V:
+                    return InputVoltageRange.Range0_10V;
+                case InputVoltageRangeType.Item0_24V:
+                    return InputVoltageRange.Range0_24V;
+                case InputVoltageRangeType.Item1V5:
+                    return InputVoltageRange.Range1_5V;
+                case InputVoltageRangeType.Item5V:
+                    return InputVoltageRange.Range5V;
+                case InputVoltageRangeType.Item10V:
+                    return InputVoltageRange.Range10V;
+            }
+            throw new CommunicationTranslatorException(NotDefined);
+        }
+    }
+}

@@ -1,0 +1,87 @@
+using ElsaFen.LibInternal.Basics.EntityTranslator.Helpers;
+using ElsaFen.LibInternal.Basics.Interfaces.EntityTranslator;
+using ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Details.External.Email;
+
+namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V20181030.Enums
+{
+#line hidden
+    /// <summary>
+    /// Maps email localizations between the business enum and the contract's locale names.
+    /// </summary>
+    public class NhEmailOutputLocalizationEnumTranslator : EntityMapperTranslator<NhEmailOutputLocalization, SmartCheckV20181030.LocalizationType>
+    {
+        private const string NotDefined = @"Not defined localisation type";
+
+        protected override SmartCheckV20181030.LocalizationType BusinessToService(IEntityTranslatorService service, NhEmailOutputLocalization value)
+        {
+            switch (value)
+            {
+                // EN maps to the contract's default member, not to a locale; the explicit en_GB
+                // locale is held by SpecificEN. The two must stay distinct or one of them would
+                // not round-trip.
+                case NhEmailOutputLocalization.EN:
+                    return SmartCheckV20181030.LocalizationType.@default;
+
+                case NhEmailOutputLocalization.DE:
+                    return SmartCheckV20181030.LocalizationType.de_DE;
+
+                case NhEmailOutputLocalization.ES:
+                    return SmartCheckV20181030.LocalizationType.es_ES;
+
+                case NhEmailOutputLocalization.FR:
+                    return SmartCheckV20181030.LocalizationType.fr_FR;
+
+                // The business name JP pairs with the contract locale ja_JP, and ZHCN pairs with
+                // zh_CN.
+                case NhEmailOutputLocalization.JP:
+                    return SmartCheckV20181030.LocalizationType.ja_JP;
+
+                case NhEmailOutputLocalization.ZHCN:
+                    return SmartCheckV20181030.LocalizationType.zh_CN;
+
+                case NhEmailOutputLocalization.SpecificEN:
+                    return SmartCheckV20181030.LocalizationType.en_GB;
+
+                // A language not supported by this contract raises a translation error rather than
+                // falling back to the default locale.
+                default:
+                    throw new CommunicationTranslatorException(NotDefined);
+
+            }
+        }
+
+        protected override NhEmailOutputLocalization ServiceToBusiness(IEntityTranslatorService service, SmartCheckV20181030.LocalizationType value)
+        {
+            switch (value)
+            {
+                // Incoming default is read as EN, which keeps the pairing symmetric with the
+                // outgoing direction.
+                case SmartCheckV20181030.LocalizationType.@default:
+                    return NhEmailOutputLocalization.EN;
+
+                case SmartCheckV20181030.LocalizationType.de_DE:
+                    return NhEmailOutputLocalization.DE;
+
+                case SmartCheckV20181030.LocalizationType.es_ES:
+                    return NhEmailOutputLocalization.ES;
+
+                case SmartCheckV20181030.LocalizationType.fr_FR:
+                    return NhEmailOutputLocalization.FR;
+
+                case SmartCheckV20181030.LocalizationType.ja_JP:
+                    return NhEmailOutputLocalization.JP;
+
+                case SmartCheckV20181030.LocalizationType.zh_CN:
+                    return NhEmailOutputLocalization.ZHCN;
+
+                case SmartCheckV20181030.LocalizationType.en_GB:
+                    return NhEmailOutputLocalization.SpecificEN;
+
+                default:
+                    throw new CommunicationTranslatorException(NotDefined);
+
+            }
+        }
+
+    }
+}

@@ -1,0 +1,62 @@
+using ElsaFen.LibInternal.Basics.EntityTranslator.Helpers;
+using ElsaFen.LibInternal.Basics.Enumerations;
+using ElsaFen.LibInternal.Basics.Interfaces.EntityTranslator;
+using ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20181030;
+
+namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V20181030.Enums
+{
+    /// <summary>
+    /// Maps the internal product value to the web service's product type and back, one to one. A
+    /// value with no case in either direction throws CommunicationTranslatorException instead of
+    /// falling back to a default.
+    /// </summary>
+    public class ProductEnumTranslator : EntityMapperTranslator<Product, ProductType>
+    {
+        private const string NotDefined = "Unknown product type";
+
+        /// <summary>
+        /// A new Product member needs its own case here and in ServiceToBusiness, or translating it
+        /// throws.
+        /// </summary>
+        protected override ProductType BusinessToService(IEntityTranslatorService service, Product value)
+        {
+            switch (value)
+            {
+                case Product.SMART_CHECK:
+                    return ProductType.SmartCheck;
+                case Product.SMART_MOBILE:
+                    return ProductType.SmartMobile;
+                case Product.SMART_ONLINE:
+                    return ProductType.SmartOnline;
+                case Product.SMART_RAIL:
+                    return ProductType.SmartRail;
+                case Product.PRO_LINK:
+                    return ProductType.ProLink;
+                default:
+                    throw new CommunicationTranslatorException(NotDefined);
+            }
+        }
+
+        /// <summary>
+        /// Reverse of BusinessToService, so a product sent and read back comes out unchanged.
+        /// </summary>
+        protected override Product ServiceToBusiness(IEntityTranslatorService service, ProductType value)
+        {
+            switch (value)
+            {
+                case ProductType.SmartCheck:
+                    return Product.SMART_CHECK;
+                case ProductType.SmartMobile:
+                    return Product.SMART_MOBILE;
+                case ProductType.SmartOnline:
+                    return Product.SMART_ONLINE;
+                case ProductType.SmartRail:
+                    return Product.SMART_RAIL;
+                case ProductType.ProLink:
+                    return Product.PRO_LINK;
+                default:
+                    throw new CommunicationTranslatorException(NotDefined);
+            }
+        }
+    }
+}

@@ -1,0 +1,90 @@
+using ElsaFen.LibInternal.Basics.EntityTranslator.Helpers;
+using ElsaFen.LibInternal.Basics.Enumerations;
+using ElsaFen.LibInternal.Basics.Interfaces.EntityTranslator;
+using ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20181030;
+using BusinessOperator = ElsaFen.LibInternal.Basics.Enumerations.SearchCriteriaOperator;
+using ServiceOperator = ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20181030.SearchCriteriaOperator;
+
+namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V20181030.Enums
+{
+    /// <summary>
+    /// Maps search operators between the internal and service enums. They share the name
+    /// SearchCriteriaOperator, so the aliases keep the two apart. Member names match one to one,
+    /// but each is still listed explicitly.
+    /// </summary>
+    public class SearchCriteriaOperatorEnumTranslator : EntityMapperTranslator<BusinessOperator, ServiceOperator>
+    {
+        private const string NotDefined = "Not defined operator type";
+
+        /// <summary>
+        /// UNDEF is passed through as a real operator, not treated as an error. Only values outside
+        /// the eleven listed throw. The range forms BETWEEN_EXCLUSIVE and BETWEEN_INCLUSIVE must
+        /// stay paired with their own kind, or range bounds would change meaning.
+        /// </summary>
+        protected override ServiceOperator BusinessToService(IEntityTranslatorService service, BusinessOperator value)
+        {
+            switch (value)
+            {
+                case BusinessOperator.BETWEEN_EXCLUSIVE:
+                    return ServiceOperator.BETWEEN_EXCLUSIVE;
+                case BusinessOperator.BETWEEN_INCLUSIVE:
+                    return ServiceOperator.BETWEEN_INCLUSIVE;
+                case BusinessOperator.EQUAL:
+                    return ServiceOperator.EQUAL;
+                case BusinessOperator.GREATER:
+                    return ServiceOperator.GREATER;
+                case BusinessOperator.GREATER_EQUAL:
+                    return ServiceOperator.GREATER_EQUAL;
+                case BusinessOperator.IN:
+                    return ServiceOperator.IN;
+                case BusinessOperator.LESS:
+                    return ServiceOperator.LESS;
+                case BusinessOperator.LESS_EQUAL:
+                    return ServiceOperator.LESS_EQUAL;
+                case BusinessOperator.MAX:
+                    return ServiceOperator.MAX;
+                case BusinessOperator.MIN:
+                    return ServiceOperator.MIN;
+                case BusinessOperator.UNDEF:
+                    return ServiceOperator.UNDEF;
+                default:
+                    throw new CommunicationTranslatorException(NotDefined);
+            }
+        }
+
+        /// <summary>
+        /// Reverse of BusinessToService. An operator added to either enum needs a case in both
+        /// switches, or queries using it throw when sent or received.
+        /// </summary>
+        protected override BusinessOperator ServiceToBusiness(IEntityTranslatorService service, ServiceOperator value)
+        {
+            switch (value)
+            {
+                case ServiceOperator.BETWEEN_EXCLUSIVE:
+                    return BusinessOperator.BETWEEN_EXCLUSIVE;
+                case ServiceOperator.BETWEEN_INCLUSIVE:
+                    return BusinessOperator.BETWEEN_INCLUSIVE;
+                case ServiceOperator.EQUAL:
+                    return BusinessOperator.EQUAL;
+                case ServiceOperator.GREATER:
+                    return BusinessOperator.GREATER;
+                case ServiceOperator.GREATER_EQUAL:
+                    return BusinessOperator.GREATER_EQUAL;
+                case ServiceOperator.IN:
+                    return BusinessOperator.IN;
+                case ServiceOperator.LESS:
+                    return BusinessOperator.LESS;
+                case ServiceOperator.LESS_EQUAL:
+                    return BusinessOperator.LESS_EQUAL;
+                case ServiceOperator.MAX:
+                    return BusinessOperator.MAX;
+                case ServiceOperator.MIN:
+                    return BusinessOperator.MIN;
+                case ServiceOperator.UNDEF:
+                    return BusinessOperator.UNDEF;
+                default:
+                    throw new CommunicationTranslatorException(NotDefined);
+            }
+        }
+    }
+}

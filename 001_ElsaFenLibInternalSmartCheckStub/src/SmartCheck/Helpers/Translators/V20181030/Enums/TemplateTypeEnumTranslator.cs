@@ -1,0 +1,78 @@
+using ElsaFen.LibInternal.Basics.Enumerations;
+using ElsaFen.LibInternal.Basics.EntityTranslator.Helpers;
+using ElsaFen.LibInternal.Basics.Interfaces.EntityTranslator;
+
+namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V20181030.Enums
+{
+    /// <summary>
+    /// Converts TemplateType to UInt and vice-versa
+    /// </summary>
+    public class TemplateTypeEnumTranslator :
+        EntityMapperTranslator<TemplateType, uint>
+    {
+        #region Constants
+        
+        /// <summary>
+        /// Message carried by the translation error when a template type has no numeric identifier.
+        /// </summary>
+        private const string NotDefined = "Not defined template type";
+
+        #endregion Constants
+
+        #region Methods
+
+        /// <see cref="EntityMapperTranslator{TemplateType,uint}.BusinessToService"/>
+        protected override uint BusinessToService(
+            IEntityTranslatorService service, 
+            TemplateType value)
+        {
+            // Templates travel as bare numbers in the contract, so these values must match the
+            // device's template identifiers exactly.
+            switch (value)
+            {
+                case TemplateType.DataPartitionDefaults:
+                    return 1;
+                case TemplateType.EmeaBoardDefaults:
+                    return 2;
+                case TemplateType.AmericaBoardDefaults:
+                    return 3;
+                case TemplateType.JpBoardDefaults:
+                    return 4;
+                // Numbering jumps from 4 to 10; identifiers 5 to 9 and 0 have no template here.
+                case TemplateType.OffAcTorvazoStdCustom1:
+                    return 10;
+                // Reached by any TemplateType value without a case, including undefined cast
+                // integers.
+                default:
+                    throw new CommunicationTranslatorException(NotDefined);
+            }
+        }
+
+        /// <see cref="EntityMapperTranslator{TemplateType,uint}.ServiceToBusiness"/>
+        protected override TemplateType ServiceToBusiness(
+            IEntityTranslatorService service,
+            uint value)
+        {
+            // Inverse of BusinessToService; each number must appear in both switches with the same
+            // template.
+            switch (value)
+            {
+                case 1:
+                    return TemplateType.DataPartitionDefaults;
+                case 2:
+                    return TemplateType.EmeaBoardDefaults;
+                case 3:
+                    return TemplateType.AmericaBoardDefaults;
+                case 4:
+                    return TemplateType.JpBoardDefaults;
+                case 10:
+                    return TemplateType.OffAcTorvazoStdCustom1;
+                // Numbers 0, 5 to 9 and anything above 10 raise a translation error.
+                default:
+                    throw new CommunicationTranslatorException(NotDefined);
+            }
+        }
+
+        #endregion Methods
+    }
+}

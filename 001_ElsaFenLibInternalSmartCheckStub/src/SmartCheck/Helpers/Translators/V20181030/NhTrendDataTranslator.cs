@@ -1,0 +1,82 @@
+using ElsaFen.LibInternal.Basics.EntityTranslator.Helpers;
+using ElsaFen.LibInternal.Basics.Interfaces.EntityTranslator;
+using ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities;
+using ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20181030;
+using System;
+
+namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V20181030
+{
+    /// <summary>
+    /// Maps a trend recording. Identifiers become strings for the service, the raw bytes are
+    /// unwrapped from or wrapped into NhBinaryData, and the details go through their own
+    /// translator.
+    /// </summary>
+    public class NhTrendDataTranslator : EntityMapperTranslator<NhTrendData, TrendDataType>
+    {
+        protected override TrendDataType BusinessToService(IEntityTranslatorService service, NhTrendData value)
+        {
+            try
+            {
+                // Reading value.BinaryData.BinaryData throws if the wrapper is null; that is
+                // reported as a translation error for the service type.
+                return new TrendDataType()
+                {
+                    CharacteristicValueConfig = value.CharacteristicValueConfigGuid.ToString(),
+
+                    CharacteristicValueConfigBaseUuid = value.CharacteristicValueConfigBaseUuid.ToString(),
+
+                    Closed = value.Closed,
+
+                    CurrentUuid = value.CurrentUuid.ToString(),
+
+                    Data = value.BinaryData.BinaryData,
+
+                    FirstTimeStamp = value.FirstTimeStamp,
+
+                    LastTimeStamp = value.LastTimeStamp,
+
+                    TrendDataDetails = service.Translate<TrendDataDetailsXmlType>(value.TrendDataDetailsObject)
+                };
+            }
+            catch (Exception e)
+            {
+                throw new CommunicationTranslatorException($"Cannot translate {typeof(TrendDataType)}", e);
+            }
+        }
+
+        /// <summary>
+        /// Each identifier string must parse as a Guid, or the recording is rejected as a whole.
+        /// </summary>
+        protected override NhTrendData ServiceToBusiness(IEntityTranslatorService service, TrendDataType value)
+        {
+            try
+            {
+                return new NhTrendData()
+                {
+                    CharacteristicValueConfigGuid = new Guid(value.CharacteristicValueConfig),
+
+                    CharacteristicValueConfigBaseUuid = new Guid(value.CharacteristicValueConfigBaseUuid),
+
+                    Closed = value.Closed,
+
+                    CurrentUuid = new Guid(value.CurrentUuid),
+
+                    BinaryData = new NhBinaryData()
+                    {
+                        BinaryData = value.Data
+                    },
+
+                    FirstTimeStamp = value.FirstTimeStamp,
+
+                    LastTimeStamp = value.LastTimeStamp,
+
+                    TrendDataDetailsObject = service.Translate<NhBusinessEntities.BusinessEntities.Details.Trend.NhTrendDataDetails>(value.TrendDataDetails)
+                };
+            }
+            catch (Exception e)
+            {
+                throw new CommunicationTranslatorException($"Cannot translate {typeof(NhTrendData)}", e);
+            }
+        }
+    }
+}

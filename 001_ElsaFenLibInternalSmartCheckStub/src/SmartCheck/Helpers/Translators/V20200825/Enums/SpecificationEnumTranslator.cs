@@ -1,0 +1,54 @@
+using ElsaFen.LibInternal.Basics.DataTransfer;
+
+using ElsaFen.LibInternal.Basics.Enumerations;
+
+using ElsaFen.LibInternal.Basics.EntityTranslator.Helpers;
+
+using ElsaFen.LibInternal.Basics.Interfaces.EntityTranslator;
+
+using ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20200825;
+
+namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V20200825.Enums
+{
+    /// <summary>
+    /// Maps the filter kind between the internal Specification list and the service's TypeType
+    /// list; only FIR and IIR exist.
+    /// </summary>
+    public class SpecificationEnumTranslator : EntityMapperTranslator<Specification, TypeType>
+    {
+        private const string NotDefined = "Not defined filter type";
+
+
+        /// <summary>
+        /// Any other value raises a translation error rather than defaulting to one filter kind.
+        /// </summary>
+        protected override TypeType BusinessToService(IEntityTranslatorService service, Specification value)
+        {
+            switch (value)
+            {
+                case Specification.FIR: return TypeType.FIR;
+                case Specification.IIR: return TypeType.IIR;
+                default:
+                    {
+                        throw new CommunicationTranslatorException(NotDefined);
+                    }
+            }
+        }
+
+        /// <summary>
+        /// Inverse of BusinessToService; both methods must list the same two members.
+        /// </summary>
+        protected override Specification ServiceToBusiness(IEntityTranslatorService service, TypeType value)
+        {
+            switch (value)
+            {
+                case TypeType.FIR: return Specification.FIR;
+                case TypeType.IIR: return Specification.IIR;
+                default:
+                    {
+                        throw new CommunicationTranslatorException(NotDefined);
+                    }
+            }
+        }
+    }
+}

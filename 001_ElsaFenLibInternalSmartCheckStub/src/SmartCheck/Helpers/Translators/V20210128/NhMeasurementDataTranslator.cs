@@ -1,0 +1,58 @@
+using ElsaFen.LibInternal.Basics.EntityTranslator.Helpers;
+using ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities;
+using ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128;
+using ElsaFen.LibInternal.Basics.Interfaces.EntityTranslator;
+using System;
+
+namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V20210128
+{
+    /// <summary>
+    /// Maps a measurement record. The raw bytes travel flat in the service record but sit in a
+    /// separate binary-data entity on the business side.
+    /// </summary>
+    public class NhMeasurementDataTranslator : EntityMapperTranslator<NhMeasurementData, MeasurementDataType>
+    {
+        protected override MeasurementDataType BusinessToService(IEntityTranslatorService service, NhMeasurementData value)
+        {
+            try
+            {
+                return new MeasurementDataType
+                {
+                    BinaryData = value.BinaryData.BinaryData,
+                    CurrentUuid = value.CurrentUuid.ToString(),
+                    JobData = value.JobDataGuid.ToString(),
+                    MeasurementConfig = value.MeasurementConfigGuid.ToString(),
+                    MeasurementDataDetails = service.Translate<MeasurementDataDetailsXmlType>(value.MeasurementDataDetailsObject),
+                    MeasurementTimeStamp = value.TimeStamp,
+                    SavedByAlarmStatusChange = value.SavedByAlarmStatusChange
+                };
+            }
+            catch (Exception e)
+            {
+                throw new CommunicationTranslatorException($"Cannot translate {typeof(NhMeasurementData)}", e);
+            }
+        }
+
+        protected override NhMeasurementData ServiceToBusiness(IEntityTranslatorService service, MeasurementDataType value)
+        {
+            try
+            {
+                return new NhMeasurementData
+                {
+                    BinaryData = new NhBinaryData { CurrentUuid = Guid.NewGuid(), BinaryData = value.BinaryData },
+                    CurrentUuid = new Guid(value.CurrentUuid),
+                    JobDataGuid = new Guid(value.JobData),
+                    MeasurementConfigGuid = new Guid(value.MeasurementConfig),
+                    MeasurementDataDetailsObject = service.Translate<NhBusinessEntities.BusinessEntities.Details.MeasurementData.NhMeasurementDataDetails>(value.MeasurementDataDetails),
+                    TimeStamp = value.MeasurementTimeStamp,
+                    SavedByAlarmStatusChange = value.SavedByAlarmStatusChange
+                };
+            }
+            catch (Exception e)
+            {
+                throw new CommunicationTranslatorException($"Cannot translate {typeof(MeasurementDataType)}", e);
+            }
+        }
+
+    }
+}

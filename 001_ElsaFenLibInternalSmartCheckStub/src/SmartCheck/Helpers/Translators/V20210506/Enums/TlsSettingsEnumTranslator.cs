@@ -1,0 +1,55 @@
+namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V20210506.Enums
+{
+    using ElsaFen.LibInternal.Basics.EntityTranslator.Helpers;
+    using ElsaFen.LibInternal.Basics.Interfaces.EntityTranslator;
+    using ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Details.External.Email;
+    using ElsaFen.LibInternal.SmartCheckStub.SmartCheckBaseStub.Exceptions.CommunicationTranslator;
+    using ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210506;
+
+    /// <summary>
+    /// Maps the mail encryption mode between the business settings enumeration and the service
+    /// contract type. NONE, SSL and STARTTLS are paired by name.
+    /// </summary>
+    public class TlsSettingsEnumTranslator : EntityMapperTranslator<TlsSettings, TlsType>
+    {
+        private const string NotDefined = "Not defined tls setting";
+
+        /// <summary>
+        /// Converts a business encryption mode into the service contract mode. Any value other than
+        /// the three listed throws, so an unknown mode is never sent as NONE.
+        /// </summary>
+        protected override TlsType BusinessToService(IEntityTranslatorService service, TlsSettings value)
+        {
+            switch (value)
+            {
+                case TlsSettings.NONE:
+                    return TlsType.NONE;
+                case TlsSettings.SSL:
+                    return TlsType.SSL;
+                case TlsSettings.STARTTLS:
+                    return TlsType.STARTTLS;
+                default:
+                    throw new CommunicationTranslatorException(NotDefined);
+            }
+        }
+
+        /// <summary>
+        /// Converts an encryption mode from the device into the business mode. An unlisted mode
+        /// throws rather than defaulting to unencrypted.
+        /// </summary>
+        protected override TlsSettings ServiceToBusiness(IEntityTranslatorService service, TlsType value)
+        {
+            switch (value)
+            {
+                case TlsType.NONE:
+                    return TlsSettings.NONE;
+                case TlsType.SSL:
+                    return TlsSettings.SSL;
+                case TlsType.STARTTLS:
+                    return TlsSettings.STARTTLS;
+                default:
+                    throw new CommunicationTranslatorException(NotDefined);
+            }
+        }
+    }
+}

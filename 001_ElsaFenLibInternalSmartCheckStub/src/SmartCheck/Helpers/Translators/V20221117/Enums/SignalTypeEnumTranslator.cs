@@ -1,0 +1,90 @@
+using ElsaFen.LibInternal.Basics.Interfaces.EntityTranslator;
+using ElsaFen.LibInternal.Basics.EntityTranslator.Helpers;
+using ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117;
+using SignalType = ElsaFen.LibInternal.Basics.Enumerations.SignalType;
+using ServiceSignalType = ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117.SignalType;
+
+namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V20221117.Enums
+{
+    /// <summary>
+    /// Encapsulate the conversion part for <see cref="SignalType"/> enumeration
+    /// </summary>
+    public class SignalTypeEnumTranslator : EntityMapperTranslator<SignalType, SmartCheckStub.SmartCheckV20221117.SignalType>
+    {
+        #region Private members
+        /// <summary>
+        /// Error text in case of something not defined
+        /// </summary>
+        private const string NotDefined = "Not defined signal type";
+        #endregion Private members
+
+        #region Protected members for EntityMapperTranslator
+        /// <summary>
+        /// From Business to Service
+        /// </summary>
+        /// <param name="service">Service</param>
+        /// <param name="value">Source value to be converted</param>
+        /// <returns>Converted value</returns>
+        protected override SmartCheckStub.SmartCheckV20221117.SignalType BusinessToService(
+            IEntityTranslatorService service, SignalType value)
+        {
+            // The business enum shares the name SignalType with the contract enum, so the contract
+            // side is reached through the ServiceSignalType alias or the full name.
+            switch (value)
+            {
+                // Business names end in Channel while contract names describe the signal; the
+                // pairing exists only in these cases and in their mirror below.
+                case SignalType.DemodulationSpectrumChannel:
+                    return ServiceSignalType.demodulation_spectrum;
+                case SignalType.DemodulationTimeSignalChannel:
+                    return ServiceSignalType.demodulation_time_signal;
+                case SignalType.OrderAnalysisChannel:
+                    return ServiceSignalType.order_analysis;
+                case SignalType.SpectrumChannel:
+                    return ServiceSignalType.raw_spectrum;
+                case SignalType.TimeSignalChannel:
+                    return ServiceSignalType.raw_time_signal;
+                // DemoduledOrderAnalysisChannel is the business member name as it stands and pairs
+                // with demodulated_order_analysis.
+                case SignalType.DemoduledOrderAnalysisChannel:
+                    return ServiceSignalType.demodulated_order_analysis;
+                default:
+                    // Any signal kind without a pair in this list is rejected before it reaches
+                    // the device.
+                    throw new CommunicationTranslatorException(NotDefined);
+            }
+        }
+
+        /// <summary>
+        /// From Service to Business
+        /// </summary>
+        /// <param name="service">Service</param>
+        /// <param name="value">Source value to be converted</param>
+        /// <returns>Converted value</returns>
+        protected override SignalType ServiceToBusiness(IEntityTranslatorService service, SmartCheckStub.SmartCheckV20221117.SignalType value)
+        {
+            // The inverse of BusinessToService; raw_spectrum and raw_time_signal map to the
+            // channels without the raw prefix.
+            switch (value)
+            {
+                case ServiceSignalType.demodulation_spectrum:
+                    return SignalType.DemodulationSpectrumChannel;
+                case ServiceSignalType.demodulation_time_signal:
+                    return SignalType.DemodulationTimeSignalChannel;
+                case ServiceSignalType.order_analysis:
+                    return SignalType.OrderAnalysisChannel;
+                case ServiceSignalType.raw_spectrum:
+                    return SignalType.SpectrumChannel;
+                case ServiceSignalType.raw_time_signal:
+                    return SignalType.TimeSignalChannel;
+                case ServiceSignalType.demodulated_order_analysis:
+                    return SignalType.DemoduledOrderAnalysisChannel;
+                // A signal kind reported by the device that is not listed here throws rather than
+                // being read as a different channel.
+                default:
+                    throw new CommunicationTranslatorException(NotDefined);
+            }
+        }
+        #endregion Protected members for EntityMapperTranslator
+    }
+}

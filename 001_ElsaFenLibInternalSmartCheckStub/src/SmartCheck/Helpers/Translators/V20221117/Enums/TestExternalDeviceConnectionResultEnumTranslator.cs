@@ -1,0 +1,56 @@
+using ElsaFen.LibInternal.Basics.EntityTranslator.Helpers;
+using ElsaFen.LibInternal.Basics.Enumerations;
+using ElsaFen.LibInternal.Basics.Interfaces.EntityTranslator;
+using S = ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117;
+
+namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V20221117.Enums
+{
+    /// <summary>
+    /// Maps the outcome of an external device connection test between the internal enumeration and
+    /// the contract's result type, in both directions. All six outcomes map to the member with the
+    /// same name.
+    /// </summary>
+    public class TestExternalDeviceConnectionResultEnumTranslator : EntityMapperTranslator<TestExternalDeviceConnectionResult,
+        S.TestExternalDeviceConnectionResultType>
+    {
+        /// <summary>
+        /// Used by both directions, so the message does not show which side produced the unmapped
+        /// value.
+        /// </summary>
+        private const string NotDefined = "Not defined external device connection type";
+
+        protected override S.TestExternalDeviceConnectionResultType BusinessToService(IEntityTranslatorService service,
+            TestExternalDeviceConnectionResult value)
+        {
+            // UNKNOWN_ERROR is an ordinary mapped outcome here. It is not a fallback for unlisted
+            // values, which throw instead.
+            switch (value)
+            {
+                case TestExternalDeviceConnectionResult.UNKNOWN_ERROR: return S.TestExternalDeviceConnectionResultType.UNKNOWN_ERROR;
+                case TestExternalDeviceConnectionResult.NO_ERROR: return S.TestExternalDeviceConnectionResultType.NO_ERROR;
+                case TestExternalDeviceConnectionResult.CONNECTION_REFUSED: return S.TestExternalDeviceConnectionResultType.CONNECTION_REFUSED;
+                case TestExternalDeviceConnectionResult.NETWORK_UNREACHABLE: return S.TestExternalDeviceConnectionResultType.NETWORK_UNREACHABLE;
+                case TestExternalDeviceConnectionResult.TIMEOUT: return S.TestExternalDeviceConnectionResultType.TIMEOUT;
+                case TestExternalDeviceConnectionResult.DEVICE_ERROR: return S.TestExternalDeviceConnectionResultType.DEVICE_ERROR;
+                default: throw new CommunicationTranslatorException(NotDefined);
+            }
+        }
+
+        protected override TestExternalDeviceConnectionResult ServiceToBusiness(IEntityTranslatorService service,
+            S.TestExternalDeviceConnectionResultType value)
+        {
+            // A result member missing from this switch raises the error even when the device
+            // reports a real outcome. The call then fails rather than returning UNKNOWN_ERROR.
+            switch (value)
+            {
+                case S.TestExternalDeviceConnectionResultType.UNKNOWN_ERROR: return TestExternalDeviceConnectionResult.UNKNOWN_ERROR;
+                case S.TestExternalDeviceConnectionResultType.NO_ERROR: return TestExternalDeviceConnectionResult.NO_ERROR;
+                case S.TestExternalDeviceConnectionResultType.CONNECTION_REFUSED: return TestExternalDeviceConnectionResult.CONNECTION_REFUSED;
+                case S.TestExternalDeviceConnectionResultType.NETWORK_UNREACHABLE: return TestExternalDeviceConnectionResult.NETWORK_UNREACHABLE;
+                case S.TestExternalDeviceConnectionResultType.TIMEOUT: return TestExternalDeviceConnectionResult.TIMEOUT;
+                case S.TestExternalDeviceConnectionResultType.DEVICE_ERROR: return TestExternalDeviceConnectionResult.DEVICE_ERROR;
+                default: throw new CommunicationTranslatorException(NotDefined);
+            }
+        }
+    }
+}

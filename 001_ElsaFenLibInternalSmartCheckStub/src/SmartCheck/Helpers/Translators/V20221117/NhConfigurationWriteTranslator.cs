@@ -1,0 +1,106 @@
+using System;
+using System.Linq;
+using ElsaFen.LibInternal.Basics.EntityTranslator;
+using ElsaFen.LibInternal.Basics.EntityTranslator.Helpers;
+using ElsaFen.LibInternal.Basics.Interfaces.EntityTranslator;
+using ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities;
+using ElsaFen.LibInternal.NhBusinessEntities.ReadWriteTypes;
+using ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117;
+
+namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V20221117
+{
+    /// <summary>
+    /// Maps a whole device configuration between the business model and the web service write type,
+    /// translating each collection element by element through the translator service.
+    /// </summary>
+    public class NhConfigurationWriteTranslator: EntityMapperTranslator<NhConfigurationReadWriteType, ConfigurationWriteType>
+    {
+        /// <summary>
+        /// Null business collections stay null in the service object rather than becoming empty
+        /// arrays, so the service side can tell "not sent" apart from "sent empty". Each list is
+        /// copied to an array first because the service type expects arrays.
+        /// </summary>
+        protected override ConfigurationWriteType BusinessToService(IEntityTranslatorService service, NhConfigurationReadWriteType value)
+        {
+            // Any failure inside a nested translation, including a missing translator for an
+            // element type, surfaces as one translation error naming the configuration type, with
+            // the original exception kept as the inner exception.
+            try
+            {
+                return new ConfigurationWriteType
+                {
+                    BearingCache=value.Bearings==null? null:service.Translate<BearingCacheType[]>(value.Bearings.ToArray()),
+                    CharacteristicValueConfig=value.CharacteristicValueConfigs==null? null:service.Translate<CharacteristicValueConfigType[]>(value.CharacteristicValueConfigs.ToArray()),
+                    CharacteristicValueConfigCharacteristicValueConfigMap=value.CharacteristicValueConfigCharacteristicValueConfigMaps==null? null:service.Translate<CharacteristicValueConfigCharacteristicValueConfigMapType[]>(value.CharacteristicValueConfigCharacteristicValueConfigMaps.ToArray()),
+                    CharacteristicValueConfigMeasurementConfigMap=value.CharacteristicValueConfigMeasurementConfigMaps==null? null:service.Translate<CharacteristicValueConfigMeasurementConfigMapType[]>(value.CharacteristicValueConfigMeasurementConfigMaps.ToArray()),
+                    InputConfig=value.InputConfigs==null? null:service.Translate<InputConfigType[]>(value.InputConfigs.ToArray()),
+                    JobConfig=value.JobConfigs==null? null:service.Translate<JobConfigType[]>(value.JobConfigs.ToArray()),
+                    JobConfigTriggerMap=value.JobConfigTriggerMaps==null? null:service.Translate<JobConfigTriggerMapType[]>(value.JobConfigTriggerMaps.ToArray()),
+                    JobConfigValidatorMap=value.JobConfigValidatorMaps==null? null:service.Translate<JobConfigValidatorMapType[]>(value.JobConfigValidatorMaps.ToArray()),
+                    MeasurementConfig=value.MeasurementConfigs==null? null:service.Translate<MeasurementConfigType[]>(value.MeasurementConfigs.ToArray()),
+                    MeasuringPoint=value.MeasuringPoints==null? null:service.Translate<MeasuringPointType[]>(value.MeasuringPoints.ToArray()),
+                    OutputConfig=value.OutputConfigs==null? null:service.Translate<OutputConfigType[]>(value.OutputConfigs.ToArray()),
+                    LogicalInputChannel=value.LogicalInputChannels==null? null:service.Translate<LogicalInputChannelType[]>(value.LogicalInputChannels.ToArray()),
+                    LogicalInputChannelType=value.LogicalInputChannelTypes==null? null:service.Translate<LogicalInputChannelTypeType[]>(value.LogicalInputChannelTypes.ToArray()),
+                    Sensor=value.Sensors==null? null:service.Translate<SensorType[]>(value.Sensors.ToArray()),
+                    TemplateCharacteristicValueConfigMap=value.TemplateCharacteristicValueConfigMaps==null? null:service.Translate<TemplateCharacteristicValueConfigMapType[]>(value.TemplateCharacteristicValueConfigMaps.ToArray()),
+                    Trigger=value.Triggers==null? null:service.Translate<TriggerType[]>(value.Triggers.ToArray()),
+                    Validator=value.Validators==null? null:service.Translate<ValidatorType[]>(value.Validators.ToArray()),
+                    ExternalDevice=value.ExternalDevices==null? null:service.Translate<ExternalDeviceType[]>(value.ExternalDevices.ToArray()),
+                    ExternalOutput=value.ExternalOutput==null? null:service.Translate<ExternalOutputType[]>(value.ExternalOutput.ToArray()),
+                    ExternalSource=value.ExternalSources==null? null:service.Translate<ExternalSourceType[]>(value.ExternalSources.ToArray()),
+                };
+            }
+            catch (Exception e)
+            {
+                // The message names the business type because this direction starts from the
+                // business object.
+                throw new CommunicationTranslatorException($"Cannot translate {typeof(NhConfigurationReadWriteType)}", e);
+            }
+        }
+
+        /// <summary>
+        /// Unlike the outbound direction, a null service array becomes a new empty list here, so
+        /// business code can enumerate every collection without null checks. A round trip therefore
+        /// turns null into empty: business null goes out as null and comes back as an empty list.
+        /// </summary>
+        protected override NhConfigurationReadWriteType ServiceToBusiness(IEntityTranslatorService service, ConfigurationWriteType value)
+        {
+            // A failure in any one collection discards the whole result; no partially filled
+            // configuration is returned.
+            try
+            {
+                return new NhConfigurationReadWriteType
+                {
+                    Bearings=value.BearingCache!=null? service.Translate<NhBearing[]>(value.BearingCache).ToList():new System.Collections.Generic.List<NhBearing>(),
+                    CharacteristicValueConfigs=value.CharacteristicValueConfig!=null? service.Translate<NhCharacteristicValueConfig[]>(value.CharacteristicValueConfig).ToList():new System.Collections.Generic.List<NhCharacteristicValueConfig>(),
+                    CharacteristicValueConfigCharacteristicValueConfigMaps=value.CharacteristicValueConfigCharacteristicValueConfigMap!=null? service.Translate<NhCharacteristicValueConfigCharacteristicValueConfigMap[]>(value.CharacteristicValueConfigCharacteristicValueConfigMap).ToList():new System.Collections.Generic.List<NhCharacteristicValueConfigCharacteristicValueConfigMap>(),
+                    CharacteristicValueConfigMeasurementConfigMaps=value.CharacteristicValueConfigMeasurementConfigMap!=null? service.Translate<NhCharacteristicValueConfigMeasurementConfigMap[]>(value.CharacteristicValueConfigMeasurementConfigMap).ToList():new System.Collections.Generic.List<NhCharacteristicValueConfigMeasurementConfigMap>(),
+                    InputConfigs=value.InputConfig!=null? service.Translate<NhInputConfig[]>(value.InputConfig).ToList():new System.Collections.Generic.List<NhInputConfig>(),
+                    JobConfigs=value.JobConfig!=null? service.Translate<NhJobConfig[]>(value.JobConfig).ToList():new System.Collections.Generic.List<NhJobConfig>(),
+                    JobConfigTriggerMaps=value.JobConfigTriggerMap!=null? service.Translate<NhJobConfigTriggerMap[]>(value.JobConfigTriggerMap).ToList():new System.Collections.Generic.List<NhJobConfigTriggerMap>(),
+                    JobConfigValidatorMaps=value.JobConfigValidatorMap!=null? service.Translate<NhJobConfigValidatorMap[]>(value.JobConfigValidatorMap).ToList():new System.Collections.Generic.List<NhJobConfigValidatorMap>(),
+                    MeasurementConfigs=value.MeasurementConfig!=null? service.Translate<NhMeasurementConfig[]>(value.MeasurementConfig).ToList():new System.Collections.Generic.List<NhMeasurementConfig>(),
+                    MeasuringPoints=value.MeasuringPoint!=null? service.Translate<NhMeasuringPoint[]>(value.MeasuringPoint).ToList():new System.Collections.Generic.List<NhMeasuringPoint>(),
+                    OutputConfigs=value.OutputConfig!=null? service.Translate<NhOutputConfig[]>(value.OutputConfig).ToList():new System.Collections.Generic.List<NhOutputConfig>(),
+                    LogicalInputChannels=value.LogicalInputChannel!=null? service.Translate<NhLogicalInputChannel[]>(value.LogicalInputChannel).ToList():new System.Collections.Generic.List<NhLogicalInputChannel>(),
+                    LogicalInputChannelTypes=value.LogicalInputChannelType!=null? service.Translate<NhLogicalInputChannelType[]>(value.LogicalInputChannelType).ToList():new System.Collections.Generic.List<NhLogicalInputChannelType>(),
+                    Sensors=value.Sensor!=null? service.Translate<NhSensor[]>(value.Sensor).ToList():new System.Collections.Generic.List<NhSensor>(),
+                    TemplateCharacteristicValueConfigMaps=value.TemplateCharacteristicValueConfigMap!=null? service.Translate<NhTemplateCharacteristicValueConfigMap[]>(value.TemplateCharacteristicValueConfigMap).ToList():new System.Collections.Generic.List<NhTemplateCharacteristicValueConfigMap>(),
+                    Triggers=value.Trigger!=null? service.Translate<NhTrigger[]>(value.Trigger).ToList():new System.Collections.Generic.List<NhTrigger>(),
+                    Validators=value.Validator!=null? service.Translate<NhValidator[]>(value.Validator).ToList():new System.Collections.Generic.List<NhValidator>(),
+                    ExternalDevices=value.ExternalDevice!=null? service.Translate<NhExternalDevice[]>(value.ExternalDevice).ToList():new System.Collections.Generic.List<NhExternalDevice>(),
+                    ExternalOutput=value.ExternalOutput!=null? service.Translate<NhExternalOutput[]>(value.ExternalOutput).ToList():new System.Collections.Generic.List<NhExternalOutput>(),
+                    ExternalSources=value.ExternalSource!=null? service.Translate<NhExternalSource[]>(value.ExternalSource).ToList():new System.Collections.Generic.List<NhExternalSource>(),
+                };
+            }
+            catch (Exception e)
+            {
+                // The message names the service type because this direction starts from the
+                // service object.
+                throw new CommunicationTranslatorException($"Cannot translate {typeof(ConfigurationWriteType)}", e);
+            }
+        }
+
+    }
+}

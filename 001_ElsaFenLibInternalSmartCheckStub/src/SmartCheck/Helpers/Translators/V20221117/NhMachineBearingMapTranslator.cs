@@ -1,0 +1,47 @@
+using ElsaFen.LibInternal.Basics.Interfaces.EntityTranslator;
+using ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities;
+using ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117;
+using ElsaFen.LibInternal.Translator.Public.Exceptions;
+using System;
+
+namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V20221117
+{
+    /// <summary>
+    /// Maps the link between a machine and a bearing cache entry, carrying only the Active flag and
+    /// the two Guids.
+    /// </summary>
+    public class NhMachineBearingMapTranslator : ElsaFen.LibInternal.Basics.EntityTranslator.Helpers.EntityMapperTranslator<NhMachineBearingMap, MachineBearingCacheMapType>
+    {
+        protected override MachineBearingCacheMapType BusinessToService(IEntityTranslatorService service, NhMachineBearingMap value)
+        {
+            try {
+				MachineBearingCacheMapType bearingCacheMapType1 = new MachineBearingCacheMapType();
+				bearingCacheMapType1.Active = value.Active;
+				Guid? bearingGuid = value.BearingGuid;
+				// A missing Guid is sent as null so the element can be left out.
+				bearingCacheMapType1.BearingCache = bearingGuid.HasValue ? bearingGuid.ToString() : null;
+				bearingGuid = value.MachineGuid;
+				bearingCacheMapType1.Machine = bearingGuid.HasValue ? bearingGuid.ToString() : null;
+				return bearingCacheMapType1;
+			} catch (Exception ex) {
+				throw new CommunicationTranslatorException(string.Format("Cannot translate {0}", (object) typeof (NhMachineBearingMap)), ex);
+			}
+        }
+
+        protected override NhMachineBearingMap ServiceToBusiness(IEntityTranslatorService service, MachineBearingCacheMapType value)
+        {
+            try {
+				// Unlike the outgoing direction, both Guids are required here: a null BearingCache
+				// or Machine throws and is reported as a translation failure.
+				return new NhMachineBearingMap()
+				{
+					Active = value.Active,
+					BearingGuid = new Guid?(new Guid(value.BearingCache)),
+					MachineGuid = new Guid?(new Guid(value.Machine))
+				};
+			} catch (Exception ex) {
+				throw new CommunicationTranslatorException(string.Format("Cannot translate {0}", (object) typeof (MachineBearingCacheMapType)), ex);
+			}
+		}
+    }
+}

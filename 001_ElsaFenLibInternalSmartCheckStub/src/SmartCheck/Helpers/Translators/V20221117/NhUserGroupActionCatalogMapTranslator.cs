@@ -1,0 +1,63 @@
+using ElsaFen.LibInternal.Basics.EntityTranslator.Helpers;
+using ElsaFen.LibInternal.Basics.Interfaces.EntityTranslator;
+using ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities;
+using ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117;
+
+namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V20221117
+{
+    /// <summary>
+    /// Translates the assignment of an action catalog to a user group, together with its active
+    /// flag.
+    /// </summary>
+    public class NhUserGroupActionCatalogMapTranslator :
+        EntityMapperTranslator<NhUserGroupActionCatalogMap, UserGroupActionCatalogMapType>
+    {
+        protected override UserGroupActionCatalogMapType BusinessToService(
+            IEntityTranslatorService service,
+            NhUserGroupActionCatalogMap value
+            )
+        {
+            try
+            {
+                return new UserGroupActionCatalogMapType
+                {
+                    ActionCatalog = value.ActionCatalogGuid.ToString(),
+                    UserGroup = value.UserGroupGuid.ToString(),
+                    Active = value.Active,
+                };
+            }
+            catch (System.Exception ex)
+            {
+                throw new CommunicationTranslatorException(
+                    string.Format("Cannot translate {0}", typeof(NhUserGroupActionCatalogMap)), ex
+                );
+            }
+        }
+
+        /// <summary>
+        /// Both references must be valid Guid strings. A null or malformed one throws, which is
+        /// reported as a translation error for this contract type.
+        /// </summary>
+        protected override NhUserGroupActionCatalogMap ServiceToBusiness(
+            IEntityTranslatorService service,
+            UserGroupActionCatalogMapType value
+            )
+        {
+            try
+            {
+                return new NhUserGroupActionCatalogMap
+                {
+                    ActionCatalogGuid = new System.Guid(value.ActionCatalog),
+                    UserGroupGuid = new System.Guid(value.UserGroup),
+                    Active = value.Active,
+                };
+            }
+            catch (System.Exception ex)
+            {
+                throw new CommunicationTranslatorException(
+                    string.Format("Cannot translate {0}", typeof(UserGroupActionCatalogMapType)), ex
+                );
+            }
+        }
+    }
+}

@@ -1,0 +1,61 @@
+using ElsaFen.LibInternal.Basics.Attributes;
+using ElsaFen.LibInternal.Basics.EntityTranslator.Helpers;
+using ElsaFen.LibInternal.Basics.Enumerations;
+using ElsaFen.LibInternal.Basics.Interfaces.EntityTranslator;
+using ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20250623;
+
+namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V20250623.Enums
+{
+    /// <summary>
+    /// Five voltage ranges map one to one. Both directions must list the same pairs, or a value
+    /// read from the device cannot be written back.
+    /// </summary>
+    public class InputVoltageRangeEnumTranslator : EntityMapperTranslator<InputVoltageRange, InputVoltageRangeType>
+    {
+        private const string NotDefined = "Not defined voltage range";
+
+        protected override InputVoltageRangeType BusinessToService(IEntityTranslatorService service, InputVoltageRange value)
+        {
+            switch (value)
+            {
+                case InputVoltageRange.Voltage0To10V:
+                    return InputVoltageRangeType.Item0_10V;
+                case InputVoltageRange.Voltage0To24V:
+                    return InputVoltageRangeType.Item0_24V;
+                // Voltage1_5V pairs with the service member Item1V5; these names are kept exactly
+                // as they stand.
+                case InputVoltageRange.Voltage1_5V:
+                    return InputVoltageRangeType.Item1V5;
+                case InputVoltageRange.Voltage5V:
+                    return InputVoltageRangeType.Item5V;
+                // Voltage10VBij pairs with Item10V; this is the only pair whose names differ by
+                // more than spelling.
+                case InputVoltageRange.Voltage10VBij:
+                    return InputVoltageRangeType.Item10V;
+                default:
+                    // An unmapped InputVoltageRange throws instead of choosing a nearby range.
+                    throw new CommunicationTranslatorException(NotDefined);
+            }
+        }
+
+        protected override InputVoltageRange ServiceToBusiness(IEntityTranslatorService service, InputVoltageRangeType value)
+        {
+            switch (value)
+            {
+                case InputVoltageRangeType.Item0_10V:
+                    return InputVoltageRange.Voltage0To10V;
+                case InputVoltageRangeType.Item0_24V:
+                    return InputVoltageRange.Voltage0To24V;
+                case InputVoltageRangeType.Item1V5:
+                    return InputVoltageRange.Voltage1_5V;
+                case InputVoltageRangeType.Item5V:
+                    return InputVoltageRange.Voltage5V;
+                case InputVoltageRangeType.Item10V:
+                    return InputVoltageRange.Voltage10VBij;
+                default:
+                    // A service value outside the five ranges throws here.
+                    throw new CommunicationTranslatorException(NotDefined);
+            }
+        }
+    }
+}

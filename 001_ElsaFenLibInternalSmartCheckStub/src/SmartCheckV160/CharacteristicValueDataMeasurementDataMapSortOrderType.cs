@@ -1,0 +1,57 @@
+namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV160
+{
+	using System.Xml.Serialization;
+	
+	
+	[System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.0.30319.33440")]
+	[System.SerializableAttribute()]
+	[System.Diagnostics.DebuggerStepThroughAttribute()]
+	[System.ComponentModel.DesignerCategoryAttribute("code")]
+	[System.Xml.Serialization.XmlTypeAttribute(Namespace="http://device-services.example/synergia/")]
+	public class CharacteristicValueDataMeasurementDataMapSortOrderType : object, System.ComponentModel.INotifyPropertyChanged
+	{
+		
+		private SortOrderType characteristicValueDataField;
+		
+		private SortOrderType measurementDataField;
+		
+		[System.Xml.Serialization.XmlElementAttribute(Order=0)]
+		public SortOrderType CharacteristicValueData
+		{
+			get
+			{
+				return this.characteristicValueDataField;
+			}
+			set
+			{
+				this.characteristicValueDataField = value;
+				this.RaisePropertyChanged("CharacteristicValueData");
+			}
+		}
+		
+		[System.Xml.Serialization.XmlElementAttribute(Order=1)]
+		public SortOrderType MeasurementData
+		{
+			get
+			{
+				return this.measurementDataField;
+			}
+			set
+			{
+				this.measurementDataField = value;
+				this.RaisePropertyChanged("MeasurementData");
+			}
+		}
+		
+		public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
+
+		protected void RaisePropertyChanged(string propertyName)
+		{
+			System.ComponentModel.PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
+			if ((propertyChanged != null))
+			{
+				propertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
+			}
+		}
+	}
+}

@@ -1,0 +1,62 @@
+namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV160 {
+    using System.Diagnostics;
+    using System.Xml.Serialization;
+    using System;
+    using System.ComponentModel;
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.0.30319.33440")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/synergia/")]
+    public class ExternalOutputSearchCriteriaType : object, System.ComponentModel.INotifyPropertyChanged {
+
+        private bool activeOnlyField;
+
+        private bool activeOnlyFieldSpecified;
+
+        private UuidSearchCriteria externalDeviceField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
+        public bool ActiveOnly {
+            get {
+                return this.activeOnlyField;
+            }
+            set {
+                this.activeOnlyField = value;
+                this.RaisePropertyChanged("ActiveOnly");
+            }
+        }
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool ActiveOnlySpecified {
+            get {
+                return this.activeOnlyFieldSpecified;
+            }
+            set {
+                this.activeOnlyFieldSpecified = value;
+                this.RaisePropertyChanged("ActiveOnlySpecified");
+            }
+        }
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
+        public UuidSearchCriteria ExternalDevice {
+            get {
+                return this.externalDeviceField;
+            }
+            set {
+                this.externalDeviceField = value;
+                this.RaisePropertyChanged("ExternalDevice");
+            }
+        }
+
+        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
+
+        protected void RaisePropertyChanged(string propertyName) {
+            System.ComponentModel.PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
+            if ((propertyChanged != null)) {
+                propertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
+            }
+        }
+    }
+}

@@ -1,0 +1,82 @@
+namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV160 {
+    using System.CodeDom.Compiler;
+    using System.Xml.Serialization;
+    
+    
+    /// <summary>
+    /// Bemerkungen: 
+    /// Dieser Code wurde von einem Tool generiert.
+    /// Die Laufzeitversion ist:4.0.30319.33440.
+    /// 
+    ///-Änderungen an dieser Datei können fehlerhaftes Verhalten verursachen und gehen verloren, wenn
+    /// der Code neu generiert wird.
+    /// </summary>
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.0.30319.33440")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/synergia/")]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    public class MeasurementDataSearchCriteriaType : object, System.ComponentModel.INotifyPropertyChanged {
+        
+        private TimeStampSearchCriteria measurementTimeStampField;
+        
+        private UuidSearchCriteria currentUuidField;
+        
+        private UuidSearchCriteria measurementConfigField;
+        
+        private UuidSearchCriteria jobDataField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
+        public TimeStampSearchCriteria MeasurementTimeStamp {
+            get {
+                return this.measurementTimeStampField;
+            }
+            set {
+                this.measurementTimeStampField = value;
+                this.RaisePropertyChanged("MeasurementTimeStamp");
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
+        public UuidSearchCriteria CurrentUuid {
+            get {
+                return this.currentUuidField;
+            }
+            set {
+                this.currentUuidField = value;
+                this.RaisePropertyChanged("CurrentUuid");
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Order=2)]
+        public UuidSearchCriteria MeasurementConfig {
+            get {
+                return this.measurementConfigField;
+            }
+            set {
+                this.measurementConfigField = value;
+                this.RaisePropertyChanged("MeasurementConfig");
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Order=3)]
+        public UuidSearchCriteria JobData {
+            get {
+                return this.jobDataField;
+            }
+            set {
+                this.jobDataField = value;
+                this.RaisePropertyChanged("JobData");
+            }
+        }
+        
+        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
+        
+        protected void RaisePropertyChanged(string propertyName) {
+            System.ComponentModel.PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
+            if ((propertyChanged != null)) {
+                propertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
+            }
+        }
+    }
+}

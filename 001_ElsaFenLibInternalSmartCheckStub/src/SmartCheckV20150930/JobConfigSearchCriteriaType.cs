@@ -1,0 +1,123 @@
+using System;
+using System.CodeDom.Compiler;
+using System.ComponentModel;
+using System.Diagnostics;
+using System.Xml.Serialization;
+
+namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20150930
+{
+    [XmlType(Namespace = "http://industrial-services.example/2015/09/30/synergia/")]
+    [DebuggerStepThrough]
+    [DesignerCategory("code")]
+    [GeneratedCode("System.Xml", "4.8.4084.0")]
+    [Serializable]
+    public class JobConfigSearchCriteriaType : INotifyPropertyChanged
+    {
+        private bool activeOnlyField;
+
+        private bool activeOnlyFieldSpecified;
+
+        private bool isTriggerValidatorJobField;
+
+        private bool isTriggerValidatorJobFieldSpecified;
+
+        private UuidSearchCriteria currentUuidField;
+
+        private UuidSearchCriteria baseUuidField;
+
+        [XmlElement(Order = 0)]
+        public bool ActiveOnly
+        {
+            get
+            {
+                return activeOnlyField;
+            }
+            set
+            {
+                activeOnlyField = value;
+                RaisePropertyChanged("ActiveOnly");
+            }
+        }
+
+        [XmlIgnore]
+        public bool ActiveOnlySpecified
+        {
+            get
+            {
+                return activeOnlyFieldSpecified;
+            }
+            set
+            {
+                activeOnlyFieldSpecified = value;
+                RaisePropertyChanged("ActiveOnlySpecified");
+            }
+        }
+
+        [XmlElement(Order = 1)]
+        public bool IsTriggerValidatorJob
+        {
+            get
+            {
+                return isTriggerValidatorJobField;
+            }
+            set
+            {
+                isTriggerValidatorJobField = value;
+                RaisePropertyChanged("IsTriggerValidatorJob");
+            }
+        }
+
+        [XmlIgnore]
+        public bool IsTriggerValidatorJobSpecified
+        {
+            get
+            {
+                return isTriggerValidatorJobFieldSpecified;
+            }
+            set
+            {
+                isTriggerValidatorJobFieldSpecified = value;
+                RaisePropertyChanged("IsTriggerValidatorJobSpecified");
+            }
+        }
+
+        [XmlElement(Order = 2)]
+        public UuidSearchCriteria CurrentUuid
+        {
+            get
+            {
+                return currentUuidField;
+            }
+            set
+            {
+                currentUuidField = value;
+                RaisePropertyChanged("CurrentUuid");
+            }
+        }
+
+        [XmlElement(Order = 3)]
+        public UuidSearchCriteria BaseUuid
+        {
+            get
+            {
+                return baseUuidField;
+            }
+            set
+            {
+                baseUuidField = value;
+                RaisePropertyChanged("BaseUuid");
+            }
+        }
+
+        public event PropertyChangedEventHandler PropertyChanged;
+
+        protected void RaisePropertyChanged(string propertyName)
+        {
+            PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
+            if (propertyChanged != null)
+            {
+                propertyChanged(this, new PropertyChangedEventArgs(propertyName));
+            }
+        }
+    }
+}

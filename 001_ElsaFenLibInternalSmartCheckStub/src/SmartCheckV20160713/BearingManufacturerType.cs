@@ -1,0 +1,171 @@
+using System;
+using System.CodeDom.Compiler;
+using System.ComponentModel;
+using System.Diagnostics;
+using System.Xml.Serialization;
+
+namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20160713
+{
+    [GeneratedCodeAttribute("System.Xml", "4.7.2612.0")]
+    [SerializableAttribute()]
+    [DebuggerStepThroughAttribute()]
+    [DesignerCategoryAttribute("code")]
+    [XmlTypeAttribute(Namespace="http://welsavo-services.de/2016/07/13/synergia/")]
+    public class BearingManufacturerType : object, INotifyPropertyChanged
+    {
+        private string currentUuidField;
+
+        private string createUserField;
+
+        private System.DateTime createDateField;
+
+        private bool createDateFieldSpecified;
+
+        private string changeUserField;
+
+        private System.DateTime changeDateField;
+
+        private bool changeDateFieldSpecified;
+
+        private bool activeField;
+
+        private string nameField;
+
+        [XmlElementAttribute(Order=0)]
+        public string CurrentUuid
+        {
+            get
+            {
+                return this.currentUuidField;
+            }
+            set
+            {
+                this.currentUuidField = value;
+                this.RaisePropertyChanged("CurrentUuid");
+            }
+        }
+
+        [XmlElementAttribute(Order=1)]
+        public string CreateUser
+        {
+            get
+            {
+                return this.createUserField;
+            }
+            set
+            {
+                this.createUserField = value;
+                this.RaisePropertyChanged("CreateUser");
+            }
+        }
+
+        [XmlElementAttribute(Order=2)]
+        public System.DateTime CreateDate
+        {
+            get
+            {
+                return this.createDateField;
+            }
+            set
+            {
+                this.createDateField = value;
+                this.RaisePropertyChanged("CreateDate");
+            }
+        }
+
+        [XmlIgnoreAttribute()]
+        public bool CreateDateSpecified
+        {
+            get
+            {
+                return this.createDateFieldSpecified;
+            }
+            set
+            {
+                this.createDateFieldSpecified = value;
+                this.RaisePropertyChanged("CreateDateSpecified");
+            }
+        }
+
+        [XmlElementAttribute(Order=3)]
+        public string ChangeUser
+        {
+            get
+            {
+                return this.changeUserField;
+            }
+            set
+            {
+                this.changeUserField = value;
+                this.RaisePropertyChanged("ChangeUser");
+            }
+        }
+
+        [XmlElementAttribute(Order=4)]
+        public System.DateTime ChangeDate
+        {
+            get
+            {
+                return this.changeDateField;
+            }
+            set
+            {
+                this.changeDateField = value;
+                this.RaisePropertyChanged("ChangeDate");
+            }
+        }
+
+        [XmlIgnoreAttribute()]
+        public bool ChangeDateSpecified
+        {
+            get
+            {
+                return this.changeDateFieldSpecified;
+            }
+            set
+            {
+                this.changeDateFieldSpecified = value;
+                this.RaisePropertyChanged("ChangeDateSpecified");
+            }
+        }
+
+        [XmlElementAttribute(Order=5)]
+        public bool Active
+        {
+            get
+            {
+                return this.activeField;
+            }
+            set
+            {
+                this.activeField = value;
+                this.RaisePropertyChanged("Active");
+            }
+        }
+
+        [XmlElementAttribute(Order=6)]
+        public string Name
+        {
+            get
+            {
+                return this.nameField;
+            }
+            set
+            {
+                this.nameField = value;
+                this.RaisePropertyChanged("Name");
+            }
+        }
+
+        public event PropertyChangedEventHandler PropertyChanged;
+
+        protected void RaisePropertyChanged(string propertyName)
+        {
+            PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
+            if ((propertyChanged != null))
+            {
+                propertyChanged(this, new PropertyChangedEventArgs(propertyName));
+            }
+        }
+    }
+}

@@ -1,0 +1,44 @@
+namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20160713 {
+    [System.Serializable()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.2612.0")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://norrivia.de/2016/07/13/synergia/")]
+    public partial class CharacteristicValueDataMeasurementDataMapType : object, System.ComponentModel.INotifyPropertyChanged {
+        
+        private string characteristicValueDataField;
+        
+        private string measurementDataField;
+        
+        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
+        public string CharacteristicValueData {
+            get {
+                return this.characteristicValueDataField;
+            }
+            set {
+                this.characteristicValueDataField = value;
+                this.RaisePropertyChanged("CharacteristicValueData");
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
+        public string MeasurementData {
+            get {
+                return this.measurementDataField;
+            }
+            set {
+                this.measurementDataField = value;
+                this.RaisePropertyChanged("MeasurementData");
+            }
+        }
+        
+        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
+        
+        protected void RaisePropertyChanged(string propertyName) {
+            System.ComponentModel.PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
+            if ((propertyChanged != null)) {
+                propertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
+            }
+        }
+    }
+}

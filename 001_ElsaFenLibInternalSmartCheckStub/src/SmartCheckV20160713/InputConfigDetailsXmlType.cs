@@ -1,0 +1,39 @@
+namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20160713 {
+    using System.CodeDom.Compiler;
+    using System.Diagnostics;
+    using System.Xml.Serialization;
+    using System;
+    using System.ComponentModel;
+    
+    
+    [GeneratedCodeAttribute("System.Xml", "4.7.2612.0")]
+    [SerializableAttribute()]
+    [DebuggerStepThroughAttribute()]
+    [DesignerCategoryAttribute("code")]
+    [XmlTypeAttribute(Namespace="http://vendor.example/2016/07/13/synergia/")]
+    public class InputConfigDetailsXmlType : object, INotifyPropertyChanged {
+        
+        private object itemField;
+        
+        [XmlElement("AnalogInputConfig", typeof(AnalogInputConfigType), Order=0)]
+        [XmlElement("DigitalInputConfig", typeof(DigitalInputConfigType), Order=0)]
+        public object Item {
+            get {
+                return this.itemField;
+            }
+            set {
+                this.itemField = value;
+                this.RaisePropertyChanged("Item");
+            }
+        }
+        
+        public event PropertyChangedEventHandler PropertyChanged;
+        
+        protected void RaisePropertyChanged(string propertyName) {
+            PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
+            if ((propertyChanged != null)) {
+                propertyChanged(this, new PropertyChangedEventArgs(propertyName));
+            }
+        }
+    }
+}

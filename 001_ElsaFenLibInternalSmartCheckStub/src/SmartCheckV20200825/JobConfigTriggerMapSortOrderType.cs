@@ -1,0 +1,60 @@
+namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20200825 {
+    using System.Xml.Serialization;
+
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2020/08/25/synergia/")]
+    public class JobConfigTriggerMapSortOrderType : object, System.ComponentModel.INotifyPropertyChanged {
+        
+        private SortOrderType jobConfigField;
+        
+        private SortOrderType triggerField;
+        
+        private SortOrderType activeField;
+        
+        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
+        public SortOrderType JobConfig {
+            get {
+                return this.jobConfigField;
+            }
+            set {
+                this.jobConfigField = value;
+                this.RaisePropertyChanged("JobConfig");
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
+        public SortOrderType Trigger {
+            get {
+                return this.triggerField;
+            }
+            set {
+                this.triggerField = value;
+                this.RaisePropertyChanged("Trigger");
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Order=2)]
+        public SortOrderType Active {
+            get {
+                return this.activeField;
+            }
+            set {
+                this.activeField = value;
+                this.RaisePropertyChanged("Active");
+            }
+        }
+        
+        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
+        
+        protected void RaisePropertyChanged(string propertyName) {
+            System.ComponentModel.PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
+            if ((propertyChanged != null)) {
+                propertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
+            }
+        }
+    }
+}

@@ -1,0 +1,1339 @@
+using ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20200825;
+using System.ServiceModel;
+using System.Threading.Tasks;
+namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20200825 {
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    public class smartcheckClient : System.ServiceModel.ClientBase<smartcheck>, smartcheck {
+        
+        public smartcheckClient() {
+        }
+        
+        public smartcheckClient(string endpointConfigurationName) : 
+                base(endpointConfigurationName) {
+        }
+        
+        public smartcheckClient(string endpointConfigurationName, string remoteAddress) : 
+                base(endpointConfigurationName, remoteAddress) {
+        }
+        
+        public smartcheckClient(string endpointConfigurationName, System.ServiceModel.EndpointAddress remoteAddress) : 
+                base(endpointConfigurationName, remoteAddress) {
+        }
+        
+        public smartcheckClient(System.ServiceModel.Channels.Binding binding, System.ServiceModel.EndpointAddress remoteAddress) : 
+                base(binding, remoteAddress) {
+        }
+        
+        [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+        authenticateResponse1 smartcheck.authenticate(authenticateRequest request) {
+            return base.Channel.authenticate(request);
+        }
+        
+        public authenticateResponse authenticate(authenticate authenticate1) {
+            authenticateRequest request = new authenticateRequest();
+            request.authenticate = authenticate1;
+            authenticateResponse1 retVal = ((smartcheck)(this)).authenticate(request);
+            return retVal.authenticateResponse;
+        }
+        
+        [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+        System.Threading.Tasks.Task<authenticateResponse1> smartcheck.authenticateAsync(authenticateRequest request) {
+            return base.Channel.authenticateAsync(request);
+        }
+        
+        public System.Threading.Tasks.Task<authenticateResponse1> authenticateAsync(authenticate authenticate) {
+            authenticateRequest request = new authenticateRequest();
+            request.authenticate = authenticate;
+            return ((smartcheck)(this)).authenticateAsync(request);
+        }
+        
+        [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+        changePasswordResponse1 smartcheck.changePassword(changePasswordRequest request) {
+            return base.Channel.changePassword(request);
+        }
+        
+        public changePasswordResponse changePassword(changePassword changePassword1) {
+            changePasswordRequest request = new changePasswordRequest();
+            request.changePassword = changePassword1;
+            changePasswordResponse1 retVal = ((smartcheck)(this)).changePassword(request);
+            return retVal.changePasswordResponse;
+        }
+        
+        [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+        System.Threading.Tasks.Task<changePasswordResponse1> smartcheck.changePasswordAsync(changePasswordRequest request) {
+            return base.Channel.changePasswordAsync(request);
+        }
+        
+        public System.Threading.Tasks.Task<changePasswordResponse1> changePasswordAsync(changePassword changePassword) {
+            changePasswordRequest request = new changePasswordRequest();
+            request.changePassword = changePassword;
+            return ((smartcheck)(this)).changePasswordAsync(request);
+        }
+        
+        [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+        changeDeviceNameResponse1 smartcheck.changeDeviceName(changeDeviceNameRequest request) {
+            return base.Channel.changeDeviceName(request);
+        }
+        
+        public changeDeviceNameResponse changeDeviceName(changeDeviceName changeDeviceName1) {
+            changeDeviceNameRequest request = new changeDeviceNameRequest();
+            request.changeDeviceName = changeDeviceName1;
+            changeDeviceNameResponse1 retVal = ((smartcheck)(this)).changeDeviceName(request);
+            return retVal.changeDeviceNameResponse;
+        }
+        
+        [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+        System.Threading.Tasks.Task<changeDeviceNameResponse1> smartcheck.changeDeviceNameAsync(changeDeviceNameRequest request) {
+            return base.Channel.changeDeviceNameAsync(request);
+        }
+        
+        public System.Threading.Tasks.Task<changeDeviceNameResponse1> changeDeviceNameAsync(changeDeviceName changeDeviceName) {
+            changeDeviceNameRequest request = new changeDeviceNameRequest();
+            request.changeDeviceName = changeDeviceName;
+            return ((smartcheck)(this)).changeDeviceNameAsync(request);
+        }
+        
+        [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+        changeDeviceSecurityResponse1 smartcheck.changeDeviceSecurity(changeDeviceSecurityRequest request) {
+            return base.Channel.changeDeviceSecurity(request);
+        }
+        
+        public changeDeviceSecurityResponse changeDeviceSecurity(changeDeviceSecurity changeDeviceSecurity1) {
+            changeDeviceSecurityRequest request = new changeDeviceSecurityRequest();
+            request.changeDeviceSecurity = changeDeviceSecurity1;
+            changeDeviceSecurityResponse1 retVal = ((smartcheck)(this)).changeDeviceSecurity(request);
+            return retVal.changeDeviceSecurityResponse;
+        }
+        
+        [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+        System.Threading.Tasks.Task<changeDeviceSecurityResponse1> smartcheck.changeDeviceSecurityAsync(changeDeviceSecurityRequest request) {
+            return base.Channel.changeDeviceSecurityAsync(request);
+        }
+        
+        public System.Threading.Tasks.Task<changeDeviceSecurityResponse1> changeDeviceSecurityAsync(changeDeviceSecurity changeDeviceSecurity) {
+            changeDeviceSecurityRequest request = new changeDeviceSecurityRequest();
+            request.changeDeviceSecurity = changeDeviceSecurity;
+            return ((smartcheck)(this)).changeDeviceSecurityAsync(request);
+        }
+        
+        [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+        changeDeviceSettingsResponse1 smartcheck.changeDeviceSettings(changeDeviceSettingsRequest request) {
+            return base.Channel.changeDeviceSettings(request);
+        }
+        
+        public changeDeviceSettingsResponse changeDeviceSettings(changeDeviceSettings changeDeviceSettings1) {
+            changeDeviceSettingsRequest request = new changeDeviceSettingsRequest();
+            request.changeDeviceSettings = changeDeviceSettings1;
+            changeDeviceSettingsResponse1 retVal = ((smartcheck)(this)).changeDeviceSettings(request);
+            return retVal.changeDeviceSettingsResponse;
+        }
+        
+        [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+        System.Threading.Tasks.Task<changeDeviceSettingsResponse1> smartcheck.changeDeviceSettingsAsync(changeDeviceSettingsRequest request) {
+            return base.Channel.changeDeviceSettingsAsync(request);
+        }
+        
+        public System.Threading.Tasks.Task<changeDeviceSettingsResponse1> changeDeviceSettingsAsync(changeDeviceSettings changeDeviceSettings) {
+            changeDeviceSettingsRequest request = new changeDeviceSettingsRequest();
+            request.changeDeviceSettings = changeDeviceSettings;
+            return ((smartcheck)(this)).changeDeviceSettingsAsync(request);
+        }
+        
+        [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+        systemInfoResponse1 smartcheck.systemInfo(systemInfoRequest request) {
+            return base.Channel.systemInfo(request);
+        }
+        
+        public systemInfoResponse systemInfo(systemInfo systemInfo1) {
+            systemInfoRequest request = new systemInfoRequest();
+            request.systemInfo = systemInfo1;
+            systemInfoResponse1 retVal = ((smartcheck)(this)).systemInfo(request);
+            return retVal.systemInfoResponse;
+        }
+        
+        [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+        System.Threading.Tasks.Task<systemInfoResponse1> smartcheck.systemInfoAsync(systemInfoRequest request) {
+            return base.Channel.systemInfoAsync(request);
+        }
+        
+        public System.Threading.Tasks.Task<systemInfoResponse1> systemInfoAsync(systemInfo systemInfo) {
+            systemInfoRequest request = new systemInfoRequest();
+            request.systemInfo = systemInfo;
+            return ((smartcheck)(this)).systemInfoAsync(request);
+        }
+        
+        [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+        loadUserListResponse smartcheck.loadUserList(loadUserListRequest request) {
+            return base.Channel.loadUserList(request);
+        }
+        
+        public string[] loadUserList(loadUserList loadUserList1) {
+            loadUserListRequest request = new loadUserListRequest();
+            request.loadUserList = loadUserList1;
+            loadUserListResponse retVal = ((smartcheck)(this)).loadUserList(request);
+            return retVal.loadUserListResponse1;
+        }
+        
+        [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+        System.Threading.Tasks.Task<loadUserListResponse> smartcheck.loadUserListAsync(loadUserListRequest request) {
+            return base.Channel.loadUserListAsync(request);
+        }
+        
+        public System.Threading.Tasks.Task<loadUserListResponse> loadUserListAsync(loadUserList loadUserList) {
+            loadUserListRequest request = new loadUserListRequest();
+            request.loadUserList = loadUserList;
+            return ((smartcheck)(this)).loadUserListAsync(request);
+        }
+        
+        [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+        deleteDataResponse1 smartcheck.deleteData(deleteDataRequest request) {
+            return base.Channel.deleteData(request);
+        }
+        
+        public deleteDataResponse deleteData(deleteData deleteData1) {
+            deleteDataRequest request = new deleteDataRequest();
+            request.deleteData = deleteData1;
+            deleteDataResponse1 retVal = ((smartcheck)(this)).deleteData(request);
+            return retVal.deleteDataResponse;
+        }
+        
+        [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+        System.Threading.Tasks.Task<deleteDataResponse1> smartcheck.deleteDataAsync(deleteDataRequest request) {
+            return base.Channel.deleteDataAsync(request);
+        }
+        
+        public System.Threading.Tasks.Task<deleteDataResponse1> deleteDataAsync(deleteData deleteData) {
+            deleteDataRequest request = new deleteDataRequest();
+            request.deleteData = deleteData;
+            return ((smartcheck)(this)).deleteDataAsync(request);
+        }
+        
+        [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+        unitConvertRequestResponse smartcheck.unitConvertRequest(unitConvertRequestRequest request) {
+            return base.Channel.unitConvertRequest(request);
+        }
+        
+        public unitConvertResponse unitConvertRequest(unitConvertRequest unitConvertRequest1) {
+            unitConvertRequestRequest request = new unitConvertRequestRequest();
+            request.unitConvertRequest = unitConvertRequest1;
+            unitConvertRequestResponse retVal = ((smartcheck)(this)).unitConvertRequest(request);
+            return retVal.unitConvertResponse;
+        }
+        
+        [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+        System.Threading.Tasks.Task<unitConvertRequestResponse> smartcheck.unitConvertRequestAsync(unitConvertRequestRequest request) {
+            return base.Channel.unitConvertRequestAsync(request);
+        }
+        
+        public System.Threading.Tasks.Task<unitConvertRequestResponse> unitConvertRequestAsync(unitConvertRequest unitConvertRequest) {
+            unitConvertRequestRequest request = new unitConvertRequestRequest();
+            request.unitConvertRequest = unitConvertRequest;
+            return ((smartcheck)(this)).unitConvertRequestAsync(request);
+        }
+        
+        [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+        systemTimeResponse1 smartcheck.systemTime(systemTimeRequest request) {
+            return base.Channel.systemTime(request);
+        }
+        
+        public systemTimeResponse systemTime(systemTime systemTime1) {
+            systemTimeRequest request = new systemTimeRequest();
+            request.systemTime = systemTime1;
+            systemTimeResponse1 retVal = ((smartcheck)(this)).systemTime(request);
+            return retVal.systemTimeResponse;
+        }
+        
+        [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+        System.Threading.Tasks.Task<systemTimeResponse1> smartcheck.systemTimeAsync(systemTimeRequest request) {
+            return base.Channel.systemTimeAsync(request);
+        }
+        
+        public System.Threading.Tasks.Task<systemTimeResponse1> systemTimeAsync(systemTime systemTime) {
+            systemTimeRequest request = new systemTimeRequest();
+            request.systemTime = systemTime;
+            return ((smartcheck)(this)).systemTimeAsync(request);
+        }
+        
+        [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+        showLicensesResponse smartcheck.showLicenses(showLicensesRequest request) {
+            return base.Channel.showLicenses(request);
+        }
+        
+        public licensesResponse showLicenses(showLicenses showLicenses1) {
+            showLicensesRequest request = new showLicensesRequest();
+            request.showLicenses = showLicenses1;
+            showLicensesResponse retVal = ((smartcheck)(this)).showLicenses(request);
+            return retVal.licensesResponse;
+        }
+        
+        [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+        System.Threading.Tasks.Task<showLicensesResponse> smartcheck.showLicensesAsync(showLicensesRequest request) {
+            return base.Channel.showLicensesAsync(request);
+        }
+        
+        public System.Threading.Tasks.Task<showLicensesResponse> showLicensesAsync(showLicenses showLicenses) {
+            showLicensesRequest request = new showLicensesRequest();
+            request.showLicenses = showLicenses;
+            return ((smartcheck)(this)).showLicensesAsync(request);
+        }
+        
+        [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+        showLicensesResponse smartcheck.addLicenses(addLicensesRequest request) {
+            return base.Channel.addLicenses(request);
+        }
+        
+        public licensesResponse addLicenses(addLicenses addLicenses1) {
+            addLicensesRequest request = new addLicensesRequest();
+            request.addLicenses = addLicenses1;
+            showLicensesResponse retVal = ((smartcheck)(this)).addLicenses(request);
+            return retVal.licensesResponse;
+        }
+        
+        [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+        System.Threading.Tasks.Task<showLicensesResponse> smartcheck.addLicensesAsync(addLicensesRequest request) {
+            return base.Channel.addLicensesAsync(request);
+        }
+        
+        public System.Threading.Tasks.Task<showLicensesResponse> addLicensesAsync(addLicenses addLicenses) {
+            addLicensesRequest request = new addLicensesRequest();
+            request.addLicenses = addLicenses;
+            return ((smartcheck)(this)).addLicensesAsync(request);
+        }
+        
+        [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+        showLicensesResponse smartcheck.deleteLicenses(deleteLicensesRequest request) {
+            return base.Channel.deleteLicenses(request);
+        }
+        
+        public licensesResponse deleteLicenses(deleteLicenses deleteLicenses1) {
+            deleteLicensesRequest request = new deleteLicensesRequest();
+            request.deleteLicenses = deleteLicenses1;
+            showLicensesResponse retVal = ((smartcheck)(this)).deleteLicenses(request);
+            return retVal.licensesResponse;
+        }
+        
+        [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+        System.Threading.Tasks.Task<showLicensesResponse> smartcheck.deleteLicensesAsync(deleteLicensesRequest request) {
+            return base.Channel.deleteLicensesAsync(request);
+        }
+        
+        public System.Threading.Tasks.Task<showLicensesResponse> deleteLicensesAsync(deleteLicenses deleteLicenses) {
+            deleteLicensesRequest request = new deleteLicensesRequest();
+            request.deleteLicenses = deleteLicenses;
+            return ((smartcheck)(this)).deleteLicensesAsync(request);
+        }
+        
+        [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+        timeZoneInfoResponse smartcheck.timeZoneInfo(timeZoneInfoRequest1 request) {
+            return base.Channel.timeZoneInfo(request);
+        }
+        
+        public string[] timeZoneInfo(timeZoneInfoRequest timeZoneInfoRequest) {
+            timeZoneInfoRequest1 request = new timeZoneInfoRequest1();
+            request.timeZoneInfoRequest = timeZoneInfoRequest;
+            timeZoneInfoResponse retVal = ((smartcheck)(this)).timeZoneInfo(request);
+            return retVal.timeZoneInfoResponse1;
+        }
+        
+        [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+        System.Threading.Tasks.Task<timeZoneInfoResponse> smartcheck.timeZoneInfoAsync(timeZoneInfoRequest1 request) {
+            return base.Channel.timeZoneInfoAsync(request);
+        }
+        
+        public System.Threading.Tasks.Task<timeZoneInfoResponse> timeZoneInfoAsync(timeZoneInfoRequest timeZoneInfoRequest) {
+            timeZoneInfoRequest1 request = new timeZoneInfoRequest1();
+            request.timeZoneInfoRequest = timeZoneInfoRequest;
+            return ((smartcheck)(this)).timeZoneInfoAsync(request);
+        }
+        
+        [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+        liveViewDataResponse smartcheck.liveViewData(liveViewDataRequest request) {
+            return base.Channel.liveViewData(request);
+        }
+        
+        public LiveViewDataType[] liveViewData(liveViewData liveViewData1) {
+            liveViewDataRequest request = new liveViewDataRequest();
+            request.liveViewData = liveViewData1;
+            liveViewDataResponse retVal = ((smartcheck)(this)).liveViewData(request);
+            return retVal.liveViewDataResponse1;
+        }
+        
+        [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+        System.Threading.Tasks.Task<liveViewDataResponse> smartcheck.liveViewDataAsync(liveViewDataRequest request) {
+            return base.Channel.liveViewDataAsync(request);
+        }
+        
+        public System.Threading.Tasks.Task<liveViewDataResponse> liveViewDataAsync(liveViewData liveViewData) {
+            liveViewDataRequest request = new liveViewDataRequest();
+            request.liveViewData = liveViewData;
+            return ((smartcheck)(this)).liveViewDataAsync(request);
+        }
+        
+        [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+        liveCharacteristicValueResponse smartcheck.liveCharacteristicValue(liveCharacteristicValueRequest request) {
+            return base.Channel.liveCharacteristicValue(request);
+        }
+        
+        public LiveCharacteristicValueDataType[] liveCharacteristicValue(liveCharacteristicValue liveCharacteristicValue1) {
+            liveCharacteristicValueRequest request = new liveCharacteristicValueRequest();
+            request.liveCharacteristicValue = liveCharacteristicValue1;
+            liveCharacteristicValueResponse retVal = ((smartcheck)(this)).liveCharacteristicValue(request);
+            return retVal.liveCharacteristicValueResponse1;
+        }
+        
+        [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+        System.Threading.Tasks.Task<liveCharacteristicValueResponse> smartcheck.liveCharacteristicValueAsync(liveCharacteristicValueRequest request) {
+            return base.Channel.liveCharacteristicValueAsync(request);
+        }
+        
+        public System.Threading.Tasks.Task<liveCharacteristicValueResponse> liveCharacteristicValueAsync(liveCharacteristicValue liveCharacteristicValue) {
+            liveCharacteristicValueRequest request = new liveCharacteristicValueRequest();
+            request.liveCharacteristicValue = liveCharacteristicValue;
+            return ((smartcheck)(this)).liveCharacteristicValueAsync(request);
+        }
+        
+        [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+        liveOutputValueResponse smartcheck.liveOutputValue(liveOutputValueRequest request) {
+            return base.Channel.liveOutputValue(request);
+        }
+        
+        public LiveOutputValueDataType[] liveOutputValue(liveOutputValue liveOutputValue1) {
+            liveOutputValueRequest request = new liveOutputValueRequest();
+            request.liveOutputValue = liveOutputValue1;
+            liveOutputValueResponse retVal = ((smartcheck)(this)).liveOutputValue(request);
+            return retVal.liveOutputValueResponse1;
+        }
+        
+        [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+        System.Threading.Tasks.Task<liveOutputValueResponse> smartcheck.liveOutputValueAsync(liveOutputValueRequest request) {
+            return base.Channel.liveOutputValueAsync(request);
+        }
+        
+        public System.Threading.Tasks.Task<liveOutputValueResponse> liveOutputValueAsync(liveOutputValue liveOutputValue) {
+            liveOutputValueRequest request = new liveOutputValueRequest();
+            request.liveOutputValue = liveOutputValue;
+            return ((smartcheck)(this)).liveOutputValueAsync(request);
+        }
+        
+        [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+        loadSignalResponse1 smartcheck.loadSignal(loadSignalRequest1 request) {
+            return base.Channel.loadSignal(request);
+        }
+        
+        public loadSignalResponse loadSignal(loadSignalRequest loadSignalRequest) {
+            loadSignalRequest1 request = new loadSignalRequest1();
+            request.loadSignalRequest = loadSignalRequest;
+            loadSignalResponse1 retVal = ((smartcheck)(this)).loadSignal(request);
+            return retVal.loadSignalResponse;
+        }
+
+        [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+        System.Threading.Tasks.Task<loadSignalResponse1> smartcheck.loadSignalAsync(loadSignalRequest1 request) {
+            return base.Channel.loadSignalAsync(request);
+        }
+        
+        public System.Threading.Tasks.Task<loadSignalResponse1> loadSignalAsync(loadSignalRequest loadSignalRequest) {
+            loadSignalRequest1 request = new loadSignalRequest1();
+            request.loadSignalRequest = loadSignalRequest;
+            return ((smartcheck)(this)).loadSignalAsync(request);
+        }
+        
+        [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+        loadTimeSignalResponse1 smartcheck.loadTimeSignal(loadTimeSignalRequest1 request) {
+            return base.Channel.loadTimeSignal(request);
+        }
+        
+        public loadTimeSignalResponse loadTimeSignal(loadTimeSignalRequest loadTimeSignalRequest) {
+            loadTimeSignalRequest1 request = new loadTimeSignalRequest1();
+            request.loadTimeSignalRequest = loadTimeSignalRequest;
+            loadTimeSignalResponse1 retVal = ((smartcheck)(this)).loadTimeSignal(request);
+            return retVal.loadTimeSignalResponse;
+        }
+        
+        [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+        System.Threading.Tasks.Task<loadTimeSignalResponse1> smartcheck.loadTimeSignalAsync(loadTimeSignalRequest1 request) {
+            return base.Channel.loadTimeSignalAsync(request);
+        }
+        
+        public System.Threading.Tasks.Task<loadTimeSignalResponse1> loadTimeSignalAsync(loadTimeSignalRequest loadTimeSignalRequest) {
+            loadTimeSignalRequest1 request = new loadTimeSignalRequest1();
+            request.loadTimeSignalRequest = loadTimeSignalRequest;
+            return ((smartcheck)(this)).loadTimeSignalAsync(request);
+        }
+        
+        [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+        loadClassificationMatricesResponse smartcheck.loadClassificationMatrices(loadClassificationMatricesRequest1 request) {
+            return base.Channel.loadClassificationMatrices(request);
+        }
+        
+        public ClassificationDataType[] loadClassificationMatrices(loadClassificationMatricesRequest loadClassificationMatricesRequest) {
+            loadClassificationMatricesRequest1 request = new loadClassificationMatricesRequest1();
+            request.loadClassificationMatricesRequest = loadClassificationMatricesRequest;
+            loadClassificationMatricesResponse retVal = ((smartcheck)(this)).loadClassificationMatrices(request);
+            return retVal.loadClassificationMatricesResponse1;
+        }
+        
+        [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+        System.Threading.Tasks.Task<loadClassificationMatricesResponse> smartcheck.loadClassificationMatricesAsync(loadClassificationMatricesRequest1 request) {
+            return base.Channel.loadClassificationMatricesAsync(request);
+        }
+        
+        public System.Threading.Tasks.Task<loadClassificationMatricesResponse> loadClassificationMatricesAsync(loadClassificationMatricesRequest loadClassificationMatricesRequest) {
+            loadClassificationMatricesRequest1 request = new loadClassificationMatricesRequest1();
+            request.loadClassificationMatricesRequest = loadClassificationMatricesRequest;
+            return ((smartcheck)(this)).loadClassificationMatricesAsync(request);
+        }
+        
+        [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+        loadTrendResponse1 smartcheck.loadTrend(loadTrendRequest1 request) {
+            return base.Channel.loadTrend(request);
+        }
+        
+        public loadTrendResponse loadTrend(loadTrendRequest loadTrendRequest) {
+            loadTrendRequest1 request = new loadTrendRequest1();
+            request.loadTrendRequest = loadTrendRequest;
+            loadTrendResponse1 retVal = ((smartcheck)(this)).loadTrend(request);
+            return retVal.loadTrendResponse;
+        }
+        
+        [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+        System.Threading.Tasks.Task<loadTrendResponse1> smartcheck.loadTrendAsync(loadTrendRequest1 request) {
+            return base.Channel.loadTrendAsync(request);
+        }
+        
+        public System.Threading.Tasks.Task<loadTrendResponse1> loadTrendAsync(loadTrendRequest loadTrendRequest) {
+            loadTrendRequest1 request = new loadTrendRequest1();
+            request.loadTrendRequest = loadTrendRequest;
+            return ((smartcheck)(this)).loadTrendAsync(request);
+        }
+        
+        [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+        loadAlarmValuesResponse1 smartcheck.loadAlarmValues(loadAlarmValuesRequest1 request) {
+            return base.Channel.loadAlarmValues(request);
+        }
+        
+        public loadAlarmValuesResponse loadAlarmValues(loadAlarmValuesRequest loadAlarmValuesRequest) {
+            loadAlarmValuesRequest1 request = new loadAlarmValuesRequest1();
+            request.loadAlarmValuesRequest = loadAlarmValuesRequest;
+            loadAlarmValuesResponse1 retVal = ((smartcheck)(this)).loadAlarmValues(request);
+            return retVal.loadAlarmValuesResponse;
+        }
+        
+        [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+        System.Threading.Tasks.Task<loadAlarmValuesResponse1> smartcheck.loadAlarmValuesAsync(loadAlarmValuesRequest1 request) {
+            return base.Channel.loadAlarmValuesAsync(request);
+        }
+        
+        public System.Threading.Tasks.Task<loadAlarmValuesResponse1> loadAlarmValuesAsync(loadAlarmValuesRequest loadAlarmValuesRequest) {
+            loadAlarmValuesRequest1 request = new loadAlarmValuesRequest1();
+            request.loadAlarmValuesRequest = loadAlarmValuesRequest;
+            return ((smartcheck)(this)).loadAlarmValuesAsync(request);
+        }
+        
+        [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+        resetAlarmStatusResponse1 smartcheck.resetAlarmStatus(resetAlarmStatusRequest1 request) {
+            return base.Channel.resetAlarmStatus(request);
+        }
+        
+        public resetAlarmStatusResponse resetAlarmStatus(resetAlarmStatusRequest resetAlarmStatusRequest) {
+            resetAlarmStatusRequest1 request = new resetAlarmStatusRequest1();
+            request.resetAlarmStatusRequest = resetAlarmStatusRequest;
+            resetAlarmStatusResponse1 retVal = ((smartcheck)(this)).resetAlarmStatus(request);
+            return retVal.resetAlarmStatusResponse;
+        }
+        
+        [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+        System.Threading.Tasks.Task<resetAlarmStatusResponse1> smartcheck.resetAlarmStatusAsync(resetAlarmStatusRequest1 request) {
+            return base.Channel.resetAlarmStatusAsync(request);
+        }
+        
+        public System.Threading.Tasks.Task<resetAlarmStatusResponse1> resetAlarmStatusAsync(resetAlarmStatusRequest resetAlarmStatusRequest) {
+            resetAlarmStatusRequest1 request = new resetAlarmStatusRequest1();
+            request.resetAlarmStatusRequest = resetAlarmStatusRequest;
+            return ((smartcheck)(this)).resetAlarmStatusAsync(request);
+        }
+        
+        [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+        startLearningModeResponse1 smartcheck.startLearningMode(startLearningModeRequest1 request) {
+            return base.Channel.startLearningMode(request);
+        }
+        
+        public startLearningModeResponse startLearningMode(startLearningModeRequest startLearningModeRequest) {
+            startLearningModeRequest1 request = new startLearningModeRequest1();
+            request.startLearningModeRequest = startLearningModeRequest;
+            startLearningModeResponse1 retVal = ((smartcheck)(this)).startLearningMode(request);
+            return retVal.startLearningModeResponse;
+        }
+        
+        [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+        System.Threading.Tasks.Task<startLearningModeResponse1> smartcheck.startLearningModeAsync(startLearningModeRequest1 request) {
+            return base.Channel.startLearningModeAsync(request);
+        }
+        
+        public System.Threading.Tasks.Task<startLearningModeResponse1> startLearningModeAsync(startLearningModeRequest startLearningModeRequest) {
+            startLearningModeRequest1 request = new startLearningModeRequest1();
+            request.startLearningModeRequest = startLearningModeRequest;
+            return ((smartcheck)(this)).startLearningModeAsync(request);
+        }
+        
+        [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+        interruptMeasurementResponse1 smartcheck.interruptMeasurement(interruptMeasurementRequest1 request) {
+            return base.Channel.interruptMeasurement(request);
+        }
+        
+        public interruptMeasurementResponse interruptMeasurement(interruptMeasurementRequest interruptMeasurementRequest) {
+            interruptMeasurementRequest1 request = new interruptMeasurementRequest1();
+            request.interruptMeasurementRequest = interruptMeasurementRequest;
+            interruptMeasurementResponse1 retVal = ((smartcheck)(this)).interruptMeasurement(request);
+            return retVal.interruptMeasurementResponse;
+        }
+        
+        [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+        System.Threading.Tasks.Task<interruptMeasurementResponse1> smartcheck.interruptMeasurementAsync(interruptMeasurementRequest1 request) {
+            return base.Channel.interruptMeasurementAsync(request);
+        }
+        
+        public System.Threading.Tasks.Task<interruptMeasurementResponse1> interruptMeasurementAsync(interruptMeasurementRequest interruptMeasurementRequest) {
+            interruptMeasurementRequest1 request = new interruptMeasurementRequest1();
+            request.interruptMeasurementRequest = interruptMeasurementRequest;
+            return ((smartcheck)(this)).interruptMeasurementAsync(request);
+        }
+        
+        [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+        testExternalDeviceConnectionResponse1 smartcheck.testExternalDeviceConnection(testExternalDeviceConnectionRequest1 request) {
+            return base.Channel.testExternalDeviceConnection(request);
+        }
+        
+        public testExternalDeviceConnectionResponse testExternalDeviceConnection(testExternalDeviceConnectionRequest testExternalDeviceConnectionRequest) {
+            testExternalDeviceConnectionRequest1 request = new testExternalDeviceConnectionRequest1();
+            request.testExternalDeviceConnectionRequest = testExternalDeviceConnectionRequest;
+            testExternalDeviceConnectionResponse1 retVal = ((smartcheck)(this)).testExternalDeviceConnection(request);
+            return retVal.testExternalDeviceConnectionResponse;
+        }
+        
+        [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+        System.Threading.Tasks.Task<testExternalDeviceConnectionResponse1> smartcheck.testExternalDeviceConnectionAsync(testExternalDeviceConnectionRequest1 request) {
+            return base.Channel.testExternalDeviceConnectionAsync(request);
+        }
+        
+        public System.Threading.Tasks.Task<testExternalDeviceConnectionResponse1> testExternalDeviceConnectionAsync(testExternalDeviceConnectionRequest testExternalDeviceConnectionRequest) {
+            testExternalDeviceConnectionRequest1 request = new testExternalDeviceConnectionRequest1();
+            request.testExternalDeviceConnectionRequest = testExternalDeviceConnectionRequest;
+            return ((smartcheck)(this)).testExternalDeviceConnectionAsync(request);
+        }
+        
+        [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+        testOutputResponse1 smartcheck.testOutput(testOutputRequest1 request) {
+            return base.Channel.testOutput(request);
+        }
+        
+        public testOutputResponse testOutput(testOutputRequest testOutputRequest) {
+            testOutputRequest1 request = new testOutputRequest1();
+            request.testOutputRequest = testOutputRequest;
+            testOutputResponse1 retVal = ((smartcheck)(this)).testOutput(request);
+            return retVal.testOutputResponse;
+        }
+        
+        [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+        System.Threading.Tasks.Task<testOutputResponse1> smartcheck.testOutputAsync(testOutputRequest1 request) {
+            return base.Channel.testOutputAsync(request);
+        }
+        
+        public System.Threading.Tasks.Task<testOutputResponse1> testOutputAsync(testOutputRequest testOutputRequest) {
+            testOutputRequest1 request = new testOutputRequest1();
+            request.testOutputRequest = testOutputRequest;
+            return ((smartcheck)(this)).testOutputAsync(request);
+        }
+        
+        [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+        moduleIdentifyResponse smartcheck.moduleIdentify(moduleIdentifyRequest1 request) {
+            return base.Channel.moduleIdentify(request);
+        }
+        
+        public string[] moduleIdentify(moduleIdentifyRequest moduleIdentifyRequest) {
+            moduleIdentifyRequest1 request = new moduleIdentifyRequest1();
+            request.moduleIdentifyRequest = moduleIdentifyRequest;
+            moduleIdentifyResponse retVal = ((smartcheck)(this)).moduleIdentify(request);
+            return retVal.moduleIdentifyResponse1;
+        }
+        
+        [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+        System.Threading.Tasks.Task<moduleIdentifyResponse> smartcheck.moduleIdentifyAsync(moduleIdentifyRequest1 request) {
+            return base.Channel.moduleIdentifyAsync(request);
+        }
+        
+        public System.Threading.Tasks.Task<moduleIdentifyResponse> moduleIdentifyAsync(moduleIdentifyRequest moduleIdentifyRequest) {
+            moduleIdentifyRequest1 request = new moduleIdentifyRequest1();
+            request.moduleIdentifyRequest = moduleIdentifyRequest;
+            return ((smartcheck)(this)).moduleIdentifyAsync(request);
+        }
+        
+        [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+        changeModuleParameterResponse1 smartcheck.changeModuleParameter(changeModuleParameterRequest1 request) {
+            return base.Channel.changeModuleParameter(request);
+        }
+        
+        public changeModuleParameterResponse changeModuleParameter(changeModuleParameterRequest changeModuleParameterRequest) {
+            changeModuleParameterRequest1 request = new changeModuleParameterRequest1();
+            request.changeModuleParameterRequest = changeModuleParameterRequest;
+            changeModuleParameterResponse1 retVal = ((smartcheck)(this)).changeModuleParameter(request);
+            return retVal.changeModuleParameterResponse;
+        }
+        
+        [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+        System.Threading.Tasks.Task<changeModuleParameterResponse1> smartcheck.changeModuleParameterAsync(changeModuleParameterRequest1 request) {
+            return base.Channel.changeModuleParameterAsync(request);
+        }
+        
+        public System.Threading.Tasks.Task<changeModuleParameterResponse1> changeModuleParameterAsync(changeModuleParameterRequest changeModuleParameterRequest) {
+            changeModuleParameterRequest1 request = new changeModuleParameterRequest1();
+            request.changeModuleParameterRequest = changeModuleParameterRequest;
+            return ((smartcheck)(this)).changeModuleParameterAsync(request);
+        }
+        
+        [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+        deleteModuleResponse1 smartcheck.deleteModule(deleteModuleRequest1 request) {
+            return base.Channel.deleteModule(request);
+        }
+        
+        public deleteModuleResponse deleteModule(deleteModuleRequest deleteModuleRequest) {
+            deleteModuleRequest1 request = new deleteModuleRequest1();
+            request.deleteModuleRequest = deleteModuleRequest;
+            deleteModuleResponse1 retVal = ((smartcheck)(this)).deleteModule(request);
+            return retVal.deleteModuleResponse;
+        }
+        
+        [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+        System.Threading.Tasks.Task<deleteModuleResponse1> smartcheck.deleteModuleAsync(deleteModuleRequest1 request) {
+            return base.Channel.deleteModuleAsync(request);
+        }
+        
+        public System.Threading.Tasks.Task<deleteModuleResponse1> deleteModuleAsync(deleteModuleRequest deleteModuleRequest) {
+            deleteModuleRequest1 request = new deleteModuleRequest1();
+            request.deleteModuleRequest = deleteModuleRequest;
+            return ((smartcheck)(this)).deleteModuleAsync(request);
+        }
+        
+        [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+        resetDeviceResponse1 smartcheck.resetDevice(resetDeviceRequest1 request) {
+            return base.Channel.resetDevice(request);
+        }
+        
+        public resetDeviceResponse resetDevice(resetDeviceRequest resetDeviceRequest) {
+            resetDeviceRequest1 request = new resetDeviceRequest1();
+            request.resetDeviceRequest = resetDeviceRequest;
+            resetDeviceResponse1 retVal = ((smartcheck)(this)).resetDevice(request);
+            return retVal.resetDeviceResponse;
+        }
+        
+        [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+        System.Threading.Tasks.Task<resetDeviceResponse1> smartcheck.resetDeviceAsync(resetDeviceRequest1 request) {
+            return base.Channel.resetDeviceAsync(request);
+        }
+        
+        public System.Threading.Tasks.Task<resetDeviceResponse1> resetDeviceAsync(resetDeviceRequest resetDeviceRequest) {
+            resetDeviceRequest1 request = new resetDeviceRequest1();
+            request.resetDeviceRequest = resetDeviceRequest;
+            return ((smartcheck)(this)).resetDeviceAsync(request);
+        }
+        
+        [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+        deleteUnusedBearingsResponse1 smartcheck.deleteUnusedBearings(deleteUnusedBearingsRequest1 request) {
+            return base.Channel.deleteUnusedBearings(request);
+        }
+        
+        public deleteUnusedBearingsResponse deleteUnusedBearings(deleteUnusedBearingsRequest deleteUnusedBearingsRequest) {
+            deleteUnusedBearingsRequest1 request = new deleteUnusedBearingsRequest1();
+            request.deleteUnusedBearingsRequest = deleteUnusedBearingsRequest;
+            deleteUnusedBearingsResponse1 retVal = ((smartcheck)(this)).deleteUnusedBearings(request);
+            return retVal.deleteUnusedBearingsResponse;
+        }
+        
+        [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+        System.Threading.Tasks.Task<deleteUnusedBearingsResponse1> smartcheck.deleteUnusedBearingsAsync(deleteUnusedBearingsRequest1 request) {
+            return base.Channel.deleteUnusedBearingsAsync(request);
+        }
+        
+        public System.Threading.Tasks.Task<deleteUnusedBearingsResponse1> deleteUnusedBearingsAsync(deleteUnusedBearingsRequest deleteUnusedBearingsRequest) {
+            deleteUnusedBearingsRequest1 request = new deleteUnusedBearingsRequest1();
+            request.deleteUnusedBearingsRequest = deleteUnusedBearingsRequest;
+            return ((smartcheck)(this)).deleteUnusedBearingsAsync(request);
+        }
+        
+        [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+        fileUploadResponse1 smartcheck.fileUpload(fileUploadRequest1 request) {
+            return base.Channel.fileUpload(request);
+        }
+        
+        public fileUploadResponse fileUpload(fileUploadRequest fileUploadRequest) {
+            fileUploadRequest1 request = new fileUploadRequest1();
+            request.fileUploadRequest = fileUploadRequest;
+            fileUploadResponse1 retVal = ((smartcheck)(this)).fileUpload(request);
+            return retVal.fileUploadResponse;
+        }
+        
+        [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+        System.Threading.Tasks.Task<fileUploadResponse1> smartcheck.fileUploadAsync(fileUploadRequest1 request) {
+            return base.Channel.fileUploadAsync(request);
+        }
+        
+        public System.Threading.Tasks.Task<fileUploadResponse1> fileUploadAsync(fileUploadRequest fileUploadRequest) {
+            fileUploadRequest1 request = new fileUploadRequest1();
+            request.fileUploadRequest = fileUploadRequest;
+            return ((smartcheck)(this)).fileUploadAsync(request);
+        }
+        
+        [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+        commitOilChangeResponse1 smartcheck.commitOilChange(commitOilChangeRequest1 request) {
+            return base.Channel.commitOilChange(request);
+        }
+        
+        public commitOilChangeResponse commitOilChange(commitOilChangeRequest commitOilChangeRequest) {
+            commitOilChangeRequest1 request = new commitOilChangeRequest1();
+            request.commitOilChangeRequest = commitOilChangeRequest;
+            commitOilChangeResponse1 retVal = ((smartcheck)(this)).commitOilChange(request);
+            return retVal.commitOilChangeResponse;
+        }
+        
+        [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+        System.Threading.Tasks.Task<commitOilChangeResponse1> smartcheck.commitOilChangeAsync(commitOilChangeRequest1 request) {
+            return base.Channel.commitOilChangeAsync(request);
+        }
+        
+        public System.Threading.Tasks.Task<commitOilChangeResponse1> commitOilChangeAsync(commitOilChangeRequest commitOilChangeRequest) {
+            commitOilChangeRequest1 request = new commitOilChangeRequest1();
+            request.commitOilChangeRequest = commitOilChangeRequest;
+            return ((smartcheck)(this)).commitOilChangeAsync(request);
+        }
+        
+        [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+        loadBearingManufacturerResponse1 smartcheck.loadBearingManufacturer(loadBearingManufacturerRequest1 request) {
+            return base.Channel.loadBearingManufacturer(request);
+        }
+        
+        public loadBearingManufacturerResponse loadBearingManufacturer(loadBearingManufacturerRequest loadBearingManufacturerRequest) {
+            loadBearingManufacturerRequest1 request = new loadBearingManufacturerRequest1();
+            request.loadBearingManufacturerRequest = loadBearingManufacturerRequest;
+            loadBearingManufacturerResponse1 retVal = ((smartcheck)(this)).loadBearingManufacturer(request);
+            return retVal.loadBearingManufacturerResponse;
+        }
+        
+        [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+        System.Threading.Tasks.Task<loadBearingManufacturerResponse1> smartcheck.loadBearingManufacturerAsync(loadBearingManufacturerRequest1 request) {
+            return base.Channel.loadBearingManufacturerAsync(request);
+        }
+        
+        public System.Threading.Tasks.Task<loadBearingManufacturerResponse1> loadBearingManufacturerAsync(loadBearingManufacturerRequest loadBearingManufacturerRequest) {
+            loadBearingManufacturerRequest1 request = new loadBearingManufacturerRequest1();
+            request.loadBearingManufacturerRequest = loadBearingManufacturerRequest;
+            return ((smartcheck)(this)).loadBearingManufacturerAsync(request);
+        }
+        
+        [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+        storeBearingManufacturerResponse1 smartcheck.storeBearingManufacturer(storeBearingManufacturerRequest1 request) {
+            return base.Channel.storeBearingManufacturer(request);
+        }
+        
+        public storeBearingManufacturerResponse storeBearingManufacturer(storeBearingManufacturerRequest storeBearingManufacturerRequest) {
+            storeBearingManufacturerRequest1 request = new storeBearingManufacturerRequest1();
+            request.storeBearingManufacturerRequest = storeBearingManufacturerRequest;
+            storeBearingManufacturerResponse1 retVal = ((smartcheck)(this)).storeBearingManufacturer(request);
+            return retVal.storeBearingManufacturerResponse;
+        }
+        
+        [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+        System.Threading.Tasks.Task<storeBearingManufacturerResponse1> smartcheck.storeBearingManufacturerAsync(storeBearingManufacturerRequest1 request) {
+            return base.Channel.storeBearingManufacturerAsync(request);
+        }
+        
+        public System.Threading.Tasks.Task<storeBearingManufacturerResponse1> storeBearingManufacturerAsync(storeBearingManufacturerRequest storeBearingManufacturerRequest) {
+            storeBearingManufacturerRequest1 request = new storeBearingManufacturerRequest1();
+            request.storeBearingManufacturerRequest = storeBearingManufacturerRequest;
+            return ((smartcheck)(this)).storeBearingManufacturerAsync(request);
+        }
+        
+        [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+        loadBearingCacheResponse1 smartcheck.loadBearingCache(loadBearingCacheRequest1 request) {
+            return base.Channel.loadBearingCache(request);
+        }
+        
+        public loadBearingCacheResponse loadBearingCache(loadBearingCacheRequest loadBearingCacheRequest) {
+            loadBearingCacheRequest1 request = new loadBearingCacheRequest1();
+            request.loadBearingCacheRequest = loadBearingCacheRequest;
+            loadBearingCacheResponse1 retVal = ((smartcheck)(this)).loadBearingCache(request);
+            return retVal.loadBearingCacheResponse;
+        }
+        
+        [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+        System.Threading.Tasks.Task<loadBearingCacheResponse1> smartcheck.loadBearingCacheAsync(loadBearingCacheRequest1 request) {
+            return base.Channel.loadBearingCacheAsync(request);
+        }
+        
+        public System.Threading.Tasks.Task<loadBearingCacheResponse1> loadBearingCacheAsync(loadBearingCacheRequest loadBearingCacheRequest) {
+            loadBearingCacheRequest1 request = new loadBearingCacheRequest1();
+            request.loadBearingCacheRequest = loadBearingCacheRequest;
+            return ((smartcheck)(this)).loadBearingCacheAsync(request);
+        }
+        
+        [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+        storeBearingCacheResponse1 smartcheck.storeBearingCache(storeBearingCacheRequest1 request) {
+            return base.Channel.storeBearingCache(request);
+        }
+        
+        public storeBearingCacheResponse storeBearingCache(storeBearingCacheRequest storeBearingCacheRequest) {
+            storeBearingCacheRequest1 request = new storeBearingCacheRequest1();
+            request.storeBearingCacheRequest = storeBearingCacheRequest;
+            storeBearingCacheResponse1 retVal = ((smartcheck)(this)).storeBearingCache(request);
+            return retVal.storeBearingCacheResponse;
+        }
+        
+        [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+        System.Threading.Tasks.Task<storeBearingCacheResponse1> smartcheck.storeBearingCacheAsync(storeBearingCacheRequest1 request) {
+            return base.Channel.storeBearingCacheAsync(request);
+        }
+        
+        public System.Threading.Tasks.Task<storeBearingCacheResponse1> storeBearingCacheAsync(storeBearingCacheRequest storeBearingCacheRequest) {
+            storeBearingCacheRequest1 request = new storeBearingCacheRequest1();
+            request.storeBearingCacheRequest = storeBearingCacheRequest;
+            return ((smartcheck)(this)).storeBearingCacheAsync(request);
+        }
+        
+        [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+        loadJobDataResponse1 smartcheck.loadJobData(loadJobDataRequest1 request) {
+            return base.Channel.loadJobData(request);
+        }
+        
+        public loadJobDataResponse loadJobData(loadJobDataRequest loadJobDataRequest) {
+            loadJobDataRequest1 request = new loadJobDataRequest1();
+            request.loadJobDataRequest = loadJobDataRequest;
+            loadJobDataResponse1 retVal = ((smartcheck)(this)).loadJobData(request);
+            return retVal.loadJobDataResponse;
+        }
+        
+        [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+        System.Threading.Tasks.Task<loadJobDataResponse1> smartcheck.loadJobDataAsync(loadJobDataRequest1 request) {
+            return base.Channel.loadJobDataAsync(request);
+        }
+        
+        public System.Threading.Tasks.Task<loadJobDataResponse1> loadJobDataAsync(loadJobDataRequest loadJobDataRequest) {
+            loadJobDataRequest1 request = new loadJobDataRequest1();
+            request.loadJobDataRequest = loadJobDataRequest;
+            return ((smartcheck)(this)).loadJobDataAsync(request);
+        }
+        
+        [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+        loadCharacteristicValueDataResponse1 smartcheck.loadCharacteristicValueData(loadCharacteristicValueDataRequest1 request) {
+            return base.Channel.loadCharacteristicValueData(request);
+        }
+        
+        public loadCharacteristicValueDataResponse loadCharacteristicValueData(loadCharacteristicValueDataRequest loadCharacteristicValueDataRequest) {
+            loadCharacteristicValueDataRequest1 request = new loadCharacteristicValueDataRequest1();
+            request.loadCharacteristicValueDataRequest = loadCharacteristicValueDataRequest;
+            loadCharacteristicValueDataResponse1 retVal = ((smartcheck)(this)).loadCharacteristicValueData(request);
+            return retVal.loadCharacteristicValueDataResponse;
+        }
+        
+        [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+        System.Threading.Tasks.Task<loadCharacteristicValueDataResponse1> smartcheck.loadCharacteristicValueDataAsync(loadCharacteristicValueDataRequest1 request) {
+            return base.Channel.loadCharacteristicValueDataAsync(request);
+        }
+        
+        public System.Threading.Tasks.Task<loadCharacteristicValueDataResponse1> loadCharacteristicValueDataAsync(loadCharacteristicValueDataRequest loadCharacteristicValueDataRequest) {
+            loadCharacteristicValueDataRequest1 request = new loadCharacteristicValueDataRequest1();
+            request.loadCharacteristicValueDataRequest = loadCharacteristicValueDataRequest;
+            return ((smartcheck)(this)).loadCharacteristicValueDataAsync(request);
+        }
+        
+        [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+        loadMeasurementDataResponse1 smartcheck.loadMeasurementData(loadMeasurementDataRequest1 request) {
+            return base.Channel.loadMeasurementData(request);
+        }
+        
+        public loadMeasurementDataResponse loadMeasurementData(loadMeasurementDataRequest loadMeasurementDataRequest) {
+            loadMeasurementDataRequest1 request = new loadMeasurementDataRequest1();
+            request.loadMeasurementDataRequest = loadMeasurementDataRequest;
+            loadMeasurementDataResponse1 retVal = ((smartcheck)(this)).loadMeasurementData(request);
+            return retVal.loadMeasurementDataResponse;
+        }
+        
+        [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+        System.Threading.Tasks.Task<loadMeasurementDataResponse1> smartcheck.loadMeasurementDataAsync(loadMeasurementDataRequest1 request) {
+            return base.Channel.loadMeasurementDataAsync(request);
+        }
+        
+        public System.Threading.Tasks.Task<loadMeasurementDataResponse1> loadMeasurementDataAsync(loadMeasurementDataRequest loadMeasurementDataRequest) {
+            loadMeasurementDataRequest1 request = new loadMeasurementDataRequest1();
+            request.loadMeasurementDataRequest = loadMeasurementDataRequest;
+            return ((smartcheck)(this)).loadMeasurementDataAsync(request);
+        }
+        
+        [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+        loadCharacteristicValueDataMeasurementDataMapResponse1 smartcheck.loadCharacteristicValueDataMeasurementDataMap(loadCharacteristicValueDataMeasurementDataMapRequest1 request) {
+            return base.Channel.loadCharacteristicValueDataMeasurementDataMap(request);
+        }
+        
+        public loadCharacteristicValueDataMeasurementDataMapResponse loadCharacteristicValueDataMeasurementDataMap(loadCharacteristicValueDataMeasurementDataMapRequest loadCharacteristicValueDataMeasurementDataMapRequest) {
+            loadCharacteristicValueDataMeasurementDataMapRequest1 request = new loadCharacteristicValueDataMeasurementDataMapRequest1();
+            request.loadCharacteristicValueDataMeasurementDataMapRequest = loadCharacteristicValueDataMeasurementDataMapRequest;
+            loadCharacteristicValueDataMeasurementDataMapResponse1 retVal = ((smartcheck)(this)).loadCharacteristicValueDataMeasurementDataMap(request);
+            return retVal.loadCharacteristicValueDataMeasurementDataMapResponse;
+        }
+        
+        [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+        System.Threading.Tasks.Task<loadCharacteristicValueDataMeasurementDataMapResponse1> smartcheck.loadCharacteristicValueDataMeasurementDataMapAsync(loadCharacteristicValueDataMeasurementDataMapRequest1 request) {
+            return base.Channel.loadCharacteristicValueDataMeasurementDataMapAsync(request);
+        }
+        
+        public System.Threading.Tasks.Task<loadCharacteristicValueDataMeasurementDataMapResponse1> loadCharacteristicValueDataMeasurementDataMapAsync(loadCharacteristicValueDataMeasurementDataMapRequest loadCharacteristicValueDataMeasurementDataMapRequest) {
+            loadCharacteristicValueDataMeasurementDataMapRequest1 request = new loadCharacteristicValueDataMeasurementDataMapRequest1();
+            request.loadCharacteristicValueDataMeasurementDataMapRequest = loadCharacteristicValueDataMeasurementDataMapRequest;
+            return ((smartcheck)(this)).loadCharacteristicValueDataMeasurementDataMapAsync(request);
+        }
+        
+        [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+        loadAlarmDataResponse1 smartcheck.loadAlarmData(loadAlarmDataRequest1 request) {
+            return base.Channel.loadAlarmData(request);
+        }
+        
+        public loadAlarmDataResponse loadAlarmData(loadAlarmDataRequest loadAlarmDataRequest) {
+            loadAlarmDataRequest1 request = new loadAlarmDataRequest1();
+            request.loadAlarmDataRequest = loadAlarmDataRequest;
+            loadAlarmDataResponse1 retVal = ((smartcheck)(this)).loadAlarmData(request);
+            return retVal.loadAlarmDataResponse;
+        }
+        
+        [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+        System.Threading.Tasks.Task<loadAlarmDataResponse1> smartcheck.loadAlarmDataAsync(loadAlarmDataRequest1 request) {
+            return base.Channel.loadAlarmDataAsync(request);
+        }
+        
+        public System.Threading.Tasks.Task<loadAlarmDataResponse1> loadAlarmDataAsync(loadAlarmDataRequest loadAlarmDataRequest) {
+            loadAlarmDataRequest1 request = new loadAlarmDataRequest1();
+            request.loadAlarmDataRequest = loadAlarmDataRequest;
+            return ((smartcheck)(this)).loadAlarmDataAsync(request);
+        }
+        
+        [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+        loadClassificationDataResponse1 smartcheck.loadClassificationData(loadClassificationDataRequest1 request) {
+            return base.Channel.loadClassificationData(request);
+        }
+        
+        public loadClassificationDataResponse loadClassificationData(loadClassificationDataRequest loadClassificationDataRequest) {
+            loadClassificationDataRequest1 request = new loadClassificationDataRequest1();
+            request.loadClassificationDataRequest = loadClassificationDataRequest;
+            loadClassificationDataResponse1 retVal = ((smartcheck)(this)).loadClassificationData(request);
+            return retVal.loadClassificationDataResponse;
+        }
+        
+        [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+        System.Threading.Tasks.Task<loadClassificationDataResponse1> smartcheck.loadClassificationDataAsync(loadClassificationDataRequest1 request) {
+            return base.Channel.loadClassificationDataAsync(request);
+        }
+        
+        public System.Threading.Tasks.Task<loadClassificationDataResponse1> loadClassificationDataAsync(loadClassificationDataRequest loadClassificationDataRequest) {
+            loadClassificationDataRequest1 request = new loadClassificationDataRequest1();
+            request.loadClassificationDataRequest = loadClassificationDataRequest;
+            return ((smartcheck)(this)).loadClassificationDataAsync(request);
+        }
+        
+        [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+        loadLogBookResponse1 smartcheck.loadLogBook(loadLogBookRequest1 request) {
+            return base.Channel.loadLogBook(request);
+        }
+        
+        public loadLogBookResponse loadLogBook(loadLogBookRequest loadLogBookRequest) {
+            loadLogBookRequest1 request = new loadLogBookRequest1();
+            request.loadLogBookRequest = loadLogBookRequest;
+            loadLogBookResponse1 retVal = ((smartcheck)(this)).loadLogBook(request);
+            return retVal.loadLogBookResponse;
+        }
+        
+        [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+        System.Threading.Tasks.Task<loadLogBookResponse1> smartcheck.loadLogBookAsync(loadLogBookRequest1 request) {
+            return base.Channel.loadLogBookAsync(request);
+        }
+        
+        public System.Threading.Tasks.Task<loadLogBookResponse1> loadLogBookAsync(loadLogBookRequest loadLogBookRequest) {
+            loadLogBookRequest1 request = new loadLogBookRequest1();
+            request.loadLogBookRequest = loadLogBookRequest;
+            return ((smartcheck)(this)).loadLogBookAsync(request);
+        }
+        
+        [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+        storeLogBookResponse1 smartcheck.storeLogBook(storeLogBookRequest1 request) {
+            return base.Channel.storeLogBook(request);
+        }
+        
+        public storeLogBookResponse storeLogBook(storeLogBookRequest storeLogBookRequest) {
+            storeLogBookRequest1 request = new storeLogBookRequest1();
+            request.storeLogBookRequest = storeLogBookRequest;
+            storeLogBookResponse1 retVal = ((smartcheck)(this)).storeLogBook(request);
+            return retVal.storeLogBookResponse;
+        }
+        
+        [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+        System.Threading.Tasks.Task<storeLogBookResponse1> smartcheck.storeLogBookAsync(storeLogBookRequest1 request) {
+            return base.Channel.storeLogBookAsync(request);
+        }
+        
+        public System.Threading.Tasks.Task<storeLogBookResponse1> storeLogBookAsync(storeLogBookRequest storeLogBookRequest) {
+            storeLogBookRequest1 request = new storeLogBookRequest1();
+            request.storeLogBookRequest = storeLogBookRequest;
+            return ((smartcheck)(this)).storeLogBookAsync(request);
+        }
+        
+        [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+        loadTrendDataResponse1 smartcheck.loadTrendData(loadTrendDataRequest1 request) {
+            return base.Channel.loadTrendData(request);
+        }
+        
+        public loadTrendDataResponse loadTrendData(loadTrendDataRequest loadTrendDataRequest) {
+            loadTrendDataRequest1 request = new loadTrendDataRequest1();
+            request.loadTrendDataRequest = loadTrendDataRequest;
+            loadTrendDataResponse1 retVal = ((smartcheck)(this)).loadTrendData(request);
+            return retVal.loadTrendDataResponse;
+        }
+        
+        [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+        System.Threading.Tasks.Task<loadTrendDataResponse1> smartcheck.loadTrendDataAsync(loadTrendDataRequest1 request) {
+            return base.Channel.loadTrendDataAsync(request);
+        }
+        
+        public System.Threading.Tasks.Task<loadTrendDataResponse1> loadTrendDataAsync(loadTrendDataRequest loadTrendDataRequest) {
+            loadTrendDataRequest1 request = new loadTrendDataRequest1();
+            request.loadTrendDataRequest = loadTrendDataRequest;
+            return ((smartcheck)(this)).loadTrendDataAsync(request);
+        }
+        
+        [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+        loadVersionInfoResponse1 smartcheck.loadVersionInfo(loadVersionInfoRequest1 request) {
+            return base.Channel.loadVersionInfo(request);
+        }
+        
+        public loadVersionInfoResponse loadVersionInfo(loadVersionInfoRequest loadVersionInfoRequest) {
+            loadVersionInfoRequest1 request = new loadVersionInfoRequest1();
+            request.loadVersionInfoRequest = loadVersionInfoRequest;
+            loadVersionInfoResponse1 retVal = ((smartcheck)(this)).loadVersionInfo(request);
+            return retVal.loadVersionInfoResponse;
+        }
+        
+        [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+        System.Threading.Tasks.Task<loadVersionInfoResponse1> smartcheck.loadVersionInfoAsync(loadVersionInfoRequest1 request) {
+            return base.Channel.loadVersionInfoAsync(request);
+        }
+        
+        public System.Threading.Tasks.Task<loadVersionInfoResponse1> loadVersionInfoAsync(loadVersionInfoRequest loadVersionInfoRequest) {
+            loadVersionInfoRequest1 request = new loadVersionInfoRequest1();
+            request.loadVersionInfoRequest = loadVersionInfoRequest;
+            return ((smartcheck)(this)).loadVersionInfoAsync(request);
+        }
+        
+        [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+        loadConfigurationResponse1 smartcheck.loadConfiguration(loadConfigurationRequest1 request) {
+            return base.Channel.loadConfiguration(request);
+        }
+        
+        public loadConfigurationResponse loadConfiguration(loadConfigurationRequest loadConfigurationRequest) {
+            loadConfigurationRequest1 request = new loadConfigurationRequest1();
+            request.loadConfigurationRequest = loadConfigurationRequest;
+            loadConfigurationResponse1 retVal = ((smartcheck)(this)).loadConfiguration(request);
+            return retVal.loadConfigurationResponse;
+        }
+        
+        [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+        System.Threading.Tasks.Task<loadConfigurationResponse1> smartcheck.loadConfigurationAsync(loadConfigurationRequest1 request) {
+            return base.Channel.loadConfigurationAsync(request);
+        }
+        
+        public System.Threading.Tasks.Task<loadConfigurationResponse1> loadConfigurationAsync(loadConfigurationRequest loadConfigurationRequest) {
+            loadConfigurationRequest1 request = new loadConfigurationRequest1();
+            request.loadConfigurationRequest = loadConfigurationRequest;
+            return ((smartcheck)(this)).loadConfigurationAsync(request);
+        }
+        
+        [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+        storeConfigurationResponse1 smartcheck.storeConfiguration(storeConfigurationRequest1 request) {
+            return base.Channel.storeConfiguration(request);
+        }
+        
+        public storeConfigurationResponse storeConfiguration(storeConfigurationRequest storeConfigurationRequest) {
+            storeConfigurationRequest1 request = new storeConfigurationRequest1();
+            request.storeConfigurationRequest = storeConfigurationRequest;
+            storeConfigurationResponse1 retVal = ((smartcheck)(this)).storeConfiguration(request);
+            return retVal.storeConfigurationResponse;
+        }
+        
+        [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+        System.Threading.Tasks.Task<storeConfigurationResponse1> smartcheck.storeConfigurationAsync(storeConfigurationRequest1 request) {
+            return base.Channel.storeConfigurationAsync(request);
+        }
+        
+        public System.Threading.Tasks.Task<storeConfigurationResponse1> storeConfigurationAsync(storeConfigurationRequest storeConfigurationRequest) {
+            storeConfigurationRequest1 request = new storeConfigurationRequest1();
+            request.storeConfigurationRequest = storeConfigurationRequest;
+            return ((smartcheck)(this)).storeConfigurationAsync(request);
+        }
+        
+        [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+        loadFeaturesResponse1 smartcheck.loadFeatures(loadFeaturesRequest1 request) {
+            return base.Channel.loadFeatures(request);
+        }
+        
+        public loadFeaturesResponse loadFeatures(loadFeaturesRequest loadFeaturesRequest) {
+            loadFeaturesRequest1 request = new loadFeaturesRequest1();
+            request.loadFeaturesRequest = loadFeaturesRequest;
+            loadFeaturesResponse1 retVal = ((smartcheck)(this)).loadFeatures(request);
+            return retVal.loadFeaturesResponse;
+        }
+        
+        [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+        System.Threading.Tasks.Task<loadFeaturesResponse1> smartcheck.loadFeaturesAsync(loadFeaturesRequest1 request) {
+            return base.Channel.loadFeaturesAsync(request);
+        }
+        
+        public System.Threading.Tasks.Task<loadFeaturesResponse1> loadFeaturesAsync(loadFeaturesRequest loadFeaturesRequest) {
+            loadFeaturesRequest1 request = new loadFeaturesRequest1();
+            request.loadFeaturesRequest = loadFeaturesRequest;
+            return ((smartcheck)(this)).loadFeaturesAsync(request);
+        }
+        
+        [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+        loadUsersResponse1 smartcheck.loadUsers(loadUsersRequest1 request) {
+            return base.Channel.loadUsers(request);
+        }
+        
+        public loadUsersResponse loadUsers(loadUsersRequest loadUsersRequest) {
+            loadUsersRequest1 request = new loadUsersRequest1();
+            request.loadUsersRequest = loadUsersRequest;
+            loadUsersResponse1 retVal = ((smartcheck)(this)).loadUsers(request);
+            return retVal.loadUsersResponse;
+        }
+        
+        [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+        System.Threading.Tasks.Task<loadUsersResponse1> smartcheck.loadUsersAsync(loadUsersRequest1 request) {
+            return base.Channel.loadUsersAsync(request);
+        }
+        
+        public System.Threading.Tasks.Task<loadUsersResponse1> loadUsersAsync(loadUsersRequest loadUsersRequest) {
+            loadUsersRequest1 request = new loadUsersRequest1();
+            request.loadUsersRequest = loadUsersRequest;
+            return ((smartcheck)(this)).loadUsersAsync(request);
+        }
+        
+        [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+        storeUsersResponse1 smartcheck.storeUsers(storeUsersRequest1 request) {
+            return base.Channel.storeUsers(request);
+        }
+        
+        public storeUsersResponse storeUsers(storeUsersRequest storeUsersRequest) {
+            storeUsersRequest1 request = new storeUsersRequest1();
+            request.storeUsersRequest = storeUsersRequest;
+            storeUsersResponse1 retVal = ((smartcheck)(this)).storeUsers(request);
+            return retVal.storeUsersResponse;
+        }
+        
+        [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+        System.Threading.Tasks.Task<storeUsersResponse1> smartcheck.storeUsersAsync(storeUsersRequest1 request) {
+            return base.Channel.storeUsersAsync(request);
+        }
+        
+        public System.Threading.Tasks.Task<storeUsersResponse1> storeUsersAsync(storeUsersRequest storeUsersRequest) {
+            storeUsersRequest1 request = new storeUsersRequest1();
+            request.storeUsersRequest = storeUsersRequest;
+            return ((smartcheck)(this)).storeUsersAsync(request);
+        }
+        
+        [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+        loadTemplatesResponse1 smartcheck.loadTemplates(loadTemplatesRequest1 request) {
+            return base.Channel.loadTemplates(request);
+        }
+        
+        public loadTemplatesResponse loadTemplates(loadTemplatesRequest loadTemplatesRequest) {
+            loadTemplatesRequest1 request = new loadTemplatesRequest1();
+            request.loadTemplatesRequest = loadTemplatesRequest;
+            loadTemplatesResponse1 retVal = ((smartcheck)(this)).loadTemplates(request);
+            return retVal.loadTemplatesResponse;
+        }
+        
+        [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+        System.Threading.Tasks.Task<loadTemplatesResponse1> smartcheck.loadTemplatesAsync(loadTemplatesRequest1 request) {
+            return base.Channel.loadTemplatesAsync(request);
+        }
+        
+        public System.Threading.Tasks.Task<loadTemplatesResponse1> loadTemplatesAsync(loadTemplatesRequest loadTemplatesRequest) {
+            loadTemplatesRequest1 request = new loadTemplatesRequest1();
+            request.loadTemplatesRequest = loadTemplatesRequest;
+            return ((smartcheck)(this)).loadTemplatesAsync(request);
+        }
+        
+        [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+        storeTemplatesResponse1 smartcheck.storeTemplates(storeTemplatesRequest1 request) {
+            return base.Channel.storeTemplates(request);
+        }
+        
+        public storeTemplatesResponse storeTemplates(storeTemplatesRequest storeTemplatesRequest) {
+            storeTemplatesRequest1 request = new storeTemplatesRequest1();
+            request.storeTemplatesRequest = storeTemplatesRequest;
+            storeTemplatesResponse1 retVal = ((smartcheck)(this)).storeTemplates(request);
+            return retVal.storeTemplatesResponse;
+        }
+        
+        [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+        System.Threading.Tasks.Task<storeTemplatesResponse1> smartcheck.storeTemplatesAsync(storeTemplatesRequest1 request) {
+            return base.Channel.storeTemplatesAsync(request);
+        }
+        
+        public System.Threading.Tasks.Task<storeTemplatesResponse1> storeTemplatesAsync(storeTemplatesRequest storeTemplatesRequest) {
+            storeTemplatesRequest1 request = new storeTemplatesRequest1();
+            request.storeTemplatesRequest = storeTemplatesRequest;
+            return ((smartcheck)(this)).storeTemplatesAsync(request);
+        }
+        
+        [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+        loadUnitsResponse1 smartcheck.loadUnits(loadUnitsRequest1 request) {
+            return base.Channel.loadUnits(request);
+        }
+        
+        public loadUnitsResponse loadUnits(loadUnitsRequest loadUnitsRequest) {
+            loadUnitsRequest1 request = new loadUnitsRequest1();
+            request.loadUnitsRequest = loadUnitsRequest;
+            loadUnitsResponse1 retVal = ((smartcheck)(this)).loadUnits(request);
+            return retVal.loadUnitsResponse;
+        }
+        
+        [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+        System.Threading.Tasks.Task<loadUnitsResponse1> smartcheck.loadUnitsAsync(loadUnitsRequest1 request) {
+            return base.Channel.loadUnitsAsync(request);
+        }
+        
+        public System.Threading.Tasks.Task<loadUnitsResponse1> loadUnitsAsync(loadUnitsRequest loadUnitsRequest) {
+            loadUnitsRequest1 request = new loadUnitsRequest1();
+            request.loadUnitsRequest = loadUnitsRequest;
+            return ((smartcheck)(this)).loadUnitsAsync(request);
+        }
+        
+        [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+        loadMachineStructureResponse1 smartcheck.loadMachineStructure(loadMachineStructureRequest1 request) {
+            return base.Channel.loadMachineStructure(request);
+        }
+        
+        public loadMachineStructureResponse loadMachineStructure(loadMachineStructureRequest loadMachineStructureRequest) {
+            loadMachineStructureRequest1 request = new loadMachineStructureRequest1();
+            request.loadMachineStructureRequest = loadMachineStructureRequest;
+            loadMachineStructureResponse1 retVal = ((smartcheck)(this)).loadMachineStructure(request);
+            return retVal.loadMachineStructureResponse;
+        }
+        
+        [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+        System.Threading.Tasks.Task<loadMachineStructureResponse1> smartcheck.loadMachineStructureAsync(loadMachineStructureRequest1 request) {
+            return base.Channel.loadMachineStructureAsync(request);
+        }
+        
+        public System.Threading.Tasks.Task<loadMachineStructureResponse1> loadMachineStructureAsync(loadMachineStructureRequest loadMachineStructureRequest) {
+            loadMachineStructureRequest1 request = new loadMachineStructureRequest1();
+            request.loadMachineStructureRequest = loadMachineStructureRequest;
+            return ((smartcheck)(this)).loadMachineStructureAsync(request);
+        }
+    }
+}

@@ -1,0 +1,177 @@
+namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
+    using System.Xml.Serialization;
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2021/01/28/synergia/")]
+    public class ExternalOutputSortOrderType : object, System.ComponentModel.INotifyPropertyChanged {
+        
+        private SortOrderType currentUuidField;
+        
+        private SortOrderType baseUuidField;
+        
+        private SortOrderType createUserField;
+        
+        private SortOrderType createDateField;
+        
+        private SortOrderType changeUserField;
+        
+        private SortOrderType changeDateField;
+        
+        private SortOrderType activeField;
+        
+        private SortOrderType externalDeviceField;
+        
+        private SortOrderType nameField;
+        
+        private SortOrderType characteristicValueConfigField;
+
+        private SortOrderType measurementConfigField;
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
+        public SortOrderType CurrentUuid {
+            get {
+                return this.currentUuidField;
+            }
+            set {
+                this.currentUuidField = value;
+                this.RaisePropertyChanged("CurrentUuid");
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
+        public SortOrderType BaseUuid {
+            get {
+                return this.baseUuidField;
+            }
+            set {
+                this.baseUuidField = value;
+                this.RaisePropertyChanged("BaseUuid");
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(Order=2)]
+        public SortOrderType CreateUser {
+            get {
+                return this.createUserField;
+            }
+            set {
+                this.createUserField = value;
+                this.RaisePropertyChanged("CreateUser");
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(Order=3)]
+        public SortOrderType CreateDate {
+            get {
+                return this.createDateField;
+            }
+            set {
+                this.createDateField = value;
+                this.RaisePropertyChanged("CreateDate");
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(Order=4)]
+        public SortOrderType ChangeUser {
+            get {
+                return this.changeUserField;
+            }
+            set {
+                this.changeUserField = value;
+                this.RaisePropertyChanged("ChangeUser");
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(Order=5)]
+        public SortOrderType ChangeDate {
+            get {
+                return this.changeDateField;
+            }
+            set {
+                this.changeDateField = value;
+                this.RaisePropertyChanged("ChangeDate");
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(Order=6)]
+        public SortOrderType Active {
+            get {
+                return this.activeField;
+            }
+            set {
+                this.activeField = value;
+                this.RaisePropertyChanged("Active");
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(Order=7)]
+        public SortOrderType ExternalDevice {
+            get {
+                return this.externalDeviceField;
+            }
+            set {
+                this.externalDeviceField = value;
+                this.RaisePropertyChanged("ExternalDevice");
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(Order=8)]
+        public SortOrderType Name {
+            get {
+                return this.nameField;
+            }
+            set {
+                this.nameField = value;
+                this.RaisePropertyChanged("Name");
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(Order=9)]
+        public SortOrderType CharacteristicValueConfig {
+            get {
+                return this.characteristicValueConfigField;
+            }
+            set {
+                this.characteristicValueConfigField = value;
+                this.RaisePropertyChanged("CharacteristicValueConfig");
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(Order=10)]
+        public SortOrderType MeasurementConfig {
+            get {
+                return this.measurementConfigField;
+            }
+            set {
+                this.measurementConfigField = value;
+                this.RaisePropertyChanged("MeasurementConfig");
+            }
+        }
+        
+        /// <remarks/>
+        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
+        
+        /// <remarks/>
+        protected void RaisePropertyChanged(string propertyName) {
+            System.ComponentModel.PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
+            if ((propertyChanged != null)) {
+                propertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
+            }
+        }
+    }
+}

@@ -1,0 +1,229 @@
+namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://norrivia.de/2021/01/28/synergia/")]
+    public partial class MeasuredDataHeaderInfoType : object, System.ComponentModel.INotifyPropertyChanged {
+        
+        private ushort binaryHeaderVersionField;
+        
+        private ushort headerSizeField;
+        
+        private SignalType signalTypeField;
+        
+        private string measurementConfigUuidField;
+        
+        private string measurementUuidField;
+        
+        private System.DateTime timeStampField;
+        
+        private System.DateTime timeStampFirstSampleField;
+        
+        private bool timeStampFirstSampleFieldSpecified;
+        
+        private string unitUuidField;
+        
+        private string unitStringField;
+        
+        private SampleType sampleTypeField;
+        
+        private ulong sampleCountField;
+        
+        private double deltaXField;
+        
+        private ulong dataArrayByteCountField;
+        
+        private CompressionType compressionField;
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
+        public ushort BinaryHeaderVersion {
+            get {
+                return this.binaryHeaderVersionField;
+            }
+            set {
+                this.binaryHeaderVersionField = value;
+                this.RaisePropertyChanged("BinaryHeaderVersion");
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
+        public ushort HeaderSize {
+            get {
+                return this.headerSizeField;
+            }
+            set {
+                this.headerSizeField = value;
+                this.RaisePropertyChanged("HeaderSize");
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(Order=2)]
+        public SignalType SignalType {
+            get {
+                return this.signalTypeField;
+            }
+            set {
+                this.signalTypeField = value;
+                this.RaisePropertyChanged("SignalType");
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(Order=3)]
+        public string MeasurementConfigUuid {
+            get {
+                return this.measurementConfigUuidField;
+            }
+            set {
+                this.measurementConfigUuidField = value;
+                this.RaisePropertyChanged("MeasurementConfigUuid");
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(Order=4)]
+        public string MeasurementUuid {
+            get {
+                return this.measurementUuidField;
+            }
+            set {
+                this.measurementUuidField = value;
+                this.RaisePropertyChanged("MeasurementUuid");
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(Order=5)]
+        public System.DateTime TimeStamp {
+            get {
+                return this.timeStampField;
+            }
+            set {
+                this.timeStampField = value;
+                this.RaisePropertyChanged("TimeStamp");
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(Order=6)]
+        public System.DateTime TimeStampFirstSample {
+            get {
+                return this.timeStampFirstSampleField;
+            }
+            set {
+                this.timeStampFirstSampleField = value;
+                this.RaisePropertyChanged("TimeStampFirstSample");
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool TimeStampFirstSampleSpecified {
+            get {
+                return this.timeStampFirstSampleFieldSpecified;
+            }
+            set {
+                this.timeStampFirstSampleFieldSpecified = value;
+                this.RaisePropertyChanged("TimeStampFirstSampleSpecified");
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(Order=7)]
+        public string UnitUuid {
+            get {
+                return this.unitUuidField;
+            }
+            set {
+                this.unitUuidField = value;
+                this.RaisePropertyChanged("UnitUuid");
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(Order=8)]
+        public string UnitString {
+            get {
+                return this.unitStringField;
+            }
+            set {
+                this.unitStringField = value;
+                this.RaisePropertyChanged("UnitString");
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(Order=9)]
+        public SampleType SampleType {
+            get {
+                return this.sampleTypeField;
+            }
+            set {
+                this.sampleTypeField = value;
+                this.RaisePropertyChanged("SampleType");
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(Order=10)]
+        public ulong SampleCount {
+            get {
+                return this.sampleCountField;
+            }
+            set {
+                this.sampleCountField = value;
+                this.RaisePropertyChanged("SampleCount");
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(Order=11)]
+        public double DeltaX {
+            get {
+                return this.deltaXField;
+            }
+            set {
+                this.deltaXField = value;
+                this.RaisePropertyChanged("DeltaX");
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(Order=12)]
+        public ulong DataArrayByteCount {
+            get {
+                return this.dataArrayByteCountField;
+            }
+            set {
+                this.dataArrayByteCountField = value;
+                this.RaisePropertyChanged("DataArrayByteCount");
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(Order=13)]
+        public CompressionType Compression {
+            get {
+                return this.compressionField;
+            }
+            set {
+                this.compressionField = value;
+                this.RaisePropertyChanged("Compression");
+            }
+        }
+        
+        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
+        
+        protected void RaisePropertyChanged(string propertyName) {
+            System.ComponentModel.PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
+            if ((propertyChanged != null)) {
+                propertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
+            }
+        }
+    }
+}

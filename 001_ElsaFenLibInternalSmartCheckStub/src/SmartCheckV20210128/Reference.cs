@@ -1,0 +1,1123 @@
+namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
+    
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
+    public class ClassificationDataSearchCriteriaType : object, System.ComponentModel.INotifyPropertyChanged {
+        
+        private Uint32SearchCriteria dataTypeField;
+        
+        private Uint32SearchCriteria periodTypeField;
+        
+        private TimeStampSearchCriteria startTimeStampField;
+        
+        private TimeStampSearchCriteria endTimeStampField;
+        
+        private TimeStampSearchCriteria modifiedTimeStampField;
+        
+        private TimeStampSearchCriteria closedTimeStampField;
+        
+        private UuidSearchCriteria characteristicValueConfigField;
+        
+        private UuidSearchCriteria characteristicValueConfigBaseUuidField;
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
+        public Uint32SearchCriteria DataType {
+            get {
+                return this.dataTypeField;
+            }
+            set {
+                this.dataTypeField = value;
+                this.RaisePropertyChanged("DataType");
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
+        public Uint32SearchCriteria PeriodType {
+            get {
+                return this.periodTypeField;
+            }
+            set {
+                this.periodTypeField = value;
+                this.RaisePropertyChanged("PeriodType");
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(Order=2)]
+        public TimeStampSearchCriteria StartTimeStamp {
+            get {
+                return this.startTimeStampField;
+            }
+            set {
+                this.startTimeStampField = value;
+                this.RaisePropertyChanged("StartTimeStamp");
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(Order=3)]
+        public TimeStampSearchCriteria EndTimeStamp {
+            get {
+                return this.endTimeStampField;
+            }
+            set {
+                this.endTimeStampField = value;
+                this.RaisePropertyChanged("EndTimeStamp");
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(Order=4)]
+        public TimeStampSearchCriteria ModifiedTimeStamp {
+            get {
+                return this.modifiedTimeStampField;
+            }
+            set {
+                this.modifiedTimeStampField = value;
+                this.RaisePropertyChanged("ModifiedTimeStamp");
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(Order=5)]
+        public TimeStampSearchCriteria ClosedTimeStamp {
+            get {
+                return this.closedTimeStampField;
+            }
+            set {
+                this.closedTimeStampField = value;
+                this.RaisePropertyChanged("ClosedTimeStamp");
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(Order=6)]
+        public UuidSearchCriteria CharacteristicValueConfig {
+            get {
+                return this.characteristicValueConfigField;
+            }
+            set {
+                this.characteristicValueConfigField = value;
+                this.RaisePropertyChanged("CharacteristicValueConfig");
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(Order=7)]
+        public UuidSearchCriteria CharacteristicValueConfigBaseUuid {
+            get {
+                return this.characteristicValueConfigBaseUuidField;
+            }
+            set {
+                this.characteristicValueConfigBaseUuidField = value;
+                this.RaisePropertyChanged("CharacteristicValueConfigBaseUuid");
+            }
+        }
+        
+        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
+        
+        protected void RaisePropertyChanged(string propertyName) {
+            System.ComponentModel.PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
+            if ((propertyChanged != null)) {
+                propertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
+            }
+        }
+    }
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThrough()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
+    public class AlarmDataType : object, System.ComponentModel.INotifyPropertyChanged {
+        
+        private string characteristicValueConfigField;
+        
+        private System.DateTime lastMeasurementTimeField;
+        
+        private double currentValueField;
+        
+        private ushort mainAlarmCountField;
+        
+        private ushort preAlarmCountField;
+        
+        private ushort alarmTypeField;
+        
+        private bool learningModeActiveField;
+        
+        private bool isTriggerValidatorField;
+        
+        private string learningModeActivesField;
+        
+        private double currentLowerPreAlarmLevelField;
+        
+        private double currentLowerMainAlarmLevelField;
+        
+        private bool currentLowerMainAlarmLevelFieldSpecified;
+        
+        private double currentPreAlarmLevelField;
+        
+        private double currentMainAlarmLevelField;
+        
+        private ushort currentAlarmMapIndexField;
+        
+        private bool currentAlarmMapIndexFieldSpecified;
+        
+        private bool activeField;
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
+        public string CharacteristicValueConfig {
+            get {
+                return this.characteristicValueConfigField;
+            }
+            set {
+                this.characteristicValueConfigField = value;
+                this.RaisePropertyChanged("CharacteristicValueConfig");
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
+        public System.DateTime LastMeasurementTime {
+            get {
+                return this.lastMeasurementTimeField;
+            }
+            set {
+                this.lastMeasurementTimeField = value;
+                this.RaisePropertyChanged("LastMeasurementTime");
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(Order=2)]
+        public double CurrentValue {
+            get {
+                return this.currentValueField;
+            }
+            set {
+                this.currentValueField = value;
+                this.RaisePropertyChanged("CurrentValue");
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(Order=3)]
+        public ushort MainAlarmCount {
+            get {
+                return this.mainAlarmCountField;
+            }
+            set {
+                this.mainAlarmCountField = value;
+                this.RaisePropertyChanged("MainAlarmCount");
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(Order=4)]
+        public ushort PreAlarmCount {
+            get {
+                return this.preAlarmCountField;
+            }
+            set {
+                this.preAlarmCountField = value;
+                this.RaisePropertyChanged("PreAlarmCount");
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(Order=5)]
+        public ushort AlarmType {
+            get {
+                return this.alarmTypeField;
+            }
+            set {
+                this.alarmTypeField = value;
+                this.RaisePropertyChanged("AlarmType");
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(Order=6)]
+        public bool LearningModeActive {
+            get {
+                return this.learningModeActiveField;
+            }
+            set {
+                this.learningModeActiveField = value;
+                this.RaisePropertyChanged("LearningModeActive");
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(Order=7)]
+        public bool IsTriggerValidator {
+            get {
+                return this.isTriggerValidatorField;
+            }
+            set {
+                this.isTriggerValidatorField = value;
+                this.RaisePropertyChanged("IsTriggerValidator");
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(Order=8)]
+        public string LearningModeActives {
+            get {
+                return this.learningModeActivesField;
+            }
+            set {
+                this.learningModeActivesField = value;
+                this.RaisePropertyChanged("LearningModeActives");
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(Order=9)]
+        public double CurrentLowerPreAlarmLevel {
+            get {
+                return this.currentLowerPreAlarmLevelField;
+            }
+            set {
+                this.currentLowerPreAlarmLevelField = value;
+                this.RaisePropertyChanged("CurrentLowerPreAlarmLevel");
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(Order=10)]
+        public double CurrentLowerMainAlarmLevel {
+            get {
+                return this.currentLowerMainAlarmLevelField;
+            }
+            set {
+                this.currentLowerMainAlarmLevelField = value;
+                this.RaisePropertyChanged("CurrentLowerMainAlarmLevel");
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool CurrentLowerMainAlarmLevelSpecified {
+            get {
+                return this.currentLowerMainAlarmLevelFieldSpecified;
+            }
+            set {
+                this.currentLowerMainAlarmLevelFieldSpecified = value;
+                this.RaisePropertyChanged("CurrentLowerMainAlarmLevelSpecified");
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(Order=11)]
+        public double CurrentPreAlarmLevel {
+            get {
+                return this.currentPreAlarmLevelField;
+            }
+            set {
+                this.currentPreAlarmLevelField = value;
+                this.RaisePropertyChanged("CurrentPreAlarmLevel");
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(Order=12)]
+        public double CurrentMainAlarmLevel {
+            get {
+                return this.currentMainAlarmLevelField;
+            }
+            set {
+                this.currentMainAlarmLevelField = value;
+                this.RaisePropertyChanged("CurrentMainAlarmLevel");
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(Order=13)]
+        public ushort CurrentAlarmMapIndex {
+            get {
+                return this.currentAlarmMapIndexField;
+            }
+            set {
+                this.currentAlarmMapIndexField = value;
+                this.RaisePropertyChanged("CurrentAlarmMapIndex");
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool CurrentAlarmMapIndexSpecified {
+            get {
+                return this.currentAlarmMapIndexFieldSpecified;
+            }
+            set {
+                this.currentAlarmMapIndexFieldSpecified = value;
+                this.RaisePropertyChanged("CurrentAlarmMapIndexSpecified");
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(Order=14)]
+        public bool Active {
+            get {
+                return this.activeField;
+            }
+            set {
+                this.activeField = value;
+                this.RaisePropertyChanged("Active");
+            }
+        }
+        
+        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
+        
+        protected void RaisePropertyChanged(string propertyName) {
+            System.ComponentModel.PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
+            if ((propertyChanged != null)) {
+                propertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
+            }
+        }
+    }
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThrough()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
+    public class AlarmDataSortOrderType : object, System.ComponentModel.INotifyPropertyChanged {
+        
+        private SortOrderType characteristicValueConfigField;
+        
+        private SortOrderType lastMeasurementTimeField;
+        
+        private SortOrderType currentValueField;
+        
+        private SortOrderType mainAlarmCountField;
+        
+        private SortOrderType preAlarmCountField;
+        
+        private SortOrderType alarmTypeField;
+        
+        private SortOrderType learningModeActiveField;
+        
+        private SortOrderType isTriggerValidatorField;
+        
+        private SortOrderType learningModeActivesField;
+        
+        private SortOrderType currentLowerPreAlarmLevelField;
+        
+        private SortOrderType currentLowerMainAlarmLevelField;
+        
+        private SortOrderType currentPreAlarmLevelField;
+        
+        private SortOrderType currentMainAlarmLevelField;
+        
+        private SortOrderType currentAlarmMapIndexField;
+        
+        private SortOrderType activeField;
+        
+        private SortOrderType latestSavedTimeSignalField;
+        
+        private SortOrderType alarmStateSinceField;
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
+        public SortOrderType CharacteristicValueConfig {
+            get {
+                return this.characteristicValueConfigField;
+            }
+            set {
+                this.characteristicValueConfigField = value;
+                this.RaisePropertyChanged("CharacteristicValueConfig");
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
+        public SortOrderType LastMeasurementTime {
+            get {
+                return this.lastMeasurementTimeField;
+            }
+            set {
+                this.lastMeasurementTimeField = value;
+                this.RaisePropertyChanged("LastMeasurementTime");
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(Order=2)]
+        public SortOrderType CurrentValue {
+            get {
+                return this.currentValueField;
+            }
+            set {
+                this.currentValueField = value;
+                this.RaisePropertyChanged("CurrentValue");
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(Order=3)]
+        public SortOrderType MainAlarmCount {
+            get {
+                return this.mainAlarmCountField;
+            }
+            set {
+                this.mainAlarmCountField = value;
+                this.RaisePropertyChanged("MainAlarmCount");
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(Order=4)]
+        public SortOrderType PreAlarmCount {
+            get {
+                return this.preAlarmCountField;
+            }
+            set {
+                this.preAlarmCountField = value;
+                this.RaisePropertyChanged("PreAlarmCount");
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(Order=5)]
+        public SortOrderType AlarmType {
+            get {
+                return this.alarmTypeField;
+            }
+            set {
+                this.alarmTypeField = value;
+                this.RaisePropertyChanged("AlarmType");
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(Order=6)]
+        public SortOrderType LearningModeActive {
+            get {
+                return this.learningModeActiveField;
+            }
+            set {
+                this.learningModeActiveField = value;
+                this.RaisePropertyChanged("LearningModeActive");
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(Order=7)]
+        public SortOrderType IsTriggerValidator {
+            get {
+                return this.isTriggerValidatorField;
+            }
+            set {
+                this.isTriggerValidatorField = value;
+                this.RaisePropertyChanged("IsTriggerValidator");
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(Order=8)]
+        public SortOrderType LearningModeActives {
+            get {
+                return this.learningModeActivesField;
+            }
+            set {
+                this.learningModeActivesField = value;
+                this.RaisePropertyChanged("LearningModeActives");
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(Order=9)]
+        public SortOrderType CurrentLowerPreAlarmLevel {
+            get {
+                return this.currentLowerPreAlarmLevelField;
+            }
+            set {
+                this.currentLowerPreAlarmLevelField = value;
+                this.RaisePropertyChanged("CurrentLowerPreAlarmLevel");
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(Order=10)]
+        public SortOrderType CurrentLowerMainAlarmLevel {
+            get {
+                return this.currentLowerMainAlarmLevelField;
+            }
+            set {
+                this.currentLowerMainAlarmLevelField = value;
+                this.RaisePropertyChanged("CurrentLowerMainAlarmLevel");
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(Order=11)]
+        public SortOrderType CurrentPreAlarmLevel {
+            get {
+                return this.currentPreAlarmLevelField;
+            }
+            set {
+                this.currentPreAlarmLevelField = value;
+                this.RaisePropertyChanged("CurrentPreAlarmLevel");
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(Order=12)]
+        public SortOrderType CurrentMainAlarmLevel {
+            get {
+                return this.currentMainAlarmLevelField;
+            }
+            set {
+                this.currentMainAlarmLevelField = value;
+                this.RaisePropertyChanged("CurrentMainAlarmLevel");
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(Order=13)]
+        public SortOrderType CurrentAlarmMapIndex {
+            get {
+                return this.currentAlarmMapIndexField;
+            }
+            set {
+                this.currentAlarmMapIndexField = value;
+                this.RaisePropertyChanged("CurrentAlarmMapIndex");
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(Order=14)]
+        public SortOrderType Active {
+            get {
+                return this.activeField;
+            }
+            set {
+                this.activeField = value;
+                this.RaisePropertyChanged("Active");
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(Order=15)]
+        public SortOrderType LatestSavedTimeSignal {
+            get {
+                return this.latestSavedTimeSignalField;
+            }
+            set {
+                this.latestSavedTimeSignalField = value;
+                this.RaisePropertyChanged("LatestSavedTimeSignal");
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(Order=16)]
+        public SortOrderType AlarmStateSince {
+            get {
+                return this.alarmStateSinceField;
+            }
+            set {
+                this.alarmStateSinceField = value;
+                this.RaisePropertyChanged("AlarmStateSince");
+            }
+        }
+        
+        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
+        
+        protected void RaisePropertyChanged(string propertyName) {
+            System.ComponentModel.PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
+            if ((propertyChanged != null)) {
+                propertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
+            }
+        }
+    }
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThrough()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
+    public class AlarmDataSearchCriteriaType : object, System.ComponentModel.INotifyPropertyChanged {
+        
+        private Uint16SearchCriteria alarmTypeField;
+        
+        private bool activeOnlyField;
+        
+        private bool activeOnlyFieldSpecified;
+        
+        private UuidSearchCriteria characteristicValueConfigField;
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
+        public Uint16SearchCriteria AlarmType {
+            get {
+                return this.alarmTypeField;
+            }
+            set {
+                this.alarmTypeField = value;
+                this.RaisePropertyChanged("AlarmType");
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
+        public bool ActiveOnly {
+            get {
+                return this.activeOnlyField;
+            }
+            set {
+                this.activeOnlyField = value;
+                this.RaisePropertyChanged("ActiveOnly");
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool ActiveOnlySpecified {
+            get {
+                return this.activeOnlyFieldSpecified;
+            }
+            set {
+                this.activeOnlyFieldSpecified = value;
+                this.RaisePropertyChanged("ActiveOnlySpecified");
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(Order=2)]
+        public UuidSearchCriteria CharacteristicValueConfig {
+            get {
+                return this.characteristicValueConfigField;
+            }
+            set {
+                this.characteristicValueConfigField = value;
+                this.RaisePropertyChanged("CharacteristicValueConfig");
+            }
+        }
+        
+        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
+        
+        protected void RaisePropertyChanged(string propertyName) {
+            System.ComponentModel.PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
+            if ((propertyChanged != null)) {
+                propertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
+            }
+        }
+    }
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
+    public class CharacteristicValueDataMeasurementDataMapType : object, System.ComponentModel.INotifyPropertyChanged {
+        
+        private string characteristicValueDataField;
+        
+        private string measurementDataField;
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
+        public string CharacteristicValueData {
+            get {
+                return this.characteristicValueDataField;
+            }
+            set {
+                this.characteristicValueDataField = value;
+                this.RaisePropertyChanged("CharacteristicValueData");
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
+        public string MeasurementData {
+            get {
+                return this.measurementDataField;
+            }
+            set {
+                this.measurementDataField = value;
+                this.RaisePropertyChanged("MeasurementData");
+            }
+        }
+        
+        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
+        
+        protected void RaisePropertyChanged(string propertyName) {
+            System.ComponentModel.PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
+            if ((propertyChanged != null)) {
+                propertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
+            }
+        }
+    }
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
+    public class CharacteristicValueDataMeasurementDataMapSortOrderType : object, System.ComponentModel.INotifyPropertyChanged {
+        
+        private SortOrderType characteristicValueDataField;
+        
+        private SortOrderType measurementDataField;
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
+        public SortOrderType CharacteristicValueData {
+            get {
+                return this.characteristicValueDataField;
+            }
+            set {
+                this.characteristicValueDataField = value;
+                this.RaisePropertyChanged("CharacteristicValueData");
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
+        public SortOrderType MeasurementData {
+            get {
+                return this.measurementDataField;
+            }
+            set {
+                this.measurementDataField = value;
+                this.RaisePropertyChanged("MeasurementData");
+            }
+        }
+        
+        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
+        
+        protected void RaisePropertyChanged(string propertyName) {
+            System.ComponentModel.PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
+            if ((propertyChanged != null)) {
+                propertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
+            }
+        }
+    }
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
+    public class CharacteristicValueDataMeasurementDataMapSearchCriteriaType : object, System.ComponentModel.INotifyPropertyChanged {
+        
+        private UuidSearchCriteria characteristicValueDataField;
+        
+        private UuidSearchCriteria measurementDataField;
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
+        public UuidSearchCriteria CharacteristicValueData {
+            get {
+                return this.characteristicValueDataField;
+            }
+            set {
+                this.characteristicValueDataField = value;
+                this.RaisePropertyChanged("CharacteristicValueData");
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
+        public UuidSearchCriteria MeasurementData {
+            get {
+                return this.measurementDataField;
+            }
+            set {
+                this.measurementDataField = value;
+                this.RaisePropertyChanged("MeasurementData");
+            }
+        }
+        
+        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
+        
+        protected void RaisePropertyChanged(string propertyName) {
+            System.ComponentModel.PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
+            if ((propertyChanged != null)) {
+                propertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
+            }
+        }
+    }
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
+    public class MeasurementDataType : object, System.ComponentModel.INotifyPropertyChanged {
+        
+        private string currentUuidField;
+        
+        private System.DateTime measurementTimeStampField;
+        
+        private string measurementConfigField;
+        
+        private MeasurementDataDetailsXmlType measurementDataDetailsField;
+        
+        private byte[] binaryDataField;
+        
+        private string jobDataField;
+        
+        private bool savedByAlarmStatusChangeField;
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
+        public string CurrentUuid {
+            get {
+                return this.currentUuidField;
+            }
+            set {
+                this.currentUuidField = value;
+                this.RaisePropertyChanged("CurrentUuid");
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
+        public System.DateTime MeasurementTimeStamp {
+            get {
+                return this.measurementTimeStampField;
+            }
+            set {
+                this.measurementTimeStampField = value;
+                this.RaisePropertyChanged("MeasurementTimeStamp");
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(Order=2)]
+        public string MeasurementConfig {
+            get {
+                return this.measurementConfigField;
+            }
+            set {
+                this.measurementConfigField = value;
+                this.RaisePropertyChanged("MeasurementConfig");
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(Order=3)]
+        public MeasurementDataDetailsXmlType MeasurementDataDetails {
+            get {
+                return this.measurementDataDetailsField;
+            }
+            set {
+                this.measurementDataDetailsField = value;
+                this.RaisePropertyChanged("MeasurementDataDetails");
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(DataType="base64Binary", Order=4)]
+        public byte[] BinaryData {
+            get {
+                return this.binaryDataField;
+            }
+            set {
+                this.binaryDataField = value;
+                this.RaisePropertyChanged("BinaryData");
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(Order=5)]
+        public string JobData {
+            get {
+                return this.jobDataField;
+            }
+            set {
+                this.jobDataField = value;
+                this.RaisePropertyChanged("JobData");
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(Order=6)]
+        public bool SavedByAlarmStatusChange {
+            get {
+                return this.savedByAlarmStatusChangeField;
+            }
+            set {
+                this.savedByAlarmStatusChangeField = value;
+                this.RaisePropertyChanged("SavedByAlarmStatusChange");
+            }
+        }
+        
+        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
+        
+        protected void RaisePropertyChanged(string propertyName) {
+            System.ComponentModel.PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
+            if ((propertyChanged != null)) {
+                propertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
+            }
+        }
+    }
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
+    public class MeasurementDataDetailsXmlType : object, System.ComponentModel.INotifyPropertyChanged {
+        
+        private string fileVersionXmlField;
+        
+        private MeasurementDataDetailsXmlTypeSignal signalField;
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
+        public string FileVersionXml {
+            get {
+                return this.fileVersionXmlField;
+            }
+            set {
+                this.fileVersionXmlField = value;
+                this.RaisePropertyChanged("FileVersionXml");
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
+        public MeasurementDataDetailsXmlTypeSignal Signal {
+            get {
+                return this.signalField;
+            }
+            set {
+                this.signalField = value;
+                this.RaisePropertyChanged("Signal");
+            }
+        }
+        
+        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
+        
+        protected void RaisePropertyChanged(string propertyName) {
+            System.ComponentModel.PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
+            if ((propertyChanged != null)) {
+                propertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
+            }
+        }
+    }
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://vendor.example/2021/01/28/synergia/")]
+    public class MeasurementDataDetailsXmlTypeSignal : object, System.ComponentModel.INotifyPropertyChanged {
+        
+        private MeasuredDataHeaderInfoType headerInfoField;
+        
+        private MeasurementDataDetailsXmlTypeSignalValidator[] validatorGroupField;
+        
+        private MeasurementDataDetailsXmlTypeSignalTrigger triggerField;
+        
+        private string binaryFileNameField;
+        
+        private string binaryFileHashField;
+        
+        private MeasurementDataDetailsXmlTypeSignalCharacteristicValue[] characteristicValueGroupField;
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
+        public MeasuredDataHeaderInfoType HeaderInfo {
+            get {
+                return this.headerInfoField;
+            }
+            set {
+                this.headerInfoField = value;
+                this.RaisePropertyChanged("HeaderInfo");
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlArrayAttribute(Order=1)]
+        [System.Xml.Serialization.XmlArrayItemAttribute("Validator", IsNullable=false)]
+        public MeasurementDataDetailsXmlTypeSignalValidator[] ValidatorGroup {
+            get {
+                return this.validatorGroupField;
+            }
+            set {
+                this.validatorGroupField = value;
+                this.RaisePropertyChanged("ValidatorGroup");
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(Order=2)]
+        public MeasurementDataDetailsXmlTypeSignalTrigger Trigger {
+            get {
+                return this.triggerField;
+            }
+            set {
+                this.triggerField = value;
+                this.RaisePropertyChanged("Trigger");
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(Order=3)]
+        public string BinaryFileName {
+            get {
+                return this.binaryFileNameField;
+            }
+            set {
+                this.binaryFileNameField = value;
+                this.RaisePropertyChanged("BinaryFileName");
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(Order=4)]
+        public string BinaryFileHash {
+            get {
+                return this.binaryFileHashField;
+            }
+            set {
+                this.binaryFileHashField = value;
+                this.RaisePropertyChanged("BinaryFileHash");
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlArrayAttribute(Order=5)]
+        [System.Xml.Serialization.XmlArrayItemAttribute("CharacteristicValue", IsNullable=false)]
+        public MeasurementDataDetailsXmlTypeSignalCharacteristicValue[] CharacteristicValueGroup {
+            get {
+                return this.characteristicValueGroupField;
+            }
+            set {
+                this.characteristicValueGroupField = value;
+                this.RaisePropertyChanged("CharacteristicValueGroup");
+            }
+        }
+        
+        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
+        
+        protected void RaisePropertyChanged(string propertyName) {
+            System.ComponentModel.PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
+            if ((propertyChanged != null)) {
+                propertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
+            }
+        }
+    }
+}

@@ -1,0 +1,49 @@
+namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210506 {
+    using System.Xml.Serialization;
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace = "http://vendor-services.example/2021/05/06/synergia/")]
+    public class CharacteristicValueDataMeasurementDataMapSearchCriteriaType : object, System.ComponentModel.INotifyPropertyChanged {
+        
+        private UuidSearchCriteria characteristicValueDataField;
+        
+        private UuidSearchCriteria measurementDataField;
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
+        public UuidSearchCriteria CharacteristicValueData {
+            get {
+                return this.characteristicValueDataField;
+            }
+            set {
+                this.characteristicValueDataField = value;
+                this.RaisePropertyChanged("CharacteristicValueData");
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
+        public UuidSearchCriteria MeasurementData {
+            get {
+                return this.measurementDataField;
+            }
+            set {
+                this.measurementDataField = value;
+                this.RaisePropertyChanged("MeasurementData");
+            }
+        }
+
+        /// <remarks/>
+        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
+        protected void RaisePropertyChanged(string propertyName) {
+            System.ComponentModel.PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
+            if ((propertyChanged != null)) {
+                propertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
+            }
+        }
+    }
+}

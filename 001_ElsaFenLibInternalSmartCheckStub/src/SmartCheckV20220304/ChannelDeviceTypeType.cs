@@ -1,0 +1,26 @@
+namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20220304 {
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://norrivia.de/2022/03/04/synergia/")]
+    [System.Serializable()]
+    public enum ChannelDeviceTypeType {
+        
+        /// <remarks/>
+        KernelRingBuffer,
+        
+        /// <remarks/>
+        RegisterDeviceInt8,
+        
+        /// <remarks/>
+        RegisterDeviceInt16,
+        
+        /// <remarks/>
+        RegisterDeviceInt32,
+        
+        /// <remarks/>
+        RegisterDeviceFloat32,
+        
+        /// <remarks/>
+        ProLinkChannel,
+    }
+}

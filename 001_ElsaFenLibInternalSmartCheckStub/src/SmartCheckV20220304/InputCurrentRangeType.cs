@@ -1,0 +1,16 @@
+namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20220304 {
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://norrivia.de/2022/03/04/synergia/")]
+    [System.Serializable()]
+    public enum InputCurrentRangeType {
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlEnumAttribute("0_20mA")]
+        Item0_20mA,
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlEnumAttribute("4_20mA")]
+        Item4_20mA,
+    }
+}

@@ -1,0 +1,23 @@
+namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20220304 {
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://norrivia.de/2022/03/04/synergia/", IncludeInSchema=false)]
+    [System.Serializable()]
+    public enum ItemChoiceType1 {
+        
+        /// <remarks/>
+        Days,
+        
+        /// <remarks/>
+        Hours,
+        
+        /// <remarks/>
+        Minutes,
+        
+        /// <remarks/>
+        Months,
+        
+        /// <remarks/>
+        Weeks,
+    }
+}

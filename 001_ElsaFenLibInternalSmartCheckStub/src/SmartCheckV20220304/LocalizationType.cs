@@ -1,0 +1,32 @@
+namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20220304 {
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://norrivia.de/2022/03/04/synergia/")]
+    [System.Serializable()]
+    public enum LocalizationType {
+        
+        /// <remarks/>
+        @default,
+        
+        /// <remarks/>
+        en_GB,
+        
+        /// <remarks/>
+        de_DE,
+        
+        /// <remarks/>
+        es_ES,
+        
+        /// <remarks/>
+        zh_CN,
+        
+        /// <remarks/>
+        fr_FR,
+        
+        /// <remarks/>
+        ja_JP,
+        
+        /// <remarks/>
+        ru_RU,
+    }
+}

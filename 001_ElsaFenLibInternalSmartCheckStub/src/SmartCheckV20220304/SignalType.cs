@@ -1,0 +1,26 @@
+namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20220304 {
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://norrivia.de/2022/03/04/synergia/")]
+    [System.Serializable()]
+    public enum SignalType {
+        
+        /// <remarks/>
+        raw_time_signal,
+        
+        /// <remarks/>
+        demodulation_time_signal,
+        
+        /// <remarks/>
+        raw_spectrum,
+        
+        /// <remarks/>
+        demodulation_spectrum,
+        
+        /// <remarks/>
+        order_analysis,
+        
+        /// <remarks/>
+        demodulated_order_analysis,
+    }
+}

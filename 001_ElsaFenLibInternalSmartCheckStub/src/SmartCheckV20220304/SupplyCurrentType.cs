@@ -1,0 +1,22 @@
+namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20220304 {
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://norrivia.de/2022/03/04/synergia/")]
+    [System.Serializable()]
+    public enum SupplyCurrentType {
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlEnumAttribute("2mA")]
+        Item2mA,
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlEnumAttribute("4.7mA")]
+        Item47mA,
+        
+        /// <remarks/>
+        off_AC,
+        
+        /// <remarks/>
+        off_DC,
+    }
+}

@@ -1,0 +1,632 @@
+using System;
+using System.Xml.Serialization;
+
+namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20220304
+{
+    [System.Serializable]
+    [System.CodeDom.Compiler.GeneratedCode("System.Xml", "4.8.4084.0")]
+    [System.Diagnostics.DebuggerStepThrough]
+    [System.ComponentModel.DesignerCategory("code")]
+    [System.Xml.Serialization.XmlType(Namespace = "http://welsavo-services.de/2022/03/04/synergia/")]
+    public class TrendDataDetailsXmlType : System.ComponentModel.INotifyPropertyChanged
+    {
+        private string fileVersionXmlField;
+
+        private TrendDataDetailsXmlTypeSignal signalField;
+
+        [System.Xml.Serialization.XmlElement(Order = 0)]
+        public string FileVersionXml
+        {
+            get
+            {
+                return fileVersionXmlField;
+            }
+            set
+            {
+                fileVersionXmlField = value;
+                RaisePropertyChanged("FileVersionXml");
+            }
+        }
+
+        [System.Xml.Serialization.XmlElement(Order = 1)]
+        public TrendDataDetailsXmlTypeSignal Signal
+        {
+            get
+            {
+                return signalField;
+            }
+            set
+            {
+                signalField = value;
+                RaisePropertyChanged("Signal");
+            }
+        }
+
+        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
+
+        protected void RaisePropertyChanged(string propertyName)
+        {
+            System.ComponentModel.PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
+            if ((propertyChanged != null))
+            {
+                propertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
+            }
+        }
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType = true, Namespace = "http://welsavo-services.de/2022/03/04/synergia/")]
+    public class TrendDataDetailsXmlTypeSignal : object, System.ComponentModel.INotifyPropertyChanged
+    {
+
+        private TrendDataHeaderInfoType headerInfoField;
+
+        private double lowerPreAlarmLevelField;
+
+        private double lowerMainAlarmLevelField;
+
+        private bool lowerMainAlarmLevelFieldSpecified;
+
+        private System.DateTime firstTimeStampField;
+
+        private System.DateTime lastTimeStampField;
+
+        private string binaryFileNameField;
+
+        private string binaryFileHashField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order = 0)]
+        public TrendDataHeaderInfoType HeaderInfo
+        {
+            get
+            {
+                return this.headerInfoField;
+            }
+            set
+            {
+                this.headerInfoField = value;
+                this.RaisePropertyChanged("HeaderInfo");
+            }
+        }
+
+        [System.Xml.Serialization.XmlElementAttribute(Order = 1)]
+        public double LowerPreAlarmLevel
+        {
+            get
+            {
+                return this.lowerPreAlarmLevelField;
+            }
+            set
+            {
+                this.lowerPreAlarmLevelField = value;
+                this.RaisePropertyChanged("LowerPreAlarmLevel");
+            }
+        }
+
+        [System.Xml.Serialization.XmlElementAttribute(Order = 2)]
+        public double LowerMainAlarmLevel
+        {
+            get
+            {
+                return this.lowerMainAlarmLevelField;
+            }
+            set
+            {
+                this.lowerMainAlarmLevelField = value;
+                this.RaisePropertyChanged("LowerMainAlarmLevel");
+            }
+        }
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool LowerMainAlarmLevelSpecified
+        {
+            get
+            {
+                return this.lowerMainAlarmLevelFieldSpecified;
+            }
+            set
+            {
+                this.lowerMainAlarmLevelFieldSpecified = value;
+                this.RaisePropertyChanged("LowerMainAlarmLevelSpecified");
+            }
+        }
+
+        [System.Xml.Serialization.XmlElementAttribute(Order = 3)]
+        public System.DateTime FirstTimeStamp
+        {
+            get
+            {
+                return this.firstTimeStampField;
+            }
+            set
+            {
+                this.firstTimeStampField = value;
+                this.RaisePropertyChanged("FirstTimeStamp");
+            }
+        }
+
+        [System.Xml.Serialization.XmlElementAttribute(Order = 4)]
+        public System.DateTime LastTimeStamp
+        {
+            get
+            {
+                return this.lastTimeStampField;
+            }
+            set
+            {
+                this.lastTimeStampField = value;
+                this.RaisePropertyChanged("LastTimeStamp");
+            }
+        }
+
+        [System.Xml.Serialization.XmlElementAttribute(Order = 5)]
+        public string BinaryFileName
+        {
+            get
+            {
+                return this.binaryFileNameField;
+            }
+            set
+            {
+                this.binaryFileNameField = value;
+                this.RaisePropertyChanged("BinaryFileName");
+            }
+        }
+
+        [System.Xml.Serialization.XmlElementAttribute(Order = 6)]
+        public string BinaryFileHash
+        {
+            get
+            {
+                return this.binaryFileHashField;
+            }
+            set
+            {
+                this.binaryFileHashField = value;
+                this.RaisePropertyChanged("BinaryFileHash");
+            }
+        }
+
+        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
+
+        protected void RaisePropertyChanged(string propertyName)
+        {
+            System.ComponentModel.PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
+            if ((propertyChanged != null))
+            {
+                propertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
+            }
+        }
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace = "http://welsavo-services.de/2022/03/04/synergia/")]
+    public class TrendDataType : object, System.ComponentModel.INotifyPropertyChanged
+    {
+
+        private string currentUuidField;
+
+        private string characteristicValueConfigField;
+
+        private string characteristicValueConfigBaseUuidField;
+
+        private bool closedField;
+
+        private System.DateTime firstTimeStampField;
+
+        private System.DateTime lastTimeStampField;
+
+        private TrendDataDetailsXmlType trendDataDetailsField;
+
+        private uint numSamplesField;
+
+        private byte[] dataField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order = 0)]
+        public string CurrentUuid
+        {
+            get
+            {
+                return this.currentUuidField;
+            }
+            set
+            {
+                this.currentUuidField = value;
+                this.RaisePropertyChanged("CurrentUuid");
+            }
+        }
+
+        [System.Xml.Serialization.XmlElementAttribute(Order = 1)]
+        public string CharacteristicValueConfig
+        {
+            get
+            {
+                return this.characteristicValueConfigField;
+            }
+            set
+            {
+                this.characteristicValueConfigField = value;
+                this.RaisePropertyChanged("CharacteristicValueConfig");
+            }
+        }
+
+        [System.Xml.Serialization.XmlElementAttribute(Order = 2)]
+        public string CharacteristicValueConfigBaseUuid
+        {
+            get
+            {
+                return this.characteristicValueConfigBaseUuidField;
+            }
+            set
+            {
+                this.characteristicValueConfigBaseUuidField = value;
+                this.RaisePropertyChanged("CharacteristicValueConfigBaseUuid");
+            }
+        }
+
+        [System.Xml.Serialization.XmlElementAttribute(Order = 3)]
+        public bool Closed
+        {
+            get
+            {
+                return this.closedField;
+            }
+            set
+            {
+                this.closedField = value;
+                this.RaisePropertyChanged("Closed");
+            }
+        }
+
+        [System.Xml.Serialization.XmlElementAttribute(Order = 4)]
+        public System.DateTime FirstTimeStamp
+        {
+            get
+            {
+                return this.firstTimeStampField;
+            }
+            set
+            {
+                this.firstTimeStampField = value;
+                this.RaisePropertyChanged("FirstTimeStamp");
+            }
+        }
+
+        [System.Xml.Serialization.XmlElementAttribute(Order = 5)]
+        public System.DateTime LastTimeStamp
+        {
+            get
+            {
+                return this.lastTimeStampField;
+            }
+            set
+            {
+                this.lastTimeStampField = value;
+                this.RaisePropertyChanged("LastTimeStamp");
+            }
+        }
+
+        [System.Xml.Serialization.XmlElementAttribute(Order = 6)]
+        public TrendDataDetailsXmlType TrendDataDetails
+        {
+            get
+            {
+                return this.trendDataDetailsField;
+            }
+            set
+            {
+                this.trendDataDetailsField = value;
+                this.RaisePropertyChanged("TrendDataDetails");
+            }
+        }
+
+        [System.Xml.Serialization.XmlElementAttribute(Order = 7)]
+        public uint NumSamples
+        {
+            get
+            {
+                return this.numSamplesField;
+            }
+            set
+            {
+                this.numSamplesField = value;
+                this.RaisePropertyChanged("NumSamples");
+            }
+        }
+
+        [System.Xml.Serialization.XmlElementAttribute(DataType = "base64Binary", Order = 8)]
+        public byte[] Data
+        {
+            get
+            {
+                return this.dataField;
+            }
+            set
+            {
+                this.dataField = value;
+                this.RaisePropertyChanged("Data");
+            }
+        }
+
+        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
+
+        protected void RaisePropertyChanged(string propertyName)
+        {
+            System.ComponentModel.PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
+            if ((propertyChanged != null))
+            {
+                propertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
+            }
+        }
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace = "http://welsavo-services.de/2022/03/04/synergia/")]
+    public class TrendDataSortOrderType : object, System.ComponentModel.INotifyPropertyChanged
+    {
+
+        private SortOrderType currentUuidField;
+
+        private SortOrderType characteristicValueConfigField;
+
+        private SortOrderType characteristicValueConfigBaseUuidField;
+
+        private SortOrderType closedField;
+
+        private SortOrderType firstTimeStampField;
+
+        private SortOrderType lastTimeStampField;
+
+        private SortOrderType numSamplesField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order = 0)]
+        public SortOrderType CurrentUuid
+        {
+            get
+            {
+                return this.currentUuidField;
+            }
+            set
+            {
+                this.currentUuidField = value;
+                this.RaisePropertyChanged("CurrentUuid");
+            }
+        }
+
+        [System.Xml.Serialization.XmlElementAttribute(Order = 1)]
+        public SortOrderType CharacteristicValueConfig
+        {
+            get
+            {
+                return this.characteristicValueConfigField;
+            }
+            set
+            {
+                this.characteristicValueConfigField = value;
+                this.RaisePropertyChanged("CharacteristicValueConfig");
+            }
+        }
+
+        [System.Xml.Serialization.XmlElementAttribute(Order = 2)]
+        public SortOrderType CharacteristicValueConfigBaseUuid
+        {
+            get
+            {
+                return this.characteristicValueConfigBaseUuidField;
+            }
+            set
+            {
+                this.characteristicValueConfigBaseUuidField = value;
+                this.RaisePropertyChanged("CharacteristicValueConfigBaseUuid");
+            }
+        }
+
+        [System.Xml.Serialization.XmlElementAttribute(Order = 3)]
+        public SortOrderType Closed
+        {
+            get
+            {
+                return this.closedField;
+            }
+            set
+            {
+                this.closedField = value;
+                this.RaisePropertyChanged("Closed");
+            }
+        }
+
+        [System.Xml.Serialization.XmlElementAttribute(Order = 4)]
+        public SortOrderType FirstTimeStamp
+        {
+            get
+            {
+                return this.firstTimeStampField;
+            }
+            set
+            {
+                this.firstTimeStampField = value;
+                this.RaisePropertyChanged("FirstTimeStamp");
+            }
+        }
+
+        [System.Xml.Serialization.XmlElementAttribute(Order = 5)]
+        public SortOrderType LastTimeStamp
+        {
+            get
+            {
+                return this.lastTimeStampField;
+            }
+            set
+            {
+                this.lastTimeStampField = value;
+                this.RaisePropertyChanged("LastTimeStamp");
+            }
+        }
+
+        [System.Xml.Serialization.XmlElementAttribute(Order = 6)]
+        public SortOrderType NumSamples
+        {
+            get
+            {
+                return this.numSamplesField;
+            }
+            set
+            {
+                this.numSamplesField = value;
+                this.RaisePropertyChanged("NumSamples");
+            }
+        }
+
+        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
+
+        protected void RaisePropertyChanged(string propertyName)
+        {
+            System.ComponentModel.PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
+            if ((propertyChanged != null))
+            {
+                propertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
+            }
+        }
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace = "http://welsavo-services.de/2022/03/04/synergia/")]
+    public class TrendDataSearchCriteriaType : object, System.ComponentModel.INotifyPropertyChanged
+    {
+
+        private bool closedField;
+
+        private bool closedFieldSpecified;
+
+        private TimeStampSearchCriteria firstTimeStampField;
+
+        private TimeStampSearchCriteria lastTimeStampField;
+
+        private UuidSearchCriteria currentUuidField;
+
+        private UuidSearchCriteria characteristicValueConfigField;
+
+        private UuidSearchCriteria characteristicValueConfigBaseUuidField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order = 0)]
+        public bool Closed
+        {
+            get
+            {
+                return this.closedField;
+            }
+            set
+            {
+                this.closedField = value;
+                this.RaisePropertyChanged("Closed");
+            }
+        }
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool ClosedSpecified
+        {
+            get
+            {
+                return this.closedFieldSpecified;
+            }
+            set
+            {
+                this.closedFieldSpecified = value;
+                this.RaisePropertyChanged("ClosedSpecified");
+            }
+        }
+
+        [System.Xml.Serialization.XmlElementAttribute(Order = 1)]
+        public TimeStampSearchCriteria FirstTimeStamp
+        {
+            get
+            {
+                return this.firstTimeStampField;
+            }
+            set
+            {
+                this.firstTimeStampField = value;
+                this.RaisePropertyChanged("FirstTimeStamp");
+            }
+        }
+
+        [System.Xml.Serialization.XmlElementAttribute(Order = 2)]
+        public TimeStampSearchCriteria LastTimeStamp
+        {
+            get
+            {
+                return this.lastTimeStampField;
+            }
+            set
+            {
+                this.lastTimeStampField = value;
+                this.RaisePropertyChanged("LastTimeStamp");
+            }
+        }
+
+        [System.Xml.Serialization.XmlElementAttribute(Order = 3)]
+        public UuidSearchCriteria CurrentUuid
+        {
+            get
+            {
+                return this.currentUuidField;
+            }
+            set
+            {
+                this.currentUuidField = value;
+                this.RaisePropertyChanged("CurrentUuid");
+            }
+        }
+
+        [System.Xml.Serialization.XmlElementAttribute(Order = 4)]
+        public UuidSearchCriteria CharacteristicValueConfig
+        {
+            get
+            {
+                return this.characteristicValueConfigField;
+            }
+            set
+            {
+                this.characteristicValueConfigField = value;
+                this.RaisePropertyChanged("CharacteristicValueConfig");
+            }
+        }
+
+        [System.Xml.Serialization.XmlElementAttribute(Order = 5)]
+        public UuidSearchCriteria CharacteristicValueConfigBaseUuid
+        {
+            get
+            {
+                return this.characteristicValueConfigBaseUuidField;
+            }
+            set
+            {
+                this.characteristicValueConfigBaseUuidField = value;
+                this.RaisePropertyChanged("CharacteristicValueConfigBaseUuid");
+            }
+        }
+
+        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
+
+        protected void RaisePropertyChanged(string propertyName)
+        {
+            System.ComponentModel.PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
+            if ((propertyChanged != null))
+            {
+                propertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
+            }
+        }
+    }
+}

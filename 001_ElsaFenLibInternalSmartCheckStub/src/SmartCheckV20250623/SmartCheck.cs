@@ -1,0 +1,1191 @@
+namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20250623 {
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.9032.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor-services.example/2025/06/23/synergia/")]
+    public class LogBookType : object, System.ComponentModel.INotifyPropertyChanged {
+        
+        private string currentUuidField;
+        
+        private System.DateTime createDateField;
+        
+        private bool createDateFieldSpecified;
+        
+        private string createUserField;
+        
+        private System.DateTime changeDateField;
+        
+        private bool changeDateFieldSpecified;
+        
+        private string userNameField;
+        
+        private uint levelField;
+        
+        private string messageField;
+        
+        private bool readOnlyField;
+        
+        private bool doNotPurgeField;
+        
+        private uint confirmationRequiredField;
+        
+        private System.DateTime confirmationDateField;
+        
+        private bool confirmationDateFieldSpecified;
+        
+        private string confirmationUserField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
+        public string CurrentUuid {
+            get {
+                return this.currentUuidField;
+            }
+            set {
+                this.currentUuidField = value;
+                this.RaisePropertyChanged("CurrentUuid");
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
+        public System.DateTime CreateDate {
+            get {
+                return this.createDateField;
+            }
+            set {
+                this.createDateField = value;
+                this.RaisePropertyChanged("CreateDate");
+            }
+        }
+        
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool CreateDateSpecified {
+            get {
+                return this.createDateFieldSpecified;
+            }
+            set {
+                this.createDateFieldSpecified = value;
+                this.RaisePropertyChanged("CreateDateSpecified");
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Order=2)]
+        public string CreateUser {
+            get {
+                return this.createUserField;
+            }
+            set {
+                this.createUserField = value;
+                this.RaisePropertyChanged("CreateUser");
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Order=3)]
+        public System.DateTime ChangeDate {
+            get {
+                return this.changeDateField;
+            }
+            set {
+                this.changeDateField = value;
+                this.RaisePropertyChanged("ChangeDate");
+            }
+        }
+        
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool ChangeDateSpecified {
+            get {
+                return this.changeDateFieldSpecified;
+            }
+            set {
+                this.changeDateFieldSpecified = value;
+                this.RaisePropertyChanged("ChangeDateSpecified");
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Order=4)]
+        public string UserName {
+            get {
+                return this.userNameField;
+            }
+            set {
+                this.userNameField = value;
+                this.RaisePropertyChanged("UserName");
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Order=5)]
+        public uint Level {
+            get {
+                return this.levelField;
+            }
+            set {
+                this.levelField = value;
+                this.RaisePropertyChanged("Level");
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Order=6)]
+        public string Message {
+            get {
+                return this.messageField;
+            }
+            set {
+                this.messageField = value;
+                this.RaisePropertyChanged("Message");
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Order=7)]
+        public bool ReadOnly {
+            get {
+                return this.readOnlyField;
+            }
+            set {
+                this.readOnlyField = value;
+                this.RaisePropertyChanged("ReadOnly");
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Order=8)]
+        public bool DoNotPurge {
+            get {
+                return this.doNotPurgeField;
+            }
+            set {
+                this.doNotPurgeField = value;
+                this.RaisePropertyChanged("DoNotPurge");
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Order=9)]
+        public uint ConfirmationRequired {
+            get {
+                return this.confirmationRequiredField;
+            }
+            set {
+                this.confirmationRequiredField = value;
+                this.RaisePropertyChanged("ConfirmationRequired");
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Order=10)]
+        public System.DateTime ConfirmationDate {
+            get {
+                return this.confirmationDateField;
+            }
+            set {
+                this.confirmationDateField = value;
+                this.RaisePropertyChanged("ConfirmationDate");
+            }
+        }
+        
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool ConfirmationDateSpecified {
+            get {
+                return this.confirmationDateFieldSpecified;
+            }
+            set {
+                this.confirmationDateFieldSpecified = value;
+                this.RaisePropertyChanged("ConfirmationDateSpecified");
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Order=11)]
+        public string ConfirmationUser {
+            get {
+                return this.confirmationUserField;
+            }
+            set {
+                this.confirmationUserField = value;
+                this.RaisePropertyChanged("ConfirmationUser");
+            }
+        }
+        
+        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
+        
+        protected void RaisePropertyChanged(string propertyName) {
+            System.ComponentModel.PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
+            if ((propertyChanged != null)) {
+                propertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
+            }
+        }
+    }
+    
+    /// <summary>
+    ///Defines the order to sort Logbook.
+    ///</summary>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.9032.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor-services.example/2025/06/23/synergia/")]
+    public class LogBookSortOrderType : object, System.ComponentModel.INotifyPropertyChanged {
+        
+        private SortOrderType currentUuidField;
+        
+        private SortOrderType createDateField;
+        
+        private SortOrderType createUserField;
+        
+        private SortOrderType changeDateField;
+        
+        private SortOrderType userNameField;
+        
+        private SortOrderType levelField;
+        
+        private SortOrderType messageField;
+        
+        private SortOrderType readOnlyField;
+        
+        private SortOrderType doNotPurgeField;
+        
+        private SortOrderType confirmationRequiredField;
+        
+        private SortOrderType confirmationDateField;
+        
+        private SortOrderType confirmationUserField;
+        
+        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
+        public SortOrderType CurrentUuid {
+            get {
+                return this.currentUuidField;
+            }
+            set {
+                this.currentUuidField = value;
+                this.RaisePropertyChanged("CurrentUuid");
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
+        public SortOrderType CreateDate {
+            get {
+                return this.createDateField;
+            }
+            set {
+                this.createDateField = value;
+                this.RaisePropertyChanged("CreateDate");
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Order=2)]
+        public SortOrderType CreateUser {
+            get {
+                return this.createUserField;
+            }
+            set {
+                this.createUserField = value;
+                this.RaisePropertyChanged("CreateUser");
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Order=3)]
+        public SortOrderType ChangeDate {
+            get {
+                return this.changeDateField;
+            }
+            set {
+                this.changeDateField = value;
+                this.RaisePropertyChanged("ChangeDate");
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Order=4)]
+        public SortOrderType UserName {
+            get {
+                return this.userNameField;
+            }
+            set {
+                this.userNameField = value;
+                this.RaisePropertyChanged("UserName");
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Order=5)]
+        public SortOrderType Level {
+            get {
+                return this.levelField;
+            }
+            set {
+                this.levelField = value;
+                this.RaisePropertyChanged("Level");
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Order=6)]
+        public SortOrderType Message {
+            get {
+                return this.messageField;
+            }
+            set {
+                this.messageField = value;
+                this.RaisePropertyChanged("Message");
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Order=7)]
+        public SortOrderType ReadOnly {
+            get {
+                return this.readOnlyField;
+            }
+            set {
+                this.readOnlyField = value;
+                this.RaisePropertyChanged("ReadOnly");
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Order=8)]
+        public SortOrderType DoNotPurge {
+            get {
+                return this.doNotPurgeField;
+            }
+            set {
+                this.doNotPurgeField = value;
+                this.RaisePropertyChanged("DoNotPurge");
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Order=9)]
+        public SortOrderType ConfirmationRequired {
+            get {
+                return this.confirmationRequiredField;
+            }
+            set {
+                this.confirmationRequiredField = value;
+                this.RaisePropertyChanged("ConfirmationRequired");
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Order=10)]
+        public SortOrderType ConfirmationDate {
+            get {
+                return this.confirmationDateField;
+            }
+            set {
+                this.confirmationDateField = value;
+                this.RaisePropertyChanged("ConfirmationDate");
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Order=11)]
+        public SortOrderType ConfirmationUser {
+            get {
+                return this.confirmationUserField;
+            }
+            set {
+                this.confirmationUserField = value;
+                this.RaisePropertyChanged("ConfirmationUser");
+            }
+        }
+        
+        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
+        
+        protected void RaisePropertyChanged(string propertyName) {
+            System.ComponentModel.PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
+            if ((propertyChanged != null)) {
+                propertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
+            }
+        }
+    }
+    
+    /// <summary>
+    ///Defines the Logbook search criteria.
+    ///</summary>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.9032.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor-services.example/2025/06/23/synergia/")]
+    public class LogBookSearchCriteriaType : object, System.ComponentModel.INotifyPropertyChanged {
+        
+        private Uint32SearchCriteria levelField;
+        
+        private Uint32SearchCriteria confirmationRequiredField;
+        
+        private UuidSearchCriteria currentUuidField;
+        
+        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
+        public Uint32SearchCriteria Level {
+            get {
+                return this.levelField;
+            }
+            set {
+                this.levelField = value;
+                this.RaisePropertyChanged("Level");
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
+        public Uint32SearchCriteria ConfirmationRequired {
+            get {
+                return this.confirmationRequiredField;
+            }
+            set {
+                this.confirmationRequiredField = value;
+                this.RaisePropertyChanged("ConfirmationRequired");
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Order=2)]
+        public UuidSearchCriteria CurrentUuid {
+            get {
+                return this.currentUuidField;
+            }
+            set {
+                this.currentUuidField = value;
+                this.RaisePropertyChanged("CurrentUuid");
+            }
+        }
+        
+        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
+        
+        protected void RaisePropertyChanged(string propertyName) {
+            System.ComponentModel.PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
+            if ((propertyChanged != null)) {
+                propertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
+            }
+        }
+    }
+    
+    /// <summary>
+    ///Defines the order to sort classification data.
+    ///</summary>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.9032.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor-services.example/2025/06/23/synergia/")]
+    public class ClassificationDataSortOrderType : object, System.ComponentModel.INotifyPropertyChanged {
+        
+        private SortOrderType currentUuidField;
+        
+        private SortOrderType characteristicValueConfigField;
+        
+        private SortOrderType characteristicValueConfigBaseUuidField;
+        
+        private SortOrderType dataTypeField;
+        
+        private SortOrderType periodTypeField;
+        
+        private SortOrderType startTimeStampField;
+        
+        private SortOrderType endTimeStampField;
+        
+        private SortOrderType modifiedTimeStampField;
+        
+        private SortOrderType closedTimeStampField;
+        
+        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
+        public SortOrderType CurrentUuid {
+            get {
+                return this.currentUuidField;
+            }
+            set {
+                this.currentUuidField = value;
+                this.RaisePropertyChanged("CurrentUuid");
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
+        public SortOrderType CharacteristicValueConfig {
+            get {
+                return this.characteristicValueConfigField;
+            }
+            set {
+                this.characteristicValueConfigField = value;
+                this.RaisePropertyChanged("CharacteristicValueConfig");
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Order=2)]
+        public SortOrderType CharacteristicValueConfigBaseUuid {
+            get {
+                return this.characteristicValueConfigBaseUuidField;
+            }
+            set {
+                this.characteristicValueConfigBaseUuidField = value;
+                this.RaisePropertyChanged("CharacteristicValueConfigBaseUuid");
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Order=3)]
+        public SortOrderType DataType {
+            get {
+                return this.dataTypeField;
+            }
+            set {
+                this.dataTypeField = value;
+                this.RaisePropertyChanged("DataType");
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Order=4)]
+        public SortOrderType PeriodType {
+            get {
+                return this.periodTypeField;
+            }
+            set {
+                this.periodTypeField = value;
+                this.RaisePropertyChanged("PeriodType");
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Order=5)]
+        public SortOrderType StartTimeStamp {
+            get {
+                return this.startTimeStampField;
+            }
+            set {
+                this.startTimeStampField = value;
+                this.RaisePropertyChanged("StartTimeStamp");
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Order=6)]
+        public SortOrderType EndTimeStamp {
+            get {
+                return this.endTimeStampField;
+            }
+            set {
+                this.endTimeStampField = value;
+                this.RaisePropertyChanged("EndTimeStamp");
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Order=7)]
+        public SortOrderType ModifiedTimeStamp {
+            get {
+                return this.modifiedTimeStampField;
+            }
+            set {
+                this.modifiedTimeStampField = value;
+                this.RaisePropertyChanged("ModifiedTimeStamp");
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Order=8)]
+        public SortOrderType ClosedTimeStamp {
+            get {
+                return this.closedTimeStampField;
+            }
+            set {
+                this.closedTimeStampField = value;
+                this.RaisePropertyChanged("ClosedTimeStamp");
+            }
+        }
+        
+        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
+        
+        protected void RaisePropertyChanged(string propertyName) {
+            System.ComponentModel.PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
+            if ((propertyChanged != null)) {
+                propertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
+            }
+        }
+    }
+    
+    /// <summary>
+    ///Defines the classification data search criteria.
+    ///</summary>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.9032.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor-services.example/2025/06/23/synergia/")]
+    public class ClassificationDataSearchCriteriaType : object, System.ComponentModel.INotifyPropertyChanged {
+        
+        private Uint32SearchCriteria dataTypeField;
+        
+        private Uint32SearchCriteria periodTypeField;
+        
+        private TimeStampSearchCriteria startTimeStampField;
+        
+        private TimeStampSearchCriteria endTimeStampField;
+        
+        private TimeStampSearchCriteria modifiedTimeStampField;
+        
+        private TimeStampSearchCriteria closedTimeStampField;
+        
+        private UuidSearchCriteria characteristicValueConfigField;
+        
+        private UuidSearchCriteria characteristicValueConfigBaseUuidField;
+        
+        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
+        public Uint32SearchCriteria DataType {
+            get {
+                return this.dataTypeField;
+            }
+            set {
+                this.dataTypeField = value;
+                this.RaisePropertyChanged("DataType");
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
+        public Uint32SearchCriteria PeriodType {
+            get {
+                return this.periodTypeField;
+            }
+            set {
+                this.periodTypeField = value;
+                this.RaisePropertyChanged("PeriodType");
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Order=2)]
+        public TimeStampSearchCriteria StartTimeStamp {
+            get {
+                return this.startTimeStampField;
+            }
+            set {
+                this.startTimeStampField = value;
+                this.RaisePropertyChanged("StartTimeStamp");
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Order=3)]
+        public TimeStampSearchCriteria EndTimeStamp {
+            get {
+                return this.endTimeStampField;
+            }
+            set {
+                this.endTimeStampField = value;
+                this.RaisePropertyChanged("EndTimeStamp");
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Order=4)]
+        public TimeStampSearchCriteria ModifiedTimeStamp {
+            get {
+                return this.modifiedTimeStampField;
+            }
+            set {
+                this.modifiedTimeStampField = value;
+                this.RaisePropertyChanged("ModifiedTimeStamp");
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Order=5)]
+        public TimeStampSearchCriteria ClosedTimeStamp {
+            get {
+                return this.closedTimeStampField;
+            }
+            set {
+                this.closedTimeStampField = value;
+                this.RaisePropertyChanged("ClosedTimeStamp");
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Order=6)]
+        public UuidSearchCriteria CharacteristicValueConfig {
+            get {
+                return this.characteristicValueConfigField;
+            }
+            set {
+                this.characteristicValueConfigField = value;
+                this.RaisePropertyChanged("CharacteristicValueConfig");
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Order=7)]
+        public UuidSearchCriteria CharacteristicValueConfigBaseUuid {
+            get {
+                return this.characteristicValueConfigBaseUuidField;
+            }
+            set {
+                this.characteristicValueConfigBaseUuidField = value;
+                this.RaisePropertyChanged("CharacteristicValueConfigBaseUuid");
+            }
+        }
+        
+        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
+        
+        protected void RaisePropertyChanged(string propertyName) {
+            System.ComponentModel.PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
+            if ((propertyChanged != null)) {
+                propertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
+            }
+        }
+    }
+    
+    /// <summary>
+    ///Defines the alarm state data type.
+    ///</summary>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.9032.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor-services.example/2025/06/23/synergia/")]
+    public class AlarmDataType : object, System.ComponentModel.INotifyPropertyChanged {
+        
+        private string characteristicValueConfigField;
+        
+        private System.DateTime lastMeasurementTimeField;
+        
+        private double currentValueField;
+        
+        private ushort mainAlarmCountField;
+        
+        private ushort preAlarmCountField;
+        
+        private ushort alarmTypeField;
+        
+        private bool learningModeActiveField;
+        
+        private bool isTriggerValidatorField;
+        
+        private string learningModeActivesField;
+        
+        private double currentLowerPreAlarmLevelField;
+        
+        private double currentLowerMainAlarmLevelField;
+        
+        private bool currentLowerMainAlarmLevelFieldSpecified;
+        
+        private double currentPreAlarmLevelField;
+        
+        private double currentMainAlarmLevelField;
+        
+        private ushort currentAlarmMapIndexField;
+        
+        private bool currentAlarmMapIndexFieldSpecified;
+        
+        private bool activeField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
+        public string CharacteristicValueConfig {
+            get {
+                return this.characteristicValueConfigField;
+            }
+            set {
+                this.characteristicValueConfigField = value;
+                this.RaisePropertyChanged("CharacteristicValueConfig");
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
+        public System.DateTime LastMeasurementTime {
+            get {
+                return this.lastMeasurementTimeField;
+            }
+            set {
+                this.lastMeasurementTimeField = value;
+                this.RaisePropertyChanged("LastMeasurementTime");
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Order=2)]
+        public double CurrentValue {
+            get {
+                return this.currentValueField;
+            }
+            set {
+                this.currentValueField = value;
+                this.RaisePropertyChanged("CurrentValue");
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Order=3)]
+        public ushort MainAlarmCount {
+            get {
+                return this.mainAlarmCountField;
+            }
+            set {
+                this.mainAlarmCountField = value;
+                this.RaisePropertyChanged("MainAlarmCount");
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Order=4)]
+        public ushort PreAlarmCount {
+            get {
+                return this.preAlarmCountField;
+            }
+            set {
+                this.preAlarmCountField = value;
+                this.RaisePropertyChanged("PreAlarmCount");
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Order=5)]
+        public ushort AlarmType {
+            get {
+                return this.alarmTypeField;
+            }
+            set {
+                this.alarmTypeField = value;
+                this.RaisePropertyChanged("AlarmType");
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Order=6)]
+        public bool LearningModeActive {
+            get {
+                return this.learningModeActiveField;
+            }
+            set {
+                this.learningModeActiveField = value;
+                this.RaisePropertyChanged("LearningModeActive");
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Order=7)]
+        public bool IsTriggerValidator {
+            get {
+                return this.isTriggerValidatorField;
+            }
+            set {
+                this.isTriggerValidatorField = value;
+                this.RaisePropertyChanged("IsTriggerValidator");
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Order=8)]
+        public string LearningModeActives {
+            get {
+                return this.learningModeActivesField;
+            }
+            set {
+                this.learningModeActivesField = value;
+                this.RaisePropertyChanged("LearningModeActives");
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Order=9)]
+        public double CurrentLowerPreAlarmLevel {
+            get {
+                return this.currentLowerPreAlarmLevelField;
+            }
+            set {
+                this.currentLowerPreAlarmLevelField = value;
+                this.RaisePropertyChanged("CurrentLowerPreAlarmLevel");
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Order=10)]
+        public double CurrentLowerMainAlarmLevel {
+            get {
+                return this.currentLowerMainAlarmLevelField;
+            }
+            set {
+                this.currentLowerMainAlarmLevelField = value;
+                this.RaisePropertyChanged("CurrentLowerMainAlarmLevel");
+            }
+        }
+        
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool CurrentLowerMainAlarmLevelSpecified {
+            get {
+                return this.currentLowerMainAlarmLevelFieldSpecified;
+            }
+            set {
+                this.currentLowerMainAlarmLevelFieldSpecified = value;
+                this.RaisePropertyChanged("CurrentLowerMainAlarmLevelSpecified");
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Order=11)]
+        public double CurrentPreAlarmLevel {
+            get {
+                return this.currentPreAlarmLevelField;
+            }
+            set {
+                this.currentPreAlarmLevelField = value;
+                this.RaisePropertyChanged("CurrentPreAlarmLevel");
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Order=12)]
+        public double CurrentMainAlarmLevel {
+            get {
+                return this.currentMainAlarmLevelField;
+            }
+            set {
+                this.currentMainAlarmLevelField = value;
+                this.RaisePropertyChanged("CurrentMainAlarmLevel");
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Order=13)]
+        public ushort CurrentAlarmMapIndex {
+            get {
+                return this.currentAlarmMapIndexField;
+            }
+            set {
+                this.currentAlarmMapIndexField = value;
+                this.RaisePropertyChanged("CurrentAlarmMapIndex");
+            }
+        }
+        
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool CurrentAlarmMapIndexSpecified {
+            get {
+                return this.currentAlarmMapIndexFieldSpecified;
+            }
+            set {
+                this.currentAlarmMapIndexFieldSpecified = value;
+                this.RaisePropertyChanged("CurrentAlarmMapIndexSpecified");
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Order=14)]
+        public bool Active {
+            get {
+                return this.activeField;
+            }
+            set {
+                this.activeField = value;
+                this.RaisePropertyChanged("Active");
+            }
+        }
+        
+        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
+        
+        protected void RaisePropertyChanged(string propertyName) {
+            System.ComponentModel.PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
+            if ((propertyChanged != null)) {
+                propertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
+            }
+        }
+    }
+    
+    /// <summary>
+    ///Defines the order to sort alarm states.
+    ///</summary>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.9032.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor-services.example/2025/06/23/synergia/")]
+    public class AlarmDataSortOrderType : object, System.ComponentModel.INotifyPropertyChanged {
+        
+        private SortOrderType characteristicValueConfigField;
+        
+        private SortOrderType lastMeasurementTimeField;
+        
+        private SortOrderType currentValueField;
+        
+        private SortOrderType mainAlarmCountField;
+        
+        private SortOrderType preAlarmCountField;
+        
+        private SortOrderType alarmTypeField;
+        
+        private SortOrderType learningModeActiveField;
+        
+        private SortOrderType isTriggerValidatorField;
+        
+        private SortOrderType learningModeActivesField;
+        
+        private SortOrderType currentLowerPreAlarmLevelField;
+        
+        private SortOrderType currentLowerMainAlarmLevelField;
+        
+        private SortOrderType currentPreAlarmLevelField;
+        
+        private SortOrderType currentMainAlarmLevelField;
+        
+        private SortOrderType currentAlarmMapIndexField;
+        
+        private SortOrderType activeField;
+        
+        private SortOrderType latestSavedTimeSignalField;
+        
+        private SortOrderType alarmStateSinceField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
+        public SortOrderType CharacteristicValueConfig {
+            get {
+                return this.characteristicValueConfigField;
+            }
+            set {
+                this.characteristicValueConfigField = value;
+                this.RaisePropertyChanged("CharacteristicValueConfig");
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
+        public SortOrderType LastMeasurementTime {
+            get {
+                return this.lastMeasurementTimeField;
+            }
+            set {
+                this.lastMeasurementTimeField = value;
+                this.RaisePropertyChanged("LastMeasurementTime");
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Order=2)]
+        public SortOrderType CurrentValue {
+            get {
+                return this.currentValueField;
+            }
+            set {
+                this.currentValueField = value;
+                this.RaisePropertyChanged("CurrentValue");
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Order=3)]
+        public SortOrderType MainAlarmCount {
+            get {
+                return this.mainAlarmCountField;
+            }
+            set {
+                this.mainAlarmCountField = value;
+                this.RaisePropertyChanged("MainAlarmCount");
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Order=4)]
+        public SortOrderType PreAlarmCount {
+            get {
+                return this.preAlarmCountField;
+            }
+            set {
+                this.preAlarmCountField = value;
+                this.RaisePropertyChanged("PreAlarmCount");
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Order=5)]
+        public SortOrderType AlarmType {
+            get {
+                return this.alarmTypeField;
+            }
+            set {
+                this.alarmTypeField = value;
+                this.RaisePropertyChanged("AlarmType");
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Order=6)]
+        public SortOrderType LearningModeActive {
+            get {
+                return this.learningModeActiveField;
+            }
+            set {
+                this.learningModeActiveField = value;
+                this.RaisePropertyChanged("LearningModeActive");
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Order=7)]
+        public SortOrderType IsTriggerValidator {
+            get {
+                return this.isTriggerValidatorField;
+            }
+            set {
+                this.isTriggerValidatorField = value;
+                this.RaisePropertyChanged("IsTriggerValidator");
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Order=8)]
+        public SortOrderType LearningModeActives {
+            get {
+                return this.learningModeActivesField;
+            }
+            set {
+                this.learningModeActivesField = value;
+                this.RaisePropertyChanged("LearningModeActives");
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Order=9)]
+        public SortOrderType CurrentLowerPreAlarmLevel {
+            get {
+                return this.currentLowerPreAlarmLevelField;
+            }
+            set {
+                this.currentLowerPreAlarmLevelField = value;
+                this.RaisePropertyChanged("CurrentLowerPreAlarmLevel");
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Order=10)]
+        public SortOrderType CurrentLowerMainAlarmLevel {
+            get {
+                return this.currentLowerMainAlarmLevelField;
+            }
+            set {
+                this.currentLowerMainAlarmLevelField = value;
+                this.RaisePropertyChanged("CurrentLowerMainAlarmLevel");
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Order=11)]
+        public SortOrderType CurrentPreAlarmLevel {
+            get {
+                return this.currentPreAlarmLevelField;
+            }
+            set {
+                this.currentPreAlarmLevelField = value;
+                this.RaisePropertyChanged("CurrentPreAlarmLevel");
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Order=12)]
+        public SortOrderType CurrentMainAlarmLevel {
+            get {
+                return this.currentMainAlarmLevelField;
+            }
+            set {
+                this.currentMainAlarmLevelField = value;
+                this.RaisePropertyChanged("CurrentMainAlarmLevel");
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Order=13)]
+        public SortOrderType CurrentAlarmMapIndex {
+            get {
+                return this.currentAlarmMapIndexField;
+            }
+            set {
+                this.currentAlarmMapIndexField = value;
+                this.RaisePropertyChanged("CurrentAlarmMapIndex");
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Order=14)]
+        public SortOrderType Active {
+            get {
+                return this.activeField;
+            }
+            set {
+                this.activeField = value;
+                this.RaisePropertyChanged("Active");
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Order=15)]
+        public SortOrderType LatestSavedTimeSignal {
+            get {
+                return this.latestSavedTimeSignalField;
+            }
+            set {
+                this.latestSavedTimeSignalField = value;
+                this.RaisePropertyChanged("LatestSavedTimeSignal");
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Order=16)]
+        public SortOrderType AlarmStateSince {
+            get {
+                return this.alarmStateSinceField;
+            }
+            set {
+                this.alarmStateSinceField = value;
+                this.RaisePropertyChanged("AlarmStateSince");
+            }
+        }
+        
+        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
+        
+        protected void RaisePropertyChanged(string propertyName) {
+            System.ComponentModel.PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
+            if ((propertyChanged != null)) {
+                propertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
+            }
+        }
+    }
+}

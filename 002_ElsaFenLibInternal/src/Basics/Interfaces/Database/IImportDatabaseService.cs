@@ -1,0 +1,44 @@
+using System;
+using ElsaFen.LibInternal.Basics.Cryptography;
+using ElsaFen.LibInternal.Basics.Enumerations;
+using ElsaFen.LibInternal.Basics.Helpers;
+using ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities;
+using DirectoryDeleteCriteria = ElsaFen.LibInternal.Basics.Enumerations.DirectoryDeleteCriteria;
+
+namespace ElsaFen.LibInternal.Basics.Interfaces.Database
+{
+  /// <summary>
+  /// Kapselung der Import-Methoden für den DataAccessService
+  /// </summary>
+  public interface IImportDatabaseService
+  {
+    /// <summary>
+    /// Importiert eine XML-Datei in die Datenbank.
+    /// </summary>
+    /// <param name="path">Pfad zur Import-Datei</param>
+    /// <param name="sourceData">Ein Tuple mit Daten über den Ursprung der Importdatei.</param>
+    /// <param name="importType">Der Typ des Imports, ohne weitere Festlegungen ist das immer Import, da die Export-Daten kein Update enthalten.</param>
+    /// <param name="deleteCriteria">Das Kriterium, welches bestimmt wird nach dem importieren vom Import-Ordner zu löschen.</param>
+    /// <param name="incident">Das importierte Incident</param>
+    /// <param name="currentUser">AccessToken des aktuellen Users. Wird nur für Statemethode benötigt.</param>
+    /// <param name="automatic">wenn die übergebene Variable für Import Mode true ist, wird die Methode für COPS (Conflict Of Primary Keys)
+    /// so ausgeführt, dass automatisch Schlüssel angepasst werden, trotz, dass widersprüchliche Datensätze einglesen werden sollen.
+    /// beispielsweise bei erneutem Einlesen der Demo-Daten</param>
+    /// <returns>Die Ergebnisliste des Imports.</returns>
+    ResultsList ImportData(string path, Tuple<string, string> sourceData, ImportDataType importType, DirectoryDeleteCriteria deleteCriteria, out NhImportIncident incident, Guid? currentUser, bool automatic, CryptedString secret);
+
+    /// <summary>
+    /// Importiert eine XML-Datei in die Datenbank.
+    /// </summary>
+    /// <param name="path">Pfad zur Import-Datei</param>
+    /// <param name="sourceData">Ein Tuple mit Daten über den Ursprung der Importdatei.</param>
+    /// <param name="importType">Der Typ des Imports, ohne weitere Festlegungen ist das immer Import, da die Export-Daten kein Update enthalten.</param>
+    /// <param name="deleteCriteria">Das Kriterium, welches bestimmt wird nach dem importieren vom Import-Ordner zu löschen.</param>
+    /// <param name="currentUser">AccessToken des aktuellen Users. Wird nur für Statemethode benötigt.</param>
+    /// <param name="automatic">wenn die übergebene Variable für Import Mode true ist, wird die Methode für COPS (Conflict Of Primary Keys)
+    /// so ausgeführt, dass automatisch Schlüssel angepasst werden, trotz, dass widersprüchliche Datensätze eingelesen werden sollen.
+    /// beispielsweise bei erneutem Einlesen der Demo-Daten</param>
+    /// <returns>Die Ergebnisliste des Imports.</returns>
+    ResultsList ImportData(string path, Tuple<string, string> sourceData, ImportDataType importType, DirectoryDeleteCriteria deleteCriteria, Guid? currentUser, bool automatic, CryptedString secret);
+  }
+}

@@ -1,0 +1,16 @@
+using ElsaFen.LibInternal.Tools.Database.Interfaces;
+using System;
+
+namespace ElsaFen.LibInternal.Basics.Interfaces.Database
+{
+    /// <summary>
+    /// Wrapper interface for session cleanup.
+    /// </summary>
+    public interface JalviFenLiteDatalayerService : IDataLayerService, IDisposable {
+        /// <summary>
+        /// Cleanups the given session.
+        /// </summary>
+        /// <param name="session">The session.</param>
+        void CleanUp(JalviFenLiteSession session);
+    }
+}

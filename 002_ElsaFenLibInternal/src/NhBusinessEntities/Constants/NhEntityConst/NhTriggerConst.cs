@@ -1,0 +1,29 @@
+namespace ElsaFen.LibInternal.NhBusinessEntities.Constants.NhEntityConst
+{
+    /// <summary>
+    /// Property names of the NhTrigger entity; values must match the mapped property names exactly.
+    /// </summary>
+    public static class NhTriggerConst
+    {
+        public const string NhTypeName = "NhTrigger";
+        public const string Active = "Active";
+        public const string BaseUuid = "BaseUuid";
+        public const string ChangeDate = "ChangeDate";
+        public const string ChangeUser = "ChangeUser";
+        public const string CreateDate = "CreateDate";
+        public const string CreateUser = "CreateUser";
+        public const string CurrentUuid = "CurrentUuid";
+        public const string FirmwareVersion = "FirmwareVersion";
+        public const string Name = "Name";
+        public const string SortOrder = "SortOrder";
+        public const string TriggerDetails = "TriggerDetails";
+
+        /// <summary>
+        /// Names from here on are associations and collections.
+        /// </summary>
+        public const string AdditionalInfo = "AdditionalInfo";
+        public const string Device = "Device";
+        public const string JobConfigTriggers = "JobConfigTriggers";
+        public const string MeasurementConfig = "MeasurementConfig";
+    }
+}

@@ -1,0 +1,14 @@
+using System;
+using ElsaFen.LibInternal.Tools.FormulaParser.Helpers.Abstracts;
+
+namespace ElsaFen.LibInternal.Tools.FormulaParser.Helpers.Functions
+{
+    internal class Ceil
+        : SingleOperandFunction
+    {
+        protected override double Calc(double value)
+        {
+            return Math.Ceiling(value);
+        }
+    }
+}

@@ -1,0 +1,15 @@
+using ElsaFen.LibInternal.Tools.FormulaParser.Helpers.Abstracts;
+
+namespace ElsaFen.LibInternal.Tools.FormulaParser.Helpers.NumericalOperators
+{
+	/// <summary>
+	/// True where the left value is below or equal to the right.
+	/// </summary>
+	internal class SmallerOrEqual : BinaryBoolOut
+	{
+		protected override bool DoubleInBoolOut(double a, double b)
+		{
+			return a <= b;
+		}
+	}
+}

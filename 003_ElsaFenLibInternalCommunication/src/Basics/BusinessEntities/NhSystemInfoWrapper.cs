@@ -1,0 +1,57 @@
+using ElsaFen.LibInternal.Basics.Communication;
+using ElsaFen.LibInternal.Basics.Enumerations;
+using ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Container;
+using ElsaFen.LibInternal.NhBusinessEntities.ReadWriteTypes;
+
+namespace ElsaFen.LibInternal.Communication.Basics.BusinessEntities
+{
+    public class NhSystemInfoWrapper : ReaddataTyped<NhSystemInfo>
+    {
+        #region Methods
+
+        /// <summary>
+        /// Add the specified item.
+        /// </summary>
+        /// <param name="item">Item.</param>
+        /// <typeparam name="T">The 1st type parameter.</typeparam>
+        public override bool Add<T>(T item)
+        {
+            // unsupported
+            return false;
+        }
+
+        /// <summary>
+        /// Turns the raw device alarm code into an AlarmStatus; codes 3 and 4 become NotAvailable,
+        /// and no data or an unknown code gives NotSet.
+        /// </summary>
+        public AlarmStatus GetAlarmStatusFromDevice()
+        {
+            if (Data == null)
+            {
+                return AlarmStatus.NotSet;
+            }
+
+            switch (Data.AlarmStatus)
+            {
+                case 0: return AlarmStatus.Ok;
+                case 1: return AlarmStatus.Caution;
+                case 2: return AlarmStatus.Warning;
+
+                // Alarmstate 3 is not specified as of now (26.01.2018) => for now treat as undifined
+                case 3: return AlarmStatus.NotAvailable;
+
+                case 4: return AlarmStatus.NotAvailable;
+                default: return AlarmStatus.NotSet;
+            }
+        }
+
+        /// <summary>
+        /// Treats missing data or a missing flag as not required.
+        /// </summary>
+        public bool AuthentificationRequired()
+        {
+	        return Data?.AuthenticationRequired == true;
+        }
+        #endregion
+    }
+}

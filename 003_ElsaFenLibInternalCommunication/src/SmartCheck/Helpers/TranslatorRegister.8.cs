@@ -1,0 +1,321 @@
+using ElsaFen.LibInternal.Basics.Interfaces.EntityTranslator;
+using ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V20210128;
+using ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V20210128.Enums;
+using ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V20210128.SearchCriteria;
+using ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V20210128.Templates;
+
+namespace ElsaFen.LibInternal.Communication.SmartCheck.Helpers
+{
+    public static partial class TranslatorRegister
+    {
+        /// <summary>
+        /// Registers every translator for the 20210128 data interface on the given service. All
+        /// type names here resolve through the V20210128 namespaces imported above. A class with
+        /// the same name under another version's namespace is therefore never picked up unless
+        /// those using directives change.
+        /// </summary>
+        private static void RegisterTranslatorV20210128(IEntityTranslatorService service)
+        {
+            // Search filter translators come first. The generic criteria translator is followed by
+            // the typed value filters (Uuid, UInt32, UInt16, TimeStamp), and then by the filters
+            // for individual entities. An entity that has to be searchable in this interface
+            // version needs its criteria translator registered in this block, as well as its data
+            // translator in the block below.
+            service.RegisterEntityTranslator(new NhSearchCriteriaTranslator());
+            service.RegisterEntityTranslator(new NhUuidSearchCriteriaTranslator());
+            service.RegisterEntityTranslator(new NhUInt32SearchCriteriaTranslator());
+            service.RegisterEntityTranslator(new NhUInt16SearchCriteriaTranslator());
+            service.RegisterEntityTranslator(new NhTimeStampSearchCriteriaTranslator());
+            service.RegisterEntityTranslator(new NhFeaturesSearchCriteriaTranslator());
+            service.RegisterEntityTranslator(new NhDeviceSearchCriteriaTranslator());
+            service.RegisterEntityTranslator(new NhMachineBearingMapSearchCriteriaTranslator());
+            service.RegisterEntityTranslator(new NhMachineSearchCriteriaTranslator());
+            service.RegisterEntityTranslator(new NhMachineStructureSearchCriteriaTranslator());
+            service.RegisterEntityTranslator(new NhStructureSearchCriteriaTranslator());
+            service.RegisterEntityTranslator(new NhLogBookSearchCriteriaTranslator());
+            service.RegisterEntityTranslator(new NhJobDataSearchCriteriaTranslator());
+            service.RegisterEntityTranslator(new NhMeasurementDataSearchCriteriaTranslator());
+            service.RegisterEntityTranslator(new NhTrendDataSearchCriteriaTranslator());
+            service.RegisterEntityTranslator(new NhClassificationDataSearchCriteriaTranslator());
+            service.RegisterEntityTranslator(new NhCharacteristicValueDataMeasurementDataMapSearchCriteriaTranslator());
+            service.RegisterEntityTranslator(new NhCharacteristicValueDataSearchCriteriaTranslator());
+            service.RegisterEntityTranslator(new NhAlarmDataSearchCriteriaTranslator());
+            service.RegisterEntityTranslator(new NhBearingCacheSearchCriteriaTranslator());
+            service.RegisterEntityTranslator(new NhBearingManufacturerSearchCriteriaTranslator());
+            service.RegisterEntityTranslator(new NhTemplateSearchCriteriaTranslator());
+            service.RegisterEntityTranslator(new NhTemplatesSearchCriteriaTranslator());
+            service.RegisterEntityTranslator(new NhTemplateTemplateMapSearchCriteriaTranslator());
+
+            // Configuration, measurement, trend, classification and device data translators are
+            // registered here. The list is only roughly alphabetical: several
+            // CharacValueCalculation entries sit by their suffix and others do not. Search the
+            // whole method for a type before adding it, so a translator does not end up in the
+            // list twice.
+            service.RegisterEntityTranslator(new NhActionCatalogTranslator());
+            service.RegisterEntityTranslator(new NhAlarmConfigDetailsTranslator());
+            service.RegisterEntityTranslator(new NhAlarmDataTranslator());
+            service.RegisterEntityTranslator(new NhAlarmTriggerTranslator());
+            service.RegisterEntityTranslator(new NhCharacValueCalculationAlarmFormulaTranslator());
+            service.RegisterEntityTranslator(new NhAlarmMapConfigTranslator());
+            service.RegisterEntityTranslator(new NhAlarmMapDimensionTranslator());
+            service.RegisterEntityTranslator(new NhAnalogAlarmOutputTranslator());
+            service.RegisterEntityTranslator(new NhAnalogInputChannelTranslator());
+            service.RegisterEntityTranslator(new NhAnalogInputConfigTranslator());
+            service.RegisterEntityTranslator(new NhAnalogOutputChannelTranslator());
+            service.RegisterEntityTranslator(new NhAnalogOutputTranslator());
+            service.RegisterEntityTranslator(new NhAveragesTranslator());
+            service.RegisterEntityTranslator(new NhBearingManufacturerTranslator());
+            service.RegisterEntityTranslator(new NhBearingTranslator());
+            service.RegisterEntityTranslator(new NhCharacValueCalculationCalculatedCharacValueTranslator());
+            service.RegisterEntityTranslator(new NhChannelTypeDetailsTranslator());
+            service.RegisterEntityTranslator(new NhChannelTranslator());
+            service.RegisterEntityTranslator(new NhChannelTypeTranslator());
+            service.RegisterEntityTranslator(new NhCharacteristicValueConfigCharacteristicValueConfigMapTranslator());
+            service.RegisterEntityTranslator(new NhCharacValueCalculationRmsBandsTranslator());
+            service.RegisterEntityTranslator(new NhCharacValueCalculationSpectralRmsTranslator());
+            service.RegisterEntityTranslator(new NhCharacValueCalculationTranslator());
+            service.RegisterEntityTranslator(new NhCharacValueCalculationChannelMonitorTranslator());
+            service.RegisterEntityTranslator(new NhCharacValueCalculationLoadDurationDistributionTranslator());
+            service.RegisterEntityTranslator(new NhCharacValueCalculationOilLifeTimeEstimateTranslator());
+            service.RegisterEntityTranslator(new NhCharacValueCalculationOilTemperatureMonitorTranslator());
+            service.RegisterEntityTranslator(new NhCharacValueCalculationOilTemperatureOverrunTranslator());
+            service.RegisterEntityTranslator(new NhCharacValueCalculationOilLifeTimeEstimateTranslator());
+            service.RegisterEntityTranslator(new NhCharacValueCalculationOilThetaEquivalentTranslator());
+            service.RegisterEntityTranslator(new NhCharacValueCalculationRainflowCountTranslator());
+            service.RegisterEntityTranslator(new NhClassificationDataTranslator());
+            service.RegisterEntityTranslator(new NhClassificationDataDimensionTranslator());
+            service.RegisterEntityTranslator(new NhClassifcationDataHeaderInfoTranslator());
+            service.RegisterEntityTranslator(new NhClassificationDataDetailsTranslator());
+            service.RegisterEntityTranslator(new NhLddDimensionTranslator());
+            service.RegisterEntityTranslator(new NhTimeRangeTranslator());
+            service.RegisterEntityTranslator(new NhCharacteristicValueConfigDetailsTranslator());
+            service.RegisterEntityTranslator(new NhCharacteristicValueConfigMeasurementConfigMapTranslator());
+            service.RegisterEntityTranslator(new NhCharacteristicValueConfigTranslator());
+            service.RegisterEntityTranslator(new NhCharacteristicValueDataDetailsTranslator());
+            service.RegisterEntityTranslator(new NhCharacteristicValueDataMeasurementDataMapTranslator());
+            service.RegisterEntityTranslator(new NhCharacteristicValueDataTranslator());
+            service.RegisterEntityTranslator(new NhCommunicationSettingsTranslator());
+            service.RegisterEntityTranslator(new NhCharacValueCalculationConditionGuardTranslator());
+            service.RegisterEntityTranslator(new NhConfigurationReadTranslator());
+            service.RegisterEntityTranslator(new NhConfigurationWriteTranslator());
+            service.RegisterEntityTranslator(new NhDayTimeConditionTranslator());
+            service.RegisterEntityTranslator(new NhDefaultValuesTranslator());
+            service.RegisterEntityTranslator(new NhDeviceDetailsTranslator());
+            service.RegisterEntityTranslator(new NhDeviceTypeDetailsTranslator());
+            service.RegisterEntityTranslator(new NhDeviceTranslator());
+            service.RegisterEntityTranslator(new NhDeviceTypeTranslator());
+            service.RegisterEntityTranslator(new NhDigitalInputChannelTranslator());
+            service.RegisterEntityTranslator(new NhDigitalInputConfigTranslator());
+            service.RegisterEntityTranslator(new NhDigitalOutputChannelTranslator());
+            service.RegisterEntityTranslator(new NhDigitalOutputTranslator());
+            service.RegisterEntityTranslator(new NhEMailConnectorTranslator());
+            service.RegisterEntityTranslator(new NhEmailOutputTranslator());
+            service.RegisterEntityTranslator(new NhEthernetTranslator());
+            service.RegisterEntityTranslator(new NhExternalDeviceDetailsTranslator());
+            service.RegisterEntityTranslator(new NhExternalDeviceTranslator());
+            service.RegisterEntityTranslator(new NhExternalOutputDetailsTranslator());
+            service.RegisterEntityTranslator(new NhExternalOutputTranslator());
+            service.RegisterEntityTranslator(new NhExternalSourceDetailsTranslator());
+            service.RegisterEntityTranslator(new NhExternalSourceTranslator());
+            service.RegisterEntityTranslator(new NhEventTriggerTranslator());
+            service.RegisterEntityTranslator(new NhFeaturesReadTranslator());
+            service.RegisterEntityTranslator(new NhFilterConfigTranslator());
+            service.RegisterEntityTranslator(new NhFilterDetailsTranslator());
+            service.RegisterEntityTranslator(new NhIcpTranslator());
+            service.RegisterEntityTranslator(new NhInputChannelTranslator());
+            service.RegisterEntityTranslator(new NhInputConfigDetailsTranslator());
+            service.RegisterEntityTranslator(new NhInputConfigTranslator());
+            service.RegisterEntityTranslator(new NhInputCurrentTranslator());
+            service.RegisterEntityTranslator(new NhInputVoltageTranslator());
+            service.RegisterEntityTranslator(new NhCharacValueCalculationIso10816Translator());
+            service.RegisterEntityTranslator(new NhJobConfigDetailsTimerMeasurementTranslator());
+            service.RegisterEntityTranslator(new NhJobConfigDetailsTranslator());
+            service.RegisterEntityTranslator(new NhJobConfigTranslator());
+            service.RegisterEntityTranslator(new NhJobConfigTriggerMapTranslator());
+            service.RegisterEntityTranslator(new NhJobConfigValidatorMapTranslator());
+            service.RegisterEntityTranslator(new NhJobDataTranslator());
+            service.RegisterEntityTranslator(new NhKeyboardSettingsTranslator());
+            service.RegisterEntityTranslator(new NhLedSettingsTranslator());
+            service.RegisterEntityTranslator(new NhLearningModeTranslator());
+            service.RegisterEntityTranslator(new NhLimitTranslator());
+            service.RegisterEntityTranslator(new NhLimitsTranslator());
+            service.RegisterEntityTranslator(new NhLogbookTranslator());
+            service.RegisterEntityTranslator(new NhLogicalInputChannelTranslator());
+            service.RegisterEntityTranslator(new NhLogicalInputChannelTypeTranslator());
+            service.RegisterEntityTranslator(new NhMachineBearingMapTranslator());
+            service.RegisterEntityTranslator(new NhMachineDetailsTranslator());
+            service.RegisterEntityTranslator(new NhMachineStructureReadTranslator());
+            service.RegisterEntityTranslator(new NhMachineStructureWriteTranslator());
+            service.RegisterEntityTranslator(new NhMachineTranslator());
+            service.RegisterEntityTranslator(new NhMeasurementDataHeaderInfoTranslator());
+            service.RegisterEntityTranslator(new NhMeasurementConfigDetailsTranslator());
+            service.RegisterEntityTranslator(new NhMeasurementConfigTranslator());
+            service.RegisterEntityTranslator(new NhMeasurementDataDetailsSignalCharacteristicValueTranslator());
+            service.RegisterEntityTranslator(new NhMeasurementDataDetailsSignalTranslator());
+            service.RegisterEntityTranslator(new NhMeasurementDataDetailsSignalTriggerTranslator());
+            service.RegisterEntityTranslator(new NhMeasurementDataDetailsSignalValidatorTranslator());
+            service.RegisterEntityTranslator(new NhMeasurementDataDetailsTranslator());
+            service.RegisterEntityTranslator(new NhMeasurementDataTranslator());
+            service.RegisterEntityTranslator(new NhMeasurementJobOutputTranslator());
+            service.RegisterEntityTranslator(new NhMeasurementSettingsTranslator());
+            service.RegisterEntityTranslator(new NhMeasuringPointTranslator());
+            service.RegisterEntityTranslator(new NhMitsubishiDeviceRs485Translator());
+            service.RegisterEntityTranslator(new NhMitsubishiDeviceTranslator());
+            service.RegisterEntityTranslator(new NhMitsubishiOutputTypeTranslator());
+            service.RegisterEntityTranslator(new NhMitsubishiSourceTranslator());
+            service.RegisterEntityTranslator(new NhModuleConnectionTranslator());
+            service.RegisterEntityTranslator(new NhModuleTcpConnectionTranslator());
+            service.RegisterEntityTranslator(new NhModuleTranslator());
+            service.RegisterEntityTranslator(new NhModuleInfoTranslator());
+            service.RegisterEntityTranslator(new NhModuleDetailsTranslator());
+            service.RegisterEntityTranslator(new NhMqttConnectorTranslator());
+            service.RegisterEntityTranslator(new NhMqttDeviceSettingsTranslator());
+            service.RegisterEntityTranslator(new NhMqttOutputTranslator());
+            service.RegisterEntityTranslator(new NhNtpConfigTranslator());
+            service.RegisterEntityTranslator(new NhOilChangeTranslator());
+            service.RegisterEntityTranslator(new NhOpcuaSourceTranslator());
+            service.RegisterEntityTranslator(new NhOpcUaConnectorTranslator());
+            service.RegisterEntityTranslator(new NhCharacValueCalculationNumericFormulaTranslator());
+            service.RegisterEntityTranslator(new NhCharacValueCalculationOffsetTranslator());
+            service.RegisterEntityTranslator(new NhOutputChannelTranslator());
+            service.RegisterEntityTranslator(new NhOutputConfigDetailsTranslator());
+            service.RegisterEntityTranslator(new NhOutputConfigTranslator());
+            service.RegisterEntityTranslator(new NhOutputCurrentTranslator());
+            service.RegisterEntityTranslator(new NhOutputVoltageTranslator());
+            service.RegisterEntityTranslator(new NhParameterTranslator());
+            service.RegisterEntityTranslator(new NhProxySettingsTranslator());
+            service.RegisterEntityTranslator(new NhRepetitionTranslator());
+            service.RegisterEntityTranslator(new NhRs485SettingsTranslator());
+            service.RegisterEntityTranslator(new NhSaveSettingsTranslator());
+            service.RegisterEntityTranslator(new NhSaveSettingsTypeTranslator());
+            service.RegisterEntityTranslator(new NhGarritixCloudConnectorTranslator());
+            service.RegisterEntityTranslator(new NhGarritixCloudOutputTranslator());
+            service.RegisterEntityTranslator(new NhSecurityTranslator());
+            service.RegisterEntityTranslator(new NhSensorDetailsTranslator());
+            service.RegisterEntityTranslator(new NhSensorTranslator());
+            service.RegisterEntityTranslator(new NhServerSettingsTranslator());
+            service.RegisterEntityTranslator(new NhSmtpSettingsTranslator());
+            service.RegisterEntityTranslator(new NhSimulatorChannelTranslator());
+            service.RegisterEntityTranslator(new NhSpecificationBandpassTranslator());
+            service.RegisterEntityTranslator(new NhSpecificationDemodulatorTranslator());
+            service.RegisterEntityTranslator(new NhSpecificationHighpassTranslator());
+            service.RegisterEntityTranslator(new NhSpecificationIntendedUseTranslator());
+            service.RegisterEntityTranslator(new NhSpecificationLowpassTranslator());
+            service.RegisterEntityTranslator(new NhSpecificationTranslator());
+            service.RegisterEntityTranslator(new NhSpeedInputChannelTranslator());
+            service.RegisterEntityTranslator(new NhStandardDeviationTranslator());
+            service.RegisterEntityTranslator(new NhStorageSettingsTranslator());
+            service.RegisterEntityTranslator(new NhStructureDetailsTranslator());
+            service.RegisterEntityTranslator(new NhStructureTranslator());
+            service.RegisterEntityTranslator(new NhSystemInfoTranslator());
+            service.RegisterEntityTranslator(new NhTcpSettingsTranslator());
+            service.RegisterEntityTranslator(new NhTemperatureInputChannelTranslator());
+            service.RegisterEntityTranslator(new NhTimerOuputTranslator());
+            service.RegisterEntityTranslator(new NhTorqueCorrectionTranslator());
+            service.RegisterEntityTranslator(new NhTrendCleanupHourTranslator());
+            service.RegisterEntityTranslator(new NhTrendCleanupSettingsTranslator());
+            service.RegisterEntityTranslator(new NhTrendCleanupTranslator());
+            service.RegisterEntityTranslator(new NhTrendDataDetailsSignalTranslator());
+            service.RegisterEntityTranslator(new NhTrendDataDetailsTranslator());
+            service.RegisterEntityTranslator(new NhTrendDataHeaderInfoTranslator());
+            service.RegisterEntityTranslator(new NhTrendDataTranslator());
+            service.RegisterEntityTranslator(new NhTriggerDetailsTranslator());
+            service.RegisterEntityTranslator(new NhTriggerTranslator());
+            service.RegisterEntityTranslator(new NhUnitDetailsTranslator());
+            service.RegisterEntityTranslator(new NhUnitGroupDetailsTranslator());
+            service.RegisterEntityTranslator(new NhUnitGroupTranslator());
+            service.RegisterEntityTranslator(new NhUnitIntegrationTranslator());
+            service.RegisterEntityTranslator(new NhUnitLocaleTranslator());
+            service.RegisterEntityTranslator(new NhUnitsReadTranslator());
+            service.RegisterEntityTranslator(new NhUnitTypeDetailsTranslator());
+            service.RegisterEntityTranslator(new NhUnitTranslator());
+            service.RegisterEntityTranslator(new NhUnitTypeTranslator());
+            service.RegisterEntityTranslator(new NhUserGroupActionCatalogMapTranslator());
+            service.RegisterEntityTranslator(new NhUserGroupTranslator());
+            service.RegisterEntityTranslator(new NhUsersReadTranslator());
+            service.RegisterEntityTranslator(new NhUsersWriteTranslator());
+            service.RegisterEntityTranslator(new NhUserTranslator());
+            service.RegisterEntityTranslator(new NhValidatorDetailsTranslator());
+            service.RegisterEntityTranslator(new NhValidatorRangeTranslator());
+            service.RegisterEntityTranslator(new NhValidatorTranslator());
+            service.RegisterEntityTranslator(new NhCharacValueCalculationVdi3836Translator());
+            service.RegisterEntityTranslator(new NhVersionInfoTranslator());
+            service.RegisterEntityTranslator(new NhVibrationInputChannelTranslator());
+            service.RegisterEntityTranslator(new NhCharacValueCalculationWellhausenCountsTranslator());
+            service.RegisterEntityTranslator(new NhCharacValueCalculationHourMeterTranslator());
+            service.RegisterEntityTranslator(new NhCharacValueCalculationOilTotalUsageTimeTranslator());
+            service.RegisterEntityTranslator(new NhWizardInputTranslator());
+            service.RegisterEntityTranslator(new NhWizardStepTranslator());
+            service.RegisterEntityTranslator(new NhWizardTranslator());
+            // Enumeration translators are registered with the same service as the object
+            // translators above. An enumeration used by an object of this interface version needs
+            // its translator in this block as well.
+            service.RegisterEntityTranslator(new SearchCriteriaOperatorEnumTranslator());
+            service.RegisterEntityTranslator(new AnalogAlarmOutputEnumTranslator());
+            service.RegisterEntityTranslator(new ChannelDeviceTypeEnumTranslator());
+            service.RegisterEntityTranslator(new CharacteristicValueCalcChoiceEnumTranslator());
+            service.RegisterEntityTranslator(new CompressionEnumTranslator());
+            service.RegisterEntityTranslator(new DigitalOutputEnumTranslator());
+            service.RegisterEntityTranslator(new NhEmailOutputLocalizationEnumTranslator());
+            service.RegisterEntityTranslator(new InputChannelDataEnumTranslator());
+            service.RegisterEntityTranslator(new InputCurrentRangeEnumTranslator());
+            service.RegisterEntityTranslator(new InputVoltageRangeEnumTranslator());
+            service.RegisterEntityTranslator(new JobConfigPriorityEnumTranslator());
+            service.RegisterEntityTranslator(new LimitChoiceEnumTranslator());
+            service.RegisterEntityTranslator(new MitsubishiRegisterDataEnumTranslator());
+            service.RegisterEntityTranslator(new ModuleTypeTranslator());
+            service.RegisterEntityTranslator(new NoSpectralLinesEnumTranslator());
+            service.RegisterEntityTranslator(new NhEmailEventTriggerEnumTranslator());
+            service.RegisterEntityTranslator(new NhOilTemperatureOverrunModeEnumTranslator());
+            service.RegisterEntityTranslator(new OpcuaDataEnumTranslator());
+            service.RegisterEntityTranslator(new OpcuaEncryptionEnumTranslator());
+            service.RegisterEntityTranslator(new OutputCurrentRangeEnumTranslator());
+            service.RegisterEntityTranslator(new OutputTypeEnumTranslator());
+            service.RegisterEntityTranslator(new OutputVoltageRangeEnumTranslator());
+            service.RegisterEntityTranslator(new ProductEnumTranslator());
+            service.RegisterEntityTranslator(new ProtocolEnumTranslator());
+            service.RegisterEntityTranslator(new ProxyAuthenticationEnumTranslator());
+            service.RegisterEntityTranslator(new RepetitionChoiceEnumTranslator());
+            service.RegisterEntityTranslator(new SampleEnumTranslator());
+            service.RegisterEntityTranslator(new SaveSettingsChoiceTypeEnumTranslator());
+            service.RegisterEntityTranslator(new SignalTypeEnumTranslator());
+            service.RegisterEntityTranslator(new SpecificationEnumTranslator());
+            service.RegisterEntityTranslator(new SpeedTypeEnumTranslator());
+            service.RegisterEntityTranslator(new SupplyCurrentEnumTranslator());
+            service.RegisterEntityTranslator(new SystemStatusEnumTranslator());
+            service.RegisterEntityTranslator(new TcpSettingsDhcpModeEnumTranslator());
+            service.RegisterEntityTranslator(new TemplateTypeEnumTranslator());
+            service.RegisterEntityTranslator(new TemplateVariableTypeEnumTranslator());
+            service.RegisterEntityTranslator(new TestExternalDeviceConnectionResultEnumTranslator());
+            service.RegisterEntityTranslator(new TlsSettingsEnumTranslator());
+            service.RegisterEntityTranslator(new TransferModeEnumTranslator());
+            service.RegisterEntityTranslator(new TriggerEdgeEnumTranslator());
+            service.RegisterEntityTranslator(new TriggerValidatorCalculationEnumTranslator());
+            service.RegisterEntityTranslator(new TypeOfInstallationEnumTranslator());
+            service.RegisterEntityTranslator(new UnitGroupOriginEnumTranslator());
+            service.RegisterEntityTranslator(new Vdi3836MachineGroupEnumTranslator());
+            service.RegisterEntityTranslator(new MeasurementConfigWindowTypeEnumTranslator());
+            // Template translators cover the base template configuration, characteristic value and
+            // component templates, and the maps, parameter mappings and repetitions (range and
+            // values) attached to a template. Both the read and write template translators are
+            // listed, so a template can be converted in each of those forms.
+            service.RegisterEntityTranslator(new NhBaseTemplateConfigTranslator());
+            service.RegisterEntityTranslator(new NhCharacteristicValueTemplateConfigTranslator());
+            service.RegisterEntityTranslator(new NhCharacteristicValueTemplateTranslator());
+            service.RegisterEntityTranslator(new NhComponentTemplateConfigTranslator());
+            service.RegisterEntityTranslator(new NhComponentTemplateTranslator());
+            service.RegisterEntityTranslator(new NhTemplateCharacteristicValueConfigMapTranslator());
+            service.RegisterEntityTranslator(new NhTemplateDetailsTranslator());
+            service.RegisterEntityTranslator(new NhTemplateOutputTranslator());
+            service.RegisterEntityTranslator(new NhTemplateParameterMappingTranslator());
+            service.RegisterEntityTranslator(new NhTemplateRepetitionRangeTranslator());
+            service.RegisterEntityTranslator(new NhTemplateRepetitionTranslator());
+            service.RegisterEntityTranslator(new NhTemplateRepetitionValuesTranslator());
+            service.RegisterEntityTranslator(new NhTemplatesReadTranslator());
+            service.RegisterEntityTranslator(new NhTemplatesWriteTranslator());
+            service.RegisterEntityTranslator(new NhTemplateTemplateMapDetailsTranslator());
+            service.RegisterEntityTranslator(new NhTemplateTemplateMapTranslator());
+            service.RegisterEntityTranslator(new NhTemplateTranslator());
+        }
+    }
+}

@@ -1,0 +1,47 @@
+using ElsaFen.LibInternal.Basics.Enumerations;
+using ElsaFen.LibInternal.Basics.Exceptions;
+using ElsaFen.LibInternal.Basics.EntityTranslator.Helpers;
+using ElsaFen.LibInternal.Basics.Interfaces.EntityTranslator;
+using ElsaFen.LibInternal.Communication.SmartCheckV100;
+
+namespace ElsaFen.LibInternal.Communication.SmartCheck.Helpers.Translators.V100.Enums
+{
+    /// <summary>
+    /// Maps the network transport protocol; only TCP and UDP are handled.
+    /// </summary>
+    public class ProtocolEnumTranslator : EntityMapperTranslator<Protocol, ProtocolType>
+    {
+        private const string NotDefined = @"Not defined output current range";
+
+        /// <inheritdoc/>
+        protected override ProtocolType BusinessToService(IEntityTranslatorService service, Protocol value)
+        {
+            // Any other protocol value throws.
+            switch (value)
+            {
+                case Protocol.TCP:
+                    return ProtocolType.TCP;
+                case Protocol.UDP:
+                    return ProtocolType.UDP;
+                default:
+                    // The message text names the current range although this maps the protocol.
+                    throw new CommunicationTranslatorException(NotDefined);
+            }
+        }
+
+        /// <inheritdoc/>
+        protected override Protocol ServiceToBusiness(IEntityTranslatorService service, ProtocolType value)
+        {
+            // Inverse of the switch above.
+            switch (value)
+            {
+                case ProtocolType.TCP:
+                    return Protocol.TCP;
+                case ProtocolType.UDP:
+                    return Protocol.UDP;
+                default:
+                    throw new CommunicationTranslatorException(NotDefined);
+            }
+        }
+    }
+}

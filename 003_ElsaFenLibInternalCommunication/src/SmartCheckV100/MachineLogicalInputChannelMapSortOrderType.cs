@@ -1,0 +1,60 @@
+namespace ElsaFen.LibInternal.Communication.SmartCheckV100 {
+    using System.Xml.Serialization;
+    
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.0.30319.33440")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/synergia/")]
+    public class MachineLogicalInputChannelMapSortOrderType : object, System.ComponentModel.INotifyPropertyChanged {
+        
+        private SortOrderType machineField;
+        
+        private SortOrderType logicalInputChannelField;
+        
+        private SortOrderType activeField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
+        public SortOrderType Machine {
+            get {
+                return this.machineField;
+            }
+            set {
+                this.machineField = value;
+                this.RaisePropertyChanged("Machine");
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
+        public SortOrderType LogicalInputChannel {
+            get {
+                return this.logicalInputChannelField;
+            }
+            set {
+                this.logicalInputChannelField = value;
+                this.RaisePropertyChanged("LogicalInputChannel");
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Order=2)]
+        public SortOrderType Active {
+            get {
+                return this.activeField;
+            }
+            set {
+                this.activeField = value;
+                this.RaisePropertyChanged("Active");
+            }
+        }
+        
+        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
+        
+        protected void RaisePropertyChanged(string propertyName) {
+            System.ComponentModel.PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
+            if ((propertyChanged != null)) {
+                propertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
+            }
+        }
+    }
+}

@@ -1,0 +1,46 @@
+namespace ElsaFen.LibInternal.Communication.SmartCheckV100
+{
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.0.30319.33440")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType = true, Namespace = "http://welsavo-services.de/synergia/")]
+    public class loadUsersRequest : BaseRequest
+    {
+
+        private loadUsersRequestSearchCriteria searchCriteriaField;
+
+        private UsersSortOrderType sortOrderField;
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(Order = 0)]
+        public loadUsersRequestSearchCriteria SearchCriteria
+        {
+            get
+            {
+                return this.searchCriteriaField;
+            }
+            set
+            {
+                this.searchCriteriaField = value;
+                this.RaisePropertyChanged("SearchCriteria");
+            }
+        }
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(Order = 1)]
+        public UsersSortOrderType SortOrder
+        {
+            get
+            {
+                return this.sortOrderField;
+            }
+            set
+            {
+                this.sortOrderField = value;
+                this.RaisePropertyChanged("SortOrder");
+            }
+        }
+    }
+}

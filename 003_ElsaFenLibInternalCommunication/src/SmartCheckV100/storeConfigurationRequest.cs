@@ -1,0 +1,63 @@
+namespace ElsaFen.LibInternal.Communication.SmartCheckV100
+{
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.0.30319.33440")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType = true, Namespace = "http://welsavo-services.de/synergia/")]
+    public class storeConfigurationRequest : BaseRequest
+    {
+
+        private bool replaceAllExistingField;
+
+        private bool replaceAllExistingFieldSpecified;
+
+        private ConfigurationWriteType configurationField;
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(Order = 0)]
+        public bool ReplaceAllExisting
+        {
+            get
+            {
+                return this.replaceAllExistingField;
+            }
+            set
+            {
+                this.replaceAllExistingField = value;
+                this.RaisePropertyChanged("ReplaceAllExisting");
+            }
+        }
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool ReplaceAllExistingSpecified
+        {
+            get
+            {
+                return this.replaceAllExistingFieldSpecified;
+            }
+            set
+            {
+                this.replaceAllExistingFieldSpecified = value;
+                this.RaisePropertyChanged("ReplaceAllExistingSpecified");
+            }
+        }
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(Order = 1)]
+        public ConfigurationWriteType Configuration
+        {
+            get
+            {
+                return this.configurationField;
+            }
+            set
+            {
+                this.configurationField = value;
+                this.RaisePropertyChanged("Configuration");
+            }
+        }
+    }
+}

@@ -1,0 +1,2412 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Data.Common;
+using System.Data.SQLite;
+using System.Diagnostics;
+using System.Linq;
+using ElsaFen.LibInternal.Basics.Enumerations;
+using ElsaFen.LibInternal.Basics.Interfaces.LoggingWrapper;
+using ElsaFen.LibInternal.Database.Extensions;
+using ElsaFen.LibInternal.Database.SqLite.Container;
+using ElsaFen.LibInternal.Database.SqLite.Exceptions;
+using ElsaFen.LibInternal.Database.SqLite.Helper;
+using ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities;
+using ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Details.External;
+using ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Details.CharacteristicValue;
+using ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Details.Device;
+using ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Details.InOutput;
+using ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Details.Job;
+using ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Details.Machine;
+using ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Details.Measurement;
+using ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Details.Template;
+using ElsaFen.LibInternal.Tools.Aggregators;
+using ElsaFen.LibInternal.Tools.Persistence.Helpers;
+
+namespace ElsaFen.LibInternal.Database.SqLite.V160
+{
+	public partial class ConfigReaderV160
+	{
+		private const string FagName = "fag";
+
+		private const string InaName = "ina";
+
+		private ConfigContainer container;
+
+		private Dictionary<long, Guid> guids;
+
+		private SQLiteConnection connection;
+
+		private string version;
+
+		private Stopwatch watch;
+
+		private IMessageLogger logger;
+
+		/// <summary>
+		/// Entry point. It reads every configuration table into one new container and returns it.
+		/// The order of the calls below matters. Most readers look up records that an earlier call
+		/// has already added, and they throw SqLiteReaderException when the lookup fails. Only
+		/// self-references within one table (parents, speed sources, alarm map dimensions) are
+		/// resolved after that table's own loop. Of the parameters, only con, guidId, idGuid and
+		/// firmwareVersion are used here.
+		/// </summary>
+		public ConfigContainer ReadConfigurations(SQLiteConnection con, Dictionary<Guid, long> guidId, Dictionary<long, Guid> idGuid, List<long> characValueConfPelrimex, List<long> measurementConfPelrimex, string firmwareVersion)
+		{
+			watch = new Stopwatch();
+			// The logger is optional. Every later logging call is null-conditional, so reading
+			// works the same when no IMessageLogger is registered.
+			if (ServiceAggregator.Contains<IMessageLogger>())
+			{
+				logger = ServiceAggregator.Get<IMessageLogger>();
+			}
+			connection = con;
+			// idGuid maps database row pelrimex to GUIDs. Every guids[...] lookup below throws
+			// KeyNotFoundException for an id missing from this map. Only ReadBearings catches that
+			// exception.
+			guids = idGuid;
+			version = firmwareVersion;
+			// guidId goes to the container, and container.Get resolves foreign-key pelrimex through it.
+			// A fresh container per call means nothing carries over from an earlier read.
+			container = new ConfigContainer(guidId);
+			// Manufacturers must exist before bearings, because ReadBearings resolves MANUFACTURER
+			// against the container.
+			ReadBearingManufacturer();
+			ReadBearings();
+			// Templates are read before template maps, machines and characteristic value configs,
+			// which all look templates up.
+			ReadTemplates();
+			ReadTemplateTemplateMaps();
+			// Structures come before machines and devices. Both throw when their STRUCTURE id is
+			// not in the container yet.
+			ReadStructure();
+			ReadMachine();
+			// Device types come before devices and filter configs. Filter configs come before
+			// channel types, which resolve DEFAULT_FILTER. Modules come after devices and before
+			// channels.
+			ReadDeviceTypes();
+			ReadDevices();
+			ReadFilterConfig();
+			ReadModules();
+			ReadChannelType();
+			ReadChannels();
+			ReadRemoteSettings();
+			ReadExternalDevices();
+			// Characteristic value configs need machines, devices, bearings and templates. They
+			// are also needed later by job configs, external outputs, output configs and the link
+			// tables.
+			ReadCharacValueConfigs();
+			ReadMeasuringPoints();
+			ReadJobConfig();
+			ReadSensors();
+			// Input configs are read before logical input channels, which resolve INPUT_CONFIG.
+			// External sources likewise come before them for EXTERNAL_SOURCE.
+			ReadInputConfig();
+			ReadOutputConfig();
+			ReadExternalOutputs();
+			ReadExternalSources();
+			ReadLogicalInputChannelTypes();
+			ReadLogicalInputChannels();
+			// Measurement configs need logical input channels, filters, job configs and measuring
+			// points. Triggers and validators in turn resolve MEASUREMENT_CONFIG against them.
+			ReadMeasurementConfig();
+			ReadTrigger();
+			ReadValidator();
+			// The link tables run last, because every side of each link must already be in the
+			// container.
+			ReadCharacValueConfigCharacValueConfig();
+			ReadCharacValueConfigMeasurementConfig();
+			ReadJobConfigTrigger();
+			ReadJobConfigValidator();
+			ReadTemplateCharacValueConfig();
+			ReadVersionInfo();
+			// Users run after devices, because every user is bound to container.GetDevice().
+			ReadUser();
+			return container;
+		}
+
+		private void ReadTemplateTemplateMaps()
+		{
+			int num = 0;
+			StartTime("ReadTemplateTemplateMaps");
+			SQLiteCommand sQLiteCommand = new SQLiteCommand(connection)
+			{
+				CommandText = string.Format("SELECT * FROM {0}", "TBLC_TEMPLATE_TEMPLATE")
+			};
+			SQLiteDataReader sQLiteDataReader = sQLiteCommand.ExecuteReader();
+			try
+			{
+				while (sQLiteDataReader.Read())
+				{
+					NhTemplateTemplateMap nhTemplateTemplateMap = new NhTemplateTemplateMap
+					{
+						ParentTemplate = container.Get<NhTemplate>(((DbDataReader)sQLiteDataReader)["PARENT"]),
+						ChildTemplate = container.Get<NhTemplate>(((DbDataReader)sQLiteDataReader)["CHILD"]),
+						Active = (long)((DbDataReader)sQLiteDataReader)["ACTIVE"] == 1,
+						VariableName = (string)((DbDataReader)sQLiteDataReader)["VARIABLE_NAME"],
+						TemplateTemplateDetailsObject = new NhTemplateTemplateMapDetails()
+					};
+					nhTemplateTemplateMap.TemplateTemplateDetailsObject.FromXml((string)((DbDataReader)sQLiteDataReader)["DETAILS"]);
+					// Template-to-template links have no row id of their own and are stored under
+					// -1.
+					container.Add(-1L, nhTemplateTemplateMap);
+					num++;
+				}
+			}
+			finally
+			{
+				((DbDataReader)sQLiteDataReader).Dispose();
+				((Component)sQLiteCommand).Dispose();
+				// StopTime sits in finally, so the timing line is logged even when a row throws.
+				// The count then covers only the rows finished before the failure.
+				StopTime("ReadTemplateTemplateMaps", num);
+			}
+		}
+
+		private void ReadTemplates()
+		{
+			int num = 0;
+			StartTime("ReadTemplates");
+			SQLiteCommand sQLiteCommand = new SQLiteCommand(connection)
+			{
+				CommandText = string.Format("SELECT * FROM {0}", "TBL_TEMPLATE")
+			};
+			SQLiteDataReader sQLiteDataReader = sQLiteCommand.ExecuteReader();
+			try
+			{
+				while (sQLiteDataReader.Read())
+				{
+					NhTemplate nhTemplate = new NhTemplate
+					{
+						CurrentUuid = guids[(long)((DbDataReader)sQLiteDataReader)["CURRENT_UUID"]],
+						BaseUuid = guids[(long)((DbDataReader)sQLiteDataReader)["BASE_UUID"]],
+						CreateUser = Uuid(((DbDataReader)sQLiteDataReader)["CREATE_USER"]),
+						CreateDate = UtcTime((long)((DbDataReader)sQLiteDataReader)["CREATE_DATE"]),
+						ChangeUser = Uuid(((DbDataReader)sQLiteDataReader)["CHANGE_USER"]),
+						ChangeDate = UtcTime((long)((DbDataReader)sQLiteDataReader)["CHANGE_DATE"]),
+						Active = ((long)((DbDataReader)sQLiteDataReader)["ACTIVE"] == 1)
+					};
+					NhTemplate nhTemplate2 = nhTemplate;
+					// The pattern match skips DBNull and leaves the property unset. Non-string
+					// values are skipped the same way.
+					if (((DbDataReader)sQLiteDataReader)["DESCRIPTION"] is string value)
+					{
+						nhTemplate2.Description = value;
+					}
+					if (((DbDataReader)sQLiteDataReader)["DETAILS"] is string xml)
+					{
+						nhTemplate2.TemplateDetailsObject = new NhTemplateDetails();
+						nhTemplate2.TemplateDetailsObject.FromXml(xml);
+					}
+					if (((DbDataReader)sQLiteDataReader)["NAME"] is string name)
+					{
+						nhTemplate2.Name = name;
+					}
+					container.Add((long)((DbDataReader)sQLiteDataReader)["CURRENT_UUID"], nhTemplate2);
+					num++;
+				}
+			}
+			finally
+			{
+				((DbDataReader)sQLiteDataReader).Dispose();
+				((Component)sQLiteCommand).Dispose();
+				StopTime("ReadTemplates", num);
+			}
+		}
+
+		private void ReadMachine()
+		{
+			int num = 0;
+			StartTime("ReadMachine");
+			SQLiteCommand sQLiteCommand = new SQLiteCommand(connection);
+			Dictionary<long, NhMachine> dictionary = new Dictionary<long, NhMachine>();
+			sQLiteCommand.CommandText = string.Format("SELECT * FROM {0}", "TBL_MACHINE");
+			SQLiteDataReader sQLiteDataReader = sQLiteCommand.ExecuteReader();
+			try
+			{
+				while (sQLiteDataReader.Read())
+				{
+					NhMachine nhMachine = new NhMachine
+					{
+						CurrentUuid = guids[(long)((DbDataReader)sQLiteDataReader)["CURRENT_UUID"]],
+						BaseUuid = guids[(long)((DbDataReader)sQLiteDataReader)["BASE_UUID"]],
+						CreateUser = Uuid(((DbDataReader)sQLiteDataReader)["CREATE_USER"]),
+						CreateDate = UtcTime((long)((DbDataReader)sQLiteDataReader)["CREATE_DATE"]),
+						ChangeUser = Uuid(((DbDataReader)sQLiteDataReader)["CHANGE_USER"]),
+						ChangeDate = UtcTime((long)((DbDataReader)sQLiteDataReader)["CHANGE_DATE"]),
+						Active = ((long)((DbDataReader)sQLiteDataReader)["ACTIVE"] == 1),
+						ReadOnly = ((long)((DbDataReader)sQLiteDataReader)["READ_ONLY"] == 1)
+					};
+					NhMachine nhMachine2 = nhMachine;
+					// The structure is optional. When it is given but cannot be found, the read
+					// stops instead of leaving the machine detached.
+					if (!(((DbDataReader)sQLiteDataReader)["STRUCTURE"] is DBNull))
+					{
+						NhStructure nhStructure = container.Get<NhStructure>(((DbDataReader)sQLiteDataReader)["STRUCTURE"]);
+						if (nhStructure != null)
+						{
+							nhMachine2.Structure = nhStructure;
+						}
+						else
+						{
+							string table = "TBL_STRUCTURE";
+							long dbId = (long)((DbDataReader)sQLiteDataReader)["STRUCTURE"];
+							throw new SqLiteReaderException(table, dbId);
+						}
+					}
+					if (!(((DbDataReader)sQLiteDataReader)["PARENT_UUID"] is DBNull))
+					{
+						NhMachine nhMachine3 = container.Get<NhMachine>(((DbDataReader)sQLiteDataReader)["PARENT_UUID"]);
+						if (nhMachine3 != null)
+						{
+							nhMachine2.Parent = nhMachine3;
+						}
+						else
+						{
+							// The parent machine may come later in the table, so the child is
+							// remembered by the parent's id. Two children of the same unresolved
+							// parent make Dictionary.Add throw ArgumentException.
+							dictionary.Add((long)((DbDataReader)sQLiteDataReader)["PARENT_UUID"], nhMachine2);
+						}
+					}
+					nhMachine2.Name = (string)((DbDataReader)sQLiteDataReader)["NAME"];
+					if (!(((DbDataReader)sQLiteDataReader)["DETAILS"] is DBNull))
+					{
+						nhMachine2.MachineDetailsObject = new NhMachineDetails();
+						nhMachine2.MachineDetailsObject.FromXml((string)((DbDataReader)sQLiteDataReader)["DETAILS"]);
+					}
+					// Templates were read before machines, so a missing template here means a
+					// dangling id in the file.
+					if (!(((DbDataReader)sQLiteDataReader)["TEMPLATE"] is DBNull))
+					{
+						NhTemplate nhTemplate = container.Get<NhTemplate>(((DbDataReader)sQLiteDataReader)["TEMPLATE"]);
+						if (nhTemplate != null)
+						{
+							nhMachine2.Template = nhTemplate;
+						}
+						else
+						{
+							string table2 = "TBL_TEMPLATE";
+							long dbId = (long)((DbDataReader)sQLiteDataReader)["TEMPLATE"];
+							throw new SqLiteReaderException(table2, dbId);
+						}
+					}
+					// The key is column 0, not CURRENT_UUID as in most readers. Lookups by other
+					// tables therefore rely on column 0 holding the id they refer to.
+					container.Add((long)((DbDataReader)sQLiteDataReader)[0], nhMachine2);
+					num++;
+				}
+				// Pending parents are resolved only after every machine row is in the container. A
+				// parent that is still missing aborts the whole read.
+				foreach (KeyValuePair<long, NhMachine> item in dictionary)
+				{
+					NhMachine nhMachine4 = container.Get<NhMachine>(item.Key);
+					if (nhMachine4 != null)
+					{
+						item.Value.Parent = nhMachine4;
+					}
+					else
+					{
+						string table3 = "TBL_MACHINE";
+						long num2 = item.Key;
+						throw new SqLiteReaderException(table3, num2);
+					}
+				}
+				dictionary.Clear();
+			}
+			finally
+			{
+				((DbDataReader)sQLiteDataReader).Dispose();
+				((Component)sQLiteCommand).Dispose();
+				StopTime("ReadMachine", num);
+			}
+		}
+
+		private void ReadStructure()
+		{
+			int num = 0;
+			StartTime("ReadStructure");
+			SQLiteCommand sQLiteCommand = new SQLiteCommand(connection);
+			Dictionary<long, NhStructure> dictionary = new Dictionary<long, NhStructure>();
+			sQLiteCommand.CommandText = string.Format("SELECT * FROM {0}", "TBL_STRUCTURE");
+			SQLiteDataReader sQLiteDataReader = sQLiteCommand.ExecuteReader();
+			try
+			{
+				while (sQLiteDataReader.Read())
+				{
+					NhStructure nhStructure = new NhStructure
+					{
+						CurrentUuid = guids[(long)((DbDataReader)sQLiteDataReader)["CURRENT_UUID"]],
+						BaseUuid = guids[(long)((DbDataReader)sQLiteDataReader)["BASE_UUID"]],
+						CreateUser = Uuid(((DbDataReader)sQLiteDataReader)["CREATE_USER"]),
+						CreateDate = UtcTime((long)((DbDataReader)sQLiteDataReader)["CREATE_DATE"]),
+						ChangeUser = Uuid(((DbDataReader)sQLiteDataReader)["CHANGE_USER"]),
+						ChangeDate = UtcTime((long)((DbDataReader)sQLiteDataReader)["CHANGE_DATE"]),
+						Active = ((long)((DbDataReader)sQLiteDataReader)["ACTIVE"] == 1),
+						ReadOnly = ((long)((DbDataReader)sQLiteDataReader)["READ_ONLY"] == 1),
+						Name = (string)((DbDataReader)sQLiteDataReader)["NAME"]
+					};
+					NhStructure nhStructure2 = nhStructure;
+					if (!(((DbDataReader)sQLiteDataReader)["PARENT"] is DBNull))
+					{
+						NhStructure nhStructure3 = container.Get<NhStructure>(((DbDataReader)sQLiteDataReader)["PARENT"]);
+						if (nhStructure3 != null)
+						{
+							nhStructure2.Parent = nhStructure3;
+						}
+						else
+						{
+							// A structure may refer to a parent later in the table. Deferral
+							// allows only one pending child per missing parent id, because a
+							// second Add with the same key throws.
+							dictionary.Add((long)((DbDataReader)sQLiteDataReader)["PARENT"], nhStructure2);
+						}
+					}
+					if (!(((DbDataReader)sQLiteDataReader)["DETAILS"] is DBNull))
+					{
+						nhStructure2.StructureDetailsObject = new NhStructureDetails();
+						nhStructure2.StructureDetailsObject.FromXml((string)((DbDataReader)sQLiteDataReader)["DETAILS"]);
+					}
+					container.Add((long)((DbDataReader)sQLiteDataReader)["CURRENT_UUID"], nhStructure2);
+					num++;
+				}
+				// Structures whose parent is still unknown after the full scan cause
+				// SqLiteReaderException naming TBL_STRUCTURE.
+				foreach (KeyValuePair<long, NhStructure> item in dictionary)
+				{
+					NhStructure nhStructure4 = container.Get<NhStructure>(item.Key);
+					if (nhStructure4 != null)
+					{
+						item.Value.Parent = nhStructure4;
+						continue;
+					}
+					string table = "TBL_STRUCTURE";
+					long num2 = item.Key;
+					throw new SqLiteReaderException(table, num2);
+				}
+				dictionary.Clear();
+			}
+			finally
+			{
+				((DbDataReader)sQLiteDataReader).Dispose();
+				((Component)sQLiteCommand).Dispose();
+				StopTime("ReadStructure", num);
+			}
+		}
+
+		/// <summary>
+		/// Reads bearings. Rows whose uuid, base uuid, or create or change user are absent from the
+		/// id map are skipped without counting. This comes from the caught KeyNotFoundException
+		/// below. Other failures, such as a NULL in a frequency column, still propagate.
+		/// </summary>
+		private void ReadBearings()
+		{
+			int num = 0;
+			StartTime("ReadBearings");
+			SQLiteCommand sQLiteCommand = new SQLiteCommand(connection)
+			{
+				CommandText = string.Format("SELECT * FROM {0}", "TBL_BEARING_CACHE")
+			};
+			SQLiteDataReader sQLiteDataReader = sQLiteCommand.ExecuteReader();
+			try
+			{
+				while (sQLiteDataReader.Read())
+				{
+					try
+					{
+						NhBearing nhBearing = new NhBearing
+						{
+							CurrentUuid = guids[(long)((DbDataReader)sQLiteDataReader)["CURRENT_UUID"]],
+							BaseUuid = guids[(long)((DbDataReader)sQLiteDataReader)["BASE_UUID"]],
+							CreateUser = Uuid(((DbDataReader)sQLiteDataReader)["CREATE_USER"]),
+							CreateDate = UtcTime((long)((DbDataReader)sQLiteDataReader)["CREATE_DATE"]),
+							ChangeUser = Uuid(((DbDataReader)sQLiteDataReader)["CHANGE_USER"]),
+							ChangeDate = UtcTime((long)((DbDataReader)sQLiteDataReader)["CHANGE_DATE"]),
+							Name = (string)((DbDataReader)sQLiteDataReader)["NAME"],
+							Active = ((long)((DbDataReader)sQLiteDataReader)["ACTIVE"] == 1),
+							BearingManufacturer = container.Get<NhBearingManufacturer>(((DbDataReader)sQLiteDataReader)["MANUFACTURER"]),
+							InnerRaceFrequency = (double)((DbDataReader)sQLiteDataReader)["INNER_RACE_FREQUENCY"],
+							OuterRaceFrequency = (double)((DbDataReader)sQLiteDataReader)["OUTER_RACE_FRQUENCY"],
+							BallSpinFrequency = (double)((DbDataReader)sQLiteDataReader)["BALL_SPIN_FREQUENCY"],
+							FundamentalTrainFrequency = (double)((DbDataReader)sQLiteDataReader)["FUNDAMENTAL_TRAIN_FREQUENCY"]
+						};
+						NhBearing nhBearing2 = nhBearing;
+						if (!(((DbDataReader)sQLiteDataReader)["COMMENT"] is DBNull))
+						{
+							nhBearing2.Comment = (string)((DbDataReader)sQLiteDataReader)["COMMENT"];
+						}
+						nhBearing2.ReadOnly = ((long)((DbDataReader)sQLiteDataReader)["READ_ONLY"] == 1);
+						container.Add((long)((DbDataReader)sQLiteDataReader)["CURRENT_UUID"], nhBearing2);
+						num++;
+					}
+					catch (KeyNotFoundException)
+					{
+					}
+				}
+			}
+			finally
+			{
+				((DbDataReader)sQLiteDataReader).Dispose();
+				((Component)sQLiteCommand).Dispose();
+				StopTime("ReadBearings", num);
+			}
+		}
+
+		/// <summary>
+		/// The command comes from SqlHelper and is disposed by using. The create and change dates
+		/// go to UtcTime as raw objects, so a NULL there throws InvalidCastException inside
+		/// UtcTime.
+		/// </summary>
+		private void ReadBearingManufacturer()
+		{
+			int num = 0;
+			StartTime("ReadBearingManufacturer");
+			using (SQLiteCommand sQLiteCommand = SqlHelper.GetSimpleSelectCommand(connection, "TBL_BEARING_MANUFACTURER"))
+			{
+				SQLiteDataReader sQLiteDataReader = sQLiteCommand.ExecuteReader();
+				while (sQLiteDataReader.Read())
+				{
+					NhBearingManufacturer nhBearingManufacturer = new NhBearingManufacturer
+					{
+						CurrentUuid = guids[(long)((DbDataReader)sQLiteDataReader)["CURRENT_UUID"]],
+						CreateUser = Uuid(((DbDataReader)sQLiteDataReader)["CREATE_USER"]),
+						CreateDate = UtcTime(((DbDataReader)sQLiteDataReader)["CREATE_DATE"]),
+						ChangeUser = Uuid(((DbDataReader)sQLiteDataReader)["CHANGE_USER"]),
+						ChangeDate = UtcTime(((DbDataReader)sQLiteDataReader)["CHANGE_DATE"]),
+						Active = ((long)((DbDataReader)sQLiteDataReader)["ACTIVE"] == 1)
+					};
+					NhBearingManufacturer nhBearingManufacturer2 = nhBearingManufacturer;
+					if (!(((DbDataReader)sQLiteDataReader)["NAME"] is DBNull))
+					{
+						nhBearingManufacturer2.Name = (string)((DbDataReader)sQLiteDataReader)["NAME"];
+						// The comparison is case-insensitive through ToLower, with the two fixed
+						// manufacturer names from the constants. Matching manufacturers are marked
+						// read-only. All others keep the default.
+						if (nhBearingManufacturer2.Name.ToLower() == FagName || nhBearingManufacturer2.Name.ToLower() == InaName)
+						{
+							nhBearingManufacturer2.ReadOnly = true;
+						}
+					}
+					container.Add((long)((DbDataReader)sQLiteDataReader)["CURRENT_UUID"], nhBearingManufacturer2);
+					num++;
+				}
+			}
+			StopTime("ReadBearingManufacturer", num);
+		}
+
+		private void ReadDevices()
+		{
+			int num = 0;
+			StartTime("ReadDevices");
+			Dictionary<long, NhDevice> dictionary = new Dictionary<long, NhDevice>();
+			SQLiteCommand sQLiteCommand = new SQLiteCommand(connection)
+			{
+				CommandText = string.Format("SELECT * FROM {0}", "TBL_DEVICE")
+			};
+			SQLiteDataReader sQLiteDataReader = sQLiteCommand.ExecuteReader();
+			try
+			{
+				while (sQLiteDataReader.Read())
+				{
+					NhDevice nhDevice = new NhDevice
+					{
+						CurrentUuid = guids[(long)((DbDataReader)sQLiteDataReader)["CURRENT_UUID"]],
+						BaseUuid = guids[(long)((DbDataReader)sQLiteDataReader)["BASE_UUID"]],
+						CreateUser = Uuid(((DbDataReader)sQLiteDataReader)["CREATE_USER"]),
+						CreateDate = UtcTime((long)((DbDataReader)sQLiteDataReader)["CREATE_DATE"]),
+						ChangeUser = Uuid(((DbDataReader)sQLiteDataReader)["CHANGE_USER"]),
+						ChangeDate = UtcTime((long)((DbDataReader)sQLiteDataReader)["CHANGE_DATE"]),
+						Active = ((long)((DbDataReader)sQLiteDataReader)["ACTIVE"] == 1),
+						ReadOnly = ((long)((DbDataReader)sQLiteDataReader)["READ_ONLY"] == 1),
+						SerialNumber = (string)((DbDataReader)sQLiteDataReader)["SERIAL_NUMBER"],
+						Name = (string)((DbDataReader)sQLiteDataReader)["NAME"],
+						DeviceDetailsObject = new NhDeviceDetails()
+					};
+					NhDevice nhDevice2 = nhDevice;
+					nhDevice2.DeviceDetailsObject.FromXml((string)((DbDataReader)sQLiteDataReader)["DETAILS"]);
+					if (!(((DbDataReader)sQLiteDataReader)["PARENT"] is DBNull))
+					{
+						NhDevice nhDevice3 = container.Get<NhDevice>(((DbDataReader)sQLiteDataReader)["PARENT"]);
+						if (nhDevice3 != null)
+						{
+							nhDevice2.Parent = nhDevice3;
+						}
+						else
+						{
+							// Deferred like machines and structures. A single pending child is
+							// allowed per unresolved parent id.
+							dictionary.Add((long)((DbDataReader)sQLiteDataReader)["PARENT"], nhDevice2);
+						}
+					}
+					if (!(((DbDataReader)sQLiteDataReader)["STRUCTURE"] is DBNull))
+					{
+						NhStructure nhStructure = container.Get<NhStructure>(((DbDataReader)sQLiteDataReader)["STRUCTURE"]);
+						if (nhStructure != null)
+						{
+							nhDevice2.Structure = nhStructure;
+						}
+						else
+						{
+							string table = "TBL_STRUCTURE";
+							long dbId = (long)((DbDataReader)sQLiteDataReader)["STRUCTURE"];
+							throw new SqLiteReaderException(table, dbId);
+						}
+					}
+					// DEVICE_TYPE has no DBNull check. A device without a resolvable type always
+					// aborts the read.
+					NhDeviceType nhDeviceType = container.Get<NhDeviceType>(((DbDataReader)sQLiteDataReader)["DEVICE_TYPE"]);
+					if (nhDeviceType != null)
+					{
+						nhDevice2.DeviceType = nhDeviceType;
+					}
+					else
+					{
+						string table2 = "TBL_DEVICE_TYPE";
+						long dbId = (long)((DbDataReader)sQLiteDataReader)["DEVICE_TYPE"];
+						throw new SqLiteReaderException(table2, dbId);
+					}
+					container.Add((long)((DbDataReader)sQLiteDataReader)["CURRENT_UUID"], nhDevice2);
+					num++;
+				}
+				// Forward parent references between devices are resolved here. A missing parent
+				// aborts the read.
+				foreach (KeyValuePair<long, NhDevice> item in dictionary)
+				{
+					NhDevice nhDevice4 = container.Get<NhDevice>(item.Key);
+					if (nhDevice4 != null)
+					{
+						item.Value.Parent = nhDevice4;
+						continue;
+					}
+					string table3 = "TBL_DEVICE";
+					long num2 = item.Key;
+					throw new SqLiteReaderException(table3, num2);
+				}
+			}
+			finally
+			{
+				((DbDataReader)sQLiteDataReader).Dispose();
+				((Component)sQLiteCommand).Dispose();
+				StopTime("ReadDevices", num);
+			}
+		}
+
+		private void ReadChannels()
+		{
+			int num = 0;
+			StartTime("ReadChannels");
+			SQLiteCommand sQLiteCommand = new SQLiteCommand(connection)
+			{
+				CommandText = string.Format("SELECT * FROM {0}", "TBL_CHANNEL")
+			};
+			SQLiteDataReader sQLiteDataReader = sQLiteCommand.ExecuteReader();
+			try
+			{
+				while (sQLiteDataReader.Read())
+				{
+					NhChannel nhChannel = new NhChannel
+					{
+						CurrentUuid = guids[(long)((DbDataReader)sQLiteDataReader)["CURRENT_UUID"]],
+						Name = (string)((DbDataReader)sQLiteDataReader)["NAME"]
+					};
+					NhChannel nhChannel2 = nhChannel;
+					if (!(((DbDataReader)sQLiteDataReader)["CHANNEL_DEVICE"] is DBNull))
+					{
+						nhChannel2.ChannelDevice = (string)((DbDataReader)sQLiteDataReader)["CHANNEL_DEVICE"];
+					}
+					// Convert.ToInt32 throws OverflowException for type indexes outside the int
+					// range.
+					nhChannel2.TypeIndex = Convert.ToInt32((long)((DbDataReader)sQLiteDataReader)["TYPE_INDEX"]);
+					NhChannelType nhChannelType = container.Get<NhChannelType>(((DbDataReader)sQLiteDataReader)["CHANNEL_TYPE"]);
+					if (nhChannelType != null)
+					{
+						nhChannel2.ChannelType = nhChannelType;
+					}
+					else
+					{
+						string table = "TBL_CHANNEL_TYPE";
+						long dbId = (long)((DbDataReader)sQLiteDataReader)["CHANNEL_TYPE"];
+						throw new SqLiteReaderException(table, dbId);
+					}
+					NhModule nhModule = container.Get<NhModule>(((DbDataReader)sQLiteDataReader)["MODULE"]);
+					if (nhModule != null)
+					{
+						nhChannel2.Module = nhModule;
+					}
+					else
+					{
+						string table2 = "TBL_MODULE";
+						long dbId = (long)((DbDataReader)sQLiteDataReader)["MODULE"];
+						throw new SqLiteReaderException(table2, dbId);
+					}
+					container.Add((long)((DbDataReader)sQLiteDataReader)["CURRENT_UUID"], nhChannel2);
+					num++;
+				}
+			}
+			finally
+			{
+				((DbDataReader)sQLiteDataReader).Dispose();
+				((Component)sQLiteCommand).Dispose();
+				StopTime("ReadChannels", num);
+			}
+		}
+
+		private void ReadChannelType()
+		{
+			int num = 0;
+			StartTime("ReadChannelType");
+			SQLiteCommand sQLiteCommand = new SQLiteCommand(connection)
+			{
+				CommandText = string.Format("SELECT * FROM {0}", "TBL_CHANNEL_TYPE")
+			};
+			SQLiteDataReader sQLiteDataReader = sQLiteCommand.ExecuteReader();
+			try
+			{
+				while (sQLiteDataReader.Read())
+				{
+					NhChannelType nhChannelType = new NhChannelType
+					{
+						CurrentUuid = guids[(long)((DbDataReader)sQLiteDataReader)["CURRENT_UUID"]],
+						Name = (string)((DbDataReader)sQLiteDataReader)["NAME"],
+						ChannelTypeDetailsObject = new NhChannelTypeDetails()
+					};
+					NhChannelType nhChannelType2 = nhChannelType;
+					nhChannelType2.ChannelTypeDetailsObject.FromXml((string)((DbDataReader)sQLiteDataReader)["DETAILS"]);
+					// Flag columns hold 0 or 1. Any value other than 1 reads as false.
+					nhChannelType2.IsDigital = ((long)((DbDataReader)sQLiteDataReader)["IS_DIGITAL"] == 1);
+					nhChannelType2.IsInput = ((long)((DbDataReader)sQLiteDataReader)["IS_INPUT"] == 1);
+					nhChannelType2.IsPermanent = ((long)((DbDataReader)sQLiteDataReader)["PERMANENT"] == 1);
+					if (!(((DbDataReader)sQLiteDataReader)["DEFAULT_FILTER"] is DBNull))
+					{
+						NhFilterConfig nhFilterConfig = container.Get<NhFilterConfig>(((DbDataReader)sQLiteDataReader)["DEFAULT_FILTER"]);
+						if (nhFilterConfig != null)
+						{
+							nhChannelType2.FilterConfig = nhFilterConfig;
+						}
+						else
+						{
+							string table = "TBL_FILTER_CONFIG";
+							long dbId = (long)((DbDataReader)sQLiteDataReader)["DEFAULT_FILTER"];
+							throw new SqLiteReaderException(table, dbId);
+						}
+					}
+					container.Add((long)((DbDataReader)sQLiteDataReader)["CURRENT_UUID"], nhChannelType2);
+					num++;
+				}
+			}
+			finally
+			{
+				((DbDataReader)sQLiteDataReader).Dispose();
+				((Component)sQLiteCommand).Dispose();
+				StopTime("ReadChannelType", num);
+			}
+		}
+
+		private void ReadModules()
+		{
+			int num = 0;
+			StartTime("ReadModules");
+			SQLiteCommand sQLiteCommand = new SQLiteCommand(connection)
+			{
+				CommandText = string.Format("SELECT * FROM {0}", "TBL_MODULE")
+			};
+			SQLiteDataReader sQLiteDataReader = sQLiteCommand.ExecuteReader();
+			try
+			{
+				while (sQLiteDataReader.Read())
+				{
+					NhModule nhModule = new NhModule
+					{
+						CurrentUuid = guids[(long)((DbDataReader)sQLiteDataReader)["CURRENT_UUID"]],
+						Name = (string)((DbDataReader)sQLiteDataReader)["NAME"],
+						Attached = ((long)((DbDataReader)sQLiteDataReader)["ATTACHED"] == 1),
+						Removable = ((long)((DbDataReader)sQLiteDataReader)["REMOVEABLE"] == 1)
+					};
+					NhModule nhModule2 = nhModule;
+					NhDevice nhDevice = container.Get<NhDevice>(((DbDataReader)sQLiteDataReader)["DEVICE"]);
+					if (nhDevice != null)
+					{
+						nhModule2.Device = nhDevice;
+					}
+					else
+					{
+						string table = "TBL_DEVICE";
+						long dbId = (long)((DbDataReader)sQLiteDataReader)["DEVICE"];
+						throw new SqLiteReaderException(table, dbId);
+					}
+					container.Add((long)((DbDataReader)sQLiteDataReader)["CURRENT_UUID"], nhModule2);
+					num++;
+				}
+			}
+			finally
+			{
+				((DbDataReader)sQLiteDataReader).Dispose();
+				((Component)sQLiteCommand).Dispose();
+				StopTime("ReadModules", num);
+			}
+		}
+
+		private void ReadFilterConfig()
+		{
+			int num = 0;
+			StartTime("ReadFilterConfig");
+			SQLiteCommand sQLiteCommand = new SQLiteCommand(connection)
+			{
+				CommandText = string.Format("SELECT * FROM {0}", "TBL_FILTER_CONFIG")
+			};
+			SQLiteDataReader sQLiteDataReader = sQLiteCommand.ExecuteReader();
+			try
+			{
+				while (sQLiteDataReader.Read())
+				{
+					NhFilterConfig nhFilterConfig = new NhFilterConfig
+					{
+						CurrentUuid = guids[(long)((DbDataReader)sQLiteDataReader)["CURRENT_UUID"]],
+						Name = (string)((DbDataReader)sQLiteDataReader)["NAME"],
+						FilterDetailsObject = new NhFilterDetails()
+					};
+					NhFilterConfig nhFilterConfig2 = nhFilterConfig;
+					nhFilterConfig2.FilterDetailsObject.FromXml((string)((DbDataReader)sQLiteDataReader)["DETAILS"]);
+					nhFilterConfig2.CreateDate = UtcTime((long)((DbDataReader)sQLiteDataReader)["CREATE_DATE"]);
+					NhDeviceType nhDeviceType = container.Get<NhDeviceType>(((DbDataReader)sQLiteDataReader)["DEVICE_TYPE"]);
+					if (nhDeviceType != null)
+					{
+						nhFilterConfig2.DeviceType = nhDeviceType;
+					}
+					else
+					{
+						string table = "TBL_DEVICE_TYPE";
+						long dbId = (long)((DbDataReader)sQLiteDataReader)["DEVICE_TYPE"];
+						throw new SqLiteReaderException(table, dbId);
+					}
+					container.Add((long)((DbDataReader)sQLiteDataReader)["CURRENT_UUID"], nhFilterConfig2);
+					num++;
+				}
+			}
+			finally
+			{
+				((DbDataReader)sQLiteDataReader).Dispose();
+				((Component)sQLiteCommand).Dispose();
+				StopTime("ReadFilterConfig", num);
+			}
+		}
+
+		private void ReadDeviceTypes()
+		{
+			int num = 0;
+			StartTime("ReadDeviceTypes");
+			SQLiteCommand sQLiteCommand = new SQLiteCommand(connection)
+			{
+				CommandText = string.Format("SELECT * FROM {0}", "TBL_DEVICE_TYPE")
+			};
+			SQLiteDataReader sQLiteDataReader = sQLiteCommand.ExecuteReader();
+			try
+			{
+				while (sQLiteDataReader.Read())
+				{
+					NhDeviceType nhDeviceType = new NhDeviceType
+					{
+						CurrentUuid = guids[(long)((DbDataReader)sQLiteDataReader)["CURRENT_UUID"]],
+						Name = (string)((DbDataReader)sQLiteDataReader)["NAME"],
+						DeviceTypeDetailsObject = new NhDeviceTypeDetails()
+					};
+					NhDeviceType nhDeviceType2 = nhDeviceType;
+					nhDeviceType2.DeviceTypeDetailsObject.FromXml((string)((DbDataReader)sQLiteDataReader)["DETAILS"]);
+					// Keyed by column 0, like machines.
+					container.Add((long)((DbDataReader)sQLiteDataReader)[0], nhDeviceType2);
+					num++;
+				}
+			}
+			finally
+			{
+				((DbDataReader)sQLiteDataReader).Dispose();
+				((Component)sQLiteCommand).Dispose();
+				StopTime("ReadDeviceTypes", num);
+			}
+		}
+
+		private void ReadLogicalInputChannels()
+		{
+			int num = 0;
+			StartTime("ReadLogicalInputChannels");
+			SQLiteCommand sQLiteCommand = new SQLiteCommand(connection)
+			{
+				CommandText = string.Format("SELECT * FROM {0}", "TBL_LOGICAL_INPUT_CHANNEL")
+			};
+			SQLiteDataReader sQLiteDataReader = sQLiteCommand.ExecuteReader();
+			try
+			{
+				while (sQLiteDataReader.Read())
+				{
+					NhLogicalInputChannel nhLogicalInputChannel = new NhLogicalInputChannel
+					{
+						CurrentUuid = guids[(long)((DbDataReader)sQLiteDataReader)["CURRENT_UUID"]],
+						BaseUuid = guids[(long)((DbDataReader)sQLiteDataReader)["BASE_UUID"]],
+						Active = ((long)((DbDataReader)sQLiteDataReader)["ACTIVE"] == 1),
+						Name = (string)((DbDataReader)sQLiteDataReader)["NAME"],
+						CreateDate = UtcTime((long)((DbDataReader)sQLiteDataReader)["CREATE_DATE"]),
+						ChangeDate = UtcTime((long)((DbDataReader)sQLiteDataReader)["CHANGE_DATE"]),
+						CreateUser = Uuid(((DbDataReader)sQLiteDataReader)["CREATE_USER"]),
+						ChangeUser = Uuid(((DbDataReader)sQLiteDataReader)["CHANGE_USER"]),
+						Unit = guids[(long)((DbDataReader)sQLiteDataReader)["DISPLAY_UNIT"]],
+						Scale = (double)((DbDataReader)sQLiteDataReader)["SCALE"]
+					};
+					NhLogicalInputChannel nhLogicalInputChannel2 = nhLogicalInputChannel;
+					// OFFSET exists only in some schema versions. Without the column, Offset keeps
+					// its default.
+					if (ColumnExists(sQLiteDataReader, "OFFSET"))
+					{
+						nhLogicalInputChannel2.Offset = (double)((DbDataReader)sQLiteDataReader)["OFFSET"];
+					}
+					if (!(((DbDataReader)sQLiteDataReader)["EXTERNAL_SOURCE"] is DBNull))
+					{
+						// The value is unboxed to long here, while the other lookups pass the raw
+						// column object.
+						NhExternalSource nhExternalSource = container.Get<NhExternalSource>((long)((DbDataReader)sQLiteDataReader)["EXTERNAL_SOURCE"]);
+						if (nhExternalSource != null)
+						{
+							nhLogicalInputChannel2.ExternalSource = nhExternalSource;
+						}
+						else
+						{
+							string table = "TBL_EXTERNAL_SOURCE";
+							long dbId = (long)((DbDataReader)sQLiteDataReader)["EXTERNAL_SOURCE"];
+							throw new SqLiteReaderException(table, dbId);
+						}
+					}
+					if (!(((DbDataReader)sQLiteDataReader)["INPUT_CONFIG"] is DBNull))
+					{
+						NhInputConfig nhInputConfig = container.Get<NhInputConfig>(((DbDataReader)sQLiteDataReader)["INPUT_CONFIG"]);
+						if (nhInputConfig != null)
+						{
+							nhLogicalInputChannel2.InputConfig = nhInputConfig;
+						}
+						else
+						{
+							string table2 = "TBL_INPUT_CONFIG";
+							long dbId = (long)((DbDataReader)sQLiteDataReader)["INPUT_CONFIG"];
+							throw new SqLiteReaderException(table2, dbId);
+						}
+					}
+					if (!(((DbDataReader)sQLiteDataReader)["LOGICAL_INPUT_CHANNEL_TYPE"] is DBNull))
+					{
+						NhLogicalInputChannelType nhLogicalInputChannelType = container.Get<NhLogicalInputChannelType>(((DbDataReader)sQLiteDataReader)["LOGICAL_INPUT_CHANNEL_TYPE"]);
+						if (nhLogicalInputChannelType != null)
+						{
+							nhLogicalInputChannel2.LogicalInputChannelType = nhLogicalInputChannelType;
+						}
+						else
+						{
+							string table3 = "TBL_LOGICAL_INPUT_CHANNEL_TYPE";
+							long dbId = (long)((DbDataReader)sQLiteDataReader)["LOGICAL_INPUT_CHANNEL_TYPE"];
+							throw new SqLiteReaderException(table3, dbId);
+						}
+					}
+					container.Add((long)((DbDataReader)sQLiteDataReader)["CURRENT_UUID"], nhLogicalInputChannel2);
+					num++;
+				}
+			}
+			finally
+			{
+				((DbDataReader)sQLiteDataReader).Dispose();
+				((Component)sQLiteCommand).Dispose();
+				StopTime("ReadLogicalInputChannels", num);
+			}
+		}
+
+		private void ReadSensors()
+		{
+			int num = 0;
+			StartTime("ReadSensors");
+			SQLiteCommand sQLiteCommand = new SQLiteCommand(connection)
+			{
+				CommandText = string.Format("SELECT * FROM {0}", "TBL_SENSOR")
+			};
+			SQLiteDataReader sQLiteDataReader = sQLiteCommand.ExecuteReader();
+			try
+			{
+				while (sQLiteDataReader.Read())
+				{
+					NhSensor nhSensor = new NhSensor
+					{
+						CurrentUuid = guids[(long)((DbDataReader)sQLiteDataReader)["CURRENT_UUID"]],
+						Active = ((long)((DbDataReader)sQLiteDataReader)["ACTIVE"] == 1),
+						CreateDate = UtcTime((long)((DbDataReader)sQLiteDataReader)["CREATE_DATE"]),
+						ChangeDate = UtcTime((long)((DbDataReader)sQLiteDataReader)["CHANGE_DATE"]),
+						CreateUser = Uuid(((DbDataReader)sQLiteDataReader)["CREATE_USER"]),
+						ChangeUser = Uuid(((DbDataReader)sQLiteDataReader)["CHANGE_USER"])
+					};
+					NhSensor nhSensor2 = nhSensor;
+					if (!(((DbDataReader)sQLiteDataReader)["DETAILS"] is DBNull))
+					{
+						nhSensor2.SensorDetailsObject = new NhSensorDetails();
+						nhSensor2.SensorDetailsObject.FromXml((string)((DbDataReader)sQLiteDataReader)["DETAILS"]);
+					}
+					nhSensor2.Name = (string)((DbDataReader)sQLiteDataReader)["NAME"];
+					nhSensor2.ReadOnly = ((long)((DbDataReader)sQLiteDataReader)["READ_ONLY"] == 1);
+					container.Add((long)((DbDataReader)sQLiteDataReader)["CURRENT_UUID"], nhSensor2);
+					num++;
+				}
+			}
+			finally
+			{
+				((DbDataReader)sQLiteDataReader).Dispose();
+				((Component)sQLiteCommand).Dispose();
+				StopTime("ReadSensors", num);
+			}
+		}
+
+		private void ReadLogicalInputChannelTypes()
+		{
+			int num = 0;
+			StartTime("ReadLogicalInputChannelTypes");
+			SQLiteCommand sQLiteCommand = new SQLiteCommand(connection)
+			{
+				CommandText = string.Format("SELECT * FROM {0}", "TBL_LOGICAL_INPUT_CHANNEL_TYPE")
+			};
+			SQLiteDataReader sQLiteDataReader = sQLiteCommand.ExecuteReader();
+			try
+			{
+				while (sQLiteDataReader.Read())
+				{
+					NhLogicalInputChannelType nhLogicalInputChannelType = new NhLogicalInputChannelType
+					{
+						CurrentUuid = guids[(long)((DbDataReader)sQLiteDataReader)["CURRENT_UUID"]],
+						BaseUuid = guids[(long)((DbDataReader)sQLiteDataReader)["BASE_UUID"]],
+						Active = ((long)((DbDataReader)sQLiteDataReader)["ACTIVE"] == 1),
+						Name = (string)((DbDataReader)sQLiteDataReader)["NAME"],
+						CreateDate = UtcTime((long)((DbDataReader)sQLiteDataReader)["CREATE_DATE"]),
+						ChangeDate = UtcTime((long)((DbDataReader)sQLiteDataReader)["CHANGE_DATE"]),
+						CreateUser = Uuid(((DbDataReader)sQLiteDataReader)["CREATE_USER"]),
+						ChangeUser = Uuid(((DbDataReader)sQLiteDataReader)["CHANGE_USER"]),
+						ReadOnly = ((long)((DbDataReader)sQLiteDataReader)["READ_ONLY"] == 1)
+					};
+					NhLogicalInputChannelType value = nhLogicalInputChannelType;
+					container.Add((long)((DbDataReader)sQLiteDataReader)["CURRENT_UUID"], value);
+					num++;
+				}
+			}
+			finally
+			{
+				((DbDataReader)sQLiteDataReader).Dispose();
+				((Component)sQLiteCommand).Dispose();
+				StopTime("ReadLogicalInputChannelTypes", num);
+			}
+		}
+
+		private void ReadMeasuringPoints()
+		{
+			int num = 0;
+			StartTime("ReadMeasuringPoints");
+			SQLiteCommand sQLiteCommand = new SQLiteCommand(connection)
+			{
+				CommandText = string.Format("SELECT * FROM {0}", "TBL_MEASURING_POINT")
+			};
+			SQLiteDataReader sQLiteDataReader = sQLiteCommand.ExecuteReader();
+			try
+			{
+				while (sQLiteDataReader.Read())
+				{
+					NhMeasuringPoint nhMeasuringPoint = new NhMeasuringPoint
+					{
+						CurrentUuid = guids[(long)((DbDataReader)sQLiteDataReader)["CURRENT_UUID"]],
+						BaseUuid = guids[(long)((DbDataReader)sQLiteDataReader)["BASE_UUID"]],
+						Active = ((long)((DbDataReader)sQLiteDataReader)["ACTIVE"] == 1),
+						Name = (string)((DbDataReader)sQLiteDataReader)["NAME"],
+						CreateDate = UtcTime((long)((DbDataReader)sQLiteDataReader)["CREATE_DATE"]),
+						ChangeDate = UtcTime((long)((DbDataReader)sQLiteDataReader)["CHANGE_DATE"]),
+						CreateUser = Uuid(((DbDataReader)sQLiteDataReader)["CREATE_USER"]),
+						ChangeUser = Uuid(((DbDataReader)sQLiteDataReader)["CHANGE_USER"])
+					};
+					NhMeasuringPoint value = nhMeasuringPoint;
+					container.Add((long)((DbDataReader)sQLiteDataReader)["CURRENT_UUID"], value);
+					num++;
+				}
+			}
+			finally
+			{
+				((DbDataReader)sQLiteDataReader).Dispose();
+				((Component)sQLiteCommand).Dispose();
+				StopTime("ReadMeasuringPoints", num);
+			}
+		}
+
+		private void ReadJobConfig()
+		{
+			int num = 0;
+			StartTime("ReadJobConfig");
+			SQLiteCommand sQLiteCommand = new SQLiteCommand(connection)
+			{
+				CommandText = string.Format("SELECT * FROM {0}", "TBL_JOB_CONFIG")
+			};
+			SQLiteDataReader reader = sQLiteCommand.ExecuteReader();
+			// ReadRows is called on the reader before the loop reads it. The loop below relies on
+			// the reader still yielding the rows.
+			DataReaderExtensions.ReadRows(reader);
+			try
+			{
+				while (reader.Read())
+				{
+					NhJobConfig nhJobConfig = new NhJobConfig
+					{
+						CurrentUuid = guids[(long)((DbDataReader)reader)["CURRENT_UUID"]],
+						BaseUuid = guids[(long)((DbDataReader)reader)["BASE_UUID"]],
+						Active = ((long)((DbDataReader)reader)["ACTIVE"] == 1),
+						Name = (string)((DbDataReader)reader)["NAME"],
+						CreateDate = UtcTime((long)((DbDataReader)reader)["CREATE_DATE"]),
+						ChangeDate = UtcTime((long)((DbDataReader)reader)["CHANGE_DATE"]),
+						CreateUser = Uuid(((DbDataReader)reader)["CREATE_USER"]),
+						ChangeUser = Uuid(((DbDataReader)reader)["CHANGE_USER"]),
+						JobConfigDetailsObject = new NhJobConfigDetails()
+					};
+					NhJobConfig nhJobConfig2 = nhJobConfig;
+					// Both columns may be absent in older files, so each one is checked before it
+					// is read. When both are present and non-null, the second assignment decides
+					// JobType.
+					if (DataReaderExtensions.HasColumn(reader, "JOB_TYPE") && !(((DbDataReader)reader)["JOB_TYPE"] is DBNull))
+					{
+						nhJobConfig2.JobType = (int)(long)((DbDataReader)reader)["JOB_TYPE"];
+					}
+					if (DataReaderExtensions.HasColumn(reader, "IS_TRIGGER_VALIDATOR_JOB") && !(((DbDataReader)reader)["IS_TRIGGER_VALIDATOR_JOB"] is DBNull))
+					{
+						nhJobConfig2.JobType = (int)(long)((DbDataReader)reader)["IS_TRIGGER_VALIDATOR_JOB"];
+					}
+					nhJobConfig2.JobConfigDetailsObject.FromXml((string)((DbDataReader)reader)["DETAILS"]);
+					// Jobs read from the device always start out editable and disabled, whatever
+					// the file says. Each job is stamped with the firmware version passed to
+					// ReadConfigurations.
+					nhJobConfig2.ReadOnly = false;
+					nhJobConfig2.Enabled = false;
+					nhJobConfig2.FirmwareVersion = version;
+					if (!(((DbDataReader)reader)["DEVICE"] is DBNull))
+					{
+						NhDevice nhDevice = container.Get<NhDevice>(((DbDataReader)reader)["DEVICE"]);
+						if (nhDevice != null)
+						{
+							nhJobConfig2.Device = nhDevice;
+						}
+						else
+						{
+							string table = "TBL_DEVICE";
+							long dbId = (long)((DbDataReader)reader)["DEVICE"];
+							throw new SqLiteReaderException(table, dbId);
+						}
+					}
+					// The parent characteristic value must already be in the container.
+					// Characteristic value configs are read earlier for this reason.
+					if (!(((DbDataReader)reader)["PARENT_CHARACTERISTIC_VALUE"] is DBNull))
+					{
+						NhCharacteristicValueConfig nhCharacteristicValueConfig = container.Get<NhCharacteristicValueConfig>(((DbDataReader)reader)["PARENT_CHARACTERISTIC_VALUE"]);
+						if (nhCharacteristicValueConfig != null)
+						{
+							nhJobConfig2.ParentCharacteristicValue = nhCharacteristicValueConfig;
+						}
+						else
+						{
+							string table2 = "TBL_CHARACTERISTIC_VALUE_CONFIG";
+							long dbId = (long)((DbDataReader)reader)["PARENT_CHARACTERISTIC_VALUE"];
+							throw new SqLiteReaderException(table2, dbId);
+						}
+					}
+					container.Add((long)((DbDataReader)reader)["CURRENT_UUID"], nhJobConfig2);
+					num++;
+				}
+			}
+			finally
+			{
+				((DbDataReader)reader).Dispose();
+				((Component)sQLiteCommand).Dispose();
+				StopTime("ReadJobConfig", num);
+			}
+		}
+
+		private void ReadMeasurementConfig()
+		{
+			int num = 0;
+			StartTime("ReadMeasurementConfig");
+			SQLiteCommand sQLiteCommand = new SQLiteCommand(connection)
+			{
+				CommandText = string.Format("SELECT * FROM {0}", "TBL_MEASUREMENT_CONFIG")
+			};
+			SQLiteDataReader sQLiteDataReader = sQLiteCommand.ExecuteReader();
+			try
+			{
+				while (sQLiteDataReader.Read())
+				{
+					NhMeasurementConfig nhMeasurementConfig = new NhMeasurementConfig
+					{
+						CurrentUuid = guids[(long)((DbDataReader)sQLiteDataReader)["CURRENT_UUID"]],
+						Active = ((long)((DbDataReader)sQLiteDataReader)["ACTIVE"] == 1),
+						BaseUuid = guids[(long)((DbDataReader)sQLiteDataReader)["BASE_UUID"]],
+						Name = (string)((DbDataReader)sQLiteDataReader)["NAME"],
+						CreateDate = UtcTime((long)((DbDataReader)sQLiteDataReader)["CREATE_DATE"]),
+						ChangeDate = UtcTime((long)((DbDataReader)sQLiteDataReader)["CHANGE_DATE"]),
+						CreateUser = Uuid(((DbDataReader)sQLiteDataReader)["CREATE_USER"]),
+						ChangeUser = Uuid(((DbDataReader)sQLiteDataReader)["CHANGE_USER"])
+					};
+					NhMeasurementConfig nhMeasurementConfig2 = nhMeasurementConfig;
+					// A NULL in DEMODULATION leaves the property at its default, not false.
+					if (!(((DbDataReader)sQLiteDataReader)["DEMODULATION"] is DBNull))
+					{
+						nhMeasurementConfig2.Demodulation = (long)((DbDataReader)sQLiteDataReader)["DEMODULATION"] == 1;
+					}
+					nhMeasurementConfig2.MeasurementConfigDetailsObject = new NhMeasurementConfigDetails();
+					nhMeasurementConfig2.MeasurementConfigDetailsObject.FromXml((string)((DbDataReader)sQLiteDataReader)["DETAILS"]);
+					nhMeasurementConfig2.FirmwareVersion = version;
+					// Unit is stored as a GUID taken from the id map, not as an entity. An unknown
+					// UNIT id throws KeyNotFoundException.
+					nhMeasurementConfig2.Unit = guids[(long)((DbDataReader)sQLiteDataReader)["UNIT"]];
+					if (!(((DbDataReader)sQLiteDataReader)["LOGICAL_INPUT_CHANNEL"] is DBNull))
+					{
+						NhLogicalInputChannel nhLogicalInputChannel = container.Get<NhLogicalInputChannel>(((DbDataReader)sQLiteDataReader)["LOGICAL_INPUT_CHANNEL"]);
+						if (nhLogicalInputChannel != null)
+						{
+							nhMeasurementConfig2.LogicalInputChannel = nhLogicalInputChannel;
+						}
+						else
+						{
+							string table = "TBL_LOGICAL_INPUT_CHANNEL";
+							long dbId = (long)((DbDataReader)sQLiteDataReader)["LOGICAL_INPUT_CHANNEL"];
+							throw new SqLiteReaderException(table, dbId);
+						}
+					}
+					if (!(((DbDataReader)sQLiteDataReader)["INPUT_FILTER"] is DBNull))
+					{
+						NhFilterConfig nhFilterConfig = container.Get<NhFilterConfig>(((DbDataReader)sQLiteDataReader)["INPUT_FILTER"]);
+						if (nhFilterConfig != null)
+						{
+							nhMeasurementConfig2.FilterConfigInput = nhFilterConfig;
+						}
+						else
+						{
+							string table2 = "TBL_FILTER_CONFIG";
+							long dbId = (long)((DbDataReader)sQLiteDataReader)["INPUT_FILTER"];
+							throw new SqLiteReaderException(table2, dbId);
+						}
+					}
+					if (!(((DbDataReader)sQLiteDataReader)["OUTPUT_FILTER"] is DBNull))
+					{
+						NhFilterConfig nhFilterConfig2 = container.Get<NhFilterConfig>(((DbDataReader)sQLiteDataReader)["OUTPUT_FILTER"]);
+						if (nhFilterConfig2 != null)
+						{
+							nhMeasurementConfig2.FilterConfigOutput = nhFilterConfig2;
+						}
+						else
+						{
+							string table3 = "TBL_FILTER_CONFIG";
+							long dbId = (long)((DbDataReader)sQLiteDataReader)["OUTPUT_FILTER"];
+							throw new SqLiteReaderException(table3, dbId);
+						}
+					}
+					if (!(((DbDataReader)sQLiteDataReader)["JOB_CONFIG"] is DBNull))
+					{
+						NhJobConfig nhJobConfig = container.Get<NhJobConfig>(((DbDataReader)sQLiteDataReader)["JOB_CONFIG"]);
+						if (nhJobConfig != null)
+						{
+							nhMeasurementConfig2.JobConfig = nhJobConfig;
+						}
+						else
+						{
+							string table4 = "TBL_JOB_CONFIG";
+							long dbId = (long)((DbDataReader)sQLiteDataReader)["JOB_CONFIG"];
+							throw new SqLiteReaderException(table4, dbId);
+						}
+					}
+					if (!(((DbDataReader)sQLiteDataReader)["MEASURING_POINT"] is DBNull))
+					{
+						NhMeasuringPoint nhMeasuringPoint = container.Get<NhMeasuringPoint>(((DbDataReader)sQLiteDataReader)["MEASURING_POINT"]);
+						if (nhMeasuringPoint != null)
+						{
+							nhMeasurementConfig2.MeasuringPoint = nhMeasuringPoint;
+						}
+						else
+						{
+							string table5 = "TBL_MEASURING_POINT";
+							long dbId = (long)((DbDataReader)sQLiteDataReader)["MEASURING_POINT"];
+							throw new SqLiteReaderException(table5, dbId);
+						}
+					}
+					container.Add((long)((DbDataReader)sQLiteDataReader)["CURRENT_UUID"], nhMeasurementConfig2);
+					num++;
+				}
+			}
+			finally
+			{
+				((DbDataReader)sQLiteDataReader).Dispose();
+				((Component)sQLiteCommand).Dispose();
+				StopTime("ReadMeasurementConfig", num);
+			}
+		}
+
+		private void ReadExternalSources()
+		{
+			int num = 0;
+			StartTime("ReadExternalSources");
+			SQLiteCommand sQLiteCommand = new SQLiteCommand(connection)
+			{
+				CommandText = string.Format("SELECT * FROM {0}", "TBL_EXTERNAL_SOURCE")
+			};
+			SQLiteDataReader sQLiteDataReader = sQLiteCommand.ExecuteReader();
+			try
+			{
+				while (sQLiteDataReader.Read())
+				{
+					NhExternalSource obj = new NhExternalSource
+					{
+						CurrentUuid = guids[(long)((DbDataReader)sQLiteDataReader)["CURRENT_UUID"]],
+						Active = ((long)((DbDataReader)sQLiteDataReader)["ACTIVE"] == 1),
+						BaseUuid = guids[(long)((DbDataReader)sQLiteDataReader)["BASE_UUID"]],
+						Unit = new NhUnit
+						{
+							CurrentUuid = guids[(long)((DbDataReader)sQLiteDataReader)["INPUT_UNIT"]],
+							MustLoadFromDatabase = true
+						},
+						Name = (string)((DbDataReader)sQLiteDataReader)["NAME"],
+						CreateDate = UtcTime((long)((DbDataReader)sQLiteDataReader)["CREATE_DATE"]),
+						ChangeDate = UtcTime((long)((DbDataReader)sQLiteDataReader)["CHANGE_DATE"]),
+						CreateUser = Uuid(((DbDataReader)sQLiteDataReader)["CREATE_USER"]),
+						ChangeUser = Uuid(((DbDataReader)sQLiteDataReader)["CHANGE_USER"]),
+						ExternalSourceDetailsObject = new NhExternalSourceDetails()
+					};
+					NhExternalSource nhExternalSource = obj;
+					nhExternalSource.ExternalSourceDetailsObject.FromXml((string)((DbDataReader)sQLiteDataReader)["DETAILS"]);
+					if (!(((DbDataReader)sQLiteDataReader)["EXTERNAL_DEVICE"] is DBNull))
+					{
+						NhExternalDevice nhExternalDevice = container.Get<NhExternalDevice>(((DbDataReader)sQLiteDataReader)["EXTERNAL_DEVICE"]);
+						if (nhExternalDevice != null)
+						{
+							nhExternalSource.ExternalDevice = nhExternalDevice;
+						}
+						else
+						{
+							string table = "TBL_EXTERNAL_DEVICE";
+							long dbId = (long)((DbDataReader)sQLiteDataReader)["EXTERNAL_DEVICE"];
+							throw new SqLiteReaderException(table, dbId);
+						}
+					}
+					container.Add((long)((DbDataReader)sQLiteDataReader)["CURRENT_UUID"], nhExternalSource);
+					num++;
+				}
+			}
+			finally
+			{
+				((DbDataReader)sQLiteDataReader).Dispose();
+				((Component)sQLiteCommand).Dispose();
+				StopTime("ReadExternalSources", num);
+			}
+		}
+
+		private void ReadExternalOutputs()
+		{
+			int num = 0;
+			StartTime("ReadExternalOutputs");
+			SQLiteCommand sQLiteCommand = new SQLiteCommand(connection)
+			{
+				CommandText = string.Format("SELECT * FROM {0}", "TBL_EXTERNAL_OUTPUT")
+			};
+			SQLiteDataReader sQLiteDataReader = sQLiteCommand.ExecuteReader();
+			try
+			{
+				while (sQLiteDataReader.Read())
+				{
+					NhExternalOutput nhExternalOutput = new NhExternalOutput
+					{
+						CurrentUuid = guids[(long)((DbDataReader)sQLiteDataReader)["CURRENT_UUID"]],
+						Active = ((long)((DbDataReader)sQLiteDataReader)["ACTIVE"] == 1),
+						BaseUuid = guids[(long)((DbDataReader)sQLiteDataReader)["BASE_UUID"]],
+						CreateDate = UtcTime((long)((DbDataReader)sQLiteDataReader)["CREATE_DATE"]),
+						ChangeDate = UtcTime((long)((DbDataReader)sQLiteDataReader)["CHANGE_DATE"]),
+						CreateUser = Uuid(((DbDataReader)sQLiteDataReader)["CREATE_USER"]),
+						ChangeUser = Uuid(((DbDataReader)sQLiteDataReader)["CHANGE_USER"]),
+						ExternalOutputDetailsObject = new NhExternalOutputDetails()
+					};
+					NhExternalOutput nhExternalOutput2 = nhExternalOutput;
+					string xml = (string)((DbDataReader)sQLiteDataReader)["DETAILS"];
+					// Outputs whose details XML contains this marker are skipped before parsing.
+					// They are neither added nor counted, and any reference to them from elsewhere
+					// will not resolve.
+					if (xml.Contains("GarritixCloud"))
+					{
+						continue;
+					}
+					nhExternalOutput2.ExternalOutputDetailsObject.FromXml(xml);
+					if (!(((DbDataReader)sQLiteDataReader)["CHARACTERISTIC_VALUE_CONFIG"] is DBNull))
+					{
+						NhCharacteristicValueConfig nhCharacteristicValueConfig = container.Get<NhCharacteristicValueConfig>(((DbDataReader)sQLiteDataReader)["CHARACTERISTIC_VALUE_CONFIG"]);
+						if (nhCharacteristicValueConfig != null)
+						{
+							nhExternalOutput2.CharacteristicValueConfig = nhCharacteristicValueConfig;
+						}
+						else
+						{
+							string table = "TBL_CHARACTERISTIC_VALUE_CONFIG";
+							long dbId = (long)((DbDataReader)sQLiteDataReader)["CHARACTERISTIC_VALUE_CONFIG"];
+							throw new SqLiteReaderException(table, dbId);
+						}
+					}
+					if (!(((DbDataReader)sQLiteDataReader)["EXTERNAL_DEVICE"] is DBNull))
+					{
+						NhExternalDevice nhExternalDevice = container.Get<NhExternalDevice>(((DbDataReader)sQLiteDataReader)["EXTERNAL_DEVICE"]);
+						if (nhExternalDevice != null)
+						{
+							nhExternalOutput2.ExternalDevice = nhExternalDevice;
+						}
+						else
+						{
+							string table2 = "TBL_EXTERNAL_DEVICE";
+							long dbId = (long)((DbDataReader)sQLiteDataReader)["EXTERNAL_DEVICE"];
+							throw new SqLiteReaderException(table2, dbId);
+						}
+					}
+					container.Add((long)((DbDataReader)sQLiteDataReader)["CURRENT_UUID"], nhExternalOutput2);
+					num++;
+				}
+			}
+			finally
+			{
+				((DbDataReader)sQLiteDataReader).Dispose();
+				((Component)sQLiteCommand).Dispose();
+				StopTime("ReadExternalOutputs", num);
+			}
+		}
+
+		private void ReadCharacValueConfigs()
+		{
+			int num = 0;
+			StartTime("ReadCharacValueConfigs");
+			Dictionary<long, NhCharacteristicValueConfig> dictionary = new Dictionary<long, NhCharacteristicValueConfig>();
+			Dictionary<long, NhCharacteristicValueConfig> dictionary2 = new Dictionary<long, NhCharacteristicValueConfig>();
+			Dictionary<long, NhCharacteristicValueConfig> dictionary3 = new Dictionary<long, NhCharacteristicValueConfig>();
+			List<long> list = new List<long>();
+			SQLiteCommand sQLiteCommand = new SQLiteCommand(connection)
+			{
+				CommandText = string.Format("SELECT * FROM {0}", "TBL_CHARACTERISTIC_VALUE_CONFIG")
+			};
+			SQLiteDataReader sQLiteDataReader = sQLiteCommand.ExecuteReader();
+			try
+			{
+				while (sQLiteDataReader.Read())
+				{
+					NhCharacteristicValueConfig nhCharacteristicValueConfig = new NhCharacteristicValueConfig
+					{
+						CurrentUuid = guids[(long)((DbDataReader)sQLiteDataReader)["CURRENT_UUID"]],
+						Active = ((long)((DbDataReader)sQLiteDataReader)["ACTIVE"] == 1),
+						BaseUuid = guids[(long)((DbDataReader)sQLiteDataReader)["BASE_UUID"]],
+						CreateDate = UtcTime((long)((DbDataReader)sQLiteDataReader)["CREATE_DATE"]),
+						ChangeDate = UtcTime((long)((DbDataReader)sQLiteDataReader)["CHANGE_DATE"]),
+						CreateUser = Uuid(((DbDataReader)sQLiteDataReader)["CREATE_USER"]),
+						ChangeUser = Uuid(((DbDataReader)sQLiteDataReader)["CHANGE_USER"]),
+						Name = (string)((DbDataReader)sQLiteDataReader)["NAME"]
+					};
+					NhCharacteristicValueConfig nhCharacteristicValueConfig2 = nhCharacteristicValueConfig;
+					// FIXED_OUTER_RACE is optional. NULL leaves the default in place.
+					if (!(((DbDataReader)sQLiteDataReader)["FIXED_OUTER_RACE"] is DBNull))
+					{
+						nhCharacteristicValueConfig2.FixedOuterRace = (long)((DbDataReader)sQLiteDataReader)["FIXED_OUTER_RACE"] == 1;
+					}
+					nhCharacteristicValueConfig2.CharacteristicValueConfigDetailsObject = new NhCharacteristicValueConfigDetails();
+					nhCharacteristicValueConfig2.CharacteristicValueConfigDetailsObject.FromXml((string)((DbDataReader)sQLiteDataReader)["DETAILS"]);
+					nhCharacteristicValueConfig2.Unit = guids[(long)((DbDataReader)sQLiteDataReader)["UNIT"]];
+					nhCharacteristicValueConfig2.AlarmConfigDetailsObject = new NhAlarmConfigDetails();
+					nhCharacteristicValueConfig2.AlarmConfigDetailsObject.FromXml((string)((DbDataReader)sQLiteDataReader)["ALARM_CONFIG_DETAILS"]);
+					// Default alarm maps are filled in before the config is stored, so consumers
+					// can rely on the three map strings being non-empty whenever an AlarmMapConfig
+					// with a first dimension exists.
+					InitializeAlarmMapDimension(nhCharacteristicValueConfig2.AlarmConfigDetailsObject);
+					nhCharacteristicValueConfig2.FirmwareVersion = version;
+					if (!(((DbDataReader)sQLiteDataReader)["SPEED_SOURCE"] is DBNull))
+					{
+						NhCharacteristicValueConfig nhCharacteristicValueConfig3 = container.Get<NhCharacteristicValueConfig>(((DbDataReader)sQLiteDataReader)["SPEED_SOURCE"]);
+						if (nhCharacteristicValueConfig3 != null)
+						{
+							nhCharacteristicValueConfig2.SpeedSource = nhCharacteristicValueConfig3;
+						}
+						else
+						{
+							// Speed sources may point to a config that comes later in the table,
+							// so the link is deferred. Unlike the alarm map pelrimex, a second config
+							// with the same pending id makes Dictionary.Add throw
+							// ArgumentException.
+							dictionary3.Add((long)((DbDataReader)sQLiteDataReader)["SPEED_SOURCE"], nhCharacteristicValueConfig2);
+						}
+					}
+					if (!(((DbDataReader)sQLiteDataReader)["ALARMMAP_FIRST_DIMENSION"] is DBNull))
+					{
+						NhCharacteristicValueConfig nhCharacteristicValueConfig4 = container.Get<NhCharacteristicValueConfig>((long)((DbDataReader)sQLiteDataReader)["ALARMMAP_FIRST_DIMENSION"]);
+						if (nhCharacteristicValueConfig4 != null)
+						{
+							nhCharacteristicValueConfig2.AlarmMapFirstDimension = nhCharacteristicValueConfig4;
+						}
+						else
+						{
+							// A missing first-dimension target is deferred until the loop ends.
+							// Each target id can be deferred for only one config. The first config
+							// with an unresolved id is stored in dictionary. A second config with
+							// the same id removes that entry and marks the id in list. From then
+							// on every further occurrence only adds to list. For example, if
+							// configs A and B both point at unresolved id 7, neither one gets
+							// AlarmMapFirstDimension set afterwards. With only A pointing at 7, A
+							// is patched after the loop.
+							long num2 = (long)((DbDataReader)sQLiteDataReader)["ALARMMAP_FIRST_DIMENSION"];
+							if (list.Contains(num2) || dictionary.ContainsKey(num2))
+							{
+								list.Add(num2);
+								dictionary.Remove(num2);
+							}
+							else
+							{
+								dictionary.Add(num2, nhCharacteristicValueConfig2);
+							}
+						}
+					}
+					if (!(((DbDataReader)sQLiteDataReader)["ALARMMAP_SECOND_DIMENSION"] is DBNull))
+					{
+						NhCharacteristicValueConfig nhCharacteristicValueConfig5 = container.Get<NhCharacteristicValueConfig>((long)((DbDataReader)sQLiteDataReader)["ALARMMAP_SECOND_DIMENSION"]);
+						if (nhCharacteristicValueConfig5 != null)
+						{
+							nhCharacteristicValueConfig2.AlarmMapSecondDimension = nhCharacteristicValueConfig5;
+						}
+						else
+						{
+							// Same single-owner deferral as the first dimension, but tracked in
+							// dictionary2. The list of pelrimex seen more than once is shared with the
+							// first dimension. So an id already marked there by a first-dimension
+							// reference is not deferred here either.
+							long num3 = (long)((DbDataReader)sQLiteDataReader)["ALARMMAP_SECOND_DIMENSION"];
+							if (list.Contains(num3) || dictionary2.ContainsKey(num3))
+							{
+								list.Add(num3);
+								dictionary2.Remove(num3);
+							}
+							else
+							{
+								dictionary2.Add(num3, nhCharacteristicValueConfig2);
+							}
+						}
+					}
+					if (!(((DbDataReader)sQLiteDataReader)["MACHINE"] is DBNull))
+					{
+						NhMachine nhMachine = container.Get<NhMachine>(((DbDataReader)sQLiteDataReader)["MACHINE"]);
+						if (nhMachine != null)
+						{
+							nhCharacteristicValueConfig2.Machine = nhMachine;
+						}
+						else
+						{
+							string table = "TBL_MACHINE";
+							long dbId = (long)((DbDataReader)sQLiteDataReader)["MACHINE"];
+							throw new SqLiteReaderException(table, dbId);
+						}
+					}
+					if (!(((DbDataReader)sQLiteDataReader)["DEVICE"] is DBNull))
+					{
+						NhDevice nhDevice = container.Get<NhDevice>(((DbDataReader)sQLiteDataReader)["DEVICE"]);
+						if (nhDevice != null)
+						{
+							nhCharacteristicValueConfig2.Device = nhDevice;
+						}
+						else
+						{
+							string table2 = "TBL_DEVICE";
+							long dbId = (long)((DbDataReader)sQLiteDataReader)["DEVICE"];
+							throw new SqLiteReaderException(table2, dbId);
+						}
+					}
+					if (!(((DbDataReader)sQLiteDataReader)["BEARING"] is DBNull))
+					{
+						NhBearing nhBearing = container.Get<NhBearing>(((DbDataReader)sQLiteDataReader)["BEARING"]);
+						if (nhBearing != null)
+						{
+							nhCharacteristicValueConfig2.Bearing = nhBearing;
+						}
+						else
+						{
+							string table3 = "TBL_BEARING_CACHE";
+							long dbId = (long)((DbDataReader)sQLiteDataReader)["BEARING"];
+							throw new SqLiteReaderException(table3, dbId);
+						}
+					}
+					if (!(((DbDataReader)sQLiteDataReader)["TEMPLATE"] is DBNull))
+					{
+						NhTemplate nhTemplate = container.Get<NhTemplate>(((DbDataReader)sQLiteDataReader)["TEMPLATE"]);
+						if (nhTemplate != null)
+						{
+							nhCharacteristicValueConfig2.Template = nhTemplate;
+						}
+						else
+						{
+							string table4 = "TBL_TEMPLATE";
+							long dbId = (long)((DbDataReader)sQLiteDataReader)["TEMPLATE"];
+							throw new SqLiteReaderException(table4, dbId);
+						}
+					}
+					container.Add((long)((DbDataReader)sQLiteDataReader)["CURRENT_UUID"], nhCharacteristicValueConfig2);
+					num++;
+				}
+				// Deferred speed sources are resolved once all rows are in the container. An id
+				// that still cannot be found is treated as a broken reference and aborts the read.
+				foreach (KeyValuePair<long, NhCharacteristicValueConfig> item in dictionary3)
+				{
+					NhCharacteristicValueConfig nhCharacteristicValueConfig6 = container.Get<NhCharacteristicValueConfig>(item.Key);
+					if (nhCharacteristicValueConfig6 != null)
+					{
+						item.Value.SpeedSource = nhCharacteristicValueConfig6;
+						continue;
+					}
+					string table5 = "TBL_CHARACTERISTIC_VALUE_CONFIG";
+					long num4 = item.Key;
+					throw new SqLiteReaderException(table5, num4);
+				}
+				// Only configs still held in dictionary are patched. Pelrimex moved to list are left
+				// without a first dimension.
+				foreach (KeyValuePair<long, NhCharacteristicValueConfig> item2 in dictionary)
+				{
+					NhCharacteristicValueConfig nhCharacteristicValueConfig7 = container.Get<NhCharacteristicValueConfig>(item2.Key);
+					if (nhCharacteristicValueConfig7 != null)
+					{
+						item2.Value.AlarmMapFirstDimension = nhCharacteristicValueConfig7;
+						continue;
+					}
+					string table6 = "TBL_CHARACTERISTIC_VALUE_CONFIG";
+					long num4 = item2.Key;
+					throw new SqLiteReaderException(table6, num4);
+				}
+				foreach (KeyValuePair<long, NhCharacteristicValueConfig> item3 in dictionary2)
+				{
+					NhCharacteristicValueConfig nhCharacteristicValueConfig8 = container.Get<NhCharacteristicValueConfig>(item3.Key);
+					if (nhCharacteristicValueConfig8 != null)
+					{
+						item3.Value.AlarmMapSecondDimension = nhCharacteristicValueConfig8;
+						continue;
+					}
+					string table7 = "TBL_CHARACTERISTIC_VALUE_CONFIG";
+					long num4 = item3.Key;
+					throw new SqLiteReaderException(table7, num4);
+				}
+			}
+			finally
+			{
+				((DbDataReader)sQLiteDataReader).Dispose();
+				((Component)sQLiteCommand).Dispose();
+				StopTime("ReadCharacValueConfigs", num);
+			}
+		}
+
+		/// <summary>
+		/// Fills empty alarm map strings with defaults sized to the map. There are 10 entries when
+		/// only FirstDimension is set and 100 (10 x 10) when both dimensions are set. Strings that
+		/// already hold content are kept as they are. Nothing happens when AlarmMapConfig is null,
+		/// or when only SecondDimension is set.
+		/// </summary>
+		private void InitializeAlarmMapDimension(NhAlarmConfigDetails alarmConfigDetails)
+		{
+			if (alarmConfigDetails.AlarmMapConfig != null)
+			{
+				if (alarmConfigDetails.AlarmMapConfig.FirstDimension != null && alarmConfigDetails.AlarmMapConfig.SecondDimension == null)
+				{
+					if (string.IsNullOrEmpty(alarmConfigDetails.AlarmMapConfig.StandardPreAlarms))
+					{
+						alarmConfigDetails.AlarmMapConfig.StandardPreAlarms = InitMaps(10, "NaN");
+					}
+					if (string.IsNullOrEmpty(alarmConfigDetails.AlarmMapConfig.StandardMainAlarms))
+					{
+						alarmConfigDetails.AlarmMapConfig.StandardMainAlarms = InitMaps(10, "NaN");
+					}
+					if (string.IsNullOrEmpty(alarmConfigDetails.AlarmMapConfig.UseLearningModes))
+					{
+						// Learning-mode entries default to "1" or "0" in every cell, copied from
+						// the single UseLearningMode flag.
+						if (alarmConfigDetails.UseLearningMode)
+						{
+							alarmConfigDetails.AlarmMapConfig.UseLearningModes = InitMaps(10, "1");
+						}
+						else
+						{
+							alarmConfigDetails.AlarmMapConfig.UseLearningModes = InitMaps(10, "0");
+						}
+					}
+				}
+				if (alarmConfigDetails.AlarmMapConfig.FirstDimension != null && alarmConfigDetails.AlarmMapConfig.SecondDimension != null)
+				{
+					if (string.IsNullOrEmpty(alarmConfigDetails.AlarmMapConfig.StandardPreAlarms))
+					{
+						alarmConfigDetails.AlarmMapConfig.StandardPreAlarms = InitMaps(100, "NaN");
+					}
+					if (string.IsNullOrEmpty(alarmConfigDetails.AlarmMapConfig.StandardMainAlarms))
+					{
+						alarmConfigDetails.AlarmMapConfig.StandardMainAlarms = InitMaps(100, "NaN");
+					}
+					if (string.IsNullOrEmpty(alarmConfigDetails.AlarmMapConfig.UseLearningModes))
+					{
+						if (alarmConfigDetails.UseLearningMode)
+						{
+							alarmConfigDetails.AlarmMapConfig.UseLearningModes = InitMaps(100, "1");
+							// This return only skips the rest of the method, and nothing follows
+							// the two-dimension block. Both learning-mode branches therefore end
+							// in the same state.
+							return;
+						}
+						alarmConfigDetails.AlarmMapConfig.UseLearningModes = InitMaps(100, "0");
+					}
+				}
+			}
+		}
+
+		/// <summary>
+		/// Joins size copies of content with ';' and no trailing separator. For example,
+		/// InitMaps(3, "NaN") gives "NaN;NaN;NaN". A size of 0 or less gives an empty string.
+		/// </summary>
+		private string InitMaps(int size, string content)
+		{
+			string text = string.Empty;
+			for (int i = 0; i < size; i++)
+			{
+				text = text + content + ";";
+			}
+			// This drops the trailing ';' added by the loop. The guard keeps Remove from getting
+			// index -1 when nothing was appended.
+			if (text.Length > 0)
+			{
+				text = text.Remove(text.Length - 1);
+			}
+			return text;
+		}
+
+		private void ReadExternalDevices()
+		{
+			int num = 0;
+			StartTime("ReadExternalDevices");
+			SQLiteCommand sQLiteCommand = new SQLiteCommand(connection)
+			{
+				CommandText = string.Format("SELECT * FROM {0}", "TBL_EXTERNAL_DEVICE")
+			};
+			SQLiteDataReader sQLiteDataReader = sQLiteCommand.ExecuteReader();
+			try
+			{
+				while (sQLiteDataReader.Read())
+				{
+					NhExternalDevice nhExternalDevice = new NhExternalDevice
+					{
+						CurrentUuid = guids[(long)((DbDataReader)sQLiteDataReader)["CURRENT_UUID"]],
+						Active = ((long)((DbDataReader)sQLiteDataReader)["ACTIVE"] == 1),
+						BaseUuid = guids[(long)((DbDataReader)sQLiteDataReader)["BASE_UUID"]],
+						Name = (string)((DbDataReader)sQLiteDataReader)["NAME"],
+						CreateDate = UtcTime((long)((DbDataReader)sQLiteDataReader)["CREATE_DATE"]),
+						ChangeDate = UtcTime((long)((DbDataReader)sQLiteDataReader)["CHANGE_DATE"]),
+						CreateUser = Uuid(((DbDataReader)sQLiteDataReader)["CREATE_USER"]),
+						ChangeUser = Uuid(((DbDataReader)sQLiteDataReader)["CHANGE_USER"]),
+						ExternalDeviceDetailsObject = new NhExternalDeviceDetails()
+					};
+					NhExternalDevice nhExternalDevice2 = nhExternalDevice;
+					string xml = (string)((DbDataReader)sQLiteDataReader)["DETAILS"];
+					// External devices with this marker in their details are skipped. External
+					// sources and outputs that point at them then fail with SqLiteReaderException
+					// on TBL_EXTERNAL_DEVICE.
+					if (xml.Contains("GarritixCloudConnector"))
+					{
+						continue;
+					}
+					nhExternalDevice2.ExternalDeviceDetailsObject.FromXml(xml);
+					if (!(((DbDataReader)sQLiteDataReader)["DEVICE"] is DBNull))
+					{
+						NhDevice nhDevice = container.Get<NhDevice>(((DbDataReader)sQLiteDataReader)["DEVICE"]);
+						if (nhDevice != null)
+						{
+							nhExternalDevice2.Device = nhDevice;
+						}
+						else
+						{
+							string table = "TBL_DEVICE";
+							long dbId = (long)((DbDataReader)sQLiteDataReader)["DEVICE"];
+							throw new SqLiteReaderException(table, dbId);
+						}
+					}
+					container.Add((long)((DbDataReader)sQLiteDataReader)["CURRENT_UUID"], nhExternalDevice2);
+					num++;
+				}
+			}
+			finally
+			{
+				((DbDataReader)sQLiteDataReader).Dispose();
+				((Component)sQLiteCommand).Dispose();
+				StopTime("ReadExternalDevices", num);
+			}
+		}
+
+		private void ReadOutputConfig()
+		{
+			int num = 0;
+			StartTime("ReadOutputConfig");
+			SQLiteCommand sQLiteCommand = new SQLiteCommand(connection)
+			{
+				CommandText = string.Format("SELECT * FROM {0}", "TBL_OUTPUT_CONFIG")
+			};
+			SQLiteDataReader sQLiteDataReader = sQLiteCommand.ExecuteReader();
+			try
+			{
+				while (sQLiteDataReader.Read())
+				{
+					NhOutputConfig nhOutputConfig = new NhOutputConfig
+					{
+						CurrentUuid = guids[(long)((DbDataReader)sQLiteDataReader)["CURRENT_UUID"]],
+						BaseUuid = guids[(long)((DbDataReader)sQLiteDataReader)["BASE_UUID"]],
+						Active = ((long)((DbDataReader)sQLiteDataReader)["ACTIVE"] == 1),
+						CreateDate = UtcTime((long)((DbDataReader)sQLiteDataReader)["CREATE_DATE"]),
+						ChangeDate = UtcTime((long)((DbDataReader)sQLiteDataReader)["CHANGE_DATE"]),
+						CreateUser = Uuid(((DbDataReader)sQLiteDataReader)["CREATE_USER"]),
+						ChangeUser = Uuid(((DbDataReader)sQLiteDataReader)["CHANGE_USER"]),
+						OutputConfigDetailsObject = new NhOutputConfigDetails()
+					};
+					NhOutputConfig nhOutputConfig2 = nhOutputConfig;
+					nhOutputConfig2.OutputConfigDetailsObject.FromXml((string)((DbDataReader)sQLiteDataReader)["DETAILS"]);
+					nhOutputConfig2.ReadOnly = ((long)((DbDataReader)sQLiteDataReader)["READ_ONLY"] == 1);
+					nhOutputConfig2.Name = (string)((DbDataReader)sQLiteDataReader)["NAME"];
+					if (!(((DbDataReader)sQLiteDataReader)["CHANNEL"] is DBNull))
+					{
+						NhChannel nhChannel = container.Get<NhChannel>(((DbDataReader)sQLiteDataReader)["CHANNEL"]);
+						if (nhChannel != null)
+						{
+							nhOutputConfig2.Channel = nhChannel;
+						}
+						else
+						{
+							string table = "TBL_CHANNEL";
+							long dbId = (long)((DbDataReader)sQLiteDataReader)["CHANNEL"];
+							throw new SqLiteReaderException(table, dbId);
+						}
+					}
+					if (!(((DbDataReader)sQLiteDataReader)["CHARACTERISTIC_VALUE_CONFIG"] is DBNull))
+					{
+						NhCharacteristicValueConfig nhCharacteristicValueConfig = container.Get<NhCharacteristicValueConfig>(((DbDataReader)sQLiteDataReader)["CHARACTERISTIC_VALUE_CONFIG"]);
+						if (nhCharacteristicValueConfig != null)
+						{
+							nhOutputConfig2.CharacteristicValueConfig = nhCharacteristicValueConfig;
+						}
+						else
+						{
+							string table2 = "TBL_CHARACTERISTIC_VALUE_CONFIG";
+							long dbId = (long)((DbDataReader)sQLiteDataReader)["CHARACTERISTIC_VALUE_CONFIG"];
+							throw new SqLiteReaderException(table2, dbId);
+						}
+					}
+					container.Add((long)((DbDataReader)sQLiteDataReader)["CURRENT_UUID"], nhOutputConfig2);
+					num++;
+				}
+			}
+			finally
+			{
+				((DbDataReader)sQLiteDataReader).Dispose();
+				((Component)sQLiteCommand).Dispose();
+				StopTime("ReadOutputConfig", num);
+			}
+		}
+
+		private void ReadTrigger()
+		{
+			int num = 0;
+			StartTime("ReadTrigger");
+			SQLiteCommand sQLiteCommand = new SQLiteCommand(connection)
+			{
+				CommandText = string.Format("SELECT * FROM {0}", "TBL_TRIGGER")
+			};
+			SQLiteDataReader sQLiteDataReader = sQLiteCommand.ExecuteReader();
+			try
+			{
+				while (sQLiteDataReader.Read())
+				{
+					NhTrigger nhTrigger = new NhTrigger
+					{
+						CurrentUuid = guids[(long)((DbDataReader)sQLiteDataReader)["CURRENT_UUID"]],
+						BaseUuid = guids[(long)((DbDataReader)sQLiteDataReader)["BASE_UUID"]],
+						Active = ((long)((DbDataReader)sQLiteDataReader)["ACTIVE"] == 1),
+						CreateDate = UtcTime((long)((DbDataReader)sQLiteDataReader)["CREATE_DATE"]),
+						ChangeDate = UtcTime((long)((DbDataReader)sQLiteDataReader)["CHANGE_DATE"]),
+						CreateUser = Uuid(((DbDataReader)sQLiteDataReader)["CREATE_USER"]),
+						ChangeUser = Uuid(((DbDataReader)sQLiteDataReader)["CHANGE_USER"]),
+						TriggerDetailsObject = new NhTriggerDetails()
+					};
+					NhTrigger nhTrigger2 = nhTrigger;
+					nhTrigger2.TriggerDetailsObject.FromXml((string)((DbDataReader)sQLiteDataReader)["DETAILS"]);
+					nhTrigger2.Name = (string)((DbDataReader)sQLiteDataReader)["NAME"];
+					if (!(((DbDataReader)sQLiteDataReader)["MEASUREMENT_CONFIG"] is DBNull))
+					{
+						NhMeasurementConfig nhMeasurementConfig = container.Get<NhMeasurementConfig>(((DbDataReader)sQLiteDataReader)["MEASUREMENT_CONFIG"]);
+						if (nhMeasurementConfig != null)
+						{
+							nhTrigger2.MeasurementConfig = nhMeasurementConfig;
+						}
+						else
+						{
+							string table = "TBL_MEASUREMENT_CONFIG";
+							long dbId = (long)((DbDataReader)sQLiteDataReader)["MEASUREMENT_CONFIG"];
+							throw new SqLiteReaderException(table, dbId);
+						}
+					}
+					container.Add((long)((DbDataReader)sQLiteDataReader)["CURRENT_UUID"], nhTrigger2);
+					num++;
+				}
+			}
+			finally
+			{
+				((DbDataReader)sQLiteDataReader).Dispose();
+				((Component)sQLiteCommand).Dispose();
+				StopTime("ReadTrigger", num);
+			}
+		}
+
+		private void ReadValidator()
+		{
+			int num = 0;
+			StartTime("ReadValidator");
+			SQLiteCommand sQLiteCommand = new SQLiteCommand(connection)
+			{
+				CommandText = string.Format("SELECT * FROM {0}", "TBL_VALIDATOR")
+			};
+			SQLiteDataReader sQLiteDataReader = sQLiteCommand.ExecuteReader();
+			try
+			{
+				while (sQLiteDataReader.Read())
+				{
+					NhValidator nhValidator = new NhValidator
+					{
+						CurrentUuid = guids[(long)((DbDataReader)sQLiteDataReader)["CURRENT_UUID"]],
+						BaseUuid = guids[(long)((DbDataReader)sQLiteDataReader)["BASE_UUID"]],
+						Active = ((long)((DbDataReader)sQLiteDataReader)["ACTIVE"] == 1),
+						CreateDate = UtcTime((long)((DbDataReader)sQLiteDataReader)["CREATE_DATE"]),
+						ChangeDate = UtcTime((long)((DbDataReader)sQLiteDataReader)["CHANGE_DATE"]),
+						CreateUser = Uuid(((DbDataReader)sQLiteDataReader)["CREATE_USER"]),
+						ChangeUser = Uuid(((DbDataReader)sQLiteDataReader)["CHANGE_USER"]),
+						ValidatorDetailsObject = new NhValidatorDetails()
+					};
+					NhValidator nhValidator2 = nhValidator;
+					nhValidator2.ValidatorDetailsObject.FromXml((string)((DbDataReader)sQLiteDataReader)["DETAILS"]);
+					nhValidator2.Name = (string)((DbDataReader)sQLiteDataReader)["NAME"];
+					if (!(((DbDataReader)sQLiteDataReader)["MEASUREMENT_CONFIG"] is DBNull))
+					{
+						NhMeasurementConfig nhMeasurementConfig = container.Get<NhMeasurementConfig>(((DbDataReader)sQLiteDataReader)["MEASUREMENT_CONFIG"]);
+						if (nhMeasurementConfig != null)
+						{
+							nhValidator2.MeasurementConfig = nhMeasurementConfig;
+						}
+						else
+						{
+							string table = "TBL_MEASUREMENT_CONFIG";
+							long dbId = (long)((DbDataReader)sQLiteDataReader)["MEASUREMENT_CONFIG"];
+							throw new SqLiteReaderException(table, dbId);
+						}
+					}
+					container.Add((long)((DbDataReader)sQLiteDataReader)["CURRENT_UUID"], nhValidator2);
+					num++;
+				}
+			}
+			finally
+			{
+				((DbDataReader)sQLiteDataReader).Dispose();
+				((Component)sQLiteCommand).Dispose();
+				StopTime("ReadValidator", num);
+			}
+		}
+
+		private void ReadVersionInfo()
+		{
+			int num = 0;
+			StartTime("ReadVersionInfo");
+			SQLiteCommand sQLiteCommand = new SQLiteCommand(connection)
+			{
+				CommandText = string.Format("SELECT * FROM {0}", "TBL_VERSION_INFO")
+			};
+			SQLiteDataReader sQLiteDataReader = sQLiteCommand.ExecuteReader();
+			try
+			{
+				while (sQLiteDataReader.Read())
+				{
+					// Version entries have no id of their own, so a new random GUID is made on
+					// every read. They are added under key -1 and cannot be looked up by id.
+					NhVersionInfo nhVersionInfo = new NhVersionInfo
+					{
+						CurrentUuid = Guid.NewGuid(),
+						Value = (string)((DbDataReader)sQLiteDataReader)["VALUE"],
+						Name = (string)((DbDataReader)sQLiteDataReader)["NAME"]
+					};
+					NhVersionInfo nhVersionInfo2 = nhVersionInfo;
+					if (!(((DbDataReader)sQLiteDataReader)["COMMENT"] is DBNull))
+					{
+						nhVersionInfo2.Comment = (string)((DbDataReader)sQLiteDataReader)["COMMENT"];
+					}
+					container.Add(-1L, nhVersionInfo2);
+					num++;
+				}
+			}
+			finally
+			{
+				((DbDataReader)sQLiteDataReader).Dispose();
+				((Component)sQLiteCommand).Dispose();
+				StopTime("ReadVersionInfo", num);
+			}
+		}
+
+		private void ReadTemplateCharacValueConfig()
+		{
+			int num = 0;
+			StartTime("ReadTemplateCharacValueConfig");
+			SQLiteCommand sQLiteCommand = new SQLiteCommand(connection)
+			{
+				CommandText = string.Format("SELECT * FROM {0}", "TBLC_TEMPLATE_CHARACTERISTIC_VALUE_CONFIG")
+			};
+			SQLiteDataReader sQLiteDataReader = sQLiteCommand.ExecuteReader();
+			try
+			{
+				while (sQLiteDataReader.Read())
+				{
+					NhTemplateCharacteristicValueConfigMap nhTemplateCharacteristicValueConfigMap = new NhTemplateCharacteristicValueConfigMap
+					{
+						CurrentUuid = Guid.NewGuid(),
+						Active = ((long)((DbDataReader)sQLiteDataReader)["ACTIVE"] == 1),
+						TemplateInputId = (string)((DbDataReader)sQLiteDataReader)["TEMPLATE_INPUT_ID"],
+						Value = (string)((DbDataReader)sQLiteDataReader)["VALUE"]
+					};
+					NhTemplateCharacteristicValueConfigMap nhTemplateCharacteristicValueConfigMap2 = nhTemplateCharacteristicValueConfigMap;
+					NhTemplate nhTemplate = container.Get<NhTemplate>(((DbDataReader)sQLiteDataReader)["TEMPLATE"]);
+					if (nhTemplate != null)
+					{
+						nhTemplateCharacteristicValueConfigMap2.Template = nhTemplate;
+					}
+					else
+					{
+						string table = "TBL_TEMPLATE";
+						long dbId = (long)((DbDataReader)sQLiteDataReader)["TEMPLATE"];
+						throw new SqLiteReaderException(table, dbId);
+					}
+					NhCharacteristicValueConfig nhCharacteristicValueConfig = container.Get<NhCharacteristicValueConfig>(((DbDataReader)sQLiteDataReader)["CHARACTERISTIC_VALUE_CONFIG"]);
+					if (nhCharacteristicValueConfig != null)
+					{
+						nhTemplateCharacteristicValueConfigMap2.CharacteristicValueConfig = nhCharacteristicValueConfig;
+					}
+					else
+					{
+						string table2 = "TBL_CHARACTERISTIC_VALUE_CONFIG";
+						long dbId = (long)((DbDataReader)sQLiteDataReader)["CHARACTERISTIC_VALUE_CONFIG"];
+						throw new SqLiteReaderException(table2, dbId);
+					}
+					// Link rows are stored under -1 with a fresh GUID, so nothing can reference
+					// them afterwards. Missing template or characteristic value references abort
+					// the read, because these columns have no DBNull check.
+					container.Add(-1L, nhTemplateCharacteristicValueConfigMap2);
+					num++;
+				}
+			}
+			finally
+			{
+				((DbDataReader)sQLiteDataReader).Dispose();
+				((Component)sQLiteCommand).Dispose();
+				StopTime("ReadTemplateCharacValueConfig", num);
+			}
+		}
+
+		private void ReadJobConfigValidator()
+		{
+			int num = 0;
+			StartTime("ReadJobConfigValidator");
+			SQLiteCommand sQLiteCommand = new SQLiteCommand(connection)
+			{
+				CommandText = string.Format("SELECT * FROM {0}", "TBLC_JOB_CONFIG_VALIDATOR")
+			};
+			SQLiteDataReader sQLiteDataReader = sQLiteCommand.ExecuteReader();
+			try
+			{
+				while (sQLiteDataReader.Read())
+				{
+					NhJobConfigValidatorMap nhJobConfigValidatorMap = new NhJobConfigValidatorMap
+					{
+						CurrentUuid = Guid.NewGuid(),
+						Active = ((long)((DbDataReader)sQLiteDataReader)["ACTIVE"] == 1)
+					};
+					NhJobConfigValidatorMap nhJobConfigValidatorMap2 = nhJobConfigValidatorMap;
+					if (!(((DbDataReader)sQLiteDataReader)["JOB_CONFIG"] is DBNull))
+					{
+						NhJobConfig nhJobConfig = container.Get<NhJobConfig>(((DbDataReader)sQLiteDataReader)["JOB_CONFIG"]);
+						if (nhJobConfig != null)
+						{
+							nhJobConfigValidatorMap2.JobConfig = nhJobConfig;
+						}
+						else
+						{
+							string table = "TBL_JOB_CONFIG";
+							long dbId = (long)((DbDataReader)sQLiteDataReader)["JOB_CONFIG"];
+							throw new SqLiteReaderException(table, dbId);
+						}
+					}
+					if (!(((DbDataReader)sQLiteDataReader)["VALIDATOR"] is DBNull))
+					{
+						NhValidator nhValidator = container.Get<NhValidator>(((DbDataReader)sQLiteDataReader)["VALIDATOR"]);
+						if (nhValidator != null)
+						{
+							nhJobConfigValidatorMap2.Validator = nhValidator;
+						}
+						else
+						{
+							string table2 = "TBL_VALIDATOR";
+							long dbId = (long)((DbDataReader)sQLiteDataReader)["VALIDATOR"];
+							throw new SqLiteReaderException(table2, dbId);
+						}
+					}
+					container.Add(-1L, nhJobConfigValidatorMap2);
+					num++;
+				}
+			}
+			finally
+			{
+				((DbDataReader)sQLiteDataReader).Dispose();
+				((Component)sQLiteCommand).Dispose();
+				StopTime("ReadJobConfigValidator", num);
+			}
+		}
+
+		private void ReadJobConfigTrigger()
+		{
+			int num = 0;
+			StartTime("ReadJobConfigTrigger");
+			SQLiteCommand sQLiteCommand = new SQLiteCommand(connection)
+			{
+				CommandText = string.Format("SELECT * FROM {0}", "TBLC_JOB_CONFIG_TRIGGER")
+			};
+			SQLiteDataReader sQLiteDataReader = sQLiteCommand.ExecuteReader();
+			try
+			{
+				while (sQLiteDataReader.Read())
+				{
+					NhJobConfigTriggerMap nhJobConfigTriggerMap = new NhJobConfigTriggerMap
+					{
+						CurrentUuid = Guid.NewGuid(),
+						Active = ((long)((DbDataReader)sQLiteDataReader)["ACTIVE"] == 1)
+					};
+					NhJobConfigTriggerMap nhJobConfigTriggerMap2 = nhJobConfigTriggerMap;
+					if (!(((DbDataReader)sQLiteDataReader)["JOB_CONFIG"] is DBNull))
+					{
+						NhJobConfig nhJobConfig = container.Get<NhJobConfig>(((DbDataReader)sQLiteDataReader)["JOB_CONFIG"]);
+						if (nhJobConfig != null)
+						{
+							nhJobConfigTriggerMap2.JobConfig = nhJobConfig;
+						}
+						else
+						{
+							string table = "TBL_JOB_CONFIG";
+							long dbId = (long)((DbDataReader)sQLiteDataReader)["JOB_CONFIG"];
+							throw new SqLiteReaderException(table, dbId);
+						}
+					}
+					if (!(((DbDataReader)sQLiteDataReader)["TRIGGER"] is DBNull))
+					{
+						NhTrigger nhTrigger = container.Get<NhTrigger>(((DbDataReader)sQLiteDataReader)["TRIGGER"]);
+						if (nhTrigger != null)
+						{
+							nhJobConfigTriggerMap2.Trigger = nhTrigger;
+						}
+						else
+						{
+							string table2 = "TBL_TRIGGER";
+							long dbId = (long)((DbDataReader)sQLiteDataReader)["TRIGGER"];
+							throw new SqLiteReaderException(table2, dbId);
+						}
+					}
+					container.Add(-1L, nhJobConfigTriggerMap2);
+					num++;
+				}
+			}
+			finally
+			{
+				((DbDataReader)sQLiteDataReader).Dispose();
+				((Component)sQLiteCommand).Dispose();
+				StopTime("ReadJobConfigTrigger", num);
+			}
+		}
+
+		private void ReadCharacValueConfigMeasurementConfig()
+		{
+			int num = 0;
+			StartTime("ReadCharacValueConfigMeasurementConfig");
+			SQLiteCommand sQLiteCommand = new SQLiteCommand(connection)
+			{
+				CommandText = string.Format("SELECT * FROM {0}", "TBLC_CHARACTERISTIC_VALUE_CONFIG_MEASUREMENT_CONFIG")
+			};
+			SQLiteDataReader sQLiteDataReader = sQLiteCommand.ExecuteReader();
+			try
+			{
+				while (sQLiteDataReader.Read())
+				{
+					NhCharacteristicValueConfigMeasurementConfigMap nhCharacteristicValueConfigMeasurementConfigMap = new NhCharacteristicValueConfigMeasurementConfigMap
+					{
+						CurrentUuid = Guid.NewGuid(),
+						Active = ((long)((DbDataReader)sQLiteDataReader)["ACTIVE"] == 1)
+					};
+					NhCharacteristicValueConfigMeasurementConfigMap nhCharacteristicValueConfigMeasurementConfigMap2 = nhCharacteristicValueConfigMeasurementConfigMap;
+					if (!(((DbDataReader)sQLiteDataReader)["CHARACTERISTIC_VALUE_CONFIG"] is DBNull))
+					{
+						NhCharacteristicValueConfig nhCharacteristicValueConfig = container.Get<NhCharacteristicValueConfig>(((DbDataReader)sQLiteDataReader)["CHARACTERISTIC_VALUE_CONFIG"]);
+						if (nhCharacteristicValueConfig != null)
+						{
+							nhCharacteristicValueConfigMeasurementConfigMap2.CharacteristicValueConfig = nhCharacteristicValueConfig;
+						}
+						else
+						{
+							string table = "TBL_CHARACTERISTIC_VALUE_CONFIG";
+							long dbId = (long)((DbDataReader)sQLiteDataReader)["CHARACTERISTIC_VALUE_CONFIG"];
+							throw new SqLiteReaderException(table, dbId);
+						}
+					}
+					if (!(((DbDataReader)sQLiteDataReader)["MEASUREMENT_CONFIG"] is DBNull))
+					{
+						NhMeasurementConfig nhMeasurementConfig = container.Get<NhMeasurementConfig>(((DbDataReader)sQLiteDataReader)["MEASUREMENT_CONFIG"]);
+						if (nhMeasurementConfig != null)
+						{
+							nhCharacteristicValueConfigMeasurementConfigMap2.MeasurementConfig = nhMeasurementConfig;
+						}
+						else
+						{
+							string table2 = "TBL_MEASUREMENT_CONFIG";
+							long dbId = (long)((DbDataReader)sQLiteDataReader)["MEASUREMENT_CONFIG"];
+							throw new SqLiteReaderException(table2, dbId);
+						}
+					}
+					container.Add(-1L, nhCharacteristicValueConfigMeasurementConfigMap2);
+					num++;
+				}
+			}
+			finally
+			{
+				((DbDataReader)sQLiteDataReader).Dispose();
+				((Component)sQLiteCommand).Dispose();
+				StopTime("ReadCharacValueConfigMeasurementConfig", num);
+			}
+		}
+
+		private void ReadCharacValueConfigCharacValueConfig()
+		{
+			int num = 0;
+			StartTime("ReadCharacValueConfigCharacValueConfig");
+			SQLiteCommand sQLiteCommand = new SQLiteCommand(connection)
+			{
+				CommandText = string.Format("SELECT * FROM {0}", "TBLC_CHARACTERISTIC_VALUE_CONFIG_CHARACTERISTIC_VALUE_CONFIG")
+			};
+			SQLiteDataReader sQLiteDataReader = sQLiteCommand.ExecuteReader();
+			try
+			{
+				while (sQLiteDataReader.Read())
+				{
+					NhCharacteristicValueConfigCharacteristicValueConfigMap nhCharacteristicValueConfigCharacteristicValueConfigMap = new NhCharacteristicValueConfigCharacteristicValueConfigMap
+					{
+						CurrentUuid = Guid.NewGuid(),
+						Active = ((long)((DbDataReader)sQLiteDataReader)["ACTIVE"] == 1),
+						VariableName = (string)((DbDataReader)sQLiteDataReader)["VARIABLE_NAME"]
+					};
+					NhCharacteristicValueConfigCharacteristicValueConfigMap nhCharacteristicValueConfigCharacteristicValueConfigMap2 = nhCharacteristicValueConfigCharacteristicValueConfigMap;
+					// Unlike the other link tables, a missing child or parent here is logged and
+					// the row is dropped instead of aborting. Dropped rows are not counted.
+					if (!(((DbDataReader)sQLiteDataReader)["CHILD"] is DBNull))
+					{
+						NhCharacteristicValueConfig nhCharacteristicValueConfig = container.Get<NhCharacteristicValueConfig>(((DbDataReader)sQLiteDataReader)["CHILD"]);
+						if (nhCharacteristicValueConfig != null)
+						{
+							nhCharacteristicValueConfigCharacteristicValueConfigMap2.ChildCharacteristicValueConfig = nhCharacteristicValueConfig;
+							// This writes the link's variable name onto the child config itself.
+							// It happens before the parent is checked, so the child keeps that
+							// name even when the row is then dropped for a missing parent.
+							nhCharacteristicValueConfig.CharacteristicValueConfigDetailsObject.Variable = nhCharacteristicValueConfigCharacteristicValueConfigMap2.VariableName;
+						}
+						else
+						{
+							logger?.Log(LoggerLevels.LOGLEVEL_WARNING, "Omitting CharacValueMap child without child reference");
+							continue;
+						}
+					}
+					if (!(((DbDataReader)sQLiteDataReader)["PARENT"] is DBNull))
+					{
+						NhCharacteristicValueConfig nhCharacteristicValueConfig2 = container.Get<NhCharacteristicValueConfig>(((DbDataReader)sQLiteDataReader)["PARENT"]);
+						if (nhCharacteristicValueConfig2 != null)
+						{
+							nhCharacteristicValueConfigCharacteristicValueConfigMap2.ParentCharacteristicValueConfig = nhCharacteristicValueConfig2;
+						}
+						else
+						{
+							logger?.Log(LoggerLevels.LOGLEVEL_WARNING, "Omitting CharacValueMap without parent reference");
+							continue;
+						}
+					}
+					container.Add(-1L, nhCharacteristicValueConfigCharacteristicValueConfigMap2);
+					num++;
+				}
+			}
+			finally
+			{
+				((DbDataReader)sQLiteDataReader).Dispose();
+				((Component)sQLiteCommand).Dispose();
+				StopTime("ReadCharacValueConfigCharacValueConfig", num);
+			}
+		}
+
+		/// <summary>
+		/// Reads user groups, then users. The group pass has no StopTime of its own, so the single
+		/// "ReadUser" timing covers both tables and its count includes groups and users.
+		/// </summary>
+		private void ReadUser()
+		{
+			int num = 0;
+			StartTime("ReadUser");
+			SQLiteCommand sQLiteCommand = new SQLiteCommand(connection)
+			{
+				CommandText = string.Format("SELECT * FROM {0}", "TBL_USER_GROUP")
+			};
+			SQLiteDataReader sQLiteDataReader = sQLiteCommand.ExecuteReader();
+			try
+			{
+				while (sQLiteDataReader.Read())
+				{
+					NhUserGroup nhUserGroup = new NhUserGroup
+					{
+						CurrentUuid = guids[(long)((DbDataReader)sQLiteDataReader)["CURRENT_UUID"]],
+						CreateDate = UtcTime((long)((DbDataReader)sQLiteDataReader)["CREATE_DATE"]),
+						ChangeDate = UtcTime((long)((DbDataReader)sQLiteDataReader)["CHANGE_DATE"]),
+						CreateUser = Uuid(((DbDataReader)sQLiteDataReader)["CREATE_USER"]),
+						ChangeUser = Uuid(((DbDataReader)sQLiteDataReader)["CHANGE_USER"]),
+						IsReadOnly = ((long)((DbDataReader)sQLiteDataReader)["READ_ONLY"] == 1),
+						GroupName = (string)((DbDataReader)sQLiteDataReader)["NAME"]
+					};
+					NhUserGroup value = nhUserGroup;
+					container.Add(-1L, value);
+					num++;
+				}
+			}
+			finally
+			{
+				((DbDataReader)sQLiteDataReader).Dispose();
+				((Component)sQLiteCommand).Dispose();
+			}
+			sQLiteCommand = new SQLiteCommand(connection)
+			{
+				CommandText = string.Format("SELECT * FROM {0}", "TBL_USER")
+			};
+			sQLiteDataReader = sQLiteCommand.ExecuteReader();
+			try
+			{
+				while (sQLiteDataReader.Read())
+				{
+					NhUser nhUser = new NhUser
+					{
+						CurrentUuid = guids[(long)((DbDataReader)sQLiteDataReader)["CURRENT_UUID"]],
+						CreateDate = UtcTime((long)((DbDataReader)sQLiteDataReader)["CREATE_DATE"]),
+						ChangeDate = UtcTime((long)((DbDataReader)sQLiteDataReader)["CHANGE_DATE"]),
+						CreateUser = Uuid(((DbDataReader)sQLiteDataReader)["CREATE_USER"]),
+						ChangeUser = Uuid(((DbDataReader)sQLiteDataReader)["CHANGE_USER"])
+					};
+					NhUser nhUser2 = nhUser;
+					// A NULL password leaves UserPassword at its default. The stored string is
+					// taken as is, with no conversion.
+					if (!(((DbDataReader)sQLiteDataReader)["PASSWORD"] is DBNull))
+					{
+						nhUser2.UserPassword = (string)((DbDataReader)sQLiteDataReader)["PASSWORD"];
+					}
+					nhUser2.IsReadonly = (long)((DbDataReader)sQLiteDataReader)["READ_ONLY"] == 1;
+					// Every user read from this file is marked as a device user. Each one is bound
+					// to the one device the container returns. With no device, the read aborts and
+					// the exception carries id -1.
+					nhUser2.IsDeviceUser = true;
+					nhUser2.UserName = (string)((DbDataReader)sQLiteDataReader)["USER_ID"];
+					// UserGroup holds the group's GUID from the id map, not the group object read
+					// above.
+					nhUser2.UserGroup = guids[(long)((DbDataReader)sQLiteDataReader)["USER_GROUP"]];
+					NhDevice device = container.GetDevice();
+					if (device != null)
+					{
+						nhUser2.Device = device;
+					}
+					else
+					{
+						string table = "TBL_DEVICE_TYPE";
+						long dbId = -1L;
+						throw new SqLiteReaderException(table, dbId);
+					}
+					container.Add(-1L, nhUser2);
+					num++;
+				}
+			}
+			finally
+			{
+				((DbDataReader)sQLiteDataReader).Dispose();
+				((Component)sQLiteCommand).Dispose();
+				StopTime("ReadUser", num);
+			}
+		}
+
+		/// <summary>
+		/// This table is not read for this schema version. The call is kept so the reading order
+		/// stays the same.
+		/// </summary>
+		private void ReadRemoteSettings()
+		{
+		}
+
+		/// <summary>
+		/// Converts the stored tick value to a UTC DateTime. The cast throws InvalidCastException
+		/// for DBNull or non-integer values, so date columns must never be NULL.
+		/// </summary>
+		private DateTime UtcTime(object ticks)
+		{
+			return DataContainerHelper.ConvertSmartProductTicksToMaToolUtcDateTime((long)ticks);
+		}
+
+		/// <summary>
+		/// A user id column that is not an integer, such as DBNull, yields null instead of
+		/// throwing. An integer id missing from the map still throws KeyNotFoundException.
+		/// </summary>
+		private Guid? Uuid(object id)
+		{
+			if (id is long)
+			{
+				long key = (long)id;
+				return guids[key];
+			}
+			return null;
+		}
+
+		/// <summary>
+		/// Column names are compared case-insensitively against the current result set, so the
+		/// answer is the same for every row of one reader.
+		/// </summary>
+		private bool ColumnExists(SQLiteDataReader reader, string columnName)
+		{
+			for (int i = 0; i < ((DbDataReader)reader).FieldCount; i++)
+			{
+				if (((DbDataReader)reader).GetName(i).Equals(columnName, StringComparison.InvariantCultureIgnoreCase))
+				{
+					return true;
+				}
+			}
+			return false;
+		}
+
+		/// <summary>
+		/// One stopwatch is shared by all readers. It is reset here so each table's time starts
+		/// from zero. Readers must not run nested or in parallel, or the timings mix.
+		/// </summary>
+		private void StartTime(string name)
+		{
+			if (watch.IsRunning)
+			{
+				watch.Stop();
+				watch.Reset();
+			}
+			watch.Start();
+			logger?.Log(LoggerLevels.LOGLEVEL_INFO, string.Format("Start with {0}", name));
+		}
+
+		private void StopTime(string name, int count)
+		{
+			watch.Stop();
+			// Integer division floors to whole seconds. For example, 1999 ms is logged as 1 second
+			// and anything under 1000 ms as 0.
+			long num = watch.ElapsedMilliseconds / 1000;
+			string message = $"Stop with {name}, {count.ToString()} elements takes {num.ToString()} seconds";
+			logger?.Log(LoggerLevels.LOGLEVEL_INFO, message);
+		}
+	}
+}

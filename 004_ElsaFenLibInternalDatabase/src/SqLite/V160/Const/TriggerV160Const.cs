@@ -1,0 +1,21 @@
+namespace ElsaFen.LibInternal.Database.SqLite.V160.Const
+{
+    /// <summary>
+    /// Names for the trigger table.
+    /// </summary>
+    public class TriggerV160Const
+    {
+        public const string TableName = "TBL_TRIGGER";
+        // Columns of the table
+        public const string CurrentUuid = "CURRENT_UUID";
+        public const string BaseUuid = "BASE_UUID";
+        public const string CreateUser = "CREATE_USER";
+        public const string CreateDate = "CREATE_DATE";
+        public const string ChangeUser = "CHANGE_USER";
+        public const string ChangeDate = "CHANGE_DATE";
+        public const string Active = "ACTIVE";
+        public const string MeasurementConfig = "MEASUREMENT_CONFIG";
+        public const string Name = "NAME";
+        public const string Details = "DETAILS";
+    }
+}

@@ -1,0 +1,21 @@
+namespace ElsaFen.LibInternal.Database.SqLite.V160.Const
+{
+    /// <summary>
+    /// Names for the unit table, grouped by UNIT_GROUP.
+    /// </summary>
+    public class UnitV160Const
+    {
+        public const string TableName = "TBL_UNIT";
+
+        public const string CurrentUuid = "CURRENT_UUID";
+        public const string CreateUser = "CREATE_USER";
+        public const string CreateDate = "CREATE_DATE";
+        public const string ChangeUser = "CHANGE_USER";
+        public const string ChangeDate = "CHANGE_DATE";
+        public const string Active = "ACTIVE";
+        public const string ReadOnly = "READ_ONLY";
+        public const string Name = "NAME";
+        public const string UnitGroup = "UNIT_GROUP";
+        public const string Details = "DETAILS";
+    }
+}

@@ -1,0 +1,7 @@
+namespace ElsaFen.SmartUtility.Interfaces
+{
+    public interface IMainWindow
+    {
+        void Show();
+    }
+}

@@ -1,0 +1,11 @@
+namespace ElsaFen.Viewer.Viewer.Classes
+{
+    /// <summary>
+    /// Colour theme of the UI.
+    /// </summary>
+    public enum ColorMode
+    {
+        Light,
+        Dark
+    }
+}

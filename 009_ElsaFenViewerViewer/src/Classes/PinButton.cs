@@ -1,0 +1,67 @@
+using ElsaFen.LibInternal.Basics.Enumerations.Viewer;
+
+namespace ElsaFen.Viewer.Viewer.Classes
+{
+    /// <summary>
+    /// A button whose icon follows the pin state of the diagram.
+    /// </summary>
+    public class PinButton : RenderButton
+    {
+        #region Fields
+        private DiagramPin pinned;
+
+        #endregion
+        #region Constructors
+
+        public PinButton()
+        {
+            // Starts with the open icon, while the pinned field keeps its default value until
+            // Pinned is set.
+            Image = LargeIcons.PinOpen;
+            HoveredImage = LargeIcons.PinHover;
+            PressedImage = LargeIcons.PinPressed;
+        }
+
+        #endregion
+        #region Properties
+
+        public DiagramPin Pinned
+        {
+            get => pinned;
+            set
+            {
+                pinned = value;
+                // Invalid shows the disabled icon; every value other than Invalid and Closed shows
+                // the open icon.
+                switch (pinned)
+                {
+                    case DiagramPin.Invalid:
+                        Image = LargeIcons.PinDisabled;
+                        break;
+                    case DiagramPin.Closed:
+                        Image = LargeIcons.PinClosed;
+                        break;
+                    default:
+                        Image = LargeIcons.PinOpen;
+                        break;
+                }
+            }
+        }
+        #endregion
+        #region Methods
+
+        public override bool MouseUp(int x, int y)
+        {
+            var result = base.MouseUp(x, y);
+            if (result)
+            {
+                // A click toggles the state: any state above Opened becomes Opened, and any other
+                // becomes Closed. This relies on the numeric order of DiagramPin, so reordering
+                // the enum changes the toggle.
+                Pinned = Pinned > DiagramPin.Opened ? DiagramPin.Opened : DiagramPin.Closed;
+            }
+            return result;
+        }
+        #endregion Methods
+    }
+}

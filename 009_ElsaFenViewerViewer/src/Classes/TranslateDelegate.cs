@@ -1,0 +1,5 @@
+namespace ElsaFen.Viewer.Viewer.Classes
+{
+    // Delegates
+    public delegate string TranslateDelegate();
+}

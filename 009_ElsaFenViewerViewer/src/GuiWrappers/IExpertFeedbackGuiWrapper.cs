@@ -1,0 +1,28 @@
+using ElsaFen.LibInternal.Basics.Helpers;
+using ElsaFen.LibInternal.Tools.Helpers;
+using ElsaFen.Viewer.Viewer.Delegates;
+using ElsaFen.Viewer.Viewer.Enumerations;
+using ElsaFen.Viewer.Viewer.Feedback;
+using ElsaFen.Viewer.Viewer.Forms;
+using ElsaFen.Viewer.Viewer.Helpers;
+using System;
+
+namespace ElsaFen.Viewer.Viewer.GuiWrappers
+{
+    /// <summary>
+    /// Hooks the expert feedback menu entries to actions that the creator supplies.
+    /// </summary>
+    public interface IExpertFeedbackGuiWrapper 
+    {
+        /// <summary>
+        /// Invoked to open the feedback form; the owner assigns it before use.
+        /// </summary>
+        Action ShowFeedbackForm { get; set; }
+
+        /// <summary>
+        /// Invoked to open the second form; also assigned by the owner.
+        /// </summary>
+        Action ShowMaximoForm { get; set; }
+        
+    }
+}

@@ -1,0 +1,44 @@
+using ElsaFen.LibInternal.Basics.Data.Vhf;
+using ElsaFen.LibInternal.Basics.Interfaces.Vhf;
+using ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities;
+using ElsaFen.Viewer.Viewer.InterOp.SmartUtility.Plugins.SmartUtility.SubPlugins.Context.Commands;
+using ElsaFen.Viewer.Viewer.InterOp.SmartUtility.Plugins.SmartUtility.SubPlugins.Interfaces;
+using System.Collections.Generic;
+using ElsaFen.Viewer.Viewer.Classes;
+using ElsaFen.Viewer.Viewer.InterOp.SmartUtility.Tools;
+
+namespace ElsaFen.Viewer.Viewer.InterOp.SmartUtility.Helpers
+{
+    /// <summary>
+    /// IAcknowledgeAlarmContext interface
+    /// </summary>
+    public interface IAcknowledgeAlarmContext
+    {
+        /// <summary>
+        /// Gets or sets the tree view.
+        /// </summary>
+        /// <value>
+        /// The tree view.
+        /// </value>
+        NavigationTreeModel RootNode { get; set; }
+
+        /// <summary>
+        /// Gets the updated entities.
+        /// </summary>
+        /// <value>
+        /// The updated entities.
+        /// </value>
+        HashSet<object> UpdatedEntities { get; }
+
+        /// <summary>
+        /// Saves the updated entities.
+        /// </summary>
+        void SaveUpdatedEntities();
+
+        /// <summary>
+        /// Gets the updated entities.
+        /// </summary>
+        /// <returns>the updated entities</returns>
+        HashSet<object> GetUpdatedEntities();
+    }
+}

@@ -1,0 +1,2 @@
+namespace ElsaFen.Viewer.Viewer.UserControls {
+}
