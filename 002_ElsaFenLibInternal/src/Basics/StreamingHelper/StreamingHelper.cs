@@ -4,9 +4,8 @@ namespace ElsaFen.LibInternal.Basics.StreamingHelper
 	using System.Xml.Serialization;
 	using System.IO;
 
-	using SharpCompress.Common;
-
-	using ComponentAce.Compression.Libs.ZLib;
+	using ZlibException = Ionic.Zlib.ZlibException;
+	using ZlibStream = Ionic.Zlib.ZlibStream;
     using System.IO.Compression;
 
     /// <summary>
@@ -82,12 +81,13 @@ namespace ElsaFen.LibInternal.Basics.StreamingHelper
 
                 // Compression level 1 favours speed over ratio. Data goes to a memory buffer first
                 // and reaches output only after compression is complete.
-                using (var compressStream = new ZOutputStream(intermediateMemoryStream, 1))
+                using (var compressStream = new ZlibStream(intermediateMemoryStream, Ionic.Zlib.CompressionMode.Compress, Ionic.Zlib.CompressionLevel.BestSpeed, true))
                 {
                     CopyStreamInternalNewZlib(input, compressStream);
-                    // Finish writes the remaining deflate data and the stream end; without it the
-                    // buffer would hold incomplete data when it is copied.
-                    compressStream.Finish();
+                    // Close writes the remaining deflate data and the stream end and leaves the
+                    // buffer open; without it the buffer would hold incomplete data when it is
+                    // copied.
+                    compressStream.Close();
 
                     intermediateMemoryStream.Seek(0, SeekOrigin.Begin);
 
@@ -151,7 +151,7 @@ namespace ElsaFen.LibInternal.Basics.StreamingHelper
                 return true;
             }
 
-            using (var decompressStream = new ZInputStream(input))
+            using (var decompressStream = new ZlibStream(input, Ionic.Zlib.CompressionMode.Decompress))
             {
                 CopyStreamInternalNewZlib(decompressStream, output);
             }
@@ -207,9 +207,9 @@ namespace ElsaFen.LibInternal.Basics.StreamingHelper
             {
                 file.Close();
 
-                // An empty source file is reported as a ZStreamException rather than an empty
+                // An empty source file is reported as a ZlibException rather than an empty
                 // result.
-                throw new ZStreamException("File is empty");
+                throw new ZlibException("File is empty");
             }
 
             GzipDecompressStream(file, outputStream); 

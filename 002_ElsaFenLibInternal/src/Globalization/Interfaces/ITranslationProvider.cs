@@ -13,7 +13,7 @@ namespace ElsaFen.LibInternal.Globalization.Interfaces
         /// <summary>
         /// Cultures the provider can translate into.
         /// </summary>
-        List<CultureInfo> Languages { get; }
+        List<System.Globalization.CultureInfo> Languages { get; }
 
         string Translate(string key);
         

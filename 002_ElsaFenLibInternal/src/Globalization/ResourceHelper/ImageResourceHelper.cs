@@ -244,7 +244,7 @@ namespace ElsaFen.LibInternal.Globalization.ResourceHelper
         public static System.Drawing.Image GetResourceImage(System.Enum e)
         {
             var resourceName = ImageAttribute.GetResourceName(e);
-            return string.IsNullOrEmpty(resourceName) == false ? GetResourceImage(resourceName.ToString(CultureInfo.InvariantCulture)) : null;
+            return string.IsNullOrEmpty(resourceName) == false ? GetResourceImage(resourceName.ToString(System.Globalization.CultureInfo.InvariantCulture)) : null;
         }
 
 

@@ -22,7 +22,7 @@ namespace ElsaFen.LibInternal.Globalization.Translation
         public static TranslationManager Instance => translationManager ?? (translationManager = new TranslationManager());
 
 
-        public CultureInfo CurrentLanguage
+        public System.Globalization.CultureInfo CurrentLanguage
         {
             get => Thread.CurrentThread.CurrentUICulture;
 
@@ -46,11 +46,11 @@ namespace ElsaFen.LibInternal.Globalization.Translation
             }
         }
 
-        public System.Collections.Generic.List<CultureInfo> Languages
+        public System.Collections.Generic.List<System.Globalization.CultureInfo> Languages
         {
             get
             {
-                if (TranslationProvider == null) return new System.Collections.Generic.List<CultureInfo>();
+                if (TranslationProvider == null) return new System.Collections.Generic.List<System.Globalization.CultureInfo>();
 
                 return TranslationProvider.Languages;
             }

@@ -6,7 +6,6 @@ using System.Text;
 using ElsaFen.LibInternal.Basics;
 using ElsaFen.LibInternal.Basics.Attributes;
 using ElsaFen.LibInternal.Basics.Enumerations;
-using ElsaFen.LibInternal.NhBusinessEntities.Repositories;
 using ElsaFen.LibInternal.NhBusinessEntities.Exceptions;
 using System.Xml;
 using System.Globalization;

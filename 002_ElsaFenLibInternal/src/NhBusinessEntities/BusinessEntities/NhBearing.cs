@@ -12,11 +12,9 @@ using ElsaFen.LibInternal.Basics.Attributes;
 using ElsaFen.LibInternal.Basics.Communication;
 using ElsaFen.LibInternal.Basics.Enumerations;
 using ElsaFen.LibInternal.Basics.Interfaces.Communication;
-using ElsaFen.LibInternal.Basics.ServiceLocator;
 using ElsaFen.LibInternal.NhBusinessEntities.Exceptions;
 using ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Base;
 using ElsaFen.LibInternal.NhBusinessEntities.Interfaces;
-using ElsaFen.LibInternal.NhBusinessEntities.Repositories;
 
 #endregion
 

@@ -5,7 +5,6 @@ using System.IO;
 using ElsaFen.LibInternal.Basics;
 using ElsaFen.LibInternal.Basics.Attributes;
 using ElsaFen.LibInternal.Basics.Enumerations;
-using ElsaFen.LibInternal.NhBusinessEntities.Repositories;
 using ElsaFen.LibInternal.NhBusinessEntities.Exceptions;
 using System.Xml;
 using ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Base;

@@ -16,7 +16,6 @@ using ElsaFen.LibInternal.Basics.Enumerations;
 using ElsaFen.LibInternal.Basics.Attributes;
 using ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Base;
 using ElsaFen.LibInternal.NhBusinessEntities.Interfaces;
-using ElsaFen.LibInternal.Basics.Helper;
 
 namespace ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities
 {

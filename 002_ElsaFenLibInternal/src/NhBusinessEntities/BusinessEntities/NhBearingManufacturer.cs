@@ -20,7 +20,6 @@ using ElsaFen.LibInternal.Basics.Attributes;
 using ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Base;
 using System.Collections.Generic;
 using ElsaFen.LibInternal.NhBusinessEntities.Interfaces;
-using ElsaFen.LibInternal.Basics.Helper;
 
 namespace ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities
 {

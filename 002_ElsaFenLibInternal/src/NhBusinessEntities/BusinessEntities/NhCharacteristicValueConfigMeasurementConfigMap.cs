@@ -7,11 +7,9 @@ using ElsaFen.LibInternal.Basics.Enumerations;
 using ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Base;
 using ElsaFen.LibInternal.NhBusinessEntities.Interfaces;
 using System.Xml;
-using ElsaFen.LibInternal.Basics.Events;
 using System.Xml.Serialization;
 using ElsaFen.LibInternal.NhBusinessEntities.Exceptions;
 using System.Xml.Linq;
-using ElsaFen.LibInternal.Basics.Logging;
 
 namespace ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities
 {

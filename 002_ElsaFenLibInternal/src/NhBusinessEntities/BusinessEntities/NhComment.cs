@@ -2,7 +2,6 @@ using ElsaFen.LibInternal.Basics.Attributes;
 using ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Base;
 using ElsaFen.LibInternal.NhBusinessEntities.Exceptions;
 using ElsaFen.LibInternal.NhBusinessEntities.Interfaces;
-using ElsaFen.LibInternal.SpecialClasses;
 using ElsaFen.LibInternal.Basics.Enumerations;
 using System;
 using System.Collections;

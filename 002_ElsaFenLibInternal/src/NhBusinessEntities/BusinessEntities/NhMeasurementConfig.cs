@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Text;
-using ElsaFen.LibInternal.Basics.Base;
 using System.Xml.Serialization;
 using ElsaFen.LibInternal.Basics.Enumerations;
 using ElsaFen.LibInternal.Basics.Attributes;

@@ -9,8 +9,6 @@ using System.Xml.Linq;
 using System.Xml.Serialization;
 using ElsaFen.LibInternal.Basics.Attributes;
 using ElsaFen.LibInternal.Basics.Enumerations;
-using ElsaFen.LibInternal.Constants;
-using ElsaFen.LibInternal.Extensions;
 using ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Base;
 using ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Details.InOutput;
 using ElsaFen.LibInternal.NhBusinessEntities.Exceptions;

@@ -8,7 +8,6 @@ using ElsaFen.LibInternal.NhBusinessEntities.Interfaces;
 using ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Base;
 using ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Details.Unit;
 using ElsaFen.LibInternal.NhBusinessEntities.Exceptions;
-using ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Mapping;
 using System.Globalization;
 using System.IO;
 using System.Xml;

@@ -7,7 +7,6 @@ using System.Xml;
 using System.Xml.Serialization;
 using ElsaFen.LibInternal.Basics.Attributes;
 using ElsaFen.LibInternal.Basics.Enumerations;
-using ElsaFen.LibInternal.NhBusinessEntities.Attributes;
 using ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Base;
 using ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Details.Unit;
 using ElsaFen.LibInternal.NhBusinessEntities.Exceptions;

@@ -9,7 +9,6 @@ using ElsaFen.LibInternal.Basics.Extensions;
 using ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Base;
 using ElsaFen.LibInternal.NhBusinessEntities.ReadWriteTypes.Base;
 using ElsaFen.LibInternal.NhBusinessEntities.Exceptions;
-using ElsaFen.LibInternal.NhBusinessEntities.ReadWriteTypes.ContainerBuilder;
 using System.Text;
 using System.Xml.Serialization;
 

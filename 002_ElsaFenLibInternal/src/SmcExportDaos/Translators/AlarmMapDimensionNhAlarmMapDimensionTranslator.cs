@@ -1,7 +1,6 @@
 using System;
 using ElsaFen.LibInternal.Basics.EntityTranslator.Helpers;
 using ElsaFen.LibInternal.Basics.Interfaces.EntityTranslator;
-using ElsaFen.LibInternal.DataClasses.Measure;
 using ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Details.CharacteristicValue;
 
 namespace ElsaFen.LibInternal.SmcExportDaos.Translators

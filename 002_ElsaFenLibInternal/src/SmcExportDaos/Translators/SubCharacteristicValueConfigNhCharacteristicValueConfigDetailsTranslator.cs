@@ -1,9 +1,7 @@
 using System;
 using ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Details.CharacteristicValue;
-using ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.INes;
 using ElsaFen.LibInternal.Basics.EntityTranslator.Helpers;
 using ElsaFen.LibInternal.Basics.Interfaces.EntityTranslator;
-using ElsaFen.LibInternal.BusinessRules.BrBusinessEntities;
 
 namespace ElsaFen.LibInternal.SmcExportDaos.Translators
 {

@@ -2,7 +2,6 @@ using System;
 using System.IO;
 
 using ElsaFen.LibInternal.Globalization.Helper;
-using ElsaFen.LibInternal.Tools.DataTypeValidation.Helpers;
 using ElsaFen.LibInternal.Tools.Logging.Helper;
 
 namespace ElsaFen.LibInternal.Tools.Helpers

@@ -1,7 +1,9 @@
 using System.Collections.Generic;
 
-namespace ElsaFen.LibInternal.Basics.Attributes.NhBusinessEntitiesXmlNames
+namespace ElsaFen.LibInternal.Basics.Attributes
 {
+    public static partial class NhBusinessEntitiesXmlNames
+    {
     /// <summary>
     /// Name table for NhMachineBearingMap XML elements, read through its static members only. Every
     /// type in this file follows the same layout: ClassNames for the element's root tag,
@@ -1138,5 +1140,6 @@ namespace ElsaFen.LibInternal.Basics.Attributes.NhBusinessEntitiesXmlNames
         {
             return false;
         }
+    }
     }
 }

@@ -1,7 +1,9 @@
 using System.Collections.Generic;
 
-namespace ElsaFen.LibInternal.Basics.Attributes.NhBusinessEntitiesXmlNames
+namespace ElsaFen.LibInternal.Basics.Attributes
 {
+    public static partial class NhBusinessEntitiesXmlNames
+    {
     /// <summary>
     /// This is the name table for account records. ClassNames lists the element names of the class.
     /// PropertyNames maps each property name to the element names it goes by.
@@ -790,5 +792,6 @@ namespace ElsaFen.LibInternal.Basics.Attributes.NhBusinessEntitiesXmlNames
         {
             return false;
         }
+    }
     }
 }

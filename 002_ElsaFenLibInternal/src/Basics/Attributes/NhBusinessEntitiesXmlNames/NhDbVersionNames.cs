@@ -17,8 +17,10 @@
 using System;
 using System.Collections.Generic;
 
-namespace ElsaFen.LibInternal.Basics.Attributes.NhBusinessEntitiesXmlNames
+namespace ElsaFen.LibInternal.Basics.Attributes
 {
+  public static partial class NhBusinessEntitiesXmlNames
+  {
   /// <summary>
   /// Maps the NhDbVersion entity and its properties to XML tag names. Each property has exactly one
   /// tag, equal to the property name.
@@ -47,5 +49,6 @@ namespace ElsaFen.LibInternal.Basics.Attributes.NhBusinessEntitiesXmlNames
     {
       return false;
     }
+  }
   }
 }

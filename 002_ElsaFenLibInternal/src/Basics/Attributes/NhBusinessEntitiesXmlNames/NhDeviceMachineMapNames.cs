@@ -17,8 +17,10 @@
 using System;
 using System.Collections.Generic;
 
-namespace ElsaFen.LibInternal.Basics.Attributes.NhBusinessEntitiesXmlNames
+namespace ElsaFen.LibInternal.Basics.Attributes
 {
+  public static partial class NhBusinessEntitiesXmlNames
+  {
   /// <summary>
   /// Maps the NhDeviceMachineMap entity to XML tags. Active, CurrentUuid, Device and Machine each
   /// use their own property name as the only tag.
@@ -43,5 +45,6 @@ namespace ElsaFen.LibInternal.Basics.Attributes.NhBusinessEntitiesXmlNames
     {
       return false;
     }
+  }
   }
 }

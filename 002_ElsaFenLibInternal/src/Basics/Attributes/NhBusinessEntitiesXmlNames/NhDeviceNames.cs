@@ -17,8 +17,10 @@
 using System;
 using System.Collections.Generic;
 
-namespace ElsaFen.LibInternal.Basics.Attributes.NhBusinessEntitiesXmlNames
+namespace ElsaFen.LibInternal.Basics.Attributes
 {
+  public static partial class NhBusinessEntitiesXmlNames
+  {
   /// <summary>
   /// Maps the NhDevice entity to XML tags. A few properties use a tag that differs from the
   /// property name, and one accepts a second, alternative tag.
@@ -45,5 +47,6 @@ namespace ElsaFen.LibInternal.Basics.Attributes.NhBusinessEntitiesXmlNames
     {
       return false;
     }
+  }
   }
 }

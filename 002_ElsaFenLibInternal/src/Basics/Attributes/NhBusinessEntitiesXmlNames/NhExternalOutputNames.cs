@@ -17,8 +17,10 @@
 using System;
 using System.Collections.Generic;
 
-namespace ElsaFen.LibInternal.Basics.Attributes.NhBusinessEntitiesXmlNames
+namespace ElsaFen.LibInternal.Basics.Attributes
 {
+  public static partial class NhBusinessEntitiesXmlNames
+  {
   /// <summary>
   /// Maps the NhExternalOutput entity to XML tags, with exactly one tag per property.
   /// </summary>
@@ -43,5 +45,6 @@ namespace ElsaFen.LibInternal.Basics.Attributes.NhBusinessEntitiesXmlNames
     {
       return false;
     }
+  }
   }
 }

@@ -17,8 +17,10 @@
 using System;
 using System.Collections.Generic;
 
-namespace ElsaFen.LibInternal.Basics.Attributes.NhBusinessEntitiesXmlNames
+namespace ElsaFen.LibInternal.Basics.Attributes
 {
+  public static partial class NhBusinessEntitiesXmlNames
+  {
   /// <summary>
   /// Maps the NhImportIncident entity to XML tags, with one tag per property and no alternatives.
   /// </summary>
@@ -42,5 +44,6 @@ namespace ElsaFen.LibInternal.Basics.Attributes.NhBusinessEntitiesXmlNames
     {
       return false;
     }
+  }
   }
 }

@@ -1,7 +1,9 @@
 using System.Collections.Generic;
 
-namespace ElsaFen.LibInternal.Basics.Attributes.NhBusinessEntitiesXmlNames
+namespace ElsaFen.LibInternal.Basics.Attributes
 {
+    public static partial class NhBusinessEntitiesXmlNames
+    {
     /// <summary>
     /// Name map for NhUnit XML exchange; keys are C# property names, values the tag names that
     /// stand for them.
@@ -48,5 +50,6 @@ namespace ElsaFen.LibInternal.Basics.Attributes.NhBusinessEntitiesXmlNames
             return false;        
         }
 
+    }
     }
 }

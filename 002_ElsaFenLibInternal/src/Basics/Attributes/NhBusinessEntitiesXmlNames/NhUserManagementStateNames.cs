@@ -1,7 +1,9 @@
 using System.Collections.Generic;
 
-namespace ElsaFen.LibInternal.Basics.Attributes.NhBusinessEntitiesXmlNames
+namespace ElsaFen.LibInternal.Basics.Attributes
 {
+    public static partial class NhBusinessEntitiesXmlNames
+    {
     /// <summary>
     /// Name map for NhUserManagementState XML exchange.
     /// </summary>
@@ -35,5 +37,6 @@ namespace ElsaFen.LibInternal.Basics.Attributes.NhBusinessEntitiesXmlNames
             return false;        
         }
 
+    }
     }
 }

@@ -1,7 +1,9 @@
 using System.Collections.Generic;
 
-namespace ElsaFen.LibInternal.Basics.Attributes.NhBusinessEntitiesXmlNames
+namespace ElsaFen.LibInternal.Basics.Attributes
 {
+    public static partial class NhBusinessEntitiesXmlNames
+    {
     /// <summary>
     /// Name map for NhUserUserMap XML exchange; only two properties are mapped.
     /// </summary>
@@ -34,5 +36,6 @@ namespace ElsaFen.LibInternal.Basics.Attributes.NhBusinessEntitiesXmlNames
             return false;        
         }
 
+    }
     }
 }

@@ -1,12 +1,10 @@
 using System;
 using System.Collections.Generic;
-using ElsaFen.LibInternal.Basics.Dto;
 using ElsaFen.LibInternal.Basics.Enumerations;
 using ElsaFen.LibInternal.Basics.Helpers;
 using ElsaFen.LibInternal.Basics.NhContainer;
 using ElsaFen.LibInternal.Basics.Interfaces.LoggingWrapper;
 using ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Base;
-using ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.GlobalDb;
 using ElsaFen.LibInternal.NhBusinessEntities.ReadWriteTypes;
 using ElsaFen.LibInternal.Tools.Persistence.BusinessEntities;
 using NHibernate;

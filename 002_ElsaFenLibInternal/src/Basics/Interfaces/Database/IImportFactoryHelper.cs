@@ -8,7 +8,6 @@ using ElsaFen.LibInternal.Basics.Generic;
 using ElsaFen.LibInternal.Basics.Helpers;
 using ElsaFen.LibInternal.Basics.Interfaces.LoggingWrapper;
 using ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities;
-using ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.GlobalDb;
 using ElsaFen.LibInternal.Tools.Database.BusinessEntities;
 
 namespace ElsaFen.LibInternal.Basics.Interfaces.Database

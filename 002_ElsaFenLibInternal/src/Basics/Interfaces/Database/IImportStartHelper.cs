@@ -2,7 +2,6 @@ using ElsaFen.LibInternal.Basics.Communication;
 using ElsaFen.LibInternal.Basics.Generic;
 using ElsaFen.LibInternal.Basics.Helpers;
 using ElsaFen.LibInternal.Basics.Interfaces.LoggingWrapper;
-using ElsaFen.LibInternal.Basics.Properties;
 using System.Collections.Generic;
 using System.IO;
 

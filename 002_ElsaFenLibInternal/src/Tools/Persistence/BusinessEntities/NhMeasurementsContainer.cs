@@ -1,4 +1,3 @@
-using VelvaRel.Tools;
 using ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Details.MeasurementData;
 using ElsaFen.LibInternal.Tools.Persistence.Interfaces;
 using ProtoBuf;

@@ -1,5 +1,4 @@
 using ElsaFen.LibInternal.Basics.Communication;
-using ElsaFen.LibInternal.Tools.Settings.Common;
 using ElsaFen.LibInternal.Tools.UserConfiguration.BusinessEntities;
 
 namespace ElsaFen.LibInternal.Tools.UserConfiguration.Helpers

@@ -8,13 +8,11 @@ using System.IO;
 using System.Linq;
 using ElsaFen.LibInternal.Basics.Attributes;
 using ElsaFen.LibInternal.Basics.Enumerations;
-using ElsaFen.TransferPrimitives;
 using System.Text;
 using System.Xml;
 using System.Xml.Schema;
 using System.Xml.Serialization;
 using ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities;
-using XmlHelper = ElsaFen.LibInternal.Basics.Helper.XmlHelper;
 using System.Data.Common;
 #endregion
 namespace ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Details.CharacteristicValue

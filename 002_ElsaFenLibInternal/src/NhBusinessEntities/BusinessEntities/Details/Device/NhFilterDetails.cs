@@ -1,16 +1,12 @@
 using System;
 using System.Xml.Serialization;
 using ElsaFen.LibInternal.Basics.Attributes;
-using ElsaFen.LibInternal.Basics.Interfaces.BusinessEntities;
 using ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Base;
-using ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Details.Device.Base;
 using System.Xml;
 using System.Text;
 using ElsaFen.LibInternal.NhBusinessEntities.Exceptions;
 using System.IO;
 using ElsaFen.LibInternal.Basics.Enumerations;
-using ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Base.Attributes;
-using ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Details.Device.Types;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;

@@ -8,8 +8,8 @@ using ElsaFen.LibInternal.Basics.Attributes;
 using ElsaFen.LibInternal.Basics.Enumerations;
 using ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Base;
 using ElsaFen.LibInternal.NhBusinessEntities.Exceptions;
-using XmlReader = ElsaFen.LibInternal.Basics.XmlReader;
-using XmlWriter = ElsaFen.LibInternal.Basics.XmlWriter;
+using XmlReader = System.Xml.XmlReader;
+using XmlWriter = System.Xml.XmlWriter;
 
 namespace ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Details.InOutput
 {

@@ -1,9 +1,7 @@
 using ElsaFen.LibInternal.Basics.Attributes;
 using ElsaFen.LibInternal.Basics.Enumerations;
 using ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Base;
-using ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Details.Analytics.Enumeration;
 using ElsaFen.LibInternal.NhBusinessEntities.Exceptions;
-using ElsaFen.LibInternal.NhBusinessEntities.Helper.Comparer;
 using System;
 using System.Diagnostics.CodeAnalysis;
 using System.Drawing;

@@ -11,7 +11,6 @@ using System.Xml.Serialization;
 using ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Base;
 using ElsaFen.LibInternal.NhBusinessEntities.Exceptions;
 using ElsaFen.LibInternal.Basics.Attributes;
-using ElsaFen.LibInternal.Basics.Helper;
 using ElsaFen.LibInternal.Basics.Enumerations;
 
 #endregion

@@ -1,3 +1,13 @@
+using System;
+using System.Globalization;
+using System.Text;
+using System.Xml;
+using System.Xml.Serialization;
+using ProtoBuf;
+using ElsaFen.LibInternal.Basics.Attributes;
+using ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Base;
+using ElsaFen.LibInternal.NhBusinessEntities.Exceptions;
+
 namespace ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Details.MeasurementData;
 
 /// <summary>

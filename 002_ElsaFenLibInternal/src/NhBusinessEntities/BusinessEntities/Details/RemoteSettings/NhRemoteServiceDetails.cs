@@ -9,7 +9,6 @@ using System.Xml.Serialization;
 
 using ElsaFen.LibInternal.Basics.Attributes;
 using ElsaFen.LibInternal.Basics.Enumerations;
-using ElsaFen.LibInternal.Basics.Strings;
 using ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Base;
 using ElsaFen.LibInternal.NhBusinessEntities.Exceptions;
 

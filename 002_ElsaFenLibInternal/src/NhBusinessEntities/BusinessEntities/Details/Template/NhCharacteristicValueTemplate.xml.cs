@@ -6,7 +6,6 @@ namespace ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Details.Templa
     using System.Text;
     using System.Xml;
 
-    using DaldeVex.LibCommon.Extensions;
     using ElsaFen.LibInternal.Basics.Enumerations;
     using ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Base;
     using ElsaFen.LibInternal.NhBusinessEntities.Exceptions;

@@ -4,7 +4,6 @@ using System.Text;
 using System.Xml;
 using ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Base;
 using ElsaFen.LibInternal.NhBusinessEntities.Exceptions;
-using ElsaFen.LibInternal.NhBusinessEntities.Resolver;
 using ElsaFen.LibInternal.Basics.Attributes;
 using ElsaFen.LibInternal.Basics.Enumerations;
 

@@ -6,7 +6,6 @@ namespace ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Details.Trend
     using System.Xml;
     using System.Xml.Serialization;
 
-    using DaldeVex.LibCommon.Assertions;
     using ElsaFen.LibInternal.Basics.Attributes;
     using ElsaFen.LibInternal.Basics.Enumerations;
     using ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Base;

@@ -6,7 +6,6 @@ using System.Xml;
 using System.Xml.Serialization;
 using ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Base;
 using ElsaFen.LibInternal.NhBusinessEntities.Exceptions;
-using ElsaFen.LibInternal.NhBusinessEntities.Resolver;
 using ElsaFen.LibInternal.Basics.Attributes;
 using ElsaFen.LibInternal.Basics.Enumerations;
 

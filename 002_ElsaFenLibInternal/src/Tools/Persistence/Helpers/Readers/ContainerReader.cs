@@ -1,5 +1,4 @@
 using System.IO;
-using ElsaFen.LibInternal.Basics.Interfaces.Base;
 using ElsaFen.LibInternal.Tools.Persistence.Interfaces;
 
 namespace ElsaFen.LibInternal.Tools.Persistence.Helpers.Readers

@@ -1,6 +1,6 @@
 using System;
 using System.IO;
-using ComponentAce.Compression.Libs.ZLib;
+using Ionic.Zlib;
 using ElsaFen.LibInternal.Basics.Interfaces.LoggingWrapper;
 using ElsaFen.LibInternal.Basics.LoggingWrapper.Helpers.Wrapper;
 using ElsaFen.LibInternal.Basics.StreamingHelper;
@@ -94,7 +94,7 @@ namespace ElsaFen.LibInternal.Tools.Persistence.Helpers.Readers
                         }
                     }
                 }
-                catch (ZStreamException)
+                catch (ZlibException)
                 {
                     zStreamException = true;
                 }

@@ -1,7 +1,6 @@
 using System;
 
 using ElsaFen.LibInternal.Basics.Pipes;
-using ElsaFen.LibInternal.Tools.Report.BusinessEntities;
 
 namespace ElsaFen.LibInternal.Tools.Report.Engine.BusinessEntities
 {

@@ -5,7 +5,6 @@ using System.Xml.Serialization;
 using ElsaFen.LibInternal.Basics.Enumerations;
 using ElsaFen.LibInternal.Basics.Extensions;
 using ElsaFen.LibInternal.Globalization.ResourceHelper;
-using ElsaFen.LibInternal.Tools.Report.Helpers;
 using ElsaFen.LibInternal.Tools.Report.Interfaces;
 using Image = System.Drawing.Image;
 

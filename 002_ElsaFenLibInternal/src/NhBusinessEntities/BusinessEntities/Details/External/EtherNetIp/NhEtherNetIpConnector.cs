@@ -3,7 +3,6 @@ using System.Xml;
 using System.Xml.Serialization;
 using System.Text;
 using ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Base;
-using ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Details.Publish;
 using ElsaFen.LibInternal.NhBusinessEntities.Exceptions;
 using ElsaFen.LibInternal.Basics.Attributes;
 using ElsaFen.LibInternal.Basics.Enumerations;

@@ -6,7 +6,6 @@ using System.Xml;
 using System.Xml.Serialization;
 using ElsaFen.LibInternal.Basics.Attributes;
 using ElsaFen.LibInternal.Basics.Enumerations;
-using ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Details.Publish;
 
 namespace ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Details.External.Mitsubishi
 {
