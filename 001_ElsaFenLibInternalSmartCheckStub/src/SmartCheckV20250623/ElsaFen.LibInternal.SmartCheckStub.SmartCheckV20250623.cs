@@ -3,7 +3,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20250623 {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.9032.0")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://industrial-services.example/2025/06/23/synergia/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2025/06/23/synergia/")]
     public class CharacteristicValueConfigSortOrderType : object, System.ComponentModel.INotifyPropertyChanged {
         
         private SortOrderType currentUuidField;
@@ -241,7 +241,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20250623 {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.9032.0")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://industrial-services.example/2025/06/23/synergia/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2025/06/23/synergia/")]
     public class ConfigurationSortOrderType : object, System.ComponentModel.INotifyPropertyChanged {
         
         private StructureSortOrderType structureField;
@@ -544,7 +544,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20250623 {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.9032.0")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://industrial-services.example/2025/06/23/synergia/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2025/06/23/synergia/")]
     public class OutputConfigSearchCriteriaType : object, System.ComponentModel.INotifyPropertyChanged {
         
         private bool activeOnlyField;
@@ -613,7 +613,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20250623 {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.9032.0")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://industrial-services.example/2025/06/23/synergia/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2025/06/23/synergia/")]
     public class ExternalOutputSearchCriteriaType : object, System.ComponentModel.INotifyPropertyChanged {
         
         private bool activeOnlyField;
@@ -669,7 +669,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20250623 {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.9032.0")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://industrial-services.example/2025/06/23/synergia/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2025/06/23/synergia/")]
     public class TemplateCharacteristicValueConfigMapSearchCriteriaType : object, System.ComponentModel.INotifyPropertyChanged {
         
         private bool activeOnlyField;
@@ -738,7 +738,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20250623 {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.9032.0")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://industrial-services.example/2025/06/23/synergia/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2025/06/23/synergia/")]
     public class JobConfigValidatorMapSearchCriteriaType : object, System.ComponentModel.INotifyPropertyChanged {
         
         private bool activeOnlyField;
@@ -807,7 +807,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20250623 {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.9032.0")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://industrial-services.example/2025/06/23/synergia/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2025/06/23/synergia/")]
     public class ValidatorSearchCriteriaType : object, System.ComponentModel.INotifyPropertyChanged {
         
         private bool activeOnlyField;
@@ -863,7 +863,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20250623 {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.9032.0")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://industrial-services.example/2025/06/23/synergia/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2025/06/23/synergia/")]
     public class JobConfigTriggerMapSearchCriteriaType : object, System.ComponentModel.INotifyPropertyChanged {
         
         private bool activeOnlyField;
@@ -932,7 +932,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20250623 {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.9032.0")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://industrial-services.example/2025/06/23/synergia/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2025/06/23/synergia/")]
     public class TriggerSearchCriteriaType : object, System.ComponentModel.INotifyPropertyChanged {
         
         private bool activeOnlyField;

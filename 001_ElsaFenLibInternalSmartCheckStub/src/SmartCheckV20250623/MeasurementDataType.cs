@@ -5,7 +5,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20250623 {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace = "http://welsavo-services.de/2025/06/23/synergia/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2025/06/23/synergia/")]
     public class MeasurementDataType : object, System.ComponentModel.INotifyPropertyChanged {
 
         private string currentUuidField;
@@ -113,7 +113,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20250623 {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace = "http://welsavo-services.de/2025/06/23/synergia/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2025/06/23/synergia/")]
     public class MeasurementDataDetailsXmlType : object, System.ComponentModel.INotifyPropertyChanged {
 
         private string fileVersionXmlField;
@@ -156,7 +156,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20250623 {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType = true, Namespace = "http://welsavo-services.de/2025/06/23/synergia/")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType = true, Namespace="http://vendor.example/2025/06/23/synergia/")]
     public class MeasurementDataDetailsXmlTypeSignal : object, System.ComponentModel.INotifyPropertyChanged {
 
         private MeasuredDataHeaderInfoType headerInfoField;
@@ -253,7 +253,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20250623 {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace = "http://welsavo-services.de/2025/06/23/synergia/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2025/06/23/synergia/")]
     public class MeasuredDataHeaderInfoType : object, System.ComponentModel.INotifyPropertyChanged {
 
         private ushort binaryHeaderVersionField;
@@ -465,7 +465,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20250623 {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType = true, Namespace = "http://welsavo-services.de/2025/06/23/synergia/")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType = true, Namespace="http://vendor.example/2025/06/23/synergia/")]
     public class MeasurementDataDetailsXmlTypeSignalValidator : object, System.ComponentModel.INotifyPropertyChanged {
 
         private string validatorUuidField;
@@ -534,7 +534,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20250623 {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType = true, Namespace = "http://welsavo-services.de/2025/06/23/synergia/")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType = true, Namespace="http://vendor.example/2025/06/23/synergia/")]
     public class MeasurementDataDetailsXmlTypeSignalTrigger : object, System.ComponentModel.INotifyPropertyChanged {
 
         private string triggerUuidField;

@@ -6,7 +6,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20250623
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2025/06/23/synergia/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2025/06/23/synergia/")]
     public class TrendDataHeaderInfoType : object, System.ComponentModel.INotifyPropertyChanged {
         
         private ushort binaryHeaderVersionField;
@@ -140,7 +140,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20250623
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2025/06/23/synergia/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2025/06/23/synergia/")]
     public class TrendDataDetailsXmlType : object, System.ComponentModel.INotifyPropertyChanged {
         
         private string fileVersionXmlField;
@@ -183,7 +183,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20250623
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://welsavo-services.de/2025/06/23/synergia/")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://vendor.example/2025/06/23/synergia/")]
     public class TrendDataDetailsXmlTypeSignal : object, System.ComponentModel.INotifyPropertyChanged {
         
         private TrendDataHeaderInfoType headerInfoField;
@@ -304,7 +304,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20250623
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2025/06/23/synergia/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2025/06/23/synergia/")]
     public class TrendDataType : object, System.ComponentModel.INotifyPropertyChanged {
         
         private string currentUuidField;
@@ -438,7 +438,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20250623
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2025/06/23/synergia/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2025/06/23/synergia/")]
     public class TrendDataSortOrderType : object, System.ComponentModel.INotifyPropertyChanged {
         
         private SortOrderType currentUuidField;
@@ -546,7 +546,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20250623
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2025/06/23/synergia/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2025/06/23/synergia/")]
     public class TrendDataSearchCriteriaType : object, System.ComponentModel.INotifyPropertyChanged {
         
         private bool closedField;
