@@ -19,6 +19,18 @@ namespace ElsaFen.LibInternal.Basics
             return c;
         }
 
+        /// <summary>
+        /// Gives the tripel of the absolute values of the components.
+        /// </summary>
+        public static Tripel Abs(Tripel value)
+        {
+            Tripel c = new Tripel();
+            c.X = System.Math.Abs(value.X);
+            c.Y = System.Math.Abs(value.Y);
+            c.Z = System.Math.Abs(value.Z);
+            return c;
+        }
+
         public static Tripel operator +(Tripel a, Tripel b)
         {
             Tripel c = new Tripel();

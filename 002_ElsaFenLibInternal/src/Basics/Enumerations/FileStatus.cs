@@ -19,6 +19,18 @@ namespace ElsaFen.LibInternal.Basics.Enumerations
         [Translator("HintDataFullyConverted")]
         [Image("Converted")] FullyConverted = 4,
         [Translator("MessageNotConvertedDataFound")]
-        [Image("Convert")] PartiallyConverted = 5
+        [Image("Convert")] PartiallyConverted = 5,
+
+        /// <summary>
+        /// The states of the data files of a device folder.
+        /// </summary>
+        Ok = 6,
+        NotSet = 7,
+        NoVhfFiles = 8,
+        [Translator("ErrorDecryptingContainer")]
+        DecryptionError = 9,
+        UnEncryptedFile = 10,
+        ActualReady = 11,
+        ComError = 12
     }
 }

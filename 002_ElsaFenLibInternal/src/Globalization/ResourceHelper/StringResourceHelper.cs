@@ -1,3 +1,6 @@
+using System;
+using ElsaFen.LibInternal.Basics.Attributes;
+
 namespace ElsaFen.LibInternal.Globalization.ResourceHelper
 {
     /// <summary>
@@ -13,6 +16,16 @@ namespace ElsaFen.LibInternal.Globalization.ResourceHelper
         public static string GetResourceString(string key)
         {
             return string.IsNullOrEmpty(key) ? null : Strings.ResourceManager.GetString(key, Strings.Culture);
+        }
+
+        /// <summary>
+        /// Gets the text of the resource key that the <see cref="TranslatorAttribute"/> of an enum
+        /// member names.
+        /// </summary>
+        /// <returns>The text, or null when the member names no key or the key has no text.</returns>
+        public static string GetResourceString(Enum value)
+        {
+            return GetResourceString(TranslatorAttribute.GetResourceName(value));
         }
 
         /// <summary>

@@ -43,6 +43,6 @@ namespace ElsaFen.LibInternal.Basics.Interfaces.OSTools
         /// A <see cref="System.Boolean"/>
         /// The first time it is called returns false, the second time it returns true, ...
         /// </returns>
-        bool TestRunningAndAllocate(string[] mutexNames);
+        bool TestRunningAndAllocate(params string[] mutexNames);
     }
 }
