@@ -2,7 +2,7 @@ using System;
 
 namespace ElsaFen.LibInternal.Basics.Communication
 {
-	public class DataExchangeEventArgs : EventArgs
+	public class DataExchangeEventArgs : System.EventArgs
 	{
 		#region Constructors
 

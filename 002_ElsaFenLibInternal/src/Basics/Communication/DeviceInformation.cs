@@ -1,6 +1,7 @@
 using System;
 using ElsaFen.LibInternal.Basics.Cryptography;
 using ElsaFen.LibInternal.Basics.Enumerations;
+using ElsaFen.LibInternal.Basics.Interfaces.Communication;
 using ElsaFen.LibInternal.Basics.MVVM.Notification;
 using ProtoBuf;
 
@@ -12,7 +13,7 @@ namespace ElsaFen.LibInternal.Basics.Communication
     /// network, selected, data folder), which is not kept. Each change raises PropertyChanged.
     /// </summary>
     [ProtoContract]
-    public class DeviceInformation : NotifyPropertyChangedBase, IEquatable<DeviceInformation>
+    public class DeviceInformation : NotifyPropertyChangedBase, IEquatable<DeviceInformation>, ISmartCheckConnectInfo
     {
         #region Fields
 
@@ -42,6 +43,7 @@ namespace ElsaFen.LibInternal.Basics.Communication
         [ProtoMember(24)] private bool manuallSensor;
         [ProtoMember(25)] private Guid? lastFetchedJobDataUuid;
         [ProtoMember(26)] private DateTime? lastDownloadDate;
+        [ProtoMember(27)] private decimal? buildNumber;
 
         private bool selected;
         private bool online;
@@ -54,6 +56,8 @@ namespace ElsaFen.LibInternal.Basics.Communication
         private bool supportClassification;
         private bool suppressProceed;
         private DateTime? deviceStartTime;
+        private string virtualPath;
+        private bool supportWebDownload;
 
         #endregion
 
@@ -106,6 +110,18 @@ namespace ElsaFen.LibInternal.Basics.Communication
 
         public string WsdlVersionString { get => wsdlVersionString; set => Set(ref wsdlVersionString, value); }
 
+        /// <summary>
+        /// Gets or sets the version of the device's web-service description; it is kept as
+        /// <see cref="WsdlVersionString"/>.
+        /// </summary>
+        public Version WsdlVersion
+        {
+            get => ParseVersion(WsdlVersionString);
+            set => WsdlVersionString = value?.ToString();
+        }
+
+        public decimal? BuildNumber { get => buildNumber; set => Set(ref buildNumber, value); }
+
         #endregion
 
         #region Network and access
@@ -136,6 +152,16 @@ namespace ElsaFen.LibInternal.Basics.Communication
         public CryptedString Secret { get => secret; set => Set(ref secret, value); }
 
         public bool UserManagmentActive { get => userManagmentActive; set => Set(ref userManagmentActive, value); }
+
+        /// <summary>
+        /// Gets or sets the path of the device's web service; null for the default one.
+        /// </summary>
+        public string VirtualPath { get => virtualPath; set => Set(ref virtualPath, value); }
+
+        /// <summary>
+        /// Gets or sets whether the device hands out its data as one web download.
+        /// </summary>
+        public bool SupportWebDownload { get => supportWebDownload; set => Set(ref supportWebDownload, value); }
 
         #endregion
 

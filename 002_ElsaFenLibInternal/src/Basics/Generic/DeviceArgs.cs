@@ -6,7 +6,7 @@ namespace ElsaFen.LibInternal.Basics.Generic
 	/// Progress data for one device, identified by serial number. The constructor stores the values
 	/// without range checks.
 	/// </summary>
-	public class DeviceArgs : EventArgs
+	public class DeviceArgs : System.EventArgs
 	{
 		public DeviceArgs(string serialNumber, int numberOfSteps, int currentStep, int totalSteps)
 		{

@@ -7,6 +7,6 @@ namespace ElsaFen.LibInternal.Basics.Interfaces.Help
     /// </summary>
     public interface IHelpFileManager
     {
-        void ExecuteHelp(object sender, EventArgs e);
+        void ExecuteHelp(object sender, System.EventArgs e);
     }
 }

@@ -196,7 +196,7 @@ namespace ElsaFen.LibInternal.Basics.LoggingWrapper.Helpers
 		/// <summary>
 		/// Runs every callback added by Init, in the order they were added.
 		/// </summary>
-		private static void CallRestartEvent(object sender, EventArgs eventArgs)
+		private static void CallRestartEvent(object sender, System.EventArgs eventArgs)
 		{
 			RestartEvent?.Invoke(sender, eventArgs);
 		}

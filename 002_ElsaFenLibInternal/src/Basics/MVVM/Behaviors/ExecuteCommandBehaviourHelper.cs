@@ -17,7 +17,7 @@ namespace ElsaFen.LibInternal.Basics.MVVM.Behaviors
 		/// both the CanExecute and Execute parameter. Exceptions thrown by Execute reach the
 		/// caller.
 		/// </summary>
-		public bool ExecuteCommand(ICommand command, EventArgs parameter)
+		public bool ExecuteCommand(ICommand command, System.EventArgs parameter)
         {
             if (command == null)
             {

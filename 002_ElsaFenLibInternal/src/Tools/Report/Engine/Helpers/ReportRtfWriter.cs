@@ -5,6 +5,8 @@ using System;
 
 namespace ElsaFen.LibInternal.Tools.Report.Engine.Helpers
 {
+    using Report = ElsaFen.LibInternal.Tools.Report.Engine.BusinessEntities.Report;
+
     /// <summary>
     /// Schreibt einen Report im RTF Format
     /// </summary>
