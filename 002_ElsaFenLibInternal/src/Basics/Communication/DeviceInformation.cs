@@ -265,6 +265,16 @@ namespace ElsaFen.LibInternal.Basics.Communication
         }
 
         /// <summary>
+        /// Gives a copy with the same values.
+        /// </summary>
+        public DeviceInformation Clone()
+        {
+            var copy = new DeviceInformation();
+            copy.UpdateDeviceInformations(this);
+            return copy;
+        }
+
+        /// <summary>
         /// Tells whether every value of the other device information is the same.
         /// </summary>
         public bool Equals(DeviceInformation other)

@@ -402,10 +402,14 @@ namespace ElsaFen.LibInternal.Basics.FileTools
             return drive?.DriveType ?? DriveType.NoRootDirectory;
         }
 
+        /// <summary>
+        /// Tells whether a folder is on a drive of this machine, i.e. on none of the network and
+        /// not on a missing one.
+        /// </summary>
         public static bool IsFolderLocal(string folderName)
         {
             var type = GetDriveType(folderName);
-            return type == DriveType.Fixed || type == DriveType.Removable || type == DriveType.Ram;
+            return type != DriveType.Network && type != DriveType.NoRootDirectory && !string.IsNullOrWhiteSpace(folderName);
         }
 
         public static bool IsUsedNetworkPath(string path) => GetDriveType(path) == DriveType.Network && Directory.Exists(path);

@@ -51,7 +51,20 @@ namespace ElsaFen.LibInternal.Basics.Generic
         private void SetCollectionSynchronisation()
         {
             // Code that changes the collection off the UI thread must lock SyncRoot so that it
-            // stays in step with the binding.
+            // stays in step with the binding. Where WPF is not installed (Mono), there are no
+            // bindings to keep in step.
+            try
+            {
+                this.EnableBindingSynchronisation();
+            }
+            catch (System.IO.FileNotFoundException)
+            {
+            }
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        private void EnableBindingSynchronisation()
+        {
             BindingOperations.EnableCollectionSynchronization(this, this.SyncRoot);
         }
     }
