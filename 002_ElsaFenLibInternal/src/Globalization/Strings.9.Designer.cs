@@ -306,5 +306,50 @@ namespace ElsaFen.LibInternal.Globalization {
                 return ResourceManager.GetString("UcSmartUtilityResultSuccessLoadConfiguration", resourceCulture);
             }
         }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Canceled by the user..
+        /// </summary>
+        public static string CanceledByUser {
+            get {
+                return ResourceManager.GetString("CanceledByUser", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Saving data.
+        /// </summary>
+        public static string CaptionCommunicationSaveData {
+            get {
+                return ResourceManager.GetString("CaptionCommunicationSaveData", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Communication with {0} sensors.
+        /// </summary>
+        public static string CaptionCommunicationOverAllFormatStartTitle {
+            get {
+                return ResourceManager.GetString("CaptionCommunicationOverAllFormatStartTitle", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to {0} of {1} sensors finished.
+        /// </summary>
+        public static string CaptionCommunicationOverAllFormatTitle {
+            get {
+                return ResourceManager.GetString("CaptionCommunicationOverAllFormatTitle", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Channel {0} cannot be patched..
+        /// </summary>
+        public static string CantPatchChannel {
+            get {
+                return ResourceManager.GetString("CantPatchChannel", resourceCulture);
+            }
+        }
     }
 }

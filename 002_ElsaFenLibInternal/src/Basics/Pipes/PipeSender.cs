@@ -65,7 +65,15 @@ namespace ElsaFen.LibInternal.Basics.Pipes
                 {
                     pipe.Write(msg.GetBytes(), 0, sizeToTransfere);
                     pipe.Flush();
-                    pipe.WaitForPipeDrain();
+                    try
+                    {
+                        pipe.WaitForPipeDrain();
+                    }
+                    catch (PlatformNotSupportedException)
+                    {
+                        // Mono cannot wait for the drain; the read of the reply below waits for
+                        // the other end.
+                    }
                     if (pipe.Read(transmissionBuffer, 0, pipeTransmissionBufferSize) > 0)
                     {
                         //Create the response

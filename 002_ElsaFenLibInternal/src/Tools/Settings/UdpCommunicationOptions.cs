@@ -39,5 +39,12 @@ namespace ElsaFen.LibInternal.Tools.Settings
 
         [ProtoMember(3)]
         public int? SearchIntervalMs { get; set; }
+
+        /// <summary>
+        /// Gets or sets the address to which the search and configure telegrams are sent; null
+        /// for the broadcast address 255.255.255.255.
+        /// </summary>
+        [ProtoMember(4)]
+        public string BroadcastAddress { get; set; }
     }
 }

@@ -19,6 +19,11 @@ namespace ElsaFen.LibInternal.Basics.Interfaces.Communication
         UInt16? QueryListenPort { get; set; }
         int? SearchIntervalMs { get; set; }
 
+        /// <summary>
+        /// Gets or sets the address of the search and configure telegrams; null for broadcast.
+        /// </summary>
+        string BroadcastAddress { get; set; }
+
         #endregion
     }
 }
