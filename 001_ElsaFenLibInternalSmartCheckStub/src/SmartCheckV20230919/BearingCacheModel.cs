@@ -8,7 +8,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20230919
     [System.CodeDom.Compiler.GeneratedCode("System.Xml", "4.8.9037.0")]
     [System.Diagnostics.DebuggerStepThrough]
     [System.ComponentModel.DesignerCategory("code")]
-    [XmlType(Namespace = "http://welsavo-services.de/2023/09/19/synergia/")]
+    [XmlType(Namespace="http://device-services.example/2023/09/19/synergia/")]
     public class BearingCacheSortOrderType : object, INotifyPropertyChanged
     {
 
@@ -268,7 +268,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20230919
     [System.CodeDom.Compiler.GeneratedCode("System.Xml", "4.8.9037.0")]
     [System.Diagnostics.DebuggerStepThrough]
     [System.ComponentModel.DesignerCategory("code")]
-    [XmlType(Namespace = "http://welsavo-services.de/2023/09/19/synergia/")]
+    [XmlType(Namespace="http://device-services.example/2023/09/19/synergia/")]
     public class BearingCacheSearchCriteriaType : object, INotifyPropertyChanged
     {
 

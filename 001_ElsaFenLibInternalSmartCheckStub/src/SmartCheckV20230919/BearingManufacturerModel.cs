@@ -7,7 +7,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20230919
     [System.CodeDom.Compiler.GeneratedCode("System.Xml", "4.8.9037.0")]
     [System.Diagnostics.DebuggerStepThrough]
     [System.ComponentModel.DesignerCategory("code")]
-    [XmlType(Namespace = "http://welsavo-services.de/2023/09/19/synergia/")]
+    [XmlType(Namespace="http://device-services.example/2023/09/19/synergia/")]
     public class BearingManufacturerType : object, INotifyPropertyChanged
     {
 
@@ -171,7 +171,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20230919
     [System.CodeDom.Compiler.GeneratedCode("System.Xml", "4.8.9037.0")]
     [System.Diagnostics.DebuggerStepThrough]
     [System.ComponentModel.DesignerCategory("code")]
-    [XmlType(Namespace = "http://welsavo-services.de/2023/09/19/synergia/")]
+    [XmlType(Namespace="http://device-services.example/2023/09/19/synergia/")]
     public class BearingManufacturerSortOrderType : object, INotifyPropertyChanged
     {
 
@@ -303,7 +303,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20230919
     [System.CodeDom.Compiler.GeneratedCode("System.Xml", "4.8.9037.0")]
     [System.Diagnostics.DebuggerStepThrough]
     [System.ComponentModel.DesignerCategory("code")]
-    [XmlType(Namespace = "http://welsavo-services.de/2023/09/19/synergia/")]
+    [XmlType(Namespace="http://device-services.example/2023/09/19/synergia/")]
     public class BearingManufacturerSearchCriteriaType : object, INotifyPropertyChanged
     {
 

@@ -6,7 +6,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20230919 {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2023/09/19/synergia/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://device-services.example/2023/09/19/synergia/")]
     public partial class CharacteristicValueDataMeasurementDataMapSortOrderType : object, System.ComponentModel.INotifyPropertyChanged {
         
         private SortOrderType characteristicValueDataField;
@@ -49,7 +49,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20230919 {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2023/09/19/synergia/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://device-services.example/2023/09/19/synergia/")]
     public partial class CharacteristicValueDataMeasurementDataMapSearchCriteriaType : object, System.ComponentModel.INotifyPropertyChanged {
         
         private UuidSearchCriteria characteristicValueDataField;
@@ -92,7 +92,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20230919 {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2023/09/19/synergia/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://device-services.example/2023/09/19/synergia/")]
     public partial class MeasurementDataType : object, System.ComponentModel.INotifyPropertyChanged {
         
         private string currentUuidField;
@@ -200,7 +200,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20230919 {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2023/09/19/synergia/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://device-services.example/2023/09/19/synergia/")]
     public partial class MeasurementDataDetailsXmlType : object, System.ComponentModel.INotifyPropertyChanged {
         
         private string fileVersionXmlField;
@@ -243,7 +243,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20230919 {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://vendor.example/2023/09/19/synergia/")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://device-services.example/2023/09/19/synergia/")]
     public partial class MeasurementDataDetailsXmlTypeSignal : object, System.ComponentModel.INotifyPropertyChanged {
         
         private MeasuredDataHeaderInfoType headerInfoField;
@@ -340,7 +340,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20230919 {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2023/09/19/synergia/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://device-services.example/2023/09/19/synergia/")]
     public partial class MeasuredDataHeaderInfoType : object, System.ComponentModel.INotifyPropertyChanged {
         
         private ushort binaryHeaderVersionField;
@@ -552,7 +552,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20230919 {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://vendor.example/2023/09/19/synergia/")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://device-services.example/2023/09/19/synergia/")]
     public partial class MeasurementDataDetailsXmlTypeSignalValidator : object, System.ComponentModel.INotifyPropertyChanged {
         
         private string validatorUuidField;
@@ -621,7 +621,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20230919 {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://vendor.example/2023/09/19/synergia/")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://device-services.example/2023/09/19/synergia/")]
     public partial class MeasurementDataDetailsXmlTypeSignalTrigger : object, System.ComponentModel.INotifyPropertyChanged {
         
         private string triggerUuidField;
@@ -690,7 +690,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20230919 {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://vendor.example/2023/09/19/synergia/")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://device-services.example/2023/09/19/synergia/")]
     public partial class MeasurementDataDetailsXmlTypeSignalCharacteristicValue : object, System.ComponentModel.INotifyPropertyChanged {
         
         private string characteristicValueUuidField;
@@ -785,7 +785,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20230919 {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2023/09/19/synergia/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://device-services.example/2023/09/19/synergia/")]
     public partial class MeasurementDataSortOrderType : object, System.ComponentModel.INotifyPropertyChanged {
         
         private SortOrderType currentUuidField;
@@ -867,7 +867,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20230919 {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2023/09/19/synergia/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://device-services.example/2023/09/19/synergia/")]
     public partial class MeasurementDataSearchCriteriaType : object, System.ComponentModel.INotifyPropertyChanged {
         
         private TimeStampSearchCriteria measurementTimeStampField;
@@ -936,7 +936,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20230919 {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2023/09/19/synergia/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://device-services.example/2023/09/19/synergia/")]
     public partial class CharacteristicValueDataSortOrderType : object, System.ComponentModel.INotifyPropertyChanged {
         
         private SortOrderType currentUuidField;

@@ -7,7 +7,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20230919
     [System.CodeDom.Compiler.GeneratedCode("System.Xml", "4.8.9037.0")]
     [System.Diagnostics.DebuggerStepThrough]
     [System.ComponentModel.DesignerCategory("code")]
-    [XmlType(Namespace = "http://welsavo-services.de/2023/09/19/synergia/")]
+    [XmlType(Namespace="http://device-services.example/2023/09/19/synergia/")]
     public class EtherNetIPInfoType : object, INotifyPropertyChanged
     {
 
@@ -203,7 +203,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20230919
     [System.CodeDom.Compiler.GeneratedCode("System.Xml", "4.8.9037.0")]
     [System.Diagnostics.DebuggerStepThrough]
     [System.ComponentModel.DesignerCategory("code")]
-    [XmlType(Namespace = "http://welsavo-services.de/2023/09/19/synergia/")]
+    [XmlType(Namespace="http://device-services.example/2023/09/19/synergia/")]
     public class PROFINETInfoType : object, INotifyPropertyChanged
     {
 

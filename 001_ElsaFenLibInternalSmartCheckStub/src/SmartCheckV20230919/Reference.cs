@@ -182,7 +182,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20230919 {
     [global::System.SerializableAttribute()]
     [global::System.Diagnostics.DebuggerStepThroughAttribute()]
     [global::System.ComponentModel.DesignerCategoryAttribute("code")]
-    [global::System.Xml.Serialization.XmlRootAttribute("authenticate", Namespace="http://elvaren.at/smartDeviceService/v1", IsNullable=false)]
+    [global::System.Xml.Serialization.XmlRootAttribute("authenticate", Namespace="http://device-services.example/2023/09/19/synergia/", IsNullable=false)]
     public partial class authenticate {
         
         /// <summary>
@@ -229,7 +229,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20230919 {
     [global::System.SerializableAttribute()]
     [global::System.Diagnostics.DebuggerStepThroughAttribute()]
     [global::System.ComponentModel.DesignerCategoryAttribute("code")]
-    [global::System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://elvaren.at/smartDeviceService/v1")]
+    [global::System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://device-services.example/2023/09/19/synergia/")]
     public partial class authenticateResponse {
         
         /// <summary>
@@ -387,7 +387,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20230919 {
     [global::System.SerializableAttribute()]
     [global::System.Diagnostics.DebuggerStepThroughAttribute()]
     [global::System.ComponentModel.DesignerCategoryAttribute("code")]
-    [global::System.Xml.Serialization.XmlRootAttribute("changePassword", Namespace="http://elvaren.at/smartDeviceService/v1", IsNullable=false)]
+    [global::System.Xml.Serialization.XmlRootAttribute("changePassword", Namespace="http://device-services.example/2023/09/19/synergia/", IsNullable=false)]
     public partial class changePassword {
         
         /// <summary>
@@ -439,7 +439,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20230919 {
     [global::System.SerializableAttribute()]
     [global::System.Diagnostics.DebuggerStepThroughAttribute()]
     [global::System.ComponentModel.DesignerCategoryAttribute("code")]
-    [global::System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://elvaren.at/smartDeviceService/v1")]
+    [global::System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://device-services.example/2023/09/19/synergia/")]
     public partial class changePasswordResponse {
         
         /// <summary>
@@ -479,7 +479,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20230919 {
     [global::System.SerializableAttribute()]
     [global::System.Diagnostics.DebuggerStepThroughAttribute()]
     [global::System.ComponentModel.DesignerCategoryAttribute("code")]
-    [global::System.Xml.Serialization.XmlRootAttribute("changeDeviceName", Namespace="http://elvaren.at/smartDeviceService/v1", IsNullable=false)]
+    [global::System.Xml.Serialization.XmlRootAttribute("changeDeviceName", Namespace="http://device-services.example/2023/09/19/synergia/", IsNullable=false)]
     public partial class changeDeviceName {
         
         /// <summary>
@@ -530,7 +530,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20230919 {
     [global::System.SerializableAttribute()]
     [global::System.Diagnostics.DebuggerStepThroughAttribute()]
     [global::System.ComponentModel.DesignerCategoryAttribute("code")]
-    [global::System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://elvaren.at/smartDeviceService/v1")]
+    [global::System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://device-services.example/2023/09/19/synergia/")]
     public partial class changeDeviceNameResponse {
         
         /// <summary>
@@ -556,7 +556,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20230919 {
     [global::System.SerializableAttribute()]
     [global::System.Diagnostics.DebuggerStepThroughAttribute()]
     [global::System.ComponentModel.DesignerCategoryAttribute("code")]
-    [global::System.Xml.Serialization.XmlRootAttribute("changeDeviceSecurity", Namespace="http://elvaren.at/smartDeviceService/v1", IsNullable=false)]
+    [global::System.Xml.Serialization.XmlRootAttribute("changeDeviceSecurity", Namespace="http://device-services.example/2023/09/19/synergia/", IsNullable=false)]
     public partial class changeDeviceSecurity {
         
         /// <summary>
@@ -621,7 +621,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20230919 {
     [global::System.SerializableAttribute()]
     [global::System.Diagnostics.DebuggerStepThroughAttribute()]
     [global::System.ComponentModel.DesignerCategoryAttribute("code")]
-    [global::System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://elvaren.at/smartDeviceService/v1")]
+    [global::System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://device-services.example/2023/09/19/synergia/")]
     public partial class changeDeviceSecurityResponse {
         
         private string deviceHWIdentifierField;
@@ -643,7 +643,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20230919 {
     [global::System.SerializableAttribute()]
     [global::System.Diagnostics.DebuggerStepThroughAttribute()]
     [global::System.ComponentModel.DesignerCategoryAttribute("code")]
-    [global::System.Xml.Serialization.XmlRootAttribute("changeSmartWebSettings", Namespace="http://elvaren.at/smartDeviceService/v1", IsNullable=false)]
+    [global::System.Xml.Serialization.XmlRootAttribute("changeSmartWebSettings", Namespace="http://device-services.example/2023/09/19/synergia/", IsNullable=false)]
     public partial class changeSmartWebSettings {
         
         /// <summary>
@@ -682,7 +682,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20230919 {
     [global::System.SerializableAttribute()]
     [global::System.Diagnostics.DebuggerStepThroughAttribute()]
     [global::System.ComponentModel.DesignerCategoryAttribute("code")]
-    [global::System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://elvaren.at/smartDeviceService/v1")]
+    [global::System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://device-services.example/2023/09/19/synergia/")]
     public partial class changeSmartWebSettingsResponse {
         
         private string deviceHWIdentifierField;
@@ -704,7 +704,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20230919 {
     [global::System.SerializableAttribute()]
     [global::System.Diagnostics.DebuggerStepThroughAttribute()]
     [global::System.ComponentModel.DesignerCategoryAttribute("code")]
-    [global::System.Xml.Serialization.XmlRootAttribute("changeDeviceSettings", Namespace="http://elvaren.at/smartDeviceService/v1", IsNullable=false)]
+    [global::System.Xml.Serialization.XmlRootAttribute("changeDeviceSettings", Namespace="http://device-services.example/2023/09/19/synergia/", IsNullable=false)]
     public partial class changeDeviceSettings {
         
         private System.DateTime timestampField;
@@ -756,7 +756,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20230919 {
     [global::System.SerializableAttribute()]
     [global::System.Diagnostics.DebuggerStepThroughAttribute()]
     [global::System.ComponentModel.DesignerCategoryAttribute("code")]
-    [global::System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://elvaren.at/smartDeviceService/v1")]
+    [global::System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://device-services.example/2023/09/19/synergia/")]
     public partial class changeDeviceSettingsResponse {
         
         private string deviceHWIdentifierField;
@@ -778,7 +778,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20230919 {
     [global::System.SerializableAttribute()]
     [global::System.Diagnostics.DebuggerStepThroughAttribute()]
     [global::System.ComponentModel.DesignerCategoryAttribute("code")]
-    [global::System.Xml.Serialization.XmlRootAttribute("systemInfo", Namespace="http://elvaren.at/smartDeviceService/v1", IsNullable=false)]
+    [global::System.Xml.Serialization.XmlRootAttribute("systemInfo", Namespace="http://device-services.example/2023/09/19/synergia/", IsNullable=false)]
     public partial class systemInfo {
         
         /// <summary>
@@ -816,7 +816,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20230919 {
     [global::System.SerializableAttribute()]
     [global::System.Diagnostics.DebuggerStepThroughAttribute()]
     [global::System.ComponentModel.DesignerCategoryAttribute("code")]
-    [global::System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://elvaren.at/smartDeviceService/v1")]
+    [global::System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://device-services.example/2023/09/19/synergia/")]
     public partial class systemInfoResponse {
         
         /// <summary>
@@ -936,7 +936,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20230919 {
     [global::System.SerializableAttribute()]
     [global::System.Diagnostics.DebuggerStepThroughAttribute()]
     [global::System.ComponentModel.DesignerCategoryAttribute("code")]
-    [global::System.Xml.Serialization.XmlRootAttribute("loadUserList", Namespace="http://elvaren.at/smartDeviceService/v1", IsNullable=false)]
+    [global::System.Xml.Serialization.XmlRootAttribute("loadUserList", Namespace="http://device-services.example/2023/09/19/synergia/", IsNullable=false)]
     public partial class loadUserList {
         
         /// <summary>
@@ -975,7 +975,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20230919 {
     [global::System.SerializableAttribute()]
     [global::System.Diagnostics.DebuggerStepThroughAttribute()]
     [global::System.ComponentModel.DesignerCategoryAttribute("code")]
-    [global::System.Xml.Serialization.XmlRootAttribute("deleteData", Namespace="http://elvaren.at/smartDeviceService/v1", IsNullable=false)]
+    [global::System.Xml.Serialization.XmlRootAttribute("deleteData", Namespace="http://device-services.example/2023/09/19/synergia/", IsNullable=false)]
     public partial class deleteData {
         
         /// <summary>
@@ -1027,7 +1027,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20230919 {
     [global::System.SerializableAttribute()]
     [global::System.Diagnostics.DebuggerStepThroughAttribute()]
     [global::System.ComponentModel.DesignerCategoryAttribute("code")]
-    [global::System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://elvaren.at/smartDeviceService/v1")]
+    [global::System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://device-services.example/2023/09/19/synergia/")]
     public partial class deleteDataResponse {
         
         /// <summary>
@@ -1052,7 +1052,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20230919 {
     [global::System.SerializableAttribute()]
     [global::System.Diagnostics.DebuggerStepThroughAttribute()]
     [global::System.ComponentModel.DesignerCategoryAttribute("code")]
-    [global::System.Xml.Serialization.XmlTypeAttribute("UnitConvertRequest", AnonymousType=true, Namespace="http://elvaren.at/smartDeviceService/v1")]
+    [global::System.Xml.Serialization.XmlTypeAttribute("UnitConvertRequest", AnonymousType=true, Namespace="http://device-services.example/2023/09/19/synergia/")]
     public partial class unitConvertRequest {
         
         /// <summary>
@@ -1124,7 +1124,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20230919 {
     [global::System.SerializableAttribute()]
     [global::System.Diagnostics.DebuggerStepThroughAttribute()]
     [global::System.ComponentModel.DesignerCategoryAttribute("code")]
-    [global::System.Xml.Serialization.XmlTypeAttribute("UnitConvertResult", AnonymousType=true, Namespace="http://elvaren.at/smartDeviceService/v1")]
+    [global::System.Xml.Serialization.XmlTypeAttribute("UnitConvertResult", AnonymousType=true, Namespace="http://device-services.example/2023/09/19/synergia/")]
     public partial class unitConvertResult {
         
         private double outputValueField;
@@ -1194,7 +1194,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20230919 {
     [global::System.SerializableAttribute()]
     [global::System.Diagnostics.DebuggerStepThroughAttribute()]
     [global::System.ComponentModel.DesignerCategoryAttribute("code")]
-    [global::System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://elvaren.at/smartDeviceService/v1")]
+    [global::System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://device-services.example/2023/09/19/synergia/")]
     public partial class unitConvertResponse {
         
         /// <summary>
@@ -1233,7 +1233,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20230919 {
     [global::System.SerializableAttribute()]
     [global::System.Diagnostics.DebuggerStepThroughAttribute()]
     [global::System.ComponentModel.DesignerCategoryAttribute("code")]
-    [global::System.Xml.Serialization.XmlRootAttribute("systemTime", Namespace="http://elvaren.at/smartDeviceService/v1", IsNullable=false)]
+    [global::System.Xml.Serialization.XmlRootAttribute("systemTime", Namespace="http://device-services.example/2023/09/19/synergia/", IsNullable=false)]
     public partial class systemTime {
         
         /// <summary>
@@ -1284,7 +1284,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20230919 {
     [global::System.SerializableAttribute()]
     [global::System.Diagnostics.DebuggerStepThroughAttribute()]
     [global::System.ComponentModel.DesignerCategoryAttribute("code")]
-    [global::System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://elvaren.at/smartDeviceService/v1")]
+    [global::System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://device-services.example/2023/09/19/synergia/")]
     public partial class systemTimeResponse {
         
         private string deviceHWIdentifierField;
@@ -1306,7 +1306,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20230919 {
     [global::System.SerializableAttribute()]
     [global::System.Diagnostics.DebuggerStepThroughAttribute()]
     [global::System.ComponentModel.DesignerCategoryAttribute("code")]
-    [global::System.Xml.Serialization.XmlRootAttribute("showLicenses", Namespace="http://elvaren.at/smartDeviceService/v1", IsNullable=false)]
+    [global::System.Xml.Serialization.XmlRootAttribute("showLicenses", Namespace="http://device-services.example/2023/09/19/synergia/", IsNullable=false)]
     public partial class showLicenses {
         
         /// <summary>
@@ -1344,7 +1344,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20230919 {
     [global::System.SerializableAttribute()]
     [global::System.Diagnostics.DebuggerStepThroughAttribute()]
     [global::System.ComponentModel.DesignerCategoryAttribute("code")]
-    [global::System.Xml.Serialization.XmlRootAttribute("addLicenses", Namespace="http://elvaren.at/smartDeviceService/v1", IsNullable=false)]
+    [global::System.Xml.Serialization.XmlRootAttribute("addLicenses", Namespace="http://device-services.example/2023/09/19/synergia/", IsNullable=false)]
     public partial class addLicenses {
         
         /// <summary>
@@ -1403,7 +1403,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20230919 {
     [global::System.SerializableAttribute()]
     [global::System.Diagnostics.DebuggerStepThroughAttribute()]
     [global::System.ComponentModel.DesignerCategoryAttribute("code")]
-    [global::System.Xml.Serialization.XmlRootAttribute("deleteLicenses", Namespace="http://elvaren.at/smartDeviceService/v1", IsNullable=false)]
+    [global::System.Xml.Serialization.XmlRootAttribute("deleteLicenses", Namespace="http://device-services.example/2023/09/19/synergia/", IsNullable=false)]
     public partial class deleteLicenses {
         
         /// <summary>
@@ -1460,7 +1460,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20230919 {
     [global::System.SerializableAttribute()]
     [global::System.Diagnostics.DebuggerStepThroughAttribute()]
     [global::System.ComponentModel.DesignerCategoryAttribute("code")]
-    [global::System.Xml.Serialization.XmlTypeAttribute("typeLicense", Namespace="http://elvaren.at/smartDeviceService/v1")]
+    [global::System.Xml.Serialization.XmlTypeAttribute("typeLicense", Namespace="http://device-services.example/2023/09/19/synergia/")]
     public partial class typeLicense {
         
         /// <summary>
@@ -1589,7 +1589,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20230919 {
     [global::System.SerializableAttribute()]
     [global::System.Diagnostics.DebuggerStepThroughAttribute()]
     [global::System.ComponentModel.DesignerCategoryAttribute("code")]
-    [global::System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://elvaren.at/smartDeviceService/v1")]
+    [global::System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://device-services.example/2023/09/19/synergia/")]
     public partial class licensesResponse {
         
         /// <summary>
@@ -1629,7 +1629,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20230919 {
     [global::System.SerializableAttribute()]
     [global::System.Diagnostics.DebuggerStepThroughAttribute()]
     [global::System.ComponentModel.DesignerCategoryAttribute("code")]
-    [global::System.Xml.Serialization.XmlRootAttribute("timeZoneInfo", Namespace="http://elvaren.at/smartDeviceService/v1", IsNullable=false)]
+    [global::System.Xml.Serialization.XmlRootAttribute("timeZoneInfo", Namespace="http://device-services.example/2023/09/19/synergia/", IsNullable=false)]
     public partial class timeZoneInfoRequest {
         
         /// <summary>
@@ -1667,7 +1667,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20230919 {
     [global::System.SerializableAttribute()]
     [global::System.Diagnostics.DebuggerStepThroughAttribute()]
     [global::System.ComponentModel.DesignerCategoryAttribute("code")]
-    [global::System.Xml.Serialization.XmlRootAttribute("liveViewData", Namespace="http://elvaren.at/smartDeviceService/v1", IsNullable=false)]
+    [global::System.Xml.Serialization.XmlRootAttribute("liveViewData", Namespace="http://device-services.example/2023/09/19/synergia/", IsNullable=false)]
     public partial class liveViewData {
         
         /// <summary>
@@ -1705,7 +1705,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20230919 {
     [global::System.SerializableAttribute()]
     [global::System.Diagnostics.DebuggerStepThroughAttribute()]
     [global::System.ComponentModel.DesignerCategoryAttribute("code")]
-    [global::System.Xml.Serialization.XmlTypeAttribute("LiveViewDataResponseTypeLiveViewData", Namespace="http://elvaren.at/smartDeviceService/v1")]
+    [global::System.Xml.Serialization.XmlTypeAttribute("LiveViewDataResponseTypeLiveViewData", Namespace="http://device-services.example/2023/09/19/synergia/")]
     public partial class LiveViewDataType {
         
         /// <summary>
@@ -1731,7 +1731,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20230919 {
     [global::System.SerializableAttribute()]
     [global::System.Diagnostics.DebuggerStepThroughAttribute()]
     [global::System.ComponentModel.DesignerCategoryAttribute("code")]
-    [global::System.Xml.Serialization.XmlTypeAttribute("TaskSchedulerInfoRequest", AnonymousType=true, Namespace="http://elvaren.at/smartDeviceService/v1")]
+    [global::System.Xml.Serialization.XmlTypeAttribute("TaskSchedulerInfoRequest", AnonymousType=true, Namespace="http://device-services.example/2023/09/19/synergia/")]
     public partial class taskSchedulerInfoRequest {
         
         /// <summary>
@@ -1758,7 +1758,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20230919 {
     [global::System.SerializableAttribute()]
     [global::System.Diagnostics.DebuggerStepThroughAttribute()]
     [global::System.ComponentModel.DesignerCategoryAttribute("code")]
-    [global::System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://elvaren.at/smartDeviceService/v1")]
+    [global::System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://device-services.example/2023/09/19/synergia/")]
     public partial class taskSchedulerInfoResponse {
         
         /// <summary>
@@ -1798,7 +1798,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20230919 {
     [global::System.SerializableAttribute()]
     [global::System.Diagnostics.DebuggerStepThroughAttribute()]
     [global::System.ComponentModel.DesignerCategoryAttribute("code")]
-    [global::System.Xml.Serialization.XmlTypeAttribute("LiveCharacteristicValueRequestTypeLiveCharacteristicValueRequest", AnonymousType=true, Namespace="http://elvaren.at/smartDeviceService/v1")]
+    [global::System.Xml.Serialization.XmlTypeAttribute("LiveCharacteristicValueRequestTypeLiveCharacteristicValueRequest", AnonymousType=true, Namespace="http://device-services.example/2023/09/19/synergia/")]
     public partial class liveCharacteristicValueRequestTypeLiveCharacteristicValueRequest {
         
         /// <summary>
@@ -1841,7 +1841,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20230919 {
     [global::System.SerializableAttribute()]
     [global::System.Diagnostics.DebuggerStepThroughAttribute()]
     [global::System.ComponentModel.DesignerCategoryAttribute("code")]
-    [global::System.Xml.Serialization.XmlRootAttribute("liveCharacteristicValue", Namespace="http://elvaren.at/smartDeviceService/v1", IsNullable=false)]
+    [global::System.Xml.Serialization.XmlRootAttribute("liveCharacteristicValue", Namespace="http://device-services.example/2023/09/19/synergia/", IsNullable=false)]
     public partial class liveCharacteristicValue {
         
         /// <summary>
@@ -1881,7 +1881,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20230919 {
     [global::System.SerializableAttribute()]
     [global::System.Diagnostics.DebuggerStepThroughAttribute()]
     [global::System.ComponentModel.DesignerCategoryAttribute("code")]
-    [global::System.Xml.Serialization.XmlTypeAttribute("LiveCharacteristicValueDataType", Namespace="http://elvaren.at/smartDeviceService/v1")]
+    [global::System.Xml.Serialization.XmlTypeAttribute("LiveCharacteristicValueDataType", Namespace="http://device-services.example/2023/09/19/synergia/")]
     public partial class LiveCharacteristicValueDataType : liveCharacteristicValueRequestTypeLiveCharacteristicValueRequest {
         
         /// <summary>
@@ -1938,7 +1938,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20230919 {
     [global::System.SerializableAttribute()]
     [global::System.Diagnostics.DebuggerStepThroughAttribute()]
     [global::System.ComponentModel.DesignerCategoryAttribute("code")]
-    [global::System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://elvaren.at/smartDeviceService/v1")]
+    [global::System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://device-services.example/2023/09/19/synergia/")]
     public partial class liveOutputValue {
         
         /// <summary>
@@ -1976,7 +1976,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20230919 {
     [global::System.SerializableAttribute()]
     [global::System.Diagnostics.DebuggerStepThroughAttribute()]
     [global::System.ComponentModel.DesignerCategoryAttribute("code")]
-    [global::System.Xml.Serialization.XmlTypeAttribute("LiveOutputValueRequestLiveOutputValueRequest", Namespace="http://elvaren.at/smartDeviceService/v1")]
+    [global::System.Xml.Serialization.XmlTypeAttribute("LiveOutputValueRequestLiveOutputValueRequest", Namespace="http://device-services.example/2023/09/19/synergia/")]
     public partial class liveOutputValueRequestLiveOutputValueRequest {
         
         /// <summary>
@@ -2014,7 +2014,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20230919 {
     [global::System.SerializableAttribute()]
     [global::System.Diagnostics.DebuggerStepThroughAttribute()]
     [global::System.ComponentModel.DesignerCategoryAttribute("code")]
-    [global::System.Xml.Serialization.XmlTypeAttribute("LiveOutputValueDataType", Namespace="http://elvaren.at/smartDeviceService/v1")]
+    [global::System.Xml.Serialization.XmlTypeAttribute("LiveOutputValueDataType", Namespace="http://device-services.example/2023/09/19/synergia/")]
     public partial class LiveOutputValueDataType : taskSchedulerInfoResponseTypeTaskInfoOutput {
         
         /// <summary>
@@ -2040,7 +2040,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20230919 {
     [global::System.SerializableAttribute()]
     [global::System.Diagnostics.DebuggerStepThroughAttribute()]
     [global::System.ComponentModel.DesignerCategoryAttribute("code")]
-    [global::System.Xml.Serialization.XmlRootAttribute("loadSignal", Namespace="http://elvaren.at/smartDeviceService/v1", IsNullable=false)]
+    [global::System.Xml.Serialization.XmlRootAttribute("loadSignal", Namespace="http://device-services.example/2023/09/19/synergia/", IsNullable=false)]
     public partial class loadSignalRequest {
         
         /// <summary>
@@ -2078,7 +2078,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20230919 {
     [global::System.SerializableAttribute()]
     [global::System.Diagnostics.DebuggerStepThroughAttribute()]
     [global::System.ComponentModel.DesignerCategoryAttribute("code")]
-    [global::System.Xml.Serialization.XmlRootAttribute("loadTimeSignal", Namespace="http://elvaren.at/smartDeviceService/v1", IsNullable=false)]
+    [global::System.Xml.Serialization.XmlRootAttribute("loadTimeSignal", Namespace="http://device-services.example/2023/09/19/synergia/", IsNullable=false)]
     public partial class loadTimeSignalRequest {
         
         /// <summary>
@@ -2129,7 +2129,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20230919 {
     [global::System.SerializableAttribute()]
     [global::System.Diagnostics.DebuggerStepThroughAttribute()]
     [global::System.ComponentModel.DesignerCategoryAttribute("code")]
-    [global::System.Xml.Serialization.XmlRootAttribute("loadClassificationMatrices", Namespace="http://elvaren.at/smartDeviceService/v1", IsNullable=false)]
+    [global::System.Xml.Serialization.XmlRootAttribute("loadClassificationMatrices", Namespace="http://device-services.example/2023/09/19/synergia/", IsNullable=false)]
     public partial class loadClassificationMatricesRequest {
         
         /// <summary>
@@ -2168,7 +2168,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20230919 {
     [global::System.SerializableAttribute()]
     [global::System.Diagnostics.DebuggerStepThroughAttribute()]
     [global::System.ComponentModel.DesignerCategoryAttribute("code")]
-    [global::System.Xml.Serialization.XmlRootAttribute("loadTrend", Namespace="http://elvaren.at/smartDeviceService/v1", IsNullable=false)]
+    [global::System.Xml.Serialization.XmlRootAttribute("loadTrend", Namespace="http://device-services.example/2023/09/19/synergia/", IsNullable=false)]
     public partial class loadTrendRequest {
         
         /// <summary>
@@ -2206,7 +2206,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20230919 {
     [global::System.SerializableAttribute()]
     [global::System.Diagnostics.DebuggerStepThroughAttribute()]
     [global::System.ComponentModel.DesignerCategoryAttribute("code")]
-    [global::System.Xml.Serialization.XmlRootAttribute("loadAlarmValues", Namespace="http://elvaren.at/smartDeviceService/v1", IsNullable=false)]
+    [global::System.Xml.Serialization.XmlRootAttribute("loadAlarmValues", Namespace="http://device-services.example/2023/09/19/synergia/", IsNullable=false)]
     public partial class loadAlarmValuesRequest {
         
         /// <summary>
@@ -2244,7 +2244,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20230919 {
     [global::System.SerializableAttribute()]
     [global::System.Diagnostics.DebuggerStepThroughAttribute()]
     [global::System.ComponentModel.DesignerCategoryAttribute("code")]
-    [global::System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://elvaren.at/smartDeviceService/v1")]
+    [global::System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://device-services.example/2023/09/19/synergia/")]
     public partial class loadAlarmValuesResponse {
         
         /// <summary>
@@ -2398,7 +2398,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20230919 {
     [global::System.SerializableAttribute()]
     [global::System.Diagnostics.DebuggerStepThroughAttribute()]
     [global::System.ComponentModel.DesignerCategoryAttribute("code")]
-    [global::System.Xml.Serialization.XmlRootAttribute("resetAlarmStatus", Namespace="http://elvaren.at/smartDeviceService/v1", IsNullable=false)]
+    [global::System.Xml.Serialization.XmlRootAttribute("resetAlarmStatus", Namespace="http://device-services.example/2023/09/19/synergia/", IsNullable=false)]
     public partial class resetAlarmStatusRequest {
         
         /// <summary>
@@ -2436,7 +2436,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20230919 {
     [global::System.SerializableAttribute()]
     [global::System.Diagnostics.DebuggerStepThroughAttribute()]
     [global::System.ComponentModel.DesignerCategoryAttribute("code")]
-    [global::System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://elvaren.at/smartDeviceService/v1")]
+    [global::System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://device-services.example/2023/09/19/synergia/")]
     public partial class resetAlarmStatusResponse {
         
         private string deviceHWIdentifierField;
@@ -2458,7 +2458,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20230919 {
     [global::System.SerializableAttribute()]
     [global::System.Diagnostics.DebuggerStepThroughAttribute()]
     [global::System.ComponentModel.DesignerCategoryAttribute("code")]
-    [global::System.Xml.Serialization.XmlRootAttribute("startLearningMode", Namespace="http://elvaren.at/smartDeviceService/v1", IsNullable=false)]
+    [global::System.Xml.Serialization.XmlRootAttribute("startLearningMode", Namespace="http://device-services.example/2023/09/19/synergia/", IsNullable=false)]
     public partial class startLearningModeRequest {
         
         /// <summary>
@@ -2509,7 +2509,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20230919 {
     [global::System.SerializableAttribute()]
     [global::System.Diagnostics.DebuggerStepThroughAttribute()]
     [global::System.ComponentModel.DesignerCategoryAttribute("code")]
-    [global::System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://elvaren.at/smartDeviceService/v1")]
+    [global::System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://device-services.example/2023/09/19/synergia/")]
     public partial class startLearningModeResponse {
         
         private string deviceHWIdentifierField;
@@ -2531,7 +2531,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20230919 {
     [global::System.SerializableAttribute()]
     [global::System.Diagnostics.DebuggerStepThroughAttribute()]
     [global::System.ComponentModel.DesignerCategoryAttribute("code")]
-    [global::System.Xml.Serialization.XmlRootAttribute("interruptMeasurement", Namespace="http://elvaren.at/smartDeviceService/v1", IsNullable=false)]
+    [global::System.Xml.Serialization.XmlRootAttribute("interruptMeasurement", Namespace="http://device-services.example/2023/09/19/synergia/", IsNullable=false)]
     public partial class interruptMeasurementRequest {
         
         /// <summary>
@@ -2582,7 +2582,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20230919 {
     [global::System.SerializableAttribute()]
     [global::System.Diagnostics.DebuggerStepThroughAttribute()]
     [global::System.ComponentModel.DesignerCategoryAttribute("code")]
-    [global::System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://elvaren.at/smartDeviceService/v1")]
+    [global::System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://device-services.example/2023/09/19/synergia/")]
     public partial class interruptMeasurementResponse {
         
         private string deviceHWIdentifierField;
@@ -2604,7 +2604,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20230919 {
     [global::System.SerializableAttribute()]
     [global::System.Diagnostics.DebuggerStepThroughAttribute()]
     [global::System.ComponentModel.DesignerCategoryAttribute("code")]
-    [global::System.Xml.Serialization.XmlRootAttribute("testExternalDeviceConnection", Namespace="http://elvaren.at/smartDeviceService/v1", IsNullable=false)]
+    [global::System.Xml.Serialization.XmlRootAttribute("testExternalDeviceConnection", Namespace="http://device-services.example/2023/09/19/synergia/", IsNullable=false)]
     public partial class testExternalDeviceConnectionRequest {
         
         /// <summary>
@@ -2689,7 +2689,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20230919 {
     [global::System.SerializableAttribute()]
     [global::System.Diagnostics.DebuggerStepThroughAttribute()]
     [global::System.ComponentModel.DesignerCategoryAttribute("code")]
-    [global::System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://elvaren.at/smartDeviceService/v1")]
+    [global::System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://device-services.example/2023/09/19/synergia/")]
     public partial class testExternalDeviceConnectionResponse {
         
         private string deviceHWIdentifierField;
@@ -2711,7 +2711,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20230919 {
     [global::System.SerializableAttribute()]
     [global::System.Diagnostics.DebuggerStepThroughAttribute()]
     [global::System.ComponentModel.DesignerCategoryAttribute("code")]
-    [global::System.Xml.Serialization.XmlRootAttribute("testOutput", Namespace="http://elvaren.at/smartDeviceService/v1", IsNullable=false)]
+    [global::System.Xml.Serialization.XmlRootAttribute("testOutput", Namespace="http://device-services.example/2023/09/19/synergia/", IsNullable=false)]
     public partial class testOutputRequest {
         
         /// <summary>
@@ -2783,7 +2783,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20230919 {
     [global::System.SerializableAttribute()]
     [global::System.Diagnostics.DebuggerStepThroughAttribute()]
     [global::System.ComponentModel.DesignerCategoryAttribute("code")]
-    [global::System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://elvaren.at/smartDeviceService/v1")]
+    [global::System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://device-services.example/2023/09/19/synergia/")]
     public partial class testOutputResponse {
         
         private string deviceHWIdentifierField;
@@ -2805,7 +2805,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20230919 {
     [global::System.SerializableAttribute()]
     [global::System.Diagnostics.DebuggerStepThroughAttribute()]
     [global::System.ComponentModel.DesignerCategoryAttribute("code")]
-    [global::System.Xml.Serialization.XmlRootAttribute("moduleIdentify", Namespace="http://elvaren.at/smartDeviceService/v1", IsNullable=false)]
+    [global::System.Xml.Serialization.XmlRootAttribute("moduleIdentify", Namespace="http://device-services.example/2023/09/19/synergia/", IsNullable=false)]
     public partial class moduleIdentifyRequest {
         
         /// <summary>
@@ -2856,7 +2856,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20230919 {
     [global::System.SerializableAttribute()]
     [global::System.Diagnostics.DebuggerStepThroughAttribute()]
     [global::System.ComponentModel.DesignerCategoryAttribute("code")]
-    [global::System.Xml.Serialization.XmlRootAttribute("changeModuleParameter", Namespace="http://elvaren.at/smartDeviceService/v1", IsNullable=false)]
+    [global::System.Xml.Serialization.XmlRootAttribute("changeModuleParameter", Namespace="http://device-services.example/2023/09/19/synergia/", IsNullable=false)]
     public partial class changeModuleParameterRequest {
         
         /// <summary>
@@ -2951,7 +2951,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20230919 {
     [global::System.SerializableAttribute()]
     [global::System.Diagnostics.DebuggerStepThroughAttribute()]
     [global::System.ComponentModel.DesignerCategoryAttribute("code")]
-    [global::System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://elvaren.at/smartDeviceService/v1")]
+    [global::System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://device-services.example/2023/09/19/synergia/")]
     public partial class changeModuleParameterResponse {
         
         private string deviceHWIdentifierField;
@@ -2973,7 +2973,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20230919 {
     [global::System.SerializableAttribute()]
     [global::System.Diagnostics.DebuggerStepThroughAttribute()]
     [global::System.ComponentModel.DesignerCategoryAttribute("code")]
-    [global::System.Xml.Serialization.XmlRootAttribute("deleteModule", Namespace="http://elvaren.at/smartDeviceService/v1", IsNullable=false)]
+    [global::System.Xml.Serialization.XmlRootAttribute("deleteModule", Namespace="http://device-services.example/2023/09/19/synergia/", IsNullable=false)]
     public partial class deleteModuleRequest {
         
         /// <summary>
@@ -3025,7 +3025,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20230919 {
     [global::System.SerializableAttribute()]
     [global::System.Diagnostics.DebuggerStepThroughAttribute()]
     [global::System.ComponentModel.DesignerCategoryAttribute("code")]
-    [global::System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://elvaren.at/smartDeviceService/v1")]
+    [global::System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://device-services.example/2023/09/19/synergia/")]
     public partial class deleteModuleResponse {
         
         private string deviceHWIdentifierField;
@@ -3047,7 +3047,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20230919 {
     [global::System.SerializableAttribute()]
     [global::System.Diagnostics.DebuggerStepThroughAttribute()]
     [global::System.ComponentModel.DesignerCategoryAttribute("code")]
-    [global::System.Xml.Serialization.XmlRootAttribute("resetDevice", Namespace="http://elvaren.at/smartDeviceService/v1", IsNullable=false)]
+    [global::System.Xml.Serialization.XmlRootAttribute("resetDevice", Namespace="http://device-services.example/2023/09/19/synergia/", IsNullable=false)]
     public partial class resetDeviceRequest {
         
         /// <summary>
@@ -3085,7 +3085,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20230919 {
     [global::System.SerializableAttribute()]
     [global::System.Diagnostics.DebuggerStepThroughAttribute()]
     [global::System.ComponentModel.DesignerCategoryAttribute("code")]
-    [global::System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://elvaren.at/smartDeviceService/v1")]
+    [global::System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://device-services.example/2023/09/19/synergia/")]
     public partial class resetDeviceResponse {
         
         private string deviceHWIdentifierField;
@@ -3107,7 +3107,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20230919 {
     [global::System.SerializableAttribute()]
     [global::System.Diagnostics.DebuggerStepThroughAttribute()]
     [global::System.ComponentModel.DesignerCategoryAttribute("code")]
-    [global::System.Xml.Serialization.XmlRootAttribute("deleteUnusedBearings", Namespace="http://elvaren.at/smartDeviceService/v1", IsNullable=false)]
+    [global::System.Xml.Serialization.XmlRootAttribute("deleteUnusedBearings", Namespace="http://device-services.example/2023/09/19/synergia/", IsNullable=false)]
     public partial class deleteUnusedBearingsRequest {
         
         /// <summary>
@@ -3145,7 +3145,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20230919 {
     [global::System.SerializableAttribute()]
     [global::System.Diagnostics.DebuggerStepThroughAttribute()]
     [global::System.ComponentModel.DesignerCategoryAttribute("code")]
-    [global::System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://elvaren.at/smartDeviceService/v1")]
+    [global::System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://device-services.example/2023/09/19/synergia/")]
     public partial class deleteUnusedBearingsResponse {
         
         private string deviceHWIdentifierField;
@@ -3167,7 +3167,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20230919 {
     [global::System.SerializableAttribute()]
     [global::System.Diagnostics.DebuggerStepThroughAttribute()]
     [global::System.ComponentModel.DesignerCategoryAttribute("code")]
-    [global::System.Xml.Serialization.XmlRootAttribute("fileUpload", Namespace="http://elvaren.at/smartDeviceService/v1", IsNullable=false)]
+    [global::System.Xml.Serialization.XmlRootAttribute("fileUpload", Namespace="http://device-services.example/2023/09/19/synergia/", IsNullable=false)]
     public partial class fileUploadRequest {
         
         /// <summary>
@@ -3218,7 +3218,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20230919 {
     [global::System.SerializableAttribute()]
     [global::System.Diagnostics.DebuggerStepThroughAttribute()]
     [global::System.ComponentModel.DesignerCategoryAttribute("code")]
-    [global::System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://elvaren.at/smartDeviceService/v1")]
+    [global::System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://device-services.example/2023/09/19/synergia/")]
     public partial class fileUploadResponse {
         
         private string deviceHWIdentifierField;
@@ -3240,7 +3240,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20230919 {
     [global::System.SerializableAttribute()]
     [global::System.Diagnostics.DebuggerStepThroughAttribute()]
     [global::System.ComponentModel.DesignerCategoryAttribute("code")]
-    [global::System.Xml.Serialization.XmlRootAttribute("resetHourMeter", Namespace="http://elvaren.at/smartDeviceService/v1", IsNullable=false)]
+    [global::System.Xml.Serialization.XmlRootAttribute("resetHourMeter", Namespace="http://device-services.example/2023/09/19/synergia/", IsNullable=false)]
     public partial class resetHourMeterRequest {
         
         /// <summary>
@@ -3305,7 +3305,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20230919 {
     [global::System.SerializableAttribute()]
     [global::System.Diagnostics.DebuggerStepThroughAttribute()]
     [global::System.ComponentModel.DesignerCategoryAttribute("code")]
-    [global::System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://elvaren.at/smartDeviceService/v1")]
+    [global::System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://device-services.example/2023/09/19/synergia/")]
     public partial class resetHourMeterResponse {
         
         private string deviceHWIdentifierField;
@@ -3327,7 +3327,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20230919 {
     [global::System.SerializableAttribute()]
     [global::System.Diagnostics.DebuggerStepThroughAttribute()]
     [global::System.ComponentModel.DesignerCategoryAttribute("code")]
-    [global::System.Xml.Serialization.XmlRootAttribute("manualJobTrigger", Namespace="http://elvaren.at/smartDeviceService/v1", IsNullable=false)]
+    [global::System.Xml.Serialization.XmlRootAttribute("manualJobTrigger", Namespace="http://device-services.example/2023/09/19/synergia/", IsNullable=false)]
     public partial class manualJobTriggerRequest {
         
         /// <summary>
@@ -3383,7 +3383,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20230919 {
     [global::System.SerializableAttribute()]
     [global::System.Diagnostics.DebuggerStepThroughAttribute()]
     [global::System.ComponentModel.DesignerCategoryAttribute("code")]
-    [global::System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://elvaren.at/smartDeviceService/v1")]
+    [global::System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://device-services.example/2023/09/19/synergia/")]
     public partial class manualJobTriggerResponse {
         
         private string deviceHWIdentifierField;
@@ -3405,7 +3405,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20230919 {
     [global::System.SerializableAttribute()]
     [global::System.Diagnostics.DebuggerStepThroughAttribute()]
     [global::System.ComponentModel.DesignerCategoryAttribute("code")]
-    [global::System.Xml.Serialization.XmlRootAttribute("externalDeviceInfo", Namespace="http://elvaren.at/smartDeviceService/v1", IsNullable=false)]
+    [global::System.Xml.Serialization.XmlRootAttribute("externalDeviceInfo", Namespace="http://device-services.example/2023/09/19/synergia/", IsNullable=false)]
     public partial class externalDeviceInfoRequest {
         
         /// <summary>
@@ -3460,7 +3460,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20230919 {
     [global::System.SerializableAttribute()]
     [global::System.Diagnostics.DebuggerStepThroughAttribute()]
     [global::System.ComponentModel.DesignerCategoryAttribute("code")]
-    [global::System.Xml.Serialization.XmlTypeAttribute("externalDeviceInfoResponseTypeExternalDevice", Namespace="http://elvaren.at/smartDeviceService/v1")]
+    [global::System.Xml.Serialization.XmlTypeAttribute("externalDeviceInfoResponseTypeExternalDevice", Namespace="http://device-services.example/2023/09/19/synergia/")]
     public partial class ExternalDeviceInfoType {
         
         /// <summary>
@@ -3542,7 +3542,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20230919 {
     [global::System.SerializableAttribute()]
     [global::System.Diagnostics.DebuggerStepThroughAttribute()]
     [global::System.ComponentModel.DesignerCategoryAttribute("code")]
-    [global::System.Xml.Serialization.XmlRootAttribute("commitOilChange", Namespace="http://elvaren.at/smartDeviceService/v1", IsNullable=false)]
+    [global::System.Xml.Serialization.XmlRootAttribute("commitOilChange", Namespace="http://device-services.example/2023/09/19/synergia/", IsNullable=false)]
     public partial class commitOilChangeRequest {
         
         /// <summary>
@@ -3607,7 +3607,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20230919 {
     [global::System.SerializableAttribute()]
     [global::System.Diagnostics.DebuggerStepThroughAttribute()]
     [global::System.ComponentModel.DesignerCategoryAttribute("code")]
-    [global::System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://elvaren.at/smartDeviceService/v1")]
+    [global::System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://device-services.example/2023/09/19/synergia/")]
     public partial class commitOilChangeResponse {
         
         private string deviceHWIdentifierField;
@@ -3629,7 +3629,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20230919 {
     [global::System.SerializableAttribute()]
     [global::System.Diagnostics.DebuggerStepThroughAttribute()]
     [global::System.ComponentModel.DesignerCategoryAttribute("code")]
-    [global::System.Xml.Serialization.XmlRootAttribute("loadBearingManufacturer", Namespace="http://elvaren.at/smartDeviceService/v1", IsNullable=false)]
+    [global::System.Xml.Serialization.XmlRootAttribute("loadBearingManufacturer", Namespace="http://device-services.example/2023/09/19/synergia/", IsNullable=false)]
     public partial class loadBearingManufacturerRequest {
         
         /// <summary>
@@ -3667,7 +3667,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20230919 {
     [global::System.SerializableAttribute()]
     [global::System.Diagnostics.DebuggerStepThroughAttribute()]
     [global::System.ComponentModel.DesignerCategoryAttribute("code")]
-    [global::System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://elvaren.at/smartDeviceService/v1")]
+    [global::System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://device-services.example/2023/09/19/synergia/")]
     public partial class loadBearingManufacturerResponse {
         
         /// <summary>
@@ -3706,7 +3706,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20230919 {
     [global::System.SerializableAttribute()]
     [global::System.Diagnostics.DebuggerStepThroughAttribute()]
     [global::System.ComponentModel.DesignerCategoryAttribute("code")]
-    [global::System.Xml.Serialization.XmlRootAttribute("storeBearingManufacturer", Namespace="http://elvaren.at/smartDeviceService/v1", IsNullable=false)]
+    [global::System.Xml.Serialization.XmlRootAttribute("storeBearingManufacturer", Namespace="http://device-services.example/2023/09/19/synergia/", IsNullable=false)]
     public partial class storeBearingManufacturerRequest {
         
         /// <summary>
@@ -3775,7 +3775,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20230919 {
     [global::System.SerializableAttribute()]
     [global::System.Diagnostics.DebuggerStepThroughAttribute()]
     [global::System.ComponentModel.DesignerCategoryAttribute("code")]
-    [global::System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://elvaren.at/smartDeviceService/v1")]
+    [global::System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://device-services.example/2023/09/19/synergia/")]
     public partial class storeBearingManufacturerResponse {
         
         private string deviceHWIdentifierField;
@@ -3797,7 +3797,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20230919 {
     [global::System.SerializableAttribute()]
     [global::System.Diagnostics.DebuggerStepThroughAttribute()]
     [global::System.ComponentModel.DesignerCategoryAttribute("code")]
-    [global::System.Xml.Serialization.XmlRootAttribute("loadBearingCache", Namespace="http://elvaren.at/smartDeviceService/v1", IsNullable=false)]
+    [global::System.Xml.Serialization.XmlRootAttribute("loadBearingCache", Namespace="http://device-services.example/2023/09/19/synergia/", IsNullable=false)]
     public partial class loadBearingCacheRequest {
         
         /// <summary>
@@ -3835,7 +3835,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20230919 {
     [global::System.SerializableAttribute()]
     [global::System.Diagnostics.DebuggerStepThroughAttribute()]
     [global::System.ComponentModel.DesignerCategoryAttribute("code")]
-    [global::System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://elvaren.at/smartDeviceService/v1")]
+    [global::System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://device-services.example/2023/09/19/synergia/")]
     public partial class loadBearingCacheResponse {
         
         /// <summary>
@@ -3875,7 +3875,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20230919 {
     [global::System.SerializableAttribute()]
     [global::System.Diagnostics.DebuggerStepThroughAttribute()]
     [global::System.ComponentModel.DesignerCategoryAttribute("code")]
-    [global::System.Xml.Serialization.XmlRootAttribute("storeBearingCache", Namespace="http://elvaren.at/smartDeviceService/v1", IsNullable=false)]
+    [global::System.Xml.Serialization.XmlRootAttribute("storeBearingCache", Namespace="http://device-services.example/2023/09/19/synergia/", IsNullable=false)]
     public partial class storeBearingCacheRequest {
         
         /// <summary>
@@ -3945,7 +3945,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20230919 {
     [global::System.SerializableAttribute()]
     [global::System.Diagnostics.DebuggerStepThroughAttribute()]
     [global::System.ComponentModel.DesignerCategoryAttribute("code")]
-    [global::System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://elvaren.at/smartDeviceService/v1")]
+    [global::System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://device-services.example/2023/09/19/synergia/")]
     public partial class storeBearingCacheResponse {
         
         private string deviceHWIdentifierField;
@@ -3967,7 +3967,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20230919 {
     [global::System.SerializableAttribute()]
     [global::System.Diagnostics.DebuggerStepThroughAttribute()]
     [global::System.ComponentModel.DesignerCategoryAttribute("code")]
-    [global::System.Xml.Serialization.XmlRootAttribute("loadJobData", Namespace="http://elvaren.at/smartDeviceService/v1", IsNullable=false)]
+    [global::System.Xml.Serialization.XmlRootAttribute("loadJobData", Namespace="http://device-services.example/2023/09/19/synergia/", IsNullable=false)]
     public partial class loadJobDataRequest {
         
         /// <summary>
@@ -4018,7 +4018,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20230919 {
     [global::System.SerializableAttribute()]
     [global::System.Diagnostics.DebuggerStepThroughAttribute()]
     [global::System.ComponentModel.DesignerCategoryAttribute("code")]
-    [global::System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://elvaren.at/smartDeviceService/v1")]
+    [global::System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://device-services.example/2023/09/19/synergia/")]
     public partial class loadJobDataResponse {
         
         /// <summary>
@@ -4058,7 +4058,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20230919 {
     [global::System.SerializableAttribute()]
     [global::System.Diagnostics.DebuggerStepThroughAttribute()]
     [global::System.ComponentModel.DesignerCategoryAttribute("code")]
-    [global::System.Xml.Serialization.XmlRootAttribute("loadCharacteristicValueData", Namespace="http://elvaren.at/smartDeviceService/v1", IsNullable=false)]
+    [global::System.Xml.Serialization.XmlRootAttribute("loadCharacteristicValueData", Namespace="http://device-services.example/2023/09/19/synergia/", IsNullable=false)]
     public partial class loadCharacteristicValueDataRequest {
         
         /// <summary>
@@ -4109,7 +4109,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20230919 {
     [global::System.SerializableAttribute()]
     [global::System.Diagnostics.DebuggerStepThroughAttribute()]
     [global::System.ComponentModel.DesignerCategoryAttribute("code")]
-    [global::System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://elvaren.at/smartDeviceService/v1")]
+    [global::System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://device-services.example/2023/09/19/synergia/")]
     public partial class loadCharacteristicValueDataResponse {
         
         private loadCharacteristicValueDataResponseTypeFileItem[] filesField;
@@ -4145,7 +4145,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20230919 {
     [global::System.SerializableAttribute()]
     [global::System.Diagnostics.DebuggerStepThroughAttribute()]
     [global::System.ComponentModel.DesignerCategoryAttribute("code")]
-    [global::System.Xml.Serialization.XmlRootAttribute("loadMeasurementData", Namespace="http://elvaren.at/smartDeviceService/v1", IsNullable=false)]
+    [global::System.Xml.Serialization.XmlRootAttribute("loadMeasurementData", Namespace="http://device-services.example/2023/09/19/synergia/", IsNullable=false)]
     public partial class loadMeasurementDataRequest {
         
         /// <summary>
@@ -4196,7 +4196,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20230919 {
     [global::System.SerializableAttribute()]
     [global::System.Diagnostics.DebuggerStepThroughAttribute()]
     [global::System.ComponentModel.DesignerCategoryAttribute("code")]
-    [global::System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://elvaren.at/smartDeviceService/v1")]
+    [global::System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://device-services.example/2023/09/19/synergia/")]
     public partial class loadMeasurementDataResponse {
         
         private loadMeasurementDataResponseTypeFileItem[] filesField;
@@ -4232,7 +4232,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20230919 {
     [global::System.SerializableAttribute()]
     [global::System.Diagnostics.DebuggerStepThroughAttribute()]
     [global::System.ComponentModel.DesignerCategoryAttribute("code")]
-    [global::System.Xml.Serialization.XmlRootAttribute("loadCharacteristicValueDataMeasurementDataMap", Namespace="http://elvaren.at/smartDeviceService/v1", IsNullable=false)]
+    [global::System.Xml.Serialization.XmlRootAttribute("loadCharacteristicValueDataMeasurementDataMap", Namespace="http://device-services.example/2023/09/19/synergia/", IsNullable=false)]
     public partial class loadCharacteristicValueDataMeasurementDataMapRequest {
         
         /// <summary>
@@ -4272,7 +4272,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20230919 {
     [global::System.SerializableAttribute()]
     [global::System.Diagnostics.DebuggerStepThroughAttribute()]
     [global::System.ComponentModel.DesignerCategoryAttribute("code")]
-    [global::System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://elvaren.at/smartDeviceService/v1")]
+    [global::System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://device-services.example/2023/09/19/synergia/")]
     public partial class loadCharacteristicValueDataMeasurementDataMapResponse {
         
         /// <summary>
@@ -4299,7 +4299,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20230919 {
     [global::System.SerializableAttribute()]
     [global::System.Diagnostics.DebuggerStepThroughAttribute()]
     [global::System.ComponentModel.DesignerCategoryAttribute("code")]
-    [global::System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://elvaren.at/smartDeviceService/v1")]
+    [global::System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://device-services.example/2023/09/19/synergia/")]
     public partial class loadAlarmDataRequest {
         
         /// <summary>
@@ -4350,7 +4350,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20230919 {
     [global::System.SerializableAttribute()]
     [global::System.Diagnostics.DebuggerStepThroughAttribute()]
     [global::System.ComponentModel.DesignerCategoryAttribute("code")]
-    [global::System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://elvaren.at/smartDeviceService/v1")]
+    [global::System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://device-services.example/2023/09/19/synergia/")]
     public partial class loadAlarmDataResponse {
         
         private loadAlarmDataResponseTypeFileItem[] filesField;
@@ -4386,7 +4386,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20230919 {
     [global::System.SerializableAttribute()]
     [global::System.Diagnostics.DebuggerStepThroughAttribute()]
     [global::System.ComponentModel.DesignerCategoryAttribute("code")]
-    [global::System.Xml.Serialization.XmlRootAttribute("loadClassificationData", Namespace="http://elvaren.at/smartDeviceService/v1", IsNullable=false)]
+    [global::System.Xml.Serialization.XmlRootAttribute("loadClassificationData", Namespace="http://device-services.example/2023/09/19/synergia/", IsNullable=false)]
     public partial class loadClassificationDataRequest {
         
         /// <summary>
@@ -4437,7 +4437,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20230919 {
     [global::System.SerializableAttribute()]
     [global::System.Diagnostics.DebuggerStepThroughAttribute()]
     [global::System.ComponentModel.DesignerCategoryAttribute("code")]
-    [global::System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://elvaren.at/smartDeviceService/v1")]
+    [global::System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://device-services.example/2023/09/19/synergia/")]
     public partial class loadClassificationDataResponse {
         
         private loadClassificationDataResponseTypeFileItem[] filesField;
@@ -4473,7 +4473,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20230919 {
     [global::System.SerializableAttribute()]
     [global::System.Diagnostics.DebuggerStepThroughAttribute()]
     [global::System.ComponentModel.DesignerCategoryAttribute("code")]
-    [global::System.Xml.Serialization.XmlRootAttribute("loadLogBook", Namespace="http://elvaren.at/smartDeviceService/v1", IsNullable=false)]
+    [global::System.Xml.Serialization.XmlRootAttribute("loadLogBook", Namespace="http://device-services.example/2023/09/19/synergia/", IsNullable=false)]
     public partial class loadLogBookRequest {
         
         /// <summary>
@@ -4524,7 +4524,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20230919 {
     [global::System.SerializableAttribute()]
     [global::System.Diagnostics.DebuggerStepThroughAttribute()]
     [global::System.ComponentModel.DesignerCategoryAttribute("code")]
-    [global::System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://elvaren.at/smartDeviceService/v1")]
+    [global::System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://device-services.example/2023/09/19/synergia/")]
     public partial class loadLogBookResponse {
         
         private loadLogBookResponseTypeFileItem[] filesField;
@@ -4560,7 +4560,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20230919 {
     [global::System.SerializableAttribute()]
     [global::System.Diagnostics.DebuggerStepThroughAttribute()]
     [global::System.ComponentModel.DesignerCategoryAttribute("code")]
-    [global::System.Xml.Serialization.XmlRootAttribute("storeLogBook", Namespace="http://elvaren.at/smartDeviceService/v1", IsNullable=false)]
+    [global::System.Xml.Serialization.XmlRootAttribute("storeLogBook", Namespace="http://device-services.example/2023/09/19/synergia/", IsNullable=false)]
     public partial class storeLogBookRequest {
         
         /// <summary>
@@ -4629,7 +4629,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20230919 {
     [global::System.SerializableAttribute()]
     [global::System.Diagnostics.DebuggerStepThroughAttribute()]
     [global::System.ComponentModel.DesignerCategoryAttribute("code")]
-    [global::System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://elvaren.at/smartDeviceService/v1")]
+    [global::System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://device-services.example/2023/09/19/synergia/")]
     public partial class storeLogBookResponse {
         
         private string deviceHWIdentifierField;
@@ -4651,7 +4651,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20230919 {
     [global::System.SerializableAttribute()]
     [global::System.Diagnostics.DebuggerStepThroughAttribute()]
     [global::System.ComponentModel.DesignerCategoryAttribute("code")]
-    [global::System.Xml.Serialization.XmlRootAttribute("loadTrendData", Namespace="http://elvaren.at/smartDeviceService/v1", IsNullable=false)]
+    [global::System.Xml.Serialization.XmlRootAttribute("loadTrendData", Namespace="http://device-services.example/2023/09/19/synergia/", IsNullable=false)]
     public partial class loadTrendDataRequest {
         
         /// <summary>
@@ -4702,7 +4702,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20230919 {
     [global::System.SerializableAttribute()]
     [global::System.Diagnostics.DebuggerStepThroughAttribute()]
     [global::System.ComponentModel.DesignerCategoryAttribute("code")]
-    [global::System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://elvaren.at/smartDeviceService/v1")]
+    [global::System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://device-services.example/2023/09/19/synergia/")]
     public partial class loadTrendDataResponse {
         
         private loadTrendDataResponseTypeFileItem[] filesField;
@@ -4738,7 +4738,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20230919 {
     [global::System.SerializableAttribute()]
     [global::System.Diagnostics.DebuggerStepThroughAttribute()]
     [global::System.ComponentModel.DesignerCategoryAttribute("code")]
-    [global::System.Xml.Serialization.XmlRootAttribute("loadVersionInfo", Namespace="http://elvaren.at/smartDeviceService/v1", IsNullable=false)]
+    [global::System.Xml.Serialization.XmlRootAttribute("loadVersionInfo", Namespace="http://device-services.example/2023/09/19/synergia/", IsNullable=false)]
     public partial class loadVersionInfoRequest {
         
         /// <summary>
@@ -4776,7 +4776,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20230919 {
     [global::System.SerializableAttribute()]
     [global::System.Diagnostics.DebuggerStepThroughAttribute()]
     [global::System.ComponentModel.DesignerCategoryAttribute("code")]
-    [global::System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://elvaren.at/smartDeviceService/v1")]
+    [global::System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://device-services.example/2023/09/19/synergia/")]
     public partial class loadVersionInfoResponse {
         
         private string lastSoftwareVersionField;
@@ -4854,7 +4854,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20230919 {
     [global::System.SerializableAttribute()]
     [global::System.Diagnostics.DebuggerStepThroughAttribute()]
     [global::System.ComponentModel.DesignerCategoryAttribute("code")]
-    [global::System.Xml.Serialization.XmlRootAttribute("loadConfiguration", Namespace="http://elvaren.at/smartDeviceService/v1", IsNullable=false)]
+    [global::System.Xml.Serialization.XmlRootAttribute("loadConfiguration", Namespace="http://device-services.example/2023/09/19/synergia/", IsNullable=false)]
     public partial class loadConfigurationRequest {
         
         /// <summary>
@@ -4909,7 +4909,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20230919 {
     [global::System.SerializableAttribute()]
     [global::System.Diagnostics.DebuggerStepThroughAttribute()]
     [global::System.ComponentModel.DesignerCategoryAttribute("code")]
-    [global::System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://elvaren.at/smartDeviceService/v1")]
+    [global::System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://device-services.example/2023/09/19/synergia/")]
     public partial class loadConfigurationResponse {
         
         /// <summary>
@@ -4949,7 +4949,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20230919 {
     [global::System.SerializableAttribute()]
     [global::System.Diagnostics.DebuggerStepThroughAttribute()]
     [global::System.ComponentModel.DesignerCategoryAttribute("code")]
-    [global::System.Xml.Serialization.XmlRootAttribute("storeConfiguration", Namespace="http://elvaren.at/smartDeviceService/v1", IsNullable=false)]
+    [global::System.Xml.Serialization.XmlRootAttribute("storeConfiguration", Namespace="http://device-services.example/2023/09/19/synergia/", IsNullable=false)]
     public partial class storeConfigurationRequest {
         
         /// <summary>
@@ -5018,7 +5018,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20230919 {
     [global::System.SerializableAttribute()]
     [global::System.Diagnostics.DebuggerStepThroughAttribute()]
     [global::System.ComponentModel.DesignerCategoryAttribute("code")]
-    [global::System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://elvaren.at/smartDeviceService/v1")]
+    [global::System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://device-services.example/2023/09/19/synergia/")]
     public partial class storeConfigurationResponse {
         
         private string deviceHWIdentifierField;
@@ -5040,7 +5040,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20230919 {
     [global::System.SerializableAttribute()]
     [global::System.Diagnostics.DebuggerStepThroughAttribute()]
     [global::System.ComponentModel.DesignerCategoryAttribute("code")]
-    [global::System.Xml.Serialization.XmlRootAttribute("loadFeatures", Namespace="http://elvaren.at/smartDeviceService/v1", IsNullable=false)]
+    [global::System.Xml.Serialization.XmlRootAttribute("loadFeatures", Namespace="http://device-services.example/2023/09/19/synergia/", IsNullable=false)]
     public partial class loadFeaturesRequest {
         
         /// <summary>
@@ -5078,7 +5078,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20230919 {
     [global::System.SerializableAttribute()]
     [global::System.Diagnostics.DebuggerStepThroughAttribute()]
     [global::System.ComponentModel.DesignerCategoryAttribute("code")]
-    [global::System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://elvaren.at/smartDeviceService/v1")]
+    [global::System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://device-services.example/2023/09/19/synergia/")]
     public partial class loadFeaturesResponse {
         
         private string deviceHWIdentifierField;
@@ -5100,7 +5100,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20230919 {
     [global::System.SerializableAttribute()]
     [global::System.Diagnostics.DebuggerStepThroughAttribute()]
     [global::System.ComponentModel.DesignerCategoryAttribute("code")]
-    [global::System.Xml.Serialization.XmlRootAttribute("loadUsers", Namespace="http://elvaren.at/smartDeviceService/v1", IsNullable=false)]
+    [global::System.Xml.Serialization.XmlRootAttribute("loadUsers", Namespace="http://device-services.example/2023/09/19/synergia/", IsNullable=false)]
     public partial class loadUsersRequest {
         
         /// <summary>
@@ -5156,7 +5156,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20230919 {
     [global::System.SerializableAttribute()]
     [global::System.Diagnostics.DebuggerStepThroughAttribute()]
     [global::System.ComponentModel.DesignerCategoryAttribute("code")]
-    [global::System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://elvaren.at/smartDeviceService/v1")]
+    [global::System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://device-services.example/2023/09/19/synergia/")]
     public partial class loadUsersResponse {
         
         /// <summary>
@@ -5195,7 +5195,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20230919 {
     [global::System.SerializableAttribute()]
     [global::System.Diagnostics.DebuggerStepThroughAttribute()]
     [global::System.ComponentModel.DesignerCategoryAttribute("code")]
-    [global::System.Xml.Serialization.XmlRootAttribute("storeUsers", Namespace="http://elvaren.at/smartDeviceService/v1", IsNullable=false)]
+    [global::System.Xml.Serialization.XmlRootAttribute("storeUsers", Namespace="http://device-services.example/2023/09/19/synergia/", IsNullable=false)]
     public partial class storeUsersRequest {
         
         /// <summary>
@@ -5263,7 +5263,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20230919 {
     [global::System.SerializableAttribute()]
     [global::System.Diagnostics.DebuggerStepThroughAttribute()]
     [global::System.ComponentModel.DesignerCategoryAttribute("code")]
-    [global::System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://elvaren.at/smartDeviceService/v1")]
+    [global::System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://device-services.example/2023/09/19/synergia/")]
     public partial class storeUsersResponse {
         
         private string deviceHWIdentifierField;
@@ -5285,7 +5285,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20230919 {
     [global::System.SerializableAttribute()]
     [global::System.Diagnostics.DebuggerStepThroughAttribute()]
     [global::System.ComponentModel.DesignerCategoryAttribute("code")]
-    [global::System.Xml.Serialization.XmlRootAttribute("loadTemplates", Namespace="http://elvaren.at/smartDeviceService/v1", IsNullable=false)]
+    [global::System.Xml.Serialization.XmlRootAttribute("loadTemplates", Namespace="http://device-services.example/2023/09/19/synergia/", IsNullable=false)]
     public partial class loadTemplatesRequest {
         
         /// <summary>
@@ -5336,7 +5336,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20230919 {
     [global::System.SerializableAttribute()]
     [global::System.Diagnostics.DebuggerStepThroughAttribute()]
     [global::System.ComponentModel.DesignerCategoryAttribute("code")]
-    [global::System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://elvaren.at/smartDeviceService/v1")]
+    [global::System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://device-services.example/2023/09/19/synergia/")]
     public partial class loadTemplatesResponse {
         
         /// <summary>
@@ -5510,7 +5510,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20230919 {
     [global::System.SerializableAttribute()]
     [global::System.Diagnostics.DebuggerStepThroughAttribute()]
     [global::System.ComponentModel.DesignerCategoryAttribute("code")]
-    [global::System.Xml.Serialization.XmlRootAttribute("storeTemplates", Namespace="http://elvaren.at/smartDeviceService/v1", IsNullable=false)]
+    [global::System.Xml.Serialization.XmlRootAttribute("storeTemplates", Namespace="http://device-services.example/2023/09/19/synergia/", IsNullable=false)]
     public partial class storeTemplatesRequest {
         
         /// <summary>
@@ -5608,7 +5608,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20230919 {
     [global::System.SerializableAttribute()]
     [global::System.Diagnostics.DebuggerStepThroughAttribute()]
     [global::System.ComponentModel.DesignerCategoryAttribute("code")]
-    [global::System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://elvaren.at/smartDeviceService/v1")]
+    [global::System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://device-services.example/2023/09/19/synergia/")]
     public partial class storeTemplatesResponse {
         
         private string deviceHWIdentifierField;
@@ -5630,7 +5630,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20230919 {
     [global::System.SerializableAttribute()]
     [global::System.Diagnostics.DebuggerStepThroughAttribute()]
     [global::System.ComponentModel.DesignerCategoryAttribute("code")]
-    [global::System.Xml.Serialization.XmlRootAttribute("loadUnits", Namespace="http://elvaren.at/smartDeviceService/v1", IsNullable=false)]
+    [global::System.Xml.Serialization.XmlRootAttribute("loadUnits", Namespace="http://device-services.example/2023/09/19/synergia/", IsNullable=false)]
     public partial class loadUnitsRequest {
         
         /// <summary>
@@ -5681,7 +5681,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20230919 {
     [global::System.SerializableAttribute()]
     [global::System.Diagnostics.DebuggerStepThroughAttribute()]
     [global::System.ComponentModel.DesignerCategoryAttribute("code")]
-    [global::System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://elvaren.at/smartDeviceService/v1")]
+    [global::System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://device-services.example/2023/09/19/synergia/")]
     public partial class loadUnitsResponse {
         
         /// <summary>
@@ -5854,7 +5854,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20230919 {
     [global::System.SerializableAttribute()]
     [global::System.Diagnostics.DebuggerStepThroughAttribute()]
     [global::System.ComponentModel.DesignerCategoryAttribute("code")]
-    [global::System.Xml.Serialization.XmlRootAttribute("loadMachineStructure", Namespace="http://elvaren.at/smartDeviceService/v1", IsNullable=false)]
+    [global::System.Xml.Serialization.XmlRootAttribute("loadMachineStructure", Namespace="http://device-services.example/2023/09/19/synergia/", IsNullable=false)]
     public partial class loadMachineStructureRequest {
         
         /// <summary>
@@ -5935,7 +5935,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20230919 {
     [global::System.SerializableAttribute()]
     [global::System.Diagnostics.DebuggerStepThroughAttribute()]
     [global::System.ComponentModel.DesignerCategoryAttribute("code")]
-    [global::System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://elvaren.at/smartDeviceService/v1")]
+    [global::System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://device-services.example/2023/09/19/synergia/")]
     public partial class loadMachineStructureResponse {
         
         /// <summary>

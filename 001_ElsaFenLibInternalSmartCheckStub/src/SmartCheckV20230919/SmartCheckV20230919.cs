@@ -6,7 +6,7 @@ using System.Xml.Serialization;
 namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20230919
 {
     [SerializableAttribute()]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2023/09/19/synergia/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://device-services.example/2023/09/19/synergia/")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.9037.0")]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
@@ -122,7 +122,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20230919
     }
     
     [SerializableAttribute()]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2023/09/19/synergia/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://device-services.example/2023/09/19/synergia/")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.9037.0")]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
@@ -171,7 +171,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20230919
     }
     
     [SerializableAttribute()]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2023/09/19/synergia/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://device-services.example/2023/09/19/synergia/")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.9037.0")]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
@@ -284,7 +284,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20230919
     }
     
     [SerializableAttribute()]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2023/09/19/synergia/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://device-services.example/2023/09/19/synergia/")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.9037.0")]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
@@ -557,7 +557,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20230919
     }
     
     [SerializableAttribute()]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2023/09/19/synergia/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://device-services.example/2023/09/19/synergia/")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.9037.0")]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
@@ -782,7 +782,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20230919
     }
     
     [SerializableAttribute()]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2023/09/19/synergia/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://device-services.example/2023/09/19/synergia/")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.9037.0")]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
@@ -831,7 +831,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20230919
     }
     
     [SerializableAttribute()]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2023/09/19/synergia/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://device-services.example/2023/09/19/synergia/")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.9037.0")]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
@@ -960,7 +960,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20230919
     }
     
     [SerializableAttribute()]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2023/09/19/synergia/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://device-services.example/2023/09/19/synergia/")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.9037.0")]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
@@ -977,7 +977,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20230919
     }
     
     [SerializableAttribute()]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2023/09/19/synergia/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://device-services.example/2023/09/19/synergia/")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.9037.0")]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
@@ -1010,7 +1010,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20230919
     }
 
     [SerializableAttribute()]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2023/09/19/synergia/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://device-services.example/2023/09/19/synergia/")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.9037.0")]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
@@ -1043,7 +1043,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20230919
     }
     
     [SerializableAttribute()]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2023/09/19/synergia/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://device-services.example/2023/09/19/synergia/")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.9037.0")]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
@@ -1076,7 +1076,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20230919
     }
     
     [SerializableAttribute()]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2023/09/19/synergia/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://device-services.example/2023/09/19/synergia/")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.9037.0")]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
@@ -1285,7 +1285,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20230919
     }
     
     [SerializableAttribute()]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2023/09/19/synergia/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://device-services.example/2023/09/19/synergia/")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.9037.0")]
     [System.ComponentModel.DesignerCategoryAttribute("code")]

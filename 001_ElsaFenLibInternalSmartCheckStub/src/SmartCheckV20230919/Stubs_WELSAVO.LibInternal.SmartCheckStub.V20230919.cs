@@ -9,7 +9,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20230919 {
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.9037.0")]
     [System.SerializableAttribute()]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2023/09/19/synergia/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://device-services.example/2023/09/19/synergia/")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     public class ConfigurationSearchCriteriaType : object, System.ComponentModel.INotifyPropertyChanged {
@@ -312,7 +312,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20230919 {
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.9037.0")]
     [System.SerializableAttribute()]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2023/09/19/synergia/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://device-services.example/2023/09/19/synergia/")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     public class VersionInfoType : object, System.ComponentModel.INotifyPropertyChanged {
@@ -368,7 +368,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20230919 {
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.9037.0")]
     [System.SerializableAttribute()]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2023/09/19/synergia/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://device-services.example/2023/09/19/synergia/")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     public class VersionInfoSortOrderType : object, System.ComponentModel.INotifyPropertyChanged {
@@ -424,7 +424,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20230919 {
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.9037.0")]
     [System.SerializableAttribute()]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2023/09/19/synergia/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://device-services.example/2023/09/19/synergia/")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     public class TrendDataHeaderInfoType : object, System.ComponentModel.INotifyPropertyChanged {
@@ -558,7 +558,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20230919 {
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.9037.0")]
     [System.SerializableAttribute()]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2023/09/19/synergia/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://device-services.example/2023/09/19/synergia/")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     public class TrendDataDetailsXmlType : object, System.ComponentModel.INotifyPropertyChanged {

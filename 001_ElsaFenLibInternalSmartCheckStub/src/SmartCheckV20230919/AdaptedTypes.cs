@@ -1,0 +1,8763 @@
+namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20230919 {
+    using System;
+    using System.CodeDom.Compiler;
+    using System.ComponentModel;
+    using System.Diagnostics;
+    using System.Xml.Serialization;
+    [GeneratedCode("System.Xml", "4.8.4084.0")]
+    [Serializable]
+    [DebuggerStepThrough]
+    [DesignerCategory("code")]
+    [XmlType(Namespace="http://device-services.example/2023/09/19/synergia/")]
+    public partial class AnalogInputChannelType : INotifyPropertyChanged
+    {
+        public event PropertyChangedEventHandler PropertyChanged;
+
+        protected void RaisePropertyChanged(string propertyName)
+        {
+            PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
+            if (propertyChanged != null)
+            {
+                propertyChanged(this, new PropertyChangedEventArgs(propertyName));
+            }
+        }
+    }
+
+    
+    
+    [GeneratedCodeAttribute("System.Xml", "4.7.2612.0")]
+    [SerializableAttribute()]
+    [DebuggerStepThroughAttribute()]
+    [DesignerCategoryAttribute("code")]
+    [XmlTypeAttribute(Namespace="http://device-services.example/2023/09/19/synergia/")]
+    public partial class AnalogInputConfigType : object, INotifyPropertyChanged {
+        
+        private double scalingField;
+        
+        private double offsetField;
+        
+        private double minValueField;
+        private bool minValueFieldSpecified;
+        private double maxValueField;
+        private bool maxValueFieldSpecified;
+        private object itemField;
+        
+        [XmlElement(Order=0)]
+        public double Scaling {
+            get {
+                return this.scalingField;
+            }
+            set {
+                this.scalingField = value;
+                this.RaisePropertyChanged("Scaling");
+            }
+        }
+        
+        [XmlElement(Order=1)]
+        public double Offset {
+            get {
+                return this.offsetField;
+            }
+            set {
+                this.offsetField = value;
+                this.RaisePropertyChanged("Offset");
+            }
+        }
+        
+        [XmlElement(Order=2)]
+        public double MinValue {
+            get {
+                return this.minValueField;
+            }
+            set {
+                this.minValueField = value;
+                this.RaisePropertyChanged("MinValue");
+            }
+        }
+        
+        [XmlIgnoreAttribute()]
+        public bool MinValueSpecified {
+            get {
+                return this.minValueFieldSpecified;
+            }
+            set {
+                this.minValueFieldSpecified = value;
+                this.RaisePropertyChanged("MinValueSpecified");
+            }
+        }
+        
+        [XmlElement(Order=3)]
+        public double MaxValue {
+            get {
+                return this.maxValueField;
+            }
+            set {
+                this.maxValueField = value;
+                this.RaisePropertyChanged("MaxValue");
+            }
+        }
+        
+        [XmlIgnoreAttribute()]
+        public bool MaxValueSpecified {
+            get {
+                return this.maxValueFieldSpecified;
+            }
+            set {
+                this.maxValueFieldSpecified = value;
+                this.RaisePropertyChanged("MaxValueSpecified");
+            }
+        }
+        
+        [XmlElement("Current", typeof(InputCurrentType), Order=4)]
+        [XmlElement("Icp", typeof(IcpType), Order=4)]
+        [XmlElement("Voltage", typeof(InputVoltageType), Order=4)]
+        public object Item {
+            get {
+                return this.itemField;
+            }
+            set {
+                this.itemField = value;
+                this.RaisePropertyChanged("Item");
+            }
+        }
+        
+        public event PropertyChangedEventHandler PropertyChanged;
+        
+        protected void RaisePropertyChanged(string propertyName) {
+            PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
+            if ((propertyChanged != null)) {
+                propertyChanged(this, new PropertyChangedEventArgs(propertyName));
+            }
+        }
+    }
+
+    [GeneratedCode("System.Xml", "4.8.4084.0")]
+    [Serializable]
+    [DebuggerStepThrough]
+    [DesignerCategory("code")]
+    [XmlType(Namespace="http://device-services.example/2023/09/19/synergia/")]
+    public partial class AnalogOutputChannelType : INotifyPropertyChanged
+    {
+        private OutputConfigDetailsXmlType defaultOutputConfigField;
+
+        [XmlElement(Order = 0)]
+        public OutputConfigDetailsXmlType DefaultOutputConfig
+        {
+            get
+            {
+                return defaultOutputConfigField;
+            }
+            set
+            {
+                defaultOutputConfigField = value;
+                RaisePropertyChanged("DefaultOutputConfig");
+            }
+        }
+
+        public event PropertyChangedEventHandler PropertyChanged;
+
+        protected void RaisePropertyChanged(string propertyName)
+        {
+            PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
+            if (propertyChanged != null)
+            {
+                propertyChanged(this, new PropertyChangedEventArgs(propertyName));
+            }
+        }
+    }
+
+    [GeneratedCode("System.Xml", "4.8.4084.0")]
+    [Serializable]
+    [DebuggerStepThrough]
+    [DesignerCategory("code")]
+    [XmlType(Namespace="http://device-services.example/2023/09/19/synergia/")]
+    public partial class AnalogOutputType : INotifyPropertyChanged
+    {
+        private double scalingField;
+
+        private double offsetField;
+
+        private object itemField;
+
+        [XmlElement(Order = 0)]
+        public double Scaling
+        {
+            get
+            {
+                return scalingField;
+            }
+            set
+            {
+                scalingField = value;
+                RaisePropertyChanged("Scaling");
+            }
+        }
+
+        [XmlElement(Order = 1)]
+        public double Offset
+        {
+            get
+            {
+                return offsetField;
+            }
+            set
+            {
+                offsetField = value;
+                RaisePropertyChanged("Offset");
+            }
+        }
+
+        [XmlElement("Current", typeof(OutputCurrentType), Order = 2)]
+        [XmlElement("Voltage", typeof(OutputVoltageType), Order = 2)]
+        public object Item
+        {
+            get
+            {
+                return itemField;
+            }
+            set
+            {
+                itemField = value;
+                RaisePropertyChanged("Item");
+            }
+        }
+
+        public event PropertyChangedEventHandler PropertyChanged;
+
+        protected void RaisePropertyChanged(string propertyName)
+        {
+            PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
+            if (propertyChanged != null)
+            {
+                propertyChanged(this, new PropertyChangedEventArgs(propertyName));
+            }
+        }
+    }
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://device-services.example/2023/09/19/synergia/")]
+    [System.Serializable()]
+    public enum AnalogOutputTypeType {
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlEnumAttribute("pre alarm")]
+        prealarm,
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlEnumAttribute("main alarm")]
+        mainalarm,
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlEnumAttribute("pre and main alarm")]
+        preandmainalarm,
+    }
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://device-services.example/2023/09/19/synergia/")]
+    [System.Serializable()]
+    public enum AuthTypeType {
+        
+        /// <remarks/>
+        NONE,
+        
+        /// <remarks/>
+        BASIC,
+        
+        /// <remarks/>
+        NTLM,
+    }
+
+    [GeneratedCode("System.Xml", "4.8.4084.0")]
+    [Serializable]
+    [DebuggerStepThrough]
+    [DesignerCategory("code")]
+    [XmlType(Namespace="http://device-services.example/2023/09/19/synergia/")]
+    public partial class BandpassType : INotifyPropertyChanged
+    {
+        private int f_Corner_HighpassField;
+
+        private int f_Corner_LowpassField;
+
+        [XmlElement(Order = 0)]
+        public int F_Corner_Highpass
+        {
+            get
+            {
+                return f_Corner_HighpassField;
+            }
+            set
+            {
+                f_Corner_HighpassField = value;
+                RaisePropertyChanged("F_Corner_Highpass");
+            }
+        }
+
+        [XmlElement(Order = 1)]
+        public int F_Corner_Lowpass
+        {
+            get
+            {
+                return f_Corner_LowpassField;
+            }
+            set
+            {
+                f_Corner_LowpassField = value;
+                RaisePropertyChanged("F_Corner_Lowpass");
+            }
+        }
+
+        public event PropertyChangedEventHandler PropertyChanged;
+
+        protected void RaisePropertyChanged(string propertyName)
+        {
+            PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
+            if (propertyChanged != null)
+            {
+                propertyChanged(this, new PropertyChangedEventArgs(propertyName));
+            }
+        }
+    }
+
+
+    /// <summary>
+    /// Common part of every request body: the caller's user id, user name and time dependent
+    /// password, and the device the request is meant for.
+    /// </summary>
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://device-services.example/2023/09/19/synergia/")]
+    public partial class BaseRequest : object, System.ComponentModel.INotifyPropertyChanged {
+        
+        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
+        public string UserId { get; set; }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
+        public string Password { get; set; }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Order=2)]
+        public string UserName { get; set; }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Order=3)]
+        public string Device { get; set; }
+        
+        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
+        
+        protected void RaisePropertyChanged(string propertyName) {
+            PropertyChanged?.Invoke(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
+        }
+    }
+
+    /// <remarks/>
+    [GeneratedCode("System.Xml", "4.8.4084.0")]
+    [Serializable]
+    [DebuggerStepThrough()]
+    [DesignerCategory("code")]
+    [XmlType(Namespace="http://device-services.example/2023/09/19/synergia/")]
+    public partial class BooleanSearchCriteria : SearchCriteria
+    {
+        private bool[] operandField;
+
+        /// <remarks/>
+        [XmlElement("Operand", Order = 0)]
+        public bool[] Operand
+        {
+            get
+            {
+                return this.operandField;
+            }
+            set
+            {
+                this.operandField = value;
+                this.RaisePropertyChanged("Operand");
+            }
+        }
+    }
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://device-services.example/2023/09/19/synergia/")]
+    [System.Serializable()]
+    public enum ChannelDeviceTypeType {
+        
+        /// <remarks/>
+        KernelRingBuffer,
+        
+        /// <remarks/>
+        RegisterDeviceInt8,
+        
+        /// <remarks/>
+        RegisterDeviceInt16,
+        
+        /// <remarks/>
+        RegisterDeviceInt32,
+        
+        /// <remarks/>
+        RegisterDeviceFloat32,
+        
+        /// <remarks/>
+        ProLinkChannel,
+    }
+
+    /// <remarks/>
+    [GeneratedCode("System.Xml", "4.8.4084.0")]
+    [Serializable]
+    [DebuggerStepThrough()]
+    [DesignerCategory("code")]
+    [XmlType(Namespace="http://device-services.example/2023/09/19/synergia/")]
+    public partial class ChannelSearchCriteriaType : INotifyPropertyChanged
+    {
+        private UuidSearchCriteria channelTypeField;
+
+        private UuidSearchCriteria moduleField;
+
+        /// <remarks/>
+        [XmlElement(Order = 0)]
+        public UuidSearchCriteria ChannelType
+        {
+            get
+            {
+                return this.channelTypeField;
+            }
+            set
+            {
+                this.channelTypeField = value;
+                this.RaisePropertyChanged("ChannelType");
+            }
+        }
+
+        /// <remarks/>
+        [XmlElement(Order = 1)]
+        public UuidSearchCriteria Module
+        {
+            get
+            {
+                return this.moduleField;
+            }
+            set
+            {
+                this.moduleField = value;
+                this.RaisePropertyChanged("Module");
+            }
+        }
+
+        public event PropertyChangedEventHandler PropertyChanged;
+
+        protected void RaisePropertyChanged(string propertyName)
+        {
+            PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
+            if ((propertyChanged != null))
+            {
+                propertyChanged(this, new PropertyChangedEventArgs(propertyName));
+            }
+        }
+    }
+
+    [GeneratedCode("System.Xml", "4.8.4084.0")]
+    [Serializable]
+    [DebuggerStepThrough]
+    [DesignerCategory("code")]
+    [XmlType(Namespace="http://device-services.example/2023/09/19/synergia/")]
+    public partial class ChannelTypeDetailsXmlType : INotifyPropertyChanged
+    {
+        private ProductType productField;
+
+        private object itemField;
+
+        [XmlElement(Order = 0)]
+        public ProductType Product
+        {
+            get
+            {
+                return productField;
+            }
+            set
+            {
+                productField = value;
+                RaisePropertyChanged("Product");
+            }
+        }
+
+        [XmlElement("InputChannel", typeof(InputChannelType), Order = 1)]
+        [XmlElement("OutputChannel", typeof(OutputChannelType), Order = 1)]
+        public object Item
+        {
+            get
+            {
+                return itemField;
+            }
+            set
+            {
+                itemField = value;
+                RaisePropertyChanged("Item");
+            }
+        }
+
+        public event PropertyChangedEventHandler PropertyChanged;
+
+        protected void RaisePropertyChanged(string propertyName)
+        {
+            PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
+            if (propertyChanged != null)
+            {
+                propertyChanged(this, new PropertyChangedEventArgs(propertyName));
+            }
+        }
+    }
+
+    /// <remarks/>
+    [GeneratedCode("System.Xml", "4.8.4084.0")]
+    [Serializable]
+    [DebuggerStepThrough()]
+    [DesignerCategory("code")]
+    [XmlType(Namespace="http://device-services.example/2023/09/19/synergia/")]
+    public partial class ChannelTypeSearchCriteriaType : INotifyPropertyChanged
+    {
+        private string nameField;
+
+        /// <remarks/>
+        [XmlElement(Order = 0)]
+        public string Name
+        {
+            get
+            {
+                return this.nameField;
+            }
+            set
+            {
+                this.nameField = value;
+                this.RaisePropertyChanged("Name");
+            }
+        }
+
+        public event PropertyChangedEventHandler PropertyChanged;
+
+        protected void RaisePropertyChanged(string propertyName)
+        {
+            PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
+            if ((propertyChanged != null))
+            {
+                propertyChanged(this, new PropertyChangedEventArgs(propertyName));
+            }
+        }
+    }
+
+    [GeneratedCode("System.Xml", "4.8.4084.0")]
+    [Serializable]
+    [DebuggerStepThrough]
+    [DesignerCategory("code")]
+    [XmlType(Namespace="http://device-services.example/2023/09/19/synergia/")]
+    public partial class ChannelTypeType : INotifyPropertyChanged
+    {
+        private string currentUuidField;
+
+        private string nameField;
+
+        private ChannelTypeDetailsXmlType channelTypeDetailsField;
+
+        private uint channelGroupField;
+
+        private bool channelGroupFieldSpecified;
+
+        private bool isInputField;
+
+        private bool isDigitalField;
+
+        private bool permanentField;
+
+        private string defaultFilterField;
+
+        private string channelUnitField;
+
+        [XmlElement(Order = 0)]
+        public string CurrentUuid
+        {
+            get
+            {
+                return currentUuidField;
+            }
+            set
+            {
+                currentUuidField = value;
+                RaisePropertyChanged("CurrentUuid");
+            }
+        }
+
+        [XmlElement(Order = 1)]
+        public string Name
+        {
+            get
+            {
+                return nameField;
+            }
+            set
+            {
+                nameField = value;
+                RaisePropertyChanged("Name");
+            }
+        }
+
+        [XmlElement(Order = 2)]
+        public ChannelTypeDetailsXmlType ChannelTypeDetails
+        {
+            get
+            {
+                return channelTypeDetailsField;
+            }
+            set
+            {
+                channelTypeDetailsField = value;
+                RaisePropertyChanged("ChannelTypeDetails");
+            }
+        }
+
+        [XmlElement(Order = 3)]
+        public uint ChannelGroup
+        {
+            get
+            {
+                return channelGroupField;
+            }
+            set
+            {
+                channelGroupField = value;
+                RaisePropertyChanged("ChannelGroup");
+            }
+        }
+
+        [XmlIgnore]
+        public bool ChannelGroupSpecified
+        {
+            get
+            {
+                return channelGroupFieldSpecified;
+            }
+            set
+            {
+                channelGroupFieldSpecified = value;
+                RaisePropertyChanged("ChannelGroupSpecified");
+            }
+        }
+
+        [XmlElement(Order = 4)]
+        public bool IsInput
+        {
+            get
+            {
+                return isInputField;
+            }
+            set
+            {
+                isInputField = value;
+                RaisePropertyChanged("IsInput");
+            }
+        }
+
+        [XmlElement(Order = 5)]
+        public bool IsDigital
+        {
+            get
+            {
+                return isDigitalField;
+            }
+            set
+            {
+                isDigitalField = value;
+                RaisePropertyChanged("IsDigital");
+            }
+        }
+
+        [XmlElement(Order = 6)]
+        public bool Permanent
+        {
+            get
+            {
+                return permanentField;
+            }
+            set
+            {
+                permanentField = value;
+                RaisePropertyChanged("Permanent");
+            }
+        }
+
+        [XmlElement(Order = 7)]
+        public string DefaultFilter
+        {
+            get
+            {
+                return defaultFilterField;
+            }
+            set
+            {
+                defaultFilterField = value;
+                RaisePropertyChanged("DefaultFilter");
+            }
+        }
+
+        [XmlElement(Order = 8)]
+        public string ChannelUnit
+        {
+            get
+            {
+                return channelUnitField;
+            }
+            set
+            {
+                channelUnitField = value;
+                RaisePropertyChanged("ChannelUnit");
+            }
+        }
+
+        public event PropertyChangedEventHandler PropertyChanged;
+
+        protected void RaisePropertyChanged(string propertyName)
+        {
+            PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
+            if (propertyChanged != null)
+            {
+                propertyChanged(this, new PropertyChangedEventArgs(propertyName));
+            }
+        }
+    }
+
+        [System.Serializable]
+        [System.CodeDom.Compiler.GeneratedCode("System.Xml", "4.8.4084.0")]
+        [System.Diagnostics.DebuggerStepThrough]
+        [System.ComponentModel.DesignerCategory("code")]
+        [System.Xml.Serialization.XmlType(Namespace="http://device-services.example/2023/09/19/synergia/")]
+        public partial class CharacteristicValueConfigCharacteristicValueConfigMapSearchCriteriaType : object, System.ComponentModel.INotifyPropertyChanged {
+                private bool activeOnlyField;
+                private bool activeOnlyFieldSpecified;
+                private UuidSearchCriteria parentField;
+                private UuidSearchCriteria childField;
+                [System.Xml.Serialization.XmlElement(Order=0)]
+                public bool ActiveOnly {
+                        get {
+                                return this.activeOnlyField;
+                        }
+                        set {
+                                this.activeOnlyField = value;
+                                this.RaisePropertyChanged("ActiveOnly");
+                        }
+                }
+                [System.Xml.Serialization.XmlIgnoreAttribute()]
+                public bool ActiveOnlySpecified {
+                        get {
+                                return this.activeOnlyFieldSpecified;
+                        }
+                        set {
+                                this.activeOnlyFieldSpecified = value;
+                                this.RaisePropertyChanged("ActiveOnlySpecified");
+                        }
+                }
+                [System.Xml.Serialization.XmlElement(Order=1)]
+                public UuidSearchCriteria Parent {
+                        get {
+                                return this.parentField;
+                        }
+                        set {
+                                this.parentField = value;
+                                this.RaisePropertyChanged("Parent");
+                        }
+                }
+                [System.Xml.Serialization.XmlElement(Order=2)]
+                public UuidSearchCriteria Child {
+                        get {
+                                return this.childField;
+                        }
+                        set {
+                                this.childField = value;
+                                this.RaisePropertyChanged("Child");
+                        }
+                }
+                public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
+
+                protected void RaisePropertyChanged(string propertyName) {
+                        System.ComponentModel.PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
+                        if ((propertyChanged != null)) {
+                                propertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
+                        }
+                }
+        }
+
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://device-services.example/2023/09/19/synergia/")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    public partial class CharacteristicValueConfigMeasurementConfigMapSearchCriteriaType : object, System.ComponentModel.INotifyPropertyChanged {
+        private bool activeOnlyField;
+        private bool activeOnlyFieldSpecified;
+
+        private UuidSearchCriteria measurementConfigField;
+
+        private UuidSearchCriteria characteristicValueConfigField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
+        public bool ActiveOnly {
+            get {
+                return this.activeOnlyField;
+            }
+            set {
+                this.activeOnlyField = value;
+                this.RaisePropertyChanged("ActiveOnly");
+            }
+        }
+        
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool ActiveOnlySpecified {
+            get {
+                return this.activeOnlyFieldSpecified;
+            }
+            set {
+                this.activeOnlyFieldSpecified = value;
+                this.RaisePropertyChanged("ActiveOnlySpecified");
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
+        public UuidSearchCriteria MeasurementConfig {
+            get {
+                return this.measurementConfigField;
+            }
+            set {
+                this.measurementConfigField = value;
+                this.RaisePropertyChanged("MeasurementConfig");
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Order=2)]
+        public UuidSearchCriteria CharacteristicValueConfig {
+            get {
+                return this.characteristicValueConfigField;
+            }
+            set {
+                this.characteristicValueConfigField = value;
+                this.RaisePropertyChanged("CharacteristicValueConfig");
+            }
+        }
+        
+        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
+        
+        protected void RaisePropertyChanged(string propertyName) {
+            System.ComponentModel.PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
+            if ((propertyChanged != null)) {
+                propertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
+            }
+        }
+    }
+
+    
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://device-services.example/2023/09/19/synergia/")]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    public partial class CharacteristicValueConfigMeasurementConfigMapSortOrderType : object, System.ComponentModel.INotifyPropertyChanged {
+        
+        private SortOrderType measurementConfigField;
+        private SortOrderType characteristicValueConfigField;
+        private SortOrderType activeField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
+        public SortOrderType MeasurementConfig {
+            get => this.measurementConfigField;
+            set {
+                this.measurementConfigField = value;
+                this.RaisePropertyChanged("MeasurementConfig");
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
+        public SortOrderType CharacteristicValueConfig {
+            get => this.characteristicValueConfigField;
+            set {
+                this.characteristicValueConfigField = value;
+                this.RaisePropertyChanged("CharacteristicValueConfig");
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Order=2)]
+        public SortOrderType Active {
+            get => this.activeField;
+            set {
+                this.activeField = value;
+                this.RaisePropertyChanged("Active");
+            }
+        }
+        
+        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
+        
+        protected void RaisePropertyChanged(string propertyName) {
+            System.ComponentModel.PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
+            if ((propertyChanged != null)) {
+                propertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
+            }
+        }
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://device-services.example/2023/09/19/synergia/")]
+    public partial class CharacteristicValueConfigSearchCriteriaType : object, System.ComponentModel.INotifyPropertyChanged {
+        
+        private bool activeOnlyField;
+
+        private bool activeOnlyFieldSpecified;
+
+        private UuidSearchCriteria currentUuidField;
+
+        private UuidSearchCriteria baseUuidField;
+
+        private UuidSearchCriteria deviceField;
+
+        private UuidSearchCriteria templateField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
+        public bool ActiveOnly {
+            get {
+                return this.activeOnlyField;
+            }
+            set {
+                this.activeOnlyField = value;
+                this.RaisePropertyChanged("ActiveOnly");
+            }
+        }
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool ActiveOnlySpecified {
+            get {
+                return this.activeOnlyFieldSpecified;
+            }
+            set {
+                this.activeOnlyFieldSpecified = value;
+                this.RaisePropertyChanged("ActiveOnlySpecified");
+            }
+        }
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
+        public UuidSearchCriteria CurrentUuid {
+            get {
+                return this.currentUuidField;
+            }
+            set {
+                this.currentUuidField = value;
+                this.RaisePropertyChanged("CurrentUuid");
+            }
+        }
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=2)]
+        public UuidSearchCriteria BaseUuid {
+            get {
+                return this.baseUuidField;
+            }
+            set {
+                this.baseUuidField = value;
+                this.RaisePropertyChanged("BaseUuid");
+            }
+        }
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=3)]
+        public UuidSearchCriteria Device {
+            get {
+                return this.deviceField;
+            }
+            set {
+                this.deviceField = value;
+                this.RaisePropertyChanged("Device");
+            }
+        }
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=4)]
+        public UuidSearchCriteria Template {
+            get {
+                return this.templateField;
+            }
+            set {
+                this.templateField = value;
+                this.RaisePropertyChanged("Template");
+            }
+        }
+        
+        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
+        
+        protected void RaisePropertyChanged(string propertyName) {
+            System.ComponentModel.PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
+            if ((propertyChanged != null)) {
+                propertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
+            }
+        }
+    }
+
+    [GeneratedCodeAttribute("System.Xml", "4.7.2612.0")]
+    [SerializableAttribute()]
+    [DebuggerStepThroughAttribute()]
+    [DesignerCategoryAttribute("code")]
+    [XmlTypeAttribute(Namespace="http://device-services.example/2023/09/19/synergia/")]
+    public partial class CharacteristicValueDataDetailsXmlType : object, INotifyPropertyChanged
+    {
+        private double mainAlarmField;
+
+        private double preAlarmField;
+
+        private double lowerPreAlarmField;
+
+        private double lowerMainAlarmField;
+
+        private bool lowerMainAlarmFieldSpecified;
+
+        private double speedField;
+
+        private bool speedFieldSpecified;
+
+        [XmlElementAttribute(Order=0)]
+        public double MainAlarm
+        {
+            get
+            {
+                return this.mainAlarmField;
+            }
+            set
+            {
+                this.mainAlarmField = value;
+                this.RaisePropertyChanged("MainAlarm");
+            }
+        }
+
+        [XmlElementAttribute(Order=1)]
+        public double PreAlarm
+        {
+            get
+            {
+                return this.preAlarmField;
+            }
+            set
+            {
+                this.preAlarmField = value;
+                this.RaisePropertyChanged("PreAlarm");
+            }
+        }
+
+        [XmlElementAttribute(Order=2)]
+        public double LowerPreAlarm
+        {
+            get
+            {
+                return this.lowerPreAlarmField;
+            }
+            set
+            {
+                this.lowerPreAlarmField = value;
+                this.RaisePropertyChanged("LowerPreAlarm");
+            }
+        }
+
+        [XmlElementAttribute(Order=3)]
+        public double LowerMainAlarm
+        {
+            get
+            {
+                return this.lowerMainAlarmField;
+            }
+            set
+            {
+                this.lowerMainAlarmField = value;
+                this.RaisePropertyChanged("LowerMainAlarm");
+            }
+        }
+
+        [XmlIgnoreAttribute()]
+        public bool LowerMainAlarmSpecified
+        {
+            get
+            {
+                return this.lowerMainAlarmFieldSpecified;
+            }
+            set
+            {
+                this.lowerMainAlarmFieldSpecified = value;
+                this.RaisePropertyChanged("LowerMainAlarmSpecified");
+            }
+        }
+
+        [XmlElementAttribute(Order=4)]
+        public double Speed
+        {
+            get
+            {
+                return this.speedField;
+            }
+            set
+            {
+                this.speedField = value;
+                this.RaisePropertyChanged("Speed");
+            }
+        }
+
+        [XmlIgnoreAttribute()]
+        public bool SpeedSpecified
+        {
+            get
+            {
+                return this.speedFieldSpecified;
+            }
+            set
+            {
+                this.speedFieldSpecified = value;
+                this.RaisePropertyChanged("SpeedSpecified");
+            }
+        }
+
+        public event PropertyChangedEventHandler PropertyChanged;
+
+        protected void RaisePropertyChanged(string propertyName)
+        {
+            PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
+            if ((propertyChanged != null))
+            {
+                propertyChanged(this, new PropertyChangedEventArgs(propertyName));
+            }
+        }
+    }
+
+
+    [Serializable()]
+    [GeneratedCode("System.Xml", "4.8.4084.0")]
+    [DebuggerStepThrough()]
+    [DesignerCategory("code")]
+    [XmlType(Namespace="http://device-services.example/2023/09/19/synergia/")]
+    public partial class CharacteristicValueDataSearchCriteriaType : object, INotifyPropertyChanged
+    {
+        private TimeStampSearchCriteria measurementTimeStampField;
+
+        private Uint16SearchCriteria alarmTypeField;
+
+        private UuidSearchCriteria currentUuidField;
+
+        private UuidSearchCriteria characteristicValueConfigField;
+
+        private UuidSearchCriteria jobDataField;
+
+        [XmlElement(Order=0)]
+        public TimeStampSearchCriteria MeasurementTimeStamp
+        {
+            get
+            {
+                return this.measurementTimeStampField;
+            }
+
+            set
+            {
+                this.measurementTimeStampField = value;
+                this.RaisePropertyChanged("MeasurementTimeStamp");
+            }
+        }
+
+        [XmlElement(Order=1)]
+        public Uint16SearchCriteria AlarmType
+        {
+            get
+            {
+                return this.alarmTypeField;
+            }
+
+            set
+            {
+                this.alarmTypeField = value;
+                this.RaisePropertyChanged("AlarmType");
+            }
+        }
+
+        [XmlElement(Order=2)]
+        public UuidSearchCriteria CurrentUuid
+        {
+            get
+            {
+                return this.currentUuidField;
+            }
+
+            set
+            {
+                this.currentUuidField = value;
+                this.RaisePropertyChanged("CurrentUuid");
+            }
+        }
+
+        [XmlElement(Order=3)]
+        public UuidSearchCriteria CharacteristicValueConfig
+        {
+            get
+            {
+                return this.characteristicValueConfigField;
+            }
+
+            set
+            {
+                this.characteristicValueConfigField = value;
+                this.RaisePropertyChanged("CharacteristicValueConfig");
+            }
+        }
+
+        [XmlElement(Order=4)]
+        public UuidSearchCriteria JobData
+        {
+            get
+            {
+                return this.jobDataField;
+            }
+
+            set
+            {
+                this.jobDataField = value;
+                this.RaisePropertyChanged("JobData");
+            }
+        }
+
+        public event PropertyChangedEventHandler PropertyChanged;
+
+        protected void RaisePropertyChanged(string propertyName)
+        {
+            PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
+            if ((propertyChanged != null))
+            {
+                propertyChanged(this, new PropertyChangedEventArgs(propertyName));
+            }
+        }
+    }
+
+    [GeneratedCodeAttribute("System.Xml", "4.7.2612.0")]
+    [SerializableAttribute()]
+    [DebuggerStepThroughAttribute()]
+    [DesignerCategoryAttribute("code")]
+    [XmlTypeAttribute(Namespace="http://device-services.example/2023/09/19/synergia/")]
+    public partial class CharacteristicValueDataType : object, INotifyPropertyChanged
+    {
+        private string currentUuidField;
+
+        private System.DateTime measurementTimeStampField;
+
+        private string characteristicValueConfigField;
+
+        private CharacteristicValueDataDetailsXmlType characteristicValueDataDetailsField;
+
+        private string jobDataField;
+
+        private double valueField;
+
+        private ushort alarmTypeField;
+
+        private bool savedByAlarmStatusChangeField;
+
+        [XmlElementAttribute(Order=0)]
+        public string CurrentUuid
+        {
+            get
+            {
+                return this.currentUuidField;
+            }
+            set
+            {
+                this.currentUuidField = value;
+                this.RaisePropertyChanged("CurrentUuid");
+            }
+        }
+
+        [XmlElementAttribute(Order=1)]
+        public System.DateTime MeasurementTimeStamp
+        {
+            get
+            {
+                return this.measurementTimeStampField;
+            }
+            set
+            {
+                this.measurementTimeStampField = value;
+                this.RaisePropertyChanged("MeasurementTimeStamp");
+            }
+        }
+
+        [XmlElementAttribute(Order=2)]
+        public string CharacteristicValueConfig
+        {
+            get
+            {
+                return this.characteristicValueConfigField;
+            }
+            set
+            {
+                this.characteristicValueConfigField = value;
+                this.RaisePropertyChanged("CharacteristicValueConfig");
+            }
+        }
+
+        [XmlElementAttribute(Order=3)]
+        public CharacteristicValueDataDetailsXmlType CharacteristicValueDataDetails
+        {
+            get
+            {
+                return this.characteristicValueDataDetailsField;
+            }
+            set
+            {
+                this.characteristicValueDataDetailsField = value;
+                this.RaisePropertyChanged("CharacteristicValueDataDetails");
+            }
+        }
+
+        [XmlElementAttribute(Order=4)]
+        public string JobData
+        {
+            get
+            {
+                return this.jobDataField;
+            }
+            set
+            {
+                this.jobDataField = value;
+                this.RaisePropertyChanged("JobData");
+            }
+        }
+
+        [XmlElementAttribute(Order=5)]
+        public double Value
+        {
+            get
+            {
+                return this.valueField;
+            }
+            set
+            {
+                this.valueField = value;
+                this.RaisePropertyChanged("Value");
+            }
+        }
+
+        [XmlElementAttribute(Order=6)]
+        public ushort AlarmType
+        {
+            get
+            {
+                return this.alarmTypeField;
+            }
+            set
+            {
+                this.alarmTypeField = value;
+                this.RaisePropertyChanged("AlarmType");
+            }
+        }
+
+        [XmlElementAttribute(Order=7)]
+        public bool SavedByAlarmStatusChange
+        {
+            get
+            {
+                return this.savedByAlarmStatusChangeField;
+            }
+            set
+            {
+                this.savedByAlarmStatusChangeField = value;
+                this.RaisePropertyChanged("SavedByAlarmStatusChange");
+            }
+        }
+
+        public event PropertyChangedEventHandler PropertyChanged;
+
+        protected void RaisePropertyChanged(string propertyName)
+        {
+            PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
+            if ((propertyChanged != null))
+            {
+                propertyChanged(this, new PropertyChangedEventArgs(propertyName));
+            }
+        }
+    }
+
+
+    [GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
+    [SerializableAttribute()]
+    [XmlTypeAttribute(Namespace="http://device-services.example/2023/09/19/synergia/")]
+    [DebuggerStepThroughAttribute()]
+    [DesignerCategoryAttribute("code")]
+    public partial class CharacteristicValueTemplateConfigType : BaseTemplateConfigType
+    {
+        private MeasurementConfigType measurementConfigField;
+        [XmlElement(Order = 0)]
+        public MeasurementConfigType MeasurementConfig
+        {
+            get {
+                return this.measurementConfigField;
+            }
+            set {
+                this.measurementConfigField = value;
+                RaisePropertyChanged("MeasurementConfig");
+            }
+        }
+    }
+
+
+    [GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
+    [SerializableAttribute()]
+    [XmlTypeAttribute(Namespace="http://device-services.example/2023/09/19/synergia/")]
+    [DebuggerStepThroughAttribute()]
+    [DesignerCategoryAttribute("code")]
+    public partial class CharacteristicValueTemplateType : object, System.ComponentModel.INotifyPropertyChanged
+    {
+        private CharacteristicValueTemplateConfigType defaultConfigField;
+        private TemplateOutputType[] templateOutputField;
+        [XmlElement(Order = 0)]
+        public CharacteristicValueTemplateConfigType DefaultConfig
+        {
+            get {
+                return this.defaultConfigField;
+            }
+            set {
+                this.defaultConfigField = value;
+                RaisePropertyChanged("DefaultConfig");
+            }
+        }
+        [XmlElement("TemplateOutput", Order = 1)]
+        public TemplateOutputType[] TemplateOutput
+        {
+            get {
+                return this.templateOutputField;
+            }
+            set {
+                this.templateOutputField = value;
+                RaisePropertyChanged("TemplateOutput");
+            }
+        }
+
+        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
+        protected void RaisePropertyChanged(string propertyName)
+        {
+            System.ComponentModel.PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
+            if ((propertyChanged != null))
+            {
+                propertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
+            }
+        }
+    }
+
+    [GeneratedCodeAttribute("System.Xml", "4.7.2612.0")]
+    [SerializableAttribute()]
+    [DebuggerStepThroughAttribute()]
+    [DesignerCategoryAttribute("code")]
+    [XmlTypeAttribute(Namespace="http://device-services.example/2023/09/19/synergia/")]
+    public partial class ClassificationDataDimensionType : object, INotifyPropertyChanged
+    {
+        private string unitUuidField;
+
+        private string unitStringField;
+
+        private string numClassesField;
+
+        private double lowerBorderField;
+
+        private double upperBorderField;
+
+        [XmlElementAttribute(Order=0)]
+        public string UnitUuid
+        {
+            get
+            {
+                return this.unitUuidField;
+            }
+            set
+            {
+                this.unitUuidField = value;
+                this.RaisePropertyChanged("UnitUuid");
+            }
+        }
+
+        [XmlElementAttribute(Order=1)]
+        public string UnitString
+        {
+            get
+            {
+                return this.unitStringField;
+            }
+            set
+            {
+                this.unitStringField = value;
+                this.RaisePropertyChanged("UnitString");
+            }
+        }
+
+        [XmlElementAttribute(Order=2)]
+        public string NumClasses
+        {
+            get
+            {
+                return this.numClassesField;
+            }
+            set
+            {
+                this.numClassesField = value;
+                this.RaisePropertyChanged("NumClasses");
+            }
+        }
+
+        [XmlElementAttribute(Order=3)]
+        public double LowerBorder
+        {
+            get
+            {
+                return this.lowerBorderField;
+            }
+            set
+            {
+                this.lowerBorderField = value;
+                this.RaisePropertyChanged("LowerBorder");
+            }
+        }
+
+        [XmlElementAttribute(Order=4)]
+        public double UpperBorder
+        {
+            get
+            {
+                return this.upperBorderField;
+            }
+            set
+            {
+                this.upperBorderField = value;
+                this.RaisePropertyChanged("UpperBorder");
+            }
+        }
+
+        public event PropertyChangedEventHandler PropertyChanged;
+
+        protected void RaisePropertyChanged(string propertyName)
+        {
+            PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
+            if ((propertyChanged != null))
+            {
+                propertyChanged(this, new PropertyChangedEventArgs(propertyName));
+            }
+        }
+    }
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://device-services.example/2023/09/19/synergia/")]
+    [System.Serializable()]
+    public enum CompressionType {
+        
+        /// <remarks/>
+        no_compression,
+        
+        /// <remarks/>
+        zlib,
+        
+        /// <remarks/>
+        int24,
+        
+        /// <remarks/>
+        gzip,
+    }
+
+    [Serializable]
+    [GeneratedCode("System.Xml", "4.7.2612.0")]
+    [DebuggerStepThrough]
+    [DesignerCategory("code")]
+    [XmlType(Namespace="http://device-services.example/2023/09/19/synergia/")]
+    public partial class ConfigurationWriteType : INotifyPropertyChanged {
+        private BearingCacheType[] bearingCacheField;
+        private StructureType[] structureField;
+        private MachineType[] machineField;
+        private CharacteristicValueConfigType[] characteristicValueConfigField;
+        private CharacteristicValueConfigCharacteristicValueConfigMapType[] characteristicValueConfigCharacteristicValueConfigMapField;
+        private JobConfigType[] jobConfigField;
+        private ExternalDeviceType[] externalDeviceField;
+        private ExternalSourceType[] externalSourceField;
+        private SensorType[] sensorField;
+        private InputConfigType[] inputConfigField;
+        private LogicalInputChannelTypeType[] logicalInputChannelTypeField;
+        private LogicalInputChannelType[] logicalInputChannelField;
+        private MeasuringPointType[] measuringPointField;
+        private MeasurementConfigType[] measurementConfigField;
+        private CharacteristicValueConfigMeasurementConfigMapType[] characteristicValueConfigMeasurementConfigMapField;
+        private TriggerType[] triggerField;
+        private JobConfigTriggerMapType[] jobConfigTriggerMapField;
+        private ValidatorType[] validatorField;
+        private JobConfigValidatorMapType[] jobConfigValidatorMapField;
+        private MachineBearingCacheMapType[] machineBearingCacheMapField;
+        private TemplateCharacteristicValueConfigMapType[] templateCharacteristicValueConfigMapField;
+        private ExternalOutputType[] externalOutputField;
+        private OutputConfigType[] outputConfigField;
+
+        [XmlElement("BearingCache", Order = 0)]
+        public BearingCacheType[] BearingCache {
+            get { return bearingCacheField; }
+            set {
+                bearingCacheField = value;
+                RaisePropertyChanged(nameof(BearingCache));
+            }
+        }
+
+        [XmlElement("Structure", Order = 1)]
+        public StructureType[] Structure {
+            get { return structureField; }
+            set {
+                structureField = value;
+                RaisePropertyChanged(nameof(Structure));
+            }
+        }
+
+        [XmlElement("Machine", Order = 2)]
+        public MachineType[] Machine {
+            get { return machineField; }
+            set {
+                machineField = value;
+                RaisePropertyChanged(nameof(Machine));
+            }
+        }
+
+        [XmlElement("CharacteristicValueConfig", Order = 3)]
+        public CharacteristicValueConfigType[] CharacteristicValueConfig {
+            get { return characteristicValueConfigField; }
+            set {
+                characteristicValueConfigField = value;
+                RaisePropertyChanged(nameof(CharacteristicValueConfig));
+            }
+        }
+
+        [XmlElement("CharacteristicValueConfigCharacteristicValueConfigMap", Order = 4)]
+        public CharacteristicValueConfigCharacteristicValueConfigMapType[] CharacteristicValueConfigCharacteristicValueConfigMap {
+            get { return characteristicValueConfigCharacteristicValueConfigMapField; }
+            set {
+                characteristicValueConfigCharacteristicValueConfigMapField = value;
+                RaisePropertyChanged(nameof(CharacteristicValueConfigCharacteristicValueConfigMap));
+            }
+        }
+
+        [XmlElement("JobConfig", Order = 5)]
+        public JobConfigType[] JobConfig {
+            get { return jobConfigField; }
+            set {
+                jobConfigField = value;
+                RaisePropertyChanged(nameof(JobConfig));
+            }
+        }
+
+        [XmlElement("ExternalDevice", Order = 6)]
+        public ExternalDeviceType[] ExternalDevice {
+            get { return externalDeviceField; }
+            set {
+                externalDeviceField = value;
+                RaisePropertyChanged(nameof(ExternalDevice));
+            }
+        }
+
+        [XmlElement("ExternalSource", Order = 7)]
+        public ExternalSourceType[] ExternalSource {
+            get { return externalSourceField; }
+            set {
+                externalSourceField = value;
+                RaisePropertyChanged(nameof(ExternalSource));
+            }
+        }
+
+        [XmlElement("Sensor", Order = 8)]
+        public SensorType[] Sensor {
+            get { return sensorField; }
+            set {
+                sensorField = value;
+                RaisePropertyChanged(nameof(Sensor));
+            }
+        }
+
+        [XmlElement("InputConfig", Order = 9)]
+        public InputConfigType[] InputConfig {
+            get { return inputConfigField; }
+            set {
+                inputConfigField = value;
+                RaisePropertyChanged(nameof(InputConfig));
+            }
+        }
+
+        [XmlElement("LogicalInputChannelType", Order = 10)]
+        public LogicalInputChannelTypeType[] LogicalInputChannelType {
+            get { return logicalInputChannelTypeField; }
+            set {
+                logicalInputChannelTypeField = value;
+                RaisePropertyChanged(nameof(LogicalInputChannelType));
+            }
+        }
+
+        [XmlElement("LogicalInputChannel", Order = 11)]
+        public LogicalInputChannelType[] LogicalInputChannel {
+            get { return logicalInputChannelField; }
+            set {
+                logicalInputChannelField = value;
+                RaisePropertyChanged(nameof(LogicalInputChannel));
+            }
+        }
+
+        [XmlElement("MeasuringPoint", Order = 12)]
+        public MeasuringPointType[] MeasuringPoint {
+            get { return measuringPointField; }
+            set {
+                measuringPointField = value;
+                RaisePropertyChanged(nameof(MeasuringPoint));
+            }
+        }
+
+        [XmlElement("MeasurementConfig", Order = 13)]
+        public MeasurementConfigType[] MeasurementConfig {
+            get { return measurementConfigField; }
+            set {
+                measurementConfigField = value;
+                RaisePropertyChanged(nameof(MeasurementConfig));
+            }
+        }
+
+        [XmlElement("CharacteristicValueConfigMeasurementConfigMap", Order = 14)]
+        public CharacteristicValueConfigMeasurementConfigMapType[] CharacteristicValueConfigMeasurementConfigMap {
+            get { return characteristicValueConfigMeasurementConfigMapField; }
+            set {
+                characteristicValueConfigMeasurementConfigMapField = value;
+                RaisePropertyChanged(nameof(CharacteristicValueConfigMeasurementConfigMap));
+            }
+        }
+
+        [XmlElement("Trigger", Order = 15)]
+        public TriggerType[] Trigger {
+            get { return triggerField; }
+            set {
+                triggerField = value;
+                RaisePropertyChanged(nameof(Trigger));
+            }
+        }
+
+        [XmlElement("JobConfigTriggerMap", Order = 16)]
+        public JobConfigTriggerMapType[] JobConfigTriggerMap {
+            get { return jobConfigTriggerMapField; }
+            set {
+                jobConfigTriggerMapField = value;
+                RaisePropertyChanged(nameof(JobConfigTriggerMap));
+            }
+        }
+
+        [XmlElement("Validator", Order = 17)]
+        public ValidatorType[] Validator {
+            get { return validatorField; }
+            set {
+                validatorField = value;
+                RaisePropertyChanged(nameof(Validator));
+            }
+        }
+
+        [XmlElement("JobConfigValidatorMap", Order = 18)]
+        public JobConfigValidatorMapType[] JobConfigValidatorMap {
+            get { return jobConfigValidatorMapField; }
+            set {
+                jobConfigValidatorMapField = value;
+                RaisePropertyChanged(nameof(JobConfigValidatorMap));
+            }
+        }
+
+        [XmlElement("MachineBearingCacheMap", Order = 19)]
+        public MachineBearingCacheMapType[] MachineBearingCacheMap {
+            get { return machineBearingCacheMapField; }
+            set {
+                machineBearingCacheMapField = value;
+                RaisePropertyChanged(nameof(MachineBearingCacheMap));
+            }
+        }
+
+        [XmlElement("TemplateCharacteristicValueConfigMap", Order = 20)]
+        public TemplateCharacteristicValueConfigMapType[] TemplateCharacteristicValueConfigMap {
+            get { return templateCharacteristicValueConfigMapField; }
+            set {
+                templateCharacteristicValueConfigMapField = value;
+                RaisePropertyChanged(nameof(TemplateCharacteristicValueConfigMap));
+            }
+        }
+
+        [XmlElement("ExternalOutput", Order = 21)]
+        public ExternalOutputType[] ExternalOutput {
+            get { return externalOutputField; }
+            set {
+                externalOutputField = value;
+                RaisePropertyChanged(nameof(ExternalOutput));
+            }
+        }
+
+        [XmlElement("OutputConfig", Order = 22)]
+        public OutputConfigType[] OutputConfig {
+            get { return outputConfigField; }
+            set {
+                outputConfigField = value;
+                RaisePropertyChanged(nameof(OutputConfig));
+            }
+        }
+        
+        public event PropertyChangedEventHandler PropertyChanged;
+
+        protected void RaisePropertyChanged(string propertyName) {
+            var propertyChanged = PropertyChanged;
+            if ( propertyChanged != null ) {
+                propertyChanged(this, new PropertyChangedEventArgs(propertyName));
+            }
+        }
+    }
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://device-services.example/2023/09/19/synergia/")]
+    [System.Serializable()]
+    public enum DataTypeType {
+        
+        /// <remarks/>
+        INT8,
+        
+        /// <remarks/>
+        INT16,
+        
+        /// <remarks/>
+        INT32,
+        
+        /// <remarks/>
+        FLOAT32,
+    }
+
+    [GeneratedCode("System.Xml", "4.8.4084.0")]
+    [Serializable]
+    [DebuggerStepThrough]
+    [DesignerCategory("code")]
+    [XmlType(Namespace="http://device-services.example/2023/09/19/synergia/")]
+    public partial class DemodulatorType : INotifyPropertyChanged
+    {
+        public event PropertyChangedEventHandler PropertyChanged;
+
+        protected void RaisePropertyChanged(string propertyName)
+        {
+            PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
+            if (propertyChanged != null)
+            {
+                propertyChanged(this, new PropertyChangedEventArgs(propertyName));
+            }
+        }
+    }
+
+    /// <remarks/>
+    [GeneratedCode("System.Xml", "4.8.4084.0")]
+    [Serializable]
+    [DebuggerStepThrough()]
+    [DesignerCategory("code")]
+    [XmlType(Namespace="http://device-services.example/2023/09/19/synergia/")]
+    public partial class DeviceSearchCriteriaType : INotifyPropertyChanged
+    {
+        private bool activeOnlyField;
+
+        private bool activeOnlyFieldSpecified;
+
+        private string serialNumberField;
+
+        /// <remarks/>
+        [XmlElement(Order = 0)]
+        public bool ActiveOnly
+        {
+            get
+            {
+                return this.activeOnlyField;
+            }
+            set
+            {
+                this.activeOnlyField = value;
+                this.RaisePropertyChanged("ActiveOnly");
+            }
+        }
+
+        /// <remarks/>
+        [XmlIgnore()]
+        public bool ActiveOnlySpecified
+        {
+            get
+            {
+                return this.activeOnlyFieldSpecified;
+            }
+            set
+            {
+                this.activeOnlyFieldSpecified = value;
+                this.RaisePropertyChanged("ActiveOnlySpecified");
+            }
+        }
+
+        /// <remarks/>
+        [XmlElement(Order = 1)]
+        public string SerialNumber
+        {
+            get
+            {
+                return this.serialNumberField;
+            }
+            set
+            {
+                this.serialNumberField = value;
+                this.RaisePropertyChanged("SerialNumber");
+            }
+        }
+
+        public event PropertyChangedEventHandler PropertyChanged;
+
+        protected void RaisePropertyChanged(string propertyName)
+        {
+            PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
+            if ((propertyChanged != null))
+            {
+                propertyChanged(this, new PropertyChangedEventArgs(propertyName));
+            }
+        }
+    }
+
+    /// <remarks/>
+    [GeneratedCode("System.Xml", "4.8.4084.0")]
+    [Serializable]
+    [DebuggerStepThrough()]
+    [DesignerCategory("code")]
+    [XmlType(Namespace="http://device-services.example/2023/09/19/synergia/")]
+    public partial class DeviceTypeSearchCriteriaType : INotifyPropertyChanged
+    {
+        private string nameField;
+
+        /// <remarks/>
+        [XmlElement(Order = 0)]
+        public string Name
+        {
+            get
+            {
+                return this.nameField;
+            }
+            set
+            {
+                this.nameField = value;
+                this.RaisePropertyChanged("Name");
+            }
+        }
+
+        public event PropertyChangedEventHandler PropertyChanged;
+
+        protected void RaisePropertyChanged(string propertyName)
+        {
+            PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
+            if ((propertyChanged != null))
+            {
+                propertyChanged(this, new PropertyChangedEventArgs(propertyName));
+            }
+        }
+    }
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://device-services.example/2023/09/19/synergia/")]
+    [System.Serializable()]
+    public enum DhcpModeType {
+        
+        /// <remarks/>
+        NO_DHCP,
+        
+        /// <remarks/>
+        DHCP_SERVER,
+        
+        /// <remarks/>
+        DHCP_CLIENT_QUERY_HOSTNAME,
+        
+        /// <remarks/>
+        DHCP_CLIENT_SEND_HOSTNAME,
+    }
+
+    [GeneratedCode("System.Xml", "4.8.4084.0")]
+    [Serializable]
+    [DebuggerStepThrough]
+    [DesignerCategory("code")]
+    [XmlType(Namespace="http://device-services.example/2023/09/19/synergia/")]
+    public partial class DigitalInputChannelType : INotifyPropertyChanged
+    {
+        public event PropertyChangedEventHandler PropertyChanged;
+
+        protected void RaisePropertyChanged(string propertyName)
+        {
+            PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
+            if (propertyChanged != null)
+            {
+                propertyChanged(this, new PropertyChangedEventArgs(propertyName));
+            }
+        }
+    }
+
+    
+    
+    [GeneratedCodeAttribute("System.Xml", "4.7.2612.0")]
+    [SerializableAttribute()]
+    [DebuggerStepThroughAttribute()]
+    [DesignerCategoryAttribute("code")]
+    [XmlTypeAttribute(Namespace="http://device-services.example/2023/09/19/synergia/")]
+    public partial class DigitalInputConfigType : object, INotifyPropertyChanged {
+        
+        private bool logicField;
+        
+        private double signalThresholdField;
+        
+        private double hysteresisField;
+        
+        private int pulsesPerRevolutionField;
+        private bool pulsesPerRevolutionFieldSpecified;
+        private SpeedTypeType speedTypeField;
+        private bool speedTypeFieldSpecified;
+        [XmlElement(Order=0)]
+        public bool Logic {
+            get {
+                return this.logicField;
+            }
+            set {
+                this.logicField = value;
+                this.RaisePropertyChanged("Logic");
+            }
+        }
+        
+        [XmlElement(Order=1)]
+        public double SignalThreshold {
+            get {
+                return this.signalThresholdField;
+            }
+            set {
+                this.signalThresholdField = value;
+                this.RaisePropertyChanged("SignalThreshold");
+            }
+        }
+        
+        [XmlElement(Order=2)]
+        public double Hysteresis {
+            get {
+                return this.hysteresisField;
+            }
+            set {
+                this.hysteresisField = value;
+                this.RaisePropertyChanged("Hysteresis");
+            }
+        }
+        
+        [XmlElement(Order=3)]
+        public int PulsesPerRevolution {
+            get {
+                return this.pulsesPerRevolutionField;
+            }
+            set {
+                this.pulsesPerRevolutionField = value;
+                this.RaisePropertyChanged("PulsesPerRevolution");
+            }
+        }
+        
+        [XmlIgnoreAttribute()]
+        public bool PulsesPerRevolutionSpecified {
+            get {
+                return this.pulsesPerRevolutionFieldSpecified;
+            }
+            set {
+                this.pulsesPerRevolutionFieldSpecified = value;
+                this.RaisePropertyChanged("PulsesPerRevolutionSpecified");
+            }
+        }
+        
+        [XmlElement(Order=4)]
+        public SpeedTypeType SpeedType {
+            get {
+                return this.speedTypeField;
+            }
+            set {
+                this.speedTypeField = value;
+                this.RaisePropertyChanged("SpeedType");
+            }
+        }
+        
+        [XmlIgnoreAttribute()]
+        public bool SpeedTypeSpecified {
+            get {
+                return this.speedTypeFieldSpecified;
+            }
+            set {
+                this.speedTypeFieldSpecified = value;
+                this.RaisePropertyChanged("SpeedTypeSpecified");
+            }
+        }
+        
+        public event PropertyChangedEventHandler PropertyChanged;
+        
+        protected void RaisePropertyChanged(string propertyName) {
+            PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
+            if ((propertyChanged != null)) {
+                propertyChanged(this, new PropertyChangedEventArgs(propertyName));
+            }
+        }
+    }
+
+    [GeneratedCode("System.Xml", "4.8.4084.0")]
+    [Serializable]
+    [DebuggerStepThrough]
+    [DesignerCategory("code")]
+    [XmlType(Namespace="http://device-services.example/2023/09/19/synergia/")]
+    public partial class DigitalOutputType : INotifyPropertyChanged
+    {
+        private bool logicField;
+
+        private DigitalOutputTypeType outputTypeField;
+
+        [XmlElement(Order = 0)]
+        public bool Logic
+        {
+            get
+            {
+                return logicField;
+            }
+            set
+            {
+                logicField = value;
+                RaisePropertyChanged("Logic");
+            }
+        }
+
+        [XmlElement(Order = 1)]
+        public DigitalOutputTypeType OutputType
+        {
+            get
+            {
+                return outputTypeField;
+            }
+            set
+            {
+                outputTypeField = value;
+                RaisePropertyChanged("OutputType");
+            }
+        }
+
+        public event PropertyChangedEventHandler PropertyChanged;
+
+        protected void RaisePropertyChanged(string propertyName)
+        {
+            PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
+            if (propertyChanged != null)
+            {
+                propertyChanged(this, new PropertyChangedEventArgs(propertyName));
+            }
+        }
+    }
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://device-services.example/2023/09/19/synergia/")]
+    [System.Serializable()]
+    public enum DigitalOutputTypeType {
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlEnumAttribute("pre alarm")]
+        prealarm,
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlEnumAttribute("main alarm")]
+        mainalarm,
+    }
+
+    /// <remarks/>
+    [GeneratedCode("System.Xml", "4.8.4084.0")]
+    [Serializable]
+    [DebuggerStepThrough()]
+    [DesignerCategory("code")]
+    [XmlType(Namespace="http://device-services.example/2023/09/19/synergia/")]
+    public partial class DoubleSearchCriteria : SearchCriteria
+    {
+        private double[] operandField;
+
+        /// <remarks/>
+        [XmlElement("Operand", Order = 0)]
+        public double[] Operand
+        {
+            get
+            {
+                return this.operandField;
+            }
+            set
+            {
+                this.operandField = value;
+                this.RaisePropertyChanged("Operand");
+            }
+        }
+    }
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://device-services.example/2023/09/19/synergia/")]
+    [System.Serializable()]
+    public enum EdgeType {
+        
+        /// <remarks/>
+        falling,
+        
+        /// <remarks/>
+        rising,
+    }
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://device-services.example/2023/09/19/synergia/")]
+    [System.Serializable()]
+    public enum EventTriggerTypeEventType {
+        
+        /// <remarks/>
+        SYSTEM_FAULT,
+        
+        /// <remarks/>
+        SENSOR_FAULT,
+        
+        /// <remarks/>
+        SYSTEM_TEMPERATURE_OUT_OF_RANGE,
+    }
+
+        [System.Serializable]
+        [System.CodeDom.Compiler.GeneratedCode("System.Xml", "4.8.4084.0")]
+        [System.Diagnostics.DebuggerStepThrough]
+        [System.ComponentModel.DesignerCategory("code")]
+        [System.Xml.Serialization.XmlType(Namespace="http://device-services.example/2023/09/19/synergia/")]
+        public partial class ExternalDeviceSearchCriteriaType : object, System.ComponentModel.INotifyPropertyChanged {
+                private bool activeOnlyField;
+                private bool activeOnlyFieldSpecified;
+                private UuidSearchCriteria deviceField;
+                [System.Xml.Serialization.XmlElement(Order=0)]
+                public bool ActiveOnly {
+                        get {
+                                return this.activeOnlyField;
+                        }
+                        set {
+                                this.activeOnlyField = value;
+                                this.RaisePropertyChanged("ActiveOnly");
+                        }
+                }
+                [System.Xml.Serialization.XmlIgnoreAttribute()]
+                public bool ActiveOnlySpecified {
+                        get {
+                                return this.activeOnlyFieldSpecified;
+                        }
+                        set {
+                                this.activeOnlyFieldSpecified = value;
+                                this.RaisePropertyChanged("ActiveOnlySpecified");
+                        }
+                }
+                [System.Xml.Serialization.XmlElement(Order=1)]
+                public UuidSearchCriteria Device {
+                        get {
+                                return this.deviceField;
+                        }
+                        set {
+                                this.deviceField = value;
+                                this.RaisePropertyChanged("Device");
+                        }
+                }
+                public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
+
+                protected void RaisePropertyChanged(string propertyName) {
+                        System.ComponentModel.PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
+                        if ((propertyChanged != null)) {
+                                propertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
+                        }
+                }
+        }
+
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://device-services.example/2023/09/19/synergia/")]
+    public partial class ExternalOutputDetailsXmlType : object, System.ComponentModel.INotifyPropertyChanged {
+        
+        private float updateIntervalField;
+        
+        private OutputTypeType outputTypeField;
+        
+        private bool outputTypeFieldSpecified;
+        
+        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
+        public float UpdateInterval {
+            get {
+                return this.updateIntervalField;
+            }
+            set {
+                this.updateIntervalField = value;
+                this.RaisePropertyChanged("UpdateInterval");
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
+        public OutputTypeType OutputType {
+            get {
+                return this.outputTypeField;
+            }
+            set {
+                this.outputTypeField = value;
+                this.RaisePropertyChanged("OutputType");
+            }
+        }
+        
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool OutputTypeSpecified {
+            get {
+                return this.outputTypeFieldSpecified;
+            }
+            set {
+                this.outputTypeFieldSpecified = value;
+                this.RaisePropertyChanged("OutputTypeSpecified");
+            }
+        }
+        
+        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
+        
+        protected void RaisePropertyChanged(string propertyName) {
+            System.ComponentModel.PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
+            if ((propertyChanged != null)) {
+                propertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
+            }
+        }
+    }
+
+    
+    
+    [GeneratedCodeAttribute("System.Xml", "4.7.2612.0")]
+    [SerializableAttribute()]
+    [DebuggerStepThroughAttribute()]
+    [DesignerCategoryAttribute("code")]
+    [XmlTypeAttribute(Namespace="http://device-services.example/2023/09/19/synergia/")]
+    public partial class ExternalSourceDetailsXmlType : object, INotifyPropertyChanged {
+        
+        private double minRegisterValueField;
+        
+        private double maxRegisterValueField;
+        
+        private double pollingIntervalField;
+        private bool pollingIntervalFieldSpecified;
+        private double minValueField;
+        
+        private double maxValueField;
+        private TriggerValidatorCalculationType defaultCalculationTypeField;
+        private bool defaultCalculationTypeFieldSpecified;
+        private MitsubishiSourceType itemField;
+        
+        [XmlElement(Order=0)]
+        public double MinRegisterValue {
+            get {
+                return this.minRegisterValueField;
+            }
+            set {
+                this.minRegisterValueField = value;
+                this.RaisePropertyChanged("MinRegisterValue");
+            }
+        }
+        
+        [XmlElement(Order=1)]
+        public double MaxRegisterValue {
+            get {
+                return this.maxRegisterValueField;
+            }
+            set {
+                this.maxRegisterValueField = value;
+                this.RaisePropertyChanged("MaxRegisterValue");
+            }
+        }
+        
+        [XmlElement(Order=2)]
+        public double PollingInterval {
+            get {
+                return this.pollingIntervalField;
+            }
+            set {
+                this.pollingIntervalField = value;
+                this.RaisePropertyChanged("PollingInterval");
+            }
+        }
+        
+        [XmlIgnoreAttribute()]
+        public bool PollingIntervalSpecified {
+            get {
+                return this.pollingIntervalFieldSpecified;
+            }
+            set {
+                this.pollingIntervalFieldSpecified = value;
+                this.RaisePropertyChanged("PollingIntervalSpecified");
+            }
+        }
+        
+        [XmlElement(Order=3)]
+        public double MinValue {
+            get {
+                return this.minValueField;
+            }
+            set {
+                this.minValueField = value;
+                this.RaisePropertyChanged("MinValue");
+            }
+        }
+        
+        [XmlElement(Order=4)]
+        public double MaxValue {
+            get {
+                return this.maxValueField;
+            }
+            set {
+                this.maxValueField = value;
+                this.RaisePropertyChanged("MaxValue");
+            }
+        }
+        
+        [XmlElement(Order=5)]
+        public TriggerValidatorCalculationType DefaultCalculationType {
+            get {
+                return this.defaultCalculationTypeField;
+            }
+            set {
+                this.defaultCalculationTypeField = value;
+                this.RaisePropertyChanged("DefaultCalculationType");
+            }
+        }
+        
+        [XmlIgnoreAttribute()]
+        public bool DefaultCalculationTypeSpecified {
+            get {
+                return this.defaultCalculationTypeFieldSpecified;
+            }
+            set {
+                this.defaultCalculationTypeFieldSpecified = value;
+                this.RaisePropertyChanged("DefaultCalculationTypeSpecified");
+            }
+        }
+        
+        [XmlElement("Mitsubishi", Order=6)]
+        public MitsubishiSourceType Item {
+            get {
+                return this.itemField;
+            }
+            set {
+                this.itemField = value;
+                this.RaisePropertyChanged("Item");
+            }
+        }
+        
+        public event PropertyChangedEventHandler PropertyChanged;
+        
+        protected void RaisePropertyChanged(string propertyName) {
+            PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
+            if ((propertyChanged != null)) {
+                propertyChanged(this, new PropertyChangedEventArgs(propertyName));
+            }
+        }
+    }
+
+        [System.Serializable]
+        [System.CodeDom.Compiler.GeneratedCode("System.Xml", "4.8.4084.0")]
+        [System.Diagnostics.DebuggerStepThrough]
+        [System.ComponentModel.DesignerCategory("code")]
+        [System.Xml.Serialization.XmlType(Namespace="http://device-services.example/2023/09/19/synergia/")]
+        public partial class ExternalSourceSearchCriteriaType : object, System.ComponentModel.INotifyPropertyChanged {
+                private bool activeOnlyField;
+                private bool activeOnlyFieldSpecified;
+                private UuidSearchCriteria externalDeviceField;
+                [System.Xml.Serialization.XmlElement(Order=0)]
+                public bool ActiveOnly {
+                        get {
+                                return this.activeOnlyField;
+                        }
+                        set {
+                                this.activeOnlyField = value;
+                                this.RaisePropertyChanged("ActiveOnly");
+                        }
+                }
+                [System.Xml.Serialization.XmlIgnoreAttribute()]
+                public bool ActiveOnlySpecified {
+                        get {
+                                return this.activeOnlyFieldSpecified;
+                        }
+                        set {
+                                this.activeOnlyFieldSpecified = value;
+                                this.RaisePropertyChanged("ActiveOnlySpecified");
+                        }
+                }
+                [System.Xml.Serialization.XmlElement(Order=1)]
+                public UuidSearchCriteria ExternalDevice {
+                        get {
+                                return this.externalDeviceField;
+                        }
+                        set {
+                                this.externalDeviceField = value;
+                                this.RaisePropertyChanged("ExternalDevice");
+                        }
+                }
+                public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
+
+                protected void RaisePropertyChanged(string propertyName) {
+                        System.ComponentModel.PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
+                        if ((propertyChanged != null)) {
+                                propertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
+                        }
+                }
+        }
+
+
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://device-services.example/2023/09/19/synergia/")]
+    public partial class ExternalSourceSortOrderType : object, System.ComponentModel.INotifyPropertyChanged {
+
+        private SortOrderType currentUuidField;
+
+        private SortOrderType baseUuidField;
+
+        private SortOrderType createUserField;
+
+        private SortOrderType createDateField;
+
+        private SortOrderType changeUserField;
+
+        private SortOrderType changeDateField;
+
+        private SortOrderType activeField;
+
+        private SortOrderType externalDeviceField;
+
+        private SortOrderType nameField;
+
+        private SortOrderType inputUnitField;
+
+        [XmlElement(Order=0)]
+        public SortOrderType CurrentUuid {
+            get {
+                return this.currentUuidField;
+            }
+            set {
+                this.currentUuidField = value;
+                this.RaisePropertyChanged("CurrentUuid");
+            }
+        }
+
+        [XmlElement(Order=1)]
+        public SortOrderType BaseUuid {
+            get {
+                return this.baseUuidField;
+            }
+            set {
+                this.baseUuidField = value;
+                this.RaisePropertyChanged("BaseUuid");
+            }
+        }
+
+        [XmlElement(Order=2)]
+        public SortOrderType CreateUser {
+            get {
+                return this.createUserField;
+            }
+            set {
+                this.createUserField = value;
+                this.RaisePropertyChanged("CreateUser");
+            }
+        }
+
+        [XmlElement(Order=3)]
+        public SortOrderType CreateDate {
+            get {
+                return this.createDateField;
+            }
+            set {
+                this.createDateField = value;
+                this.RaisePropertyChanged("CreateDate");
+            }
+        }
+
+        [XmlElement(Order=4)]
+        public SortOrderType ChangeUser {
+            get {
+                return this.changeUserField;
+            }
+            set {
+                this.changeUserField = value;
+                this.RaisePropertyChanged("ChangeUser");
+            }
+        }
+
+        [XmlElement(Order=5)]
+        public SortOrderType ChangeDate {
+            get {
+                return this.changeDateField;
+            }
+            set {
+                this.changeDateField = value;
+                this.RaisePropertyChanged("ChangeDate");
+            }
+        }
+
+        [XmlElement(Order=6)]
+        public SortOrderType Active {
+            get {
+                return this.activeField;
+            }
+            set {
+                this.activeField = value;
+                this.RaisePropertyChanged("Active");
+            }
+        }
+
+        [XmlElement(Order=7)]
+        public SortOrderType ExternalDevice {
+            get {
+                return this.externalDeviceField;
+            }
+            set {
+                this.externalDeviceField = value;
+                this.RaisePropertyChanged("ExternalDevice");
+            }
+        }
+
+        [XmlElement(Order=8)]
+        public SortOrderType Name {
+            get {
+                return this.nameField;
+            }
+            set {
+                this.nameField = value;
+                this.RaisePropertyChanged("Name");
+            }
+        }
+
+        [XmlElement(Order=9)]
+        public SortOrderType InputUnit {
+            get {
+                return this.inputUnitField;
+            }
+            set {
+                this.inputUnitField = value;
+                this.RaisePropertyChanged("InputUnit");
+            }
+        }
+
+        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
+
+        protected void RaisePropertyChanged(string propertyName) {
+            System.ComponentModel.PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
+            if ((propertyChanged != null)) {
+                propertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
+            }
+        }
+    }
+
+    
+    
+    [GeneratedCodeAttribute("System.Xml", "4.7.2612.0")]
+    [SerializableAttribute()]
+    [DebuggerStepThroughAttribute()]
+    [DesignerCategoryAttribute("code")]
+    [XmlTypeAttribute(Namespace="http://device-services.example/2023/09/19/synergia/")]
+    public partial class ExternalSourceType : object, INotifyPropertyChanged {
+        
+        private string currentUuidField;
+        
+        private string baseUuidField;
+        
+        private string createUserField;
+        
+        private System.DateTime createDateField;
+        private bool createDateFieldSpecified;
+        private string changeUserField;
+        
+        private System.DateTime changeDateField;
+        private bool changeDateFieldSpecified;
+        private bool activeField;
+        private string externalDeviceField;
+        
+        private string nameField;
+        
+        private string inputUnitField;
+        
+        private ExternalSourceDetailsXmlType externalSourceDetailsField;
+        
+        [XmlElement(Order=0)]
+        public string CurrentUuid {
+            get {
+                return this.currentUuidField;
+            }
+            set {
+                this.currentUuidField = value;
+                this.RaisePropertyChanged("CurrentUuid");
+            }
+        }
+        
+        [XmlElement(Order=1)]
+        public string BaseUuid {
+            get {
+                return this.baseUuidField;
+            }
+            set {
+                this.baseUuidField = value;
+                this.RaisePropertyChanged("BaseUuid");
+            }
+        }
+        
+        [XmlElement(Order=2)]
+        public string CreateUser {
+            get {
+                return this.createUserField;
+            }
+            set {
+                this.createUserField = value;
+                this.RaisePropertyChanged("CreateUser");
+            }
+        }
+        
+        [XmlElement(Order=3)]
+        public System.DateTime CreateDate {
+            get {
+                return this.createDateField;
+            }
+            set {
+                this.createDateField = value;
+                this.RaisePropertyChanged("CreateDate");
+            }
+        }
+        
+        [XmlIgnoreAttribute()]
+        public bool CreateDateSpecified {
+            get {
+                return this.createDateFieldSpecified;
+            }
+            set {
+                this.createDateFieldSpecified = value;
+                this.RaisePropertyChanged("CreateDateSpecified");
+            }
+        }
+        
+        [XmlElement(Order=4)]
+        public string ChangeUser {
+            get {
+                return this.changeUserField;
+            }
+            set {
+                this.changeUserField = value;
+                this.RaisePropertyChanged("ChangeUser");
+            }
+        }
+        
+        [XmlElement(Order=5)]
+        public System.DateTime ChangeDate {
+            get {
+                return this.changeDateField;
+            }
+            set {
+                this.changeDateField = value;
+                this.RaisePropertyChanged("ChangeDate");
+            }
+        }
+        
+        [XmlIgnoreAttribute()]
+        public bool ChangeDateSpecified {
+            get {
+                return this.changeDateFieldSpecified;
+            }
+            set {
+                this.changeDateFieldSpecified = value;
+                this.RaisePropertyChanged("ChangeDateSpecified");
+            }
+        }
+        
+        [XmlElement(Order=6)]
+        public bool Active {
+            get {
+                return this.activeField;
+            }
+            set {
+                this.activeField = value;
+                this.RaisePropertyChanged("Active");
+            }
+        }
+        
+        [XmlElement(Order=7)]
+        public string ExternalDevice {
+            get {
+                return this.externalDeviceField;
+            }
+            set {
+                this.externalDeviceField = value;
+                this.RaisePropertyChanged("ExternalDevice");
+            }
+        }
+        
+        [XmlElement(Order=8)]
+        public string Name {
+            get {
+                return this.nameField;
+            }
+            set {
+                this.nameField = value;
+                this.RaisePropertyChanged("Name");
+            }
+        }
+        
+        [XmlElement(Order=9)]
+        public string InputUnit {
+            get {
+                return this.inputUnitField;
+            }
+            set {
+                this.inputUnitField = value;
+                this.RaisePropertyChanged("InputUnit");
+            }
+        }
+        
+        [XmlElement(Order=10)]
+        public ExternalSourceDetailsXmlType ExternalSourceDetails {
+            get {
+                return this.externalSourceDetailsField;
+            }
+            set {
+                this.externalSourceDetailsField = value;
+                this.RaisePropertyChanged("ExternalSourceDetails");
+            }
+        }
+        
+        public event PropertyChangedEventHandler PropertyChanged;
+        
+        protected void RaisePropertyChanged(string propertyName) {
+            PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
+            if ((propertyChanged != null)) {
+                propertyChanged(this, new PropertyChangedEventArgs(propertyName));
+            }
+        }
+    }
+
+    /// <remarks/>
+    [GeneratedCode("System.Xml", "4.8.4084.0")]
+    [Serializable]
+    [DebuggerStepThrough()]
+    [DesignerCategory("code")]
+    [XmlType(Namespace="http://device-services.example/2023/09/19/synergia/")]
+    public partial class FeaturesSearchCriteriaType : INotifyPropertyChanged
+    {
+        private DeviceTypeSearchCriteriaType[] deviceTypeField;
+
+        private DeviceSearchCriteriaType[] deviceField;
+
+        private ChannelTypeSearchCriteriaType[] channelTypeField;
+
+        private ModuleSearchCriteriaType[] moduleField;
+
+        private ChannelSearchCriteriaType[] channelField;
+
+        /// <remarks/>
+        [XmlElement("DeviceType", Order = 0)]
+        public DeviceTypeSearchCriteriaType[] DeviceType
+        {
+            get
+            {
+                return this.deviceTypeField;
+            }
+            set
+            {
+                this.deviceTypeField = value;
+                this.RaisePropertyChanged("DeviceType");
+            }
+        }
+
+        /// <remarks/>
+        [XmlElement("Device", Order = 1)]
+        public DeviceSearchCriteriaType[] Device
+        {
+            get
+            {
+                return this.deviceField;
+            }
+            set
+            {
+                this.deviceField = value;
+                this.RaisePropertyChanged("Device");
+            }
+        }
+
+        /// <remarks/>
+        [XmlElement("ChannelType", Order = 2)]
+        public ChannelTypeSearchCriteriaType[] ChannelType
+        {
+            get
+            {
+                return this.channelTypeField;
+            }
+            set
+            {
+                this.channelTypeField = value;
+                this.RaisePropertyChanged("ChannelType");
+            }
+        }
+
+        /// <remarks/>
+        [XmlElement("Module", Order = 3)]
+        public ModuleSearchCriteriaType[] Module
+        {
+            get
+            {
+                return this.moduleField;
+            }
+            set
+            {
+                this.moduleField = value;
+                this.RaisePropertyChanged("Module");
+            }
+        }
+
+        /// <remarks/>
+        [XmlElement("Channel", Order = 4)]
+        public ChannelSearchCriteriaType[] Channel
+        {
+            get
+            {
+                return this.channelField;
+            }
+            set
+            {
+                this.channelField = value;
+                this.RaisePropertyChanged("Channel");
+            }
+        }
+
+        public event PropertyChangedEventHandler PropertyChanged;
+
+        protected void RaisePropertyChanged(string propertyName)
+        {
+            PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
+            if ((propertyChanged != null))
+            {
+                propertyChanged(this, new PropertyChangedEventArgs(propertyName));
+            }
+        }
+    }
+
+    /// <remarks/>
+    [GeneratedCode("System.Xml", "4.8.4084.0")]
+    [Serializable]
+    [DebuggerStepThrough()]
+    [DesignerCategory("code")]
+    [XmlType(Namespace="http://device-services.example/2023/09/19/synergia/")]
+    public partial class FloatSearchCriteria : SearchCriteria
+    {
+        private double[] operandField;
+
+        /// <remarks/>
+        [XmlElement("Operand", Order = 0)]
+        public double[] Operand
+        {
+            get
+            {
+                return this.operandField;
+            }
+            set
+            {
+                this.operandField = value;
+                this.RaisePropertyChanged("Operand");
+            }
+        }
+    }
+
+    
+    
+    /// <summary>
+    /// GarritixCloudOutputType
+    /// </summary>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://device-services.example/2023/09/19/synergia/")]
+    public partial class GarritixCloudOutputType : object, System.ComponentModel.INotifyPropertyChanged {
+        
+        private TimerOuputType timerField;
+        
+        private AlarmTriggerType alarmTriggerField;
+        
+        private EventTriggerType eventTriggerField;
+        
+        private MeasurementJobOutputType[] measurementJobField;
+        
+        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
+        public TimerOuputType Timer {
+            get {
+                return this.timerField;
+            }
+            set {
+                this.timerField = value;
+                this.RaisePropertyChanged("Timer");
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
+        public AlarmTriggerType AlarmTrigger {
+            get {
+                return this.alarmTriggerField;
+            }
+            set {
+                this.alarmTriggerField = value;
+                this.RaisePropertyChanged("AlarmTrigger");
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Order=2)]
+        public EventTriggerType EventTrigger {
+            get {
+                return this.eventTriggerField;
+            }
+            set {
+                this.eventTriggerField = value;
+                this.RaisePropertyChanged("EventTrigger");
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute("MeasurementJob", Order=3)]
+        public MeasurementJobOutputType[] MeasurementJob {
+            get {
+                return this.measurementJobField;
+            }
+            set {
+                this.measurementJobField = value;
+                this.RaisePropertyChanged("MeasurementJob");
+            }
+        }
+        
+        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
+        
+        protected void RaisePropertyChanged(string propertyName) {
+            System.ComponentModel.PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
+            if ((propertyChanged != null)) {
+                propertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
+            }
+        }
+    }
+
+    [GeneratedCode("System.Xml", "4.8.4084.0")]
+    [Serializable]
+    [DebuggerStepThrough]
+    [DesignerCategory("code")]
+    [XmlType(Namespace="http://device-services.example/2023/09/19/synergia/")]
+    public partial class HighpassType : INotifyPropertyChanged
+    {
+        private int f_CornerField;
+
+        [XmlElement(Order = 0)]
+        public int F_Corner
+        {
+            get
+            {
+                return f_CornerField;
+            }
+            set
+            {
+                f_CornerField = value;
+                RaisePropertyChanged("F_Corner");
+            }
+        }
+
+        public event PropertyChangedEventHandler PropertyChanged;
+
+        protected void RaisePropertyChanged(string propertyName)
+        {
+            PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
+            if (propertyChanged != null)
+            {
+                propertyChanged(this, new PropertyChangedEventArgs(propertyName));
+            }
+        }
+    }
+
+    
+    
+    [GeneratedCodeAttribute("System.Xml", "4.7.2612.0")]
+    [SerializableAttribute()]
+    [DebuggerStepThroughAttribute()]
+    [DesignerCategoryAttribute("code")]
+    [XmlTypeAttribute(Namespace="http://device-services.example/2023/09/19/synergia/")]
+    public partial class IcpType : object, INotifyPropertyChanged {
+        
+        private InputVoltageRangeType rangeField;
+        
+        private SupplyCurrentType supplyCurrentField;
+        
+        private double minBiasField;
+        
+        private double maxBiasField;
+        
+        [XmlElement(Order=0)]
+        public InputVoltageRangeType Range {
+            get {
+                return this.rangeField;
+            }
+            set {
+                this.rangeField = value;
+                this.RaisePropertyChanged("Range");
+            }
+        }
+        
+        [XmlElement(Order=1)]
+        public SupplyCurrentType supplyCurrent {
+            get {
+                return this.supplyCurrentField;
+            }
+            set {
+                this.supplyCurrentField = value;
+                this.RaisePropertyChanged("supplyCurrent");
+            }
+        }
+        
+        [XmlElement(Order=2)]
+        public double minBias {
+            get {
+                return this.minBiasField;
+            }
+            set {
+                this.minBiasField = value;
+                this.RaisePropertyChanged("minBias");
+            }
+        }
+        
+        [XmlElement(Order=3)]
+        public double maxBias {
+            get {
+                return this.maxBiasField;
+            }
+            set {
+                this.maxBiasField = value;
+                this.RaisePropertyChanged("maxBias");
+            }
+        }
+        
+        public event PropertyChangedEventHandler PropertyChanged;
+        
+        protected void RaisePropertyChanged(string propertyName) {
+            PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
+            if ((propertyChanged != null)) {
+                propertyChanged(this, new PropertyChangedEventArgs(propertyName));
+            }
+        }
+    }
+
+    [GeneratedCode("System.Xml", "4.8.4084.0")]
+    [Serializable]
+    [DebuggerStepThrough]
+    [DesignerCategory("code")]
+    [XmlType(Namespace="http://device-services.example/2023/09/19/synergia/")]
+    public partial class InputChannelType : INotifyPropertyChanged
+    {
+        private uint blockSizeField;
+
+        private bool useForDemodulationField;
+
+        private DataTypeType dataTypeField;
+
+        private uint minSampleRateField;
+
+        private uint maxSampleRateField;
+
+        private uint sizeFilterBufferField;
+
+        private uint physicalResolutionField;
+
+        private uint noSamplesLiveValuesField;
+
+        private TriggerValidatorCalculationType defaultCalculationTypeField;
+
+        private ChannelDeviceTypeType channelDeviceTypeField;
+
+        private uint downSamplingFactorField;
+
+        private object itemField;
+
+        [XmlElement(Order = 0)]
+        public uint BlockSize
+        {
+            get
+            {
+                return blockSizeField;
+            }
+            set
+            {
+                blockSizeField = value;
+                RaisePropertyChanged("BlockSize");
+            }
+        }
+
+        [XmlElement(Order = 1)]
+        public bool UseForDemodulation
+        {
+            get
+            {
+                return useForDemodulationField;
+            }
+            set
+            {
+                useForDemodulationField = value;
+                RaisePropertyChanged("UseForDemodulation");
+            }
+        }
+
+        [XmlElement(Order = 2)]
+        public DataTypeType DataType
+        {
+            get
+            {
+                return dataTypeField;
+            }
+            set
+            {
+                dataTypeField = value;
+                RaisePropertyChanged("DataType");
+            }
+        }
+
+        [XmlElement(Order = 3)]
+        public uint MinSampleRate
+        {
+            get
+            {
+                return minSampleRateField;
+            }
+            set
+            {
+                minSampleRateField = value;
+                RaisePropertyChanged("MinSampleRate");
+            }
+        }
+
+        [XmlElement(Order = 4)]
+        public uint MaxSampleRate
+        {
+            get
+            {
+                return maxSampleRateField;
+            }
+            set
+            {
+                maxSampleRateField = value;
+                RaisePropertyChanged("MaxSampleRate");
+            }
+        }
+
+        [XmlElement(Order = 5)]
+        public uint SizeFilterBuffer
+        {
+            get
+            {
+                return sizeFilterBufferField;
+            }
+            set
+            {
+                sizeFilterBufferField = value;
+                RaisePropertyChanged("SizeFilterBuffer");
+            }
+        }
+
+        [XmlElement(Order = 6)]
+        public uint PhysicalResolution
+        {
+            get
+            {
+                return physicalResolutionField;
+            }
+            set
+            {
+                physicalResolutionField = value;
+                RaisePropertyChanged("PhysicalResolution");
+            }
+        }
+
+        [XmlElement(Order = 7)]
+        public uint NoSamplesLiveValues
+        {
+            get
+            {
+                return noSamplesLiveValuesField;
+            }
+            set
+            {
+                noSamplesLiveValuesField = value;
+                RaisePropertyChanged("NoSamplesLiveValues");
+            }
+        }
+
+        [XmlElement(Order = 8)]
+        public TriggerValidatorCalculationType DefaultCalculationType
+        {
+            get
+            {
+                return defaultCalculationTypeField;
+            }
+            set
+            {
+                defaultCalculationTypeField = value;
+                RaisePropertyChanged("DefaultCalculationType");
+            }
+        }
+
+        [XmlElement(Order = 9)]
+        public ChannelDeviceTypeType ChannelDeviceType
+        {
+            get
+            {
+                return channelDeviceTypeField;
+            }
+            set
+            {
+                channelDeviceTypeField = value;
+                RaisePropertyChanged("ChannelDeviceType");
+            }
+        }
+
+        [XmlElement(Order = 10)]
+        public uint DownSamplingFactor
+        {
+            get
+            {
+                return downSamplingFactorField;
+            }
+            set
+            {
+                downSamplingFactorField = value;
+                RaisePropertyChanged("DownSamplingFactor");
+            }
+        }
+
+        [XmlElement("AnalogInputChannel", typeof(AnalogInputChannelType), Order = 11)]
+        [XmlElement("DigitalInputChannel", typeof(DigitalInputChannelType), Order = 11)]
+        [XmlElement("SimulatorChannel", typeof(SimulatorChannelType), Order = 11)]
+        [XmlElement("SpeedInputChannel", typeof(SpeedInputChannelType), Order = 11)]
+        [XmlElement("TemperatureInputChannel", typeof(TemperatureInputChannelType), Order = 11)]
+        [XmlElement("VibrationInputChannel", typeof(VibrationInputChannelType), Order = 11)]
+        public object Item
+        {
+            get
+            {
+                return itemField;
+            }
+            set
+            {
+                itemField = value;
+                RaisePropertyChanged("Item");
+            }
+        }
+
+        public event PropertyChangedEventHandler PropertyChanged;
+
+        protected void RaisePropertyChanged(string propertyName)
+        {
+            PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
+            if (propertyChanged != null)
+            {
+                propertyChanged(this, new PropertyChangedEventArgs(propertyName));
+            }
+        }
+    }
+
+    
+    
+    [GeneratedCodeAttribute("System.Xml", "4.7.2612.0")]
+    [SerializableAttribute()]
+    [DebuggerStepThroughAttribute()]
+    [DesignerCategoryAttribute("code")]
+    [XmlTypeAttribute(Namespace="http://device-services.example/2023/09/19/synergia/")]
+    public partial class InputConfigDetailsXmlType : object, INotifyPropertyChanged {
+        
+        private object itemField;
+        
+        [XmlElement("AnalogInputConfig", typeof(AnalogInputConfigType), Order=0)]
+        [XmlElement("DigitalInputConfig", typeof(DigitalInputConfigType), Order=0)]
+        public object Item {
+            get {
+                return this.itemField;
+            }
+            set {
+                this.itemField = value;
+                this.RaisePropertyChanged("Item");
+            }
+        }
+        
+        public event PropertyChangedEventHandler PropertyChanged;
+        
+        protected void RaisePropertyChanged(string propertyName) {
+            PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
+            if ((propertyChanged != null)) {
+                propertyChanged(this, new PropertyChangedEventArgs(propertyName));
+            }
+        }
+    }
+
+        [System.Serializable]
+        [System.CodeDom.Compiler.GeneratedCode("System.Xml", "4.8.4084.0")]
+        [System.Diagnostics.DebuggerStepThrough]
+        [System.ComponentModel.DesignerCategory("code")]
+        [System.Xml.Serialization.XmlType(Namespace="http://device-services.example/2023/09/19/synergia/")]
+        public partial class InputConfigSearchCriteriaType : object, System.ComponentModel.INotifyPropertyChanged {
+                private bool activeOnlyField;
+                private bool activeOnlyFieldSpecified;
+                private bool isConstantInputField;
+                private bool isConstantInputFieldSpecified;
+                private UuidSearchCriteria currentUuidField;
+                private UuidSearchCriteria channelField;
+                [System.Xml.Serialization.XmlElement(Order=0)]
+                public bool ActiveOnly {
+                        get {
+                                return this.activeOnlyField;
+                        }
+                        set {
+                                this.activeOnlyField = value;
+                                this.RaisePropertyChanged("ActiveOnly");
+                        }
+                }
+                [System.Xml.Serialization.XmlIgnoreAttribute()]
+                public bool ActiveOnlySpecified {
+                        get {
+                                return this.activeOnlyFieldSpecified;
+                        }
+                        set {
+                                this.activeOnlyFieldSpecified = value;
+                                this.RaisePropertyChanged("ActiveOnlySpecified");
+                        }
+                }
+                [System.Xml.Serialization.XmlElement(Order=1)]
+                public bool IsConstantInput {
+                        get {
+                                return this.isConstantInputField;
+                        }
+                        set {
+                                this.isConstantInputField = value;
+                                this.RaisePropertyChanged("IsConstantInput");
+                        }
+                }
+                [System.Xml.Serialization.XmlIgnoreAttribute()]
+                public bool IsConstantInputSpecified {
+                        get {
+                                return this.isConstantInputFieldSpecified;
+                        }
+                        set {
+                                this.isConstantInputFieldSpecified = value;
+                                this.RaisePropertyChanged("IsConstantInputSpecified");
+                        }
+                }
+                [System.Xml.Serialization.XmlElement(Order=2)]
+                public UuidSearchCriteria CurrentUuid {
+                        get {
+                                return this.currentUuidField;
+                        }
+                        set {
+                                this.currentUuidField = value;
+                                this.RaisePropertyChanged("CurrentUuid");
+                        }
+                }
+                [System.Xml.Serialization.XmlElement(Order=3)]
+                public UuidSearchCriteria Channel {
+                        get {
+                                return this.channelField;
+                        }
+                        set {
+                                this.channelField = value;
+                                this.RaisePropertyChanged("Channel");
+                        }
+                }
+                public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
+
+                protected void RaisePropertyChanged(string propertyName) {
+                        System.ComponentModel.PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
+                        if ((propertyChanged != null)) {
+                                propertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
+                        }
+                }
+        }
+
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://device-services.example/2023/09/19/synergia/")]
+    public partial class InputConfigSortOrderType : object, System.ComponentModel.INotifyPropertyChanged {
+
+        private SortOrderType currentUuidField;
+
+        private SortOrderType baseUuidField;
+
+        private SortOrderType createUserField;
+
+        private SortOrderType createDateField;
+
+        private SortOrderType changeUserField;
+
+        private SortOrderType changeDateField;
+
+        private SortOrderType activeField;
+
+        private SortOrderType channelField;
+
+        private SortOrderType isConstantInputField;
+
+        private SortOrderType sensorField;
+
+        private SortOrderType sampleRateField;
+
+        private SortOrderType signalUnitField;
+
+        private SortOrderType readOnlyField;
+
+        [XmlElement(Order=0)]
+        public SortOrderType CurrentUuid {
+            get {
+                return this.currentUuidField;
+            }
+            set {
+                this.currentUuidField = value;
+                this.RaisePropertyChanged("CurrentUuid");
+            }
+        }
+
+        [XmlElement(Order=1)]
+        public SortOrderType BaseUuid {
+            get {
+                return this.baseUuidField;
+            }
+            set {
+                this.baseUuidField = value;
+                this.RaisePropertyChanged("BaseUuid");
+            }
+        }
+
+        [XmlElement(Order=2)]
+        public SortOrderType CreateUser {
+            get {
+                return this.createUserField;
+            }
+            set {
+                this.createUserField = value;
+                this.RaisePropertyChanged("CreateUser");
+            }
+        }
+
+        [XmlElement(Order=3)]
+        public SortOrderType CreateDate {
+            get {
+                return this.createDateField;
+            }
+            set {
+                this.createDateField = value;
+                this.RaisePropertyChanged("CreateDate");
+            }
+        }
+
+        [XmlElement(Order=4)]
+        public SortOrderType ChangeUser {
+            get {
+                return this.changeUserField;
+            }
+            set {
+                this.changeUserField = value;
+                this.RaisePropertyChanged("ChangeUser");
+            }
+        }
+
+        [XmlElement(Order=5)]
+        public SortOrderType ChangeDate {
+            get {
+                return this.changeDateField;
+            }
+            set {
+                this.changeDateField = value;
+                this.RaisePropertyChanged("ChangeDate");
+            }
+        }
+
+        [XmlElement(Order=6)]
+        public SortOrderType Active {
+            get {
+                return this.activeField;
+            }
+            set {
+                this.activeField = value;
+                this.RaisePropertyChanged("Active");
+            }
+        }
+
+        [XmlElement(Order=7)]
+        public SortOrderType Channel {
+            get {
+                return this.channelField;
+            }
+            set {
+                this.channelField = value;
+                this.RaisePropertyChanged("Channel");
+            }
+        }
+
+        [XmlElement(Order=8)]
+        public SortOrderType IsConstantInput {
+            get {
+                return this.isConstantInputField;
+            }
+            set {
+                this.isConstantInputField = value;
+                this.RaisePropertyChanged("IsConstantInput");
+            }
+        }
+
+        [XmlElement(Order=9)]
+        public SortOrderType Sensor {
+            get {
+                return this.sensorField;
+            }
+            set {
+                this.sensorField = value;
+                this.RaisePropertyChanged("Sensor");
+            }
+        }
+
+        [XmlElement(Order=10)]
+        public SortOrderType SampleRate {
+            get {
+                return this.sampleRateField;
+            }
+            set {
+                this.sampleRateField = value;
+                this.RaisePropertyChanged("SampleRate");
+            }
+        }
+
+        [XmlElement(Order=11)]
+        public SortOrderType SignalUnit {
+            get {
+                return this.signalUnitField;
+            }
+            set {
+                this.signalUnitField = value;
+                this.RaisePropertyChanged("SignalUnit");
+            }
+        }
+
+        [XmlElement(Order=12)]
+        public SortOrderType ReadOnly {
+            get {
+                return this.readOnlyField;
+            }
+            set {
+                this.readOnlyField = value;
+                this.RaisePropertyChanged("ReadOnly");
+            }
+        }
+
+        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
+
+        protected void RaisePropertyChanged(string propertyName) {
+            System.ComponentModel.PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
+            if ((propertyChanged != null)) {
+                propertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
+            }
+        }
+    }
+
+    
+    
+    [GeneratedCodeAttribute("System.Xml", "4.7.2612.0")]
+    [SerializableAttribute()]
+    [DebuggerStepThroughAttribute()]
+    [DesignerCategoryAttribute("code")]
+    [XmlTypeAttribute(Namespace="http://device-services.example/2023/09/19/synergia/")]
+    public partial class InputConfigType : object, INotifyPropertyChanged {
+        
+        private string currentUuidField;
+        
+        private string baseUuidField;
+        
+        private string createUserField;
+        
+        private System.DateTime createDateField;
+        private bool createDateFieldSpecified;
+        private string changeUserField;
+        
+        private System.DateTime changeDateField;
+        private bool changeDateFieldSpecified;
+        private bool activeField;
+        private string channelField;
+        private bool isConstantInputField;
+        private string sensorField;
+        private uint sampleRateField;
+        private string signalUnitField;
+        private bool readOnlyField;
+        
+        private InputConfigDetailsXmlType inputConfigDetailsField;
+        
+        [XmlElement(Order=0)]
+        public string CurrentUuid {
+            get {
+                return this.currentUuidField;
+            }
+            set {
+                this.currentUuidField = value;
+                this.RaisePropertyChanged("CurrentUuid");
+            }
+        }
+        
+        [XmlElement(Order=1)]
+        public string BaseUuid {
+            get {
+                return this.baseUuidField;
+            }
+            set {
+                this.baseUuidField = value;
+                this.RaisePropertyChanged("BaseUuid");
+            }
+        }
+        
+        [XmlElement(Order=2)]
+        public string CreateUser {
+            get {
+                return this.createUserField;
+            }
+            set {
+                this.createUserField = value;
+                this.RaisePropertyChanged("CreateUser");
+            }
+        }
+        
+        [XmlElement(Order=3)]
+        public System.DateTime CreateDate {
+            get {
+                return this.createDateField;
+            }
+            set {
+                this.createDateField = value;
+                this.RaisePropertyChanged("CreateDate");
+            }
+        }
+        
+        [XmlIgnoreAttribute()]
+        public bool CreateDateSpecified {
+            get {
+                return this.createDateFieldSpecified;
+            }
+            set {
+                this.createDateFieldSpecified = value;
+                this.RaisePropertyChanged("CreateDateSpecified");
+            }
+        }
+        
+        [XmlElement(Order=4)]
+        public string ChangeUser {
+            get {
+                return this.changeUserField;
+            }
+            set {
+                this.changeUserField = value;
+                this.RaisePropertyChanged("ChangeUser");
+            }
+        }
+        
+        [XmlElement(Order=5)]
+        public System.DateTime ChangeDate {
+            get {
+                return this.changeDateField;
+            }
+            set {
+                this.changeDateField = value;
+                this.RaisePropertyChanged("ChangeDate");
+            }
+        }
+        
+        [XmlIgnoreAttribute()]
+        public bool ChangeDateSpecified {
+            get {
+                return this.changeDateFieldSpecified;
+            }
+            set {
+                this.changeDateFieldSpecified = value;
+                this.RaisePropertyChanged("ChangeDateSpecified");
+            }
+        }
+        
+        [XmlElement(Order=6)]
+        public bool Active {
+            get {
+                return this.activeField;
+            }
+            set {
+                this.activeField = value;
+                this.RaisePropertyChanged("Active");
+            }
+        }
+        
+        [XmlElement(Order=7)]
+        public string Channel {
+            get {
+                return this.channelField;
+            }
+            set {
+                this.channelField = value;
+                this.RaisePropertyChanged("Channel");
+            }
+        }
+        
+        [XmlElement(Order=8)]
+        public bool IsConstantInput {
+            get {
+                return this.isConstantInputField;
+            }
+            set {
+                this.isConstantInputField = value;
+                this.RaisePropertyChanged("IsConstantInput");
+            }
+        }
+        
+        [XmlElement(Order=9)]
+        public string Sensor {
+            get {
+                return this.sensorField;
+            }
+            set {
+                this.sensorField = value;
+                this.RaisePropertyChanged("Sensor");
+            }
+        }
+        
+        [XmlElement(Order=10)]
+        public uint SampleRate {
+            get {
+                return this.sampleRateField;
+            }
+            set {
+                this.sampleRateField = value;
+                this.RaisePropertyChanged("SampleRate");
+            }
+        }
+        
+        [XmlElement(Order=11)]
+        public string SignalUnit {
+            get {
+                return this.signalUnitField;
+            }
+            set {
+                this.signalUnitField = value;
+                this.RaisePropertyChanged("SignalUnit");
+            }
+        }
+        
+        [XmlElement(Order=12)]
+        public bool ReadOnly {
+            get {
+                return this.readOnlyField;
+            }
+            set {
+                this.readOnlyField = value;
+                this.RaisePropertyChanged("ReadOnly");
+            }
+        }
+        
+        [XmlElement(Order=13)]
+        public InputConfigDetailsXmlType InputConfigDetails {
+            get {
+                return this.inputConfigDetailsField;
+            }
+            set {
+                this.inputConfigDetailsField = value;
+                this.RaisePropertyChanged("InputConfigDetails");
+            }
+        }
+        
+        public event PropertyChangedEventHandler PropertyChanged;
+        
+        protected void RaisePropertyChanged(string propertyName) {
+            PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
+            if ((propertyChanged != null)) {
+                propertyChanged(this, new PropertyChangedEventArgs(propertyName));
+            }
+        }
+    }
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://device-services.example/2023/09/19/synergia/")]
+    [System.Serializable()]
+    public enum InputCurrentRangeType {
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlEnumAttribute("0_20mA")]
+        Item0_20mA,
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlEnumAttribute("4_20mA")]
+        Item4_20mA,
+    }
+
+    
+    
+    [GeneratedCodeAttribute("System.Xml", "4.7.2612.0")]
+    [SerializableAttribute()]
+    [DebuggerStepThroughAttribute()]
+    [DesignerCategoryAttribute("code")]
+    [XmlTypeAttribute(Namespace="http://device-services.example/2023/09/19/synergia/")]
+    public partial class InputCurrentType : object, INotifyPropertyChanged {
+        
+        private InputCurrentRangeType rangeField;
+        
+        [XmlElement(Order=0)]
+        public InputCurrentRangeType Range {
+            get {
+                return this.rangeField;
+            }
+            set {
+                this.rangeField = value;
+                this.RaisePropertyChanged("Range");
+            }
+        }
+        
+        public event PropertyChangedEventHandler PropertyChanged;
+        
+        protected void RaisePropertyChanged(string propertyName) {
+            PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
+            if ((propertyChanged != null)) {
+                propertyChanged(this, new PropertyChangedEventArgs(propertyName));
+            }
+        }
+    }
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://device-services.example/2023/09/19/synergia/")]
+    [System.Serializable()]
+    public enum InputVoltageRangeType {
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlEnumAttribute("0_10V")]
+        Item0_10V,
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlEnumAttribute("0_24V")]
+        Item0_24V,
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlEnumAttribute("+-1V5")]
+        Item1V5,
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlEnumAttribute("+-5V")]
+        Item5V,
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlEnumAttribute("+-10V")]
+        Item10V,
+    }
+
+    
+    
+    [GeneratedCodeAttribute("System.Xml", "4.7.2612.0")]
+    [SerializableAttribute()]
+    [DebuggerStepThroughAttribute()]
+    [DesignerCategoryAttribute("code")]
+    [XmlTypeAttribute(Namespace="http://device-services.example/2023/09/19/synergia/")]
+    public partial class InputVoltageType : object, INotifyPropertyChanged {
+        
+        private InputVoltageRangeType rangeField;
+        
+        [XmlElement(Order=0)]
+        public InputVoltageRangeType Range {
+            get {
+                return this.rangeField;
+            }
+            set {
+                this.rangeField = value;
+                this.RaisePropertyChanged("Range");
+            }
+        }
+        
+        public event PropertyChangedEventHandler PropertyChanged;
+        
+        protected void RaisePropertyChanged(string propertyName) {
+            PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
+            if ((propertyChanged != null)) {
+                propertyChanged(this, new PropertyChangedEventArgs(propertyName));
+            }
+        }
+    }
+
+    /// <remarks/>
+    [GeneratedCode("System.Xml", "4.8.4084.0")]
+    [Serializable]
+    [DebuggerStepThrough()]
+    [DesignerCategory("code")]
+    [XmlType(Namespace="http://device-services.example/2023/09/19/synergia/")]
+    public partial class Int16SearchCriteria : SearchCriteria
+    {
+        private short[] operandField;
+
+        /// <remarks/>
+        [XmlElement("Operand", Order = 0)]
+        public short[] Operand
+        {
+            get
+            {
+                return this.operandField;
+            }
+            set
+            {
+                this.operandField = value;
+                this.RaisePropertyChanged("Operand");
+            }
+        }
+    }
+
+    /// <remarks/>
+    [GeneratedCode("System.Xml", "4.8.4084.0")]
+    [Serializable]
+    [DebuggerStepThrough()]
+    [DesignerCategory("code")]
+    [XmlType(Namespace="http://device-services.example/2023/09/19/synergia/")]
+    public partial class Int32SearchCriteria : SearchCriteria
+    {
+        private int[] operandField;
+
+        /// <remarks/>
+        [XmlElement("Operand", Order = 0)]
+        public int[] Operand
+        {
+            get
+            {
+                return this.operandField;
+            }
+            set
+            {
+                this.operandField = value;
+                this.RaisePropertyChanged("Operand");
+            }
+        }
+    }
+
+    /// <remarks/>
+    [GeneratedCode("System.Xml", "4.8.4084.0")]
+    [Serializable]
+    [DebuggerStepThrough()]
+    [DesignerCategory("code")]
+    [XmlType(Namespace="http://device-services.example/2023/09/19/synergia/")]
+    public partial class Int64SearchCriteria : SearchCriteria
+    {
+        private long[] operandField;
+
+        /// <remarks/>
+        [XmlElement("Operand", Order = 0)]
+        public long[] Operand
+        {
+            get
+            {
+                return this.operandField;
+            }
+            set
+            {
+                this.operandField = value;
+                this.RaisePropertyChanged("Operand");
+            }
+        }
+    }
+
+    [GeneratedCode("System.Xml", "4.8.4084.0")]
+    [Serializable]
+    [DebuggerStepThrough]
+    [DesignerCategory("code")]
+    [XmlType(Namespace="http://device-services.example/2023/09/19/synergia/")]
+    public partial class IntendedUseType : INotifyPropertyChanged
+    {
+        private bool rawField;
+
+        private bool rawFieldSpecified;
+
+        private bool demodulationField;
+
+        private bool demodulationFieldSpecified;
+
+        private bool digitalInputField;
+
+        private bool digitalInputFieldSpecified;
+
+        [XmlAttribute]
+        public bool Raw
+        {
+            get
+            {
+                return rawField;
+            }
+            set
+            {
+                rawField = value;
+                RaisePropertyChanged("Raw");
+            }
+        }
+
+        [XmlIgnore]
+        public bool RawSpecified
+        {
+            get
+            {
+                return rawFieldSpecified;
+            }
+            set
+            {
+                rawFieldSpecified = value;
+                RaisePropertyChanged("RawSpecified");
+            }
+        }
+
+        [XmlAttribute]
+        public bool Demodulation
+        {
+            get
+            {
+                return demodulationField;
+            }
+            set
+            {
+                demodulationField = value;
+                RaisePropertyChanged("Demodulation");
+            }
+        }
+
+        [XmlIgnore]
+        public bool DemodulationSpecified
+        {
+            get
+            {
+                return demodulationFieldSpecified;
+            }
+            set
+            {
+                demodulationFieldSpecified = value;
+                RaisePropertyChanged("DemodulationSpecified");
+            }
+        }
+
+        [XmlAttribute]
+        public bool DigitalInput
+        {
+            get
+            {
+                return digitalInputField;
+            }
+            set
+            {
+                digitalInputField = value;
+                RaisePropertyChanged("DigitalInput");
+            }
+        }
+
+        [XmlIgnore]
+        public bool DigitalInputSpecified
+        {
+            get
+            {
+                return digitalInputFieldSpecified;
+            }
+            set
+            {
+                digitalInputFieldSpecified = value;
+                RaisePropertyChanged("DigitalInputSpecified");
+            }
+        }
+
+        public event PropertyChangedEventHandler PropertyChanged;
+
+        protected void RaisePropertyChanged(string propertyName)
+        {
+            PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
+            if (propertyChanged != null)
+            {
+                propertyChanged(this, new PropertyChangedEventArgs(propertyName));
+            }
+        }
+    }
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://device-services.example/2023/09/19/synergia/", IncludeInSchema=false)]
+    [System.Serializable()]
+    public enum ItemChoiceType {
+        
+        /// <remarks/>
+        GroupId,
+        
+        /// <remarks/>
+        ProductId,
+        
+        /// <remarks/>
+        SerialNumber,
+        
+        /// <remarks/>
+        Days,
+
+        
+        /// <remarks/>
+        Hours,
+
+        
+        /// <remarks/>
+        Minutes,
+
+        
+        /// <remarks/>
+        Weeks,
+
+        
+        /// <remarks/>
+        Months,
+    }
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://device-services.example/2023/09/19/synergia/", IncludeInSchema=false)]
+    [System.Serializable()]
+    public enum ItemChoiceType2 {
+        
+        /// <remarks/>
+        AlwaysSave,
+        
+        /// <remarks/>
+        DoNotSave,
+        
+        /// <remarks/>
+        Time,
+        
+        /// <remarks/>
+        NumberOfSaves,
+    }
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://device-services.example/2023/09/19/synergia/", IncludeInSchema=false)]
+    [System.Serializable()]
+    public enum ItemChoiceType3 {
+        
+        /// <remarks/>
+        CalculatedCharacteristicValue,
+        
+        /// <remarks/>
+        CarpetLevel,
+        
+        /// <remarks/>
+        ChannelMonitor,
+        
+        /// <remarks/>
+        ConditionGuard,
+        
+        /// <remarks/>
+        Crestfactor,
+        
+        /// <remarks/>
+        DC,
+        
+        /// <remarks/>
+        HourMeter,
+        
+        /// <remarks/>
+        ISO10816,
+        
+        /// <remarks/>
+        Kurtosis,
+        
+        /// <remarks/>
+        LoadDurationDistribution,
+        
+        /// <remarks/>
+        OilLifeTimeEstimate,
+        
+        /// <remarks/>
+        OilTemperatureMonitor,
+        
+        /// <remarks/>
+        OilTemperatureOverrun,
+        
+        /// <remarks/>
+        OilThetaEquivalent,
+        
+        /// <remarks/>
+        OilTotalUsageTime,
+        
+        /// <remarks/>
+        Peak,
+        
+        /// <remarks/>
+        Peak2peak,
+        
+        /// <remarks/>
+        PeriodicValue,
+        
+        /// <remarks/>
+        RainflowCount,
+        
+        /// <remarks/>
+        SpectralRms,
+        
+        /// <remarks/>
+        TimeSignalRms,
+        
+        /// <remarks/>
+        Trigger,
+        
+        /// <remarks/>
+        VDI3836,
+        
+        /// <remarks/>
+        Validator,
+        
+        /// <remarks/>
+        WellhausenCounts,
+        
+        /// <remarks/>
+        SignedPeak,
+
+        
+        /// <remarks/>
+        Roundness,
+    }
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://device-services.example/2023/09/19/synergia/", IncludeInSchema=false)]
+    [System.Serializable()]
+    public enum ItemChoiceType4 {
+        
+        /// <remarks/>
+        Days,
+        
+        /// <remarks/>
+        Hours,
+        
+        /// <remarks/>
+        Minutes,
+    }
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://device-services.example/2023/09/19/synergia/", IncludeInSchema=false)]
+    [System.Serializable()]
+    public enum ItemChoiceType5 {
+        
+        /// <remarks/>
+        DeleteAllExisting,
+        
+        /// <remarks/>
+        ReplaceAllExisting,
+        
+        /// <remarks/>
+        bool_field,
+    }
+
+        [System.Serializable]
+        [System.CodeDom.Compiler.GeneratedCode("System.Xml", "4.8.4084.0")]
+        [System.Diagnostics.DebuggerStepThrough]
+        [System.ComponentModel.DesignerCategory("code")]
+        [System.Xml.Serialization.XmlType(Namespace="http://device-services.example/2023/09/19/synergia/")]
+        public partial class JobConfigSearchCriteriaType : object, System.ComponentModel.INotifyPropertyChanged {
+                private bool activeOnlyField;
+                private bool activeOnlyFieldSpecified;
+                private Uint16SearchCriteria jobTypeField;
+                private UuidSearchCriteria currentUuidField;
+                private UuidSearchCriteria baseUuidField;
+                [System.Xml.Serialization.XmlElement(Order=0)]
+                public bool ActiveOnly {
+                        get {
+                                return this.activeOnlyField;
+                        }
+                        set {
+                                this.activeOnlyField = value;
+                                this.RaisePropertyChanged("ActiveOnly");
+                        }
+                }
+                [System.Xml.Serialization.XmlIgnoreAttribute()]
+                public bool ActiveOnlySpecified {
+                        get {
+                                return this.activeOnlyFieldSpecified;
+                        }
+                        set {
+                                this.activeOnlyFieldSpecified = value;
+                                this.RaisePropertyChanged("ActiveOnlySpecified");
+                        }
+                }
+                [System.Xml.Serialization.XmlElement(Order=1)]
+                public Uint16SearchCriteria JobType {
+                        get {
+                                return this.jobTypeField;
+                        }
+                        set {
+                                this.jobTypeField = value;
+                                this.RaisePropertyChanged("JobType");
+                        }
+                }
+                [System.Xml.Serialization.XmlElement(Order=2)]
+                public UuidSearchCriteria CurrentUuid {
+                        get {
+                                return this.currentUuidField;
+                        }
+                        set {
+                                this.currentUuidField = value;
+                                this.RaisePropertyChanged("CurrentUuid");
+                        }
+                }
+                [System.Xml.Serialization.XmlElement(Order=3)]
+                public UuidSearchCriteria BaseUuid {
+                        get {
+                                return this.baseUuidField;
+                        }
+                        set {
+                                this.baseUuidField = value;
+                                this.RaisePropertyChanged("BaseUuid");
+                        }
+                }
+                public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
+
+                protected void RaisePropertyChanged(string propertyName) {
+                        System.ComponentModel.PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
+                        if ((propertyChanged != null)) {
+                                propertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
+                        }
+                }
+        }
+
+    
+    [System.SerializableAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.9032.0")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://device-services.example/2023/09/19/synergia/")]
+    public partial class JobConfigTriggerMapSearchCriteriaType : object, System.ComponentModel.INotifyPropertyChanged {
+        
+        private bool activeOnlyField;
+        
+        private bool activeOnlyFieldSpecified;
+        
+        private UuidSearchCriteria triggerField;
+        
+        private UuidSearchCriteria jobConfigField;
+        
+        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
+        public bool ActiveOnly {
+            get {
+                return this.activeOnlyField;
+            }
+            set {
+                this.activeOnlyField = value;
+                this.RaisePropertyChanged("ActiveOnly");
+            }
+        }
+        
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool ActiveOnlySpecified {
+            get {
+                return this.activeOnlyFieldSpecified;
+            }
+            set {
+                this.activeOnlyFieldSpecified = value;
+                this.RaisePropertyChanged("ActiveOnlySpecified");
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
+        public UuidSearchCriteria Trigger {
+            get {
+                return this.triggerField;
+            }
+            set {
+                this.triggerField = value;
+                this.RaisePropertyChanged("Trigger");
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Order=2)]
+        public UuidSearchCriteria JobConfig {
+            get {
+                return this.jobConfigField;
+            }
+            set {
+                this.jobConfigField = value;
+                this.RaisePropertyChanged("JobConfig");
+            }
+        }
+        
+        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
+        
+        protected void RaisePropertyChanged(string propertyName) {
+            System.ComponentModel.PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
+            if ((propertyChanged != null)) {
+                propertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
+            }
+        }
+    }
+
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://device-services.example/2023/09/19/synergia/")]
+    public partial class JobConfigTriggerMapSortOrderType : object, System.ComponentModel.INotifyPropertyChanged {
+        
+        private SortOrderType jobConfigField;
+        
+        private SortOrderType triggerField;
+        
+        private SortOrderType activeField;
+
+        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
+        
+        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
+        public SortOrderType JobConfig {
+            get {
+                return this.jobConfigField;
+            }
+            set {
+                this.jobConfigField = value;
+                this.RaisePropertyChanged("JobConfig");
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
+        public SortOrderType Trigger {
+            get {
+                return this.triggerField;
+            }
+            set {
+                this.triggerField = value;
+                this.RaisePropertyChanged("Trigger");
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Order=2)]
+        public SortOrderType Active {
+            get {
+                return this.activeField;
+            }
+            set {
+                this.activeField = value;
+                this.RaisePropertyChanged("Active");
+            }
+        }
+
+        protected void RaisePropertyChanged(string propertyName) {
+            System.ComponentModel.PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
+            if ((propertyChanged != null)) {
+                propertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
+            }
+        }
+    }
+
+
+    [Serializable()]
+    [GeneratedCode("System.Xml", "4.8.4084.0")]
+    [DebuggerStepThrough()]
+    [DesignerCategory("code")]
+    [XmlType(Namespace="http://device-services.example/2023/09/19/synergia/")]
+    public partial class JobDataSearchCriteriaType : object, INotifyPropertyChanged
+    {
+        private TimeStampSearchCriteria measurementTimeStampField;
+
+        private UuidSearchCriteria jobConfigField;
+
+        private UuidSearchCriteria currentUuidField;
+
+        [XmlElement(Order=0)]
+        public TimeStampSearchCriteria MeasurementTimeStamp
+        {
+            get
+            {
+                return this.measurementTimeStampField;
+            }
+
+            set
+            {
+                this.measurementTimeStampField = value;
+                this.RaisePropertyChanged("MeasurementTimeStamp");
+            }
+        }
+
+        [XmlElement(Order=1)]
+        public UuidSearchCriteria JobConfig
+        {
+            get
+            {
+                return this.jobConfigField;
+            }
+
+            set
+            {
+                this.jobConfigField = value;
+                this.RaisePropertyChanged("JobConfig");
+            }
+        }
+
+        [XmlElement(Order=2)]
+        public UuidSearchCriteria CurrentUuid
+        {
+            get
+            {
+                return this.currentUuidField;
+            }
+
+            set
+            {
+                this.currentUuidField = value;
+                this.RaisePropertyChanged("CurrentUuid");
+            }
+        }
+
+        public event PropertyChangedEventHandler PropertyChanged;
+
+        protected void RaisePropertyChanged(string propertyName)
+        {
+            PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
+            if ((propertyChanged != null))
+            {
+                propertyChanged(this, new PropertyChangedEventArgs(propertyName));
+            }
+        }
+    }
+
+
+    [Serializable()]
+    [GeneratedCode("System.Xml", "4.8.4084.0")]
+    [DebuggerStepThrough()]
+    [DesignerCategory("code")]
+    [XmlType(Namespace="http://device-services.example/2023/09/19/synergia/")]
+    public partial class JobDataType : object, INotifyPropertyChanged
+    {
+        private string currentUuidField;
+
+        private System.DateTime measurementTimeStampField;
+
+        private string jobConfigField;
+
+        [XmlElement(Order=0)]
+        public string CurrentUuid
+        {
+            get
+            {
+                return this.currentUuidField;
+            }
+
+            set
+            {
+                this.currentUuidField = value;
+                this.RaisePropertyChanged("CurrentUuid");
+            }
+        }
+
+        [XmlElement(Order=1)]
+        public System.DateTime MeasurementTimeStamp
+        {
+            get
+            {
+                return this.measurementTimeStampField;
+            }
+
+            set
+            {
+                this.measurementTimeStampField = value;
+                this.RaisePropertyChanged("MeasurementTimeStamp");
+            }
+        }
+
+        [XmlElement(Order=2)]
+        public string JobConfig
+        {
+            get
+            {
+                return this.jobConfigField;
+            }
+
+            set
+            {
+                this.jobConfigField = value;
+                this.RaisePropertyChanged("JobConfig");
+            }
+        }
+
+        public event PropertyChangedEventHandler PropertyChanged;
+
+        protected void RaisePropertyChanged(string propertyName)
+        {
+            PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
+            if ((propertyChanged != null))
+            {
+                propertyChanged(this, new PropertyChangedEventArgs(propertyName));
+            }
+        }
+    }
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://device-services.example/2023/09/19/synergia/")]
+    [System.Serializable()]
+    public enum LocalizationType {
+        
+        /// <remarks/>
+        @default,
+        
+        /// <remarks/>
+        en_GB,
+        
+        /// <remarks/>
+        de_DE,
+        
+        /// <remarks/>
+        es_ES,
+        
+        /// <remarks/>
+        zh_CN,
+        
+        /// <remarks/>
+        fr_FR,
+        
+        /// <remarks/>
+        ja_JP,
+        
+        /// <remarks/>
+        ru_RU,
+    }
+
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://device-services.example/2023/09/19/synergia/")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    public partial class LogicalInputChannelSearchCriteriaType : object, System.ComponentModel.INotifyPropertyChanged {
+        private bool activeOnlyField;
+
+        private bool activeOnlyFieldSpecified;
+
+        private UuidSearchCriteria currentUuidField;
+
+        private UuidSearchCriteria externalSourceField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
+        public bool ActiveOnly {
+            get {
+                return this.activeOnlyField;
+            }
+            set {
+                this.activeOnlyField = value;
+                this.RaisePropertyChanged("ActiveOnly");
+            }
+        }
+        
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool ActiveOnlySpecified {
+            get {
+                return this.activeOnlyFieldSpecified;
+            }
+            set {
+                this.activeOnlyFieldSpecified = value;
+                this.RaisePropertyChanged("ActiveOnlySpecified");
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
+        public UuidSearchCriteria CurrentUuid {
+            get {
+                return this.currentUuidField;
+            }
+            set {
+                this.currentUuidField = value;
+                this.RaisePropertyChanged("CurrentUuid");
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Order=2)]
+        public UuidSearchCriteria ExternalSource {
+            get {
+                return this.externalSourceField;
+            }
+            set {
+                this.externalSourceField = value;
+                this.RaisePropertyChanged("ExternalSource");
+            }
+        }
+        
+        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
+        
+        protected void RaisePropertyChanged(string propertyName) {
+            System.ComponentModel.PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
+            if ((propertyChanged != null)) {
+                propertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
+            }
+        }
+    }
+
+
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://device-services.example/2023/09/19/synergia/")]
+    public partial class LogicalInputChannelSortOrderType : object, System.ComponentModel.INotifyPropertyChanged {
+
+        private SortOrderType currentUuidField;
+
+        private SortOrderType baseUuidField;
+
+        private SortOrderType createUserField;
+
+        private SortOrderType createDateField;
+
+        private SortOrderType changeUserField;
+
+        private SortOrderType changeDateField;
+
+        private SortOrderType activeField;
+
+        private SortOrderType logicalInputChannelTypeField;
+
+        private SortOrderType inputConfigField;
+
+        private SortOrderType externalSourceField;
+
+        private SortOrderType scaleField;
+
+        private SortOrderType offsetField;
+
+        private SortOrderType nameField;
+
+        private SortOrderType displayUnitField;
+
+        [XmlElement(Order=0)]
+        public SortOrderType CurrentUuid {
+            get {
+                return this.currentUuidField;
+            }
+            set {
+                this.currentUuidField = value;
+                this.RaisePropertyChanged("CurrentUuid");
+            }
+        }
+
+        [XmlElement(Order=1)]
+        public SortOrderType BaseUuid {
+            get {
+                return this.baseUuidField;
+            }
+            set {
+                this.baseUuidField = value;
+                this.RaisePropertyChanged("BaseUuid");
+            }
+        }
+
+        [XmlElement(Order=2)]
+        public SortOrderType CreateUser {
+            get {
+                return this.createUserField;
+            }
+            set {
+                this.createUserField = value;
+                this.RaisePropertyChanged("CreateUser");
+            }
+        }
+
+        [XmlElement(Order=3)]
+        public SortOrderType CreateDate {
+            get {
+                return this.createDateField;
+            }
+            set {
+                this.createDateField = value;
+                this.RaisePropertyChanged("CreateDate");
+            }
+        }
+
+        [XmlElement(Order=4)]
+        public SortOrderType ChangeUser {
+            get {
+                return this.changeUserField;
+            }
+            set {
+                this.changeUserField = value;
+                this.RaisePropertyChanged("ChangeUser");
+            }
+        }
+
+        [XmlElement(Order=5)]
+        public SortOrderType ChangeDate {
+            get {
+                return this.changeDateField;
+            }
+            set {
+                this.changeDateField = value;
+                this.RaisePropertyChanged("ChangeDate");
+            }
+        }
+
+        [XmlElement(Order=6)]
+        public SortOrderType Active {
+            get {
+                return this.activeField;
+            }
+            set {
+                this.activeField = value;
+                this.RaisePropertyChanged("Active");
+            }
+        }
+
+        [XmlElement(Order=7)]
+        public SortOrderType LogicalInputChannelType {
+            get {
+                return this.logicalInputChannelTypeField;
+            }
+            set {
+                this.logicalInputChannelTypeField = value;
+                this.RaisePropertyChanged("LogicalInputChannelType");
+            }
+        }
+
+        [XmlElement(Order=8)]
+        public SortOrderType InputConfig {
+            get {
+                return this.inputConfigField;
+            }
+            set {
+                this.inputConfigField = value;
+                this.RaisePropertyChanged("InputConfig");
+            }
+        }
+
+        [XmlElement(Order=9)]
+        public SortOrderType ExternalSource {
+            get {
+                return this.externalSourceField;
+            }
+            set {
+                this.externalSourceField = value;
+                this.RaisePropertyChanged("ExternalSource");
+            }
+        }
+
+        [XmlElement(Order=10)]
+        public SortOrderType Scale {
+            get {
+                return this.scaleField;
+            }
+            set {
+                this.scaleField = value;
+                this.RaisePropertyChanged("Scale");
+            }
+        }
+
+        [XmlElement(Order=11)]
+        public SortOrderType Offset {
+            get {
+                return this.offsetField;
+            }
+            set {
+                this.offsetField = value;
+                this.RaisePropertyChanged("Offset");
+            }
+        }
+
+        [XmlElement(Order=12)]
+        public SortOrderType Name {
+            get {
+                return this.nameField;
+            }
+            set {
+                this.nameField = value;
+                this.RaisePropertyChanged("Name");
+            }
+        }
+
+        [XmlElement(Order=13)]
+        public SortOrderType DisplayUnit {
+            get {
+                return this.displayUnitField;
+            }
+            set {
+                this.displayUnitField = value;
+                this.RaisePropertyChanged("DisplayUnit");
+            }
+        }
+
+        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
+
+        protected void RaisePropertyChanged(string propertyName) {
+            System.ComponentModel.PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
+            if ((propertyChanged != null)) {
+                propertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
+            }
+        }
+    }
+
+        [System.Serializable]
+        [System.CodeDom.Compiler.GeneratedCode("System.Xml", "4.8.4084.0")]
+        [System.Diagnostics.DebuggerStepThrough]
+        [System.ComponentModel.DesignerCategory("code")]
+        [System.Xml.Serialization.XmlType(Namespace="http://device-services.example/2023/09/19/synergia/")]
+        public partial class LogicalInputChannelTypeSearchCriteriaType : object, System.ComponentModel.INotifyPropertyChanged {
+                private bool activeOnlyField;
+                private bool activeOnlyFieldSpecified;
+                private UuidSearchCriteria currentUuidField;
+                [System.Xml.Serialization.XmlElement(Order=0)]
+                public bool ActiveOnly {
+                        get {
+                                return this.activeOnlyField;
+                        }
+                        set {
+                                this.activeOnlyField = value;
+                                this.RaisePropertyChanged("ActiveOnly");
+                        }
+                }
+                [System.Xml.Serialization.XmlIgnoreAttribute()]
+                public bool ActiveOnlySpecified {
+                        get {
+                                return this.activeOnlyFieldSpecified;
+                        }
+                        set {
+                                this.activeOnlyFieldSpecified = value;
+                                this.RaisePropertyChanged("ActiveOnlySpecified");
+                        }
+                }
+                [System.Xml.Serialization.XmlElement(Order=1)]
+                public UuidSearchCriteria CurrentUuid {
+                        get {
+                                return this.currentUuidField;
+                        }
+                        set {
+                                this.currentUuidField = value;
+                                this.RaisePropertyChanged("CurrentUuid");
+                        }
+                }
+                public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
+
+                protected void RaisePropertyChanged(string propertyName) {
+                        System.ComponentModel.PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
+                        if ((propertyChanged != null)) {
+                                propertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
+                        }
+                }
+        }
+
+
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://device-services.example/2023/09/19/synergia/")]
+    public partial class LogicalInputChannelTypeSortOrderType : object, System.ComponentModel.INotifyPropertyChanged {
+
+        private SortOrderType currentUuidField;
+
+        private SortOrderType baseUuidField;
+
+        private SortOrderType createUserField;
+
+        private SortOrderType createDateField;
+
+        private SortOrderType changeUserField;
+
+        private SortOrderType changeDateField;
+
+        private SortOrderType activeField;
+
+        private SortOrderType readOnlyField;
+
+        private SortOrderType nameField;
+
+        [XmlElement(Order=0)]
+        public SortOrderType CurrentUuid {
+            get {
+                return this.currentUuidField;
+            }
+            set {
+                this.currentUuidField = value;
+                this.RaisePropertyChanged("CurrentUuid");
+            }
+        }
+
+        [XmlElement(Order=1)]
+        public SortOrderType BaseUuid {
+            get {
+                return this.baseUuidField;
+            }
+            set {
+                this.baseUuidField = value;
+                this.RaisePropertyChanged("BaseUuid");
+            }
+        }
+
+        [XmlElement(Order=2)]
+        public SortOrderType CreateUser {
+            get {
+                return this.createUserField;
+            }
+            set {
+                this.createUserField = value;
+                this.RaisePropertyChanged("CreateUser");
+            }
+        }
+
+        [XmlElement(Order=3)]
+        public SortOrderType CreateDate {
+            get {
+                return this.createDateField;
+            }
+            set {
+                this.createDateField = value;
+                this.RaisePropertyChanged("CreateDate");
+            }
+        }
+
+        [XmlElement(Order=4)]
+        public SortOrderType ChangeUser {
+            get {
+                return this.changeUserField;
+            }
+            set {
+                this.changeUserField = value;
+                this.RaisePropertyChanged("ChangeUser");
+            }
+        }
+
+        [XmlElement(Order=5)]
+        public SortOrderType ChangeDate {
+            get {
+                return this.changeDateField;
+            }
+            set {
+                this.changeDateField = value;
+                this.RaisePropertyChanged("ChangeDate");
+            }
+        }
+
+        [XmlElement(Order=6)]
+        public SortOrderType Active {
+            get {
+                return this.activeField;
+            }
+            set {
+                this.activeField = value;
+                this.RaisePropertyChanged("Active");
+            }
+        }
+
+        [XmlElement(Order=7)]
+        public SortOrderType ReadOnly {
+            get {
+                return this.readOnlyField;
+            }
+            set {
+                this.readOnlyField = value;
+                this.RaisePropertyChanged("ReadOnly");
+            }
+        }
+
+        [XmlElement(Order=8)]
+        public SortOrderType Name {
+            get {
+                return this.nameField;
+            }
+            set {
+                this.nameField = value;
+                this.RaisePropertyChanged("Name");
+            }
+        }
+
+        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
+
+        protected void RaisePropertyChanged(string propertyName) {
+            System.ComponentModel.PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
+            if ((propertyChanged != null)) {
+                propertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
+            }
+        }
+    }
+
+    [GeneratedCode("System.Xml", "4.8.4084.0")]
+    [Serializable]
+    [DebuggerStepThrough]
+    [DesignerCategory("code")]
+    [XmlType(Namespace="http://device-services.example/2023/09/19/synergia/")]
+    public partial class LowpassType : INotifyPropertyChanged
+    {
+        private int f_CornerField;
+
+        [XmlElement(Order = 0)]
+        public int F_Corner
+        {
+            get
+            {
+                return f_CornerField;
+            }
+            set
+            {
+                f_CornerField = value;
+                RaisePropertyChanged("F_Corner");
+            }
+        }
+
+        public event PropertyChangedEventHandler PropertyChanged;
+
+        protected void RaisePropertyChanged(string propertyName)
+        {
+            PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
+            if (propertyChanged != null)
+            {
+                propertyChanged(this, new PropertyChangedEventArgs(propertyName));
+            }
+        }
+    }
+
+    
+    
+    /// <summary>
+    /// MQTTOutputType
+    /// </summary>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://device-services.example/2023/09/19/synergia/")]
+    public partial class MQTTOutputType : object, System.ComponentModel.INotifyPropertyChanged {
+        
+        private TimerOuputType timerField;
+        
+        private AlarmTriggerType alarmTriggerField;
+        
+        private EventTriggerType eventTriggerField;
+        
+        private bool archivedDataField;
+        
+        private MeasurementJobOutputType[] measurementJobField;
+        
+        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
+        public TimerOuputType Timer {
+            get {
+                return this.timerField;
+            }
+            set {
+                this.timerField = value;
+                this.RaisePropertyChanged("Timer");
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
+        public AlarmTriggerType AlarmTrigger {
+            get {
+                return this.alarmTriggerField;
+            }
+            set {
+                this.alarmTriggerField = value;
+                this.RaisePropertyChanged("AlarmTrigger");
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Order=2)]
+        public EventTriggerType EventTrigger {
+            get {
+                return this.eventTriggerField;
+            }
+            set {
+                this.eventTriggerField = value;
+                this.RaisePropertyChanged("EventTrigger");
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Order=3)]
+        public bool ArchivedData {
+            get {
+                return this.archivedDataField;
+            }
+            set {
+                this.archivedDataField = value;
+                this.RaisePropertyChanged("ArchivedData");
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute("MeasurementJob", Order=4)]
+        public MeasurementJobOutputType[] MeasurementJob {
+            get {
+                return this.measurementJobField;
+            }
+            set {
+                this.measurementJobField = value;
+                this.RaisePropertyChanged("MeasurementJob");
+            }
+        }
+        
+        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
+        
+        protected void RaisePropertyChanged(string propertyName) {
+            System.ComponentModel.PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
+            if ((propertyChanged != null)) {
+                propertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
+            }
+        }
+    }
+
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://device-services.example/2023/09/19/synergia/")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    public partial class MeasurementConfigSearchCriteriaType : object, System.ComponentModel.INotifyPropertyChanged {
+        private bool activeOnlyField;
+
+        private bool activeOnlyFieldSpecified;
+
+        private UuidSearchCriteria currentUuidField;
+
+        private UuidSearchCriteria jobConfigField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
+        public bool ActiveOnly {
+            get {
+                return this.activeOnlyField;
+            }
+            set {
+                this.activeOnlyField = value;
+                this.RaisePropertyChanged("ActiveOnly");
+            }
+        }
+        
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool ActiveOnlySpecified {
+            get {
+                return this.activeOnlyFieldSpecified;
+            }
+            set {
+                this.activeOnlyFieldSpecified = value;
+                this.RaisePropertyChanged("ActiveOnlySpecified");
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
+        public UuidSearchCriteria CurrentUuid {
+            get {
+                return this.currentUuidField;
+            }
+            set {
+                this.currentUuidField = value;
+                this.RaisePropertyChanged("CurrentUuid");
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Order=2)]
+        public UuidSearchCriteria JobConfig {
+            get {
+                return this.jobConfigField;
+            }
+            set {
+                this.jobConfigField = value;
+                this.RaisePropertyChanged("JobConfig");
+            }
+        }
+        
+        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
+        
+        protected void RaisePropertyChanged(string propertyName) {
+            System.ComponentModel.PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
+            if ((propertyChanged != null)) {
+                propertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
+            }
+        }
+    }
+
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://device-services.example/2023/09/19/synergia/")]
+    public partial class MeasurementConfigSortOrderType : object, System.ComponentModel.INotifyPropertyChanged {
+
+        private SortOrderType currentUuidField;
+
+        private SortOrderType baseUuidField;
+
+        private SortOrderType createUserField;
+
+        private SortOrderType createDateField;
+
+        private SortOrderType changeUserField;
+
+        private SortOrderType changeDateField;
+
+        private SortOrderType activeField;
+
+        private SortOrderType logicalInputChannelField;
+
+        private SortOrderType demodulationField;
+
+        private SortOrderType outputFilterField;
+
+        private SortOrderType inputFilterField;
+
+        private SortOrderType measuringPointField;
+
+        private SortOrderType jobConfigField;
+
+        private SortOrderType nameField;
+
+        private SortOrderType unitField;
+
+        [XmlElement(Order=0)]
+        public SortOrderType CurrentUuid {
+            get {
+                return this.currentUuidField;
+            }
+            set {
+                this.currentUuidField = value;
+                this.RaisePropertyChanged("CurrentUuid");
+            }
+        }
+
+        [XmlElement(Order=1)]
+        public SortOrderType BaseUuid {
+            get {
+                return this.baseUuidField;
+            }
+            set {
+                this.baseUuidField = value;
+                this.RaisePropertyChanged("BaseUuid");
+            }
+        }
+
+        [XmlElement(Order=2)]
+        public SortOrderType CreateUser {
+            get {
+                return this.createUserField;
+            }
+            set {
+                this.createUserField = value;
+                this.RaisePropertyChanged("CreateUser");
+            }
+        }
+
+        [XmlElement(Order=3)]
+        public SortOrderType CreateDate {
+            get {
+                return this.createDateField;
+            }
+            set {
+                this.createDateField = value;
+                this.RaisePropertyChanged("CreateDate");
+            }
+        }
+
+        [XmlElement(Order=4)]
+        public SortOrderType ChangeUser {
+            get {
+                return this.changeUserField;
+            }
+            set {
+                this.changeUserField = value;
+                this.RaisePropertyChanged("ChangeUser");
+            }
+        }
+
+        [XmlElement(Order=5)]
+        public SortOrderType ChangeDate {
+            get {
+                return this.changeDateField;
+            }
+            set {
+                this.changeDateField = value;
+                this.RaisePropertyChanged("ChangeDate");
+            }
+        }
+
+        [XmlElement(Order=6)]
+        public SortOrderType Active {
+            get {
+                return this.activeField;
+            }
+            set {
+                this.activeField = value;
+                this.RaisePropertyChanged("Active");
+            }
+        }
+
+        [XmlElement(Order=7)]
+        public SortOrderType LogicalInputChannel {
+            get {
+                return this.logicalInputChannelField;
+            }
+            set {
+                this.logicalInputChannelField = value;
+                this.RaisePropertyChanged("LogicalInputChannel");
+            }
+        }
+
+        [XmlElement(Order=8)]
+        public SortOrderType Demodulation {
+            get {
+                return this.demodulationField;
+            }
+            set {
+                this.demodulationField = value;
+                this.RaisePropertyChanged("Demodulation");
+            }
+        }
+
+        [XmlElement(Order=9)]
+        public SortOrderType OutputFilter {
+            get {
+                return this.outputFilterField;
+            }
+            set {
+                this.outputFilterField = value;
+                this.RaisePropertyChanged("OutputFilter");
+            }
+        }
+
+        [XmlElement(Order=10)]
+        public SortOrderType InputFilter {
+            get {
+                return this.inputFilterField;
+            }
+            set {
+                this.inputFilterField = value;
+                this.RaisePropertyChanged("InputFilter");
+            }
+        }
+
+        [XmlElement(Order=11)]
+        public SortOrderType MeasuringPoint {
+            get {
+                return this.measuringPointField;
+            }
+            set {
+                this.measuringPointField = value;
+                this.RaisePropertyChanged("MeasuringPoint");
+            }
+        }
+
+        [XmlElement(Order=12)]
+        public SortOrderType JobConfig {
+            get {
+                return this.jobConfigField;
+            }
+            set {
+                this.jobConfigField = value;
+                this.RaisePropertyChanged("JobConfig");
+            }
+        }
+
+        [XmlElement(Order=13)]
+        public SortOrderType Name {
+            get {
+                return this.nameField;
+            }
+            set {
+                this.nameField = value;
+                this.RaisePropertyChanged("Name");
+            }
+        }
+
+        [XmlElement(Order=14)]
+        public SortOrderType Unit {
+            get {
+                return this.unitField;
+            }
+            set {
+                this.unitField = value;
+                this.RaisePropertyChanged("Unit");
+            }
+        }
+
+        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
+
+        protected void RaisePropertyChanged(string propertyName) {
+            System.ComponentModel.PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
+            if ((propertyChanged != null)) {
+                propertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
+            }
+        }
+    }
+
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://device-services.example/2023/09/19/synergia/")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    public partial class MeasuringPointSearchCriteriaType : object, System.ComponentModel.INotifyPropertyChanged {
+        private bool activeOnlyField;
+
+        private bool activeOnlyFieldSpecified;
+
+        private UuidSearchCriteria currentUuidField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
+        public bool ActiveOnly {
+            get {
+                return this.activeOnlyField;
+            }
+            set {
+                this.activeOnlyField = value;
+                this.RaisePropertyChanged("ActiveOnly");
+            }
+        }
+        
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool ActiveOnlySpecified {
+            get {
+                return this.activeOnlyFieldSpecified;
+            }
+            set {
+                this.activeOnlyFieldSpecified = value;
+                this.RaisePropertyChanged("ActiveOnlySpecified");
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
+        public UuidSearchCriteria CurrentUuid {
+            get {
+                return this.currentUuidField;
+            }
+            set {
+                this.currentUuidField = value;
+                this.RaisePropertyChanged("CurrentUuid");
+            }
+        }
+        
+        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
+        
+        protected void RaisePropertyChanged(string propertyName) {
+            System.ComponentModel.PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
+            if ((propertyChanged != null)) {
+                propertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
+            }
+        }
+    }
+
+
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://device-services.example/2023/09/19/synergia/")]
+    public partial class MeasuringPointSortOrderType : object, System.ComponentModel.INotifyPropertyChanged {
+
+        private SortOrderType currentUuidField;
+
+        private SortOrderType baseUuidField;
+
+        private SortOrderType createUserField;
+
+        private SortOrderType createDateField;
+
+        private SortOrderType changeUserField;
+
+        private SortOrderType changeDateField;
+
+        private SortOrderType activeField;
+
+        private SortOrderType nameField;
+
+        [XmlElement(Order=0)]
+        public SortOrderType CurrentUuid {
+            get {
+                return this.currentUuidField;
+            }
+            set {
+                this.currentUuidField = value;
+                this.RaisePropertyChanged("CurrentUuid");
+            }
+        }
+
+        [XmlElement(Order=1)]
+        public SortOrderType BaseUuid {
+            get {
+                return this.baseUuidField;
+            }
+            set {
+                this.baseUuidField = value;
+                this.RaisePropertyChanged("BaseUuid");
+            }
+        }
+
+        [XmlElement(Order=2)]
+        public SortOrderType CreateUser {
+            get {
+                return this.createUserField;
+            }
+            set {
+                this.createUserField = value;
+                this.RaisePropertyChanged("CreateUser");
+            }
+        }
+
+        [XmlElement(Order=3)]
+        public SortOrderType CreateDate {
+            get {
+                return this.createDateField;
+            }
+            set {
+                this.createDateField = value;
+                this.RaisePropertyChanged("CreateDate");
+            }
+        }
+
+        [XmlElement(Order=4)]
+        public SortOrderType ChangeUser {
+            get {
+                return this.changeUserField;
+            }
+            set {
+                this.changeUserField = value;
+                this.RaisePropertyChanged("ChangeUser");
+            }
+        }
+
+        [XmlElement(Order=5)]
+        public SortOrderType ChangeDate {
+            get {
+                return this.changeDateField;
+            }
+            set {
+                this.changeDateField = value;
+                this.RaisePropertyChanged("ChangeDate");
+            }
+        }
+
+        [XmlElement(Order=6)]
+        public SortOrderType Active {
+            get {
+                return this.activeField;
+            }
+            set {
+                this.activeField = value;
+                this.RaisePropertyChanged("Active");
+            }
+        }
+
+        [XmlElement(Order=7)]
+        public SortOrderType Name {
+            get {
+                return this.nameField;
+            }
+            set {
+                this.nameField = value;
+                this.RaisePropertyChanged("Name");
+            }
+        }
+
+        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
+
+        protected void RaisePropertyChanged(string propertyName) {
+            System.ComponentModel.PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
+            if ((propertyChanged != null)) {
+                propertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
+            }
+        }
+    }
+
+    
+    
+    /// <summary>
+    /// MitsubishiOutputType
+    /// </summary>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://device-services.example/2023/09/19/synergia/")]
+    public partial class MitsubishiOutputType : object, System.ComponentModel.INotifyPropertyChanged {
+        
+        private double updateIntervalField;
+        
+        private OutputTypeType outputTypeField;
+        
+        private bool outputTypeFieldSpecified;
+        
+        private string asciiNameField;
+        
+        private string outputRegisterField;
+        
+        private bool isStatusRegisterField;
+        
+        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
+        public double UpdateInterval {
+            get {
+                return this.updateIntervalField;
+            }
+            set {
+                this.updateIntervalField = value;
+                this.RaisePropertyChanged("UpdateInterval");
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
+        public OutputTypeType OutputType {
+            get {
+                return this.outputTypeField;
+            }
+            set {
+                this.outputTypeField = value;
+                this.RaisePropertyChanged("OutputType");
+            }
+        }
+        
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool OutputTypeSpecified {
+            get {
+                return this.outputTypeFieldSpecified;
+            }
+            set {
+                this.outputTypeFieldSpecified = value;
+                this.RaisePropertyChanged("OutputTypeSpecified");
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Order=2)]
+        public string AsciiName {
+            get {
+                return this.asciiNameField;
+            }
+            set {
+                this.asciiNameField = value;
+                this.RaisePropertyChanged("AsciiName");
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Order=3)]
+        public string OutputRegister {
+            get {
+                return this.outputRegisterField;
+            }
+            set {
+                this.outputRegisterField = value;
+                this.RaisePropertyChanged("OutputRegister");
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Order=4)]
+        public bool IsStatusRegister {
+            get {
+                return this.isStatusRegisterField;
+            }
+            set {
+                this.isStatusRegisterField = value;
+                this.RaisePropertyChanged("IsStatusRegister");
+            }
+        }
+        
+        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
+        
+        protected void RaisePropertyChanged(string propertyName) {
+            System.ComponentModel.PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
+            if ((propertyChanged != null)) {
+                propertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
+            }
+        }
+    }
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://device-services.example/2023/09/19/synergia/")]
+    [System.Serializable()]
+    public enum MitsubishiRegisterDataType {
+        
+        /// <remarks/>
+        INT,
+        
+        /// <remarks/>
+        WORD,
+        
+        /// <remarks/>
+        DINT,
+        
+        /// <remarks/>
+        DWORD,
+        
+        /// <remarks/>
+        REAL,
+    }
+
+    
+    
+    [GeneratedCodeAttribute("System.Xml", "4.7.2612.0")]
+    [SerializableAttribute()]
+    [DebuggerStepThroughAttribute()]
+    [DesignerCategoryAttribute("code")]
+    [XmlTypeAttribute(Namespace="http://device-services.example/2023/09/19/synergia/")]
+    public partial class MitsubishiSourceType : object, INotifyPropertyChanged {
+        
+        private string startRegisterField;
+        
+        private MitsubishiRegisterDataType dataTypeField;
+        
+        [XmlElement(Order=0)]
+        public string StartRegister {
+            get {
+                return this.startRegisterField;
+            }
+            set {
+                this.startRegisterField = value;
+                this.RaisePropertyChanged("StartRegister");
+            }
+        }
+        
+        [XmlElement(Order=1)]
+        public MitsubishiRegisterDataType DataType {
+            get {
+                return this.dataTypeField;
+            }
+            set {
+                this.dataTypeField = value;
+                this.RaisePropertyChanged("DataType");
+            }
+        }
+        
+        public event PropertyChangedEventHandler PropertyChanged;
+        
+        protected void RaisePropertyChanged(string propertyName) {
+            PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
+            if ((propertyChanged != null)) {
+                propertyChanged(this, new PropertyChangedEventArgs(propertyName));
+            }
+        }
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://device-services.example/2023/09/19/synergia/")]
+    public partial class ModuleInfoType : object, System.ComponentModel.INotifyPropertyChanged {
+        
+        private string moduleUuidField;
+        
+        private string firmwareVersionField;
+        
+        private string hardwareVersionField;
+        
+        private float currentTemperatureField;
+        
+        private float minimumTemperatureField;
+        
+        private float maximumTemperatureField;
+        
+        private ulong operatingMinutesField;
+        
+        private bool moduleIdentifyActiveField;
+        
+        private uint statusField;
+        
+        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
+        public string ModuleUuid {
+            get {
+                return this.moduleUuidField;
+            }
+            set {
+                this.moduleUuidField = value;
+                this.RaisePropertyChanged("ModuleUuid");
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
+        public string FirmwareVersion {
+            get {
+                return this.firmwareVersionField;
+            }
+            set {
+                this.firmwareVersionField = value;
+                this.RaisePropertyChanged("FirmwareVersion");
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Order=2)]
+        public string HardwareVersion {
+            get {
+                return this.hardwareVersionField;
+            }
+            set {
+                this.hardwareVersionField = value;
+                this.RaisePropertyChanged("HardwareVersion");
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Order=3)]
+        public float CurrentTemperature {
+            get {
+                return this.currentTemperatureField;
+            }
+            set {
+                this.currentTemperatureField = value;
+                this.RaisePropertyChanged("CurrentTemperature");
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Order=4)]
+        public float MinimumTemperature {
+            get {
+                return this.minimumTemperatureField;
+            }
+            set {
+                this.minimumTemperatureField = value;
+                this.RaisePropertyChanged("MinimumTemperature");
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Order=5)]
+        public float MaximumTemperature {
+            get {
+                return this.maximumTemperatureField;
+            }
+            set {
+                this.maximumTemperatureField = value;
+                this.RaisePropertyChanged("MaximumTemperature");
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Order=6)]
+        public ulong OperatingMinutes {
+            get {
+                return this.operatingMinutesField;
+            }
+            set {
+                this.operatingMinutesField = value;
+                this.RaisePropertyChanged("OperatingMinutes");
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Order=7)]
+        public bool ModuleIdentifyActive {
+            get {
+                return this.moduleIdentifyActiveField;
+            }
+            set {
+                this.moduleIdentifyActiveField = value;
+                this.RaisePropertyChanged("ModuleIdentifyActive");
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Order=8)]
+        public uint Status {
+            get {
+                return this.statusField;
+            }
+            set {
+                this.statusField = value;
+                this.RaisePropertyChanged("Status");
+            }
+        }
+        
+        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
+        
+        protected void RaisePropertyChanged(string propertyName) {
+            System.ComponentModel.PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
+            if ((propertyChanged != null)) {
+                propertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
+            }
+        }
+    }
+
+    /// <remarks/>
+    [GeneratedCode("System.Xml", "4.8.4084.0")]
+    [Serializable]
+    [DebuggerStepThrough()]
+    [DesignerCategory("code")]
+    [XmlType(Namespace="http://device-services.example/2023/09/19/synergia/")]
+    public partial class ModuleSearchCriteriaType : INotifyPropertyChanged
+    {
+        private UuidSearchCriteria deviceField;
+
+        /// <remarks/>
+        [XmlElement(Order = 0)]
+        public UuidSearchCriteria Device
+        {
+            get
+            {
+                return this.deviceField;
+            }
+            set
+            {
+                this.deviceField = value;
+                this.RaisePropertyChanged("Device");
+            }
+        }
+
+        public event PropertyChangedEventHandler PropertyChanged;
+
+        protected void RaisePropertyChanged(string propertyName)
+        {
+            PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
+            if ((propertyChanged != null))
+            {
+                propertyChanged(this, new PropertyChangedEventArgs(propertyName));
+            }
+        }
+    }
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://device-services.example/2023/09/19/synergia/")]
+    [System.Serializable()]
+    public enum ModuleTypeType {
+        
+        /// <remarks/>
+        SMC_XMEGA_IN,
+        
+        /// <remarks/>
+        SMC_XMEGA_OUT,
+        
+        /// <remarks/>
+        SMC_TEMPERATURE,
+        
+        /// <remarks/>
+        CMR_HIGH_SPEED,
+        
+        /// <remarks/>
+        CMR_TEMPERATURE,
+        
+        /// <remarks/>
+        PROLINK_V4_DI2_DO4,
+        
+        /// <remarks/>
+        PROLINK_DI4_AI4,
+        
+        /// <remarks/>
+        PROLINK_DO4_AO4,
+        
+        /// <remarks/>
+        PROLINK_IO8,
+    }
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://device-services.example/2023/09/19/synergia/")]
+    [System.Serializable()]
+    public enum NoSpectralLinesType {
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlEnumAttribute("1600")]
+        Item1600,
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlEnumAttribute("3200")]
+        Item3200,
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlEnumAttribute("6400")]
+        Item6400,
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlEnumAttribute("12800")]
+        Item12800,
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlEnumAttribute("25600")]
+        Item25600,
+    }
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://device-services.example/2023/09/19/synergia/")]
+    [System.Serializable()]
+    public enum OPCUAEncryptionType {
+        
+        /// <remarks/>
+        NONE,
+        
+        /// <remarks/>
+        Basic256Sha256,
+    }
+
+    
+    
+    /// <summary>
+    /// OPCUAOutputType
+    /// </summary>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://device-services.example/2023/09/19/synergia/")]
+    public partial class OPCUAOutputType : object, System.ComponentModel.INotifyPropertyChanged {
+        
+        private MeasurementJobOutputType[] measurementJobField;
+        
+        [System.Xml.Serialization.XmlElementAttribute("MeasurementJob", Order=0)]
+        public MeasurementJobOutputType[] MeasurementJob {
+            get {
+                return this.measurementJobField;
+            }
+            set {
+                this.measurementJobField = value;
+                this.RaisePropertyChanged("MeasurementJob");
+            }
+        }
+        
+        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
+        
+        protected void RaisePropertyChanged(string propertyName) {
+            System.ComponentModel.PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
+            if ((propertyChanged != null)) {
+                propertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
+            }
+        }
+    }
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://device-services.example/2023/09/19/synergia/")]
+    [System.Serializable()]
+    public enum OPCUATypeDataType {
+        
+        /// <remarks/>
+        FLOAT,
+        
+        /// <remarks/>
+        INTEGER,
+    }
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://device-services.example/2023/09/19/synergia/")]
+    [System.Serializable()]
+    public enum OilTemperatureOverrunModeType {
+        
+        /// <remarks/>
+        TIME,
+        
+        /// <remarks/>
+        PERCENT,
+    }
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://device-services.example/2023/09/19/synergia/")]
+    [System.Serializable()]
+    public enum OriginType {
+        
+        /// <remarks/>
+        Iso,
+        
+        /// <remarks/>
+        US,
+        
+        /// <remarks/>
+        Uni,
+    }
+
+    [GeneratedCode("System.Xml", "4.8.4084.0")]
+    [Serializable]
+    [DebuggerStepThrough]
+    [DesignerCategory("code")]
+    [XmlType(Namespace="http://device-services.example/2023/09/19/synergia/")]
+    public partial class OutputChannelType : INotifyPropertyChanged
+    {
+        private uint minSampleRateField;
+
+        private uint maxSampleRateField;
+
+        private uint physicalResolutionField;
+
+        private object itemField;
+
+        [XmlElement(Order = 0)]
+        public uint MinSampleRate
+        {
+            get
+            {
+                return minSampleRateField;
+            }
+            set
+            {
+                minSampleRateField = value;
+                RaisePropertyChanged("MinSampleRate");
+            }
+        }
+
+        [XmlElement(Order = 1)]
+        public uint MaxSampleRate
+        {
+            get
+            {
+                return maxSampleRateField;
+            }
+            set
+            {
+                maxSampleRateField = value;
+                RaisePropertyChanged("MaxSampleRate");
+            }
+        }
+
+        [XmlElement(Order = 2)]
+        public uint PhysicalResolution
+        {
+            get
+            {
+                return physicalResolutionField;
+            }
+            set
+            {
+                physicalResolutionField = value;
+                RaisePropertyChanged("PhysicalResolution");
+            }
+        }
+
+        [XmlElement("AnalogOutputChannel", typeof(AnalogOutputChannelType), Order = 3)]
+        [XmlElement("DigitalOutputChannel", typeof(DigitalOutputChannelType), Order = 3)]
+        public object Item
+        {
+            get
+            {
+                return itemField;
+            }
+            set
+            {
+                itemField = value;
+                RaisePropertyChanged("Item");
+            }
+        }
+
+        public event PropertyChangedEventHandler PropertyChanged;
+
+        protected void RaisePropertyChanged(string propertyName)
+        {
+            PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
+            if (propertyChanged != null)
+            {
+                propertyChanged(this, new PropertyChangedEventArgs(propertyName));
+            }
+        }
+    }
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://device-services.example/2023/09/19/synergia/")]
+    [System.Serializable()]
+    public enum OutputCurrentRangeType {
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlEnumAttribute("0_20mA")]
+        Item0_20mA,
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlEnumAttribute("4_20mA")]
+        Item4_20mA,
+    }
+
+    [GeneratedCode("System.Xml", "4.8.4084.0")]
+    [Serializable]
+    [DebuggerStepThrough]
+    [DesignerCategory("code")]
+    [XmlType(Namespace="http://device-services.example/2023/09/19/synergia/")]
+    public partial class OutputCurrentType : INotifyPropertyChanged
+    {
+        private OutputCurrentRangeType rangeField;
+
+        [XmlElement(Order = 0)]
+        public OutputCurrentRangeType Range
+        {
+            get
+            {
+                return rangeField;
+            }
+            set
+            {
+                rangeField = value;
+                RaisePropertyChanged("Range");
+            }
+        }
+
+        public event PropertyChangedEventHandler PropertyChanged;
+
+        protected void RaisePropertyChanged(string propertyName)
+        {
+            PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
+            if (propertyChanged != null)
+            {
+                propertyChanged(this, new PropertyChangedEventArgs(propertyName));
+            }
+        }
+    }
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://device-services.example/2023/09/19/synergia/")]
+    [System.Serializable()]
+    public enum OutputTypeType {
+        
+        /// <remarks/>
+        Alarm,
+        
+        /// <remarks/>
+        Value,
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlEnumAttribute("Lower Main Alarm")]
+        LowerMainAlarm,
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlEnumAttribute("Lower Pre Alarm")]
+        LowerPreAlarm,
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlEnumAttribute("Pre Alarm")]
+        PreAlarm,
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlEnumAttribute("Main Alarm")]
+        MainAlarm,
+    }
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://device-services.example/2023/09/19/synergia/")]
+    [System.Serializable()]
+    public enum OutputVoltageRangeType {
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlEnumAttribute("0_10V")]
+        Item0_10V,
+    }
+
+    [GeneratedCode("System.Xml", "4.8.4084.0")]
+    [Serializable]
+    [DebuggerStepThrough]
+    [DesignerCategory("code")]
+    [XmlType(Namespace="http://device-services.example/2023/09/19/synergia/")]
+    public partial class OutputVoltageType : INotifyPropertyChanged
+    {
+        private OutputVoltageRangeType rangeField;
+
+        [XmlElement(Order = 0)]
+        public OutputVoltageRangeType Range
+        {
+            get
+            {
+                return rangeField;
+            }
+            set
+            {
+                rangeField = value;
+                RaisePropertyChanged("Range");
+            }
+        }
+
+        public event PropertyChangedEventHandler PropertyChanged;
+
+        protected void RaisePropertyChanged(string propertyName)
+        {
+            PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
+            if (propertyChanged != null)
+            {
+                propertyChanged(this, new PropertyChangedEventArgs(propertyName));
+            }
+        }
+    }
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://device-services.example/2023/09/19/synergia/")]
+    [System.Serializable()]
+    public enum PROFINETTypeDataType {
+        
+        /// <remarks/>
+        FLOAT,
+    }
+
+
+    [GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
+    [SerializableAttribute()]
+    [XmlTypeAttribute(Namespace="http://device-services.example/2023/09/19/synergia/")]
+    [DebuggerStepThroughAttribute()]
+    [DesignerCategoryAttribute("code")]
+    public partial class ParameterType : object, System.ComponentModel.INotifyPropertyChanged
+    {
+        private string nameField;
+        private string valueField;
+        [XmlElement(Order = 0)]
+        public string Name
+        {
+            get {
+                return this.nameField;
+            }
+            set {
+                this.nameField = value;
+                RaisePropertyChanged("Name");
+            }
+        }
+        [XmlElement(Order = 1)]
+        public string Value
+        {
+            get {
+                return this.valueField;
+            }
+            set {
+                this.valueField = value;
+                RaisePropertyChanged("Value");
+            }
+        }
+
+        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
+        protected void RaisePropertyChanged(string propertyName)
+        {
+            System.ComponentModel.PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
+            if ((propertyChanged != null))
+            {
+                propertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
+            }
+        }
+    }
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://device-services.example/2023/09/19/synergia/")]
+    [System.Serializable()]
+    public enum PriorityType {
+        
+        /// <remarks/>
+        idle,
+        
+        /// <remarks/>
+        low,
+        
+        /// <remarks/>
+        medium,
+        
+        /// <remarks/>
+        high,
+        
+        /// <remarks/>
+        immediate,
+    }
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://device-services.example/2023/09/19/synergia/")]
+    [System.Serializable()]
+    public enum ProductType {
+        
+        /// <remarks/>
+        SmartCheck,
+        
+        /// <remarks/>
+        SmartOnline,
+        
+        /// <remarks/>
+        SmartMobile,
+        
+        /// <remarks/>
+        SmartRail,
+        
+        /// <remarks/>
+        ProLink,
+    }
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://device-services.example/2023/09/19/synergia/")]
+    [System.Serializable()]
+    public enum ProtocolType {
+        
+        /// <remarks/>
+        TCP,
+        
+        /// <remarks/>
+        UDP,
+    }
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://device-services.example/2023/09/19/synergia/")]
+    [System.Serializable()]
+    public enum PtType {
+        
+        /// <remarks/>
+        PT100,
+        
+        /// <remarks/>
+        PT1000,
+    }
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://device-services.example/2023/09/19/synergia/")]
+    [System.Serializable()]
+    public enum ResetModeType {
+        
+        /// <remarks/>
+        REBOOT_DEVICE,
+        
+        /// <remarks/>
+        RESET_DATA_PARTITION,
+        
+        /// <remarks/>
+        RESET_TO_FIRMWARE_DEFAULTS,
+        
+        /// <remarks/>
+        CONFIRM_RESET,
+        
+        /// <remarks/>
+        REBOOT_TO_MAINTENANCE,
+        
+        /// <remarks/>
+        MAINTENANCE,
+
+        
+        /// <remarks/>
+        NORMAL,
+    }
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://device-services.example/2023/09/19/synergia/")]
+    [System.Serializable()]
+    public enum SampleType {
+        
+        /// <remarks/>
+        data_int8_t,
+        
+        /// <remarks/>
+        data_int16_t,
+        
+        /// <remarks/>
+        data_int32_t,
+        
+        /// <remarks/>
+        data_int64_t,
+        
+        /// <remarks/>
+        data_uint8_t,
+        
+        /// <remarks/>
+        data_uint16_t,
+        
+        /// <remarks/>
+        data_uint32_t,
+        
+        /// <remarks/>
+        data_uint64_t,
+        
+        /// <remarks/>
+        data_float32_t,
+        
+        /// <remarks/>
+        data_float64_t,
+    }
+
+    /// <remarks/>
+    [GeneratedCode("System.Xml", "4.8.4084.0")]
+    [Serializable]
+    [DebuggerStepThrough()]
+    [DesignerCategory("code")]
+    [XmlType(Namespace="http://device-services.example/2023/09/19/synergia/")]
+    [XmlInclude(typeof(UuidSearchCriteria))]
+    [XmlInclude(typeof(TimeStampSearchCriteria))]
+    [XmlInclude(typeof(BooleanSearchCriteria))]
+    [XmlInclude(typeof(DoubleSearchCriteria))]
+    [XmlInclude(typeof(FloatSearchCriteria))]
+    [XmlInclude(typeof(Uint16SearchCriteria))]
+    [XmlInclude(typeof(Int16SearchCriteria))]
+    [XmlInclude(typeof(Uint64SearchCriteria))]
+    [XmlInclude(typeof(Int64SearchCriteria))]
+    [XmlInclude(typeof(Uint32SearchCriteria))]
+    [XmlInclude(typeof(Int32SearchCriteria))]
+    public partial class SearchCriteria : INotifyPropertyChanged
+    {
+        private SearchCriteriaOperator operatorField;
+
+        /// <remarks/>
+        [XmlElement(Order = 0)]
+        public SearchCriteriaOperator Operator
+        {
+            get
+            {
+                return this.operatorField;
+            }
+            set
+            {
+                this.operatorField = value;
+                this.RaisePropertyChanged("Operator");
+            }
+        }
+
+        public event PropertyChangedEventHandler PropertyChanged;
+
+        protected void RaisePropertyChanged(string propertyName)
+        {
+            PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
+            if ((propertyChanged != null))
+            {
+                propertyChanged(this, new PropertyChangedEventArgs(propertyName));
+            }
+        }
+    }
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://device-services.example/2023/09/19/synergia/")]
+    [System.Serializable()]
+    public enum SearchCriteriaOperator {
+        
+        /// <remarks/>
+        UNDEF,
+        
+        /// <remarks/>
+        MIN,
+        
+        /// <remarks/>
+        MAX,
+        
+        /// <remarks/>
+        EQUAL,
+        
+        /// <remarks/>
+        LESS,
+        
+        /// <remarks/>
+        LESS_EQUAL,
+        
+        /// <remarks/>
+        GREATER,
+        
+        /// <remarks/>
+        GREATER_EQUAL,
+        
+        /// <remarks/>
+        BETWEEN_INCLUSIVE,
+        
+        /// <remarks/>
+        BETWEEN_EXCLUSIVE,
+        
+        /// <remarks/>
+        IN,
+    }
+
+    
+    
+    [GeneratedCodeAttribute("System.Xml", "4.7.2612.0")]
+    [SerializableAttribute()]
+    [DebuggerStepThroughAttribute()]
+    [DesignerCategoryAttribute("code")]
+    [XmlTypeAttribute(Namespace="http://device-services.example/2023/09/19/synergia/")]
+    public partial class SensorDetailsXmlType : object, INotifyPropertyChanged {
+        
+        private string parametersField;
+        
+        [XmlElement(Order=0)]
+        public string Parameters {
+            get {
+                return this.parametersField;
+            }
+            set {
+                this.parametersField = value;
+                this.RaisePropertyChanged("Parameters");
+            }
+        }
+        
+        public event PropertyChangedEventHandler PropertyChanged;
+        
+        protected void RaisePropertyChanged(string propertyName) {
+            PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
+            if ((propertyChanged != null)) {
+                propertyChanged(this, new PropertyChangedEventArgs(propertyName));
+            }
+        }
+    }
+
+        [System.Serializable]
+        [System.CodeDom.Compiler.GeneratedCode("System.Xml", "4.8.4084.0")]
+        [System.Diagnostics.DebuggerStepThrough]
+        [System.ComponentModel.DesignerCategory("code")]
+        [System.Xml.Serialization.XmlType(Namespace="http://device-services.example/2023/09/19/synergia/")]
+        public partial class SensorSearchCriteriaType : object, System.ComponentModel.INotifyPropertyChanged {
+                private bool activeOnlyField;
+                private bool activeOnlyFieldSpecified;
+                [System.Xml.Serialization.XmlElement(Order=0)]
+                public bool ActiveOnly {
+                        get {
+                                return this.activeOnlyField;
+                        }
+                        set {
+                                this.activeOnlyField = value;
+                                this.RaisePropertyChanged("ActiveOnly");
+                        }
+                }
+                [System.Xml.Serialization.XmlIgnoreAttribute()]
+                public bool ActiveOnlySpecified {
+                        get {
+                                return this.activeOnlyFieldSpecified;
+                        }
+                        set {
+                                this.activeOnlyFieldSpecified = value;
+                                this.RaisePropertyChanged("ActiveOnlySpecified");
+                        }
+                }
+                public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
+
+                protected void RaisePropertyChanged(string propertyName) {
+                        System.ComponentModel.PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
+                        if ((propertyChanged != null)) {
+                                propertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
+                        }
+                }
+        }
+
+
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://device-services.example/2023/09/19/synergia/")]
+    public partial class SensorSortOrderType : object, System.ComponentModel.INotifyPropertyChanged {
+
+        private SortOrderType currentUuidField;
+
+        private SortOrderType createUserField;
+
+        private SortOrderType createDateField;
+
+        private SortOrderType changeUserField;
+
+        private SortOrderType changeDateField;
+
+        private SortOrderType nameField;
+
+        private SortOrderType activeField;
+
+        private SortOrderType readOnlyField;
+
+        [XmlElement(Order=0)]
+        public SortOrderType CurrentUuid {
+            get {
+                return this.currentUuidField;
+            }
+            set {
+                this.currentUuidField = value;
+                this.RaisePropertyChanged("CurrentUuid");
+            }
+        }
+
+        [XmlElement(Order=1)]
+        public SortOrderType CreateUser {
+            get {
+                return this.createUserField;
+            }
+            set {
+                this.createUserField = value;
+                this.RaisePropertyChanged("CreateUser");
+            }
+        }
+
+        [XmlElement(Order=2)]
+        public SortOrderType CreateDate {
+            get {
+                return this.createDateField;
+            }
+            set {
+                this.createDateField = value;
+                this.RaisePropertyChanged("CreateDate");
+            }
+        }
+
+        [XmlElement(Order=3)]
+        public SortOrderType ChangeUser {
+            get {
+                return this.changeUserField;
+            }
+            set {
+                this.changeUserField = value;
+                this.RaisePropertyChanged("ChangeUser");
+            }
+        }
+
+        [XmlElement(Order=4)]
+        public SortOrderType ChangeDate {
+            get {
+                return this.changeDateField;
+            }
+            set {
+                this.changeDateField = value;
+                this.RaisePropertyChanged("ChangeDate");
+            }
+        }
+
+        [XmlElement(Order=5)]
+        public SortOrderType Name {
+            get {
+                return this.nameField;
+            }
+            set {
+                this.nameField = value;
+                this.RaisePropertyChanged("Name");
+            }
+        }
+
+        [XmlElement(Order=6)]
+        public SortOrderType Active {
+            get {
+                return this.activeField;
+            }
+            set {
+                this.activeField = value;
+                this.RaisePropertyChanged("Active");
+            }
+        }
+
+        [XmlElement(Order=7)]
+        public SortOrderType ReadOnly {
+            get {
+                return this.readOnlyField;
+            }
+            set {
+                this.readOnlyField = value;
+                this.RaisePropertyChanged("ReadOnly");
+            }
+        }
+
+        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
+
+        protected void RaisePropertyChanged(string propertyName) {
+            System.ComponentModel.PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
+            if ((propertyChanged != null)) {
+                propertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
+            }
+        }
+    }
+
+    
+    
+    [GeneratedCodeAttribute("System.Xml", "4.7.2612.0")]
+    [SerializableAttribute()]
+    [DebuggerStepThroughAttribute()]
+    [DesignerCategoryAttribute("code")]
+    [XmlTypeAttribute(Namespace="http://device-services.example/2023/09/19/synergia/")]
+    public partial class SensorType : object, INotifyPropertyChanged {
+        
+        private string currentUuidField;
+        
+        private string createUserField;
+        
+        private System.DateTime createDateField;
+        private bool createDateFieldSpecified;
+        private string changeUserField;
+        
+        private System.DateTime changeDateField;
+        private bool changeDateFieldSpecified;
+        private string nameField;
+        
+        private SensorDetailsXmlType sensorDetailsField;
+        private bool activeField;
+        private bool readOnlyField;
+        
+        [XmlElement(Order=0)]
+        public string CurrentUuid {
+            get {
+                return this.currentUuidField;
+            }
+            set {
+                this.currentUuidField = value;
+                this.RaisePropertyChanged("CurrentUuid");
+            }
+        }
+        
+        [XmlElement(Order=1)]
+        public string CreateUser {
+            get {
+                return this.createUserField;
+            }
+            set {
+                this.createUserField = value;
+                this.RaisePropertyChanged("CreateUser");
+            }
+        }
+        
+        [XmlElement(Order=2)]
+        public System.DateTime CreateDate {
+            get {
+                return this.createDateField;
+            }
+            set {
+                this.createDateField = value;
+                this.RaisePropertyChanged("CreateDate");
+            }
+        }
+        
+        [XmlIgnoreAttribute()]
+        public bool CreateDateSpecified {
+            get {
+                return this.createDateFieldSpecified;
+            }
+            set {
+                this.createDateFieldSpecified = value;
+                this.RaisePropertyChanged("CreateDateSpecified");
+            }
+        }
+        
+        [XmlElement(Order=3)]
+        public string ChangeUser {
+            get {
+                return this.changeUserField;
+            }
+            set {
+                this.changeUserField = value;
+                this.RaisePropertyChanged("ChangeUser");
+            }
+        }
+        
+        [XmlElement(Order=4)]
+        public System.DateTime ChangeDate {
+            get {
+                return this.changeDateField;
+            }
+            set {
+                this.changeDateField = value;
+                this.RaisePropertyChanged("ChangeDate");
+            }
+        }
+        
+        [XmlIgnoreAttribute()]
+        public bool ChangeDateSpecified {
+            get {
+                return this.changeDateFieldSpecified;
+            }
+            set {
+                this.changeDateFieldSpecified = value;
+                this.RaisePropertyChanged("ChangeDateSpecified");
+            }
+        }
+        
+        [XmlElement(Order=5)]
+        public string Name {
+            get {
+                return this.nameField;
+            }
+            set {
+                this.nameField = value;
+                this.RaisePropertyChanged("Name");
+            }
+        }
+        
+        [XmlElement(Order=6)]
+        public SensorDetailsXmlType SensorDetails {
+            get {
+                return this.sensorDetailsField;
+            }
+            set {
+                this.sensorDetailsField = value;
+                this.RaisePropertyChanged("SensorDetails");
+            }
+        }
+        
+        [XmlElement(Order=7)]
+        public bool Active {
+            get {
+                return this.activeField;
+            }
+            set {
+                this.activeField = value;
+                this.RaisePropertyChanged("Active");
+            }
+        }
+        
+        [XmlElement(Order=8)]
+        public bool ReadOnly {
+            get {
+                return this.readOnlyField;
+            }
+            set {
+                this.readOnlyField = value;
+                this.RaisePropertyChanged("ReadOnly");
+            }
+        }
+        
+        public event PropertyChangedEventHandler PropertyChanged;
+        
+        protected void RaisePropertyChanged(string propertyName) {
+            PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
+            if ((propertyChanged != null)) {
+                propertyChanged(this, new PropertyChangedEventArgs(propertyName));
+            }
+        }
+    }
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://device-services.example/2023/09/19/synergia/")]
+    [System.Serializable()]
+    public enum SignalType {
+        
+        /// <remarks/>
+        raw_time_signal,
+        
+        /// <remarks/>
+        demodulation_time_signal,
+        
+        /// <remarks/>
+        raw_spectrum,
+        
+        /// <remarks/>
+        demodulation_spectrum,
+        
+        /// <remarks/>
+        order_analysis,
+        
+        /// <remarks/>
+        demodulated_order_analysis,
+        
+        /// <remarks/>
+        raw_time_synchronous_average,
+
+        
+        /// <remarks/>
+        demodulated_time_synchronous_average,
+    }
+
+    [GeneratedCode("System.Xml", "4.8.4084.0")]
+    [Serializable]
+    [DebuggerStepThrough]
+    [DesignerCategory("code")]
+    [XmlType(Namespace="http://device-services.example/2023/09/19/synergia/")]
+    public partial class SimulatorChannelType : INotifyPropertyChanged
+    {
+        public event PropertyChangedEventHandler PropertyChanged;
+
+        protected void RaisePropertyChanged(string propertyName)
+        {
+            PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
+            if (propertyChanged != null)
+            {
+                propertyChanged(this, new PropertyChangedEventArgs(propertyName));
+            }
+        }
+    }
+
+    [GeneratedCode("System.Xml", "4.8.4084.0")]
+    [Serializable]
+    [DebuggerStepThrough]
+    [DesignerCategory("code")]
+    [XmlType(Namespace="http://device-services.example/2023/09/19/synergia/")]
+    public partial class SpeedInputChannelType : INotifyPropertyChanged
+    {
+        public event PropertyChangedEventHandler PropertyChanged;
+
+        protected void RaisePropertyChanged(string propertyName)
+        {
+            PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
+            if (propertyChanged != null)
+            {
+                propertyChanged(this, new PropertyChangedEventArgs(propertyName));
+            }
+        }
+    }
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://device-services.example/2023/09/19/synergia/")]
+    [System.Serializable()]
+    public enum SpeedTypeType {
+        
+        /// <remarks/>
+        DISABLED,
+        
+        /// <remarks/>
+        PULSE,
+        
+        /// <remarks/>
+        SPEED,
+        
+        /// <remarks/>
+        A_B_ENCODER,
+    }
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://device-services.example/2023/09/19/synergia/")]
+    [System.Serializable()]
+    public enum SupplyCurrentType {
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlEnumAttribute("2mA")]
+        Item2mA,
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlEnumAttribute("4.7mA")]
+        Item47mA,
+        
+        /// <remarks/>
+        off_AC,
+        
+        /// <remarks/>
+        off_DC,
+    }
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://device-services.example/2023/09/19/synergia/")]
+    [System.Serializable()]
+    public enum SystemStatusType {
+        
+        /// <remarks/>
+        UNKNOWN,
+        
+        /// <remarks/>
+        REGULAR,
+        
+        /// <remarks/>
+        RESET_DATA_PARTITION,
+        
+        /// <remarks/>
+        DATA_PARTITION_RESTORED,
+        
+        /// <remarks/>
+        RESET_TO_FIRMWARE_DEFAULTS,
+        
+        /// <remarks/>
+        FIRMWARE_DEFAULTS_RESTORED,
+    }
+
+    [GeneratedCode("System.Xml", "4.8.4084.0")]
+    [Serializable]
+    [DebuggerStepThrough]
+    [DesignerCategory("code")]
+    [XmlType(Namespace="http://device-services.example/2023/09/19/synergia/")]
+    public partial class TemperatureInputChannelType : INotifyPropertyChanged
+    {
+        public event PropertyChangedEventHandler PropertyChanged;
+
+        protected void RaisePropertyChanged(string propertyName)
+        {
+            PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
+            if (propertyChanged != null)
+            {
+                propertyChanged(this, new PropertyChangedEventArgs(propertyName));
+            }
+        }
+    }
+
+
+    [GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
+    [SerializableAttribute()]
+    [XmlTypeAttribute(Namespace="http://device-services.example/2023/09/19/synergia/")]
+    [DebuggerStepThroughAttribute()]
+    [DesignerCategoryAttribute("code")]
+    public partial class TemplateDetailsXmlType : object, System.ComponentModel.INotifyPropertyChanged
+    {
+        private WizardType wizardField;
+        private string isValidFormulaField;
+        private object itemField;
+        private uint templateVersionField;
+        private string[] usableByProductField;
+        private bool outdatedField;
+        private bool outdatedFieldSpecified;
+        [XmlElement(Order = 0)]
+        public WizardType Wizard
+        {
+            get {
+                return this.wizardField;
+            }
+            set {
+                this.wizardField = value;
+                RaisePropertyChanged("Wizard");
+            }
+        }
+        [XmlElement(Order = 1)]
+        public string IsValidFormula
+        {
+            get {
+                return this.isValidFormulaField;
+            }
+            set {
+                this.isValidFormulaField = value;
+                RaisePropertyChanged("IsValidFormula");
+            }
+        }
+        [XmlElement("CharacteristicValueTemplate", typeof(CharacteristicValueTemplateType), Order=2)]
+        [XmlElement("ComponentTemplate", typeof(ComponentTemplateType), Order=2)]
+        public object Item
+        {
+            get {
+                return this.itemField;
+            }
+            set {
+                this.itemField = value;
+                RaisePropertyChanged("Item");
+            }
+        }
+        [XmlElement(Order = 3)]
+        public uint TemplateVersion
+        {
+            get {
+                return this.templateVersionField;
+            }
+            set {
+                this.templateVersionField = value;
+                RaisePropertyChanged("TemplateVersion");
+            }
+        }
+        [XmlElement("UsableByProduct", Order = 4)]
+        public string[] UsableByProduct
+        {
+            get {
+                return this.usableByProductField;
+            }
+            set {
+                this.usableByProductField = value;
+                RaisePropertyChanged("UsableByProduct");
+            }
+        }
+        [XmlElement(Order = 5)]
+        public bool Outdated
+        {
+            get {
+                return this.outdatedField;
+            }
+            set {
+                this.outdatedField = value;
+                RaisePropertyChanged("Outdated");
+            }
+        }
+
+        [XmlIgnore]
+        public bool OutdatedSpecified
+        {
+            get {
+                return this.outdatedFieldSpecified;
+            }
+            set {
+                this.outdatedFieldSpecified = value;
+                RaisePropertyChanged("OutdatedSpecified");
+            }
+        }
+
+        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
+        protected void RaisePropertyChanged(string propertyName)
+        {
+            System.ComponentModel.PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
+            if ((propertyChanged != null))
+            {
+                propertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
+            }
+        }
+    }
+
+
+    [GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
+    [SerializableAttribute()]
+    [XmlTypeAttribute(Namespace="http://device-services.example/2023/09/19/synergia/")]
+    [DebuggerStepThroughAttribute()]
+    [DesignerCategoryAttribute("code")]
+    public partial class TemplateType : object, System.ComponentModel.INotifyPropertyChanged
+    {
+        private string currentUuidField;
+        private string baseUuidField;
+        private string createUserField;
+        private System.DateTime createDateField;
+        private bool createDateFieldSpecified;
+        private string changeUserField;
+        private System.DateTime changeDateField;
+        private bool changeDateFieldSpecified;
+        private uint typeField;
+        private bool activeField;
+        private string nameField;
+        private uint templateProcessorVersionField;
+        private TemplateDetailsXmlType templateDetailsField;
+        private string descriptionField;
+        [XmlElement(Order = 0)]
+        public string CurrentUuid
+        {
+            get {
+                return this.currentUuidField;
+            }
+            set {
+                this.currentUuidField = value;
+                RaisePropertyChanged("CurrentUuid");
+            }
+        }
+        [XmlElement(Order = 1)]
+        public string BaseUuid
+        {
+            get {
+                return this.baseUuidField;
+            }
+            set {
+                this.baseUuidField = value;
+                RaisePropertyChanged("BaseUuid");
+            }
+        }
+        [XmlElement(Order = 2)]
+        public string CreateUser
+        {
+            get {
+                return this.createUserField;
+            }
+            set {
+                this.createUserField = value;
+                RaisePropertyChanged("CreateUser");
+            }
+        }
+        [XmlElement(Order = 3)]
+        public System.DateTime CreateDate
+        {
+            get {
+                return this.createDateField;
+            }
+            set {
+                this.createDateField = value;
+                RaisePropertyChanged("CreateDate");
+            }
+        }
+
+        [XmlIgnore]
+        public bool CreateDateSpecified
+        {
+            get {
+                return this.createDateFieldSpecified;
+            }
+            set {
+                this.createDateFieldSpecified = value;
+                RaisePropertyChanged("CreateDateSpecified");
+            }
+        }
+        [XmlElement(Order = 4)]
+        public string ChangeUser
+        {
+            get {
+                return this.changeUserField;
+            }
+            set {
+                this.changeUserField = value;
+                RaisePropertyChanged("ChangeUser");
+            }
+        }
+        [XmlElement(Order = 5)]
+        public System.DateTime ChangeDate
+        {
+            get {
+                return this.changeDateField;
+            }
+            set {
+                this.changeDateField = value;
+                RaisePropertyChanged("ChangeDate");
+            }
+        }
+
+        [XmlIgnore]
+        public bool ChangeDateSpecified
+        {
+            get {
+                return this.changeDateFieldSpecified;
+            }
+            set {
+                this.changeDateFieldSpecified = value;
+                RaisePropertyChanged("ChangeDateSpecified");
+            }
+        }
+        [XmlElement(Order = 6)]
+        public uint Type
+        {
+            get {
+                return this.typeField;
+            }
+            set {
+                this.typeField = value;
+                RaisePropertyChanged("Type");
+            }
+        }
+        [XmlElement(Order = 7)]
+        public bool Active
+        {
+            get {
+                return this.activeField;
+            }
+            set {
+                this.activeField = value;
+                RaisePropertyChanged("Active");
+            }
+        }
+        [XmlElement(Order = 8)]
+        public string Name
+        {
+            get {
+                return this.nameField;
+            }
+            set {
+                this.nameField = value;
+                RaisePropertyChanged("Name");
+            }
+        }
+        [XmlElement(Order = 9)]
+        public uint TemplateProcessorVersion
+        {
+            get {
+                return this.templateProcessorVersionField;
+            }
+            set {
+                this.templateProcessorVersionField = value;
+                RaisePropertyChanged("TemplateProcessorVersion");
+            }
+        }
+        [XmlElement(Order = 10)]
+        public TemplateDetailsXmlType TemplateDetails
+        {
+            get {
+                return this.templateDetailsField;
+            }
+            set {
+                this.templateDetailsField = value;
+                RaisePropertyChanged("TemplateDetails");
+            }
+        }
+        [XmlElement(Order = 11)]
+        public string Description
+        {
+            get {
+                return this.descriptionField;
+            }
+            set {
+                this.descriptionField = value;
+                RaisePropertyChanged("Description");
+            }
+        }
+
+        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
+        protected void RaisePropertyChanged(string propertyName)
+        {
+            System.ComponentModel.PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
+            if ((propertyChanged != null))
+            {
+                propertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
+            }
+        }
+    }
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://device-services.example/2023/09/19/synergia/")]
+    [System.Serializable()]
+    public enum TemplateVariableType {
+        
+        /// <remarks/>
+        SIGNAL_TYPE,
+        
+        /// <remarks/>
+        VIBRATION_TYPE,
+        
+        /// <remarks/>
+        LOWPASS_FILTER,
+        
+        /// <remarks/>
+        HIGHPASS_FILTER,
+        
+        /// <remarks/>
+        BANDPASS_FILTER,
+        
+        /// <remarks/>
+        SPEED_SOURCE,
+        
+        /// <remarks/>
+        VIBRATION_SOURCE,
+        
+        /// <remarks/>
+        TEMPERATURE_SOURCE,
+        
+        /// <remarks/>
+        STANDARDIZED_FIXED_FREQUENCY,
+        
+        /// <remarks/>
+        FIXED_FREQUENCY,
+        
+        /// <remarks/>
+        STANDARDIZED_HARMONIC_FREQUENCY,
+        
+        /// <remarks/>
+        STANDARDIZED_SIDEBAND_FREQUENCY,
+        
+        /// <remarks/>
+        BEARING,
+        
+        /// <remarks/>
+        NUMBER_OF_FAN_BLADES,
+        
+        /// <remarks/>
+        NUMBER_OF_PUMP_BLADES,
+        
+        /// <remarks/>
+        NUMBER_OF_COUPLING_BOLTS,
+        
+        /// <remarks/>
+        NUMBER_OF_TEETH,
+        
+        /// <remarks/>
+        SHEEVE_DIAMETER,
+        
+        /// <remarks/>
+        PULLEY_DIAMETER,
+        
+        /// <remarks/>
+        BELT_LENGTH,
+        
+        /// <remarks/>
+        COMPRESSOR_FOOT,
+        
+        /// <remarks/>
+        ALARM_MAP_SETTINGS,
+        
+        /// <remarks/>
+        ALARM_VALUE_SETTINGS,
+        
+        /// <remarks/>
+        SAVE_SETTINGS,
+        
+        /// <remarks/>
+        TRIGGER_VALIDATOR,
+        
+        /// <remarks/>
+        INTEGER,
+        
+        /// <remarks/>
+        FLOAT,
+        
+        /// <remarks/>
+        STRING,
+        
+        /// <remarks/>
+        BOOLEAN,
+        
+        /// <remarks/>
+        SINGLE_SELECTION,
+        
+        /// <remarks/>
+        SINGLE_SELECTION_RADIO,
+        
+        /// <remarks/>
+        MULTIPLE_SELECTION,
+        
+        /// <remarks/>
+        UNIT,
+        
+        /// <remarks/>
+        LOGICAL_INPUT_CHANNEL,
+        
+        /// <remarks/>
+        OUTPUT_CHANNEL,
+        
+        /// <remarks/>
+        ADDITIONAL_CHANNEL,
+        
+        /// <remarks/>
+        FREQUENCY_WINDOW,
+        
+        /// <remarks/>
+        TIME_RANGE,
+        
+        /// <remarks/>
+        LDD_SETTINGS,
+        
+        /// <remarks/>
+        RFC_SETTINGS,
+        
+        /// <remarks/>
+        OIL_SETTINGS,
+        
+        /// <remarks/>
+        CHANNEL_MONITOR_CHARAC_VALUE_SETTINGS,
+        
+        /// <remarks/>
+        CHANNEL_MONITOR_ALARM_SETTINGS,
+        
+        /// <remarks/>
+        TEXT_AREA,
+        
+        /// <remarks/>
+        ORDER_ANALYSIS,
+        
+        /// <remarks/>
+        PROCESS_SIGNAL_MONITOR_CHARAC_VALUE_SETTINGS,
+
+        
+        /// <remarks/>
+        PROCESS_SIGNAL_MONITOR_ALARM_SETTINGS,
+
+        
+        /// <remarks/>
+        TSA_MAX_MIN_ORDERS,
+
+        
+        /// <remarks/>
+        DIGITAL_SPEED_SOURCE,
+    }
+
+
+    [GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
+    [SerializableAttribute()]
+    [XmlTypeAttribute(Namespace="http://device-services.example/2023/09/19/synergia/")]
+    [DebuggerStepThroughAttribute()]
+    [DesignerCategoryAttribute("code")]
+    public partial class TemplatesWriteType : object, System.ComponentModel.INotifyPropertyChanged
+    {
+        private TemplateType[] templateField;
+        private TemplateTemplateMapType[] templateTemplateMapField;
+        [XmlElement("Template", Order = 0)]
+        public TemplateType[] Template
+        {
+            get {
+                return this.templateField;
+            }
+            set {
+                this.templateField = value;
+                RaisePropertyChanged("Template");
+            }
+        }
+        [XmlElement("TemplateTemplateMap", Order = 1)]
+        public TemplateTemplateMapType[] TemplateTemplateMap
+        {
+            get {
+                return this.templateTemplateMapField;
+            }
+            set {
+                this.templateTemplateMapField = value;
+                RaisePropertyChanged("TemplateTemplateMap");
+            }
+        }
+
+        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
+        protected void RaisePropertyChanged(string propertyName)
+        {
+            System.ComponentModel.PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
+            if ((propertyChanged != null))
+            {
+                propertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
+            }
+        }
+    }
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://device-services.example/2023/09/19/synergia/")]
+    [System.Serializable()]
+    public enum TestExternalDeviceConnectionResultType {
+        
+        /// <remarks/>
+        UNKNOWN_ERROR,
+        
+        /// <remarks/>
+        NO_ERROR,
+        
+        /// <remarks/>
+        CONNECTION_REFUSED,
+        
+        /// <remarks/>
+        NETWORK_UNREACHABLE,
+        
+        /// <remarks/>
+        TIMEOUT,
+        
+        /// <remarks/>
+        DEVICE_ERROR,
+        
+        /// <remarks/>
+        RESOLV_SMTP_FAILED,
+        
+        /// <remarks/>
+        RESOLV_PROXY_FAILED,
+        
+        /// <remarks/>
+        COULD_NOT_CONNECT,
+        
+        /// <remarks/>
+        SMTP_UNREACHABLE,
+        
+        /// <remarks/>
+        SMTP_AUTH_FAILED,
+        
+        /// <remarks/>
+        PROXY_AUTH_FAILED,
+        
+        /// <remarks/>
+        PROXY_UNREACHABLE,
+        
+        /// <remarks/>
+        SMTP_PROTOCOL_ERROR,
+        
+        /// <remarks/>
+        MQTT_SERVER_RESOLVE,
+        
+        /// <remarks/>
+        MQTT_SERVER_REFUSED,
+        
+        /// <remarks/>
+        MQTT_SERVER_PROTOCOL,
+        
+        /// <remarks/>
+        MQTT_SSL_ENCRYPTION,
+        
+        /// <remarks/>
+        MQTT_PROXY_RESOLVE,
+        
+        /// <remarks/>
+        MQTT_PROXY_TIMEOUT,
+        
+        /// <remarks/>
+        MQTT_PROXY_PROTOCOL,
+        
+        /// <remarks/>
+        MQTT_SERVER_CONNECTION,
+    }
+
+    /// <remarks/>
+    [GeneratedCode("System.Xml", "4.8.4084.0")]
+    [Serializable]
+    [DebuggerStepThrough()]
+    [DesignerCategory("code")]
+    [XmlType(Namespace="http://device-services.example/2023/09/19/synergia/")]
+    public partial class TimeStampSearchCriteria : SearchCriteria
+    {
+        private System.DateTime[] operandField;
+
+        /// <remarks/>
+        [XmlElement("Operand", Order = 0)]
+        public System.DateTime[] Operand
+        {
+            get
+            {
+                return this.operandField;
+            }
+            set
+            {
+                this.operandField = value;
+                this.RaisePropertyChanged("Operand");
+            }
+        }
+    }
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://device-services.example/2023/09/19/synergia/")]
+    [System.Serializable()]
+    public enum TlsType {
+        
+        /// <remarks/>
+        NONE,
+        
+        /// <remarks/>
+        STARTTLS,
+        
+        /// <remarks/>
+        SSL,
+    }
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://device-services.example/2023/09/19/synergia/")]
+    [System.Serializable()]
+    public enum TransferModeType {
+        
+        /// <remarks/>
+        Binary,
+        
+        /// <remarks/>
+        ASCII,
+    }
+
+    
+    [System.SerializableAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.9032.0")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://device-services.example/2023/09/19/synergia/")]
+    public partial class TriggerSearchCriteriaType : object, System.ComponentModel.INotifyPropertyChanged {
+        
+        private bool activeOnlyField;
+        
+        private bool activeOnlyFieldSpecified;
+        
+        private UuidSearchCriteria currentUuidField;
+        
+        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
+        public bool ActiveOnly {
+            get {
+                return this.activeOnlyField;
+            }
+            set {
+                this.activeOnlyField = value;
+                this.RaisePropertyChanged("ActiveOnly");
+            }
+        }
+        
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool ActiveOnlySpecified {
+            get {
+                return this.activeOnlyFieldSpecified;
+            }
+            set {
+                this.activeOnlyFieldSpecified = value;
+                this.RaisePropertyChanged("ActiveOnlySpecified");
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
+        public UuidSearchCriteria CurrentUuid {
+            get {
+                return this.currentUuidField;
+            }
+            set {
+                this.currentUuidField = value;
+                this.RaisePropertyChanged("CurrentUuid");
+            }
+        }
+        
+        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
+        
+        protected void RaisePropertyChanged(string propertyName) {
+            System.ComponentModel.PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
+            if ((propertyChanged != null)) {
+                propertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
+            }
+        }
+    }
+
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://device-services.example/2023/09/19/synergia/")]
+    public partial class TriggerSortOrderType : object, System.ComponentModel.INotifyPropertyChanged {
+        
+        private SortOrderType currentUuidField;
+        
+        private SortOrderType baseUuidField;
+        
+        private SortOrderType createUserField;
+        
+        private SortOrderType createDateField;
+        
+        private SortOrderType changeUserField;
+        
+        private SortOrderType changeDateField;
+        
+        private SortOrderType activeField;
+        
+        private SortOrderType measurementConfigField;
+        
+        private SortOrderType nameField;
+
+        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
+        
+        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
+        public SortOrderType CurrentUuid {
+            get {
+                return this.currentUuidField;
+            }
+            set {
+                this.currentUuidField = value;
+                this.RaisePropertyChanged("CurrentUuid");
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
+        public SortOrderType BaseUuid {
+            get {
+                return this.baseUuidField;
+            }
+            set {
+                this.baseUuidField = value;
+                this.RaisePropertyChanged("BaseUuid");
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Order=2)]
+        public SortOrderType CreateUser {
+            get {
+                return this.createUserField;
+            }
+            set {
+                this.createUserField = value;
+                this.RaisePropertyChanged("CreateUser");
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Order=3)]
+        public SortOrderType CreateDate {
+            get {
+                return this.createDateField;
+            }
+            set {
+                this.createDateField = value;
+                this.RaisePropertyChanged("CreateDate");
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Order=4)]
+        public SortOrderType ChangeUser {
+            get {
+                return this.changeUserField;
+            }
+            set {
+                this.changeUserField = value;
+                this.RaisePropertyChanged("ChangeUser");
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Order=5)]
+        public SortOrderType ChangeDate {
+            get {
+                return this.changeDateField;
+            }
+            set {
+                this.changeDateField = value;
+                this.RaisePropertyChanged("ChangeDate");
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Order=6)]
+        public SortOrderType Active {
+            get {
+                return this.activeField;
+            }
+            set {
+                this.activeField = value;
+                this.RaisePropertyChanged("Active");
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Order=7)]
+        public SortOrderType MeasurementConfig {
+            get {
+                return this.measurementConfigField;
+            }
+            set {
+                this.measurementConfigField = value;
+                this.RaisePropertyChanged("MeasurementConfig");
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Order=8)]
+        public SortOrderType Name {
+            get {
+                return this.nameField;
+            }
+            set {
+                this.nameField = value;
+                this.RaisePropertyChanged("Name");
+            }
+        }
+
+        protected void RaisePropertyChanged(string propertyName) {
+            System.ComponentModel.PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
+            if ((propertyChanged != null)) {
+                propertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
+            }
+        }
+    }
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://device-services.example/2023/09/19/synergia/")]
+    [System.Serializable()]
+    public enum TriggerValidatorCalculationType {
+        
+        /// <remarks/>
+        calculation_type_dc,
+        
+        /// <remarks/>
+        calculation_type_rms,
+        
+        /// <remarks/>
+        calculation_type_crest,
+        
+        /// <remarks/>
+        calculation_type_peak,
+        
+        /// <remarks/>
+        calculation_type_peak2peak,
+        
+        /// <remarks/>
+        calculation_type_signed_peak,
+        
+        /// <remarks/>
+        SingleShot,
+    }
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://device-services.example/2023/09/19/synergia/")]
+    [System.Serializable()]
+    public enum TypeOfInstallationType {
+        
+        /// <remarks/>
+        rigid,
+        
+        /// <remarks/>
+        resilient,
+    }
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://device-services.example/2023/09/19/synergia/")]
+    [System.Serializable()]
+    public enum TypeType {
+        
+        /// <remarks/>
+        FIR,
+        
+        /// <remarks/>
+        IIR,
+    }
+
+    /// <remarks/>
+    [GeneratedCode("System.Xml", "4.8.4084.0")]
+    [Serializable]
+    [DebuggerStepThrough()]
+    [DesignerCategory("code")]
+    [XmlType(Namespace="http://device-services.example/2023/09/19/synergia/")]
+    public partial class Uint16SearchCriteria : SearchCriteria
+    {
+        private ushort[] operandField;
+
+        /// <remarks/>
+        [XmlElement("Operand", Order = 0)]
+        public ushort[] Operand
+        {
+            get
+            {
+                return this.operandField;
+            }
+            set
+            {
+                this.operandField = value;
+                this.RaisePropertyChanged("Operand");
+            }
+        }
+    }
+
+    /// <remarks/>
+    [GeneratedCode("System.Xml", "4.8.4084.0")]
+    [Serializable]
+    [DebuggerStepThrough()]
+    [DesignerCategory("code")]
+    [XmlType(Namespace="http://device-services.example/2023/09/19/synergia/")]
+    public partial class Uint32SearchCriteria : SearchCriteria
+    {
+        private uint[] operandField;
+
+        /// <remarks/>
+        [XmlElement("Operand", Order = 0)]
+        public uint[] Operand
+        {
+            get
+            {
+                return this.operandField;
+            }
+            set
+            {
+                this.operandField = value;
+                this.RaisePropertyChanged("Operand");
+            }
+        }
+    }
+
+    /// <remarks/>
+    [GeneratedCode("System.Xml", "4.8.4084.0")]
+    [Serializable]
+    [DebuggerStepThrough()]
+    [DesignerCategory("code")]
+    [XmlType(Namespace="http://device-services.example/2023/09/19/synergia/")]
+    public partial class Uint64SearchCriteria : SearchCriteria
+    {
+        private ulong[] operandField;
+
+        /// <remarks/>
+        [XmlElement("Operand", Order = 0)]
+        public ulong[] Operand
+        {
+            get
+            {
+                return this.operandField;
+            }
+            set
+            {
+                this.operandField = value;
+                this.RaisePropertyChanged("Operand");
+            }
+        }
+    }
+
+    /// <remarks/>
+    [GeneratedCode("System.Xml", "4.8.4084.0")]
+    [Serializable]
+    [DebuggerStepThrough()]
+    [DesignerCategory("code")]
+    [XmlType(Namespace="http://device-services.example/2023/09/19/synergia/")]
+    public partial class UuidSearchCriteria : SearchCriteria
+    {
+        private string[] operandField;
+
+        /// <remarks/>
+        [XmlElement("Operand", Order = 0)]
+        public string[] Operand
+        {
+            get
+            {
+                return this.operandField;
+            }
+            set
+            {
+                this.operandField = value;
+                this.RaisePropertyChanged("Operand");
+            }
+        }
+    }
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://device-services.example/2023/09/19/synergia/")]
+    [System.Serializable()]
+    public enum VDI3836MachineGroupType {
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlEnumAttribute("Group 1")]
+        Group1,
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlEnumAttribute("Group 2")]
+        Group2,
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlEnumAttribute("Group 3")]
+        Group3,
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlEnumAttribute("Group 4")]
+        Group4,
+    }
+
+    
+    [System.SerializableAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.9032.0")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://device-services.example/2023/09/19/synergia/")]
+    public partial class ValidatorSearchCriteriaType : object, System.ComponentModel.INotifyPropertyChanged {
+        
+        private bool activeOnlyField;
+        
+        private bool activeOnlyFieldSpecified;
+        
+        private UuidSearchCriteria currentUuidField;
+        
+        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
+        public bool ActiveOnly {
+            get {
+                return this.activeOnlyField;
+            }
+            set {
+                this.activeOnlyField = value;
+                this.RaisePropertyChanged("ActiveOnly");
+            }
+        }
+        
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool ActiveOnlySpecified {
+            get {
+                return this.activeOnlyFieldSpecified;
+            }
+            set {
+                this.activeOnlyFieldSpecified = value;
+                this.RaisePropertyChanged("ActiveOnlySpecified");
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
+        public UuidSearchCriteria CurrentUuid {
+            get {
+                return this.currentUuidField;
+            }
+            set {
+                this.currentUuidField = value;
+                this.RaisePropertyChanged("CurrentUuid");
+            }
+        }
+        
+        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
+        
+        protected void RaisePropertyChanged(string propertyName) {
+            System.ComponentModel.PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
+            if ((propertyChanged != null)) {
+                propertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
+            }
+        }
+    }
+
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://device-services.example/2023/09/19/synergia/")]
+    public partial class ValidatorSortOrderType : object, System.ComponentModel.INotifyPropertyChanged {
+        
+        private SortOrderType currentUuidField;
+        
+        private SortOrderType baseUuidField;
+        
+        private SortOrderType createUserField;
+        
+        private SortOrderType createDateField;
+        
+        private SortOrderType changeUserField;
+        
+        private SortOrderType changeDateField;
+        
+        private SortOrderType measurementConfigField;
+        
+        private SortOrderType activeField;
+        
+        private SortOrderType nameField;
+        
+        private SortOrderType validatorTypeField;
+        
+        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
+        public SortOrderType CurrentUuid {
+            get {
+                return this.currentUuidField;
+            }
+            set {
+                this.currentUuidField = value;
+                this.RaisePropertyChanged("CurrentUuid");
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
+        public SortOrderType BaseUuid {
+            get {
+                return this.baseUuidField;
+            }
+            set {
+                this.baseUuidField = value;
+                this.RaisePropertyChanged("BaseUuid");
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Order=2)]
+        public SortOrderType CreateUser {
+            get {
+                return this.createUserField;
+            }
+            set {
+                this.createUserField = value;
+                this.RaisePropertyChanged("CreateUser");
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Order=3)]
+        public SortOrderType CreateDate {
+            get {
+                return this.createDateField;
+            }
+            set {
+                this.createDateField = value;
+                this.RaisePropertyChanged("CreateDate");
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Order=4)]
+        public SortOrderType ChangeUser {
+            get {
+                return this.changeUserField;
+            }
+            set {
+                this.changeUserField = value;
+                this.RaisePropertyChanged("ChangeUser");
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Order=5)]
+        public SortOrderType ChangeDate {
+            get {
+                return this.changeDateField;
+            }
+            set {
+                this.changeDateField = value;
+                this.RaisePropertyChanged("ChangeDate");
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Order=6)]
+        public SortOrderType MeasurementConfig {
+            get {
+                return this.measurementConfigField;
+            }
+            set {
+                this.measurementConfigField = value;
+                this.RaisePropertyChanged("MeasurementConfig");
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Order=7)]
+        public SortOrderType Active {
+            get {
+                return this.activeField;
+            }
+            set {
+                this.activeField = value;
+                this.RaisePropertyChanged("Active");
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Order=8)]
+        public SortOrderType Name {
+            get {
+                return this.nameField;
+            }
+            set {
+                this.nameField = value;
+                this.RaisePropertyChanged("Name");
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Order=9)]
+        public SortOrderType ValidatorType {
+            get {
+                return this.validatorTypeField;
+            }
+            set {
+                this.validatorTypeField = value;
+                this.RaisePropertyChanged("ValidatorType");
+            }
+        }
+        
+        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
+
+        protected void RaisePropertyChanged(string propertyName) {
+            System.ComponentModel.PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
+            if ((propertyChanged != null)) {
+                propertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
+            }
+        }
+    }
+
+    [GeneratedCode("System.Xml", "4.8.4084.0")]
+    [Serializable]
+    [DebuggerStepThrough]
+    [DesignerCategory("code")]
+    [XmlType(Namespace="http://device-services.example/2023/09/19/synergia/")]
+    public partial class VibrationInputChannelType : INotifyPropertyChanged
+    {
+        public event PropertyChangedEventHandler PropertyChanged;
+
+        protected void RaisePropertyChanged(string propertyName)
+        {
+            PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
+            if (propertyChanged != null)
+            {
+                propertyChanged(this, new PropertyChangedEventArgs(propertyName));
+            }
+        }
+    }
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://device-services.example/2023/09/19/synergia/")]
+    [System.Serializable()]
+    public enum WindowTypeType {
+        
+        /// <remarks/>
+        rectangular,
+        
+        /// <remarks/>
+        hann,
+        
+        /// <remarks/>
+        hamming,
+    }
+
+
+
+    [GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
+    [SerializableAttribute()]
+    [XmlTypeAttribute(Namespace="http://device-services.example/2023/09/19/synergia/")]
+    [DebuggerStepThroughAttribute()]
+    [DesignerCategoryAttribute("code")]
+    public partial class WizardInputType : object, System.ComponentModel.INotifyPropertyChanged
+    {
+        private string idField;
+        private TemplateVariableType variableTypeField;
+        private string titleField;
+        private string descriptionField;
+        private bool expertModeField;
+        private string restrictionField;
+        private string defaultValueField;
+        private string[] validateFormulaField;
+        private string enableFormulaField;
+        private ParameterType[] parameterField;
+        [XmlElement(Order = 0)]
+        public string Id
+        {
+            get {
+                return this.idField;
+            }
+            set {
+                this.idField = value;
+                RaisePropertyChanged("Id");
+            }
+        }
+        [XmlElement(Order = 1)]
+        public TemplateVariableType VariableType
+        {
+            get {
+                return this.variableTypeField;
+            }
+            set {
+                this.variableTypeField = value;
+                RaisePropertyChanged("VariableType");
+            }
+        }
+        [XmlElement(Order = 2)]
+        public string Title
+        {
+            get {
+                return this.titleField;
+            }
+            set {
+                this.titleField = value;
+                RaisePropertyChanged("Title");
+            }
+        }
+        [XmlElement(Order = 3)]
+        public string Description
+        {
+            get {
+                return this.descriptionField;
+            }
+            set {
+                this.descriptionField = value;
+                RaisePropertyChanged("Description");
+            }
+        }
+        [XmlElement(Order = 4)]
+        public bool ExpertMode
+        {
+            get {
+                return this.expertModeField;
+            }
+            set {
+                this.expertModeField = value;
+                RaisePropertyChanged("ExpertMode");
+            }
+        }
+        [XmlElement(Order = 5)]
+        public string Restriction
+        {
+            get {
+                return this.restrictionField;
+            }
+            set {
+                this.restrictionField = value;
+                RaisePropertyChanged("Restriction");
+            }
+        }
+        [XmlElement(Order = 6)]
+        public string DefaultValue
+        {
+            get {
+                return this.defaultValueField;
+            }
+            set {
+                this.defaultValueField = value;
+                RaisePropertyChanged("DefaultValue");
+            }
+        }
+        [XmlElement("ValidateFormula", Order = 7)]
+        public string[] ValidateFormula
+        {
+            get {
+                return this.validateFormulaField;
+            }
+            set {
+                this.validateFormulaField = value;
+                RaisePropertyChanged("ValidateFormula");
+            }
+        }
+        [XmlElement(Order = 8)]
+        public string EnableFormula
+        {
+            get {
+                return this.enableFormulaField;
+            }
+            set {
+                this.enableFormulaField = value;
+                RaisePropertyChanged("EnableFormula");
+            }
+        }
+        [XmlElement("Parameter", Order = 9)]
+        public ParameterType[] Parameter
+        {
+            get {
+                return this.parameterField;
+            }
+            set {
+                this.parameterField = value;
+                RaisePropertyChanged("Parameter");
+            }
+        }
+
+        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
+        protected void RaisePropertyChanged(string propertyName)
+        {
+            System.ComponentModel.PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
+            if ((propertyChanged != null))
+            {
+                propertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
+            }
+        }
+    }
+
+
+
+    [GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
+    [SerializableAttribute()]
+    [XmlTypeAttribute(Namespace="http://device-services.example/2023/09/19/synergia/")]
+    [DebuggerStepThroughAttribute()]
+    [DesignerCategoryAttribute("code")]
+    public partial class WizardStepType : object, System.ComponentModel.INotifyPropertyChanged
+    {
+        private string titleField;
+        private string descriptionField;
+        private bool expertModeField;
+        private string enableFormulaField;
+        private WizardInputType[] wizardInputField;
+        [XmlElement(Order = 0)]
+        public string Title
+        {
+            get {
+                return this.titleField;
+            }
+            set {
+                this.titleField = value;
+                RaisePropertyChanged("Title");
+            }
+        }
+        [XmlElement(Order = 1)]
+        public string Description
+        {
+            get {
+                return this.descriptionField;
+            }
+            set {
+                this.descriptionField = value;
+                RaisePropertyChanged("Description");
+            }
+        }
+        [XmlElement(Order = 2)]
+        public bool ExpertMode
+        {
+            get {
+                return this.expertModeField;
+            }
+            set {
+                this.expertModeField = value;
+                RaisePropertyChanged("ExpertMode");
+            }
+        }
+        [XmlElement(Order = 3)]
+        public string EnableFormula
+        {
+            get {
+                return this.enableFormulaField;
+            }
+            set {
+                this.enableFormulaField = value;
+                RaisePropertyChanged("EnableFormula");
+            }
+        }
+        [XmlElement("WizardInput", Order = 4)]
+        public WizardInputType[] WizardInput
+        {
+            get {
+                return this.wizardInputField;
+            }
+            set {
+                this.wizardInputField = value;
+                RaisePropertyChanged("WizardInput");
+            }
+        }
+
+        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
+        protected void RaisePropertyChanged(string propertyName)
+        {
+            System.ComponentModel.PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
+            if ((propertyChanged != null))
+            {
+                propertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
+            }
+        }
+    }
+
+
+    [GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
+    [SerializableAttribute()]
+    [XmlTypeAttribute(Namespace="http://device-services.example/2023/09/19/synergia/")]
+    [DebuggerStepThroughAttribute()]
+    [DesignerCategoryAttribute("code")]
+    public partial class WizardType : object, System.ComponentModel.INotifyPropertyChanged
+    {
+        private string titleField;
+        private string descriptionField;
+        private WizardStepType[] wizardStepField;
+        [XmlElement(Order = 0)]
+        public string Title
+        {
+            get {
+                return this.titleField;
+            }
+            set {
+                this.titleField = value;
+                RaisePropertyChanged("Title");
+            }
+        }
+        [XmlElement(Order = 1)]
+        public string Description
+        {
+            get {
+                return this.descriptionField;
+            }
+            set {
+                this.descriptionField = value;
+                RaisePropertyChanged("Description");
+            }
+        }
+        [XmlElement("WizardStep", Order = 2)]
+        public WizardStepType[] WizardStep
+        {
+            get {
+                return this.wizardStepField;
+            }
+            set {
+                this.wizardStepField = value;
+                RaisePropertyChanged("WizardStep");
+            }
+        }
+
+        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
+        protected void RaisePropertyChanged(string propertyName)
+        {
+            System.ComponentModel.PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
+            if ((propertyChanged != null))
+            {
+                propertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
+            }
+        }
+    }
+
+}
