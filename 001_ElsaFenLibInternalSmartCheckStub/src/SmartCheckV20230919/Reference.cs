@@ -800,7 +800,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20230919 {
         }
         
         /// <remarks/>
-        [global::System.Xml.Serialization.XmlElementAttribute()]
+        [global::System.Xml.Serialization.XmlElementAttribute(Order=50)]
         public string deviceHWIdentifier {
             get {
                 return this.deviceHWIdentifierField;
@@ -1257,7 +1257,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20230919 {
         }
         
         /// <remarks/>
-        [global::System.Xml.Serialization.XmlElementAttribute()]
+        [global::System.Xml.Serialization.XmlElementAttribute(Order=50)]
         public string deviceHWIdentifier {
             get {
                 return this.deviceHWIdentifierField;
@@ -1268,7 +1268,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20230919 {
         }
 
         /// <remarks/>
-        [global::System.Xml.Serialization.XmlElementAttribute()]
+        [global::System.Xml.Serialization.XmlElementAttribute(Order=51)]
         public string timeZone {
             get {
                 return this.timeZoneField;
@@ -2555,7 +2555,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20230919 {
         }
         
         /// <remarks/>
-        [global::System.Xml.Serialization.XmlElementAttribute()]
+        [global::System.Xml.Serialization.XmlElementAttribute(Order=50)]
         public string deviceHWIdentifier {
             get {
                 return this.deviceHWIdentifierField;
@@ -2566,7 +2566,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20230919 {
         }
         
         /// <remarks/>
-        [global::System.Xml.Serialization.XmlElementAttribute()]
+        [global::System.Xml.Serialization.XmlElementAttribute(Order=51)]
         public string taskName {
             get {
                 return this.taskNameField;
@@ -3069,7 +3069,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20230919 {
         }
         
         /// <remarks/>
-        [global::System.Xml.Serialization.XmlElementAttribute()]
+        [global::System.Xml.Serialization.XmlElementAttribute(Order=50)]
         public string deviceHWIdentifier {
             get {
                 return this.deviceHWIdentifierField;
@@ -3651,7 +3651,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20230919 {
         }
         
         /// <remarks/>
-        [global::System.Xml.Serialization.XmlElementAttribute()]
+        [global::System.Xml.Serialization.XmlElementAttribute(Order=50)]
         public string deviceHWIdentifier {
             get {
                 return this.deviceHWIdentifierField;
@@ -3736,7 +3736,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20230919 {
         }
         
         /// <remarks/>
-        [global::System.Xml.Serialization.XmlElementAttribute()]
+        [global::System.Xml.Serialization.XmlElementAttribute(Order=50)]
         public string deviceHWIdentifier {
             get {
                 return this.deviceHWIdentifierField;
@@ -3747,7 +3747,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20230919 {
         }
         
         /// <remarks/>
-        [global::System.Xml.Serialization.XmlElementAttribute()]
+        [global::System.Xml.Serialization.XmlElementAttribute(Order=51)]
         public string dataFormatVersion {
             get {
                 return this.dataFormatVersionField;
@@ -3758,7 +3758,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20230919 {
         }
         
         /// <remarks/>
-        [global::System.Xml.Serialization.XmlArrayAttribute(Form=global::System.Xml.Schema.XmlSchemaForm.Unqualified, IsNullable=false)]
+        [global::System.Xml.Serialization.XmlArrayAttribute(Form=global::System.Xml.Schema.XmlSchemaForm.Unqualified, IsNullable=false, Order=52)]
         [global::System.Xml.Serialization.XmlArrayItemAttribute("bearingType", Form=global::System.Xml.Schema.XmlSchemaForm.Unqualified, IsNullable=false)]
         public storeBearingManufacturerBearingTypesBearingType[] bearingTypes {
             get {
@@ -3819,7 +3819,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20230919 {
         }
         
         /// <remarks/>
-        [global::System.Xml.Serialization.XmlElementAttribute()]
+        [global::System.Xml.Serialization.XmlElementAttribute(Order=50)]
         public string deviceHWIdentifier {
             get {
                 return this.deviceHWIdentifierField;
@@ -3906,7 +3906,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20230919 {
         }
         
         /// <remarks/>
-        [global::System.Xml.Serialization.XmlElementAttribute()]
+        [global::System.Xml.Serialization.XmlElementAttribute(Order=50)]
         public string deviceHWIdentifier {
             get {
                 return this.deviceHWIdentifierField;
@@ -3917,7 +3917,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20230919 {
         }
         
         /// <remarks/>
-        [global::System.Xml.Serialization.XmlElementAttribute()]
+        [global::System.Xml.Serialization.XmlElementAttribute(Order=51)]
         public string dataFormatVersion {
             get {
                 return this.dataFormatVersionField;
@@ -3928,7 +3928,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20230919 {
         }
         
         /// <remarks/>
-        [global::System.Xml.Serialization.XmlArrayAttribute(Form=global::System.Xml.Schema.XmlSchemaForm.Unqualified, IsNullable=false)]
+        [global::System.Xml.Serialization.XmlArrayAttribute(Form=global::System.Xml.Schema.XmlSchemaForm.Unqualified, IsNullable=false, Order=52)]
         [global::System.Xml.Serialization.XmlArrayItemAttribute("bearingCacheEntry", Form=global::System.Xml.Schema.XmlSchemaForm.Unqualified, IsNullable=false)]
         public storeBearingCacheBearingCacheBearingCacheEntry[] bearingCache {
             get {
@@ -3991,7 +3991,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20230919 {
         }
         
         /// <remarks/>
-        [global::System.Xml.Serialization.XmlElementAttribute()]
+        [global::System.Xml.Serialization.XmlElementAttribute(Order=50)]
         public string deviceHWIdentifier {
             get {
                 return this.deviceHWIdentifierField;
@@ -4002,7 +4002,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20230919 {
         }
         
         /// <remarks/>
-        [global::System.Xml.Serialization.XmlElementAttribute()]
+        [global::System.Xml.Serialization.XmlElementAttribute(Order=51)]
         public loadJobDataDataSelection dataSelection {
             get {
                 return this.dataSelectionField;
@@ -4082,7 +4082,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20230919 {
         }
         
         /// <remarks/>
-        [global::System.Xml.Serialization.XmlElementAttribute()]
+        [global::System.Xml.Serialization.XmlElementAttribute(Order=50)]
         public string deviceHWIdentifier {
             get {
                 return this.deviceHWIdentifierField;
@@ -4093,7 +4093,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20230919 {
         }
         
         /// <remarks/>
-        [global::System.Xml.Serialization.XmlElementAttribute()]
+        [global::System.Xml.Serialization.XmlElementAttribute(Order=51)]
         public loadCharacteristicValueDataDataSelection dataSelection {
             get {
                 return this.dataSelectionField;
@@ -4169,7 +4169,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20230919 {
         }
         
         /// <remarks/>
-        [global::System.Xml.Serialization.XmlElementAttribute()]
+        [global::System.Xml.Serialization.XmlElementAttribute(Order=50)]
         public string deviceHWIdentifier {
             get {
                 return this.deviceHWIdentifierField;
@@ -4180,7 +4180,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20230919 {
         }
         
         /// <remarks/>
-        [global::System.Xml.Serialization.XmlElementAttribute()]
+        [global::System.Xml.Serialization.XmlElementAttribute(Order=51)]
         public loadMeasurementDataDataSelection dataSelection {
             get {
                 return this.dataSelectionField;
@@ -4255,7 +4255,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20230919 {
         }
         
         /// <remarks/>
-        [global::System.Xml.Serialization.XmlElementAttribute()]
+        [global::System.Xml.Serialization.XmlElementAttribute(Order=50)]
         public string deviceHWIdentifier {
             get {
                 return this.deviceHWIdentifierField;
@@ -4323,7 +4323,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20230919 {
         }
         
         /// <remarks/>
-        [global::System.Xml.Serialization.XmlElementAttribute()]
+        [global::System.Xml.Serialization.XmlElementAttribute(Order=50)]
         public string deviceHWIdentifier {
             get {
                 return this.deviceHWIdentifierField;
@@ -4334,7 +4334,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20230919 {
         }
         
         /// <remarks/>
-        [global::System.Xml.Serialization.XmlElementAttribute()]
+        [global::System.Xml.Serialization.XmlElementAttribute(Order=51)]
         public loadAlarmDataDataSelection dataSelection {
             get {
                 return this.dataSelectionField;
@@ -4410,7 +4410,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20230919 {
         }
         
         /// <remarks/>
-        [global::System.Xml.Serialization.XmlElementAttribute()]
+        [global::System.Xml.Serialization.XmlElementAttribute(Order=50)]
         public string deviceHWIdentifier {
             get {
                 return this.deviceHWIdentifierField;
@@ -4421,7 +4421,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20230919 {
         }
         
         /// <remarks/>
-        [global::System.Xml.Serialization.XmlElementAttribute()]
+        [global::System.Xml.Serialization.XmlElementAttribute(Order=51)]
         public loadClassificationDataDataSelection dataSelection {
             get {
                 return this.dataSelectionField;
@@ -4497,7 +4497,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20230919 {
         }
         
         /// <remarks/>
-        [global::System.Xml.Serialization.XmlElementAttribute()]
+        [global::System.Xml.Serialization.XmlElementAttribute(Order=50)]
         public string deviceHWIdentifier {
             get {
                 return this.deviceHWIdentifierField;
@@ -4508,7 +4508,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20230919 {
         }
         
         /// <remarks/>
-        [global::System.Xml.Serialization.XmlElementAttribute()]
+        [global::System.Xml.Serialization.XmlElementAttribute(Order=51)]
         public loadLogBookDataSelection dataSelection {
             get {
                 return this.dataSelectionField;
@@ -4675,7 +4675,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20230919 {
         }
         
         /// <remarks/>
-        [global::System.Xml.Serialization.XmlElementAttribute()]
+        [global::System.Xml.Serialization.XmlElementAttribute(Order=50)]
         public string deviceHWIdentifier {
             get {
                 return this.deviceHWIdentifierField;
@@ -4686,7 +4686,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20230919 {
         }
         
         /// <remarks/>
-        [global::System.Xml.Serialization.XmlElementAttribute()]
+        [global::System.Xml.Serialization.XmlElementAttribute(Order=51)]
         public loadTrendDataDataSelection dataSelection {
             get {
                 return this.dataSelectionField;
@@ -4760,7 +4760,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20230919 {
         }
         
         /// <remarks/>
-        [global::System.Xml.Serialization.XmlElementAttribute()]
+        [global::System.Xml.Serialization.XmlElementAttribute(Order=50)]
         public string deviceHWIdentifier {
             get {
                 return this.deviceHWIdentifierField;
@@ -4882,7 +4882,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20230919 {
         }
         
         /// <remarks/>
-        [global::System.Xml.Serialization.XmlElementAttribute()]
+        [global::System.Xml.Serialization.XmlElementAttribute(Order=50)]
         public string deviceHWIdentifier {
             get {
                 return this.deviceHWIdentifierField;
@@ -4893,7 +4893,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20230919 {
         }
         
         /// <remarks/>
-        [global::System.Xml.Serialization.XmlElementAttribute()]
+        [global::System.Xml.Serialization.XmlElementAttribute(Order=51)]
         public bool loadConfigDescriptions {
             get {
                 return this.loadConfigDescriptionsField;
@@ -4979,7 +4979,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20230919 {
         }
         
         /// <remarks/>
-        [global::System.Xml.Serialization.XmlElementAttribute()]
+        [global::System.Xml.Serialization.XmlElementAttribute(Order=50)]
         public string deviceHWIdentifier {
             get {
                 return this.deviceHWIdentifierField;
@@ -4990,7 +4990,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20230919 {
         }
         
         /// <remarks/>
-        [global::System.Xml.Serialization.XmlElementAttribute()]
+        [global::System.Xml.Serialization.XmlElementAttribute(Order=51)]
         public string dataFormatVersion {
             get {
                 return this.dataFormatVersionField;
@@ -5001,7 +5001,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20230919 {
         }
         
         /// <remarks/>
-        [global::System.Xml.Serialization.XmlArrayAttribute(Form=global::System.Xml.Schema.XmlSchemaForm.Unqualified, IsNullable=false)]
+        [global::System.Xml.Serialization.XmlArrayAttribute(Form=global::System.Xml.Schema.XmlSchemaForm.Unqualified, IsNullable=false, Order=52)]
         [global::System.Xml.Serialization.XmlArrayItemAttribute("configurationParameter", Form=global::System.Xml.Schema.XmlSchemaForm.Unqualified, IsNullable=false)]
         public storeConfigurationConfigurationSetConfigurationParameter[] configurationSet {
             get {
@@ -5062,7 +5062,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20230919 {
         }
         
         /// <remarks/>
-        [global::System.Xml.Serialization.XmlElementAttribute()]
+        [global::System.Xml.Serialization.XmlElementAttribute(Order=50)]
         public string deviceHWIdentifier {
             get {
                 return this.deviceHWIdentifierField;
@@ -5128,7 +5128,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20230919 {
         }
         
         /// <remarks/>
-        [global::System.Xml.Serialization.XmlElementAttribute()]
+        [global::System.Xml.Serialization.XmlElementAttribute(Order=50)]
         public string deviceHWIdentifier {
             get {
                 return this.deviceHWIdentifierField;
@@ -5139,7 +5139,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20230919 {
         }
         
         /// <remarks/>
-        [global::System.Xml.Serialization.XmlArrayAttribute(Form=global::System.Xml.Schema.XmlSchemaForm.Unqualified, IsNullable=false)]
+        [global::System.Xml.Serialization.XmlArrayAttribute(Form=global::System.Xml.Schema.XmlSchemaForm.Unqualified, IsNullable=false, Order=51)]
         [global::System.Xml.Serialization.XmlArrayItemAttribute("username", Form=global::System.Xml.Schema.XmlSchemaForm.Unqualified, IsNullable=false)]
         public string[] usernameList {
             get {
@@ -5309,7 +5309,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20230919 {
         }
         
         /// <remarks/>
-        [global::System.Xml.Serialization.XmlElementAttribute()]
+        [global::System.Xml.Serialization.XmlElementAttribute(Order=50)]
         public string deviceHWIdentifier {
             get {
                 return this.deviceHWIdentifierField;
@@ -5320,7 +5320,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20230919 {
         }
         
         /// <remarks/>
-        [global::System.Xml.Serialization.XmlElementAttribute()]
+        [global::System.Xml.Serialization.XmlElementAttribute(Order=51)]
         public string typeDescription {
             get {
                 return this.typeDescriptionField;
@@ -5654,7 +5654,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20230919 {
         }
         
         /// <remarks/>
-        [global::System.Xml.Serialization.XmlElementAttribute()]
+        [global::System.Xml.Serialization.XmlElementAttribute(Order=50)]
         public string deviceHWIdentifier {
             get {
                 return this.deviceHWIdentifierField;
@@ -5665,7 +5665,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20230919 {
         }
         
         /// <remarks/>
-        [global::System.Xml.Serialization.XmlElementAttribute()]
+        [global::System.Xml.Serialization.XmlElementAttribute(Order=51)]
         public string group {
             get {
                 return this.groupField;

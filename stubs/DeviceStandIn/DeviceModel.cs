@@ -1,0 +1,142 @@
+// Stand-in for the sensor device: its identity, clock, credentials and what has been stored on it.
+using System;
+using System.Collections.Generic;
+using System.Security.Cryptography;
+using System.Text;
+
+namespace ElsaFen.Stubs.DeviceStandIn
+{
+    internal sealed class DeviceModel
+    {
+        private readonly object sync = new object();
+
+        private TimeSpan clockOffset;
+
+        public DeviceModel(IDictionary<string, string> options)
+        {
+            string Option(string name, string fallback) => options.TryGetValue(name, out var value) ? value : fallback;
+
+            Host = Option("host", "127.0.0.1");
+            SerialNumber = Option("serial", "100001");
+            Name = Option("name", "StandIn");
+            User = Option("user", "admin");
+            Password = Option("password", "admin");
+            Firmware = Option("firmware", "3.4.0");
+            Wsdl = Option("wsdl", "2025.6.23");
+            Udp = Option("udp", "1.2.2");
+            ProductId = new Guid(Option("product", "00000000-0000-0000-0000-000000000000"));
+            MacAddress = Option("mac", "02:00:00:00:00:01");
+            DeviceUuid = Guid.NewGuid();
+            StartTime = DateTime.UtcNow;
+        }
+
+        public string Host { get; }
+
+        public string SerialNumber { get; }
+
+        public string Name { get; set; }
+
+        public string User { get; }
+
+        public string Password { get; }
+
+        public string Firmware { get; set; }
+
+        public string Wsdl { get; }
+
+        public string Udp { get; }
+
+        public Guid ProductId { get; }
+
+        public string MacAddress { get; }
+
+        public Guid DeviceUuid { get; }
+
+        /// <summary>
+        /// 0 no alarm, 1 pre alarm, 2 main alarm.
+        /// </summary>
+        public ushort AlarmStatus { get; set; }
+
+        /// <summary>
+        /// The version list the device reports, by the names the client looks for.
+        /// </summary>
+        public List<KeyValuePair<string, string>> VersionInfo()
+        {
+            return new List<KeyValuePair<string, string>>
+            {
+                new KeyValuePair<string, string>("serial_number", SerialNumber),
+                new KeyValuePair<string, string>("firmware", Firmware),
+                new KeyValuePair<string, string>("wsdl", Wsdl),
+                new KeyValuePair<string, string>("udp", Udp),
+                new KeyValuePair<string, string>("product_id", ProductId.ToString()),
+                new KeyValuePair<string, string>("hardware_id", DeviceUuid.ToString()),
+                new KeyValuePair<string, string>("board_revision", "1"),
+                new KeyValuePair<string, string>("build_number", "1")
+            };
+        }
+
+        public DateTime StartTime { get; }
+
+        /// <summary>
+        /// The device clock in whole seconds: this machine's UTC clock plus the offset set through the
+        /// time service. Like the device, it goes out without a time zone.
+        /// </summary>
+        public DateTime Now
+        {
+            get
+            {
+                var now = DateTime.UtcNow + clockOffset;
+                return new DateTime(now.Ticks - now.Ticks % TimeSpan.TicksPerSecond, DateTimeKind.Unspecified);
+            }
+        }
+
+        public void SetClock(DateTime utc)
+        {
+            lock (sync)
+            {
+                clockOffset = (utc.Kind == DateTimeKind.Local ? utc.ToUniversalTime() : utc) - DateTime.UtcNow;
+            }
+        }
+
+        /// <summary>
+        /// Checks a request's credentials: the user must be the device's, and the password the MD5 of
+        /// the MD5 of the device password followed by the minutes since 1970 on the device clock (the
+        /// minute before and after count too, for requests that cross a minute).
+        /// </summary>
+        public void CheckCredentials(string userName, string password)
+        {
+            if (userName == User && password != null)
+            {
+                var minutes = (long)Math.Floor((Now - new DateTime(1970, 1, 1)).TotalMinutes);
+                var passwordHash = Md5(Password);
+                for (var delta = -1; delta <= 1; delta++)
+                {
+                    if (password == Md5(passwordHash + (minutes + delta)))
+                    {
+                        return;
+                    }
+                }
+            }
+
+            throw new DeviceFault("authentication_failed");
+        }
+
+        /// <summary>
+        /// Lower-case hex MD5 of the UTF-8 text.
+        /// </summary>
+        public static string Md5(string text)
+        {
+            using (var md5 = MD5.Create())
+            {
+                var hash = md5.ComputeHash(Encoding.UTF8.GetBytes(text));
+                var builder = new StringBuilder();
+                foreach (var b in hash)
+                {
+                    builder.Append(b.ToString("x2"));
+                }
+
+                return builder.ToString();
+            }
+        }
+    }
+}
