@@ -167,7 +167,7 @@ namespace ElsaFen.LibInternal.Database.Tools
                         catch (Exception e)
                         {
                             ServiceAggregator.Get<IMessageLogger>().Log(
-                                LoggerLevels.Notify,
+                                LoggerLevels.Notice,
                                 $"Re-referencing the device failed: {e.Message}",
                                 e);
                         }

@@ -66,7 +66,7 @@ namespace ElsaFen.LibInternal.Database.Model.Services
 			// push the total past the limit.
 			if (CheckNumberOfParametersCritical(criteriaProperties))
 			{
-				MessageLogger.Log(LoggerLevels.LEVEL_ERROR, "#7705: Handled exceeded parameter count in LoadEntities");
+				MessageLogger.Log(LoggerLevels.Error, "#7705: Handled exceeded parameter count in LoadEntities");
 				// Each slice is queried separately with the same HQL, and the partial results are
 				// appended to one list.
 				List<IList<NhRelationalObject>> criteriaList = SliceCriteriaProperties(criteriaProperties);
@@ -116,7 +116,7 @@ namespace ElsaFen.LibInternal.Database.Model.Services
 
 			if (CheckNumberOfParametersCritical(criteriaProperties))
 			{
-				MessageLogger.Log(LoggerLevels.LEVEL_ERROR, "#7705: Handled exceeded parameter count in LoadEntities");
+				MessageLogger.Log(LoggerLevels.Error, "#7705: Handled exceeded parameter count in LoadEntities");
 				List<IList<NhRelationalObject>> criteriaList = SliceCriteriaProperties(criteriaProperties);
 				foreach (IList<NhRelationalObject> criteria in criteriaList)
 				{
@@ -152,7 +152,7 @@ namespace ElsaFen.LibInternal.Database.Model.Services
 			{
 				foreach (var item in result)
 				{
-					MessageLogger.Log(LoggerLevels.LEVEL_ERROR, $"#7705: Non unique result in LoadEntity: {item.CurrentId}; {item.CurrentUuid.ToString()}");
+					MessageLogger.Log(LoggerLevels.Error, $"#7705: Non unique result in LoadEntity: {item.CurrentId}; {item.CurrentUuid.ToString()}");
 				}
 			}
 
@@ -177,7 +177,7 @@ namespace ElsaFen.LibInternal.Database.Model.Services
 
 			if (CheckNumberOfParametersCritical(criteriaProperties))
 			{
-				MessageLogger.Log(LoggerLevels.LEVEL_ERROR, "#7705: Handled exceeded parameter count in NumberOfEntities");
+				MessageLogger.Log(LoggerLevels.Error, "#7705: Handled exceeded parameter count in NumberOfEntities");
 				List<IList<NhRelationalObject>> criteriaList = SliceCriteriaProperties(criteriaProperties);
 				foreach (IList<NhRelationalObject> criteria in criteriaList)
 				{
@@ -1110,7 +1110,7 @@ namespace ElsaFen.LibInternal.Database.Model.Services
 			{
 				foreach (var itz in memoList)
 				{
-					MessageLogger.Log(LoggerLevels.LEVEL_ERROR, $"#7705: SQLite parameters exceed limit: {itz.Item1}, Operator: {itz.Item2}");
+					MessageLogger.Log(LoggerLevels.Error, $"#7705: SQLite parameters exceed limit: {itz.Item1}, Operator: {itz.Item2}");
 				}
 			}
 			
@@ -1170,7 +1170,7 @@ namespace ElsaFen.LibInternal.Database.Model.Services
 						}
 
 						criTmp.Value = fullList.GetRange(sliceNumber * maxInClause, currentMaxInClause);
-						MessageLogger.Log(LoggerLevels.LEVEL_ERROR, $"#7705: Slice of Type: {NHibernate.Util.ReflectHelper.GetCollectionElementType(whereInClause)} and Count: {whereInClause.Count} for Operator: {criterion.Operator.ToString()} with Size: {currentMaxInClause}");
+						MessageLogger.Log(LoggerLevels.Error, $"#7705: Slice of Type: {NHibernate.Util.ReflectHelper.GetCollectionElementType(whereInClause)} and Count: {whereInClause.Count} for Operator: {criterion.Operator.ToString()} with Size: {currentMaxInClause}");
 						singleSlice.Add(criTmp);
 						singleSlice.AddRange(restCritList);
 					}

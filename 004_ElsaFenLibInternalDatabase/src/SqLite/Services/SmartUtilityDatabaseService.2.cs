@@ -337,10 +337,8 @@ namespace ElsaFen.LibInternal.Database.SqLite.Services
         private bool CreateDatabaseFile(string fileName, string defaultDb)
         {
             var created = false;
-            // CodeBase is a file URI, so the scheme prefix is stripped to turn it back into a
-            // local path before taking its directory.
-            var assemblyPath = Path.GetDirectoryName(Assembly.GetExecutingAssembly().CodeBase
-                .Replace("file:///", string.Empty));
+            // CodeBase is a file URI; its local path gives the assembly folder on every system.
+            var assemblyPath = Path.GetDirectoryName(new Uri(Assembly.GetExecutingAssembly().CodeBase).LocalPath);
             if (assemblyPath != null)
             {
                 var path = Path.Combine(assemblyPath, defaultDb);
@@ -348,6 +346,8 @@ namespace ElsaFen.LibInternal.Database.SqLite.Services
                 // as missing and copy over each other.
                 lock (lockCopySqliteFile)
                 {
+                    if (defaultDb == DefaultDatabase && !FilesAndFolders.FileExists(path))
+                        CreateTemplate(path);
                     if (FilesAndFolders.FileExists(path))
                         if (!FilesAndFolders.FileExists(fileName) ||
                             FilesAndFolders.FileExists(fileName) && new FileInfo(fileName).Length < 1L)

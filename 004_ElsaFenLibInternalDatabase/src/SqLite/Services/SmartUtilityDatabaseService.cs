@@ -91,7 +91,7 @@ namespace ElsaFen.LibInternal.Database.SqLite.Services
 						// every id already has a GUID. The logger is reached with ?., so without a
 						// registered logger the message is skipped but the repair goes on.
 						int rows = cmd.ExecuteNonQuery();
-						ServiceAggregator.Get<IMessageLogger>()?.Log(LoggerLevels.LogLevelDebug, $"Added {rows} missing guids to tbl_alarm_data");
+						ServiceAggregator.Get<IMessageLogger>()?.Log(LoggerLevels.Debug, $"Added {rows} missing guids to tbl_alarm_data");
 
 						cmd.CommandText = "INSERT INTO tbl_id_guid " +
 											"SELECT a.CurrentUuid as Id, " +
@@ -103,7 +103,7 @@ namespace ElsaFen.LibInternal.Database.SqLite.Services
 											") " +
 											"AND a.CurrentUuid NOT NULL;";
 						rows = cmd.ExecuteNonQuery();
-						ServiceAggregator.Get<IMessageLogger>()?.Log(LoggerLevels.LogLevelDebug, $"Added {rows} missing guids to tbl_bearing_cache");
+						ServiceAggregator.Get<IMessageLogger>()?.Log(LoggerLevels.Debug, $"Added {rows} missing guids to tbl_bearing_cache");
 
 						// Second pass over the same table, this time for BaseUuid. A BaseUuid
 						// equal to an id that is already mapped is skipped. It logs with the same
@@ -119,7 +119,7 @@ namespace ElsaFen.LibInternal.Database.SqLite.Services
 											") " +
 											"AND a.BaseUuid NOT NULL;";
 						rows = cmd.ExecuteNonQuery();
-						ServiceAggregator.Get<IMessageLogger>()?.Log(LoggerLevels.LogLevelDebug, $"Added {rows} missing guids to tbl_bearing_cache");
+						ServiceAggregator.Get<IMessageLogger>()?.Log(LoggerLevels.Debug, $"Added {rows} missing guids to tbl_bearing_cache");
 
 						cmd.CommandText = "INSERT INTO tbl_id_guid " +
 											"SELECT a.CurrentUuid as Id, " +
@@ -131,7 +131,7 @@ namespace ElsaFen.LibInternal.Database.SqLite.Services
 											") " +
 											"AND a.CurrentUuid NOT NULL;";
 						rows = cmd.ExecuteNonQuery();
-						ServiceAggregator.Get<IMessageLogger>()?.Log(LoggerLevels.LogLevelDebug, $"Added {rows} missing guids to tbl_bearing_manufacturer");
+						ServiceAggregator.Get<IMessageLogger>()?.Log(LoggerLevels.Debug, $"Added {rows} missing guids to tbl_bearing_manufacturer");
 						
 						cmd.CommandText = "INSERT INTO tbl_id_guid " +
 											"SELECT a.CurrentUuid as Id, " +
@@ -143,7 +143,7 @@ namespace ElsaFen.LibInternal.Database.SqLite.Services
 											") " +
 											"AND a.CurrentUuid NOT NULL;";
 						rows = cmd.ExecuteNonQuery();
-						ServiceAggregator.Get<IMessageLogger>()?.Log(LoggerLevels.LogLevelDebug, $"Added {rows} missing guids to tbl_charac_value_config");
+						ServiceAggregator.Get<IMessageLogger>()?.Log(LoggerLevels.Debug, $"Added {rows} missing guids to tbl_charac_value_config");
 						
 						cmd.CommandText = "INSERT INTO tbl_id_guid " +
 											"SELECT a.BaseUuid as Id, " +
@@ -155,7 +155,7 @@ namespace ElsaFen.LibInternal.Database.SqLite.Services
 											") " +
 											"AND a.BaseUuid NOT NULL;";
 						rows = cmd.ExecuteNonQuery();
-						ServiceAggregator.Get<IMessageLogger>()?.Log(LoggerLevels.LogLevelDebug, $"Added {rows} missing guids to tbl_charac_value_config");
+						ServiceAggregator.Get<IMessageLogger>()?.Log(LoggerLevels.Debug, $"Added {rows} missing guids to tbl_charac_value_config");
 						
 						cmd.CommandText = "INSERT INTO tbl_id_guid " +
 											"SELECT a.CurrentUuid as Id, " +
@@ -167,7 +167,7 @@ namespace ElsaFen.LibInternal.Database.SqLite.Services
 											") " +
 											"AND a.CurrentUuid NOT NULL;";
 						rows = cmd.ExecuteNonQuery();
-						ServiceAggregator.Get<IMessageLogger>()?.Log(LoggerLevels.LogLevelDebug, $"Added {rows} missing guids to tbl_device");
+						ServiceAggregator.Get<IMessageLogger>()?.Log(LoggerLevels.Debug, $"Added {rows} missing guids to tbl_device");
 						
 						cmd.CommandText = "INSERT INTO tbl_id_guid " +
 											"SELECT a.BaseUuid as Id, " +
@@ -179,7 +179,7 @@ namespace ElsaFen.LibInternal.Database.SqLite.Services
 											") " +
 											"AND a.BaseUuid NOT NULL;";
 						rows = cmd.ExecuteNonQuery();
-						ServiceAggregator.Get<IMessageLogger>()?.Log(LoggerLevels.LogLevelDebug, $"Added {rows} missing guids to tbl_device");
+						ServiceAggregator.Get<IMessageLogger>()?.Log(LoggerLevels.Debug, $"Added {rows} missing guids to tbl_device");
 						
 						cmd.CommandText = "INSERT INTO tbl_id_guid " +
 											"SELECT a.CurrentUuid as Id, " +
@@ -191,7 +191,7 @@ namespace ElsaFen.LibInternal.Database.SqLite.Services
 											") " +
 											"AND a.CurrentUuid NOT NULL;";
 						rows = cmd.ExecuteNonQuery();
-						ServiceAggregator.Get<IMessageLogger>()?.Log(LoggerLevels.LogLevelDebug, $"Added {rows} missing guids to tbl_job_config");
+						ServiceAggregator.Get<IMessageLogger>()?.Log(LoggerLevels.Debug, $"Added {rows} missing guids to tbl_job_config");
 						
 						cmd.CommandText = "INSERT INTO tbl_id_guid " +
 											"SELECT a.BaseUuid as Id, " +
@@ -203,7 +203,7 @@ namespace ElsaFen.LibInternal.Database.SqLite.Services
 											") " +
 											"AND a.BaseUuid NOT NULL;";
 						rows = cmd.ExecuteNonQuery();
-						ServiceAggregator.Get<IMessageLogger>()?.Log(LoggerLevels.LogLevelDebug, $"Added {rows} missing guids to tbl_job_config");
+						ServiceAggregator.Get<IMessageLogger>()?.Log(LoggerLevels.Debug, $"Added {rows} missing guids to tbl_job_config");
 
 						cmd.CommandText = "INSERT INTO tbl_id_guid " +
 											"SELECT a.CurrentUuid as Id, " +
@@ -215,7 +215,7 @@ namespace ElsaFen.LibInternal.Database.SqLite.Services
 											") " +
 											"AND a.CurrentUuid NOT NULL;";
 						rows = cmd.ExecuteNonQuery();
-						ServiceAggregator.Get<IMessageLogger>()?.Log(LoggerLevels.LogLevelDebug, $"Added {rows} missing guids to tbl_logbook");
+						ServiceAggregator.Get<IMessageLogger>()?.Log(LoggerLevels.Debug, $"Added {rows} missing guids to tbl_logbook");
 
 						cmd.CommandText = "INSERT INTO tbl_id_guid " +
 											"SELECT a.CurrentUuid as Id, " +
@@ -227,7 +227,7 @@ namespace ElsaFen.LibInternal.Database.SqLite.Services
 											") " +
 											"AND a.CurrentUuid NOT NULL;";
 						rows = cmd.ExecuteNonQuery();
-						ServiceAggregator.Get<IMessageLogger>()?.Log(LoggerLevels.LogLevelDebug, $"Added {rows} missing guids to tbl_logical_input_channel");
+						ServiceAggregator.Get<IMessageLogger>()?.Log(LoggerLevels.Debug, $"Added {rows} missing guids to tbl_logical_input_channel");
 						
 						cmd.CommandText = "INSERT INTO tbl_id_guid " +
 											"SELECT a.BaseUuid as Id, " +
@@ -239,7 +239,7 @@ namespace ElsaFen.LibInternal.Database.SqLite.Services
 											") " +
 											"AND a.BaseUuid NOT NULL;";
 						rows = cmd.ExecuteNonQuery();
-						ServiceAggregator.Get<IMessageLogger>()?.Log(LoggerLevels.LogLevelDebug, $"Added {rows} missing guids to tbl_logical_input_channel");
+						ServiceAggregator.Get<IMessageLogger>()?.Log(LoggerLevels.Debug, $"Added {rows} missing guids to tbl_logical_input_channel");
 						
 						cmd.CommandText = "INSERT INTO tbl_id_guid " +
 											"SELECT a.CurrentUuid as Id, " +
@@ -251,7 +251,7 @@ namespace ElsaFen.LibInternal.Database.SqLite.Services
 											") " +
 											"AND a.CurrentUuid NOT NULL;";
 						rows = cmd.ExecuteNonQuery();
-						ServiceAggregator.Get<IMessageLogger>()?.Log(LoggerLevels.LogLevelDebug, $"Added {rows} missing guids to tbl_measurement_config");
+						ServiceAggregator.Get<IMessageLogger>()?.Log(LoggerLevels.Debug, $"Added {rows} missing guids to tbl_measurement_config");
 						
 						cmd.CommandText = "INSERT INTO tbl_id_guid " +
 											"SELECT a.BaseUuid as Id, " +
@@ -263,7 +263,7 @@ namespace ElsaFen.LibInternal.Database.SqLite.Services
 											") " +
 											"AND a.BaseUuid NOT NULL;";
 						rows = cmd.ExecuteNonQuery();
-						ServiceAggregator.Get<IMessageLogger>()?.Log(LoggerLevels.LogLevelDebug, $"Added {rows} missing guids to tbl_measurement_config");
+						ServiceAggregator.Get<IMessageLogger>()?.Log(LoggerLevels.Debug, $"Added {rows} missing guids to tbl_measurement_config");
 
 						cmd.CommandText = "INSERT INTO tbl_id_guid " +
 											"SELECT a.CurrentUuid as Id, " +
@@ -275,7 +275,7 @@ namespace ElsaFen.LibInternal.Database.SqLite.Services
 											") " +
 											"AND a.CurrentUuid NOT NULL;";
 						rows = cmd.ExecuteNonQuery();
-						ServiceAggregator.Get<IMessageLogger>()?.Log(LoggerLevels.LogLevelDebug, $"Added {rows} missing guids to tbl_template");
+						ServiceAggregator.Get<IMessageLogger>()?.Log(LoggerLevels.Debug, $"Added {rows} missing guids to tbl_template");
 						
 						cmd.CommandText = "INSERT INTO tbl_id_guid " +
 											"SELECT a.BaseUuid as Id, " +
@@ -287,7 +287,7 @@ namespace ElsaFen.LibInternal.Database.SqLite.Services
 											") " +
 											"AND a.BaseUuid NOT NULL;";
 						rows = cmd.ExecuteNonQuery();
-						ServiceAggregator.Get<IMessageLogger>()?.Log(LoggerLevels.LogLevelDebug, $"Added {rows} missing guids to tbl_template");
+						ServiceAggregator.Get<IMessageLogger>()?.Log(LoggerLevels.Debug, $"Added {rows} missing guids to tbl_template");
 
 						cmd.CommandText = "INSERT INTO tbl_id_guid " +
 											"SELECT a.CurrentUuid as Id, " +
@@ -299,7 +299,7 @@ namespace ElsaFen.LibInternal.Database.SqLite.Services
 											") " +
 											"AND a.CurrentUuid NOT NULL;";
 						rows = cmd.ExecuteNonQuery();
-						ServiceAggregator.Get<IMessageLogger>()?.Log(LoggerLevels.LogLevelDebug, $"Added {rows} missing guids to tbl_trigger");
+						ServiceAggregator.Get<IMessageLogger>()?.Log(LoggerLevels.Debug, $"Added {rows} missing guids to tbl_trigger");
 						
 						cmd.CommandText = "INSERT INTO tbl_id_guid " +
 											"SELECT a.BaseUuid as Id, " +
@@ -311,7 +311,7 @@ namespace ElsaFen.LibInternal.Database.SqLite.Services
 											") " +
 											"AND a.BaseUuid NOT NULL;";
 						rows = cmd.ExecuteNonQuery();
-						ServiceAggregator.Get<IMessageLogger>()?.Log(LoggerLevels.LogLevelDebug, $"Added {rows} missing guids to tbl_trigger");
+						ServiceAggregator.Get<IMessageLogger>()?.Log(LoggerLevels.Debug, $"Added {rows} missing guids to tbl_trigger");
 						
 						cmd.CommandText = "INSERT INTO tbl_id_guid " +
 											"SELECT a.CurrentUuid as Id, " +
@@ -323,7 +323,7 @@ namespace ElsaFen.LibInternal.Database.SqLite.Services
 											") " +
 											"AND a.CurrentUuid NOT NULL;";
 						rows = cmd.ExecuteNonQuery();
-						ServiceAggregator.Get<IMessageLogger>()?.Log(LoggerLevels.LogLevelDebug, $"Added {rows} missing guids to tbl_validator");
+						ServiceAggregator.Get<IMessageLogger>()?.Log(LoggerLevels.Debug, $"Added {rows} missing guids to tbl_validator");
 						
 						cmd.CommandText = "INSERT INTO tbl_id_guid " +
 											"SELECT a.BaseUuid as Id, " +
@@ -335,7 +335,7 @@ namespace ElsaFen.LibInternal.Database.SqLite.Services
 											") " +
 											"AND a.BaseUuid NOT NULL;";
 						rows = cmd.ExecuteNonQuery();
-						ServiceAggregator.Get<IMessageLogger>()?.Log(LoggerLevels.LogLevelDebug, $"Added {rows} missing guids to tbl_validator");
+						ServiceAggregator.Get<IMessageLogger>()?.Log(LoggerLevels.Debug, $"Added {rows} missing guids to tbl_validator");
 						
 						cmd.CommandText = "INSERT INTO tbl_id_guid " +
 											"SELECT a.CurrentUuid as Id, " +
@@ -347,7 +347,7 @@ namespace ElsaFen.LibInternal.Database.SqLite.Services
 											") " +
 											"AND a.CurrentUuid NOT NULL;";
 						rows = cmd.ExecuteNonQuery();
-						ServiceAggregator.Get<IMessageLogger>()?.Log(LoggerLevels.LogLevelDebug, $"Added {rows} missing guids to tblc_charac_value_data_measurement_data");
+						ServiceAggregator.Get<IMessageLogger>()?.Log(LoggerLevels.Debug, $"Added {rows} missing guids to tblc_charac_value_data_measurement_data");
 
 						cmd.CommandText = "INSERT INTO tbl_id_guid " +
 											"SELECT a.CurrentUuid as Id, " +
@@ -359,7 +359,7 @@ namespace ElsaFen.LibInternal.Database.SqLite.Services
 											") " +
 											"AND a.CurrentUuid NOT NULL;";
 						rows = cmd.ExecuteNonQuery();
-						ServiceAggregator.Get<IMessageLogger>()?.Log(LoggerLevels.LogLevelDebug, $"Added {rows} missing guids to tblc_characteristic_value_config_characteristic_value_config");
+						ServiceAggregator.Get<IMessageLogger>()?.Log(LoggerLevels.Debug, $"Added {rows} missing guids to tblc_characteristic_value_config_characteristic_value_config");
 						
 						cmd.CommandText = "INSERT INTO tbl_id_guid " +
 											"SELECT a.CurrentUuid as Id, " +
@@ -371,7 +371,7 @@ namespace ElsaFen.LibInternal.Database.SqLite.Services
 											") " +
 											"AND a.CurrentUuid NOT NULL;";
 						rows = cmd.ExecuteNonQuery();
-						ServiceAggregator.Get<IMessageLogger>()?.Log(LoggerLevels.LogLevelDebug, $"Added {rows} missing guids to tblc_characteristic_value_config_measurement_config");
+						ServiceAggregator.Get<IMessageLogger>()?.Log(LoggerLevels.Debug, $"Added {rows} missing guids to tblc_characteristic_value_config_measurement_config");
 						
 						cmd.CommandText = "INSERT INTO tbl_id_guid " +
 											"SELECT a.CurrentUuid as Id, " +
@@ -383,7 +383,7 @@ namespace ElsaFen.LibInternal.Database.SqLite.Services
 											") " +
 											"AND a.CurrentUuid NOT NULL;";
 						rows = cmd.ExecuteNonQuery();
-						ServiceAggregator.Get<IMessageLogger>()?.Log(LoggerLevels.LogLevelDebug, $"Added {rows} missing guids to tblc_job_config_trigger");
+						ServiceAggregator.Get<IMessageLogger>()?.Log(LoggerLevels.Debug, $"Added {rows} missing guids to tblc_job_config_trigger");
 						
 						cmd.CommandText = "INSERT INTO tbl_id_guid " +
 											"SELECT a.CurrentUuid as Id, " +
@@ -395,7 +395,7 @@ namespace ElsaFen.LibInternal.Database.SqLite.Services
 											") " +
 											"AND a.CurrentUuid NOT NULL;";
 						rows = cmd.ExecuteNonQuery();
-						ServiceAggregator.Get<IMessageLogger>()?.Log(LoggerLevels.LogLevelDebug, $"Added {rows} missing guids to tblc_job_config_validator");
+						ServiceAggregator.Get<IMessageLogger>()?.Log(LoggerLevels.Debug, $"Added {rows} missing guids to tblc_job_config_validator");
 						
 						cmd.CommandText = "INSERT INTO tbl_id_guid " +
 											"SELECT a.CurrentUuid as Id, " +
@@ -407,7 +407,7 @@ namespace ElsaFen.LibInternal.Database.SqLite.Services
 											") " +
 											"AND a.CurrentUuid NOT NULL;";
 						rows = cmd.ExecuteNonQuery();
-						ServiceAggregator.Get<IMessageLogger>()?.Log(LoggerLevels.LogLevelDebug, $"Added {rows} missing guids to tblc_template_characteristic_value_config");
+						ServiceAggregator.Get<IMessageLogger>()?.Log(LoggerLevels.Debug, $"Added {rows} missing guids to tblc_template_characteristic_value_config");
 
 						cmd.CommandText = "UPDATE tbl_charac_value_config " +
 											"SET Template = (CASE " +
@@ -497,7 +497,7 @@ namespace ElsaFen.LibInternal.Database.SqLite.Services
 						// There is no WHERE, so every row is written. The logged count is the
 						// number of rows in the table, not the number whose Template changed.
 						rows = cmd.ExecuteNonQuery();
-						ServiceAggregator.Get<IMessageLogger>()?.Log(LoggerLevels.LogLevelDebug, $"Corrected {rows} entries in tbl_charac_value_config");
+						ServiceAggregator.Get<IMessageLogger>()?.Log(LoggerLevels.Debug, $"Corrected {rows} entries in tbl_charac_value_config");
 						
 						// Applies the same rules to the template link rows. It reads the settings,
 						// Name, Unit and Bearing of the linked characteristic through c, and
@@ -593,7 +593,7 @@ namespace ElsaFen.LibInternal.Database.SqLite.Services
 
 						// As above, every link row is written and counted, changed or not.
 						rows = cmd.ExecuteNonQuery();
-						ServiceAggregator.Get<IMessageLogger>()?.Log(LoggerLevels.LogLevelDebug, $"Corrected {rows} entries in tblc_template_characteristic_value_config");
+						ServiceAggregator.Get<IMessageLogger>()?.Log(LoggerLevels.Debug, $"Corrected {rows} entries in tblc_template_characteristic_value_config");
 					}
 				}
 			}
@@ -601,7 +601,7 @@ namespace ElsaFen.LibInternal.Database.SqLite.Services
 			{
 				// The reason goes out in the second call, as e.Message with the exception. The
 				// method then returns normally.
-				ServiceAggregator.Get<IMessageLogger>()?.Log(LoggerLevels.LogLevelError, "Database repair failed. Reason: ");
+				ServiceAggregator.Get<IMessageLogger>()?.Log(LoggerLevels.Error, "Database repair failed. Reason: ");
 				ServiceAggregator.Get<IMessageLogger>()?.LogEx(e.Message, e);
 			}
 		}

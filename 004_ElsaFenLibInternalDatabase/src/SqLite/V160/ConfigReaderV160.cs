@@ -2215,7 +2215,7 @@ namespace ElsaFen.LibInternal.Database.SqLite.V160
 						}
 						else
 						{
-							logger?.Log(LoggerLevels.LOGLEVEL_WARNING, "Omitting CharacValueMap child without child reference");
+							logger?.Log(LoggerLevels.Warning, "Omitting CharacValueMap child without child reference");
 							continue;
 						}
 					}
@@ -2228,7 +2228,7 @@ namespace ElsaFen.LibInternal.Database.SqLite.V160
 						}
 						else
 						{
-							logger?.Log(LoggerLevels.LOGLEVEL_WARNING, "Omitting CharacValueMap without parent reference");
+							logger?.Log(LoggerLevels.Warning, "Omitting CharacValueMap without parent reference");
 							continue;
 						}
 					}
@@ -2396,7 +2396,7 @@ namespace ElsaFen.LibInternal.Database.SqLite.V160
 				watch.Reset();
 			}
 			watch.Start();
-			logger?.Log(LoggerLevels.LOGLEVEL_INFO, string.Format("Start with {0}", name));
+			logger?.Log(LoggerLevels.Info, string.Format("Start with {0}", name));
 		}
 
 		private void StopTime(string name, int count)
@@ -2406,7 +2406,7 @@ namespace ElsaFen.LibInternal.Database.SqLite.V160
 			// and anything under 1000 ms as 0.
 			long num = watch.ElapsedMilliseconds / 1000;
 			string message = $"Stop with {name}, {count.ToString()} elements takes {num.ToString()} seconds";
-			logger?.Log(LoggerLevels.LOGLEVEL_INFO, message);
+			logger?.Log(LoggerLevels.Info, message);
 		}
 	}
 }

@@ -120,7 +120,7 @@ public class Scd3ContainerReader
                         >
                         ()
                         ?
-                        .Log(LoggerLevels.LOG_ERROR, "Empty the logbook header");
+                        .Log(LoggerLevels.Error, "Empty the logbook header");
                     return new List<NhLogbook>();
                 }
 
@@ -146,7 +146,7 @@ public class Scd3ContainerReader
                                 >
                                 ()
                                 ?
-                                .Log(LoggerLevels.LOG_ERROR, "Invalid column at line: " + line);
+                                .Log(LoggerLevels.Error, "Invalid column at line: " + line);
                             return new List<NhLogbook>();
                         }
 

@@ -77,7 +77,7 @@ namespace ElsaFen.LibInternal.Database.Model.Helpers.ImportHelpers
                 // this gives users the opportunity to restore previous backup and try to run the merge again
                 if (BackupHelper.BackupExists(persistentBackupDir))
                 {
-                    Logger.Log(LoggerLevels.LEVEL_ERROR, Strings.MergeErrorBackupExist);
+                    Logger.Log(LoggerLevels.Error, Strings.MergeErrorBackupExist);
                     return false;
                 }
 
@@ -86,7 +86,7 @@ namespace ElsaFen.LibInternal.Database.Model.Helpers.ImportHelpers
                 {
                     if (!BackupHelper.CreateBackup(persistentBackupDir, out backupResult, destinationDbPath))
                     {
-                        Logger.Log(LoggerLevels.LEVEL_ERROR, "Couldn't create backup.");
+                        Logger.Log(LoggerLevels.Error, "Couldn't create backup.");
                         return false;
                     }
                 }
@@ -271,7 +271,7 @@ namespace ElsaFen.LibInternal.Database.Model.Helpers.ImportHelpers
                     if (QBDeviceIdentifier.IsDefectQB(databaseDevice))
                     {
                         DisposeDatabase();
-                        Logger.Log(LoggerLevels.LEVEL_ERROR,
+                        Logger.Log(LoggerLevels.Error,
                             "Couldn't merge SmartQB device with a possibly defective firmware!");
                         return false;
                     }
@@ -283,7 +283,7 @@ namespace ElsaFen.LibInternal.Database.Model.Helpers.ImportHelpers
                         d.BaseUuid != databaseDevice.BaseUuid && d.CurrentUuid == databaseDevice.CurrentUuid))
                     {
                         DisposeDatabase();
-                        Logger.Log(LoggerLevels.LEVEL_ERROR,
+                        Logger.Log(LoggerLevels.Error,
                             "A device with the same current uuid but a different base uuid already exist!");
                         return false;
                     }
@@ -397,7 +397,7 @@ namespace ElsaFen.LibInternal.Database.Model.Helpers.ImportHelpers
                 }
                 else
                 {
-                    Logger.Log(LoggerLevels.LEVEL_WARNING,
+                    Logger.Log(LoggerLevels.Warning,
                         "Found duplicate key in source s2c container!");
                 }
             }
@@ -531,7 +531,7 @@ namespace ElsaFen.LibInternal.Database.Model.Helpers.ImportHelpers
                             // success.
                             if (destFileName.Length > 260)
                             {
-                                Logger.Log(LoggerLevels.LEVEL_ERROR,
+                                Logger.Log(LoggerLevels.Error,
                                     "The file path for binary files is too long. Please choose another destination directory.");
                                 return;
                             }

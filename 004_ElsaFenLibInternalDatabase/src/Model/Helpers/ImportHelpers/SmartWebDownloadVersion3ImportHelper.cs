@@ -44,7 +44,7 @@ public class SmartWebDownloadVersion3ImportHelper : ImportHelperBase
         Tuple<IDictionary<string, MemoryStream>, string> sourceData,
         EventHandler<DeviceArgs> onDeviceInformationLoaded, EventHandler onBinaryFileWritten, CryptedString secret)
     {
-        messageLogger.Log(LoggerLevels.LevelInfo, "Starting import of " + sourceData.Item1.Count + " items ...", null,
+        messageLogger.Log(LoggerLevels.Info, "Starting import of " + sourceData.Item1.Count + " items ...", null,
             80,
             "ImportType");
         // Import and the writers it calls take the service from HelperFactory.ServiceInstance, so
@@ -83,7 +83,7 @@ public class SmartWebDownloadVersion3ImportHelper : ImportHelperBase
                 if (singleReturnValue != null) returnValues.Add(singleReturnValue);
             }
 
-        messageLogger.Log(LoggerLevels.LevelInfo, "Import of " + sourceData.Item1.Count + " items done.", null, 108,
+        messageLogger.Log(LoggerLevels.Info, "Import of " + sourceData.Item1.Count + " items done.", null, 108,
             "ImportType");
         return returnValues;
     }
@@ -171,7 +171,7 @@ public class SmartWebDownloadVersion3ImportHelper : ImportHelperBase
                             }
                             catch
                             {
-                                messageLogger.Log(LoggerLevels.LevelInfo,
+                                messageLogger.Log(LoggerLevels.Info,
                                     "Not a protobuf. Signature unknown:(" + headerData[0] + ", " + headerData[1] + ", " +
                                     headerData[2] + ", " + headerData[3] + ")", null, 196,
                                     "Import");
@@ -339,7 +339,7 @@ public class SmartWebDownloadVersion3ImportHelper : ImportHelperBase
                             }
                             else
                             {
-                                messageLogger.Log(LoggerLevels.LevelInfo,
+                                messageLogger.Log(LoggerLevels.Info,
                                     "Not a protobuf. Signature unknown:(" + headerData[0] + ", " + headerData[1] + ", " +
                                     headerData[2] + ", " + headerData[3] + ")", null, 322,
                                     "Import");
@@ -351,11 +351,11 @@ public class SmartWebDownloadVersion3ImportHelper : ImportHelperBase
                         // one is awaited first, and any result other than Info stops the import.
                         if (measurementDatas.BinaryDatas.Count > 10000)
                         {
-                            messageLogger.Log(LoggerLevels.LevelInfo, "Waiting for write task ...", null, 327,
+                            messageLogger.Log(LoggerLevels.Info, "Waiting for write task ...", null, 327,
                                 "Import");
                             ongoingWriterTask?.Wait();
                             var localResult = ongoingWriterTask?.Result;
-                            messageLogger.Log(LoggerLevels.LevelInfo, "Write task finished.", null, 330,
+                            messageLogger.Log(LoggerLevels.Info, "Write task finished.", null, 330,
                                 "Import");
 
                             if (localResult != null && localResult.State != ResultState.Info)
@@ -367,7 +367,7 @@ public class SmartWebDownloadVersion3ImportHelper : ImportHelperBase
                             container = containerReader.GetConfigurationContainer(fileinfo);
                             var localMeasuredDataReadWriteType = measurementDatas;
                             measurementDatas = new NhMeasuredDataReadWriteType();
-                            messageLogger.Log(LoggerLevels.LevelInfo, "Starting new write task ...", null, 340,
+                            messageLogger.Log(LoggerLevels.Info, "Starting new write task ...", null, 340,
                                 "Import");
                             ongoingWriterTask = Task.Run(() =>
                             {
@@ -380,7 +380,7 @@ public class SmartWebDownloadVersion3ImportHelper : ImportHelperBase
                                     null, HelperFactory.ServiceInstance, localConfigurationSaveType,
                                     localMeasuredDataReadWriteType, new NhClassificationDataContainer(),
                                     new NhTrendDataReadWriteType(), logbookList, importIncident);
-                                messageLogger.Log(LoggerLevels.LevelInfo, "Write task done.", null, 356,
+                                messageLogger.Log(LoggerLevels.Info, "Write task done.", null, 356,
                                     "Import");
                                 return result;
                             });
@@ -399,7 +399,7 @@ public class SmartWebDownloadVersion3ImportHelper : ImportHelperBase
             // written.
             ongoingWriterTask?.Wait();
             var ongoingResult = ongoingWriterTask?.Result;
-            messageLogger.Log(LoggerLevels.LevelInfo, "Writing trends, timesignals and classification data ...", null,
+            messageLogger.Log(LoggerLevels.Info, "Writing trends, timesignals and classification data ...", null,
                 371,
                 "Import");
             if (ongoingResult != null && ongoingResult.State != ResultState.Info) return ongoingResult;
@@ -418,7 +418,7 @@ public class SmartWebDownloadVersion3ImportHelper : ImportHelperBase
                 null,
                 null, HelperFactory.ServiceInstance, container, measurementDatas, classificationDatas, trendDatas,
                 logbookList, importIncident);
-            messageLogger.Log(LoggerLevels.LevelInfo, "Data written. Import completed.", null, 393,
+            messageLogger.Log(LoggerLevels.Info, "Data written. Import completed.", null, 393,
                 "Import");
 
             return result;
