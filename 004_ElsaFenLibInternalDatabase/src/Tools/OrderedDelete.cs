@@ -120,7 +120,7 @@ namespace ElsaFen.LibInternal.Database.Tools
 				// The moved folder keeps its GUID name under "deleted", and Overwrite replaces an
 				// earlier folder with the same name. mvResult records whether any move failed, but
 				// the loop still tries all of them.
-				mvResult &= FilesAndFolders.MoveDir(directoryInfo.FullName, destination.FullName, ReplaceMode.Overwrite).State == ResultState.Success;
+				mvResult &= FilesAndFolders.MoveDir(directoryInfo.FullName, destination.FullName, ReplaceMode.Overwrite).State == ResultState.Ok;
 			}
 
 			// Rows are deleted only if every trend directory was moved. Otherwise the database

@@ -52,7 +52,7 @@ namespace ElsaFen.LibInternal.Database.Tools
                 var exception = new NullReferenceException();
                 return new SequenceResult
                 {
-                    State = ResultState.Failure,
+                    State = ResultState.Error,
                     Message = exception.Message,
                     DeviceCurrentUuid = nhDevice!.CurrentUuid,
                     DeviceSerialnumber = nhDevice.SerialNumber,
@@ -84,7 +84,7 @@ namespace ElsaFen.LibInternal.Database.Tools
                     {
                         return new SequenceResult
                         {
-                            State = ResultState.Failure,
+                            State = ResultState.Error,
                             Message =
                                 "Couldn't merge SmartQB device with a possibly defective firmware!",
                             DeviceCurrentUuid = deviceItem.CurrentUuid,
@@ -99,7 +99,7 @@ namespace ElsaFen.LibInternal.Database.Tools
                     {
                         return new SequenceResult
                         {
-                            State = ResultState.Failure,
+                            State = ResultState.Error,
                             Message = "A device with the same current uuid but a different base uuid already exist!",
                             DeviceCurrentUuid = deviceItem.CurrentUuid,
                             DeviceSerialnumber = deviceItem.SerialNumber,
@@ -352,7 +352,7 @@ namespace ElsaFen.LibInternal.Database.Tools
                 {
                     return new SequenceResult
                         {
-                            State = ResultState.Failure, 
+                            State = ResultState.Error, 
                             Message = "An error occured during import",
                             DeviceCurrentUuid = nhDevice.CurrentUuid,
                             DeviceSerialnumber = nhDevice.SerialNumber
@@ -360,7 +360,7 @@ namespace ElsaFen.LibInternal.Database.Tools
                 }
             }
 
-            return new SequenceResult { State = ResultState.Success };
+            return new SequenceResult { State = ResultState.Ok };
         }
 
         /// <summary>

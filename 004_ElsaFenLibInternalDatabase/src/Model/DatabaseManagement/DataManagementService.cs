@@ -201,13 +201,13 @@ namespace ElsaFen.LibInternal.Database.Model.DatabaseManagement
         }
 
         public T LoadEntity<T>(Guid currentGuid,
-            LoadActiveOptions options = LoadActiveOptions.OnlyActiveObjects)
+            LoadActiveOptions options = LoadActiveOptions.OnlyActive)
             where T : NhCurrentUuidEntity, new()
         {
             return dataLayerService.LoadEntity<T>(currentGuid, options, currentSession);
         }
 
-        public T LoadEntity<T>(IList<NhRelationalObject> criteriaProperties, NhSortOrder sortOrder = NhSortOrder.Decending,
+        public T LoadEntity<T>(IList<NhRelationalObject> criteriaProperties, NhSortOrder sortOrder = NhSortOrder.Descending,
             string orderBy = null)
             where T : NhCurrentUuidEntity, new()
         {
@@ -219,7 +219,7 @@ namespace ElsaFen.LibInternal.Database.Model.DatabaseManagement
             dataLayerService.PatchPrimaryKey(data, currentSession);
         }
 
-        public List<T> LoadEntities<T>(LoadActiveOptions options = LoadActiveOptions.OnlyActiveObjects)
+        public List<T> LoadEntities<T>(LoadActiveOptions options = LoadActiveOptions.OnlyActive)
             where T : NhCurrentUuidEntity, new()
         {
             return dataLayerService.LoadEntities<T>(options, currentSession);
@@ -232,20 +232,20 @@ namespace ElsaFen.LibInternal.Database.Model.DatabaseManagement
         }
 
         public List<T> LoadEntities<T>(IList<NhRelationalObject> criteriaProperties,
-            NhSortOrder sortOrder = NhSortOrder.Decending, string orderBy = null)
+            NhSortOrder sortOrder = NhSortOrder.Descending, string orderBy = null)
             where T : NhCurrentUuidEntity, new()
         {
             return dataLayerService.LoadEntities<T>(criteriaProperties, sortOrder, orderBy, currentSession);
         }
 
         public Dictionary<string, object> LoadProperties<T>(IList<NhRelationalObject> criteriaProperties,
-            IList<string> loadProperties, NhSortOrder sortOrder = NhSortOrder.Decending, string orderBy = "")
+            IList<string> loadProperties, NhSortOrder sortOrder = NhSortOrder.Descending, string orderBy = "")
             where T : NhCurrentUuidEntity, new()
         {
             return dataLayerService.LoadProperties<T>(criteriaProperties, loadProperties, sortOrder, orderBy, currentSession);
         }
 
-        public List<Dictionary<string, object>> LoadPropertiesList<T>(IList<NhRelationalObject> criteriaProperties, IList<string> loadProperties, NhSortOrder sortOrder = NhSortOrder.Decending, string orderBy = null)
+        public List<Dictionary<string, object>> LoadPropertiesList<T>(IList<NhRelationalObject> criteriaProperties, IList<string> loadProperties, NhSortOrder sortOrder = NhSortOrder.Descending, string orderBy = null)
             where T : NhCurrentUuidEntity, new()
         {
             return dataLayerService.LoadPropertiesList<T>(criteriaProperties, loadProperties, sortOrder, orderBy, currentSession);
@@ -357,9 +357,9 @@ namespace ElsaFen.LibInternal.Database.Model.DatabaseManagement
             // Gathers only inactive characteristic value configs and their measurement-config
             // maps. Bearings is an empty new object.
             NhConfigurationSaveType returnResult = new NhConfigurationSaveType();
-            List<NhCharacteristicValueConfig> charValues = this.LoadEntities<NhCharacteristicValueConfig>(LoadActiveOptions.OnlyInActiveObjects);
+            List<NhCharacteristicValueConfig> charValues = this.LoadEntities<NhCharacteristicValueConfig>(LoadActiveOptions.OnlyInActive);
             List<NhCharacteristicValueConfigMeasurementConfigMap> charValueMaps =
-                this.LoadEntities<NhCharacteristicValueConfigMeasurementConfigMap>(LoadActiveOptions.OnlyInActiveObjects);
+                this.LoadEntities<NhCharacteristicValueConfigMeasurementConfigMap>(LoadActiveOptions.OnlyInActive);
             returnResult.Configuration = new NhConfigurationReadWriteType();
             returnResult.Bearings = new NhBearingReadWriteType();
             returnResult.Configuration.CharacteristicValueConfigs = charValues;

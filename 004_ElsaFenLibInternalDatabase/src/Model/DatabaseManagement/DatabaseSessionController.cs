@@ -248,7 +248,7 @@ namespace ElsaFen.LibInternal.Database.Model.DatabaseManagement
             // set before the constructor calls this.
             switch (DatabaseType)
             {
-                case DbTypes.SqlLite:
+                case DbTypes.SmartUtilityDatabase:
                     // SQLite gets its own date/time interceptor; every other database type falls
                     // back to the UTC interceptor.
                     return new SqLiteInterceptor();

@@ -53,7 +53,7 @@ namespace ElsaFen.LibInternal.Database.Model.Services
 
 		public virtual List<T> LoadEntities<T>(IList<NhRelationalObject> criteriaProperties, ISession currentSession) where T : NhCurrentUuidEntity, new()
 		{
-			return LoadEntities<T>(criteriaProperties, NhSortOrder.None, null, currentSession);
+			return LoadEntities<T>(criteriaProperties, NhSortOrder.Unspecified, null, currentSession);
 		}
 
 		public virtual List<T> LoadEntities<T>(IList<NhRelationalObject> criteriaProperties, NhSortOrder sortOrder, string orderBy, ISession session) where T : NhCurrentUuidEntity, new()
@@ -99,7 +99,7 @@ namespace ElsaFen.LibInternal.Database.Model.Services
 
 		public virtual T LoadEntity<T>(IList<NhRelationalObject> criteriaProperties, ISession currentSession) where T : NhCurrentUuidEntity, new()
 		{
-			return LoadEntity<T>(criteriaProperties, NhSortOrder.None, null, currentSession);
+			return LoadEntity<T>(criteriaProperties, NhSortOrder.Unspecified, null, currentSession);
 		}
 
 		public virtual T LoadEntity<T>(IList<NhRelationalObject> criteriaProperties, NhSortOrder sortOrder, string orderBy, ISession session) where T : NhCurrentUuidEntity, new()
@@ -172,7 +172,7 @@ namespace ElsaFen.LibInternal.Database.Model.Services
 
 			// The COUNT projection turns the select into "SELECT COUNT(h.CurrentId) as cnt FROM
 			// ...". When the parameters are split, the per-slice counts are summed.
-			string hql = CreateSelectHql<T>(criteriaProperties, new List<string> { "COUNT(h.CurrentId)" }, NhSortOrder.None);
+			string hql = CreateSelectHql<T>(criteriaProperties, new List<string> { "COUNT(h.CurrentId)" }, NhSortOrder.Unspecified);
 			long resultCount = 0;
 
 			if (CheckNumberOfParametersCritical(criteriaProperties))
@@ -204,7 +204,7 @@ namespace ElsaFen.LibInternal.Database.Model.Services
 			{
 				// In SINGLE mode the caller owns the transaction, so nothing is committed or
 				// rolled back here.
-				if (mode.Equals(TransactionMode.SINGLE))
+				if (mode.Equals(TransactionMode.CreateTransaction))
 				{
 					session.SaveOrUpdate(EntityTypeFullname(entity), entity);
 					return true;
@@ -221,7 +221,7 @@ namespace ElsaFen.LibInternal.Database.Model.Services
 					}
 					catch (Exception ex)
 					{
-						LogException(entity, session, ex, LogDataBaseOperation.SAVE);
+						LogException(entity, session, ex, LogDataBaseOperation.Save);
 						transaction.Rollback();
 						throw;
 					}
@@ -229,7 +229,7 @@ namespace ElsaFen.LibInternal.Database.Model.Services
 			}
 			catch (Exception ex)
 			{
-				LogException(entity, session, ex, LogDataBaseOperation.SAVE);
+				LogException(entity, session, ex, LogDataBaseOperation.Save);
 				throw;
 			}
 		}
@@ -240,7 +240,7 @@ namespace ElsaFen.LibInternal.Database.Model.Services
 			T entity = default(T);
 			try
 			{
-				if (mode.Equals(TransactionMode.SINGLE))
+				if (mode.Equals(TransactionMode.CreateTransaction))
 				{
 					foreach (T item in entities)
 					{
@@ -267,7 +267,7 @@ namespace ElsaFen.LibInternal.Database.Model.Services
 					}
 					catch (Exception ex)
 					{
-						LogException(entity, session, ex, LogDataBaseOperation.SAVE);
+						LogException(entity, session, ex, LogDataBaseOperation.Save);
 						transaction.Rollback();
 						throw;
 					}
@@ -275,7 +275,7 @@ namespace ElsaFen.LibInternal.Database.Model.Services
 			}
 			catch (Exception ex)
 			{
-				LogException(entity, session, ex, LogDataBaseOperation.SAVE);
+				LogException(entity, session, ex, LogDataBaseOperation.Save);
 				throw;
 			}
 		}
@@ -288,7 +288,7 @@ namespace ElsaFen.LibInternal.Database.Model.Services
 				// key. In the base class it does nothing.
 				var nhCurrentUuidEntity = (NhCurrentUuidEntity)entity;
 
-				if (mode.Equals(TransactionMode.SINGLE))
+				if (mode.Equals(TransactionMode.CreateTransaction))
 				{
 					PatchPrimaryKey(nhCurrentUuidEntity, session);
 					session.Update(EntityTypeFullname(entity), entity);
@@ -306,7 +306,7 @@ namespace ElsaFen.LibInternal.Database.Model.Services
 					}
 					catch (Exception ex)
 					{
-						LogException(entity, session, ex, LogDataBaseOperation.UPDATE);
+						LogException(entity, session, ex, LogDataBaseOperation.Update);
 						transaction.Rollback();
 						throw;
 					}
@@ -314,7 +314,7 @@ namespace ElsaFen.LibInternal.Database.Model.Services
 			}
 			catch (Exception ex)
 			{
-				LogException(entity, session, ex, LogDataBaseOperation.UPDATE);
+				LogException(entity, session, ex, LogDataBaseOperation.Update);
 				throw;
 			}
 		}
@@ -323,7 +323,7 @@ namespace ElsaFen.LibInternal.Database.Model.Services
 		{
 			try
 			{
-				if (mode.Equals(TransactionMode.SINGLE))
+				if (mode.Equals(TransactionMode.CreateTransaction))
 				{
 					session.Save(EntityTypeFullname(entity), entity);
 					return true;
@@ -339,7 +339,7 @@ namespace ElsaFen.LibInternal.Database.Model.Services
 					}
 					catch (Exception ex)
 					{
-						LogException(entity, session, ex, LogDataBaseOperation.INSERT);
+						LogException(entity, session, ex, LogDataBaseOperation.Insert);
 						transaction.Rollback();
 						throw;
 					}
@@ -347,7 +347,7 @@ namespace ElsaFen.LibInternal.Database.Model.Services
 			}
 			catch (Exception ex)
 			{
-				LogException(entity, session, ex, LogDataBaseOperation.INSERT);
+				LogException(entity, session, ex, LogDataBaseOperation.Insert);
 				throw;
 			}
 		}
@@ -366,7 +366,7 @@ namespace ElsaFen.LibInternal.Database.Model.Services
 			T entity = default(T);
 			try
 			{
-				if (mode.Equals(TransactionMode.SINGLE))
+				if (mode.Equals(TransactionMode.CreateTransaction))
 				{
 					foreach (T item in entities)
 					{
@@ -392,7 +392,7 @@ namespace ElsaFen.LibInternal.Database.Model.Services
 					}
 					catch (Exception ex)
 					{
-						LogException(entity, session, ex, LogDataBaseOperation.INSERT);
+						LogException(entity, session, ex, LogDataBaseOperation.Insert);
 						entity = default(T);
 						transaction.Rollback();
 						throw;
@@ -401,7 +401,7 @@ namespace ElsaFen.LibInternal.Database.Model.Services
 			}
 			catch (Exception ex)
 			{
-				LogException(entity, session, ex, LogDataBaseOperation.INSERT);
+				LogException(entity, session, ex, LogDataBaseOperation.Insert);
 				throw;
 			}
 		}
@@ -437,7 +437,7 @@ namespace ElsaFen.LibInternal.Database.Model.Services
 
 			try
 			{
-				if (mode.Equals(TransactionMode.SINGLE))
+				if (mode.Equals(TransactionMode.CreateTransaction))
 				{
 					foreach (T item in entities)
 					{
@@ -477,7 +477,7 @@ namespace ElsaFen.LibInternal.Database.Model.Services
 					}
 					catch (Exception ex)
 					{
-						LogException(entity, session, ex, LogDataBaseOperation.DELETE);
+						LogException(entity, session, ex, LogDataBaseOperation.Delete);
 						entity = default(T);
 						transaction.Rollback();
 						throw;
@@ -486,7 +486,7 @@ namespace ElsaFen.LibInternal.Database.Model.Services
 			}
 			catch (Exception ex)
 			{
-				LogException(entity, session, ex, LogDataBaseOperation.DELETE);
+				LogException(entity, session, ex, LogDataBaseOperation.Delete);
 				throw;
 			}
 		}
@@ -520,25 +520,25 @@ namespace ElsaFen.LibInternal.Database.Model.Services
 				// Operators not listed here leave the operator text empty.
 				switch (crit.Operator)
 				{
-					case SqlRelationalOperator.Equal:
+					case SqlRelationalOperator.Eq:
 						criteriaOperator = "=";
 						break;
-					case SqlRelationalOperator.GreaterEqual:
+					case SqlRelationalOperator.Ge:
 						criteriaOperator = ">=";
 						break;
-					case SqlRelationalOperator.GreaterThan:
+					case SqlRelationalOperator.Gt:
 						criteriaOperator = ">";
 						break;
-					case SqlRelationalOperator.LessEqual:
+					case SqlRelationalOperator.Le:
 						criteriaOperator = "<=";
 						break;
 					case SqlRelationalOperator.Like:
 						criteriaOperator = "LIKE";
 						break;
-					case SqlRelationalOperator.LessThan:
+					case SqlRelationalOperator.Lt:
 						criteriaOperator = "<";
 						break;
-					case SqlRelationalOperator.NotEqual:
+					case SqlRelationalOperator.Not:
 						criteriaOperator = "<>";
 						break;
 				}
@@ -550,7 +550,7 @@ namespace ElsaFen.LibInternal.Database.Model.Services
 
 			try
 			{
-				if (mode == TransactionMode.SINGLE)
+				if (mode == TransactionMode.CreateTransaction)
 				{
 					IQuery query = currentSession.CreateQuery(hql);
 
@@ -583,7 +583,7 @@ namespace ElsaFen.LibInternal.Database.Model.Services
 					}
 					catch (Exception ex)
 					{
-						this.LogCommandException(hql, criteriaProperties, currentSession, ex, LogDataBaseOperation.DELETE);
+						this.LogCommandException(hql, criteriaProperties, currentSession, ex, LogDataBaseOperation.Delete);
 						transaction.Rollback();
 						throw;
 					}
@@ -591,7 +591,7 @@ namespace ElsaFen.LibInternal.Database.Model.Services
 			}
 			catch (Exception ex)
 			{
-				this.LogCommandException(hql, criteriaProperties, currentSession, ex, LogDataBaseOperation.DELETE);
+				this.LogCommandException(hql, criteriaProperties, currentSession, ex, LogDataBaseOperation.Delete);
 				throw;
 			}
 		}
@@ -697,25 +697,25 @@ namespace ElsaFen.LibInternal.Database.Model.Services
 				var criteriaOperator = string.Empty;
 				switch (crit.Operator)
 				{
-					case SqlRelationalOperator.Equal:
+					case SqlRelationalOperator.Eq:
 						criteriaOperator = "=";
 						break;
-					case SqlRelationalOperator.GreaterEqual:
+					case SqlRelationalOperator.Ge:
 						criteriaOperator = ">=";
 						break;
-					case SqlRelationalOperator.GreaterThan:
+					case SqlRelationalOperator.Gt:
 						criteriaOperator = ">";
 						break;
-					case SqlRelationalOperator.LessEqual:
+					case SqlRelationalOperator.Le:
 						criteriaOperator = "<=";
 						break;
 					case SqlRelationalOperator.Like:
 						criteriaOperator = "LIKE";
 						break;
-					case SqlRelationalOperator.LessThan:
+					case SqlRelationalOperator.Lt:
 						criteriaOperator = "<";
 						break;
-					case SqlRelationalOperator.NotEqual:
+					case SqlRelationalOperator.Not:
 						criteriaOperator = "<>";
 						break;
 				}
@@ -747,7 +747,7 @@ namespace ElsaFen.LibInternal.Database.Model.Services
 			catch (Exception ex)
 			{
 				// Failures here are always logged with the DELETE operation.
-				LogCommandException(hql, changeProperties, currentSession, ex, LogDataBaseOperation.DELETE);
+				LogCommandException(hql, changeProperties, currentSession, ex, LogDataBaseOperation.Delete);
 				throw;
 			}
 		}
@@ -768,7 +768,7 @@ namespace ElsaFen.LibInternal.Database.Model.Services
 
 				// A null Equal or NotEqual criterion is rendered as "is null" or "is not null" in
 				// the HQL, so there is no parameter to bind.
-				if ((criteriaProperties[i].Operator == SqlRelationalOperator.Equal || criteriaProperties[i].Operator == SqlRelationalOperator.NotEqual) && criteriaProperties[i].Value == null)
+				if ((criteriaProperties[i].Operator == SqlRelationalOperator.Eq || criteriaProperties[i].Operator == SqlRelationalOperator.Not) && criteriaProperties[i].Value == null)
 				{
 					continue;
 				}
@@ -795,7 +795,7 @@ namespace ElsaFen.LibInternal.Database.Model.Services
 			}
 		}
 
-		protected string CreateSelectHql<T>(IList<NhRelationalObject> criteriaProperties, IList<string> loadProperties, NhSortOrder sortOrder = NhSortOrder.None, string orderBy = null) where T : class, new()
+		protected string CreateSelectHql<T>(IList<NhRelationalObject> criteriaProperties, IList<string> loadProperties, NhSortOrder sortOrder = NhSortOrder.Unspecified, string orderBy = null) where T : class, new()
 		{
 			if (criteriaProperties == null)
 			{
@@ -838,7 +838,7 @@ namespace ElsaFen.LibInternal.Database.Model.Services
 
 					switch (criteriaProperties[i].Operator)
 					{
-						case SqlRelationalOperator.Equal:
+						case SqlRelationalOperator.Eq:
 							// For a null value, Equal becomes "is null" and NotEqual becomes "is
 							// not null", matching the binding rules in SetParameter.
 							hql = criteriaProperties[i].Value != null
@@ -846,22 +846,22 @@ namespace ElsaFen.LibInternal.Database.Model.Services
 								: $"{hql} h.{criteriaProperties[i].PropertyName} is null";
 
 							break;
-						case SqlRelationalOperator.NotEqual:
+						case SqlRelationalOperator.Not:
 							hql = criteriaProperties[i].Value != null
 								? $"{hql} h.{criteriaProperties[i].PropertyName} <> :{"parameter" + i}"
 								: $"{hql} h.{criteriaProperties[i].PropertyName} is not null";
 
 							break;
-						case SqlRelationalOperator.GreaterEqual:
+						case SqlRelationalOperator.Ge:
 							hql = $"{hql} h.{criteriaProperties[i].PropertyName} >= :{"parameter" + i}";
 							break;
-						case SqlRelationalOperator.GreaterThan:
+						case SqlRelationalOperator.Gt:
 							hql = $"{hql} h.{criteriaProperties[i].PropertyName} > :{"parameter" + i}";
 							break;
-						case SqlRelationalOperator.LessEqual:
+						case SqlRelationalOperator.Le:
 							hql = $"{hql} h.{criteriaProperties[i].PropertyName} <= :{"parameter" + i}";
 							break;
-						case SqlRelationalOperator.LessThan:
+						case SqlRelationalOperator.Lt:
 							hql = $"{hql} h.{criteriaProperties[i].PropertyName} < :{"parameter" + i}";
 							break;
 						case SqlRelationalOperator.Like:
@@ -870,7 +870,7 @@ namespace ElsaFen.LibInternal.Database.Model.Services
 						case SqlRelationalOperator.In:
 							hql = $"{hql} h.{criteriaProperties[i].PropertyName} IN (:{"parameter" + i})";
 							break;
-						case SqlRelationalOperator.NotIn:
+						case SqlRelationalOperator.Nin:
 							hql = $"{hql} h.{criteriaProperties[i].PropertyName} NOT IN (:{"parameter" + i})";
 							break;
 					}
@@ -878,9 +878,9 @@ namespace ElsaFen.LibInternal.Database.Model.Services
 			}
 
 			// Sorting is applied only when both orderBy and a sort order are given.
-			if (orderBy != null && sortOrder != NhSortOrder.None)
+			if (orderBy != null && sortOrder != NhSortOrder.Unspecified)
 			{
-				hql = $"{hql} ORDER BY h.{orderBy} {(sortOrder == NhSortOrder.ASC ? "ASC" : "DESC")}";
+				hql = $"{hql} ORDER BY h.{orderBy} {(sortOrder == NhSortOrder.Ascending ? "ASC" : "DESC")}";
 			}
 
 			return hql;
@@ -896,16 +896,16 @@ namespace ElsaFen.LibInternal.Database.Model.Services
 
 			switch (operation)
 			{
-				case LogDataBaseOperation.INSERT:
+				case LogDataBaseOperation.Insert:
 					message += $"{GetType() + ".InsertEntity<" + typeof(T)}>;" + Environment.NewLine;
 					break;
-				case LogDataBaseOperation.UPDATE:
+				case LogDataBaseOperation.Update:
 					message += $"{GetType() + ".UpdateEntity<" + typeof(T)}>;" + Environment.NewLine;
 					break;
-				case LogDataBaseOperation.SAVE:
+				case LogDataBaseOperation.Save:
 					message += $"{GetType() + ".SaveEntity<" + typeof(T)}>" + Environment.NewLine;
 					break;
-				case LogDataBaseOperation.DELETE:
+				case LogDataBaseOperation.Delete:
 					message += $"{GetType() + ".DeleteEntity<" + typeof(T)}>;" + Environment.NewLine;
 					break;
 			}
@@ -1028,8 +1028,8 @@ namespace ElsaFen.LibInternal.Database.Model.Services
 		}
 
 		/// <summary>
-		/// Adds an Active criterion only for types implementing INhActiveEntity. ACTIVE adds Active
-		/// = true, ALL adds Active = false, and any other option adds nothing.
+		/// Adds an Active criterion only for types implementing INhActiveEntity. OnlyActive adds
+		/// Active = true, OnlyInActive adds Active = false, and All adds nothing.
 		/// </summary>
 		protected void AddLoadOptions(IList<NhRelationalObject> criteria, LoadActiveOptions options, Type classType)
 		{
@@ -1040,10 +1040,10 @@ namespace ElsaFen.LibInternal.Database.Model.Services
 
 			switch (options)
 			{
-				case LoadActiveOptions.ACTIVE:
+				case LoadActiveOptions.OnlyActive:
 					criteria.Add(new NhRelationalObject("Active", true));
 					break;
-				case LoadActiveOptions.ALL:
+				case LoadActiveOptions.OnlyInActive:
 					criteria.Add(new NhRelationalObject("Active", false));
 					break;
 			}

@@ -76,7 +76,7 @@ namespace ElsaFen.LibInternal.Database.SqLite.Helper
                 DbInstance.DataLayerService.DeletePermanent<NhLogbook>(filter);
                 filter = new List<NhRelationalObject>
                 {
-                    new NhRelationalObject("Logger", "itsy bitsy", SqlRelationalOperator.Equal)
+                    new NhRelationalObject("Logger", "itsy bitsy", SqlRelationalOperator.Eq)
                 };
                 DbInstance.DataLayerService.DeletePermanent<NhLogbook>(filter);
             }
@@ -98,13 +98,13 @@ namespace ElsaFen.LibInternal.Database.SqLite.Helper
                 // 09:00. Only the current device's entries are returned, newest ChangeDate first.
                 var filter = new List<NhRelationalObject>
                 {
-                    new NhRelationalObject("CreateDate", start, SqlRelationalOperator.MoreAndEqual),
-                    new NhRelationalObject("CreateDate", end, SqlRelationalOperator.Less),
-                    new NhRelationalObject("Device.CurrentUuid", DbInstance.DeviceCurrentUuid, SqlRelationalOperator.Equal)
+                    new NhRelationalObject("CreateDate", start, SqlRelationalOperator.Ge),
+                    new NhRelationalObject("CreateDate", end, SqlRelationalOperator.Lt),
+                    new NhRelationalObject("Device.CurrentUuid", DbInstance.DeviceCurrentUuid, SqlRelationalOperator.Eq)
                 };
 
                 return DbInstance.DataLayerService
-                        .LoadEntities<NhLogbook>(filter, NhSortOrder.Desc, "ChangeDate");
+                        .LoadEntities<NhLogbook>(filter, NhSortOrder.Descending, "ChangeDate");
             }
         }
         public

@@ -218,7 +218,7 @@ namespace ElsaFen.LibInternal.Database.SqLite.Helper
                             new NhRelationalObject(
                                 nameof(NhCharacteristicValueConfigMeasurementConfigMap.CharacteristicValueConfig),
                                 listNhCharacteristicValueConfigPelrimex,
-                                SqlRelationalOperator.Contains
+                                SqlRelationalOperator.In
                             )
                         },
                         NhSortOrder.Descending,
@@ -232,7 +232,7 @@ namespace ElsaFen.LibInternal.Database.SqLite.Helper
                             new NhRelationalObject(
                                 nameof(NhCharacteristicValueConfigCharacteristicValueConfigMap.ParentCharacteristicValueConfig),
                                 listNhCharacteristicValueConfigPelrimex,
-                                SqlRelationalOperator.Contains)
+                                SqlRelationalOperator.In)
                         },
                         NhSortOrder.Descending,
                         criteriaPropertyName: null

@@ -1,41 +1,11 @@
-using ElsaFen.LibInternal.Basics.Interfaces.Vhf;
-using ElsaFen.LibInternal.Basics.Data;
-using ElsaFen.LibInternal.Basics.Data.Constants;
-using ElsaFen.LibInternal.Basics.Data.Database;
-using ElsaFen.LibInternal.Basics.Data.String;
-using ElsaFen.LibInternal.Basics.Data.UnitConversion;
-using ElsaFen.LibInternal.Basics.Enumerations;
-using ElsaFen.LibInternal.Basics.Interfaces.ErrorCodeHandling;
-using ElsaFen.LibInternal.Basics.Interfaces.IO;
-using ElsaFen.LibInternal.Database.Data.Database;
-using ElsaFen.LibInternal.Database.Data.Database.Constants;
-using ElsaFen.LibInternal.Database.Data.Database.Converter;
-using ElsaFen.LibInternal.Database.Data.Database.Exceptions;
-using ElsaFen.LibInternal.Database.Interfaces.Services;
-using ElsaFen.LibInternal.Tools.Aggregators;
-using ElsaFen.LibInternal.Tools.Aggregators.FileManager;
-using ElsaFen.LibInternal.Tools.ErrorCodeManager;
-using ElsaFen.LibInternal.Tools.ErrorCodeManager.Database;
-using ElsaFen.LibInternal.Tools.Extensions;
-using ElsaFen.LibInternal.Tools.Helpers;
-using ElsaFen.LibInternal.Basics.Interfaces.LoggingWrapper;
 using System;
-using System.Collections.Concurrent;
 using System.Data;
 using System.Data.SQLite;
 using System.IO;
-using System.Linq;
-using Err = ElsaFen.LibInternal.Basics.Data.Database.ErrorCodeDatabase;
-using ElsaFen.LibInternal.Database.SqLite.Helpers;
-using ElsaFen.LibInternal.Database.SqLite.Data;
-using ElsaFen.LibInternal.Basics.IO.DirectoryHelper;
-using ElsaFen.LibInternal.Basics.Data.UserInterface.Bitmaps;
-using NHibernate;
-using NHibernate.Criterion;
-using ElsaFen.Bin.Base.Classes.Vhf.Exceptions;
-using System.IO.Compression;
-using ElsaFen.LibInternal.Database.Extensions;
-using System.Data.SqlClient;
+using ElsaFen.LibInternal.Basics.Enumerations;
+using ElsaFen.LibInternal.Basics.Interfaces.LoggingWrapper;
+using ElsaFen.LibInternal.Basics.Interfaces.Vhf;
+using ElsaFen.LibInternal.Tools.Aggregators;
 
 namespace ElsaFen.LibInternal.Database.SqLite.Services
 {

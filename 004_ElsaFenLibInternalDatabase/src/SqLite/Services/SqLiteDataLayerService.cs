@@ -77,7 +77,7 @@ namespace ElsaFen.LibInternal.Database.SqLite.Services
                 // before calling the base class.
                 List<NhRelationalObject> criteriaProperties = new List<NhRelationalObject>() { new NhRelationalObject("CurrentId", id) };
                 AddLoadOptions(criteriaProperties, options, typeof(T));
-                return base.LoadEntity<T>(criteriaProperties, NhSortOrder.None, null, session);
+                return base.LoadEntity<T>(criteriaProperties, NhSortOrder.Unspecified, null, session);
             }
             catch (Exception ex)
             {
@@ -220,7 +220,7 @@ namespace ElsaFen.LibInternal.Database.SqLite.Services
             PatchProperties(criteriaProperties, session);
             // Counting on CurrentId works because every row of an NhCurrentUuidEntity table
             // carries that key.
-            string hql = CreateSelectHql<T>(criteriaProperties, new List<string>() { "COUNT(h.CurrentId)" }, NhSortOrder.None, null);
+            string hql = CreateSelectHql<T>(criteriaProperties, new List<string>() { "COUNT(h.CurrentId)" }, NhSortOrder.Unspecified, null);
             IQuery query = session.CreateQuery(hql);
             SetParameter(query, criteriaProperties);
             Console.WriteLine("SQL: " + query.QueryString);
@@ -244,7 +244,7 @@ namespace ElsaFen.LibInternal.Database.SqLite.Services
                 // In OwnTransaction mode no transaction is started here; the session's current
                 // transaction is used and nothing is committed. Any exception ends in the outer
                 // catch and becomes false.
-                if (mode.Equals(TransactionMode.OwnTransaction))
+                if (mode.Equals(TransactionMode.UseSessionTransaction))
                 {
                     PatchIdGuids(entity, session, true);
                     session.SaveOrUpdate(EntityTypeFullname(entity), entity);
@@ -263,7 +263,7 @@ namespace ElsaFen.LibInternal.Database.SqLite.Services
                     }
                     catch (Exception ex)
                     {
-                        LogException(entity, session, ex, LogDataBaseOperation.LogErrorEntity);
+                        LogException(entity, session, ex, LogDataBaseOperation.Save);
                         t.Rollback();
                         // The exception is rethrown after rollback, reaches the outer catch, is
                         // logged a second time and becomes false. Callers never see the exception.
@@ -273,7 +273,7 @@ namespace ElsaFen.LibInternal.Database.SqLite.Services
             }
             catch (Exception ex)
             {
-                LogException(entity, session, ex, LogDataBaseOperation.LogErrorEntity);
+                LogException(entity, session, ex, LogDataBaseOperation.Save);
             }
 
             return false;
@@ -328,7 +328,7 @@ namespace ElsaFen.LibInternal.Database.SqLite.Services
             {
                 // In OwnTransaction mode the whole list joins the session's transaction. A failure
                 // part-way leaves the earlier saves to whatever that transaction decides.
-                if (mode.Equals(TransactionMode.OwnTransaction))
+                if (mode.Equals(TransactionMode.UseSessionTransaction))
                 {
                     foreach (T item in entities)
                     {
@@ -357,7 +357,7 @@ namespace ElsaFen.LibInternal.Database.SqLite.Services
                     }
                     catch (Exception ex)
                     {
-                        LogException(lastError, session, ex, LogDataBaseOperation.LogErrorEntity);
+                        LogException(lastError, session, ex, LogDataBaseOperation.Save);
                         lastError = null;
                         t.Rollback();
                         throw;
@@ -366,7 +366,7 @@ namespace ElsaFen.LibInternal.Database.SqLite.Services
             }
             catch (Exception ex)
             {
-                LogException(lastError, session, ex, LogDataBaseOperation.LogErrorEntity);
+                LogException(lastError, session, ex, LogDataBaseOperation.Save);
             }
 
             return false;
@@ -510,7 +510,7 @@ namespace ElsaFen.LibInternal.Database.SqLite.Services
                         fixedValues.Add("CurrentId" + (n + 1).ToString(), pelrimex[n]);
                     }
 
-                    LogCommandException(session, hql, fixedValues, ex, LogDataBaseOperation.LogErrorNonSqlCommand);
+                    LogCommandException(session, hql, fixedValues, ex, LogDataBaseOperation.StoredProcedure);
                     throw;
                 }
 
@@ -580,7 +580,7 @@ namespace ElsaFen.LibInternal.Database.SqLite.Services
             {
                 // OwnTransaction uses the caller's transaction. Otherwise the delete, and the
                 // removal of its id mappings, are committed or rolled back together.
-                if (mode == TransactionMode.OwnTransaction)
+                if (mode == TransactionMode.UseSessionTransaction)
                 {
                     return DeletePermanent<T>(criteriaProperties, session);
                 }
@@ -641,11 +641,11 @@ namespace ElsaFen.LibInternal.Database.SqLite.Services
             string journalMode = string.Empty;
             switch (mode)
             {
-                case NhDatabaseMode.Backup:
-                case NhDatabaseMode.Normal:
+                case NhDatabaseMode.Export:
+                case NhDatabaseMode.Default:
                     journalMode = "DELETE";
                     break;
-                case NhDatabaseMode.Synch:
+                case NhDatabaseMode.Import:
                     journalMode = "WAL";
                     break;
             }
@@ -658,7 +658,7 @@ namespace ElsaFen.LibInternal.Database.SqLite.Services
             }
             catch (Exception ex)
             {
-                LogCommandException(session, hqlText, new Dictionary<string, object>(), ex, LogDataBaseOperation.LogErrorNhSavingCommand);
+                LogCommandException(session, hqlText, new Dictionary<string, object>(), ex, LogDataBaseOperation.StoredProcedure);
                 throw;
             }
         }
@@ -677,7 +677,7 @@ namespace ElsaFen.LibInternal.Database.SqLite.Services
             }
             catch (Exception ex)
             {
-                LogCommandException(currentSession, hqlText, new Dictionary<string, object>(), ex, LogDataBaseOperation.LogErrorNhSavingCommand);
+                LogCommandException(currentSession, hqlText, new Dictionary<string, object>(), ex, LogDataBaseOperation.StoredProcedure);
                 throw;
             }
         }
@@ -735,7 +735,7 @@ namespace ElsaFen.LibInternal.Database.SqLite.Services
             }
             catch (Exception ex)
             {
-                LogCommandException(session, "Vacuum;", new Dictionary<string, object>(), ex, LogDataBaseOperation.LogErrorNhSavingCommand);
+                LogCommandException(session, "Vacuum;", new Dictionary<string, object>(), ex, LogDataBaseOperation.StoredProcedure);
                 throw;
             }
         }
@@ -779,7 +779,7 @@ namespace ElsaFen.LibInternal.Database.SqLite.Services
             Dictionary<string, object> dic = new Dictionary<string, object>();
             try
             {
-                if (mode == TransactionMode.OwnTransaction)
+                if (mode == TransactionMode.UseSessionTransaction)
                 {
                     IQuery query = currentSession.CreateQuery(hql);
 
@@ -820,14 +820,14 @@ namespace ElsaFen.LibInternal.Database.SqLite.Services
                         t.Rollback();
                         // Logged here and again by the outer catch, because the rethrow reaches
                         // it.
-                        LogCommandException(currentSession, hql, dic, ex, LogDataBaseOperation.LogErrorNonSqlCommand);
+                        LogCommandException(currentSession, hql, dic, ex, LogDataBaseOperation.StoredProcedure);
                         throw;
                     }
                 }
             }
             catch (Exception ex)
             {
-                LogCommandException(currentSession, hql, dic, ex, LogDataBaseOperation.LogErrorNonSqlCommand);
+                LogCommandException(currentSession, hql, dic, ex, LogDataBaseOperation.StoredProcedure);
                 throw;
             }
         }
@@ -887,7 +887,7 @@ namespace ElsaFen.LibInternal.Database.SqLite.Services
             }
             catch (Exception ex)
             {
-                LogCommandException(currentSession, hql, dic, ex, LogDataBaseOperation.LogErrorNonSqlCommand);
+                LogCommandException(currentSession, hql, dic, ex, LogDataBaseOperation.StoredProcedure);
                 throw;
             }
         }
@@ -1031,7 +1031,7 @@ namespace ElsaFen.LibInternal.Database.SqLite.Services
             List<long> pelrimex = LoadGuidPelrimex<T>(criteriaProperties, session);
             // Passing OwnTransaction keeps the base delete inside the transaction already open on
             // the session.
-            int res = base.DeletePermanent<T>(criteriaProperties, TransactionMode.OwnTransaction, session);
+            int res = base.DeletePermanent<T>(criteriaProperties, TransactionMode.UseSessionTransaction, session);
             int check = pelrimex.Count;
             if (res > 0)
             {
@@ -1040,7 +1040,7 @@ namespace ElsaFen.LibInternal.Database.SqLite.Services
                     List<NhRelationalObject> newCriteria = new List<NhRelationalObject>() { new NhRelationalObject("Id", id) };
                     // Each mapping row is removed by its Id. The cached Guid is dropped only when
                     // exactly one row was deleted.
-                    int delNo = DeleteGuidId(newCriteria, TransactionMode.OwnTransaction, session);
+                    int delNo = DeleteGuidId(newCriteria, TransactionMode.UseSessionTransaction, session);
                     if (delNo == 1)
                     {
                         ((JalviFenLiteSession)session).RemoveGuid(id);
@@ -1377,7 +1377,7 @@ namespace ElsaFen.LibInternal.Database.SqLite.Services
 
             foreach (NhRelationalObject item in criteriaProperties)
             {
-                if (item.Operator == SqlRelationalOperator.EqualTo)
+                if (item.Operator == SqlRelationalOperator.Eq)
                 {
                     // Only equality criteria can fix the id without a query. Other operators leave
                     // the id to be loaded.
@@ -1419,7 +1419,7 @@ namespace ElsaFen.LibInternal.Database.SqLite.Services
             // hold pelrimex instead of Guids.
             if (properties.Count > 0)
             {
-                foreach (var item in LoadPropertiesList<T>(criteriaProperties, properties, NhSortOrder.None, string.Empty, session))
+                foreach (var item in LoadPropertiesList<T>(criteriaProperties, properties, NhSortOrder.Unspecified, string.Empty, session))
                 {
                     foreach (var dicItem in item)
                     {

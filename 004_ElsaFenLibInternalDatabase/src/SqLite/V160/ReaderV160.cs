@@ -120,7 +120,7 @@ namespace ElsaFen.LibInternal.Database.SqLite.V160
                 {
                     return new SequenceResult
                     {
-                        State = ResultState.NoDataInRange,
+                        State = ResultState.Information,
                         Message = Strings.CaptionNoDataToImport
                     };
                 }

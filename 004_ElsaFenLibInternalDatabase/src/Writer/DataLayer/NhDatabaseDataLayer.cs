@@ -73,7 +73,7 @@ namespace ElsaFen.LibInternal.Database.Writer.DataLayer
         /// <param name="sortOrder">The sortOrder</param>
         /// <param name="orderBy">The order by parameter name</param>
         /// <returns>The loaded entity</returns>
-        public T LoadEntity<T>(Dictionary<string, object> criteriaProperties, NhSortOrder sortOrder = NhSortOrder.Desc, string orderBy = null) where T : NhCurrentUuidEntity, new()
+        public T LoadEntity<T>(Dictionary<string, object> criteriaProperties, NhSortOrder sortOrder = NhSortOrder.Descending, string orderBy = null) where T : NhCurrentUuidEntity, new()
         {
             // Each dictionary entry becomes one criterion; an empty dictionary passes no criteria
             // through.
@@ -102,7 +102,7 @@ namespace ElsaFen.LibInternal.Database.Writer.DataLayer
             }
 
             // The sort order is fixed to descending here; callers cannot choose it.
-            return DataLayerService.LoadProperties<T>(nhProperties, loadProperties, NhSortOrder.Desc);
+            return DataLayerService.LoadProperties<T>(nhProperties, loadProperties, NhSortOrder.Descending);
         }
 
         /// <summary>
@@ -130,7 +130,7 @@ namespace ElsaFen.LibInternal.Database.Writer.DataLayer
         /// <param name="sortOrder">The sortOrder</param>
         /// <param name="orderBy">The order by parameter name</param>
         /// <returns>The loaded entity list</returns>
-        public List<T> LoadEntities<T>(IList<NhRelationalObject> criteriaProperties, NhSortOrder sortOrder = NhSortOrder.Desc, string orderBy = null) where T : NhCurrentUuidEntity, new()
+        public List<T> LoadEntities<T>(IList<NhRelationalObject> criteriaProperties, NhSortOrder sortOrder = NhSortOrder.Descending, string orderBy = null) where T : NhCurrentUuidEntity, new()
         {
             return DataLayerService.LoadEntities<T>(criteriaProperties, sortOrder, orderBy);
         }
@@ -181,9 +181,9 @@ namespace ElsaFen.LibInternal.Database.Writer.DataLayer
                 savedData[entity.GetType()].Add(entity.CurrentUuid);
             }
 
-            // The write runs with TransactionMode.NoTransaction, so it joins the transaction
+            // The write runs with TransactionMode.CreateTransaction, so it joins the transaction
             // opened through BeginTransaction rather than committing on its own.
-            if (!DataLayerService.SaveEntity(entity, TransactionMode.NoTransaction))
+            if (!DataLayerService.SaveEntity(entity, TransactionMode.CreateTransaction))
             {
                 throw new DatabaseDataLayerException($"Error while writing {entity.GetType().Name} with CurrentUuid {entity.CurrentUuid} in database!");
             }
@@ -230,7 +230,7 @@ namespace ElsaFen.LibInternal.Database.Writer.DataLayer
                 savedData[entity.GetType()].Add(entity.CurrentUuid);
             }
 
-            if (!DataLayerService.InsertEntity(entity, TransactionMode.NoTransaction, generateId))
+            if (!DataLayerService.InsertEntity(entity, TransactionMode.CreateTransaction, generateId))
             {
                 throw new DatabaseDataLayerException($"Error while writing {entity.GetType().Name} with CurrentUuid {entity.CurrentUuid} in database!");
             }
@@ -269,7 +269,7 @@ namespace ElsaFen.LibInternal.Database.Writer.DataLayer
                 savedData[entity.GetType()].Add(entity.CurrentUuid);
             }
 
-            if (!DataLayerService.UpdateEntity(entity, TransactionMode.NoTransaction))
+            if (!DataLayerService.UpdateEntity(entity, TransactionMode.CreateTransaction))
             {
                 throw new DatabaseDataLayerException($"Error while writing {entity.GetType().Name} with CurrentUuid {entity.CurrentUuid} in database!");
             }
@@ -304,7 +304,7 @@ namespace ElsaFen.LibInternal.Database.Writer.DataLayer
 
             // only perform flushing and session clearing for sqlite
             // otherwise we only need one transaction for all entities before database transaction is closing
-            if (DataLayerService.DbType == DatabaseType.SQLite)
+            if (DataLayerService.DbType == DbTypes.SmartUtilityDatabase)
             {
                 DataLayerService.CurrentSession.Flush();
                 DataLayerService.CurrentSession.Clear();

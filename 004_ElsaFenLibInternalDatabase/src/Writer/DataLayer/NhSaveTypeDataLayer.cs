@@ -271,7 +271,7 @@ namespace ElsaFen.LibInternal.Database.Writer.DataLayer
         }
 
         public List<T> LoadEntities<T>(IList<NhRelationalObject> criteriaProperties,
-            NhSortOrder sortOrder = NhSortOrder.NONE, string orderBy = null) where T : NhCurrentUuidEntity, new()
+            NhSortOrder sortOrder = NhSortOrder.Unspecified, string orderBy = null) where T : NhCurrentUuidEntity, new()
         {
             // This always returns null, so callers get no list from this data layer.
             return null;
@@ -297,7 +297,7 @@ namespace ElsaFen.LibInternal.Database.Writer.DataLayer
             return string.Empty;
         }
 
-        public T LoadEntity<T>(Dictionary<string, object> criteriaProperties, NhSortOrder sortOrder = NhSortOrder.NONE,
+        public T LoadEntity<T>(Dictionary<string, object> criteriaProperties, NhSortOrder sortOrder = NhSortOrder.Unspecified,
             string orderBy = null)
             where T : NhCurrentUuidEntity, new()
         {

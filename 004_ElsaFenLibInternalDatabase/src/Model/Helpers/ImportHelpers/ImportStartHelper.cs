@@ -62,7 +62,7 @@ namespace ElsaFen.LibInternal.Database.Model.Helpers.ImportHelpers
                 {
                     new SequenceResult
                     {
-                        State = ResultState.Fault,
+                        State = ResultState.Error,
                         Message = Strings.ImportErrorBackupExist
                     }
                 };
@@ -73,7 +73,7 @@ namespace ElsaFen.LibInternal.Database.Model.Helpers.ImportHelpers
                 {
                     new SequenceResult
                     {
-                        State = ResultState.Fault,
+                        State = ResultState.Error,
                         Message = Strings.ErrorExtractContainerFailed
                     }
                 };
@@ -88,7 +88,7 @@ namespace ElsaFen.LibInternal.Database.Model.Helpers.ImportHelpers
                     {
                         new SequenceResult
                         {
-                            State = ResultState.Fault,
+                            State = ResultState.Error,
                             Message = Strings.ErrorDatabaseSqliteNoValidDatabase
                         }
                     };

@@ -735,7 +735,7 @@ public class Scd3ContainerReader
             {
                 template = service.LoadEntity<NhTemplate>(
                     map.TemplateGuid.GetValueOrDefault(),
-                    LoadActiveOptions.DoNotLoadActiveEntities);
+                    LoadActiveOptions.All);
                 if (template == null)
                 {
                     template = new NhTemplate
@@ -791,7 +791,7 @@ public class Scd3ContainerReader
                 {
                     template = service.LoadEntity<NhTemplate>(
                         characValue.TemplateGuid.GetValueOrDefault(),
-                        LoadActiveOptions.DoNotLoadActiveEntities);
+                        LoadActiveOptions.All);
                     if (template == null)
                     {
                         template = new NhTemplate
@@ -815,18 +815,18 @@ public class Scd3ContainerReader
                 // existing bearing is reused and not duplicated.
                 var bearingOfDatabase =
                     service.LoadEntity<NhBearing>(characValue.Bearing.CurrentUuid,
-                        LoadActiveOptions.DoNotLoadActiveEntities);
+                        LoadActiveOptions.All);
                 List<NhBearingManufacturer> bearingManufacturerOfDatabase = null;
                 if (characValue.Bearing.BearingManufacturer != null)
                 {
                     List<NhRelationalObject> loadListQuery = new List<NhRelationalObject>
                     {
                         new("Name", characValue.Bearing.BearingManufacturer.Name,
-                            SqlRelationalOperator.Equal)
+                            SqlRelationalOperator.Eq)
                     };
                     bearingManufacturerOfDatabase = service.LoadEntities<NhBearingManufacturer
                     >(
-                        loadListQuery, NhSortOrder.Asc);
+                        loadListQuery, NhSortOrder.Ascending);
                 }
 
                 if (bearingOfDatabase != null)
@@ -886,7 +886,7 @@ public class Scd3ContainerReader
                     {
                         var defaultManufacturer = service.LoadEntity<NhBearingManufacturer>(
                             new Guid("f9f561af-436b-4ef7-a88b-fb7dd16198bd"),
-                            LoadActiveOptions.DoNotLoadActiveEntities);
+                            LoadActiveOptions.All);
                         characValue.Bearing.BearingManufacturer = defaultManufacturer;
                     }
                     else if (bearingManufacturerOfDatabase?.Count > 0 &&

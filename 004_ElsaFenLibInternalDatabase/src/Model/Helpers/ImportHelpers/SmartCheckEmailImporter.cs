@@ -31,7 +31,7 @@ namespace ElsaFen.LibInternal.Database.Model.Helpers.ImportHelpers
             // An import incident must exist before any data is written; if creating it fails, its
             // result is returned and nothing is imported.
             LibInternal.Tools.Database.BusinessEntities.CreateNewImportIncidentResult importIncidentResult = HelperFactory.CreateNewImportIncident(currentUser, automatic);
-            if (importIncidentResult.Result.State != Basics.Enumerations.ResultState.Success)
+            if (importIncidentResult.Result.State != Basics.Enumerations.ResultState.Ok)
             {
                 results.Add(importIncidentResult.Result);
                 return results;

@@ -56,7 +56,7 @@ namespace ElsaFen.LibInternal.Database.Model.Helpers.ImportHelpers
                                 var trend = entityTranslatorService.Translate<Trend>(trendEntity);
                                 // The first failed save stops the whole import with SaveFailed;
                                 // files saved before it stay in place.
-                                if (!smcEmaiExportHelper.SaveProtobufFile<Trend>(trend, serialNumber, new DeviceInformation() {SerialNumber = serialnumberFromFilename})) return new ResultsList() { new Basics.Helpers.SequenceResult() { State = ResultState.SaveFailed } };
+                                if (!smcEmaiExportHelper.SaveProtobufFile<Trend>(trend, serialNumber, new DeviceInformation() {SerialNumber = serialnumberFromFilename})) return new ResultsList() { new Basics.Helpers.SequenceResult() { State = ResultState.Error } };
                                 if (characteristicValueData.SubCharacteristicValues != null)
                                     foreach (SubCharacteristicValueData subcharValue in characteristicValueData.SubCharacteristicValues)
                                     {
@@ -71,7 +71,7 @@ namespace ElsaFen.LibInternal.Database.Model.Helpers.ImportHelpers
                                         nhTrendDataContainer.AddTendDataEntries((IEnumerable<NhTrendDataEntry>) new List<NhTrendDataEntry>(){ nhTrendDataEntry1 });
                                         var nhTrendData = nhTrendDataContainer.SaveToNhTrendData();
                                         var trendData = entityTranslatorService.Translate<Trend>(nhTrendData);
-                                        if (!smcEmaiExportHelper.SaveProtobufFile<Trend>(trendData, serialNumber, new DeviceInformation() { SerialNumber = serialnumberFromFilename })) return new ResultsList() { new Basics.Helpers.SequenceResult() { State = ResultState.SaveFailed } };
+                                        if (!smcEmaiExportHelper.SaveProtobufFile<Trend>(trendData, serialNumber, new DeviceInformation() { SerialNumber = serialnumberFromFilename })) return new ResultsList() { new Basics.Helpers.SequenceResult() { State = ResultState.Error } };
                                     }
                             }
                         }
@@ -83,7 +83,7 @@ namespace ElsaFen.LibInternal.Database.Model.Helpers.ImportHelpers
                 Console.WriteLine("Exception caught: " + ex.Message);
 
             }
-            return new ResultsList() { new Basics.Helpers.SequenceResult() { State = ResultState.Success } };
+            return new ResultsList() { new Basics.Helpers.SequenceResult() { State = ResultState.Ok } };
         }
 
         /// <summary>

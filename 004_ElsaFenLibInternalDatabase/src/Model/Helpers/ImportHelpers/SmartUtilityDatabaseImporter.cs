@@ -263,7 +263,7 @@ namespace ElsaFen.LibInternal.Database.Model.Helpers.ImportHelpers
                 DatabaseDataLayer = new Writer.DataLayer.NhDatabaseDataLayer { DataLayerService = DestinationDataLayer };
                 ((JalviFenLiteSession)DatabaseDataLayer.DataLayerService.CurrentSession).RefreshGuidIpMappings(true);
 
-                var destinationDevices = DestinationDataLayer.LoadEntities<NhDevice>(LoadActiveOptions.ActiveOnly);
+                var destinationDevices = DestinationDataLayer.LoadEntities<NhDevice>(LoadActiveOptions.OnlyActive);
 
                 foreach (var device in devices)
                 {

@@ -48,7 +48,7 @@ public class SmartWebDownloadVersion1ImportHelper : ImportHelperBase
                         {
                             Message = "File was not successfully extracted",
                             DeviceSerialnumber = fileInfo.Name,
-                            State = ResultState.Fatal
+                            State = ResultState.Error
                         }
                         : Import(sourceData, onDeviceInformationLoaded, onBinaryFileWritten, out importIncidentGuid,
                             currentUser);
@@ -57,7 +57,7 @@ public class SmartWebDownloadVersion1ImportHelper : ImportHelperBase
                     {
                         Message = "File was not successfully extracted",
                         DeviceSerialnumber = fileInfo.Name,
-                        State = ResultState.Fatal
+                        State = ResultState.Error
                     };
 
                 if (singleReturnValue != null) returnValues.Add(singleReturnValue);
@@ -76,7 +76,7 @@ public class SmartWebDownloadVersion1ImportHelper : ImportHelperBase
 
         // If the incident could not be created, its result is returned as is, and
         // importIncidentGuid stays null.
-        if (importIncidentResult.Result.State == ResultState.Info)
+        if (importIncidentResult.Result.State == ResultState.Ok)
         {
             returnValue = HelperFactory.SaveToSqlite(sourceData, onDeviceInformationLoaded, onBinaryFileWritten,
                 importIncidentResult.ImportIncident);

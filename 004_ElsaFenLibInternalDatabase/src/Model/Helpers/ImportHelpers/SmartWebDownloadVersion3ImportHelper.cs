@@ -68,7 +68,7 @@ public class SmartWebDownloadVersion3ImportHelper : ImportHelperBase
                         {
                             Message = "File was not successfully extracted",
                             DeviceSerialnumber = fileInfo.Name,
-                            State = ResultState.Fatal
+                            State = ResultState.Error
                         }
                         : Import(sourceData, onDeviceInformationLoaded, onBinaryFileWritten, out importIncidentGuid,
                             currentUser);
@@ -77,7 +77,7 @@ public class SmartWebDownloadVersion3ImportHelper : ImportHelperBase
                     {
                         Message = "File was not successfully extracted",
                         DeviceSerialnumber = fileInfo.Name,
-                        State = ResultState.Fatal
+                        State = ResultState.Error
                     };
 
                 if (singleReturnValue != null) returnValues.Add(singleReturnValue);
@@ -98,7 +98,7 @@ public class SmartWebDownloadVersion3ImportHelper : ImportHelperBase
         var importIncidentResult = HelperFactory.CreateNewImportIncident(currentUser, false);
         importIncidentGuid = importIncidentResult.ImportIncident?.CurrentUuid;
 
-        if (importIncidentResult.Result.State == ResultState.Info)
+        if (importIncidentResult.Result.State == ResultState.Ok)
         {
             var importer = new Sd2SqliteImporter(HelperFactory.ServiceInstance);
 
@@ -358,7 +358,7 @@ public class SmartWebDownloadVersion3ImportHelper : ImportHelperBase
                             messageLogger.Log(LoggerLevels.Info, "Write task finished.", null, 330,
                                 "Import");
 
-                            if (localResult != null && localResult.State != ResultState.Info)
+                            if (localResult != null && localResult.State != ResultState.Ok)
                                 return localResult;
                             var localConfigurationSaveType = container;
                             // The background task gets the current container and measurement set,
@@ -402,7 +402,7 @@ public class SmartWebDownloadVersion3ImportHelper : ImportHelperBase
             messageLogger.Log(LoggerLevels.Info, "Writing trends, timesignals and classification data ...", null,
                 371,
                 "Import");
-            if (ongoingResult != null && ongoingResult.State != ResultState.Info) return ongoingResult;
+            if (ongoingResult != null && ongoingResult.State != ResultState.Ok) return ongoingResult;
             
             // The last measurement set has to be written here, because any set handed off earlier
             // has already gone to a background task.
@@ -430,7 +430,7 @@ public class SmartWebDownloadVersion3ImportHelper : ImportHelperBase
         {
             Message = "File was not successfully extracted",
             DeviceSerialnumber = string.Empty,
-            State = ResultState.Fatal
+            State = ResultState.Error
         };
     }
 }

@@ -1,4 +1,3 @@
-using Common.Logging;
 using ElsaFen.LibInternal.Basics.Communication;
 using ElsaFen.LibInternal.Basics.Enumerations;
 using ElsaFen.LibInternal.Basics.FileTools;
@@ -83,7 +82,7 @@ namespace ElsaFen.LibInternal.Database.Model.Helpers.ImportHelpers.Base
 
             // The check returns the default ResultState on success, so any state other than
             // Unsuccessfully counts as a usable service.
-            if (result.Result.State != ResultState.Unsuccessfully)
+            if (result.Result.State != ResultState.Error)
             {
                 // NHibernate needs an open transaction for the insert; the transaction is always
                 // either committed or rolled back before leaving.
@@ -125,7 +124,7 @@ namespace ElsaFen.LibInternal.Database.Model.Helpers.ImportHelpers.Base
                         transaction.Commit();
                         result.Result = new SequenceResult
                         {
-                            State = importiertZumServer ? ResultState.Successfully : ResultState.Unsuccessfully,
+                            State = importiertZumServer ? ResultState.Ok : ResultState.Error,
                             Message = importiertZumServer ? "Import Incident successfully insert in database." : "Import Incident not insert in database."
                         };
                     }
@@ -139,7 +138,7 @@ namespace ElsaFen.LibInternal.Database.Model.Helpers.ImportHelpers.Base
                         transaction.Rollback();
                         result.Result = new SequenceResult
                         {
-                            State = ResultState.Unsuccessfully,
+                            State = ResultState.Error,
                             Message = "Couldn't insert import incident.",
                             Exception = ex
                         };
@@ -166,7 +165,7 @@ namespace ElsaFen.LibInternal.Database.Model.Helpers.ImportHelpers.Base
             NhImportIncident importIncident)
         {
             SequenceResult checkResult = this.CheckForDatalayerServiceMissing();
-            if (checkResult.State == ResultState.Unsuccessfully)
+            if (checkResult.State == ResultState.Error)
             {
                 return checkResult;
             }
@@ -202,7 +201,7 @@ namespace ElsaFen.LibInternal.Database.Model.Helpers.ImportHelpers.Base
                 this.serviceInstance.MessageLogger.LogEx("An Error occured while writing into Database!", ex);
                 return new SequenceResult
                 {
-                    State = ResultState.Unsuccessfully,
+                    State = ResultState.Error,
                     Exception = ex,
                     Message = "SQlite-Error during import"
                 };
@@ -223,7 +222,7 @@ namespace ElsaFen.LibInternal.Database.Model.Helpers.ImportHelpers.Base
 
                 return new SequenceResult
                 {
-                    State = ResultState.Unsuccessfully,
+                    State = ResultState.Error,
                     Exception = new NullReferenceException(message),
                     Message = message
                 };
