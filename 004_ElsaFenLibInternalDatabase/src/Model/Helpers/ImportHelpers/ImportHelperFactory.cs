@@ -28,29 +28,28 @@ namespace ElsaFen.LibInternal.Database.Model.Helpers.ImportHelpers
                 return new ResultsList { new SequenceResult { State = ResultState.FileNotFound, Message = "File was not successfully extracted" } };
             }
 
-            // The files of the extraction folder, by extension.
-            var files = new SortedDictionary<string, List<FileInfo>>();
-            foreach (var group in new DirectoryInfo(directory).GetFiles().GroupBy(f => f.Extension.ToLowerInvariant()))
-            {
-                files.Add(group.Key, group.ToList());
-            }
+            // The files of the extraction folder, under the destination folder, where the
+            // importers save what they make of them.
+            var extracted = new DirectoryInfo(directory).GetFiles().ToList();
+            var files = new SortedDictionary<string, List<FileInfo>> { { path ?? directory, extracted } };
 
-            return CreateImporter(files).ImportType(files, importType, out importIncidentGuid, currentUser, automatic, service, sourceData, onDeviceInformationLoaded, onBinaryFileWritten, secret);
+            return CreateImporter(extracted).ImportType(files, importType, out importIncidentGuid, currentUser, automatic, service, sourceData, onDeviceInformationLoaded, onBinaryFileWritten, secret);
         }
 
-        private static IImportHelper CreateImporter(SortedDictionary<string, List<FileInfo>> files)
+        private static IImportHelper CreateImporter(List<FileInfo> files)
         {
-            if (files.ContainsKey(".scdc"))
+            bool Has(string extension) => files.Exists(f => f.Extension.Equals(extension, StringComparison.OrdinalIgnoreCase));
+            if (Has(".scdc"))
             {
                 return new SmartCheckEmailImporter();
             }
 
-            if (files.ContainsKey(".scjd"))
+            if (Has(".scjd"))
             {
                 return new SmartCheckEmailJobDataImporter();
             }
 
-            if (files.ContainsKey(".scd3"))
+            if (Has(".scd3"))
             {
                 return new SmartWebDownloadVersion3ImportHelper();
             }
