@@ -948,7 +948,7 @@ namespace ElsaFen.LibInternal.Database.Model.Services
 				throw exception;
 			}
 
-			MessageLogger.LogEx(message, exception);
+			MessageLogger.LogEx(message, exception, true);
 		}
 
 		private static string HidePassword(string connectionString)

@@ -139,7 +139,7 @@ namespace ElsaFen.LibInternal.Database.SqLite.Helper
             {
                 // Load failures are logged and reported as false rather than thrown.
                 InternalLoggerService.GetLogger(new SqliteHelper().LoggerName)
-                    ?.LogEx("Load db", e, true, false, TraceEventType.Error, "LoadDb");
+                    ?.LogEx("Load db", e, true);
             }
 
             return false;

@@ -95,7 +95,7 @@ namespace ElsaFen.LibInternal.Database.SqLite.Helper
             {
                 var messageLogger = ServiceAggregator.Get<IMessageLogger>();
 
-                messageLogger?.LogEx(ex.Message, ex, logToConsole: true);
+                messageLogger?.LogEx(ex.Message, ex, true);
 
                 return false;
             }
@@ -132,7 +132,7 @@ namespace ElsaFen.LibInternal.Database.SqLite.Helper
             {
                 var messageLogger = ServiceAggregator.Get<IMessageLogger>();
 
-                messageLogger?.LogEx(ex.Message, ex, logToConsole: true);
+                messageLogger?.LogEx(ex.Message, ex, true);
 
                 return false;
             }
@@ -239,7 +239,7 @@ namespace ElsaFen.LibInternal.Database.SqLite.Helper
                             {
                                 var messageLogger = ServiceAggregator.Get<IMessageLogger>();
 
-                                messageLogger?.LogEx(ex.Message, ex, logToConsole: true);
+                                messageLogger?.LogEx(ex.Message, ex, true);
                                 tr.Rollback();
                                 return false;
                             }
@@ -252,7 +252,7 @@ namespace ElsaFen.LibInternal.Database.SqLite.Helper
             {
                 var messageLogger = ServiceAggregator.Get<IMessageLogger>();
 
-                messageLogger?.LogEx(ex.Message, ex, logToConsole: true);
+                messageLogger?.LogEx(ex.Message, ex, true);
                 return false;
             }
         }
@@ -304,7 +304,7 @@ namespace ElsaFen.LibInternal.Database.SqLite.Helper
             {
                 var messageLogger = ServiceAggregator.Get<IMessageLogger>();
 
-                messageLogger?.LogEx(ex.Message, ex, logToConsole: true);
+                messageLogger?.LogEx(ex.Message, ex, true);
                 return new Dictionary<Guid, HashSet<DateTime>>();
             }
 
@@ -357,7 +357,7 @@ namespace ElsaFen.LibInternal.Database.SqLite.Helper
             {
                 var messageLogger = ServiceAggregator.Get<IMessageLogger>();
 
-                messageLogger?.LogEx(ex.Message, ex, logToConsole: true);
+                messageLogger?.LogEx(ex.Message, ex, true);
                 return new Dictionary<string, Guid>();
             }
 
@@ -408,7 +408,7 @@ namespace ElsaFen.LibInternal.Database.SqLite.Helper
             {
                 var messageLogger = ServiceAggregator.Get<IMessageLogger>();
 
-                messageLogger?.LogEx(ex.Message, ex, logToConsole: true);
+                messageLogger?.LogEx(ex.Message, ex, true);
                 return new Dictionary<Guid, HashSet<DateTime>>();
             }
 
@@ -462,7 +462,7 @@ namespace ElsaFen.LibInternal.Database.SqLite.Helper
             {
                 var messageLogger = ServiceAggregator.Get<IMessageLogger>();
 
-                messageLogger?.LogEx(ex.Message, ex, logToConsole: true);
+                messageLogger?.LogEx(ex.Message, ex, true);
                 return new Dictionary<string, Guid>();
             }
 
@@ -513,7 +513,7 @@ namespace ElsaFen.LibInternal.Database.SqLite.Helper
             {
                 var messageLogger = ServiceAggregator.Get<IMessageLogger>();
 
-                messageLogger?.LogEx(ex.Message, ex, logToConsole: true);
+                messageLogger?.LogEx(ex.Message, ex, true);
                 return new Dictionary<Guid, HashSet<DateTime>>();
             }
 
@@ -569,7 +569,7 @@ namespace ElsaFen.LibInternal.Database.SqLite.Helper
             {
                 var messageLogger = ServiceAggregator.Get<IMessageLogger>();
 
-                messageLogger?.LogEx(ex.Message, ex, logToConsole: true);
+                messageLogger?.LogEx(ex.Message, ex, true);
                 return new Dictionary<Guid, HashSet<Tuple<Guid, string>>>();
             }
 
@@ -641,7 +641,7 @@ namespace ElsaFen.LibInternal.Database.SqLite.Helper
                             {
                                 var messageLogger = ServiceAggregator.Get<IMessageLogger>();
 
-                                messageLogger?.LogEx(ex.Message, ex, logToConsole: true);
+                                messageLogger?.LogEx(ex.Message, ex, true);
                                 tr.Rollback();
                                 return false;
                             }
@@ -653,7 +653,7 @@ namespace ElsaFen.LibInternal.Database.SqLite.Helper
             {
                 var messageLogger = ServiceAggregator.Get<IMessageLogger>();
 
-                messageLogger?.LogEx(ex.Message, ex, logToConsole: true);
+                messageLogger?.LogEx(ex.Message, ex, true);
                 return false;
             }
         }
@@ -703,7 +703,7 @@ namespace ElsaFen.LibInternal.Database.SqLite.Helper
             {
                 var messageLogger = ServiceAggregator.Get<IMessageLogger>();
 
-                messageLogger?.LogEx(ex.Message, ex, logToConsole: true);
+                messageLogger?.LogEx(ex.Message, ex, true);
                 return new Dictionary<Guid, HashSet<Guid>>();
             }
 
@@ -827,7 +827,7 @@ namespace ElsaFen.LibInternal.Database.SqLite.Helper
             {
                 var messageLogger = ServiceAggregator.Get<IMessageLogger>();
 
-                messageLogger?.LogEx(ex.Message, ex, logToConsole: true);
+                messageLogger?.LogEx(ex.Message, ex, true);
                 return new Dictionary<Guid, Dictionary<Guid, object[]>>();
             }
 
@@ -927,7 +927,7 @@ namespace ElsaFen.LibInternal.Database.SqLite.Helper
             {
                 var messageLogger = ServiceAggregator.Get<IMessageLogger>();
 
-                messageLogger?.LogEx(ex.Message, ex, logToConsole: true);
+                messageLogger?.LogEx(ex.Message, ex, true);
                 // Any failure yields a single placeholder entry flagged SystemFailure rather than
                 // an empty list, so callers can show the bad file.
                 deviceInfoList.Add(new DeviceInformation()
@@ -1123,7 +1123,7 @@ namespace ElsaFen.LibInternal.Database.SqLite.Helper
             {
                 var messageLogger = ServiceAggregator.Get<IMessageLogger>();
 
-                messageLogger?.LogEx(ex.Message, ex, logToConsole: true);
+                messageLogger?.LogEx(ex.Message, ex, true);
                 return 0;
             }
         }
@@ -1228,7 +1228,7 @@ namespace ElsaFen.LibInternal.Database.SqLite.Helper
             {
                 var messageLogger = ServiceAggregator.Get<IMessageLogger>();
 
-                messageLogger?.LogEx(ex.Message, ex, logToConsole: true);
+                messageLogger?.LogEx(ex.Message, ex, true);
                 return false;
             }
         }
@@ -1279,7 +1279,7 @@ namespace ElsaFen.LibInternal.Database.SqLite.Helper
             {
                 var messageLogger = ServiceAggregator.Get<IMessageLogger>();
 
-                messageLogger?.LogEx(ex.Message, ex, logToConsole: true);
+                messageLogger?.LogEx(ex.Message, ex, true);
                 return 0;
             }
             finally

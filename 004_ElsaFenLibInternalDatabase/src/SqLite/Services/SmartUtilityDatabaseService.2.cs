@@ -203,7 +203,7 @@ namespace ElsaFen.LibInternal.Database.SqLite.Services
                 }
                 catch (Exception DbEx)
                 {
-                    ServiceAggregator.Get<IMessageLogger>()?.LogEx(DbEx.Message, DbEx);
+                    ServiceAggregator.Get<IMessageLogger>()?.LogEx(DbEx.Message, DbEx, true);
                 }
 
             return false;
@@ -255,7 +255,7 @@ namespace ElsaFen.LibInternal.Database.SqLite.Services
             }
             catch (Exception exc)
             {
-                ServiceAggregator.Get<IMessageLogger>()?.LogEx(exc.Message, exc);
+                ServiceAggregator.Get<IMessageLogger>()?.LogEx(exc.Message, exc, true);
             }
 
             // True only if cache rows were redirected. An error in the update or the delete is

@@ -572,7 +572,7 @@ namespace ElsaFen.LibInternal.Database.SqLite.Services
 				// The reason goes out in the second call, as e.Message with the exception. The
 				// method then returns normally.
 				ServiceAggregator.Get<IMessageLogger>()?.Log(LoggerLevels.Error, "Database repair failed. Reason: ");
-				ServiceAggregator.Get<IMessageLogger>()?.LogEx(e.Message, e);
+				ServiceAggregator.Get<IMessageLogger>()?.LogEx(e.Message, e, true);
 			}
 		}
 	}

@@ -364,7 +364,7 @@ namespace ElsaFen.LibInternal.Database.Writer.DataLayer
         /// <param name="ex">The exception</param>
         public void LogEx(string errorMessage, Exception ex)
         {
-            DataLayerService.MessageLogger.LogEx(errorMessage, ex);
+            DataLayerService.MessageLogger.LogEx(errorMessage, ex, true);
         }
 
         /// <summary>

@@ -294,7 +294,7 @@ namespace ElsaFen.LibInternal.Database.Model.Helpers.ImportHelpers {
                 measuredDataReadWriteType.MeasurementDatas.Add(measurementData);
             }
             catch (Exception ex) {
-                ServiceAggregator.Get<IMessageLogger>()?.LogEx($"AddMeasurementData: {ex.Message}", ex);
+                ServiceAggregator.Get<IMessageLogger>()?.LogEx($"AddMeasurementData: {ex.Message}", ex, true);
             }
         }
 

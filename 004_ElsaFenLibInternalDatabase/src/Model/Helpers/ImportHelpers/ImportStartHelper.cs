@@ -428,7 +428,7 @@ namespace ElsaFen.LibInternal.Database.Model.Helpers.ImportHelpers
             }
             catch (Exception e)
             {
-                ServiceAggregator.Get<IMessageLogger>().LogEx(Strings.ErrorCantCopyFiles, e);
+                ServiceAggregator.Get<IMessageLogger>().LogEx(Strings.ErrorCantCopyFiles, e, true);
                 // On failure null is returned. Callers then continue with a null database path.
                 return null;
             }

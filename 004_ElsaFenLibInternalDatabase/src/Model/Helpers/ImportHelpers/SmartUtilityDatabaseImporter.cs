@@ -92,7 +92,7 @@ namespace ElsaFen.LibInternal.Database.Model.Helpers.ImportHelpers
                 }
                 catch (Exception e)
                 {
-                    Logger.LogEx("Couldn't create backup.", e);
+                    Logger.LogEx("Couldn't create backup.", e, true);
                     return false;
                 }
                 LogTime("It took {0} seconds to create a backup");
@@ -305,7 +305,7 @@ namespace ElsaFen.LibInternal.Database.Model.Helpers.ImportHelpers
             }
             catch (Exception e)
             {
-                Logger.LogEx("Error while loading databases", e);
+                Logger.LogEx("Error while loading databases", e, true);
                 return false;
             }
         }
@@ -319,7 +319,7 @@ namespace ElsaFen.LibInternal.Database.Model.Helpers.ImportHelpers
             }
             catch (Exception e)
             {
-                Logger.LogEx("Error while fixing entity references", e);
+                Logger.LogEx("Error while fixing entity references", e, true);
                 return false;
             }
         }
@@ -356,7 +356,7 @@ namespace ElsaFen.LibInternal.Database.Model.Helpers.ImportHelpers
             }
             catch (Exception e)
             {
-                Logger.LogEx("Error while merging binary data", e);
+                Logger.LogEx("Error while merging binary data", e, true);
                 return false;
             }
         }

@@ -134,7 +134,7 @@ namespace ElsaFen.LibInternal.Database.Model.Helpers.ImportHelpers.Base
                         result.ImportIncident = null;
                         // The incident is cleared before logging so callers never receive an
                         // incident whose insert was rolled back.
-                        this.serviceInstance.MessageLogger.LogEx("An Error occured while writing into Database!", ex);
+                        this.serviceInstance.MessageLogger.LogEx("An Error occured while writing into Database!", ex, true);
                         transaction.Rollback();
                         result.Result = new SequenceResult
                         {
@@ -198,7 +198,7 @@ namespace ElsaFen.LibInternal.Database.Model.Helpers.ImportHelpers.Base
             }
             catch (Exception ex)
             {
-                this.serviceInstance.MessageLogger.LogEx("An Error occured while writing into Database!", ex);
+                this.serviceInstance.MessageLogger.LogEx("An Error occured while writing into Database!", ex, true);
                 return new SequenceResult
                 {
                     State = ResultState.Error,
