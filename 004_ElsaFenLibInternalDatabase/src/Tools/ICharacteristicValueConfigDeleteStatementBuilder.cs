@@ -1,4 +1,3 @@
-using ElsaFen.LibInternal.Database.Model.Mapping;
 using ElsaFen.LibInternal.Globalization;
 using ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities;
 using ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Base;
