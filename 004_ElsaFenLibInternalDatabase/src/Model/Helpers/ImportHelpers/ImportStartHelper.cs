@@ -62,7 +62,7 @@ namespace ElsaFen.LibInternal.Database.Model.Helpers.ImportHelpers
                 {
                     new SequenceResult
                     {
-                        State = ResultState.Fault,
+                        State = ResultState.Error,
                         Message = Strings.ImportErrorBackupExist
                     }
                 };
@@ -73,7 +73,7 @@ namespace ElsaFen.LibInternal.Database.Model.Helpers.ImportHelpers
                 {
                     new SequenceResult
                     {
-                        State = ResultState.Fault,
+                        State = ResultState.Error,
                         Message = Strings.ErrorExtractContainerFailed
                     }
                 };
@@ -88,7 +88,7 @@ namespace ElsaFen.LibInternal.Database.Model.Helpers.ImportHelpers
                     {
                         new SequenceResult
                         {
-                            State = ResultState.Fault,
+                            State = ResultState.Error,
                             Message = Strings.ErrorDatabaseSqliteNoValidDatabase
                         }
                     };
@@ -428,7 +428,7 @@ namespace ElsaFen.LibInternal.Database.Model.Helpers.ImportHelpers
             }
             catch (Exception e)
             {
-                ServiceAggregator.Get<IMessageLogger>().LogEx(Strings.ErrorCantCopyFiles, e);
+                ServiceAggregator.Get<IMessageLogger>().LogEx(Strings.ErrorCantCopyFiles, e, true);
                 // On failure null is returned. Callers then continue with a null database path.
                 return null;
             }
