@@ -77,7 +77,7 @@ namespace ElsaFen.LibInternal.Database.Model.Helpers.ImportHelpers
                 // this gives users the opportunity to restore previous backup and try to run the merge again
                 if (BackupHelper.BackupExists(persistentBackupDir))
                 {
-                    Logger.Log(LoggerLevels.LEVEL_ERROR, Strings.MergeErrorBackupExist);
+                    Logger.Log(LoggerLevels.Error, Strings.MergeErrorBackupExist);
                     return false;
                 }
 
@@ -86,13 +86,13 @@ namespace ElsaFen.LibInternal.Database.Model.Helpers.ImportHelpers
                 {
                     if (!BackupHelper.CreateBackup(persistentBackupDir, out backupResult, destinationDbPath))
                     {
-                        Logger.Log(LoggerLevels.LEVEL_ERROR, "Couldn't create backup.");
+                        Logger.Log(LoggerLevels.Error, "Couldn't create backup.");
                         return false;
                     }
                 }
                 catch (Exception e)
                 {
-                    Logger.LogEx("Couldn't create backup.", e);
+                    Logger.LogEx("Couldn't create backup.", e, true);
                     return false;
                 }
                 LogTime("It took {0} seconds to create a backup");
@@ -263,7 +263,7 @@ namespace ElsaFen.LibInternal.Database.Model.Helpers.ImportHelpers
                 DatabaseDataLayer = new Writer.DataLayer.NhDatabaseDataLayer { DataLayerService = DestinationDataLayer };
                 ((JalviFenLiteSession)DatabaseDataLayer.DataLayerService.CurrentSession).RefreshGuidIpMappings(true);
 
-                var destinationDevices = DestinationDataLayer.LoadEntities<NhDevice>(LoadActiveOptions.ActiveOnly);
+                var destinationDevices = DestinationDataLayer.LoadEntities<NhDevice>(LoadActiveOptions.OnlyActive);
 
                 foreach (var device in devices)
                 {
@@ -271,7 +271,7 @@ namespace ElsaFen.LibInternal.Database.Model.Helpers.ImportHelpers
                     if (QBDeviceIdentifier.IsDefectQB(databaseDevice))
                     {
                         DisposeDatabase();
-                        Logger.Log(LoggerLevels.LEVEL_ERROR,
+                        Logger.Log(LoggerLevels.Error,
                             "Couldn't merge SmartQB device with a possibly defective firmware!");
                         return false;
                     }
@@ -283,7 +283,7 @@ namespace ElsaFen.LibInternal.Database.Model.Helpers.ImportHelpers
                         d.BaseUuid != databaseDevice.BaseUuid && d.CurrentUuid == databaseDevice.CurrentUuid))
                     {
                         DisposeDatabase();
-                        Logger.Log(LoggerLevels.LEVEL_ERROR,
+                        Logger.Log(LoggerLevels.Error,
                             "A device with the same current uuid but a different base uuid already exist!");
                         return false;
                     }
@@ -305,7 +305,7 @@ namespace ElsaFen.LibInternal.Database.Model.Helpers.ImportHelpers
             }
             catch (Exception e)
             {
-                Logger.LogEx("Error while loading databases", e);
+                Logger.LogEx("Error while loading databases", e, true);
                 return false;
             }
         }
@@ -319,7 +319,7 @@ namespace ElsaFen.LibInternal.Database.Model.Helpers.ImportHelpers
             }
             catch (Exception e)
             {
-                Logger.LogEx("Error while fixing entity references", e);
+                Logger.LogEx("Error while fixing entity references", e, true);
                 return false;
             }
         }
@@ -356,7 +356,7 @@ namespace ElsaFen.LibInternal.Database.Model.Helpers.ImportHelpers
             }
             catch (Exception e)
             {
-                Logger.LogEx("Error while merging binary data", e);
+                Logger.LogEx("Error while merging binary data", e, true);
                 return false;
             }
         }
@@ -397,7 +397,7 @@ namespace ElsaFen.LibInternal.Database.Model.Helpers.ImportHelpers
                 }
                 else
                 {
-                    Logger.Log(LoggerLevels.LEVEL_WARNING,
+                    Logger.Log(LoggerLevels.Warning,
                         "Found duplicate key in source s2c container!");
                 }
             }
@@ -531,7 +531,7 @@ namespace ElsaFen.LibInternal.Database.Model.Helpers.ImportHelpers
                             // success.
                             if (destFileName.Length > 260)
                             {
-                                Logger.Log(LoggerLevels.LEVEL_ERROR,
+                                Logger.Log(LoggerLevels.Error,
                                     "The file path for binary files is too long. Please choose another destination directory.");
                                 return;
                             }
