@@ -73,8 +73,8 @@ namespace ElsaFen.SmartUtility.Controllers
         public void RunAndInitialize()
         {
             // single load data and rescan folder are allowed, if it is not a backup
-            if (((CommunicationUseCase == CommunicationUseCases.LoadData) ||
-                    (CommunicationUseCase == CommunicationUseCases.RescanFolder)) &&
+            if (((CommunicationUseCase == CommunicationUseCases.SuLoadData) ||
+                    (CommunicationUseCase == CommunicationUseCases.SuRescanFolder)) &&
                 ApplicationHelper.HasBackup)
             {
                 // The import is refused while a backup exists, and the check runs before any view
@@ -147,12 +147,12 @@ namespace ElsaFen.SmartUtility.Controllers
                 {
                     // For this use case and several others the helper adds the pages and returns
                     // the title to use.
-                    case CommunicationUseCases.LoadConfiguration:
+                    case CommunicationUseCases.SuLoadConfig:
                         WizardModel.CommunicationSuLoadConfigurationModel = new CommunicationLoadConfigurationModel();
                         WizardTitle = CommunicationControllerHelper.AddSuLoadConfigPages(viewModel);
                         break;
 
-                    case CommunicationUseCases.LoadData:
+                    case CommunicationUseCases.SuLoadData:
                         WizardModel.CommunicationSuLoadDataModel = new CommunicationLoadDataModelWithViewer(new RescanFolderHelper(), ServiceAggregator.Get<IViewerShowHelper>(), new SqliteDatabaseFileHelper());
                         WizardTitle = Strings.CaptionCommunicationLoadDataTitle;
 
@@ -169,7 +169,7 @@ namespace ElsaFen.SmartUtility.Controllers
                         viewModel.WindowName = "LoadDataWizard";
                         break;
 
-                    case CommunicationUseCases.SendConfiguration:
+                    case CommunicationUseCases.SuSendConfig:
                         WizardModel.CommunicationSuSendConfigurationModel = new CommunicationSendConfigurationModel();
                         WizardTitle = Strings.HintWizardResultPageSendConfigurationTitle;
 
@@ -180,19 +180,19 @@ namespace ElsaFen.SmartUtility.Controllers
                         viewModel.WindowName = "SendConfigurationWizard";
                         break;
 
-                    case CommunicationUseCases.BrowseToSensor:
+                    case CommunicationUseCases.SuBrowseToSensor:
                         WizardModel.CommunicationSuBrowseToSensorModel = new CommunicationBrowseToSensorModel();
                         WizardTitle = CommunicationControllerHelper.AddSuBrowseToSensorPages(viewModel);
                         break;
 
-                    case CommunicationUseCases.ConfigureSensor:
+                    case CommunicationUseCases.SuConfigureSensor:
                         WizardModel.CommunicationSuConfigureSensorModel = new CommunicationConfigureSensorModel();
                         WizardTitle = CommunicationControllerHelper.AddSuConfigureSensorPages(viewModel);
                         break;
 
                     // Like load data, this use case is blocked in RunAndInitialize while a backup
                     // exists.
-                    case CommunicationUseCases.RescanFolder:
+                    case CommunicationUseCases.SuRescanFolder:
                         WizardModel.RescanFolderModel = new RescanFolderModel(new RescanFolderHelper(), new SqliteDatabaseFileHelper());
                         WizardTitle = Strings.ScanFolderForVhf;
 
@@ -202,7 +202,7 @@ namespace ElsaFen.SmartUtility.Controllers
                         viewModel.FinishAllImplemented = true;
                         break;
 
-                    case CommunicationUseCases.SendFirmware:
+                    case CommunicationUseCases.SuSendFirmware:
                         WizardModel.CommunicationSuSendFirmwareModel = new CommunicationSendFirmwareModel();
                         // Unlike the other helpers, this one also receives the wizard model.
                         WizardTitle = CommunicationControllerHelper.AddSuSendFirmwarePages(viewModel, WizardModel);

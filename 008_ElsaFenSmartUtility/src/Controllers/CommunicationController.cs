@@ -74,10 +74,10 @@ namespace ElsaFen.SmartUtility.Controllers
                 // catch disposes the view model and rethrows.
                 switch (CommunicationUseCase)
                 {
-                    case CommunicationUseCases.Load:
+                    case CommunicationUseCases.SuLoadConfig:
                         WizardTitle = CommunicationControllerHelper.AddSuLoadConfigPages(viewModel);
                         break;
-                    case CommunicationUseCases.LoadData:
+                    case CommunicationUseCases.SuLoadData:
                         {
                             // Load data uses three pages in order: sensor selection, time and
                             // directory, result.
@@ -92,10 +92,10 @@ namespace ElsaFen.SmartUtility.Controllers
                             viewModel.WindowName = "LoadData";
                         }
                         break;
-                    case CommunicationUseCases.BrowseToSensor:
+                    case CommunicationUseCases.SuBrowseToSensor:
                         WizardTitle = CommunicationControllerHelper.AddSuBrowseToSensorPages(viewModel);
                         break;
-                    case CommunicationUseCases.SendConfiguration:
+                    case CommunicationUseCases.SuSendConfig:
                         {
                             // Replaces the send-configuration model already created in
                             // InitCommunicationWizardModelSubModels, so this wizard always starts
@@ -109,10 +109,10 @@ namespace ElsaFen.SmartUtility.Controllers
                             viewModel.WindowName = "SendConfiguration";
                         }
                         break;
-                    case CommunicationUseCases.ConfigureSensor:
+                    case CommunicationUseCases.SuConfigureSensor:
                         WizardTitle = CommunicationControllerHelper.AddSuConfigureSensorPages(viewModel);
                         break;
-                    case CommunicationUseCases.SendFirmware:
+                    case CommunicationUseCases.SuSendFirmware:
                         WizardTitle = CommunicationControllerHelper.AddSuSendFirmwarePages(viewModel, wizardModel);
                         break;
                 }

@@ -70,7 +70,7 @@ namespace ElsaFen.SmartUtility.UseCases.Main
                 // decides which sensor action it performs.
                 return this.browseToSensorController
                     ?? (this.browseToSensorController =
-                            new CommunicationController { CommunicationUseCase = CommunicationUseCases.BrowseToSensor });
+                            new CommunicationController { CommunicationUseCase = CommunicationUseCases.SuBrowseToSensor });
             }
 
             set
@@ -88,7 +88,7 @@ namespace ElsaFen.SmartUtility.UseCases.Main
             {
                 return this.configureSensorController
                     ?? (this.configureSensorController =
-                            new CommunicationController { CommunicationUseCase = CommunicationUseCases.ConfigureSensor });
+                            new CommunicationController { CommunicationUseCase = CommunicationUseCases.SuConfigureSensor });
             }
 
             set
@@ -140,7 +140,7 @@ namespace ElsaFen.SmartUtility.UseCases.Main
             {
                 return this.loadConfigurationController
                     ?? (this.loadConfigurationController =
-                            new CommunicationController { CommunicationUseCase = CommunicationUseCases.LoadConfiguration });
+                            new CommunicationController { CommunicationUseCase = CommunicationUseCases.SuLoadConfig });
             }
 
             set
@@ -158,7 +158,7 @@ namespace ElsaFen.SmartUtility.UseCases.Main
             {
                 return this.loadDataController
                     ?? (this.loadDataController =
-                            new CommunicationController { CommunicationUseCase = CommunicationUseCases.LoadData });
+                            new CommunicationController { CommunicationUseCase = CommunicationUseCases.SuLoadData });
             }
 
             set
@@ -275,7 +275,7 @@ namespace ElsaFen.SmartUtility.UseCases.Main
             {
                 return this.rescanFolderController
                     ?? (this.rescanFolderController =
-                            new CommunicationController { CommunicationUseCase = CommunicationUseCases.RescanFolder });
+                            new CommunicationController { CommunicationUseCase = CommunicationUseCases.SuRescanFolder });
             }
 
             set
@@ -293,7 +293,7 @@ namespace ElsaFen.SmartUtility.UseCases.Main
             {
                 return this.sendConfigurationController
                     ?? (this.sendConfigurationController =
-                            new CommunicationController { CommunicationUseCase = CommunicationUseCases.SendConfiguration });
+                            new CommunicationController { CommunicationUseCase = CommunicationUseCases.SuSendConfig });
             }
 
             set
@@ -310,7 +310,7 @@ namespace ElsaFen.SmartUtility.UseCases.Main
             get
             {
                 return this.sendFirmwareController
-                    ?? (this.sendFirmwareController = new CommunicationController { CommunicationUseCase = CommunicationUseCases.PutFirmware });
+                    ?? (this.sendFirmwareController = new CommunicationController { CommunicationUseCase = CommunicationUseCases.SuSendFirmware });
             }
 
             set

@@ -49,7 +49,7 @@ namespace ElsaFen.SmartUtility.UseCases.Main
                 // the same instance; a value assigned through the setter replaces it, and
                 // assigning null makes the next read create a fresh one.
                 return this.browseToSensorController ?? (this.browseToSensorController =
-                           new CommunicationController { CommunicationUseCase = CommunicationUseCases.BrowseToSensor });
+                           new CommunicationController { CommunicationUseCase = CommunicationUseCases.SuBrowseToSensor });
             }
 
             set => this.browseToSensorController = value;
@@ -63,7 +63,7 @@ namespace ElsaFen.SmartUtility.UseCases.Main
                 // Same lazy pattern, bound to the read-data use case; each communication
                 // controller differs only in the use case it is given.
                 return this.loadDataController ?? (this.loadDataController =
-                           new CommunicationController { CommunicationUseCase = CommunicationUseCases.ReadData });
+                           new CommunicationController { CommunicationUseCase = CommunicationUseCases.SuLoadData });
             }
 
             set => this.loadDataController = value;
@@ -75,7 +75,7 @@ namespace ElsaFen.SmartUtility.UseCases.Main
             get
             {
                 return this.configureSensorController ?? (this.configureSensorController =
-                           new CommunicationController { CommunicationUseCase = CommunicationUseCases.ConfigureSensor });
+                           new CommunicationController { CommunicationUseCase = CommunicationUseCases.SuConfigureSensor });
             }
 
             set => this.configureSensorController = value;
@@ -87,7 +87,7 @@ namespace ElsaFen.SmartUtility.UseCases.Main
             get
             {
                 return this.sendFirmwareController ?? (this.sendFirmwareController =
-                           new CommunicationController { CommunicationUseCase = CommunicationUseCases.SendFirmware });
+                           new CommunicationController { CommunicationUseCase = CommunicationUseCases.SuSendFirmware });
             }
 
             set => this.sendFirmwareController = value;
@@ -154,7 +154,7 @@ namespace ElsaFen.SmartUtility.UseCases.Main
                 // This controller for sending configuration uses the WriteData use case rather
                 // than a separate configuration use case.
                 return this.sendConfigurationController ?? (this.sendConfigurationController =
-                           new CommunicationController { CommunicationUseCase = CommunicationUseCases.WriteData });
+                           new CommunicationController { CommunicationUseCase = CommunicationUseCases.SuSendConfig });
             }
 
             set => this.sendConfigurationController = value;
@@ -174,7 +174,7 @@ namespace ElsaFen.SmartUtility.UseCases.Main
                 // Reading configuration uses ReadConfiguration, separate from ReadData used by
                 // LoadDataController.
                 return this.loadConfigurationController ?? (this.loadConfigurationController =
-                           new CommunicationController { CommunicationUseCase = CommunicationUseCases.ReadConfiguration });
+                           new CommunicationController { CommunicationUseCase = CommunicationUseCases.SuLoadConfig });
             }
 
             set => this.loadConfigurationController = value;

@@ -66,7 +66,7 @@ namespace ElsaFen.SmartUtility.UseCases.Communication.ViewModels
             ulong numberOfSensors = (ulong)communicationWizardModel.SelectedDevices.Count;
             ulong sizeOfSensorMb;
             string path;
-            if (communicationWizardModel.CommunicationUseCases == CommunicationUseCases.LoadData)
+            if (communicationWizardModel.CommunicationUseCases == CommunicationUseCases.SuLoadData)
             {
                 path = communicationWizardModel.CommunicationSuLoadDataModel.LoadDataDirectory;
                 sizeOfSensorMb = 100L;
