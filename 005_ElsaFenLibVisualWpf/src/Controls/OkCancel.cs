@@ -4,12 +4,16 @@
 // ***********************************************************************
 namespace ElsaFen.LibVisual.Wpf.Controls
 {
+    using System;
     using System.Windows;
     using System.Windows.Controls;
     using System.Windows.Input;
+    using ElsaFen.LibInternal.Basics.MVVM.Commanding;
 
     /// <summary>
     /// The Ok and Cancel buttons at the bottom of a dialog, bound to OkCommand and CancelCommand.
+    /// Ok runs its command and then closes the dialog with the result true (the view model's
+    /// Closing handler may keep it open); Cancel runs its command and closes it with false.
     /// </summary>
     public class OkCancel : StackPanel
     {
@@ -17,7 +21,7 @@ namespace ElsaFen.LibVisual.Wpf.Controls
         /// The command of the Ok button.
         /// </summary>
         public static readonly DependencyProperty OkCommandProperty = DependencyProperty.Register(
-            nameof(OkCommand), typeof(ICommand), typeof(OkCancel), new PropertyMetadata(null, (d, e) => ((OkCancel)d).okButton.Command = (ICommand)e.NewValue));
+            nameof(OkCommand), typeof(ICommand), typeof(OkCancel), new PropertyMetadata(null));
 
         /// <summary>
         /// The command of the Cancel button.
@@ -35,6 +39,25 @@ namespace ElsaFen.LibVisual.Wpf.Controls
         {
             this.Orientation = Orientation.Horizontal;
             this.HorizontalAlignment = HorizontalAlignment.Right;
+            this.okButton.Command = new RelayCommand(() =>
+            {
+                this.OkCommand?.Execute(null);
+                var window = Window.GetWindow(this);
+                if (window == null)
+                {
+                    return;
+                }
+
+                try
+                {
+                    window.DialogResult = true;
+                }
+                catch (InvalidOperationException)
+                {
+                    // The window was not shown as a dialog.
+                    window.Close();
+                }
+            });
             this.Children.Add(this.okButton);
             this.Children.Add(this.cancelButton);
         }
