@@ -46,11 +46,12 @@ namespace ElsaFen.SmartUtility.Helpers
         /// Initializes a new instance of the <see cref="CheckForUpdateHelper"/> class.
         /// </summary>
         /// <param name="messageLogger">An instance of the <see cref="IMessageLogger"/> object.</param>
-        public CheckForUpdateHelper(IMessageLogger messageLogger)
+        /// <param name="callAction">Runs when the dialog of the results has closed, or null.</param>
+        public CheckForUpdateHelper(IMessageLogger messageLogger, Action callAction = null)
         {
             this.checkForUpdatesDoneCalled = false;
             this.MessageLogger = messageLogger;
-            this.ViewModel = new CheckForUpdateViewModel();
+            this.ViewModel = new CheckForUpdateViewModel(callAction);
             this.Retries = 10;
             this.InternalDelay = 500;
         }
