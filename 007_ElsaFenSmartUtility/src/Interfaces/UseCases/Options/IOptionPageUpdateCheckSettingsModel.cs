@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using ElsaFen.LibInternal.Tools.Settings;
 using ElsaFen.LibVisual.Wpf.BusinessEntities;
@@ -38,9 +39,9 @@ namespace ElsaFen.SmartUtility.Interfaces.UseCases.Options
         /// </summary>
         bool ShowMessageNoUpdateInfo { get; set; }
         /// <summary>
-        /// Starts an update check.
+        /// Starts an update check; the call action runs when its dialog has closed.
         /// </summary>
-        void CheckForUpdate();
+        void CheckForUpdate(Action callAction = null);
         /// <summary>
         /// Validate before Save.
         /// </summary>

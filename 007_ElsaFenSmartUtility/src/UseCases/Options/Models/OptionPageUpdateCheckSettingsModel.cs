@@ -14,6 +14,7 @@ using ElsaFen.LibInternal.Tools.Settings;
 using ElsaFen.LibInternal.Tools.Settings.Interfaces;
 using ElsaFen.LibVisual.Wpf.BusinessEntities;
 using ElsaFen.LibVisual.Wpf.Helper;
+using ElsaFen.SmartUtility.Helpers;
 using ElsaFen.SmartUtility.Interfaces.UseCases.Options;
 using ElsaFen.SmartUtility.UseCases.Common.Models;
 
@@ -185,7 +186,7 @@ public class OptionPageUpdateCheckSettingsModel : BaseModel, IOptionPageUpdateCh
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
-    public void CheckForUpdate()
+    public void CheckForUpdate(Action callAction = null)
     {
         // An invalid proxy stops the check before anything is saved, and the reason is shown
         // through ProxyAddressError.
@@ -200,7 +201,7 @@ public class OptionPageUpdateCheckSettingsModel : BaseModel, IOptionPageUpdateCh
         {
             if (CheckForUpdateHelperInternal == null)
             {
-                CheckForUpdateHelperInternal = new CheckForUpdateHelper(logger);
+                CheckForUpdateHelperInternal = new CheckForUpdateHelper(logger, callAction);
             }
             CheckForUpdateHelperInternal.CheckForUpdates(false);
         }
