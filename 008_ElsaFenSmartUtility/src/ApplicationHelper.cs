@@ -309,8 +309,8 @@ namespace ElsaFen.SmartUtility
                 CheckBoxChecked = true,
                 MessageTitle = Strings.EnumLoggerLevelsError,
                 Message = Strings.ApplicationTerminating,
-                ImageMode = MessageMode.Asking,
-                ButtonMode = OkCancelButtons.Ok,
+                ImageMode = MessageMode.Question,
+                ButtonMode = OkCancelButtons.OkOnly,
                 WindowParmeters =
                                               {
                                                   CloseButtonVisibility = Visibility.Hidden,
@@ -351,18 +351,20 @@ namespace ElsaFen.SmartUtility
         internal bool Execute()
         {
             // Returns true when a copy is already running; both product identifiers are checked.
-            if (this.InternalWindowsTools.TestRunningAndAllocate(
+            if (this.InternalWindowsTools.TestRunningAndAllocate(new[]
+            {
                 ProductGuids.SmartUtilityGuid.ToString(),
                 ProductGuids.SmartUtilityLightGuid.ToString(),
                 "SmartUtility",
-                "SmartUtilityLight"))
+                "SmartUtilityLight"
+            }))
             {
                 // application is already running
                 if (!this.internalWindowsTools.BringCurrentProcessToFront())
                 {
                     // The message appears only when the running copy's window could not be brought
                     // to the front.
-                    this.WpfMessageService.ShowInformation(Strings.Info, Strings.InfoApplicationRunning, OkCancelButtons.Ok, null, Visibility.Hidden);
+                    this.WpfMessageService.ShowInformation(Strings.Info, Strings.InfoApplicationRunning, OkCancelButtons.OkOnly, null, Visibility.Hidden);
                 }
 
                 // Exit code -1 marks a refused second start.

@@ -589,7 +589,7 @@ namespace ElsaFen.LibVisual.Wpf.Helper
 
                 if (!ServiceAggregator.Contains<IModalDialogService>())
                 {
-                    ServiceAggregator.Add(new ModalDialogService<WindowWhite>(ApplicationKind.Desktop));
+                    ServiceAggregator.Add(new ModalDialogService<WindowWhite>(ApplicationKind.Wpf));
                 }
 
                 var modal = ServiceAggregator.Get<IModalDialogService>();

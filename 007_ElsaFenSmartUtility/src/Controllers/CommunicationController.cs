@@ -79,7 +79,7 @@ namespace ElsaFen.SmartUtility.Controllers
             {
                 // The import is refused while a backup exists, and the check runs before any view
                 // model is built, so nothing needs disposing on this path.
-                MessageService.ShowError(Strings.Error, Strings.ImportErrorBackupExist, OkCancelButtons.Ok,
+                MessageService.ShowError(Strings.Error, Strings.ImportErrorBackupExist, OkCancelButtons.OkOnly,
                     Visibility.Collapsed);
                 return;
             }

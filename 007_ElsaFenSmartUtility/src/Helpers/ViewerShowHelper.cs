@@ -61,7 +61,7 @@ namespace ElsaFen.SmartUtility.Helpers
             this.mustShowViewer = true;
             GlobalChangeDelegator.Instance.LoggingWrapper = FrameworkWrapper.SingleInstance;
             GlobalChangeDelegator.Instance.LoggerName = "SmartUtility_Viewer_VS";
-            ExceptionHandler.Init(GlobalChangeDelegator.Instance.LoggingWrapper.GetLogger(GlobalChangeDelegator.Instance.LoggerName), null, ApplicationKind.WpfApplication);
+            ExceptionHandler.Init(GlobalChangeDelegator.Instance.LoggingWrapper.GetLogger(GlobalChangeDelegator.Instance.LoggerName), null, ApplicationKind.Wpf);
         }
 
         /// <summary>

@@ -59,7 +59,7 @@ namespace ElsaFen.SmartUtility.Controllers
          // is requested and the method returns before Show.
          if (!UnitConverter.Instance.UnitsLoaded)
          {
-            MessageService.ShowError(Strings.Error, Strings.ErrorNoUnits, OkCancelButtons.Ok);
+            MessageService.ShowError(Strings.Error, Strings.ErrorNoUnits, OkCancelButtons.OkOnly);
             Application.Current.Shutdown();
             return;
          }

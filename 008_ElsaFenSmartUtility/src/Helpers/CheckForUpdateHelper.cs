@@ -483,7 +483,7 @@ namespace ElsaFen.SmartUtility.Helpers
             {
                 if (!ServiceAggregator.Contains<IModalDialogService>())
                 {
-                    ServiceAggregator.Add(new ModalDialogService<WindowWhite>(ApplicationKind.SmartUtility));
+                    ServiceAggregator.Add(new ModalDialogService<WindowWhite>(ApplicationKind.Wpf));
                 }
 
                 var modalDialogService = ServiceAggregator.Get<IModalDialogService>();

@@ -56,7 +56,7 @@ namespace ElsaFen.SmartUtility.ServiceAggregators
          //ConfigurationsHelper
          ServiceAggregator.Add<IConfigurationHelper>(new ConfigurationHelper());
          //ModalDialogs
-         ServiceAggregator.Add<IModalDialogService>(new ModalDialogService<WindowWhite>(ApplicationKind.Desktop));
+         ServiceAggregator.Add<IModalDialogService>(new ModalDialogService<WindowWhite>(ApplicationKind.Wpf));
          //Messagebox
          ServiceAggregator.Add<IWpfMessageService>(new WpfMessageService<MessageControl, MessageContent>());
          //PasswordMessage

@@ -81,7 +81,7 @@ public class FirmwareUpdateSummaryWizardPageViewModel : WizardPageViewModelBase
 
         if (!Valid & !DontShowErrorPopUpMessage)
         {
-            messageService.ShowError(Strings.CaptionCommunicationUpdateFirmware, Strings.YouHaveToSelectASensorToFinish, OkCancelButtons.Ok, Visibility.Collapsed);
+            messageService.ShowError(Strings.CaptionCommunicationUpdateFirmware, Strings.YouHaveToSelectASensorToFinish, OkCancelButtons.OkOnly, Visibility.Collapsed);
         }
 
         return Valid;

@@ -76,7 +76,7 @@ namespace ElsaFen.SmartUtility.UseCases.Communication.ViewModels
             // bytes. A drive that is not ready skips the check.
             if (driveInfo != null && driveInfo.IsReady && driveInfo.AvailableFreeSpace < numberOfSensors * sizeOfSensorMb * 1024 * 1024)
             {
-                messageService.ShowError(Strings.CaptionCaution, string.Format(Strings.InstallerCustomizeFeaturesSizeLabelText, sizeOfSensorMb), OkCancelButtons.Ok);
+                messageService.ShowError(Strings.CaptionCaution, string.Format(Strings.InstallerCustomizeFeaturesSizeLabelText, sizeOfSensorMb), OkCancelButtons.OkOnly);
                 return false;
             }
 

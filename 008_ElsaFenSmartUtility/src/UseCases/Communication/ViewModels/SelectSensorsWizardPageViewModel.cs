@@ -138,7 +138,7 @@ namespace ElsaFen.SmartUtility.UseCases.Communication.ViewModels
             if (!valid && !DontShowErrorPopUpMessage)
             {
                 messageService.ShowError(ErrorHeader, OnlyOneSensorAllowed ? Strings.YouHaveToSelectOneSensorToFinish : Strings.YouHaveToSelectASensorToFinish,
-                    OkCancelButtons.Ok);
+                    OkCancelButtons.OkOnly);
             }
             else if (valid && ErrorHeader.Equals(Strings.CaptionCommunicationLoadDataTitle))
             {
@@ -151,7 +151,7 @@ namespace ElsaFen.SmartUtility.UseCases.Communication.ViewModels
 
                     if (!DontShowErrorPopUpMessage)
                     {
-                        messageService.ShowError(Strings.CaptionCommunicationLoadDataTitle, Strings.NotSupportDownloadingForOlderVersion, OkCancelButtons.Ok);
+                        messageService.ShowError(Strings.CaptionCommunicationLoadDataTitle, Strings.NotSupportDownloadingForOlderVersion, OkCancelButtons.OkOnly);
                     }
                 }
             }

@@ -89,7 +89,7 @@ namespace ElsaFen.SmartUtility.UseCases.Communication.ViewModels
             if (!filesAndFolders.DirectoryExists(path))
             {
                 messageService.ShowError(Strings.CaptionCaution, string.Format(Strings.DirectoryDoesNotExist, path),
-                    OkCancelButtons.Ok);
+                    OkCancelButtons.OkOnly);
                 return false;
             }
 
@@ -108,7 +108,7 @@ namespace ElsaFen.SmartUtility.UseCases.Communication.ViewModels
             // The message shows the total megabytes needed, not the per-sensor size.
             messageService.ShowError(Strings.CaptionCaution,
                 string.Format(Strings.InstallerCustomizeFeaturesSizeLabelText, (numberOfSensors * sizeOfSensorMb)),
-                OkCancelButtons.Ok);
+                OkCancelButtons.OkOnly);
             return false;
 
         }

@@ -106,7 +106,7 @@ public class SendConfigurationWizardPageViewModel : WizardPageViewModelBase
         // Show Warning: Send external outputs to multiple devices (configuration change) ?
         if (Model?.SelectedDevices != null && Model.SelectedDevices.Count > 1 && !Model.SendExternalControllerOutputsToMultipleDevices && Model.SendControllerOutputs)
         {
-            messageService.ShowWarning(Strings.CaptionCaution, Strings.HintConfigurationSendExternalOutputsZoMultipleDevices, OkCancelButtons.Ok, null, Visibility.Collapsed);
+            messageService.ShowWarning(Strings.CaptionCaution, Strings.HintConfigurationSendExternalOutputsZoMultipleDevices, OkCancelButtons.OkOnly, null, Visibility.Collapsed);
             return false;
         }
 
@@ -206,7 +206,7 @@ public class SendConfigurationWizardPageViewModel : WizardPageViewModelBase
             var showOldConfigurationMessageContent = messageService.CreateMessageContent(
                 Strings.HintShowDeprecatedWarningForOldSc3ConfigurationsTitle,
                 Strings.HintShowDeprecatedWarningForOldSc3Configurations,
-                OkCancelButtons.Ok, MessageMode.Warning, Visibility.Visible, Visibility.Collapsed, "DeprecatedWarningForOldSc3ConfigurationSend");
+                OkCancelButtons.OkOnly, MessageMode.Warning, Visibility.Visible, Visibility.Collapsed, "DeprecatedWarningForOldSc3ConfigurationSend");
             messageService.ShowMessage(showOldConfigurationMessageContent);
         }
     }

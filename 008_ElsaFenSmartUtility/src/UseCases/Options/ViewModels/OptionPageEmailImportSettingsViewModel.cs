@@ -231,11 +231,11 @@ namespace ElsaFen.SmartUtility.UseCases.Options.ViewModels
         // A COM fault wrapped as the inner exception is shown as a connection error; other
         // failures are only logged.
         if (ex.InnerException?.GetType() == typeof (COMException))
-          wpfMessageService.ShowError(Strings.NewOutlookConnectionErrorTitle, Strings.NewOutlookConnectionErrorMessage, OkCancelButtons.Ok, Visibility.Collapsed);
+          wpfMessageService.ShowError(Strings.NewOutlookConnectionErrorTitle, Strings.NewOutlookConnectionErrorMessage, OkCancelButtons.OkOnly, Visibility.Collapsed);
         // A timeout is recognised by its localized message text, so this match depends on that
         // resource string.
         if (ex.Message.Equals(Strings.OutlookConnectionTimeOutMessage))
-          wpfMessageService.ShowError(Strings.OutlookConnectionTimeOutTitle, Strings.OutlookConnectionTimeOutMessage, OkCancelButtons.Ok, Visibility.Collapsed);
+          wpfMessageService.ShowError(Strings.OutlookConnectionTimeOutTitle, Strings.OutlookConnectionTimeOutMessage, OkCancelButtons.OkOnly, Visibility.Collapsed);
         // Clearing NoError stops all later ReloadRuleCollection calls, so edits made after a
         // failure are not written back to settings.
         this.NoError = false;
