@@ -5,7 +5,6 @@ using System.Data.Common;
 using System.Linq;
 using System.Runtime.CompilerServices;
 using ElsaFen.LibInternal.Basics.Enumerations;
-using ElsaFen.LibInternal.Basics.Exceptions.Database;
 using ElsaFen.LibInternal.Basics.Interfaces.Database;
 using ElsaFen.LibInternal.Basics.Interfaces.LoggingWrapper;
 using ElsaFen.LibInternal.Basics.Interfaces.NhEntities;

@@ -1,5 +1,4 @@
 using ElsaFen.LibInternal.Basics.Interfaces.Database;
-using ElsaFen.LibInternal.Basics.Interfaces.MT.NamedService;
 using ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities;
 using ElsaFen.LibInternal.Tools.Aggregators;
 using ElsaFen.LibInternal.Basics.Interfaces.LoggingWrapper;

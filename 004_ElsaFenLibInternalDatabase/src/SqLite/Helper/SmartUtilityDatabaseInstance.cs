@@ -4,14 +4,12 @@ using System.Diagnostics.CodeAnalysis;
 using System.Linq;
 using ElsaFen.LibInternal.Basics.Enumerations;
 using ElsaFen.LibInternal.Basics.Interfaces.Database;
-using ElsaFen.LibInternal.Basics.Interfaces.SmartUtility;
 using ElsaFen.LibInternal.Basics.Interfaces.Vhf;
 using ElsaFen.LibInternal.Basics.NhContainer;
 using ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities;
 using ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Base;
 using ElsaFen.LibInternal.Tools.ConfigurationTools.Helpers;
 using ElsaFen.LibInternal.Tools.Database.Interfaces;
-using ElsaFen.LibInternal.Tools.Exceptions;
 using ElsaFen.LibInternal.Tools.Persistence.Helpers.VhfDeviceInfo;
 using JetBrains.Annotations;
 

@@ -1,6 +1,5 @@
 using System;
 
-using ElsaFen.LibInternal.Basics.Exception;
 
 namespace ElsaFen.LibInternal.Database.SqLite.Services
 {

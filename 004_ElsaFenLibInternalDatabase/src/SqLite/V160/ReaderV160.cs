@@ -14,7 +14,6 @@ using ElsaFen.LibInternal.Basics.FileTools;
 using ElsaFen.LibInternal.Basics.Generic;
 using ElsaFen.LibInternal.Basics.Helpers;
 using ElsaFen.LibInternal.Basics.Interfaces.Database;
-using ElsaFen.LibInternal.Basics.Loggers;
 using ElsaFen.LibInternal.Basics.StreamingHelper;
 using ElsaFen.LibInternal.Database.SqLite.Container;
 using ElsaFen.LibInternal.Database.SqLite.Exceptions;

@@ -5,7 +5,6 @@ using ElsaFen.LibInternal.Basics.Generic;
 using ElsaFen.LibInternal.Basics.Helpers;
 using ElsaFen.LibInternal.Basics.Interfaces.Database;
 using ElsaFen.LibInternal.Basics.Interfaces.FileTools;
-using ElsaFen.LibInternal.Basics.Logging;
 using ElsaFen.LibInternal.Basics.NhContainer;
 using ElsaFen.LibInternal.Database.SqLite;
 using ElsaFen.LibInternal.Database.SqLite.V160;
