@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using SDraw = System.Drawing;
 using System.Linq;
-using ElsaFen.Viewer.Viewer.Properties;
-using ElsaFen.LibInternal.Utilities;
 
 namespace ElsaFen.Viewer.Viewer.Classes
 {

@@ -8,6 +8,7 @@ using ElsaFen.LibInternal.Tools.UnitConverter.Helpers.Definitions;
 using ElsaFen.Viewer.Viewer.Cursors;
 using ElsaFen.Viewer.Viewer.Structs;
 using SharpDX;
+using ElsaFen.LibInternal.Basics;
 
 namespace ElsaFen.Viewer.Viewer.Classes
 {

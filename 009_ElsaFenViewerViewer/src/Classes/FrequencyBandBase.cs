@@ -9,6 +9,7 @@ using ElsaFen.Viewer.Viewer.Cursors;
 using ElsaFen.Viewer.Viewer.Delegates;
 using ElsaFen.Viewer.Viewer.Structs;
 using SharpDX;
+using ElsaFen.LibInternal.Basics;
 
 namespace ElsaFen.Viewer.Viewer.Classes
 {

@@ -9,6 +9,7 @@ using ElsaFen.Viewer.Viewer.Structs;
 using ElsaFen.Viewer.Viewer.SignalContainers;
 using SharpDX;
 using Vector3 = SharpDX.Vector3;
+using ElsaFen.LibInternal.Basics;
 
 namespace ElsaFen.Viewer.Viewer.Classes
 {

@@ -8,6 +8,7 @@ using ElsaFen.Viewer.Viewer.Forms;
 using ElsaFen.Viewer.Viewer.Interfaces;
 using ElsaFen.Viewer.Viewer.Structs;
 using ElsaFen.Viewer.Viewer.UserControls;
+using ElsaFen.LibInternal.Basics;
 
 namespace ElsaFen.Viewer.Viewer.Classes
 {

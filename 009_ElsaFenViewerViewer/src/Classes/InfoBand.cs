@@ -3,6 +3,7 @@ using ElsaFen.LibInternal.Basics.Constants;
 using ElsaFen.LibInternal.Basics.Enumerations;
 using ElsaFen.Viewer.Viewer.Structs;
 using SharpDX;
+using ElsaFen.LibInternal.Basics;
 
 namespace ElsaFen.Viewer.Viewer.Classes
 {

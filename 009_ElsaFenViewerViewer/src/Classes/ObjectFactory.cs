@@ -9,6 +9,7 @@ using ElsaFen.Viewer.Viewer.InterOp.SmartUtility.Data;
 using ElsaFen.Viewer.Viewer.SignalContainers;
 using ElsaFen.Viewer.Viewer.Structs;
 using ElsaFen.Viewer.Viewer.UserControls;
+using ElsaFen.LibInternal.Basics;
 
 namespace ElsaFen.Viewer.Viewer.Classes
 {

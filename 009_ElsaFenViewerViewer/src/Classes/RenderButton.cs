@@ -1,6 +1,5 @@
 using ElsaFen.LibInternal.Basics.Enumerations.Viewer;
 using ElsaFen.LibInternal.Tools;
-using ElsaFen.LibInternal.Tools.Paths;
 using ElsaFen.Viewer.Viewer.Interfaces;
 using SharpDX;
 // ReSharper disable VirtualMemberCallInConstructor

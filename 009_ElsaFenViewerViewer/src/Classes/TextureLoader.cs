@@ -1,5 +1,4 @@
 using System.IO;
-using ElsaFen.LibInternal.Tools.Paths;
 using SharpDX;
 using SharpDX.Direct3D11;
 using SharpDX.DXGI;

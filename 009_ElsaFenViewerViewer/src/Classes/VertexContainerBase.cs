@@ -1,5 +1,4 @@
 using ElsaFen.Viewer.Viewer.Interfaces;
-using ElsaFen.Viewer.Viewer.Shader;
 using ElsaFen.Viewer.Viewer.UpdatableClasses;
 using SharpDX.Direct3D11;
 

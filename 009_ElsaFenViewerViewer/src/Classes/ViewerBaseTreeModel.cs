@@ -1,13 +1,9 @@
 using ElsaFen.LibInternal.Basics.Constants;
 using ElsaFen.LibInternal.Basics.Enumerations;
 using ElsaFen.LibInternal.Basics.ServicePlatform;
-using ElsaFen.LibInternal.Database.Base;
 using ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities;
 using ElsaFen.LibInternal.Tools.Persistence;
 using ElsaFen.LibInternal.Tools.Persistence.Helpers.VhfDeviceInfo;
-using ElsaFen.LibInternal.Tools.Persistence.Helpers.VibrationPrognosis;
-using ElsaFen.LibInternal.Tools.Undo;
-using ElsaFen.Viewer.Services.Models.DataProviderModels;
 
 namespace ElsaFen.Viewer.Viewer.Classes
 {

@@ -2,6 +2,7 @@ using ElsaFen.Viewer.Viewer.Structs;
 using SharpDX;
 using System;
 using Point = System.Drawing.Point;
+using ElsaFen.LibInternal.Basics;
 
 namespace ElsaFen.Viewer.Viewer.Classes
 {

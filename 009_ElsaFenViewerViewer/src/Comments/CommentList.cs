@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using ElsaFen.Viewer.Viewer.Classes;
 using ElsaFen.Viewer.Viewer.Interfaces;
 using ElsaFen.Viewer.Viewer.UpdatableClasses;
-using GeminiCore;
 
 namespace ElsaFen.Viewer.Viewer.Comments
 {

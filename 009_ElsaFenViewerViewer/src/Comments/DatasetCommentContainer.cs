@@ -5,6 +5,7 @@ using System.Linq;
 using ElsaFen.LibInternal.Tools.Persistence.BusinessEntities;
 using ElsaFen.Viewer.Viewer.Structs;
 using ProtoBuf;
+using ElsaFen.LibInternal.Basics;
 
 namespace ElsaFen.Viewer.Viewer.Comments
 {

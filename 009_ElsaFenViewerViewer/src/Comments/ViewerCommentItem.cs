@@ -7,10 +7,9 @@ using ElsaFen.Viewer.Viewer.Constants;
 using ElsaFen.Viewer.Viewer.Interfaces;
 using ElsaFen.Viewer.Viewer.MathEnhanced;
 using ElsaFen.Viewer.Viewer.Structs;
-using GeminiCore;
-using GeminiCore.XModel.DiCi;
 using SharpDX;
 using SharpDX.Direct3D;
+using ElsaFen.LibInternal.Basics;
 
 namespace ElsaFen.Viewer.Viewer.Comments
 {

@@ -5,7 +5,6 @@ using ElsaFen.LibInternal.Basics.Enumerations.Viewer;
 using SharpDX;
 using Color = System.Drawing.Color;
 using Size = System.Drawing.Size;
-using ElsaFen.LibInternal.Basics.Generic.Enumerations;
 
 namespace ElsaFen.Viewer.Viewer.Constants
 {

@@ -18,6 +18,7 @@ using SharpDX.DirectWrite;
 using ClassExtensions = ElsaFen.Viewer.Viewer.Classes.ClassExtensions;
 using Math = System.Math;
 using RectangleF = System.Drawing.RectangleF;
+using ElsaFen.LibInternal.Basics;
 
 namespace ElsaFen.Viewer.Viewer.CoordinateSystems
 {

@@ -10,6 +10,7 @@ using SharpDX;
 using System.Windows.Forms;
 using System.Drawing;
 using ElsaFen.Viewer.Viewer.Planes;
+using ElsaFen.LibInternal.Basics;
 
 namespace ElsaFen.Viewer.Viewer.CoordinateSystems
 {

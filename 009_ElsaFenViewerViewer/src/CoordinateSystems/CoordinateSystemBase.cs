@@ -1,6 +1,6 @@
+using ElsaFen.LibInternal.Basics;
 namespace ElsaFen.Viewer.Viewer.CoordinateSystems
 {
-    using ElsaFen.LibInternal.Basics.Classes.Viewer;
     using ElsaFen.LibInternal.Basics.Enumerations;
     using ElsaFen.LibInternal.Basics.Enumerations.Viewer;
     using ElsaFen.LibInternal.Globalization;

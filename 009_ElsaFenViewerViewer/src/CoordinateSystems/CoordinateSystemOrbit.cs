@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using ElsaFen.LibInternal.Basics.Enumerations.DataStorage;
 using ElsaFen.LibInternal.Basics.Enumerations.Viewer;
 using ElsaFen.LibInternal.Basics.Interfaces.Helper;
 using ElsaFen.LibInternal.Tools.UnitConverter;
@@ -10,6 +9,7 @@ using ElsaFen.Viewer.Viewer.Classes;
 using ElsaFen.Viewer.Viewer.Interfaces;
 using ElsaFen.Viewer.Viewer.Structs;
 using SharpDX;
+using ElsaFen.LibInternal.Basics;
 
 namespace ElsaFen.Viewer.Viewer.CoordinateSystems
 {

@@ -10,6 +10,7 @@ using ElsaFen.Viewer.Viewer.Interfaces;
 using ElsaFen.Viewer.Viewer.SignalContainers;
 using ElsaFen.Viewer.Viewer.Structs;
 using SharpDX;
+using ElsaFen.LibInternal.Basics;
 
 namespace ElsaFen.Viewer.Viewer.Cursors
 {

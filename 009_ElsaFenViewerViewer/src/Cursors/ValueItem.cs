@@ -2,6 +2,7 @@ using ElsaFen.LibInternal.Basics.Enumerations.Viewer;
 using ElsaFen.Viewer.Viewer.Classes;
 using ElsaFen.Viewer.Viewer.Structs;
 using SharpDX;
+using ElsaFen.LibInternal.Basics;
 
 namespace ElsaFen.Viewer.Viewer.Cursors
 {

@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using ElsaFen.Viewer.Viewer.Structs;
+using ElsaFen.LibInternal.Basics;
 
 namespace ElsaFen.Viewer.Viewer.Cursors
 {

@@ -3,7 +3,6 @@ using ElsaFen.Viewer.Viewer.Structs;
 using ElsaFen.Viewer.Viewer.Plugins.Changes;
 using System;
 using ElsaFen.LibInternal.Basics.Generic;
-using ElsaFen.Viewer.Viewer.ViewerEventArgs;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using ElsaFen.LibInternal.Basics.Enumerations.Viewer;

@@ -3,7 +3,6 @@ using ElsaFen.LibInternal.Basics.Enumerations;
 using ElsaFen.LibInternal.Basics.LoggingWrapper;
 using ElsaFen.Viewer.Viewer.Classes;
 using ElsaFen.Viewer.Viewer.Interfaces;
-using ElsaFen.Viewer.Viewer.Modules;
 
 namespace ElsaFen.Viewer.Viewer.Delegates
 {

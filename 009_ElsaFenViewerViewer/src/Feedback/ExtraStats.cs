@@ -8,7 +8,6 @@ namespace ElsaFen.Viewer.Viewer.Feedback
     using ElsaFen.LibInternal.Globalization;
     using ElsaFen.LibInternal.Globalization.ResourceHelper;
     using ElsaFen.Viewer.Viewer.Classes;
-    using ElsaFen.Viewer.Viewer.Feedback.Json;
 
     using Newtonsoft.Json;
     using Newtonsoft.Json.Converters;

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 using ElsaFen.LibInternal.Basics.Enumerations.Viewer;
-using ElsaFen.LibInternal.Basics.ExtensionsClasses;
 using ElsaFen.LibInternal.Globalization;
 using ElsaFen.Viewer.Viewer.Feedback;
 using ElsaFen.Viewer.Viewer.UserControls;

@@ -5,7 +5,6 @@ using ElsaFen.LibInternal.Basics.Attributes;
 using ElsaFen.LibInternal.Basics.Enumerations.Viewer;
 using ElsaFen.LibInternal.Globalization;
 using ElsaFen.LibInternal.Globalization.ResourceHelper;
-using ElsaFen.LibInternal.Logging;
 using ElsaFen.Viewer.Viewer.UserControls.BaseClasses;
 using ElsaFen.Viewer.Viewer.UserControls;
 

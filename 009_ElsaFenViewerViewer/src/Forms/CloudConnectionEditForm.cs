@@ -3,7 +3,6 @@ using ElsaFen.LibInternal.Basics.Cryptography;
 using ElsaFen.LibInternal.Basics.Helpers;
 using ElsaFen.LibInternal.Globalization;
 using ElsaFen.LibInternal.Globalization.ResourceHelper;
-using ElsaFen.LibInternal.Logging;
 using ElsaFen.Viewer.Viewer.UserControls;
 using ElsaFen.Viewer.Viewer.UserControls.BaseClasses;
 using System;

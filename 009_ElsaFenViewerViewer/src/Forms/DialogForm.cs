@@ -1,4 +1,3 @@
-using ElsaFen.LibInternal.Basics.Utilities;
 using ElsaFen.Viewer.Viewer.Classes;
 using ElsaFen.Viewer.Viewer.UserControls;
 using System.Drawing;

@@ -88,7 +88,7 @@ namespace ElsaFen.Viewer.Viewer.Forms
                 {
                     // Matches by reference to the item object, so only a model item passed in
                     // marks a row; check-box rows are not labels and are left alone.
-                    label.BackColor = ColorManager.GetColor(label.Tag == value ? UiColor.Selection : UiColor.ControlBackground);
+                    label.BackColor = ColorManager.GetColor(label.Tag == value ? UiColor.SectionAccent : UiColor.WindowBackground);
                 }
             }
         }

@@ -7,7 +7,6 @@ using ElsaFen.LibInternal.Globalization;
 using ElsaFen.Viewer.Viewer.Feedback;
 using ElsaFen.Viewer.Viewer.UserControls;
 using ElsaFen.Viewer.Viewer.UserControls.Feedback;
-using ElsaFen.Viewer.Viewer.Util;
 
 namespace ElsaFen.Viewer.Viewer.Forms
 {

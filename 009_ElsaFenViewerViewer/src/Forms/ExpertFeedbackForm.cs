@@ -16,6 +16,7 @@ using System.Linq;
 using System.Windows.Forms;
 
 
+using ElsaFen.LibInternal.Basics;
 #endregion
 
 namespace ElsaFen.Viewer.Viewer.Forms

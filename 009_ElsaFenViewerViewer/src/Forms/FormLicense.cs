@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using ElsaFen.LibInternal.Basics.Exceptions;
 using ElsaFen.LibInternal.Basics.FileTools;
 using ElsaFen.LibInternal.Basics.Interfaces.FileTools;
-using ElsaFen.LibInternal.Basics.Security;
 using ElsaFen.LibInternal.Globalization;
 using ElsaFen.LibInternal.Globalization.ResourceHelper;
 using ElsaFen.Viewer.Viewer.Delegates;

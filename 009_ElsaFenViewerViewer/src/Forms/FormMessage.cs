@@ -1,4 +1,3 @@
-using ElsaFen.LibInternal.Basics.Utilities;
 using ElsaFen.LibInternal.Globalization;
 using ElsaFen.Viewer.Viewer.Controls;
 using ElsaFen.Viewer.Viewer.UserControls.BaseClasses;

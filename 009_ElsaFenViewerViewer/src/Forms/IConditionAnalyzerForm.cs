@@ -1,11 +1,8 @@
 using ElsaFen.Viewer.Viewer.Classes;
-using ElsaFen.Viewer.Viewer.Utilities;
 using System;
 using System.Windows.Forms;
 using ElsaFen.Viewer.Viewer.GuiWrappers;
-using ElsaFen.Viewer.Viewer.Helpers;
 using ElsaFen.Viewer.Viewer.Delegates;
-using ElsaFen.LibInternal.DataProcessor;
 using ElsaFen.Viewer.Viewer.Plugins;
 using ElsaFen.LibInternal.Basics.Enumerations.Viewer;
 using ElsaFen.LibInternal.Basics.Interfaces.Viewer;

@@ -2,22 +2,17 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 
-using ElsaFen.LibInternal.Tools.Formatter.Locale;
 using ElsaFen.Viewer.Viewer.Delegates;
-using ElsaFen.Viewer.Viewer.Enumerations;
 using ElsaFen.Viewer.Viewer.Feedback;
-using ElsaFen.Viewer.Viewer.Helpers;
 using ElsaFen.Viewer.Viewer.Structs;
 
 using ElsaFen.LibInternal.Basics.Enumerations.Viewer;
 using ElsaFen.LibInternal.Basics.Enumerations;
-using ElsaFen.LibInternal.Tools.Formatter.Render;
-using ElsaFen.Viewer.Viewer.Exceptions;
 using ElsaFen.LibInternal.Basics.Interfaces.Viewer;
 using ElsaFen.LibInternal.Basics.ServicePlatform;
 using Newtonsoft.Json;
-using ElsaFen.LibInternal.Tools.RemoteAssistance;
 using ElsaFen.Viewer.Viewer.Interfaces;
+using ElsaFen.LibInternal.Basics;
 
 namespace ElsaFen.Viewer.Viewer.Forms
 {

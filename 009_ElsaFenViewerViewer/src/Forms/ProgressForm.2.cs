@@ -1,9 +1,7 @@
-using ElsaFen.Viewer.Viewer.Utilities;
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;
 using System.Timers;
-using ElsaFen.Viewer.Viewer.Helpers;
 using ElsaFen.Viewer.Viewer.SignalContainers;
 using ElsaFen.LibInternal.Basics.Enumerations.Viewer;
 using ElsaFen.LibInternal.Basics.Interfaces.Viewer;

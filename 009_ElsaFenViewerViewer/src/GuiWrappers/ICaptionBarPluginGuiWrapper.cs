@@ -1,6 +1,5 @@
 using System;
 using ElsaFen.LibInternal.Basics.Enumerations.Viewer;
-using ElsaFen.LibInternal.Tools.Formatter.Locale;
 using ElsaFen.Viewer.Viewer.Delegates;
 
 namespace ElsaFen.Viewer.Viewer.GuiWrappers

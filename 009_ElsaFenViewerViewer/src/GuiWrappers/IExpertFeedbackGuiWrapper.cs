@@ -1,10 +1,8 @@
 using ElsaFen.LibInternal.Basics.Helpers;
 using ElsaFen.LibInternal.Tools.Helpers;
 using ElsaFen.Viewer.Viewer.Delegates;
-using ElsaFen.Viewer.Viewer.Enumerations;
 using ElsaFen.Viewer.Viewer.Feedback;
 using ElsaFen.Viewer.Viewer.Forms;
-using ElsaFen.Viewer.Viewer.Helpers;
 using System;
 
 namespace ElsaFen.Viewer.Viewer.GuiWrappers

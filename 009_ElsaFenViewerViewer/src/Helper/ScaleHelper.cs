@@ -1,5 +1,4 @@
 using System;
-using ElsaFen.LibInternal.Basics.Structs;
 using ElsaFen.LibInternal.Globalization.ResourceHelper;
 using ElsaFen.LibInternal.Tools.FormulaParser.Exceptions;
 using ElsaFen.LibInternal.Tools.FormulaParser.Helpers;

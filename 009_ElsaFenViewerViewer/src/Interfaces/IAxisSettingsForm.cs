@@ -5,7 +5,6 @@ using ElsaFen.Viewer.Viewer.Axes;
 using ElsaFen.Viewer.Viewer.Classes;
 using ElsaFen.Viewer.Viewer.Delegates;
 using ElsaFen.Viewer.Viewer.GuiWrappers;
-using ElsaFen.Viewer.Viewer.Helpers;
 
 namespace ElsaFen.Viewer.Viewer.Interfaces
 {

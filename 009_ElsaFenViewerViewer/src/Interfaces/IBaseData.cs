@@ -10,6 +10,7 @@ using SharpDX;
 using System;
 using System.Collections.Generic;
 using System.Drawing;
+using ElsaFen.LibInternal.Basics;
 
 namespace ElsaFen.Viewer.Viewer.Interfaces
 {

@@ -7,6 +7,7 @@ using SharpDX;
 using System;
 using System.Drawing;
 using System.Windows.Forms;
+using ElsaFen.LibInternal.Basics;
 
 namespace ElsaFen.Viewer.Viewer.Interfaces
 {

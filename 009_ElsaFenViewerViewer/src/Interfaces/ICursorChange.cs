@@ -1,6 +1,7 @@
 using ElsaFen.LibInternal.Basics.Enumerations.Viewer;
 using ElsaFen.Viewer.Viewer.Structs;
 using SharpDX;
+using ElsaFen.LibInternal.Basics;
 
 namespace ElsaFen.Viewer.Viewer.Interfaces
 {

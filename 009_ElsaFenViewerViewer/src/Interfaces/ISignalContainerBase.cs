@@ -2,6 +2,7 @@ using ElsaFen.LibInternal.Basics.Enumerations.Viewer;
 using ElsaFen.Viewer.Viewer.Structs;
 using System;
 using System.Collections.Generic;
+using ElsaFen.LibInternal.Basics;
 
 namespace ElsaFen.Viewer.Viewer.Interfaces
 {

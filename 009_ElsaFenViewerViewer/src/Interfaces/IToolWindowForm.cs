@@ -3,7 +3,6 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using ElsaFen.LibInternal.Basics.Enumerations.Viewer;
-using ElsaFen.Viewer.Viewer.Windows;
 
 namespace ElsaFen.Viewer.Viewer.Interfaces
 {

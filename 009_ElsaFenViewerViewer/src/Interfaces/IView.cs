@@ -1,3 +1,4 @@
+using ElsaFen.LibInternal.Basics;
 namespace ElsaFen.Viewer.Viewer.Interfaces
 {
     using System.Collections;

@@ -1,4 +1,3 @@
-using ElsaFen.Viewer.Viewer.Signals;
 using ProtoBuf;
 
 namespace ElsaFen.Viewer.Viewer.Options

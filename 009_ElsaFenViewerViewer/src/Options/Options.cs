@@ -7,16 +7,11 @@ using System.Linq;
 using System.Windows.Forms;
 using ProtoBuf;
 using ProtoBuf.Meta;
-using ElsaFen.LibInternal.Database.Jobs.DbObjects;
-using ElsaFen.LibInternal.Interfaces.Database.Base;
 using ElsaFen.Viewer.Viewer.Classes;
-using ElsaFen.Viewer.Viewer.Controls.ListViewerContols;
 using ElsaFen.Viewer.Viewer.Delegates;
 using ElsaFen.Viewer.Viewer.Interfaces;
-using ElsaFen.Viewer.Viewer.Signals;
 using ElsaFen.LibInternal.Basics.Enumerations;
 using ElsaFen.LibInternal.Basics.Helpers;
-using ElsaFen.LibInternal.Basics.Serializer;
 
 namespace ElsaFen.Viewer.Viewer.Options {
   /// <summary>

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 using ElsaFen.LibInternal.Basics.Enumerations.Viewer;
-using ElsaFen.Viewer.Viewer.Annotation.Interaction;
 using ElsaFen.Viewer.Viewer.Constants;
 using ElsaFen.Viewer.Viewer.Structs;
 using ProtoBuf;

@@ -1,9 +1,7 @@
 using System.ComponentModel.Design.Serialization;
 using System.Resources;
 using ElsaFen.LibInternal.Basics.Enumerations.Viewer;
-using ElsaFen.LibInternal.Basics.Enumerations.VisualObjects;
 
-using ElsaFen.LibInternal.VisualObjects.Data;
 
 using ElsaFen.Viewer.Viewer.Constants;
 using ElsaFen.Viewer.Viewer.Structs;

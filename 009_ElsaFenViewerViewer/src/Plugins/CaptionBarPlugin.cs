@@ -1,19 +1,16 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using ElsaFen.LibInternal.Basics.Enumerations.Common;
 using ElsaFen.LibInternal.Basics.Enumerations.Viewer;
 using ElsaFen.LibInternal.Basics.Helpers;
 using ElsaFen.LibInternal.Basics.Interfaces.Helper;
 using ElsaFen.LibInternal.Globalization.ResourceHelper;
 using ElsaFen.Viewer.Viewer.Classes;
-using ElsaFen.Viewer.Viewer.Classes.InfoStrings;
 using ElsaFen.Viewer.Viewer.CoordinateSystems;
 using ElsaFen.Viewer.Viewer.Delegates;
 using ElsaFen.Viewer.Viewer.GuiWrappers;
 using ElsaFen.Viewer.Viewer.Interfaces;
 using ElsaFen.Viewer.Viewer.Plugins.Changes;
-using ElsaFen.Viewer.Viewer.Settings;
 
 namespace ElsaFen.Viewer.Viewer.Plugins
 {

@@ -12,13 +12,12 @@ using ElsaFen.Viewer.Viewer.Forms;
 using ElsaFen.Viewer.Viewer.GuiWrappers;
 using ElsaFen.Viewer.Viewer.InterOp.OpTime;
 using ElsaFen.Viewer.Viewer.Interfaces;
-using ElsaFen.Viewer.Viewer.Models;
 using ElsaFen.Viewer.Viewer.Plugins.Changes;
-using ElsaFen.Viewer.Viewer.Properties;
 using ElsaFen.Viewer.Viewer.Renderer;
 using ElsaFen.Viewer.Viewer.SignalContainers;
 using ElsaFen.Viewer.Viewer.Structs;
 using ElsaFen.LibInternal.Basics.Maximo;
+using ElsaFen.LibInternal.Basics;
 
 namespace ElsaFen.Viewer.Viewer.Plugins
 {

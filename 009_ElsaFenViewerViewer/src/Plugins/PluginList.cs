@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 using ElsaFen.LibInternal.Basics.Enumerations.Viewer;
-using ElsaFen.Viewer.Viewer.Classes.DX;
 using ElsaFen.Viewer.Viewer.Controls;
 using ElsaFen.Viewer.Viewer.Delegates;
 using ElsaFen.Viewer.Viewer.Interfaces;

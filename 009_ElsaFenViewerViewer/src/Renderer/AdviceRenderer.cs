@@ -4,7 +4,6 @@ using ElsaFen.LibInternal.Basics.Attributes;
 using ElsaFen.LibInternal.Basics.Enumerations.Viewer;
 using ElsaFen.Viewer.Viewer.Classes;
 using ElsaFen.Viewer.Viewer.Feedback;
-using ElsaFen.Viewer.Viewer.Icons;
 using ElsaFen.Viewer.Viewer.Interfaces;
 using SharpDX;
 

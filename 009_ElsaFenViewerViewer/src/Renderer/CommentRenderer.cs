@@ -18,6 +18,7 @@ using SharpDX.Mathematics.Interop;
 using Color = SharpDX.Color;
 using ParagraphAlignment = SharpDX.DirectWrite.ParagraphAlignment;
 using TextAlignment = SharpDX.DirectWrite.TextAlignment;
+using ElsaFen.LibInternal.Basics;
 
 namespace ElsaFen.Viewer.Viewer.Renderer
 {

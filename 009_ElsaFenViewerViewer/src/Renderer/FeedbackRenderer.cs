@@ -9,6 +9,7 @@ using SharpDX.Mathematics.Interop;
 using System;
 using System.Collections.Generic;
 using Color = System.Drawing.Color;
+using ElsaFen.LibInternal.Basics;
 
 namespace ElsaFen.Viewer.Viewer.Renderer
 {

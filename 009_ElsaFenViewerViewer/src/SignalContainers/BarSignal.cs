@@ -8,6 +8,7 @@ using ElsaFen.Viewer.Viewer.Options;
 using ElsaFen.Viewer.Viewer.Structs;
 using ElsaFen.LibInternal.Basics.Enumerations.Viewer;
 using ElsaFen.LibInternal.Globalization;
+using ElsaFen.LibInternal.Basics;
 
 namespace ElsaFen.Viewer.Viewer.SignalContainers
 {

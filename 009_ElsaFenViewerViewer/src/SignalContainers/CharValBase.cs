@@ -1,13 +1,13 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
-using ElsaFen.LibInternal.Basics.Extensions.Collections;
 using ElsaFen.LibInternal.Globalization;
 using ElsaFen.LibInternal.Globalization.ResourceHelper;
 using ElsaFen.Viewer.Viewer.Classes;
 using ElsaFen.Viewer.Viewer.Interfaces;
 using ElsaFen.Viewer.Viewer.Structs;
 using SharpDX.Direct3D;
+using ElsaFen.LibInternal.Basics;
 
 namespace ElsaFen.Viewer.Viewer.SignalContainers
 {

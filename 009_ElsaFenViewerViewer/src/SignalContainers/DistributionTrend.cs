@@ -14,6 +14,7 @@ using ElsaFen.Viewer.Viewer.Structs;
 
 using SharpDX.Direct3D;
 using SharpDX.Mathematics.Interop;
+using ElsaFen.LibInternal.Basics;
 
 namespace ElsaFen.Viewer.Viewer.SignalContainers
 {

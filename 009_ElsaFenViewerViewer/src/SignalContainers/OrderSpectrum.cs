@@ -1,5 +1,4 @@
 using System;
-using ElsaFen.Viewer.Viewer.Enums;
 using ElsaFen.LibInternal.Basics;
 
 namespace ElsaFen.Viewer.Viewer.SignalContainers

@@ -8,6 +8,7 @@ using ElsaFen.Viewer.Viewer.Cursors;
 using ElsaFen.Viewer.Viewer.Helper;
 using ElsaFen.Viewer.Viewer.Interfaces;
 using ElsaFen.Viewer.Viewer.Structs;
+using ElsaFen.LibInternal.Basics;
 
 namespace ElsaFen.Viewer.Viewer.SignalContainers
 {

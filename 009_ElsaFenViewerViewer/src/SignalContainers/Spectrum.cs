@@ -22,6 +22,7 @@ using SharpDX.Direct3D;
 using PositionColored = ElsaFen.Viewer.Viewer.Structs.PositionColored;
 using OwnStructs = ElsaFen.Viewer.Viewer.Structs;
 using ViewerOptions = ElsaFen.Viewer.Viewer.Options.Options;
+using ElsaFen.LibInternal.Basics;
 
 namespace ElsaFen.Viewer.Viewer.SignalContainers
 {

@@ -9,7 +9,6 @@ using ElsaFen.LibInternal.Basics.Enumerations;
 using ElsaFen.LibInternal.Basics.Enumerations.Viewer;
 using ElsaFen.LibInternal.Globalization;
 using ElsaFen.LibInternal.Globalization.ResourceHelper;
-using ElsaFen.LibInternal.Helper;
 using ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities;
 using ElsaFen.LibInternal.Tools.UnitConverter;
 using ElsaFen.Viewer.Viewer.Classes;
@@ -23,6 +22,7 @@ using MathNet.Filtering.FIR;
 using MathNet.Numerics.IntegralTransforms;
 using Color = System.Drawing.Color;
 using SignalType = ElsaFen.LibInternal.Basics.Enumerations.Viewer.SignalType;
+using ElsaFen.LibInternal.Basics;
 
 namespace ElsaFen.Viewer.Viewer.SignalContainers
 {

@@ -13,14 +13,14 @@ using SharpDX.Direct3D;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
-using BaseData = ElsaFen.Viewer.Viewer.Classes.BaseData;
+
 using Constants = ElsaFen.LibInternal.Basics.Constants;
 using System;
 using Color = System.Drawing.Color;
 using ElsaFen.LibInternal.Basics.Enumerations;
 using Logarithm = ElsaFen.Viewer.Viewer.Structs.Logarithm;
 using SignalInformation = ElsaFen.Viewer.Viewer.Structs.SignalInformation;
-using Tripel = ElsaFen.Viewer.Viewer.Structs.Tripel;
+using Tripel = ElsaFen.LibInternal.Basics.Tripel;
 
 namespace ElsaFen.Viewer.Viewer.SignalContainers
 {

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using BrightIdeasSoftware;
 using ElsaFen.LibInternal.Basics.Enumerations;
 using ElsaFen.LibInternal.Basics.Enumerations.Viewer;
-using ElsaFen.LibInternal.Diagnostics;
 using ElsaFen.LibInternal.Globalization;
 using ElsaFen.LibInternal.Globalization.ResourceHelper;
 using ElsaFen.LibInternal.Tools.Persistence.Constants;

@@ -1,6 +1,5 @@
 using ElsaFen.LibInternal.Basics;
 using ElsaFen.LibInternal.Basics.Attributes;
-using ElsaFen.LibInternal.Basics.Controls.BaseClasses;
 using ElsaFen.LibInternal.Basics.Enumerations;
 using ElsaFen.LibInternal.Basics.Enumerations.Viewer;
 using ElsaFen.LibInternal.Basics.Generic;
@@ -10,8 +9,6 @@ using ElsaFen.LibInternal.Globalization;
 using ElsaFen.LibInternal.Globalization.ResourceHelper;
 using ElsaFen.LibInternal.Tools.UnitConverter.Helpers.Definitions;
 using ElsaFen.Viewer.Viewer.Classes;
-using ElsaFen.Viewer.Viewer.Classes.DX;
-using ElsaFen.Viewer.Viewer.Classes.Projects;
 using ElsaFen.Viewer.Viewer.Controls;
 using ElsaFen.Viewer.Viewer.Delegates;
 using ElsaFen.Viewer.Viewer.Forms;

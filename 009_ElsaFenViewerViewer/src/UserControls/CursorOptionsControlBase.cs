@@ -7,7 +7,6 @@ namespace ElsaFen.Viewer.Viewer.UserControls
     using System.Windows.Forms;
     using ElsaFen.LibInternal.Basics.Enumerations.Viewer;
     using ElsaFen.LibInternal.Basics.Generic;
-    using ElsaFen.Viewer.Viewer.Classes.UserSettingsHandling;
     using ElsaFen.Viewer.Viewer.Delegates;
     using ElsaFen.Viewer.Viewer.Helper;
     using ElsaFen.Viewer.Viewer.Options;

@@ -4,8 +4,6 @@ using System.Windows.Forms;
 using ElsaFen.LibInternal.Globalization;
 using ElsaFen.LibInternal.Tools.UnitConverter;
 using ElsaFen.Viewer.Viewer.Classes;
-using ElsaFen.Viewer.Viewer.Customization;
-using ElsaFen.Viewer.Viewer.Globalization;
 using ElsaFen.Viewer.Viewer.UserControls.BaseClasses;
 using ElsaFen.LibInternal.Basics.Enumerations;
 using ElsaFen.LibInternal.Basics.Enumerations.Viewer;

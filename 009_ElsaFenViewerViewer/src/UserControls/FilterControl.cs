@@ -7,8 +7,6 @@ using ElsaFen.LibInternal.Globalization;
 using ElsaFen.LibInternal.Globalization.ResourceHelper;
 using ElsaFen.LibInternal.Tools.UnitConverter;
 using ElsaFen.Viewer.Viewer.Classes;
-using ElsaFen.Viewer.Viewer.Customization;
-using ElsaFen.Viewer.Viewer.Globalization;
 using ElsaFen.Viewer.Viewer.Interfaces;
 using ElsaFen.Viewer.Viewer.UserControls.BaseClasses;
 

@@ -1,4 +1,3 @@
-using ElsaFen.Viewer.Viewer.Customization;
 
 namespace ElsaFen.Viewer.Viewer.UserControls
 {

@@ -5,7 +5,6 @@ namespace ElsaFen.Viewer.Viewer.UserControls
     using System;
     using System.Windows.Forms;
 
-    using ElsaFen.LibInternal.Basics.Classes;
     using ElsaFen.LibInternal.Basics.Enumerations;
     using ElsaFen.LibInternal.Globalization;
 

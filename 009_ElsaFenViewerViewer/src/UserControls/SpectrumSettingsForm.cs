@@ -7,7 +7,6 @@ using ElsaFen.LibInternal.Basics.Interfaces.Viewer;
 using ElsaFen.LibInternal.Globalization;
 using ElsaFen.Viewer.Viewer.Constants;
 using ElsaFen.Viewer.Viewer.Controls;
-using ElsaFen.Viewer.Viewer.Enumerations;
 using ElsaFen.Viewer.Viewer.Forms;
 using ElsaFen.Viewer.Viewer.Helper;
 using ElsaFen.Viewer.Viewer.Interfaces;

@@ -1,4 +1,3 @@
-using ElsaFen.Viewer.Viewer.Components.ComboBoxComponents;
 using System;
 using System.Collections.Generic;
 

@@ -13,6 +13,7 @@ using ElsaFen.Viewer.Viewer.Interfaces;
 using ElsaFen.Viewer.Viewer.SignalContainers;
 using ElsaFen.Viewer.Viewer.Structs;
 using Color = System.Drawing.Color;
+using ElsaFen.LibInternal.Basics;
 
 namespace ElsaFen.Viewer.Viewer.InterOp.OpTime
 {

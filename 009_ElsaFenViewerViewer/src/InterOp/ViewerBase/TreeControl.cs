@@ -13,7 +13,6 @@ using ElsaFen.LibInternal.Globalization;
 using ElsaFen.LibInternal.Globalization.ResourceHelper;
 using ElsaFen.Viewer.Viewer.Classes;
 using ElsaFen.Viewer.Viewer.Delegates;
-using ElsaFen.Viewer.Viewer.Extensions;
 using ElsaFen.Viewer.Viewer.Forms;
 using ElsaFen.Viewer.Viewer.InterOp.ViewerBase.Interfaces;
 using ElsaFen.Viewer.Viewer.Options;

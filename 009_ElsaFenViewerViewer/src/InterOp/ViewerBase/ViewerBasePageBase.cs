@@ -5,7 +5,6 @@ using System.Linq;
 using System.Windows.Forms;
 using BrightIdeasSoftware;
 using ElsaFen.LibInternal.Basics.Enumerations;
-using ElsaFen.LibInternal.Basics.Enumerations.Measurement;
 using ElsaFen.LibInternal.Basics.Enumerations.Viewer;
 using ElsaFen.LibInternal.Basics.Interfaces.OSTools;
 using ElsaFen.LibInternal.Basics.Interfaces.Vhf;
@@ -15,7 +14,6 @@ using ElsaFen.LibInternal.Globalization;
 using ElsaFen.LibInternal.Tools.Aggregators;
 using ElsaFen.LibInternal.Tools.Persistence.Helpers;
 using ElsaFen.Viewer.Viewer.Classes;
-using ElsaFen.Viewer.Viewer.ConfigurationForms;
 using ElsaFen.Viewer.Viewer.Controls;
 using ElsaFen.Viewer.Viewer.Delegates;
 using ElsaFen.Viewer.Viewer.Forms;
@@ -24,12 +22,9 @@ using ElsaFen.Viewer.Viewer.Interfaces;
 using ElsaFen.Viewer.Viewer.Options;
 using ElsaFen.Viewer.Viewer.Plugins;
 using ElsaFen.Viewer.Viewer.SignalContainers;
-using ElsaFen.Viewer.Viewer.States.ViewerPageSwitching;
-using ElsaFen.Viewer.Viewer.Tools.ExportImport;
 using ElsaFen.Viewer.Viewer.UILists;
 using ElsaFen.Viewer.Viewer.UserControls;
 using ElsaFen.Viewer.Viewer.UserControls.TabControl;
-using ElsaFen.Viewer.Viewer.ViewerEventArgs;
 
 namespace ElsaFen.Viewer.Viewer.InterOp.ViewerBase
 {

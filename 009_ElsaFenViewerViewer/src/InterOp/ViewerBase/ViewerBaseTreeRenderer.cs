@@ -8,7 +8,6 @@ using ElsaFen.Viewer.Viewer.Classes;
 using ElsaFen.Viewer.Viewer.Interfaces;
 using ElsaFen.Viewer.Viewer.InterOp.OpTime;
 using ElsaFen.Viewer.Viewer.Options;
-using ElsaFen.Viewer.Viewer.Windows;
 
 namespace ElsaFen.Viewer.Viewer.InterOp.ViewerBase
 {

@@ -3,6 +3,7 @@ using ElsaFen.Viewer.Viewer.Interfaces;
 using ElsaFen.Viewer.Viewer.Structs;
 using SharpDX;
 using System.Windows.Forms;
+using ElsaFen.LibInternal.Basics;
 
 namespace ElsaFen.Viewer.Viewer.Plugins.Changes
 {

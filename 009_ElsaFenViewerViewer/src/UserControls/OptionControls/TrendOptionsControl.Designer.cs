@@ -1,5 +1,4 @@
 using ElsaFen.LibInternal.Basics.Enumerations.Viewer;
-using ElsaFen.LibInternal.Forms;
 using ElsaFen.Viewer.Viewer.UserControls.BaseClasses;
 
 #nullable disable

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using ElsaFen.LibInternal.Basics.Enumerations.Viewer;
 using ElsaFen.LibInternal.Globalization;
-using ElsaFen.LibInternal.UI.Drawing.Helpers.UIElementItems;
 using ElsaFen.Viewer.Viewer.Constants;
 using ElsaFen.Viewer.Viewer.Options;
 using ElsaFen.Viewer.Viewer.UserControls.BaseClasses;

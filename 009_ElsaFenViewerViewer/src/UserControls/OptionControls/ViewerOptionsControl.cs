@@ -6,7 +6,6 @@ using System.Windows.Forms;
 
 using ElsaFen.Viewer.Viewer.UserControls.BaseClasses;
 using ElsaFen.LibInternal.Globalization;
-using ElsaFen.Viewer.Viewer.UserControls.BaseControls;
 using ElsaFen.Viewer.Viewer.Options;
 using ElsaFen.LibInternal.Basics.Enumerations;
 using RetractMode = ElsaFen.LibInternal.Basics.Enumerations.Viewer.RetractMode;

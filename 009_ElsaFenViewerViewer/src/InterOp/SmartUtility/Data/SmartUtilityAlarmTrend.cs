@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using ElsaFen.LibInternal.Basics;
 using ElsaFen.LibInternal.Tools.Persistence.BusinessEntities;
-using ElsaFen.LibInternal.Tools.Persistence.Data;
 using ElsaFen.LibInternal.Tools.Persistence.Helpers;
 using ElsaFen.Viewer.Viewer.Delegates;
 using ElsaFen.Viewer.Viewer.Interfaces;

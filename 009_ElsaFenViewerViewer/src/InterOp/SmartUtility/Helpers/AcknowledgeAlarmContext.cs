@@ -5,7 +5,6 @@ using ElsaFen.LibInternal.Basics.Enumerations;
 using ElsaFen.LibInternal.Basics.Interfaces.Database;
 using ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities;
 using ElsaFen.Viewer.Viewer.Classes;
-using ElsaFen.Viewer.Viewer.InterOp.Drawables;
 using NHibernate;
 
 namespace ElsaFen.Viewer.Viewer.InterOp.SmartUtility.Helpers;

@@ -1,11 +1,7 @@
-using ElsaFen.LibInternal.Basics.Data.Vhf;
 using ElsaFen.LibInternal.Basics.Interfaces.Vhf;
 using ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities;
-using ElsaFen.Viewer.Viewer.InterOp.SmartUtility.Plugins.SmartUtility.SubPlugins.Context.Commands;
-using ElsaFen.Viewer.Viewer.InterOp.SmartUtility.Plugins.SmartUtility.SubPlugins.Interfaces;
 using System.Collections.Generic;
 using ElsaFen.Viewer.Viewer.Classes;
-using ElsaFen.Viewer.Viewer.InterOp.SmartUtility.Tools;
 
 namespace ElsaFen.Viewer.Viewer.InterOp.SmartUtility.Helpers
 {

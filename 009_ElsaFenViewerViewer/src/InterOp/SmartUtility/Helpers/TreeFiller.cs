@@ -14,7 +14,6 @@ using ElsaFen.Viewer.Viewer.Classes;
 using ElsaFen.Viewer.Viewer.Delegates;
 using ElsaFen.Viewer.Viewer.Forms;
 using ElsaFen.Viewer.Viewer.Interfaces;
-using ElsaFen.Viewer.Viewer.IUModel.Commands.RoiCommands;
 
 namespace ElsaFen.Viewer.Viewer.InterOp.SmartUtility.Helpers
 {

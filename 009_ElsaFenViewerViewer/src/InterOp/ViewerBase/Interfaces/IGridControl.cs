@@ -1,10 +1,6 @@
-using ElsaFen.LibInternal.Tools.Csv.Import.Configuration;
-using ElsaFen.LibInternal.Tools.Enumerations;
-using ElsaFen.LibInternal.Tools.Formatter.Locale;
 using ElsaFen.Viewer.Viewer.Controls;
 using ElsaFen.Viewer.Viewer.Delegates;
 using ElsaFen.Viewer.Viewer.Forms;
-using ElsaFen.Viewer.Viewer.Helpers;
 using ElsaFen.Viewer.Viewer.Interfaces;
 using ElsaFen.Viewer.Viewer.Structs;
 using ElsaFen.Viewer.Viewer.UserControls;

@@ -7,7 +7,6 @@ using ElsaFen.Viewer.Viewer.Classes;
 using ElsaFen.Viewer.Viewer.Delegates;
 using ElsaFen.Viewer.Viewer.Interfaces;
 using ElsaFen.Viewer.Viewer.SignalContainers;
-using ElsaFen.Viewer.Viewer.Utilities;
 
 namespace ElsaFen.Viewer.Viewer.InterOp.ViewerBase.Interfaces
 {

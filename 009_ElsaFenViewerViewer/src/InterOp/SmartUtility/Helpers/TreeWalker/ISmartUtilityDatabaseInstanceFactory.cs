@@ -1,4 +1,3 @@
-using ElsaFen.LibInternal.Basics.Data.Vhf;
 using ElsaFen.LibInternal.Basics.Interfaces.Vhf;
 using ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities;
 using ElsaFen.LibInternal.Basics.Interfaces.Database;

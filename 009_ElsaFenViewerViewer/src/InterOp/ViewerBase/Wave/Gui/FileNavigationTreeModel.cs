@@ -5,7 +5,6 @@ namespace ElsaFen.Viewer.Viewer.InterOp.ViewerBase.Wave.Gui
     using Controls;
     using LibInternal.Basics.Constants;
     using LibInternal.Globalization;
-    using LibInternal.Log.Managers;
 
     /// <summary>
     /// Node model of the file navigation tree; it adds only a path string to the base model.

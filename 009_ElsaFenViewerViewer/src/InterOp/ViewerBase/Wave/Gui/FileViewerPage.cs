@@ -7,9 +7,7 @@ namespace ElsaFen.Viewer.Viewer.InterOp.ViewerBase.Wave.Gui
     using Controls;
     using Interfaces;
     using LibInternal.Globalization;
-    using LibInternal.Log.Managers;
     using Plugins;
-    using Resources;
     using UILists;
     using UserControls;
     using UserControls.TabControl;

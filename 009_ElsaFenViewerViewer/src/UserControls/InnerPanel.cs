@@ -1,0 +1,15 @@
+using System.Windows.Forms;
+
+namespace ElsaFen.Viewer.Viewer.UserControls
+{
+    /// <summary>
+    /// The panel that holds a window's content inside its frame.
+    /// </summary>
+    public class InnerPanel : Panel
+    {
+        public InnerPanel()
+        {
+            DoubleBuffered = true;
+        }
+    }
+}
