@@ -3,6 +3,7 @@ using System;
 using System.Collections.Generic;
 using System.Security.Cryptography;
 using System.Text;
+using ElsaFen.LibInternal.Basics.Constants;
 
 namespace ElsaFen.Stubs.DeviceStandIn
 {
@@ -24,7 +25,7 @@ namespace ElsaFen.Stubs.DeviceStandIn
             Firmware = Option("firmware", "3.4.0");
             Wsdl = Option("wsdl", "2025.6.23");
             Udp = Option("udp", "1.2.2");
-            ProductId = new Guid(Option("product", "00000000-0000-0000-0000-000000000000"));
+            ProductId = options.TryGetValue("product", out var product) ? new Guid(product) : ProductGuids.SmartCheckProductId;
             MacAddress = Option("mac", "02:00:00:00:00:01");
             DeviceUuid = Guid.NewGuid();
             StartTime = DateTime.UtcNow;

@@ -1,5 +1,4 @@
 using ElsaFen.LibInternal.Basics.Communication;
-using ElsaFen.LibInternal.Basics.Communication.Exceptions;
 using ElsaFen.LibInternal.Basics.Interfaces.Communication;
 using ElsaFen.LibInternal.Communication.SmartCheck.Helpers;
 using ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities;

@@ -9,18 +9,14 @@ using ElsaFen.LibInternal.Basics.Enumerations;
 using ElsaFen.LibInternal.Basics.Generic;
 using ElsaFen.LibInternal.Basics.Helpers;
 using ElsaFen.LibInternal.Basics.Interfaces.Communication;
-using ElsaFen.LibInternal.Basics.Interfaces.GlobalSettings;
 using ElsaFen.LibInternal.Basics.Interfaces.LoggingWrapper;
 using ElsaFen.LibInternal.Basics.Interfaces.MultipleProgress;
-using ElsaFen.LibInternal.Basics.NhReadData;
 using ElsaFen.LibInternal.Basics.ParseTools.Helpers;
 using ElsaFen.LibInternal.Basics.Services;
-using ElsaFen.LibInternal.Basics.Statistic;
 using ElsaFen.LibInternal.Communication.Basics.BusinessEntities;
 using ElsaFen.LibInternal.Communication.Basics.Helpers;
 using ElsaFen.LibInternal.Communication.DataWrapper;
 using ElsaFen.LibInternal.Communication.SmartCheck.Helpers;
-using ElsaFen.LibInternal.Communication.SmartCheck.Helpers.SshCopy;
 using ElsaFen.LibInternal.Globalization;
 using ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities;
 using ElsaFen.LibInternal.NhBusinessEntities.CommunicationSearchCriterias.Base;
@@ -29,8 +25,6 @@ using ElsaFen.LibInternal.Tools.Aggregators;
 using ElsaFen.LibInternal.Tools.ConfigurationTools.Helpers;
 using ElsaFen.LibInternal.Tools.FirmwareContainer;
 using ElsaFen.LibInternal.Basics.Constants;
-using ElsaFen.LibInternal.Basics.Interfaces.Presentation.ProgressInformations;
-using ElsaFen.LibInternal.Basics.Serializer.Helper;
 
 namespace ElsaFen.LibInternal.Communication.Services
 {
@@ -174,7 +168,7 @@ namespace ElsaFen.LibInternal.Communication.Services
 
             foreach (DeviceInformation device in devices)
             {
-                MessageLogger.Log(LoggerLevels.LevelInformational, string.Format("DownLoadJobData {0}({2}) @{1:T}", device.SerialNumber, DateTime.UtcNow.ToLocalTime(),device.Name));
+                MessageLogger.Log(LoggerLevels.Info, string.Format("DownLoadJobData {0}({2}) @{1:T}", device.SerialNumber, DateTime.UtcNow.ToLocalTime(),device.Name));
 
 
                 var dataExchangeWrapper =
@@ -273,11 +267,11 @@ namespace ElsaFen.LibInternal.Communication.Services
                 // This does not go through the progress service, so the download runs on the
                 // caller's thread and blocks it.
                 var result = dataExchangeWrapper.DownLoadJobDataOverPeriod(criteria, false);
-                if (result.ResultState == CommunicationResultState.Success)
+                if (result.ResultState == CommunicationResultState.Ok)
                 {
                     WriteData(dataExchangeWrapper, result);
                 }
-                return result.ResultState == CommunicationResultState.Success;
+                return result.ResultState == CommunicationResultState.Ok;
             }
             finally
             {
@@ -371,7 +365,7 @@ namespace ElsaFen.LibInternal.Communication.Services
                 return;
             }
 
-            if (communicationResult.ResultState != CommunicationResultState.Success)
+            if (communicationResult.ResultState != CommunicationResultState.Ok)
             {
                 result(false, null);
                 return;
@@ -571,22 +565,22 @@ namespace ElsaFen.LibInternal.Communication.Services
             // The device's firmware version is read first, so that an incompatible configuration
             // is rejected before anything is sent.
             var versionResult = dataExchangeWrapper.DownloadVersionInfoWithoutNotification();
-            if (versionResult.ResultState != CommunicationResultState.Success)
+            if (versionResult.ResultState != CommunicationResultState.Ok)
             {
                 var result = new CommunicationFinishedEventArgs(serialnumber,
-                                                                CommunicationResultState.ResultError)
+                                                                CommunicationResultState.Error)
                 {
                     Message =
                         !string.IsNullOrWhiteSpace(versionResult.Message)
                             ? versionResult.Message
                             : versionResult.Exception != null
                                   ? versionResult.Exception.Message
-                                  : versionResult.ResultState == CommunicationResultState.FirmwareNotFound
+                                  : versionResult.ResultState == CommunicationResultState.NoData
                                         ? Strings.ErrorCommunicationFirmwareNotFound
                                         : Strings.UnknownErrorDuringCommunication,
                     Exception = versionResult.Exception
                 };
-                ReportResults(this, result, SmartCheckCommunicationCommand.CmdUploadConfiguration, wrapperExchangeCallback);
+                ReportResults(this, result, SmartCheckCommunicationCommand.SendConfiguration, wrapperExchangeCallback);
                 
                 return;
             }
@@ -596,10 +590,10 @@ namespace ElsaFen.LibInternal.Communication.Services
                   Version.TryParse(firmwareVersionElement.Value, out var firmwareVersion)))
             {
                 ReportResults(this, new CommunicationFinishedEventArgs(serialnumber,
-                                                                       CommunicationResultState.ResultError,
+                                                                       CommunicationResultState.Error,
                                                                        Strings.ErrorCommunicationFirmwareNotFound,
                                                                        null),
-                              SmartCheckCommunicationCommand.CmdUploadConfiguration, wrapperExchangeCallback);
+                              SmartCheckCommunicationCommand.SendConfiguration, wrapperExchangeCallback);
                 return;
             }
 
@@ -647,10 +641,10 @@ namespace ElsaFen.LibInternal.Communication.Services
                 }
 
                 ReportResults(this, new CommunicationFinishedEventArgs(serialnumber,
-                                                                        CommunicationResultState.ResultError,
+                                                                        CommunicationResultState.Error,
                                                                         message,
                                                                         null),
-                               SmartCheckCommunicationCommand.CmdUploadConfiguration, wrapperExchangeCallback);
+                               SmartCheckCommunicationCommand.SendConfiguration, wrapperExchangeCallback);
                 return;
             }
 
@@ -661,10 +655,10 @@ namespace ElsaFen.LibInternal.Communication.Services
                 var minimumVersion = new Version(VersionConstants.CompatibleSmartCheckVersion.Major, VersionConstants.CompatibleSmartCheckVersion.Minor + 1);
                 string message = string.Format(Strings.ErrorCommunicationIncompatibleVersions, minimumVersion, firmwareVersion);
                 ReportResults(this, new CommunicationFinishedEventArgs(serialnumber,
-                                                                        CommunicationResultState.ResultError,
+                                                                        CommunicationResultState.Error,
                                                                         message,
                                                                         null),
-                               SmartCheckCommunicationCommand.CmdUploadConfiguration, wrapperExchangeCallback);
+                               SmartCheckCommunicationCommand.SendConfiguration, wrapperExchangeCallback);
                 return;
             }
 
@@ -685,10 +679,10 @@ namespace ElsaFen.LibInternal.Communication.Services
 
 
                                 ReportResults(this, new CommunicationFinishedEventArgs(serialnumber,
-                                                                      CommunicationResultState.ResultError,
+                                                                      CommunicationResultState.Error,
                                                                       message,
                                                                       null),
-                             SmartCheckCommunicationCommand.CmdUploadConfiguration, wrapperExchangeCallback);
+                             SmartCheckCommunicationCommand.SendConfiguration, wrapperExchangeCallback);
                                 return;
                             }
                         }
@@ -734,10 +728,10 @@ namespace ElsaFen.LibInternal.Communication.Services
             else
             {
                 uploadResult = uploadResult ??
-                               new CommunicationFinishedEventArgs(serialnumber,CommunicationResultState.Canceled);
+                               new CommunicationFinishedEventArgs(serialnumber,CommunicationResultState.Cancelled);
             }
 
-            ReportResults(dataExchangeWrapper, uploadResult, SmartCheckCommunicationCommand.CmdUploadConfiguration, wrapperExchangeCallback);
+            ReportResults(dataExchangeWrapper, uploadResult, SmartCheckCommunicationCommand.SendConfiguration, wrapperExchangeCallback);
         }
 
         /// <summary>
@@ -796,7 +790,7 @@ namespace ElsaFen.LibInternal.Communication.Services
             // The download result is written before it is reported. WriteData may change it to
             // Canceled or to a disk error, and the callback sees that final state.
             WriteData(dataExchangeWrapper, eventArgs);
-            ReportResults(dataExchangeWrapper, eventArgs, SmartCheckCommunicationCommand.CmdDownLoadConfigurationActive,
+            ReportResults(dataExchangeWrapper, eventArgs, SmartCheckCommunicationCommand.LoadConfiguration,
                           wrapperExchangeCallback);
 
         }
@@ -820,7 +814,7 @@ namespace ElsaFen.LibInternal.Communication.Services
             dataExchangeWrapper.Identifier = wrapperArray[2] as Guid? ?? Guid.Empty;
 
             CommunicationFinishedEventArgs eventArgs = dataExchangeWrapper.DownLoadVersionInfos();
-            ReportResults(dataExchangeWrapper, eventArgs, SmartCheckCommunicationCommand.CmdDownLoadVersionInfos,
+            ReportResults(dataExchangeWrapper, eventArgs, SmartCheckCommunicationCommand.GetVersionInfos,
                           wrapperExchangeCallback);
         }
 
@@ -853,7 +847,7 @@ namespace ElsaFen.LibInternal.Communication.Services
             CommunicationFinishedEventArgs eventArgs = receiverWrapper.DownLoadJobDataFiltered(lastFetchedJobDataUuidOld, false);
             
             WriteData(receiverWrapper, eventArgs);
-            ReportResults(receiverWrapper, eventArgs, SmartCheckCommunicationCommand.CmdDownLoadData,
+            ReportResults(receiverWrapper, eventArgs, SmartCheckCommunicationCommand.LoadMeasuredData,
                           wrapperExchangeCallback);
         }
 
@@ -883,7 +877,7 @@ namespace ElsaFen.LibInternal.Communication.Services
 
             WriteData(dataExchangeWrapper, eventArgs);
             ReportResults(dataExchangeWrapper, eventArgs,
-                          SmartCheckCommunicationCommand.CmdDownLoadDataOverPeriod, wrapperExchangeCallback);
+                          SmartCheckCommunicationCommand.LoadMeasuredDataOverPeriod, wrapperExchangeCallback);
         }
 
         /// <summary>
@@ -925,8 +919,8 @@ namespace ElsaFen.LibInternal.Communication.Services
                 {
                     ReportResults(firmwareExchangeWrapper,
                         new CommunicationFinishedEventArgs(firmwareExchangeWrapper.SerialNumber,
-                            CommunicationResultState.ResultError, "missing client wrapper", null),
-                        SmartCheckCommunicationCommand.CmdUploadFirmware, wrapperExchangeCallback);
+                            CommunicationResultState.Error, "missing client wrapper", null),
+                        SmartCheckCommunicationCommand.FirmwareUpdate, wrapperExchangeCallback);
                     return;
                 }
                 var copyFactory = new SshCopyFactory();
@@ -936,9 +930,9 @@ namespace ElsaFen.LibInternal.Communication.Services
                 if (!updateFileContainer.SaveBinary(path, out var ex))
                 {
                     var result = new CommunicationFinishedEventArgs(firmwareExchangeWrapper.SerialNumber,
-                        CommunicationResultState.ResultError, string.Format(Strings.ErrorFirmwareFileCouldNotCopied, path), ex);
+                        CommunicationResultState.Error, string.Format(Strings.ErrorFirmwareFileCouldNotCopied, path), ex);
                     ReportResults(firmwareExchangeWrapper, result,
-                        SmartCheckCommunicationCommand.CmdUploadFirmware, wrapperExchangeCallback);
+                        SmartCheckCommunicationCommand.FirmwareUpdate, wrapperExchangeCallback);
                     return;
                 }
             }
@@ -948,7 +942,7 @@ namespace ElsaFen.LibInternal.Communication.Services
                 updateFileContainer.Md5Hash, updateFileContainer.Container,
                 new VersionParser().GetVersionFromVersionString(updateFileContainer.Version), 20, !updateFileContainer.IdentText.Equals("SMFW"));
 
-            ReportResults(firmwareExchangeWrapper, communicationResult, SmartCheckCommunicationCommand.CmdUploadFirmware,
+            ReportResults(firmwareExchangeWrapper, communicationResult, SmartCheckCommunicationCommand.FirmwareUpdate,
                           wrapperExchangeCallback);
         }
 
@@ -998,7 +992,7 @@ namespace ElsaFen.LibInternal.Communication.Services
                     if (MultipleProgressService.ProgressCanceled)
                     {
                         MultipleProgressService.SetProgressTitle(dataExchangeWrapper.Identifier, Strings.CanceledByUser);
-                        args.ResultState = CommunicationResultState.Canceled;
+                        args.ResultState = CommunicationResultState.Cancelled;
                         args.Message = Strings.CanceledByUser;
                         return;
                     }
@@ -1007,7 +1001,7 @@ namespace ElsaFen.LibInternal.Communication.Services
 
             // Only successful downloads reach the disk. A null wrapper is also rejected here,
             // because every step below reads from it.
-            if (args.ResultState != CommunicationResultState.Success || dataExchangeWrapper == null)
+            if (args.ResultState != CommunicationResultState.Ok || dataExchangeWrapper == null)
                 return;
             
             MultipleProgressService?.SetProgressTitle(dataExchangeWrapper.Identifier, dataExchangeWrapper.GetProgressText(Strings.CaptionCommunicationSaveData));
@@ -1168,7 +1162,7 @@ namespace ElsaFen.LibInternal.Communication.Services
                                 dataToWriteQueue.TryDequeue(out queueEntry);
                             }
                         }
-                        MessageLogger.Log(LoggerLevels.LevelInformational, $"Write data for {queueEntry.Identifier} took {DateTime.UtcNow - startTime:T}");
+                        MessageLogger.Log(LoggerLevels.Info, $"Write data for {queueEntry.Identifier} took {DateTime.UtcNow - startTime:T}");
                     }
                 }
             } while (!endLoop);
@@ -1262,7 +1256,7 @@ namespace ElsaFen.LibInternal.Communication.Services
         /// </summary>
         private void FillArgsInCaseOfError(CommunicationFinishedEventArgs args, string message)
         {
-            args.ResultState = CommunicationResultState.ResultError;
+            args.ResultState = CommunicationResultState.Error;
             args.Message = String.Format(Strings.ErrorDuringDiskAccess, message);
         }
 

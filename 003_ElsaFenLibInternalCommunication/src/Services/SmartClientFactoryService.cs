@@ -47,25 +47,25 @@ namespace ElsaFen.LibInternal.Communication.Services
                 case 2015:
                     {
                         if (wsdlVersion.Minor == 9 && wsdlVersion.Build == 30)
-                            return WebServiceVersion.Version20150930;
+                            return WebServiceVersion.V20150930;
                         break;
                     }
                 case 2016:
                     {
                         if (wsdlVersion.Minor == 7 && wsdlVersion.Build == 13)
-                            return WebServiceVersion.Version20160713;
+                            return WebServiceVersion.V20160713;
                         break;
                     }
                 case 2018:
                     {
                         if (wsdlVersion.Minor == 10 && wsdlVersion.Build == 30)
-                            return WebServiceVersion.Version20181030;
+                            return WebServiceVersion.V20181030;
                         break;
                     }
                 case 2020:
                     {
                         if (wsdlVersion.Minor == 8 && wsdlVersion.Build == 25)
-                            return WebServiceVersion.Version20200825;
+                            return WebServiceVersion.V20200825;
                         break;
                     }
                 case 2021:
@@ -73,9 +73,9 @@ namespace ElsaFen.LibInternal.Communication.Services
                         switch (wsdlVersion.Minor)
                         {
                             case 1 when wsdlVersion.Build == 28:
-                                return WebServiceVersion.Version20210128;
+                                return WebServiceVersion.V20210128;
                             case 5 when wsdlVersion.Build == 6:
-                                return WebServiceVersion.Version20210506;
+                                return WebServiceVersion.V20210506;
                         }
                         break;
                     }
@@ -84,22 +84,22 @@ namespace ElsaFen.LibInternal.Communication.Services
                         switch (wsdlVersion.Minor)
                         {
                             case 3 when wsdlVersion.Build == 4:
-                                return WebServiceVersion.Version20220304;
+                                return WebServiceVersion.V20220304;
                             case 11 when wsdlVersion.Build == 17:
-                                return WebServiceVersion.Version20221117;
+                                return WebServiceVersion.V20221117;
                         }
                         break;
                     }
                 case 2023:
                     {
                         if (wsdlVersion.Minor == 9 && wsdlVersion.Build == 19)
-                            return WebServiceVersion.Version20230919;
+                            return WebServiceVersion.V20230919;
                         break;
                     }
                 case 2025:
                     {
                         if (wsdlVersion.Minor == 6 && wsdlVersion.Build == 23)
-                            return WebServiceVersion.Version20250623;
+                            return WebServiceVersion.V20250623;
 
                         break;
                     }
@@ -107,7 +107,7 @@ namespace ElsaFen.LibInternal.Communication.Services
                 // GetLatestSmartCheckClient relies on this to reach the 2023-09-19 client.
                 case int.MaxValue:
                     {
-                        return WebServiceVersion.Version20230919;
+                        return WebServiceVersion.V20230919;
                     }
                 // Majors 0 and 1 select by minor alone. Minor 7 and anything above 8 fall to
                 // default and give Version1.
@@ -123,7 +123,7 @@ namespace ElsaFen.LibInternal.Communication.Services
                             case 3:
                             case 4:
                                 {
-                                    return WebServiceVersion.Version1;
+                                    return WebServiceVersion.V100;
                                 }
                             case 5:
                             case 6:
@@ -143,20 +143,20 @@ namespace ElsaFen.LibInternal.Communication.Services
                                         }
                                     }
 
-                                    return WebServiceVersion.Version20150325;
+                                    return WebServiceVersion.V160;
                                 }
 
                             case 8:
-                                return WebServiceVersion.Version20150325;
+                                return WebServiceVersion.V160;
                             default:
-                                return WebServiceVersion.Version1;
+                                return WebServiceVersion.V100;
                         }
                     }
             }
 
             // Unknown has no wrapper, so InternalGetSmartCheckClient throws CommunicationException
             // for it.
-            return WebServiceVersion.Unknown;
+            return WebServiceVersion.NotSupported;
         }
 
         public static Binding GetBinding()
@@ -249,7 +249,7 @@ namespace ElsaFen.LibInternal.Communication.Services
             var webServiceVersion = DetermineWebServiceVersionByDeviceVersion(wsdlVersion, firmwareVersion, ignoreDefectiveVersions);
             // For Version1 the client that already answered the query is handed back instead of
             // building another one.
-            if (webServiceVersion == WebServiceVersion.Version1)
+            if (webServiceVersion == WebServiceVersion.V100)
             {
                 return client;
             }
@@ -266,40 +266,40 @@ namespace ElsaFen.LibInternal.Communication.Services
             // DetermineWebServiceVersionByDeviceVersion.
             switch (webServiceVersion)
             {
-                case WebServiceVersion.Version1:
+                case WebServiceVersion.V100:
                     return new SmartCheckClientWrapperV100(GetBinding(), deviceInfo, translator, loggerManager,
                         progress);
-                case WebServiceVersion.Version20150325:
+                case WebServiceVersion.V160:
                     return new SmartCheckClientWrapperV160(GetBinding(), deviceInfo, translator, loggerManager,
                         progress);
-                case WebServiceVersion.Version20150930:
+                case WebServiceVersion.V20150930:
                     return new SmartCheckClientWrapperV20150930(GetBinding(), deviceInfo, translator, loggerManager,
                         progress);
-                case WebServiceVersion.Version20160713:
+                case WebServiceVersion.V20160713:
                     return new SmartCheckClientWrapperV20160713(GetBinding(), deviceInfo, translator, loggerManager,
                         progress);
-                case WebServiceVersion.Version20181030:
+                case WebServiceVersion.V20181030:
                     return new SmartCheckClientWrapperV20181030(GetBinding(), deviceInfo, translator, loggerManager,
                         progress);
-                case WebServiceVersion.Version20200825:
+                case WebServiceVersion.V20200825:
                     return new SmartCheckClientWrapperV20200825(GetBinding(), deviceInfo, translator, loggerManager,
                         progress);
-                case WebServiceVersion.Version20210128:
+                case WebServiceVersion.V20210128:
                     return new SmartCheckClientWrapperV20210128(GetBinding(), deviceInfo, translator, loggerManager,
                         progress);
-                case WebServiceVersion.Version20210506:
+                case WebServiceVersion.V20210506:
                     return new SmartCheckClientWrapperV20210506(GetBinding(), deviceInfo, translator, loggerManager,
                         progress);
-                case WebServiceVersion.Version20220304:
+                case WebServiceVersion.V20220304:
                     return new SmartCheckClientWrapperV20220304(GetBinding(), deviceInfo, translator, loggerManager,
                         progress);
-                case WebServiceVersion.Version20221117:
+                case WebServiceVersion.V20221117:
                     return new SmartCheckClientWrapperV20221117(GetBinding(), deviceInfo, translator, loggerManager,
                     progress);
-                case WebServiceVersion.Version20230919:
+                case WebServiceVersion.V20230919:
                     return new SmartCheckClientWrapperV20230919(GetBinding(), deviceInfo, translator, loggerManager,
                         progress);
-                case WebServiceVersion.Version20250623:
+                case WebServiceVersion.V20250623:
                     return new SmartCheckClientWrapperV20250623(GetBinding(), deviceInfo, translator, loggerManager,
                         progress);
                 default:

@@ -4,7 +4,6 @@ using ElsaFen.LibInternal.Basics.Generic;
 using ElsaFen.LibInternal.Basics.Interfaces.Communication;
 using ElsaFen.LibInternal.Tools.Aggregators;
 using ElsaFen.LibInternal.Tools.Settings;
-using ElsaFen.SharedInformation.ProtocolBuffer;
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -60,7 +59,7 @@ namespace ElsaFen.LibInternal.Communication.Services {
 						foreach (DeviceInformation devInfo in oldInfos) {
 							if (knownDevices.ContainsKey(devInfo.SerialNumber)) {
 								// Only show error message and do not add duplicates...
-								ServiceAggregator.Get<Basics.Interfaces.LoggingWrapper.IMessageLogger>().Log(Basics.Enumerations.LoggerLevels.Warning, "Duplicate entry " + devInfo.SerialNumber + " in device list", null, 151, "ProtoBufferDeviceInformations");
+								ServiceAggregator.Get<LibInternal.Basics.Interfaces.LoggingWrapper.IMessageLogger>().Log(LibInternal.Basics.Enumerations.LoggerLevels.Warning, "Duplicate entry " + devInfo.SerialNumber + " in device list", null, 151, "ProtoBufferDeviceInformations");
 								continue;
 							}
 							deviceInformationSource.Add(devInfo);

@@ -8,7 +8,6 @@ using ElsaFen.LibInternal.Basics.Generic;
 using ElsaFen.LibInternal.Basics.Interfaces.Communication;
 using ElsaFen.LibInternal.Globalization;
 using ElsaFen.LibInternal.Tools.ToDoQueue.Interfaces;
-using ElsaFen.LibInternal.Tools.WebClientProvider;
 using ElsaFen.LibInternal.Basics.LoggingWrapper.Helpers.Wrapper;
 
 namespace ElsaFen.LibInternal.Communication.SmartCheck.Helpers
@@ -166,7 +165,7 @@ namespace ElsaFen.LibInternal.Communication.SmartCheck.Helpers
                     {
                         // Start failures are reported as finished with state Unexpected, so
                         // subscribers see every dequeued device once.
-                        this.OncommunicationFinished( null, new CommunicationFinishedEventArgs( device.SerialNumber, CommunicationResultState.Unexpected, e.Message, e ) );
+                        this.OncommunicationFinished( null, new CommunicationFinishedEventArgs( device.SerialNumber, CommunicationResultState.Error, e.Message, e ) );
                     }
                 }
 

@@ -4,9 +4,7 @@ using ElsaFen.LibInternal.Basics.Exceptions;
 using ElsaFen.LibInternal.Basics.Helpers;
 using ElsaFen.LibInternal.Basics.Interfaces.Communication;
 using ElsaFen.LibInternal.Basics.Interfaces.LoggingWrapper;
-using ElsaFen.LibInternal.Basics.Serializer;
 using ElsaFen.LibInternal.Basics.StreamingHelper;
-using ElsaFen.LibInternal.Communication.SmartCheck.Helpers.SshCopy;
 using ElsaFen.LibInternal.Globalization;
 using ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities;
 using System;
@@ -350,22 +348,22 @@ namespace ElsaFen.LibInternal.Communication.SmartCheck.Helpers
                 // only marked as logged.
                 if (ex is EndpointNotFoundException)
                 {
-                    return setLoggedFlag(ex, log(LoggerLevels.Area_Communication | LoggerLevels.Level_Debug, "Endpoint not found", null));
+                    return setLoggedFlag(ex, log(LoggerLevels.Debug, "Endpoint not found", null));
                 }
 
                 if (ex is TimeoutException)
                 {
-                    return setLoggedFlag(ex, log(LoggerLevels.Area_Communication | LoggerLevels.Level_Debug, "TimeOut", null));
+                    return setLoggedFlag(ex, log(LoggerLevels.Debug, "TimeOut", null));
                 }
 
                 if (ex is ProcessCancelledException)
                 {
-                    return setLoggedFlag(ex, log(LoggerLevels.Area_Communication | LoggerLevels.Level_Information, "Cancelled by user", null));
+                    return setLoggedFlag(ex, log(LoggerLevels.Info, "Cancelled by user", null));
                 }
 
                 if (ex is SshException)
                 {
-                    return setLoggedFlag(ex, log(LoggerLevels.Area_Communication | LoggerLevels.Level_Information, "SSH file access error", null));
+                    return setLoggedFlag(ex, log(LoggerLevels.Info, "SSH file access error", null));
                 }
 
                 string exceptionMessage = ex.Message;
@@ -408,7 +406,7 @@ namespace ElsaFen.LibInternal.Communication.SmartCheck.Helpers
                             else
                             {
                                 string exceptionDetail = string.Format(CultureInfo.CurrentCulture, Strings.ErrorHttp, (int)httpWebResponse.StatusCode, exceptionMessage);
-                                return setLoggedFlag(new CommunicationException(exceptionDetail, ex), log(LoggerLevels.Area_Communication | LoggerLevels.Level_Debug, exceptionMessage, ex));
+                                return setLoggedFlag(new CommunicationException(exceptionDetail, ex), log(LoggerLevels.Debug, exceptionMessage, ex));
                             }
                         }
                     }
@@ -418,7 +416,7 @@ namespace ElsaFen.LibInternal.Communication.SmartCheck.Helpers
                     if (exceptionMessage.Contains("authentication_failed"))
                     {
                         AuthenticationException authEx = new AuthenticationException(Strings.AuthenticationOnDeviceFailed, ex);
-                        return setLoggedFlag(authEx, log(LoggerLevels.Area_Communication | LoggerLevels.Level_Error, exceptionMessage, null));
+                        return setLoggedFlag(authEx, log(LoggerLevels.Error, exceptionMessage, null));
                     }
 
                     if (exceptionMessage.Contains("database_insert_failed"))
@@ -429,13 +427,13 @@ namespace ElsaFen.LibInternal.Communication.SmartCheck.Helpers
                             ? new CommunicationException(Strings.ErrorCommunicationConfigurationCantSendToDevice, webEx)
                             : new CommunicationException(Strings.ErrorCommunicationConfigurationCantSendToProLinkDevice, webEx);
 
-                        return setLoggedFlag(deviceCommunicationFailedEx, log(LoggerLevels.Area_Communication | LoggerLevels.Level_Error, exceptionMessage, null));
+                        return setLoggedFlag(deviceCommunicationFailedEx, log(LoggerLevels.Error, exceptionMessage, null));
                     }
 
                     if (exceptionMessage.Contains("Unable to connect to the remote server"))
                     {
                         var endpointNotFoundEx = new EndpointNotFoundException(string.Format(Strings.ErrorDeviceUnReachable, name), ex);
-                        return setLoggedFlag(endpointNotFoundEx, log(LoggerLevels.Area_Communication | LoggerLevels.Level_Warning, exceptionMessage, null));
+                        return setLoggedFlag(endpointNotFoundEx, log(LoggerLevels.Warning, exceptionMessage, null));
                     }
 
                     var commEx = new CommunicationException(Strings.UnknownErrorDuringCommunication, webEx);
@@ -444,14 +442,14 @@ namespace ElsaFen.LibInternal.Communication.SmartCheck.Helpers
                     {
                         // The full exception is attached only when warning-level logging is
                         // enabled; otherwise only a debug line is written.
-                        setLoggedFlag(commEx, messageLogger.IsEnabled(LoggerLevels.Area_Communication | LoggerLevels.Level_Warning)
-                            ? log(LoggerLevels.Area_Communication | LoggerLevels.Level_Warning, exceptionMessage, webEx)
-                            : log(LoggerLevels.Area_Communication | LoggerLevels.Level_Debug, exceptionMessage, null));
+                        setLoggedFlag(commEx, messageLogger.IsEnabled(LoggerLevels.Warning)
+                            ? log(LoggerLevels.Warning, exceptionMessage, webEx)
+                            : log(LoggerLevels.Debug, exceptionMessage, null));
                     }
 
                     return commEx;
                 }
-                return setLoggedFlag(new CommunicationException(Strings.UnknownErrorDuringCommunication, ex), log(LoggerLevels.Area_Communication | LoggerLevels.Level_Debug, exceptionMessage, ex));
+                return setLoggedFlag(new CommunicationException(Strings.UnknownErrorDuringCommunication, ex), log(LoggerLevels.Debug, exceptionMessage, ex));
             }
 
             /// <summary>
@@ -480,7 +478,7 @@ namespace ElsaFen.LibInternal.Communication.SmartCheck.Helpers
             {
                 var commEx = new CommunicationException(Strings.ErrorCommunicationDeviceMightBeInMaintenanceSystem, ex);
 
-                return setLoggedFlag(commEx, logAction(LoggerLevels.Area_Communication | LoggerLevels.Level_Debug, logMessage, ex));
+                return setLoggedFlag(commEx, logAction(LoggerLevels.Debug, logMessage, ex));
             }
 
             /// <summary>

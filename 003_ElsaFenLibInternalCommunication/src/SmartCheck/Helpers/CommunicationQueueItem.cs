@@ -11,7 +11,7 @@ namespace ElsaFen.LibInternal.Communication.SmartCheck.Helpers
         /// Defaults BreakCondition to Unknown, used when a step sets no stop condition.
         /// </summary>
         public CommunicationQueueItem(AccessDeviceMethod method, string progressText) :
-            this(method, CommunicationResultState.Unknown, progressText)
+            this(method, CommunicationResultState.NotDefined, progressText)
         { }
 
         public CommunicationQueueItem(AccessDeviceMethod method, CommunicationResultState breakCondition, string progressText)

@@ -9,7 +9,6 @@ using System.Text;
 using System.Threading;
 using System.Threading.Tasks;
 using ElsaFen.LibInternal.Globalization;
-using ElsaFen.LibInternal.Tools.WebClientProvider;
 using ElsaFen.LibInternal.Basics.Interfaces;
 using ElsaFen.LibInternal.Basics.Interfaces.Communication;
 using ElsaFen.LibInternal.Basics.Generic;
@@ -91,8 +90,8 @@ namespace ElsaFen.LibInternal.Communication.SmartCheck.Helpers
         private IHttpClient client;
         private CancellationTokenSource cancelTokenSource = new CancellationTokenSource();
         private bool canBeCancelled = true;
-        private Basics.LoggingWrapper.Helpers.Wrapper.Log4NetWrapper.LogExceptionDelegate logException;
-        private Basics.LoggingWrapper.Helpers.Wrapper.Log4NetWrapper.LogDelegate messageToLog;
+        private LibInternal.Basics.LoggingWrapper.Helpers.Wrapper.Log4NetWrapper.LogExceptionDelegate logException;
+        private LibInternal.Basics.LoggingWrapper.Helpers.Wrapper.Log4NetWrapper.LogDelegate messageToLog;
 
         /// <summary>
         /// only use this ctr in combination with init of properties BaseAddress and UsedAdminPassword
@@ -225,7 +224,7 @@ namespace ElsaFen.LibInternal.Communication.SmartCheck.Helpers
         /// <returns>overall result</returns>
         public async Task<CommunicationFinishedEventArgs> DoFirmwareUpdateAsync(string fileFullName)
         {
-            var overallResult = new CommunicationFinishedEventArgs(this.BaseAddress.ToString(), Basics.Enumerations.CommunicationResultState.Undefined);
+            var overallResult = new CommunicationFinishedEventArgs(this.BaseAddress.ToString(), LibInternal.Basics.Enumerations.CommunicationResultState.NotDefined);
             var firstProgessValue = string.Empty;
             // A fresh token per run, so a cancellation left over from an earlier run does not
             // abort this one.
@@ -239,7 +238,7 @@ namespace ElsaFen.LibInternal.Communication.SmartCheck.Helpers
                 if (firstProgessValue != null && firstProgessValue.Contains(DeviceIsBlocked))
                 {
                     overallResult.Message = Strings.ErrorDeviceIsBlocked;
-                    overallResult.ResultState = Basics.Enumerations.CommunicationResultState.AlredyDone;
+                    overallResult.ResultState = LibInternal.Basics.Enumerations.CommunicationResultState.Busy;
                     return overallResult;
                 }
 
@@ -272,21 +271,21 @@ namespace ElsaFen.LibInternal.Communication.SmartCheck.Helpers
                         else
                         {
                             string logMessage = null;
-                            overallResult.ResultState = Basics.Enumerations.CommunicationResultState.Unexpected;
+                            overallResult.ResultState = LibInternal.Basics.Enumerations.CommunicationResultState.Error;
                             // Rejected replies are translated; other replies show at most 40
                             // characters plus an ellipsis, and the full text is logged at debug
                             // level.
                             overallResult.Message = uploadResult.StartsWith(UploadRecectedStringStart, StringComparison.InvariantCultureIgnoreCase) ? TranslateResult(uploadResult) :
                                                     uploadResult.Contains(DeviceIsBlocked) ? Strings.ErrorDeviceIsBlocked : string.Format(Strings.ErrrorUpdateUnspecified, (logMessage = uploadResult).Substring(0, Math.Min(uploadResult.Length, 40)) + Strings.Ellipsis);
 
-                            this.MessageToLog(this, Basics.Enumerations.LoggerLevels.Information, overallResult.Message);
+                            this.MessageToLog(this, LibInternal.Basics.Enumerations.LoggerLevels.Info, overallResult.Message);
                             if (logMessage != null)
                                 this.MessageToLog.Invoke(this, LoggerLevels.Debug, logMessage);
                         }
                     }
                     catch (TaskCanceledException)
                     {
-                        overallResult.ResultState = Basics.Enumerations.CommunicationResultState.Aborted;
+                        overallResult.ResultState = LibInternal.Basics.Enumerations.CommunicationResultState.Cancelled;
                         overallResult.Message = Strings.CanceledByUser;
                     }
                 }
@@ -304,14 +303,14 @@ namespace ElsaFen.LibInternal.Communication.SmartCheck.Helpers
 
                 overallResult.Message = sb.ToString();
                 // An earlier Aborted state is kept rather than overwritten with Unexpected.
-                if (overallResult.ResultState != Basics.Enumerations.CommunicationResultState.Aborted)
-                    overallResult.ResultState = Basics.Enumerations.CommunicationResultState.Unexpected;
+                if (overallResult.ResultState != LibInternal.Basics.Enumerations.CommunicationResultState.Cancelled)
+                    overallResult.ResultState = LibInternal.Basics.Enumerations.CommunicationResultState.Error;
 
                 overallResult.Exception = ae;
             }
             catch (Exception ex)
             {
-                overallResult.ResultState = Basics.Enumerations.CommunicationResultState.Unexpected;
+                overallResult.ResultState = LibInternal.Basics.Enumerations.CommunicationResultState.Error;
                 overallResult.Exception = ex;
                 overallResult.Message = ex.Message;
                 this.ExceptionToLog.Invoke(this, overallResult.Message, overallResult.Exception);
@@ -347,7 +346,7 @@ namespace ElsaFen.LibInternal.Communication.SmartCheck.Helpers
         /// <returns>result with state OK if the maintenance system is available</returns>
         public async Task<CommunicationFinishedEventArgs> WaitForMaintanceSystem()
         {
-            var overallResult = new CommunicationFinishedEventArgs(this.BaseAddress.ToString(), Basics.Enumerations.CommunicationResultState.Undefined);
+            var overallResult = new CommunicationFinishedEventArgs(this.BaseAddress.ToString(), LibInternal.Basics.Enumerations.CommunicationResultState.NotDefined);
 
             var step2 = false;
             var ready = false;
@@ -393,16 +392,16 @@ namespace ElsaFen.LibInternal.Communication.SmartCheck.Helpers
                 if (!ready)
                     throw new HttpRequestException(Strings.ErrorCommunicationNoRescueSystem);
 
-                overallResult.ResultState = Basics.Enumerations.CommunicationResultState.OK;
+                overallResult.ResultState = LibInternal.Basics.Enumerations.CommunicationResultState.Ok;
             }
             catch (TaskCanceledException)
             {
-                overallResult.ResultState = Basics.Enumerations.CommunicationResultState.Aborted;
+                overallResult.ResultState = LibInternal.Basics.Enumerations.CommunicationResultState.Cancelled;
                 overallResult.Message = Strings.CanceledByUser;
             }
             catch (Exception ex)
             {
-                overallResult.ResultState = Basics.Enumerations.CommunicationResultState.Unexpected;
+                overallResult.ResultState = LibInternal.Basics.Enumerations.CommunicationResultState.Error;
                 overallResult.Exception = ex;
                 overallResult.Message = ex.Message;
                 ExceptionToLog.Invoke(this, overallResult.Message, overallResult.Exception);
@@ -504,7 +503,7 @@ namespace ElsaFen.LibInternal.Communication.SmartCheck.Helpers
 
         internal async Task<CommunicationFinishedEventArgs> InstallAndStartAsync()
         {
-            var overallResult = new CommunicationFinishedEventArgs(this.BaseAddress.ToString(), Basics.Enumerations.CommunicationResultState.Undefined);
+            var overallResult = new CommunicationFinishedEventArgs(this.BaseAddress.ToString(), LibInternal.Basics.Enumerations.CommunicationResultState.NotDefined);
 
             // pool firmware install status
             Task<string> installResultTask = InstallFirmwareAsync();
@@ -535,17 +534,17 @@ namespace ElsaFen.LibInternal.Communication.SmartCheck.Helpers
                 // ends as Unexpected with the install message.
                 if (restartResultTask.Result.StartsWith(InstallSuccessString, StringComparison.InvariantCultureIgnoreCase))
                 {
-                    overallResult.ResultState = Basics.Enumerations.CommunicationResultState.OK;
+                    overallResult.ResultState = LibInternal.Basics.Enumerations.CommunicationResultState.Ok;
                     // On success the message is the install reply minus the success prefix.
                     overallResult.Message = TranslateResult(installResultTask.Result);
-                    this.MessageToLog(this, Basics.Enumerations.LoggerLevels.Information, overallResult.Message);
+                    this.MessageToLog(this, LibInternal.Basics.Enumerations.LoggerLevels.Info, overallResult.Message);
                     return overallResult;
                 }
             }
 
-            overallResult.ResultState = Basics.Enumerations.CommunicationResultState.Unexpected;
+            overallResult.ResultState = LibInternal.Basics.Enumerations.CommunicationResultState.Error;
             overallResult.Message = TranslateResult(installResultTask.Result);
-            this.MessageToLog(this, Basics.Enumerations.LoggerLevels.Information, overallResult.Message);
+            this.MessageToLog(this, LibInternal.Basics.Enumerations.LoggerLevels.Info, overallResult.Message);
             return overallResult;
         }
 
@@ -634,15 +633,15 @@ namespace ElsaFen.LibInternal.Communication.SmartCheck.Helpers
         /// <summary>
         /// default logging facility
         /// to avoid log messages to be logged this property can be set to any other method callback es.
-        /// O_o!(Basics.Enumerations.LoggerLevels logL, string msg, int line = 0, string mname = null) { };
+        /// O_o!(LibInternal.Basics.Enumerations.LoggerLevels logL, string msg, int line = 0, string mname = null) { };
         /// </summary>
-        internal Basics.LoggingWrapper.Helpers.Wrapper.Log4NetWrapper.LogExceptionDelegate ExceptionToLog
+        internal LibInternal.Basics.LoggingWrapper.Helpers.Wrapper.Log4NetWrapper.LogExceptionDelegate ExceptionToLog
         {
             get
             {
                 // Logging defaults to Log4NetWrapper when nothing else is assigned, so tests can
                 // swap it for another callback.
-                return this.logException ?? (this.logException = new Basics.LoggingWrapper.Helpers.Wrapper.Log4NetWrapper.LogExceptionDelegate(ElsaFen.LibInternal.Basics.LoggingWrapper.Helpers.Wrapper.Log4NetWrapper.LogEx));
+                return this.logException ?? (this.logException = new LibInternal.Basics.LoggingWrapper.Helpers.Wrapper.Log4NetWrapper.LogExceptionDelegate(ElsaFen.LibInternal.Basics.LoggingWrapper.Helpers.Wrapper.Log4NetWrapper.LogEx));
             }
 
             set
@@ -654,13 +653,13 @@ namespace ElsaFen.LibInternal.Communication.SmartCheck.Helpers
         /// <summary>
         /// default logging facility
         /// to avoid log messages to be logged this property can be set to any other method callback es.
-        /// O_o!(Basics.Enumerations.LoggerLevels logL, string msg, int line = 0, string mname = null) { };
+        /// O_o!(LibInternal.Basics.Enumerations.LoggerLevels logL, string msg, int line = 0, string mname = null) { };
         /// </summary>
-        internal Basics.LoggingWrapper.Helpers.Wrapper.Log4NetWrapper.LogDelegate MessageToLog
+        internal LibInternal.Basics.LoggingWrapper.Helpers.Wrapper.Log4NetWrapper.LogDelegate MessageToLog
         {
             get
             {
-                return this.messageToLog ?? (this.messageToLog = new Basics.LoggingWrapper.Helpers.Wrapper.Log4NetWrapper.LogDelegate(ElsaFen.LibInternal.Basics.LoggingWrapper.Helpers.Wrapper.Log4NetWrapper.Log));
+                return this.messageToLog ?? (this.messageToLog = new LibInternal.Basics.LoggingWrapper.Helpers.Wrapper.Log4NetWrapper.LogDelegate(ElsaFen.LibInternal.Basics.LoggingWrapper.Helpers.Wrapper.Log4NetWrapper.Log));
             }
 
             set

@@ -6,7 +6,6 @@ using ElsaFen.LibInternal.Communication.Basics.BusinessEntities;
 using ElsaFen.LibInternal.NhBusinessEntities.ReadWriteTypes;
 using ElsaFen.LibInternal.NhBusinessEntities.CommunicationSearchCriterias;
 using ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities;
-using ElsaFen.LibInternal.Basics.Communication.Exceptions;
 using ElsaFen.LibInternal.NhBusinessEntities.CommunicationSearchCriterias.Base;
 using ElsaFen.LibInternal.Basics.Enumerations;
 

@@ -3,10 +3,8 @@ using System.Collections.Generic;
 
 using ElsaFen.LibInternal.Basics.Communication.SmartProduct;
 using ElsaFen.LibInternal.Basics.Enumerations;
-using ElsaFen.LibInternal.NhBusinessEntities.Base;
 using ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities;
 using ElsaFen.LibInternal.NhBusinessEntities.Comparer;
-using ElsaFen.LibInternal.NhBusinessEntities.DetailObjects;
 using ElsaFen.LibInternal.NhBusinessEntities.Helper;
 using ElsaFen.LibInternal.NhBusinessEntities.ReadWriteTypes;
 using ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Base;

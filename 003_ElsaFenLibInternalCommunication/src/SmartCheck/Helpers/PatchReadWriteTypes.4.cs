@@ -1,17 +1,9 @@
 using ElsaFen.LibInternal.Basics;
-using ElsaFen.LibInternal.Basics.Contracts;
 using ElsaFen.LibInternal.Basics.Enumerations;
 using ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities;
-using ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Details.AdvancedSettings;
 using ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Details.CharacteristicValue;
 using ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Details.External.Mitsubishi;
 using ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Details.External.MQTT;
-using ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Details.Features;
-using ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Details.InputConfig;
-using ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Details.LogicalInputChannel;
-using ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Details.OperationModes;
-using ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Details.Trigger;
-using ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Details.Validator;
 using ElsaFen.LibInternal.NhBusinessEntities.ReadWriteTypes;
 using System;
 using System.Collections.Generic;

@@ -3,14 +3,11 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Xml.Serialization;
 using ElsaFen.LibInternal.Basics.Enumerations;
-using ElsaFen.LibInternal.Communication.SmartCheck.Definition;
 using ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities;
 using ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Details;
 using ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Details.CharacteristicValue;
 using ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Details.InOutput;
-using ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Details.Module;
 using ElsaFen.LibInternal.NhBusinessEntities.ReadWriteTypes;
-using ElsaFen.LibInternal.NhBusinessEntities.SerialisationHelpers;
 
 namespace ElsaFen.LibInternal.Communication.SmartCheck.Helpers
 {

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.ServiceModel;
-using ElsaFen.LibInternal.Basics.Communication.Exceptions;
 using ElsaFen.LibInternal.Basics.Enumerations;
 using ElsaFen.LibInternal.Basics.Interfaces;
 using ElsaFen.LibInternal.Basics.Interfaces.LoggingWrapper;
@@ -479,7 +478,7 @@ namespace ElsaFen.LibInternal.Communication.SmartCheck.Helpers
                             // counted. Input configs without a channel are allowed to stay
                             // unbound.
                             unBoundableInputChannels.Add(inputConfig);
-                            this.messageLogger?.Log(LoggerLevels.LevelResultError, $"Channel {inputConfig.ChannelGuid} can't be patched");
+                            this.messageLogger?.Log(LoggerLevels.Error, $"Channel {inputConfig.ChannelGuid} can't be patched");
                         }                        
                     }
 

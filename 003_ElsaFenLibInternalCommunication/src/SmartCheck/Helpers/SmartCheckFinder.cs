@@ -179,7 +179,7 @@ namespace ElsaFen.LibInternal.Communication.SmartCheck.Helpers
 
             CommunicationFinishedEventArgs ea = exchangeWrapper.DownLoadDeviceInfos();
 
-            if(ea == null || ea.ResultState != CommunicationResultState.Done)
+            if(ea == null || ea.ResultState != CommunicationResultState.Ok)
             {
                 return new DeviceInformation();
             }

@@ -222,13 +222,13 @@ namespace ElsaFen.LibInternal.Communication.SmartCheck.Helpers
         {
             var cfg = dev.Config;
             // Wo soll hinterher die Kommunikation hingesandt werden
-            cfg.UdpTelegramm.Command = SmartProductUdpCommands.SetNetworkCommands;
+            cfg.UdpTelegramm.Command = SmartProductUdpCommands.CmdUdpConfigure;
 
             // With user management active, the admin-password variant of the command replaces the
             // plain one set above.
             if (dev.Status.UserManagmentActive)
             {
-                dev.Config.UdpTelegramm.Command = SmartProductUdpCommands.SetNetworkWithAdminPwCommands;
+                dev.Config.UdpTelegramm.Command = SmartProductUdpCommands.CmdUdpConfigureWithAuthentification;
                 dev.Config.RequireAuthentification = true;
             }
             
@@ -365,7 +365,7 @@ namespace ElsaFen.LibInternal.Communication.SmartCheck.Helpers
                 // Firsr of all prepare the packet
                 var stream = new SmartProductUdpQuery()
                 {
-                    Command = SmartProductUdpCommands.DiscoverNetwork,
+                    Command = SmartProductUdpCommands.CmdUdpQueryStatus,
                     Port = this.Port
                 };
 
@@ -465,7 +465,7 @@ namespace ElsaFen.LibInternal.Communication.SmartCheck.Helpers
             if (networkSettingUdpured)
             {
                 // Unless DHCP is disabled, the host name must also match.
-                if (!foundSensor.Config.UdpTelegramm.DhcpMode.Equals(DhcpMode.Disabled))
+                if (!foundSensor.Config.UdpTelegramm.DhcpMode.Equals(DhcpMode.NoDhcp))
                 {
                     networkSettingUdpured = foundSensor.Status.HostName.Equals(foundSensor.Config.UdpTelegramm.HostName);
                 }
@@ -474,7 +474,7 @@ namespace ElsaFen.LibInternal.Communication.SmartCheck.Helpers
             if (networkSettingUdpured)
             {
                 // Only in static mode must the net mask, IP address and gateway match as well.
-                if (foundSensor.Config.UdpTelegramm.DhcpMode.Equals(DhcpMode.Static))
+                if (foundSensor.Config.UdpTelegramm.DhcpMode.Equals(DhcpMode.NoDhcp))
                 {
                     networkSettingUdpured =
                         foundSensor.Status.NetMask.Equals(foundSensor.Config.UdpTelegramm.NetMask) &&

@@ -250,7 +250,7 @@ namespace ElsaFen.LibInternal.Communication.SmartCheck.Services
             {
                 // Failed or senderless results change nothing. The sensor's counter keeps falling,
                 // so it goes offline after the next round.
-                if (args.ResultState != CommunicationResultState.SuccessState || sender == null)
+                if (args.ResultState != CommunicationResultState.Ok || sender == null)
                 {
                     //dont care for not successfully received stuff
                     return;

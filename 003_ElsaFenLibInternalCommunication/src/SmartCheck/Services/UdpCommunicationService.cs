@@ -107,7 +107,7 @@ namespace ElsaFen.LibInternal.Communication.SmartCheck.Services
                     OnException(new Exception(string.Format(Strings.UdpCommunicationErrorPortNotAvailable, UdpCommunication.SendPort)), new OnExceptionEventArgs { Handeled = true });
                     return;
                 }
-                LogService.Log(LoggerLevels.LevelInfo, $@"{this} send configuration to device = {dev.Status.DeviceName} serial number = {dev.Status.SerialNumber}");
+                LogService.Log(LoggerLevels.Info, $@"{this} send configuration to device = {dev.Status.DeviceName} serial number = {dev.Status.SerialNumber}");
 
                 UdpCommunication.SendConfiguration(dev);
             }
@@ -230,7 +230,7 @@ namespace ElsaFen.LibInternal.Communication.SmartCheck.Services
                 AutomaticSearchForSensors = true
             };
 
-            LogService.Log(LoggerLevels.LevelDebug, $@"{this} created new sender port = {UdpCommunication.Port}");
+            LogService.Log(LoggerLevels.Debug, $@"{this} created new sender port = {UdpCommunication.Port}");
 
             UdpCommunication.OnException += OnException;
             UdpCommunication.OnDeviceUpdated += DeviceUpdated;

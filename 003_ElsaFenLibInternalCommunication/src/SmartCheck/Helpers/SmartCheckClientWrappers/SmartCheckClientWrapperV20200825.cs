@@ -12,7 +12,6 @@ using ElsaFen.LibInternal.Basics.Exceptions;
 using ElsaFen.LibInternal.Basics.Interfaces.Communication;
 using ElsaFen.LibInternal.Basics.Interfaces.EntityTranslator;
 using ElsaFen.LibInternal.Basics.Interfaces.LoggingWrapper;
-using ElsaFen.LibInternal.Communication.SmartCheck.Helpers.SshCopy;
 using ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities;
 using ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Base;
 using ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Container;

@@ -3,7 +3,6 @@ using ElsaFen.LibInternal.Basics.Enumerations;
 using ElsaFen.LibInternal.Basics.Exceptions;
 using ElsaFen.LibInternal.Basics.Interfaces.Communication;
 using ElsaFen.LibInternal.Basics.Interfaces.EntityTranslator;
-using ElsaFen.LibInternal.Communication.SmartCheck.Helpers.SshCopy;
 using ElsaFen.LibInternal.Communication.Services;
 using ElsaFen.LibInternal.Globalization;
 using ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities;
@@ -219,7 +218,7 @@ namespace ElsaFen.LibInternal.Communication.SmartCheck.Helpers.SmartCheckClientW
         
         private readonly object lockSshCopy = new object();
 
-        public SmartCheckClientWrapperV20210128(Binding binding, ISmartCheckConnectInfo connectionInfo, IEntityTranslatorService translatorService, Basics.Interfaces.LoggingWrapper.IMessageLogger loggerManager, ProgressCallback progress)
+        public SmartCheckClientWrapperV20210128(Binding binding, ISmartCheckConnectInfo connectionInfo, IEntityTranslatorService translatorService, LibInternal.Basics.Interfaces.LoggingWrapper.IMessageLogger loggerManager, ProgressCallback progress)
         {
             SupportsAuthenticatedDownload = true;
 

@@ -1,10 +1,7 @@
-using ElsaFen.LibInternal.Basics.CommandsToXml.Enums;
-using ElsaFen.LibInternal.Basics.DataFiles;
 using ElsaFen.LibInternal.Basics.Enumerations;
 using ElsaFen.LibInternal.Basics.Interfaces.Communication;
 using ElsaFen.LibInternal.Basics.Interfaces.EntityTranslator;
 using ElsaFen.LibInternal.Basics.Interfaces.LoggingWrapper;
-using ElsaFen.LibInternal.Basics.Misc;
 using ElsaFen.LibInternal.Communication.Services;
 using ElsaFen.LibInternal.Communication.SmartCheck.Helpers;
 using ElsaFen.LibInternal.Globalization;
@@ -271,7 +268,7 @@ namespace ElsaFen.LibInternal.Communication.SmartCheck.Helpers.SmartCheckClientW
                     {
                         if (progress != null && !progress(0))
                         {
-                            throw new Basics.Exceptions.ProcessCancelledException();
+                            throw new LibInternal.Basics.Exceptions.ProcessCancelledException();
                         }
 
                         response = GetBearingsByPages(client, criterias, currentPage, pageSize);
@@ -428,7 +425,7 @@ namespace ElsaFen.LibInternal.Communication.SmartCheck.Helpers.SmartCheckClientW
                     {
                         if (progress != null && !progress(0))
                         {
-                            throw new Basics.Exceptions.ProcessCancelledException();
+                            throw new LibInternal.Basics.Exceptions.ProcessCancelledException();
                         }
 
                         response = GetJobDataByPages(client, criterias, currentPage, pageSize);
@@ -468,7 +465,7 @@ namespace ElsaFen.LibInternal.Communication.SmartCheck.Helpers.SmartCheckClientW
                     {
                         if (progress != null && !progress(0))
                         {
-                            throw new Basics.Exceptions.ProcessCancelledException();
+                            throw new LibInternal.Basics.Exceptions.ProcessCancelledException();
                         }
 
                         response = GetLogBookByPages(client, criterias, currentPage, pageSize);
@@ -512,7 +509,7 @@ namespace ElsaFen.LibInternal.Communication.SmartCheck.Helpers.SmartCheckClientW
                     {
                         if (progress != null && !progress(0))
                         {
-                            throw new Basics.Exceptions.ProcessCancelledException();
+                            throw new LibInternal.Basics.Exceptions.ProcessCancelledException();
                         }
 
                         response = GetClassificationDataByPages(client, criterias, currentPage, pageSize);
@@ -551,7 +548,7 @@ namespace ElsaFen.LibInternal.Communication.SmartCheck.Helpers.SmartCheckClientW
                     {
                         if (progress != null && !progress(0))
                         {
-                            throw new Basics.Exceptions.ProcessCancelledException();
+                            throw new LibInternal.Basics.Exceptions.ProcessCancelledException();
                         }
 
                         response = GetTrendDataByPages(client, criterias, currentPage, pageSize);
@@ -914,7 +911,7 @@ namespace ElsaFen.LibInternal.Communication.SmartCheck.Helpers.SmartCheckClientW
                         {
                             if (progress != null && !progress(0))
                             {
-                                throw new Basics.Exceptions.ProcessCancelledException();
+                                throw new LibInternal.Basics.Exceptions.ProcessCancelledException();
                             }
 
                             response = GetCharacteristicValueDataByPages(client, chunk, currentPage, pageSize);
@@ -973,7 +970,7 @@ namespace ElsaFen.LibInternal.Communication.SmartCheck.Helpers.SmartCheckClientW
                         {
                             if (progress != null && !progress(0))
                             {
-                                throw new Basics.Exceptions.ProcessCancelledException();
+                                throw new LibInternal.Basics.Exceptions.ProcessCancelledException();
                             }
 
                             response = GetCharacteristicValueDataMeasurementDataMapByPages(client, chunk, currentPage, pageSize);
@@ -1032,7 +1029,7 @@ namespace ElsaFen.LibInternal.Communication.SmartCheck.Helpers.SmartCheckClientW
                         {
                             if (progress != null && !progress(0))
                             {
-                                throw new Basics.Exceptions.ProcessCancelledException();
+                                throw new LibInternal.Basics.Exceptions.ProcessCancelledException();
                             }
 
                             response = GetMeasuredDataByPages(client, chunk, currentPage, pageSize);
@@ -1057,8 +1054,8 @@ namespace ElsaFen.LibInternal.Communication.SmartCheck.Helpers.SmartCheckClientW
 
         internal string GetTimeDependentPasswordInternal(smartcheck client)
         {
-            var intermediate = Basics.Cryptography.CryptoHelper.Md5HashString(ConnectionInfo.Password.Value, true);
-            return Basics.Cryptography.CryptoHelper.Md5HashString(intermediate.ToLowerInvariant() + MinutesSinceJanFirst1970(GetSystemTimeInternal(client)), true).ToLowerInvariant();
+            var intermediate = LibInternal.Basics.Cryptography.CryptoHelper.Md5HashString(ConnectionInfo.Password.Value, true);
+            return LibInternal.Basics.Cryptography.CryptoHelper.Md5HashString(intermediate.ToLowerInvariant() + MinutesSinceJanFirst1970(GetSystemTimeInternal(client)), true).ToLowerInvariant();
         }
 
         internal DateTime GetSystemTimeInternal(smartcheck client)
@@ -1106,7 +1103,7 @@ namespace ElsaFen.LibInternal.Communication.SmartCheck.Helpers.SmartCheckClientW
 
             if (progress != null && !progress(0))
             {
-                throw new Basics.Exceptions.ProcessCancelledException();
+                throw new LibInternal.Basics.Exceptions.ProcessCancelledException();
             }
 
             return bearings;
@@ -1128,7 +1125,7 @@ namespace ElsaFen.LibInternal.Communication.SmartCheck.Helpers.SmartCheckClientW
 
             if (progress != null && !progress(0))
             {
-                throw new Basics.Exceptions.ProcessCancelledException();
+                throw new LibInternal.Basics.Exceptions.ProcessCancelledException();
             }
 
             return data;
@@ -1181,7 +1178,7 @@ namespace ElsaFen.LibInternal.Communication.SmartCheck.Helpers.SmartCheckClientW
 
             if (progress != null && !progress(0))
             {
-                throw new Basics.Exceptions.ProcessCancelledException();
+                throw new LibInternal.Basics.Exceptions.ProcessCancelledException();
             }
 
             return data;
@@ -1203,7 +1200,7 @@ namespace ElsaFen.LibInternal.Communication.SmartCheck.Helpers.SmartCheckClientW
 
             if (progress != null && !progress(0))
             {
-                throw new Basics.Exceptions.ProcessCancelledException();
+                throw new LibInternal.Basics.Exceptions.ProcessCancelledException();
             }
 
             return data;
@@ -1225,7 +1222,7 @@ namespace ElsaFen.LibInternal.Communication.SmartCheck.Helpers.SmartCheckClientW
 
             if (progress != null && !progress(0))
             {
-                throw new Basics.Exceptions.ProcessCancelledException();
+                throw new LibInternal.Basics.Exceptions.ProcessCancelledException();
             }
 
             return data;
@@ -1247,7 +1244,7 @@ namespace ElsaFen.LibInternal.Communication.SmartCheck.Helpers.SmartCheckClientW
 
             if (progress != null && !progress(0))
             {
-                throw new Basics.Exceptions.ProcessCancelledException();
+                throw new LibInternal.Basics.Exceptions.ProcessCancelledException();
             }
 
             return data;
@@ -1269,7 +1266,7 @@ namespace ElsaFen.LibInternal.Communication.SmartCheck.Helpers.SmartCheckClientW
 
             if (progress != null && !progress(0))
             {
-                throw new Basics.Exceptions.ProcessCancelledException();
+                throw new LibInternal.Basics.Exceptions.ProcessCancelledException();
             }
 
             return data;
@@ -1291,7 +1288,7 @@ namespace ElsaFen.LibInternal.Communication.SmartCheck.Helpers.SmartCheckClientW
 
             if (progress != null && !progress(0))
             {
-                throw new Basics.Exceptions.ProcessCancelledException();
+                throw new LibInternal.Basics.Exceptions.ProcessCancelledException();
             }
 
             return data;

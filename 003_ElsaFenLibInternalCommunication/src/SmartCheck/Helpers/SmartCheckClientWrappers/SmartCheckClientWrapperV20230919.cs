@@ -4,7 +4,6 @@ using ElsaFen.LibInternal.Basics.Interfaces.Communication;
 using ElsaFen.LibInternal.Basics.Interfaces.EntityTranslator;
 using ElsaFen.LibInternal.Basics.Interfaces.LoggingWrapper;
 using ElsaFen.LibInternal.Communication.Services;
-using ElsaFen.LibInternal.Communication.SmartCheck.Helpers.SshCopy;
 using ElsaFen.LibInternal.Globalization;
 using ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities;
 using ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Base;

@@ -5,7 +5,6 @@ using System.Diagnostics;
 using System.ServiceModel;
 using System.ServiceModel.Channels;
 using ElsaFen.LibInternal.Basics;
-using ElsaFen.LibInternal.Basics.Base.CustomExceptions;
 using ElsaFen.LibInternal.Basics.Cryptography;
 using ElsaFen.LibInternal.Basics.Enumerations;
 using ElsaFen.LibInternal.Basics.Exceptions;
@@ -13,7 +12,6 @@ using ElsaFen.LibInternal.Basics.Interfaces.Communication;
 using ElsaFen.LibInternal.Basics.Interfaces.EntityTranslator;
 using ElsaFen.LibInternal.Basics.Interfaces.LoggingWrapper;
 using ElsaFen.LibInternal.Communication.Services;
-using ElsaFen.LibInternal.Communication.SmartCheck.Helpers.SshCopy;
 using ElsaFen.LibInternal.Globalization;
 using ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities;
 using ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Base;
@@ -900,7 +898,7 @@ namespace ElsaFen.LibInternal.Communication.SmartCheck.Helpers.SmartCheckClientW
 		public bool StoreFirmwareOnDevice(ISshCopyFactory sshCopyFactory, string updateFileFullName, ContainerType updateType, string md5Hash,
 			DataProgressDelegate onDataProgress, EventHandler onBeforePreCopy, EventHandler onAfterPostCopy)
 		{
-			Basics.Interfaces.Communication.ISshCopyFirmware sshCopyFirmware = null;
+			LibInternal.Basics.Interfaces.Communication.ISshCopyFirmware sshCopyFirmware = null;
 
 			try
 			{

@@ -1,8 +1,6 @@
 using System;
 using ElsaFen.LibInternal.Basics.EntityTranslator.Helpers;
-using ElsaFen.LibInternal.Basics.EntityTranslator.LowLevel.Helpers;
 using ElsaFen.LibInternal.Basics.Interfaces.EntityTranslator;
-using ElsaFen.LibInternal.CommunicationTranslator.Helpers;
 using ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20160713;
 using ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities;
 using ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Base;

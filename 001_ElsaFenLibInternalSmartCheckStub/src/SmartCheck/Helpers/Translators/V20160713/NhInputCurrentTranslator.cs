@@ -1,9 +1,7 @@
 using System;
-using ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.Base;
 using ElsaFen.LibInternal.Basics.EntityTranslator.Helpers;
 using ElsaFen.LibInternal.Basics.Interfaces.EntityTranslator;
 using ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Details.InOutput;
-using ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Converters.V20160713;
 using ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20160713;
 using SmartCheckCommon.V20160713;
 

@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.Base;
 using ElsaFen.LibInternal.Basics.EntityTranslator.Helpers;
 using ElsaFen.LibInternal.Basics.Interfaces.EntityTranslator;
 using ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Details.Job;

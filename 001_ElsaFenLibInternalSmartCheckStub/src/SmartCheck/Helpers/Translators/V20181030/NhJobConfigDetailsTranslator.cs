@@ -4,7 +4,6 @@ using ElsaFen.LibInternal.Basics.Enumerations;
 using ElsaFen.LibInternal.Basics.EntityTranslator.Helpers;
 using ElsaFen.LibInternal.Basics.Interfaces.EntityTranslator;
 using ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Details.Job;
-using ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.EntityTranslators;
 using ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20181030;
 
 namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V20181030

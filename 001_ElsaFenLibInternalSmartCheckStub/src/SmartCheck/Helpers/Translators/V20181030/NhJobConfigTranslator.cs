@@ -3,7 +3,6 @@ using ElsaFen.LibInternal.Basics.EntityTranslator.Helpers;
 using ElsaFen.LibInternal.Basics.Interfaces.EntityTranslator;
 using ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities;
 using ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Details.Job;
-using ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.EntityTranslators;
 using ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20181030;
 using ElsaFen.LibInternal.Tools.EntityTranslator.Helpers;
 

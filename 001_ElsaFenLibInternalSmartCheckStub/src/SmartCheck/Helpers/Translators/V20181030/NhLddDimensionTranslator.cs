@@ -2,7 +2,6 @@ using System;
 using ElsaFen.LibInternal.Basics.EntityTranslator.Helpers;
 using ElsaFen.LibInternal.Basics.Interfaces.EntityTranslator;
 using ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Details.CharacteristicValue;
-using ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.EntityTranslators;
 using ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20181030;
 
 namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V20181030

@@ -2,7 +2,6 @@ using System;
 using ElsaFen.LibInternal.Basics.Interfaces.EntityTranslator;
 using ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities;
 using ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators;
-using ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V20181030.Bases;
 using ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20181030;
 using ElsaFen.LibInternal.Basics.EntityTranslator.Helpers;
 

@@ -3,7 +3,6 @@ using System.Linq;
 using ElsaFen.LibInternal.Basics;
 using ElsaFen.LibInternal.Basics.EntityTranslator.Helpers;
 using ElsaFen.LibInternal.Basics.Interfaces.EntityTranslator;
-using ElsaFen.LibInternal.Basics.SmartCheckStubTemplates;
 using ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities;
 using ElsaFen.LibInternal.NhBusinessEntities.ReadWriteTypes;
 using ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20181030;

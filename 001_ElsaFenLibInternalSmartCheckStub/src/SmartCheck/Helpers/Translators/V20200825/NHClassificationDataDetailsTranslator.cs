@@ -1,4 +1,3 @@
-using ElsaFen.LibInternal.Basics.ComponentExceptions;
 using ElsaFen.LibInternal.Basics.Interfaces.EntityTranslator;
 using ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Details.ClassificationData;
 using ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20200825;

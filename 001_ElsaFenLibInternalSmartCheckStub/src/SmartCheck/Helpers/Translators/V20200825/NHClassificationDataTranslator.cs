@@ -1,4 +1,3 @@
-using ElsaFen.LibInternal.Basics.ComponentExceptions;
 using ElsaFen.LibInternal.Basics.Interfaces.EntityTranslator;
 using ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities;
 using ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Base;
@@ -6,7 +5,6 @@ using ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Details.Classifica
 using ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20200825;
 using System;
 using ElsaFen.LibInternal.Basics.EntityTranslator.Helpers;
-using ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Details.DeviceConfiguration;
 
 namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V20200825
 {

@@ -1,5 +1,4 @@
 using ElsaFen.LibInternal.Basics.EntityTranslator.Helpers;
-using ElsaFen.LibInternal.Basics.Extensions;
 using ElsaFen.LibInternal.Basics.Interfaces.EntityTranslator;
 using ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Details.Job;
 using ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20200825;

@@ -1,6 +1,5 @@
 using System;
 using ElsaFen.LibInternal.Basics.Enumerations;
-using ElsaFen.LibInternal.Basics.EntityTranslator.BasicEntityTranslators;
 using ElsaFen.LibInternal.Basics.EntityTranslator.Helpers;
 using ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Details.CharacteristicValue;
 using ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128;

@@ -1,4 +1,3 @@
-using ElsaFen.LibInternal.Basics.EntityTranslator.Exceptions;
 using ElsaFen.LibInternal.Basics.EntityTranslator.Helpers;
 using ElsaFen.LibInternal.Basics.Interfaces.EntityTranslator;
 using System;

@@ -1,5 +1,4 @@
 using ElsaFen.LibInternal.Basics.EntityTranslator.Helpers;
-using ElsaFen.LibInternal.Basics.ExceptionHandling.Exceptions;
 using ElsaFen.LibInternal.Basics.Interfaces.EntityTranslator;
 using ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Details.CharacteristicValue;
 using ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210506;

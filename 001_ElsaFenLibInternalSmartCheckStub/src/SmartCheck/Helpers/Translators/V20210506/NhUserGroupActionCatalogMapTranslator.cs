@@ -1,6 +1,5 @@
 using ElsaFen.LibInternal.Basics.Interfaces.EntityTranslator;
 using ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities;
-using ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.Base;
 using ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210506;
 using System;
 using ElsaFen.LibInternal.Basics.EntityTranslator.Helpers;

@@ -1,5 +1,4 @@
 using ElsaFen.LibInternal.Basics.Communication.SmartProduct;
-using ElsaFen.LibInternal.Basics.EntityTranslator.Enumerations;
 using ElsaFen.LibInternal.Basics.EntityTranslator.Helpers;
 using ElsaFen.LibInternal.Basics.Interfaces.EntityTranslator;
 using ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Details.CharacteristicValue;

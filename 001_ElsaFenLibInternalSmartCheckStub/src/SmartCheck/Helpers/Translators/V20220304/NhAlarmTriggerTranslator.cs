@@ -1,4 +1,3 @@
-using ElsaFen.LibInternal.Basics.EntityTranslator.Enumerations;
 using ElsaFen.LibInternal.Basics.EntityTranslator.Helpers;
 using ElsaFen.LibInternal.Basics.Interfaces.EntityTranslator;
 using ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Details.External.Email;

@@ -6,7 +6,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
     using ElsaFen.LibInternal.Basics.EntityTranslator.Helpers;
     using ElsaFen.LibInternal.Basics.Interfaces.EntityTranslator;
     using ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities;
-    using ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Specials;
     using ElsaFen.LibInternal.NhBusinessEntities.ReadWriteTypes;
     using ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20220304;
 

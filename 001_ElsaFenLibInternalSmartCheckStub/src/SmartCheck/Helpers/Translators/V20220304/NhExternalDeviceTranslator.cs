@@ -1,7 +1,6 @@
 using ElsaFen.LibInternal.Basics.EntityTranslator.Helpers;
 using ElsaFen.LibInternal.Basics.Interfaces.EntityTranslator;
 using ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities;
-using ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.NhRouteElements;
 using ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20220304;
 using System;
 using System.Linq;

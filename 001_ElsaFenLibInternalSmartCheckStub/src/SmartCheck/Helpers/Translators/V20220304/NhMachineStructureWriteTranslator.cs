@@ -4,8 +4,6 @@ using System.Linq;
 using ElsaFen.LibInternal.Basics.Interfaces.EntityTranslator;
 using ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities;
 using ElsaFen.LibInternal.NhBusinessEntities.ReadWriteTypes;
-using ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Attributes;
-using ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.Generic;
 using ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20220304;
 using ElsaFen.LibInternal.Basics.EntityTranslator.Helpers;
 

@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using ElsaFen.LibInternal.Basics.Interfaces.EntityTranslator;
 using ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities;
 using ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Details.Machine;
-using ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Attributes;
-using ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.Generic;
 using ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20220304;
 using ElsaFen.LibInternal.Basics.EntityTranslator.Helpers;
 

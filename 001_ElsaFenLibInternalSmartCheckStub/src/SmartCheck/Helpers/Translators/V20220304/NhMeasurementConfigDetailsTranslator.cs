@@ -4,7 +4,6 @@ using ElsaFen.LibInternal.Basics.EntityTranslator.Helpers;
 using ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Details;
 using ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Details.Measurement;
 using ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20220304;
-using ElsaFen.LibInternal.Tools.Assertions;
 
 namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V20220304
 {

@@ -1,5 +1,4 @@
 using System;
-using ElsaFen.LibInternal.Basics.EntityTranslator.Exceptions;
 using ElsaFen.LibInternal.Basics.EntityTranslator;
 using ServiceTypes = ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20220304;
 using BusinessTypes = ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Details.MeasurementData;

@@ -6,7 +6,6 @@ using ElsaFen.LibInternal.Basics.EntityTranslator.Helpers;
 using ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities;
 using ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Details;
 using ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Details.External.PROFINET;
-using ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Details.Filter;
 using ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Details.InOutput;
 using ElsaFen.LibInternal.SmartCheckStub;
 using ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20220304;

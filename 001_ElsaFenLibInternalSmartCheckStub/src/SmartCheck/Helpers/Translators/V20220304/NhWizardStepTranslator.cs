@@ -2,7 +2,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
 {
     using System;
     using ElsaFen.LibInternal.Basics.EntityTranslator.Helpers;
-    using ElsaFen.LibInternal.Communication2.Services.Handler.Translators;
     using ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Details.Template;
     using ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20220304;
 

@@ -5,7 +5,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
     using ElsaFen.LibInternal.Basics.EntityTranslator.Helpers;
     using ElsaFen.LibInternal.Basics.Interfaces.EntityTranslator;
     using ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Details.CharacteristicValue;
-    using ElsaFen.LibInternal.SmartCheck;
 
     using V20221117 = SmartCheckStub.SmartCheckV20221117;
 

@@ -1,5 +1,4 @@
 using System;
-using ElsaFen.LibInternal.Basics.ExceptionAbstractions;
 using ElsaFen.LibInternal.Basics.EntityTranslator.Helpers;
 using ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Details.External.Email;
 using ElsaFen.LibInternal.Basics.Interfaces.EntityTranslator;

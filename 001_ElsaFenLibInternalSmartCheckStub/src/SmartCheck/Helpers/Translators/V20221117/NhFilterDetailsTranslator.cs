@@ -1,7 +1,6 @@
 using ElsaFen.LibInternal.Basics.EntityTranslator;
 using ElsaFen.LibInternal.Basics.EntityTranslator.Helpers;
 using ElsaFen.LibInternal.Basics.Interfaces.EntityTranslator;
-using ElsaFen.LibInternal.Basics.Interfaces.Log;
 using ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Details.Device;
 using ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117;
 using System;

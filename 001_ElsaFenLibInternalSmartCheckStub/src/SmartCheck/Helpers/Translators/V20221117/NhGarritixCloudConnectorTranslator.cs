@@ -3,7 +3,6 @@ using ElsaFen.LibInternal.Basics.Interfaces.EntityTranslator;
 using ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Details.External;
 using ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Details.External.MQTT;
 using ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Details.External.GarritixCloud;
-using ElsaFen.LibInternal.Common.Exceptions;
 using System;
 
 namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V20221117

@@ -1,7 +1,6 @@
 using ElsaFen.LibInternal.Basics.EntityTranslator;
 using ElsaFen.LibInternal.Basics.EntityTranslator.Helpers;
 using ElsaFen.LibInternal.Basics.Interfaces.EntityTranslator;
-using ElsaFen.LibInternal.Basics.Interfaces.Log;
 using System;
 using Enums = ElsaFen.LibInternal.Basics.Enumerations;
 using SmartCheckXml = ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117;

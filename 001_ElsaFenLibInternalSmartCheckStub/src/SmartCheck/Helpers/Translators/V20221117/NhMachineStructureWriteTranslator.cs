@@ -3,7 +3,6 @@ using ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities;
 using ElsaFen.LibInternal.NhBusinessEntities.ReadWriteTypes;
 using ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117;
 using ElsaFen.LibInternal.Basics.Interfaces.EntityTranslator;
-using ElsaFen.LibInternal.Translator.Public.Exceptions;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -1,7 +1,6 @@
 using ElsaFen.LibInternal.Basics.Interfaces.EntityTranslator;
 using ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Details.Measurement;
 using ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117;
-using ElsaFen.LibInternal.Translator.Public.Exceptions;
 using System;
 
 namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V20221117

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using ElsaFen.LibInternal.Basics.Interfaces.EntityTranslator;
 using ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Details;
 using ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Details.External.Mitsubishi;
-using ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Details.External.Telegram;
 using ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117;
 
 namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V20221117

@@ -1,9 +1,7 @@
 using System;
 using ElsaFen.LibInternal.Basics.EntityTranslator.Helpers;
-using ElsaFen.LibInternal.Basics.Exceptions.BaseExceptions;
 using ElsaFen.LibInternal.Basics.Interfaces.EntityTranslator;
 using ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities;
-using ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Datacenter;
 using ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Details.InOutput;
 using ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117;
 using ElsaFen.LibInternal.Tools.EntityTranslator.Helpers;

@@ -1,6 +1,5 @@
 using System;
 using ElsaFen.LibInternal.Basics.EntityTranslator.Helpers;
-using ElsaFen.LibInternal.Basics.Exceptions.BaseExceptions;
 using ElsaFen.LibInternal.Basics.Interfaces.EntityTranslator;
 using ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Details.InOutput;
 using ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117;

@@ -1,5 +1,4 @@
 using ElsaFen.LibInternal.Basics.EntityTranslator.Helpers;
-using ElsaFen.LibInternal.Basics.Exceptions.BaseExceptions;
 using ElsaFen.LibInternal.Basics.Interfaces.EntityTranslator;
 using ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Details.Device;
 using ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117;

@@ -1,9 +1,6 @@
 using System;
 using ElsaFen.LibInternal.Basics.Enumerations;
 using ElsaFen.LibInternal.Basics.Interfaces.EntityTranslator;
-using ElsaFen.LibInternal.Basics.Interfaces.Services;
-using ElsaFen.LibInternal.Basics.Utilitys;
-using ElsaFen.LibInternal.Basics.EntityRelationMap;
 using ElsaFen.LibInternal.Basics.EntityTranslator.Helpers;
 using ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Details.Trend;
 using ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117;

@@ -2,7 +2,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
     using System;
     
     using ElsaFen.LibInternal.Basics.EntityTranslator.Helpers;
-    using ElsaFen.LibInternal.Basics.Exceptions.CommunicationExceptions;
     using ElsaFen.LibInternal.Basics.Interfaces.EntityTranslator;
 
     using NhLib = ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities;

@@ -3,7 +3,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
     using System.Collections.Generic;
     
     using ElsaFen.LibInternal.Basics.EntityTranslator.Helpers;
-    using ElsaFen.LibInternal.Basics.Exceptions.CommunicationExceptions;
     using ElsaFen.LibInternal.Basics.Interfaces.EntityTranslator;
 
     using NhLib = ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities;

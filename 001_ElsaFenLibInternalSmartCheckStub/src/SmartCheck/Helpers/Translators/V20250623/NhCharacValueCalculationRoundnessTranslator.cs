@@ -3,7 +3,6 @@ using System;
 using ElsaFen.LibInternal.Basics.EntityTranslator.Helpers;
 using ElsaFen.LibInternal.Basics.Interfaces.EntityTranslator;
 using ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Details.CharacteristicValue;
-using ElsaFen.LibInternal.SmartCheckServices.SmartCheckServiceContract;
 using ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20250623;
 
 namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V20250623

@@ -1,6 +1,5 @@
 using System;
 using ElsaFen.LibInternal.Basics.EntityTranslator.Helpers;
-using ElsaFen.LibInternal.Basics.Extensions;
 using ElsaFen.LibInternal.Basics.Interfaces.EntityTranslator;
 using ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities;
 using ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Details.External;

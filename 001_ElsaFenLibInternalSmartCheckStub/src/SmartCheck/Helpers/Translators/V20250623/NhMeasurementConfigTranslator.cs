@@ -3,7 +3,6 @@ using ElsaFen.LibInternal.Basics.EntityTranslator.Helpers;
 using ElsaFen.LibInternal.Basics.Interfaces.EntityTranslator;
 using ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities;
 using ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Details.Measurement;
-using ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Interfaces.Translators;
 using ElsaFen.LibInternal.Tools.EntityTranslator.Helpers;
 
 namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V20250623;

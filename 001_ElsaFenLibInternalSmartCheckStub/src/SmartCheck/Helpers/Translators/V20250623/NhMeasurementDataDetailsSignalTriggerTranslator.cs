@@ -2,7 +2,6 @@ using System;
 using ElsaFen.LibInternal.Basics.EntityTranslator.Helpers;
 using ElsaFen.LibInternal.Basics.Interfaces.EntityTranslator;
 using ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Details.MeasurementData;
-using ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Interfaces.Translators;
 
 namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V20250623;
 

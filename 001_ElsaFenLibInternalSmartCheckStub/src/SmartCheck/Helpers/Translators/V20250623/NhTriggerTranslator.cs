@@ -4,7 +4,6 @@ using ElsaFen.LibInternal.Basics.Exceptions;
 using ElsaFen.LibInternal.Basics.Interfaces.EntityTranslator;
 using ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities;
 using ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Details.Measurement;
-using ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Details.Trigger;
 using ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20250623;
 using System;
 

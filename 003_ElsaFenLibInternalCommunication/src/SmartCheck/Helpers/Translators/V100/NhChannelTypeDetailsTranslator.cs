@@ -54,11 +54,11 @@ namespace ElsaFen.LibInternal.Communication.SmartCheck.Helpers.Translators.V100
         {
             try
             {
-                // Product is converted to the Basics.Enumerations.Product enum through the
+                // Product is converted to the LibInternal.Basics.Enumerations.Product enum through the
                 // translator service. It is not a direct cast.
                 NhChannelTypeDetails businessObject = new NhChannelTypeDetails
                 {
-                    Product = service.Translate<Basics.Enumerations.Product>(value.Product),
+                    Product = service.Translate<LibInternal.Basics.Enumerations.Product>(value.Product),
                 };
 
                 // Input and output channel types are the only accepted Item kinds, in line with

@@ -50,7 +50,7 @@ namespace ElsaFen.LibInternal.Communication.SmartCheck.Helpers.Translators.V100
                 // first member.
                 return new NhExternalOutputDetails
                 {
-                    OutputType    = value.OutputTypeSpecified ? service.Translate<Basics.Enumerations.OutputType>(value.OutputType) : (Basics.Enumerations.OutputType?) null,
+                    OutputType    = value.OutputTypeSpecified ? service.Translate<LibInternal.Basics.Enumerations.OutputType>(value.OutputType) : (LibInternal.Basics.Enumerations.OutputType?) null,
                     UpdateInterval = value.UpdateInterval
                 };
             }

@@ -41,7 +41,7 @@ namespace ElsaFen.LibInternal.Communication.SmartCheck.Helpers.Translators.V100
 				return new NhJobConfigDetails
 				{
 					OneTimeMeasurement = value.OneTimeMeasurement,
-					Priority = service.Translate<Basics.Enumerations.JobConfigPriority>(value.Priority),
+					Priority = service.Translate<LibInternal.Basics.Enumerations.JobConfigPriority>(value.Priority),
 					Timeout = value.TimeoutSpecified ? value.Timeout : (int?)null,
 					TimerMeasurement = value.TimerMeasurement is null ? null : service.Translate<NhJobConfigDetailsTimerMeasurement>(value.TimerMeasurement),
 				};

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using ElsaFen.LibInternal.Basics.Exceptions;
-using ElsaFen.LibInternal.Communication.SmartCheck.Helpers.ToolTranslator;
 using ElsaFen.LibInternal.Communication.SmartCheckV100;
 using ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities;
 

@@ -72,14 +72,14 @@ namespace ElsaFen.LibInternal.Communication.SmartCheck.Helpers.Translators.V100
                 return new BusinessEntities.BusinessEntities.Details.MeasurementData.NhMeasurementDataHeaderInfo()
                 {
                     BinaryHeaderVersion =  value.BinaryHeaderVersion,
-                    Compression = service.Translate<Basics.Enumerations.Compression>(value.Compression),
+                    Compression = service.Translate<LibInternal.Basics.Enumerations.Compression>(value.Compression),
                     DataArrayByteCount = value.DataArrayByteCount,
                     HeaderSize = value.HeaderSize,
                     MeasurementConfigUuid = new Guid(value.MeasurementConfigUuid),
                     MeasurementUuid = new Guid(value.MeasurementUuid),
                     SampleCount = value.SampleCount,
-                    SampleType = service.Translate<Basics.Enumerations.Sample>(value.SampleType),
-                    SignalType = service.Translate<Basics.Enumerations.SignalType>(value.SignalType),
+                    SampleType = service.Translate<LibInternal.Basics.Enumerations.Sample>(value.SampleType),
+                    SignalType = service.Translate<LibInternal.Basics.Enumerations.SignalType>(value.SignalType),
                     TimeStamp = value.TimeStamp,
                     UnitString = value.UnitString,
                     UnitUuid = new Guid(value.UnitUuid)

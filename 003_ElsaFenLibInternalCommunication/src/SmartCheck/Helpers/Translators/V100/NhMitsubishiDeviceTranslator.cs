@@ -99,7 +99,7 @@ namespace ElsaFen.LibInternal.Communication.SmartCheck.Helpers.Translators.V100
                     Item = castedItem,
                     StationNumber = !value.StationNumberSpecified ? (int?)null : value.StationNumber,
                     NetworkNumber = !value.NetworkNumberSpecified ? (int?)null : value.NetworkNumber,
-                    TransferMode = service.Translate<Basics.Enumerations.TransferMode>(value.TransferMode)
+                    TransferMode = service.Translate<LibInternal.Basics.Enumerations.TransferMode>(value.TransferMode)
                 };
             }
             catch (Exception exception)

@@ -52,7 +52,7 @@ namespace ElsaFen.LibInternal.Communication.SmartCheck.Helpers.Translators.V100
                 // StartRegister is copied unchanged; only DataType goes through a conversion.
                 return new NhMitsubishiSource
                 {
-                    DataType = service.Translate<Basics.Enumerations.MitsubishiRegisterData>(value.DataType),
+                    DataType = service.Translate<LibInternal.Basics.Enumerations.MitsubishiRegisterData>(value.DataType),
                     StartRegister = value.StartRegister
                 };
             }

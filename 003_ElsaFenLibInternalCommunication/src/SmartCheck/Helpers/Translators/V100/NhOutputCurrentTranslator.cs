@@ -37,7 +37,7 @@ namespace ElsaFen.LibInternal.Communication.SmartCheck.Helpers.Translators.V100
         }
 
         /// <summary>
-        /// The result uses the shared Basics.Enumerations.OutputCurrentRange, not the service enum
+        /// The result uses the shared LibInternal.Basics.Enumerations.OutputCurrentRange, not the service enum
         /// of the same meaning.
         /// </summary>
         protected override NhOutputCurrent ServiceToBusiness(IEntityTranslatorService service, OutputCurrentType value)
@@ -46,7 +46,7 @@ namespace ElsaFen.LibInternal.Communication.SmartCheck.Helpers.Translators.V100
             {
                 return new NhOutputCurrent()
                 {
-                    Range = service.Translate<Basics.Enumerations.OutputCurrentRange>(value.Range)
+                    Range = service.Translate<LibInternal.Basics.Enumerations.OutputCurrentRange>(value.Range)
                 };
             }
             catch (Exception ex)

@@ -37,7 +37,7 @@ namespace ElsaFen.LibInternal.Communication.SmartCheck.Helpers.Translators.V100
         }
 
         /// <summary>
-        /// The result uses the shared Basics.Enumerations.OutputVoltageRange, not the service enum.
+        /// The result uses the shared LibInternal.Basics.Enumerations.OutputVoltageRange, not the service enum.
         /// </summary>
         protected override NhOutputVoltage ServiceToBusiness(IEntityTranslatorService service, OutputVoltageType value)
         {
@@ -45,7 +45,7 @@ namespace ElsaFen.LibInternal.Communication.SmartCheck.Helpers.Translators.V100
             {
                 return new NhOutputVoltage()
                 {
-                    Range = service.Translate<Basics.Enumerations.OutputVoltageRange>(value.Range)
+                    Range = service.Translate<LibInternal.Basics.Enumerations.OutputVoltageRange>(value.Range)
                 };
             }
             catch (Exception ex)

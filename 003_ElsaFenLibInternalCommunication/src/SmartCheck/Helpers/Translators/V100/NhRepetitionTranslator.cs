@@ -39,12 +39,12 @@ namespace ElsaFen.LibInternal.Communication.SmartCheck.Helpers.Translators.V100
         {
             try
             {
-                // The tag becomes Basics.Enumerations.RepetitionChoice. An unmapped service value
+                // The tag becomes LibInternal.Basics.Enumerations.RepetitionChoice. An unmapped service value
                 // surfaces as the wrapped exception.
                 return new NhRepetition()
                 {
                     Item = value.Item,
-                    ItemElementName = service.Translate<Basics.Enumerations.RepetitionChoice>(value.ItemElementName)
+                    ItemElementName = service.Translate<LibInternal.Basics.Enumerations.RepetitionChoice>(value.ItemElementName)
                 };
             }
             catch (Exception ex)

@@ -23,7 +23,7 @@ namespace ElsaFen.LibInternal.Communication.SmartCheck.Helpers.Translators.V100
             {
                 // With the Time choice, Item holds a repetition, so it is translated to
                 // RepetitionType rather than copied.
-                if (value.ItemElementName == Basics.Enumerations.SaveSettingsChoice.Time)
+                if (value.ItemElementName == LibInternal.Basics.Enumerations.SaveSettingsChoice.Time)
                 {
                     return new SaveSettingsType()
                     {
@@ -32,8 +32,8 @@ namespace ElsaFen.LibInternal.Communication.SmartCheck.Helpers.Translators.V100
                     };
                 }
                 // For these choices Item is copied unchanged and only the tag is translated.
-                if (value.ItemElementName == Basics.Enumerations.SaveSettingsChoice.Overall ||
-                    value.ItemElementName == Basics.Enumerations.SaveSettingsChoice.Spectrum)
+                if (value.ItemElementName == LibInternal.Basics.Enumerations.SaveSettingsChoice.Overall ||
+                    value.ItemElementName == LibInternal.Basics.Enumerations.SaveSettingsChoice.Spectrum)
                 {
                     return new SaveSettingsType()
                     {
@@ -64,7 +64,7 @@ namespace ElsaFen.LibInternal.Communication.SmartCheck.Helpers.Translators.V100
                     return new NhSaveSettingsType()
                     {
                         Item = service.Translate<NhRepetition>(value.Item),
-                        ItemElementName = service.Translate<Basics.Enumerations.SaveSettingsChoice>(value.ItemElementName)
+                        ItemElementName = service.Translate<LibInternal.Basics.Enumerations.SaveSettingsChoice>(value.ItemElementName)
                     };
                 }
                 // For these tags Item is copied unchanged, and the tag is mapped to
@@ -75,7 +75,7 @@ namespace ElsaFen.LibInternal.Communication.SmartCheck.Helpers.Translators.V100
                     return new NhSaveSettingsType()
                     {
                         Item = value.Item,
-                        ItemElementName = service.Translate<Basics.Enumerations.SaveSettingsChoice>(value.ItemElementName)
+                        ItemElementName = service.Translate<LibInternal.Basics.Enumerations.SaveSettingsChoice>(value.ItemElementName)
                     };
                 }
                 

@@ -65,7 +65,7 @@ namespace ElsaFen.LibInternal.Communication.SmartCheck.Helpers.Translators.V100
                 {
                     DataRateIn = value.DataRateIn,
                     IntendedUse = service.Translate<NhSpecificationIntendedUse>(value.IntendedUse),
-                    Type = service.Translate<Basics.Enumerations.Specification>(value.Type)
+                    Type = service.Translate<LibInternal.Basics.Enumerations.Specification>(value.Type)
                 };
                 // The dispatch mirrors BusinessToService. Every message choice type must have a
                 // matching branch here, or the translation fails.

@@ -45,7 +45,7 @@ namespace ElsaFen.LibInternal.Communication.SmartCheck.Helpers.Translators.V100
             {
                 return new NhTcpSettings
                 {
-                    DhcpMode = service.Translate<Basics.Enumerations.TcpSettingsDhcpMode>(value.DhcpMode),
+                    DhcpMode = service.Translate<LibInternal.Basics.Enumerations.TcpSettingsDhcpMode>(value.DhcpMode),
                     Gateway = value.Gateway,
                     Hostname = value.Hostname,
                     IpAddress = StripLeadingZeroesFromIpAddress(value.IpAddress),

@@ -56,7 +56,7 @@ namespace ElsaFen.LibInternal.Communication.SmartCheck.Helpers.Translators.V100
                 {
                     BinaryHeaderVersion = value.BinaryHeaderVersion,
                     CharacteristicValueConfigUuid = new Guid(value.CharacteristicValueConfigUuid),
-                    Compression = service.Translate<Basics.Enumerations.Compression>(value.Compression),
+                    Compression = service.Translate<LibInternal.Basics.Enumerations.Compression>(value.Compression),
                     DataArrayByteCount = value.DataArrayByteCount,
                     HeaderSize = value.HeaderSize,
                     SampleCount = value.SampleCount,

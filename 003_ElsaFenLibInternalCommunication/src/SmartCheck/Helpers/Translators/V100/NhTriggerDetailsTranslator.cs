@@ -44,7 +44,7 @@ namespace ElsaFen.LibInternal.Communication.SmartCheck.Helpers.Translators.V100
                 // Threshold is copied unchanged, so units and scale are the same on both sides.
                 return new NhTriggerDetails()
                 {
-                    Edge = service.Translate<Basics.Enumerations.TriggerEdge>(value.Edge),
+                    Edge = service.Translate<LibInternal.Basics.Enumerations.TriggerEdge>(value.Edge),
                     Threshold = value.Threshold
                 };
             }

@@ -44,7 +44,7 @@ namespace ElsaFen.LibInternal.Communication.SmartCheck.Helpers.Translators.V100
                 return new NhUnitGroupDetails()
                 {
                     Default = Guid.Parse(value.Default),
-                    Origin = service.Translate<Basics.Enumerations.UnitGroupOrigin>(value.Origin)
+                    Origin = service.Translate<LibInternal.Basics.Enumerations.UnitGroupOrigin>(value.Origin)
                 };
             }
             catch (Exception e)

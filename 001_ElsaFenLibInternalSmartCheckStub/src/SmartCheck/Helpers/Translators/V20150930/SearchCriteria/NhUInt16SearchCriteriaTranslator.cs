@@ -1,6 +1,5 @@
 using ElsaFen.LibInternal.Basics.EntityTranslator.Helpers;
 using ElsaFen.LibInternal.Basics.Interfaces.EntityTranslator;
-using ElsaFen.LibInternal.Basics.Translators;
 using ElsaFen.LibInternal.NhBusinessEntities.CommunicationSearchCriterias.Base;
 using ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20150930;
 using System;

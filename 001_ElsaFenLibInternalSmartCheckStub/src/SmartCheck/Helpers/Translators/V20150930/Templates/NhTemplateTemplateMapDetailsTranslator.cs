@@ -3,7 +3,6 @@ using System;
 using ElsaFen.LibInternal.Basics.Interfaces.EntityTranslator;
 using ElsaFen.LibInternal.Basics.EntityTranslator.Helpers;
 using ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Details.Template;
-using ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Interfaces.Translators;
 using ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20150930;
 
 

@@ -4,7 +4,6 @@ using System.Linq;
 using ElsaFen.LibInternal.Basics.Interfaces.EntityTranslator;
 using ElsaFen.LibInternal.Basics.EntityTranslator.Helpers;
 using ElsaFen.LibInternal.NhBusinessEntities.ReadWriteTypes;
-using ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Interfaces.Translators;
 using ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20150930;
 
 

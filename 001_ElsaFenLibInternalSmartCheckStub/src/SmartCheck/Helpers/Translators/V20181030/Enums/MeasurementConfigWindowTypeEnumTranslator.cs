@@ -1,9 +1,7 @@
-using ElsaFen.LibInternal.Ado.Interfaces.Entities.Details.Sql;
 using ElsaFen.LibInternal.Basics.EntityTranslator.Helpers;
 using ElsaFen.LibInternal.Basics.Enumerations;
 using ElsaFen.LibInternal.Basics.Interfaces.EntityTranslator;
 using ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Details;
-using ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Details.Sql.Configuration;
 
 namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V20181030.Enums
 {

@@ -1,5 +1,4 @@
 using ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Details.External;
-using ElsaFen.LibInternal.Basics.DataTransfer;
 
 using ElsaFen.LibInternal.Basics.EntityTranslator.Helpers;
 

@@ -1,4 +1,3 @@
-using ElsaFen.LibInternal.Basics.DataTransfer;
 
 using ElsaFen.LibInternal.Basics.Enumerations;
 

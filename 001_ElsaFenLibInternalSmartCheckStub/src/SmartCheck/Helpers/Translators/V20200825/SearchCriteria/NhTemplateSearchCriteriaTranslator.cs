@@ -4,7 +4,6 @@
 using System;
 
 // Entity Translator base types
-using ElsaFen.LibInternal.Basics.Exceptions.EntityTranslator;
 using ElsaFen.LibInternal.Basics.Interfaces.EntityTranslator;
 using ElsaFen.LibInternal.Basics.EntityTranslator.Helpers;
 

@@ -3,7 +3,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
     using ElsaFen.LibInternal.Basics.EntityTranslator.Helpers;
     using ElsaFen.LibInternal.Basics.Enumerations;
     using ElsaFen.LibInternal.Basics.Interfaces.EntityTranslator;
-    using ElsaFen.LibInternal.SmartCheckStub.SmartCheckBaseStub.Exceptions.CommunicationTranslator;
 
     /// <summary>
     /// Maps template variable kinds one to one between the business enumeration and the service

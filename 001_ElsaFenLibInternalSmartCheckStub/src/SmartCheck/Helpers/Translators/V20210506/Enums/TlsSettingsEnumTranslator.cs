@@ -3,7 +3,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
     using ElsaFen.LibInternal.Basics.EntityTranslator.Helpers;
     using ElsaFen.LibInternal.Basics.Interfaces.EntityTranslator;
     using ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Details.External.Email;
-    using ElsaFen.LibInternal.SmartCheckStub.SmartCheckBaseStub.Exceptions.CommunicationTranslator;
     using ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210506;
 
     /// <summary>

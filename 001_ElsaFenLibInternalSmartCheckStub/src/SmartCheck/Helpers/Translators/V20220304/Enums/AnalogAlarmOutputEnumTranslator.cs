@@ -1,5 +1,4 @@
 using ElsaFen.LibInternal.Basics.EntityTranslator.Helpers;
-using ElsaFen.LibInternal.Basics.EntityTranslator.Helpers.Exceptions;
 using ElsaFen.LibInternal.Basics.Interfaces.EntityTranslator;
 using T2Wcf = ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20220304;
 using T2BE = ElsaFen.LibInternal.Basics.Enumerations;

@@ -1,5 +1,4 @@
 using ElsaFen.LibInternal.Basics.Interfaces.EntityTranslator;
-using ElsaFen.LibInternal.Basics.Tools.Diagnostics;
 using ElsaFen.LibInternal.Basics.Enumerations;
 using ElsaFen.LibInternal.Basics.EntityTranslator.Helpers;
 using ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20220304;

@@ -1,5 +1,4 @@
 using System;
-using ElsaFen.LibInternal.Basics.EntityTranslator.Exceptions;
 using ElsaFen.LibInternal.Basics.EntityTranslator.Helpers;
 using ElsaFen.LibInternal.Basics.Interfaces.EntityTranslator;
 using ElsaFen.LibInternal.NhBusinessEntities.CommunicationSearchCriterias;

@@ -55,7 +55,7 @@ namespace ElsaFen.LibInternal.Communication.SmartCheck.Helpers.Translators.V100.
                 // service, which is the reverse of the outgoing mapping.
                 return new NhSearchCriteria()
                 {
-                    Operator = service.Translate<Basics.Enumerations.SearchCriteriaOperator>(value.Operator),
+                    Operator = service.Translate<LibInternal.Basics.Enumerations.SearchCriteriaOperator>(value.Operator),
                 };
             }
             catch (Exception exc)
