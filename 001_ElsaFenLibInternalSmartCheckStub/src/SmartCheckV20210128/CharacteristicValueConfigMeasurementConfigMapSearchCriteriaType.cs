@@ -11,7 +11,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128
     [DebuggerStepThrough]
     [DesignerCategory("code")]
     [GeneratedCode("System.Xml", "4.8.4084.0")]
-    [XmlType(Namespace = "http://vendor-host.example/2021/01/28/synergia/")]
+    [XmlType(Namespace = "http://vendor.example/2021/01/28/synergia/")]
     public class CharacteristicValueConfigMeasurementConfigMapSearchCriteriaType : INotifyPropertyChanged
     {
         public event PropertyChangedEventHandler PropertyChanged;

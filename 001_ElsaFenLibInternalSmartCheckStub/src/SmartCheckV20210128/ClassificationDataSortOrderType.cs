@@ -4,7 +4,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128
     [System.CodeDom.Compiler.GeneratedCode("System.Xml", "4.8.4084.0")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor-services.example/2021/01/28/synergia/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public class ClassificationDataSortOrderType : object, System.ComponentModel.INotifyPropertyChanged
     {
         

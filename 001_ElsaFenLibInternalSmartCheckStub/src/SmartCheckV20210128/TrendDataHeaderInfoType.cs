@@ -13,7 +13,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128
     [GeneratedCode("System.Xml", "4.8.4084.0")]
     [DebuggerStepThrough()]
     [DesignerCategory("code")]
-    [XmlType(Namespace = "http://vendor-services.example/2021/01/28/synergia/")]
+    [XmlType(Namespace = "http://vendor.example/2021/01/28/synergia/")]
     public class TrendDataHeaderInfoType : INotifyPropertyChanged
     {
 
@@ -177,7 +177,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128
     [GeneratedCode("System.Xml", "4.8.4084.0")]
     [DebuggerStepThrough()]
     [DesignerCategory("code")]
-    [XmlType(Namespace = "http://vendor-services.example/2021/01/28/synergia/")]
+    [XmlType(Namespace = "http://vendor.example/2021/01/28/synergia/")]
     public class TrendDataDetailsXmlType : INotifyPropertyChanged
     {
         
@@ -229,7 +229,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128
     [GeneratedCode("System.Xml", "4.8.4084.0")]
     [DebuggerStepThrough()]
     [DesignerCategory("code")]
-    [XmlType(AnonymousType = true, Namespace = "http://vendor-services.example/2021/01/28/synergia/")]
+    [XmlType(AnonymousType = true, Namespace = "http://vendor.example/2021/01/28/synergia/")]
     public class TrendDataDetailsXmlTypeSignal : INotifyPropertyChanged
     {
 
@@ -377,7 +377,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128
     [GeneratedCode("System.Xml", "4.8.4084.0")]
     [DebuggerStepThrough()]
     [DesignerCategory("code")]
-    [XmlType(Namespace = "http://vendor-services.example/2021/01/28/synergia/")]
+    [XmlType(Namespace = "http://vendor.example/2021/01/28/synergia/")]
     public class TrendDataType : INotifyPropertyChanged
     {
 
@@ -541,7 +541,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128
     [GeneratedCode("System.Xml", "4.8.4084.0")]
     [DebuggerStepThrough()]
     [DesignerCategory("code")]
-    [XmlType(Namespace = "http://vendor-services.example/2021/01/28/synergia/")]
+    [XmlType(Namespace = "http://vendor.example/2021/01/28/synergia/")]
     public class TrendDataSortOrderType : INotifyPropertyChanged
     {
 
@@ -673,7 +673,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128
     [GeneratedCode("System.Xml", "4.8.4084.0")]
     [DebuggerStepThrough()]
     [DesignerCategory("code")]
-    [XmlType(Namespace = "http://vendor-services.example/2021/01/28/synergia/")]
+    [XmlType(Namespace = "http://vendor.example/2021/01/28/synergia/")]
     public class TrendDataSearchCriteriaType : INotifyPropertyChanged
     {
         
@@ -805,7 +805,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128
     [GeneratedCode("System.Xml", "4.8.4084.0")]
     [DebuggerStepThrough()]
     [DesignerCategory("code")]
-    [XmlType(Namespace = "http://vendor-services.example/2021/01/28/synergia/")]
+    [XmlType(Namespace = "http://vendor.example/2021/01/28/synergia/")]
     public class LogBookType : INotifyPropertyChanged
     {
 
@@ -985,7 +985,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128
     [GeneratedCode("System.Xml", "4.8.4084.0")]
     [DebuggerStepThrough()]
     [DesignerCategory("code")]
-    [XmlType(Namespace = "http://vendor-services.example/2021/01/28/synergia/")]
+    [XmlType(Namespace = "http://vendor.example/2021/01/28/synergia/")]
     public class LogBookSortOrderType : INotifyPropertyChanged
     {
         
@@ -1133,7 +1133,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128
     [GeneratedCode("System.Xml", "4.8.4084.0")]
     [DebuggerStepThrough()]
     [DesignerCategory("code")]
-    [XmlType(Namespace = "http://vendor-services.example/2021/01/28/synergia/")]
+    [XmlType(Namespace = "http://vendor.example/2021/01/28/synergia/")]
     public class LogBookSearchCriteriaType : INotifyPropertyChanged
     {
         

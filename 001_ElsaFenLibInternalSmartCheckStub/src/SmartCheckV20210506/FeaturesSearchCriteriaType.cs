@@ -11,7 +11,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210506
     [Serializable]
     [DebuggerStepThrough()]
     [DesignerCategory("code")]
-    [XmlType(Namespace = "http://vendor.example/2021/05/06/synergia/")]
+    [XmlType(Namespace = "http://device-services.example/2021/05/06/synergia/")]
     public class FeaturesSearchCriteriaType : INotifyPropertyChanged
     {
         private DeviceTypeSearchCriteriaType[] deviceTypeField;

@@ -10,7 +10,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210506 {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://norrivia.de/2021/05/06/synergia/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://device-services.example/2021/05/06/synergia/")]
     public partial class GarritixCloudOutputType : object, System.ComponentModel.INotifyPropertyChanged {
         
         private TimerOuputType timerField;

@@ -2,7 +2,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210506 {
 
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace = "http://vendor.example/2021/05/06/synergia/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace = "http://device-services.example/2021/05/06/synergia/")]
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
@@ -304,7 +304,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210506 {
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace = "http://vendor.example/2021/05/06/synergia/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace = "http://device-services.example/2021/05/06/synergia/")]
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
@@ -372,7 +372,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210506 {
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace = "http://vendor.example/2021/05/06/synergia/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace = "http://device-services.example/2021/05/06/synergia/")]
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
@@ -427,7 +427,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210506 {
     }
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace = "http://vendor.example/2021/05/06/synergia/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace = "http://device-services.example/2021/05/06/synergia/")]
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
@@ -495,7 +495,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210506 {
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace = "http://vendor.example/2021/05/06/synergia/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace = "http://device-services.example/2021/05/06/synergia/")]
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
@@ -563,7 +563,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210506 {
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace = "http://vendor.example/2021/05/06/synergia/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace = "http://device-services.example/2021/05/06/synergia/")]
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
@@ -618,7 +618,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210506 {
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace = "http://vendor.example/2021/05/06/synergia/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace = "http://device-services.example/2021/05/06/synergia/")]
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
@@ -686,7 +686,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210506 {
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace = "http://vendor.example/2021/05/06/synergia/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace = "http://device-services.example/2021/05/06/synergia/")]
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
@@ -741,7 +741,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210506 {
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace = "http://vendor.example/2021/05/06/synergia/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace = "http://device-services.example/2021/05/06/synergia/")]
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
@@ -808,7 +808,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210506 {
     }
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace = "http://vendor.example/2021/05/06/synergia/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace = "http://device-services.example/2021/05/06/synergia/")]
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
@@ -876,7 +876,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210506 {
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace = "http://vendor.example/2021/05/06/synergia/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace = "http://device-services.example/2021/05/06/synergia/")]
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
@@ -931,7 +931,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210506 {
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace = "http://vendor.example/2021/05/06/synergia/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace = "http://device-services.example/2021/05/06/synergia/")]
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]

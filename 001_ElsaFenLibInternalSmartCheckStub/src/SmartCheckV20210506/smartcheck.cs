@@ -46,14 +46,14 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210506 {
         [System.ServiceModel.OperationContractAttribute(Action="http://device-services.example/2021/05/06/synergia/changeDeviceSecurity", ReplyAction="*")]
         System.Threading.Tasks.Task<changeDeviceSecurityResponse1> changeDeviceSecurityAsync(changeDeviceSecurityRequest request);
         
-        [System.ServiceModel.OperationContractAttribute(Action="http://device-services.example/2021/01/28/synergia/changeSmartWebSettings", ReplyAction="*")]
+        [System.ServiceModel.OperationContractAttribute(Action="http://device-services.example/2021/05/06/synergia/changeSmartWebSettings", ReplyAction="*")]
         [System.ServiceModel.XmlSerializerFormatAttribute(SupportFaults=true)]
         [System.ServiceModel.ServiceKnownTypeAttribute(typeof(BaseTemplateConfigType))]
         [System.ServiceModel.ServiceKnownTypeAttribute(typeof(SearchCriteria))]
         [System.ServiceModel.ServiceKnownTypeAttribute(typeof(BaseRequest))]
         changeSmartWebSettingsResponse1 changeSmartWebSettings(changeSmartWebSettingsRequest request);
         
-        [System.ServiceModel.OperationContractAttribute(Action="http://device-services.example/2021/01/28/synergia/changeSmartWebSettings", ReplyAction="*")]
+        [System.ServiceModel.OperationContractAttribute(Action="http://device-services.example/2021/05/06/synergia/changeSmartWebSettings", ReplyAction="*")]
         System.Threading.Tasks.Task<changeSmartWebSettingsResponse1> changeSmartWebSettingsAsync(changeSmartWebSettingsRequest request);
         
         [System.ServiceModel.OperationContractAttribute(Action="http://device-services.example/2021/05/06/synergia/changeDeviceSettings", ReplyAction="*")]

@@ -10,7 +10,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20220304
     [Serializable]
     [DebuggerStepThrough]
     [DesignerCategory("code")]
-    [XmlType(Namespace = "http://monitoring.example/2022/03/04/synergia/")]
+    [XmlType(Namespace = "http://welsavo-services.de/2022/03/04/synergia/")]
     public class AnalogOutputType : INotifyPropertyChanged
     {
         private double scalingField;

@@ -7,7 +7,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20220304 {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2022/03/04/synergia/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2022/03/04/synergia/")]
     public class ConfigurationSortOrderType : object, System.ComponentModel.INotifyPropertyChanged {
         
         private StructureSortOrderType structureField;

@@ -6,7 +6,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20220304 {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor-services.example/2022/03/04/synergia/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2022/03/04/synergia/")]
     public class MeasuringPointSortOrderType : object, System.ComponentModel.INotifyPropertyChanged {
 
         private SortOrderType currentUuidField;

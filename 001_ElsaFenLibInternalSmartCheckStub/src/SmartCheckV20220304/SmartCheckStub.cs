@@ -10,7 +10,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20220304 {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2022/03/04/synergia/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2022/03/04/synergia/")]
     public class LogBookSortOrderType : object, System.ComponentModel.INotifyPropertyChanged {
         
         private SortOrderType currentUuidField;
@@ -132,7 +132,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20220304 {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThrough()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2022/03/04/synergia/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2022/03/04/synergia/")]
     public class LogBookSearchCriteriaType : object, System.ComponentModel.INotifyPropertyChanged {
         
         private Uint32SearchCriteria levelField;
@@ -176,7 +176,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20220304 {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThrough()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2022/03/04/synergia/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2022/03/04/synergia/")]
     public class ClassificationDataSortOrderType : object, System.ComponentModel.INotifyPropertyChanged {
         
         private SortOrderType currentUuidField;
@@ -311,7 +311,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20220304 {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThrough()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2022/03/04/synergia/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2022/03/04/synergia/")]
     public class ClassificationDataSearchCriteriaType : object, System.ComponentModel.INotifyPropertyChanged {
         
         private Uint32SearchCriteria dataTypeField;
@@ -433,7 +433,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20220304 {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThrough()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2022/03/04/synergia/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2022/03/04/synergia/")]
     public class AlarmDataType : object, System.ComponentModel.INotifyPropertyChanged {
         
         private string characteristicValueConfigField;
@@ -672,7 +672,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20220304 {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThrough()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2022/03/04/synergia/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2022/03/04/synergia/")]
     public class AlarmDataSortOrderType : object, System.ComponentModel.INotifyPropertyChanged {
         
         private SortOrderType characteristicValueConfigField;
@@ -911,7 +911,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20220304 {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThrough()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2022/03/04/synergia/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2022/03/04/synergia/")]
     public class AlarmDataSearchCriteriaType : object, System.ComponentModel.INotifyPropertyChanged {
         
         private Uint16SearchCriteria alarmTypeField;
@@ -981,7 +981,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20220304 {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThrough()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2022/03/04/synergia/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2022/03/04/synergia/")]
     public class CharacteristicValueDataMeasurementDataMapType : object, System.ComponentModel.INotifyPropertyChanged {
         
         private string characteristicValueDataField;

@@ -11,7 +11,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20220304
     [GeneratedCode("System.Xml", "4.8.4084.0")]
     [DebuggerStepThrough()]
     [DesignerCategory("code")]
-    [XmlType(Namespace="http://device-services.example/2022/03/04/synergia/")]
+    [XmlType(Namespace="http://welsavo-services.de/2022/03/04/synergia/")]
     public class CharacteristicValueDataSearchCriteriaType : object, INotifyPropertyChanged
     {
         private TimeStampSearchCriteria measurementTimeStampField;
@@ -115,7 +115,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20220304
     [GeneratedCode("System.Xml", "4.8.4084.0")]
     [DebuggerStepThrough()]
     [DesignerCategory("code")]
-    [XmlType(Namespace="http://device-services.example/2022/03/04/synergia/")]
+    [XmlType(Namespace="http://welsavo-services.de/2022/03/04/synergia/")]
     public class JobDataType : object, INotifyPropertyChanged
     {
         private string currentUuidField;
@@ -185,7 +185,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20220304
     [GeneratedCode("System.Xml", "4.8.4084.0")]
     [DebuggerStepThrough()]
     [DesignerCategory("code")]
-    [XmlType(Namespace="http://device-services.example/2022/03/04/synergia/")]
+    [XmlType(Namespace="http://welsavo-services.de/2022/03/04/synergia/")]
     public class JobDataSortOrderType : object, INotifyPropertyChanged
     {
         private SortOrderType currentUuidField;
@@ -255,7 +255,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20220304
     [GeneratedCode("System.Xml", "4.8.4084.0")]
     [DebuggerStepThrough()]
     [DesignerCategory("code")]
-    [XmlType(Namespace="http://device-services.example/2022/03/04/synergia/")]
+    [XmlType(Namespace="http://welsavo-services.de/2022/03/04/synergia/")]
     public class JobDataSearchCriteriaType : object, INotifyPropertyChanged
     {
         private TimeStampSearchCriteria measurementTimeStampField;
@@ -325,7 +325,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20220304
     [GeneratedCode("System.Xml", "4.8.4084.0")]
     [DebuggerStepThrough()]
     [DesignerCategory("code")]
-    [XmlType(Namespace="http://device-services.example/2022/03/04/synergia/")]
+    [XmlType(Namespace="http://welsavo-services.de/2022/03/04/synergia/")]
     public class BearingCacheSortOrderType : object, INotifyPropertyChanged
     {
         private SortOrderType currentUuidField;
@@ -599,7 +599,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20220304
     [GeneratedCode("System.Xml", "4.8.4084.0")]
     [DebuggerStepThrough()]
     [DesignerCategory("code")]
-    [XmlType(Namespace="http://device-services.example/2022/03/04/synergia/")]
+    [XmlType(Namespace="http://welsavo-services.de/2022/03/04/synergia/")]
     public class BearingCacheSearchCriteriaType : object, INotifyPropertyChanged
     {
         private string nameField;
@@ -737,7 +737,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20220304
     [GeneratedCode("System.Xml", "4.8.4084.0")]
     [DebuggerStepThrough()]
     [DesignerCategory("code")]
-    [XmlType(Namespace="http://device-services.example/2022/03/04/synergia/")]
+    [XmlType(Namespace="http://welsavo-services.de/2022/03/04/synergia/")]
     public class BearingManufacturerType : object, INotifyPropertyChanged
     {
         private string currentUuidField;
@@ -909,7 +909,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20220304
     [GeneratedCode("System.Xml", "4.8.4084.0")]
     [DebuggerStepThrough()]
     [DesignerCategory("code")]
-    [XmlType(Namespace="http://device-services.example/2022/03/04/synergia/")]
+    [XmlType(Namespace="http://welsavo-services.de/2022/03/04/synergia/")]
     public class BearingManufacturerSortOrderType : object, INotifyPropertyChanged
     {
         private SortOrderType currentUuidField;
@@ -1047,7 +1047,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20220304
     [GeneratedCode("System.Xml", "4.8.4084.0")]
     [DebuggerStepThrough()]
     [DesignerCategory("code")]
-    [XmlType(Namespace="http://device-services.example/2022/03/04/synergia/")]
+    [XmlType(Namespace="http://welsavo-services.de/2022/03/04/synergia/")]
     public class BearingManufacturerSearchCriteriaType : object, INotifyPropertyChanged
     {
         private bool activeOnlyField;
@@ -1100,7 +1100,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20220304
     [GeneratedCode("System.Xml", "4.8.4084.0")]
     [DebuggerStepThrough()]
     [DesignerCategory("code")]
-    [XmlType(Namespace="http://device-services.example/2022/03/04/synergia/")]
+    [XmlType(Namespace="http://welsavo-services.de/2022/03/04/synergia/")]
     public class PROFINETInfoType : object, INotifyPropertyChanged
     {
         private string serialNumberField;
@@ -1306,7 +1306,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20220304
     [GeneratedCode("System.Xml", "4.8.4084.0")]
     [DebuggerStepThrough()]
     [DesignerCategory("code")]
-    [XmlType(Namespace="http://device-services.example/2022/03/04/synergia/")]
+    [XmlType(Namespace="http://welsavo-services.de/2022/03/04/synergia/")]
     public class ExternalDeviceInfoType : object, INotifyPropertyChanged
     {
         private string externalDeviceUuidField;
@@ -1359,7 +1359,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20220304
     [GeneratedCode("System.Xml", "4.8.4084.0")]
     [DebuggerStepThrough()]
     [DesignerCategory("code")]
-    [XmlType(Namespace="http://device-services.example/2022/03/04/synergia/")]
+    [XmlType(Namespace="http://welsavo-services.de/2022/03/04/synergia/")]
     public class ModuleIdentifyType : object, INotifyPropertyChanged
     {
         private string moduleUuidField;
@@ -1412,7 +1412,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20220304
     [GeneratedCode("System.Xml", "4.8.4084.0")]
     [DebuggerStepThrough()]
     [DesignerCategory("code")]
-    [XmlType(Namespace="http://device-services.example/2022/03/04/synergia/")]
+    [XmlType(Namespace="http://welsavo-services.de/2022/03/04/synergia/")]
     public class OutputValueType : object, INotifyPropertyChanged
     {
         private object itemField;

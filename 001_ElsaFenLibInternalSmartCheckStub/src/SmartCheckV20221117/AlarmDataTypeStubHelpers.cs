@@ -10,7 +10,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117
     [GeneratedCode("System.Xml", "4.8.4084.0")]
     [DebuggerStepThrough]
     [DesignerCategory("code")]
-    [XmlType(Namespace = "http://vendor-services.example/2022/11/17/synergia/")]
+    [XmlType(Namespace = "http://monitoring-vendor.example/2022/11/17/synergia/")]
     public class AlarmDataType : INotifyPropertyChanged
     {
         private string characteristicValueConfigField;
@@ -166,7 +166,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117
     [GeneratedCode("System.Xml", "4.8.4084.0")]
     [DebuggerStepThrough]
     [DesignerCategory("code")]
-    [XmlType(Namespace = "http://vendor-services.example/2022/11/17/synergia/")]
+    [XmlType(Namespace = "http://monitoring-vendor.example/2022/11/17/synergia/")]
     public class AlarmDataSortOrderType : INotifyPropertyChanged
     {
         private SortOrderType characteristicValueConfigField;
@@ -322,7 +322,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117
     [GeneratedCode("System.Xml", "4.8.4084.0")]
     [DebuggerStepThrough]
     [DesignerCategory("code")]
-    [XmlType(Namespace = "http://vendor-services.example/2022/11/17/synergia/")]
+    [XmlType(Namespace = "http://monitoring-vendor.example/2022/11/17/synergia/")]
     public class AlarmDataSearchCriteriaType : INotifyPropertyChanged
     {
         private Uint16SearchCriteria alarmTypeField;

@@ -10,7 +10,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117
     [GeneratedCode("System.Xml", "4.8.4084.0")]
     [DebuggerStepThrough]
     [DesignerCategory("code")]
-    [XmlType(Namespace = "http://vendor-services.example/2022/11/17/synergia/")]
+    [XmlType(Namespace = "http://monitoring-vendor.example/2022/11/17/synergia/")]
     public class ClassificationDataSortOrderType : INotifyPropertyChanged
     {
         private SortOrderType currentUuidField;
@@ -102,7 +102,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117
     [GeneratedCode("System.Xml", "4.8.4084.0")]
     [DebuggerStepThrough]
     [DesignerCategory("code")]
-    [XmlType(Namespace = "http://vendor-services.example/2022/11/17/synergia/")]
+    [XmlType(Namespace = "http://monitoring-vendor.example/2022/11/17/synergia/")]
     public class ClassificationDataSearchCriteriaType : INotifyPropertyChanged
     {
         private Uint32SearchCriteria dataTypeField;

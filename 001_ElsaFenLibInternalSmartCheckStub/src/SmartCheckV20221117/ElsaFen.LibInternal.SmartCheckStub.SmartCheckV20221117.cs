@@ -5,7 +5,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117 {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://machine-monitoring.example/2022/11/17/synergia/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://monitoring-vendor.example/2022/11/17/synergia/")]
     public class ConfigurationReadType : object, System.ComponentModel.INotifyPropertyChanged {
         
         private StructureType[] structureField;
@@ -308,7 +308,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117 {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://machine-monitoring.example/2022/11/17/synergia/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://monitoring-vendor.example/2022/11/17/synergia/")]
     public class OutputConfigSortOrderType : object, System.ComponentModel.INotifyPropertyChanged {
         
         private SortOrderType currentUuidField;
@@ -468,7 +468,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117 {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://machine-monitoring.example/2022/11/17/synergia/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://monitoring-vendor.example/2022/11/17/synergia/")]
     public class ExternalOutputSortOrderType : object, System.ComponentModel.INotifyPropertyChanged {
         
         private SortOrderType currentUuidField;
@@ -628,7 +628,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117 {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://machine-monitoring.example/2022/11/17/synergia/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://monitoring-vendor.example/2022/11/17/synergia/")]
     public class TemplateCharacteristicValueConfigMapSortOrderType : object, System.ComponentModel.INotifyPropertyChanged {
         
         private SortOrderType templateField;
@@ -710,7 +710,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117 {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://machine-monitoring.example/2022/11/17/synergia/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://monitoring-vendor.example/2022/11/17/synergia/")]
     public class JobConfigValidatorMapSortOrderType : object, System.ComponentModel.INotifyPropertyChanged {
         
         private SortOrderType jobConfigField;
@@ -766,7 +766,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117 {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://machine-monitoring.example/2022/11/17/synergia/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://monitoring-vendor.example/2022/11/17/synergia/")]
     public class ValidatorSortOrderType : object, System.ComponentModel.INotifyPropertyChanged {
         
         private SortOrderType currentUuidField;

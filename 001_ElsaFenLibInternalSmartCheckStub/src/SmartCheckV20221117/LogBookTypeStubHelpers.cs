@@ -10,7 +10,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117
     [GeneratedCode("System.Xml", "4.8.4084.0")]
     [DebuggerStepThrough]
     [DesignerCategory("code")]
-    [XmlType(Namespace = "http://vendor-services.example/2022/11/17/synergia/")]
+    [XmlType(Namespace = "http://monitoring-vendor.example/2022/11/17/synergia/")]
     public class LogBookType : INotifyPropertyChanged
     {
         private string currentUuidField;
@@ -110,7 +110,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117
     [GeneratedCode("System.Xml", "4.8.4084.0")]
     [DebuggerStepThrough]
     [DesignerCategory("code")]
-    [XmlType(Namespace = "http://vendor-services.example/2022/11/17/synergia/")]
+    [XmlType(Namespace = "http://monitoring-vendor.example/2022/11/17/synergia/")]
     public class LogBookSortOrderType : INotifyPropertyChanged
     {
         private SortOrderType currentUuidField;
@@ -194,7 +194,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117
     [GeneratedCode("System.Xml", "4.8.4084.0")]
     [DebuggerStepThrough]
     [DesignerCategory("code")]
-    [XmlType(Namespace = "http://vendor-services.example/2022/11/17/synergia/")]
+    [XmlType(Namespace = "http://monitoring-vendor.example/2022/11/17/synergia/")]
     public class LogBookSearchCriteriaType : INotifyPropertyChanged
     {
         private Uint32SearchCriteria levelField;

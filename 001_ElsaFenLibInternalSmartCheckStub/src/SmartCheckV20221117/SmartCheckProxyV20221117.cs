@@ -9,7 +9,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117
 {
     [GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
     [SerializableAttribute()]
-    [XmlTypeAttribute(Namespace = "http://smartcheck.example/2022/11/17/synergia/")]
+    [XmlTypeAttribute(Namespace = "http://monitoring-vendor.example/2022/11/17/synergia/")]
     [DebuggerStepThroughAttribute()]
     [DesignerCategoryAttribute("code")]
     public class UnitTypeSortOrderType : object, System.ComponentModel.INotifyPropertyChanged
@@ -124,7 +124,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117
 
     [GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
     [SerializableAttribute()]
-    [XmlTypeAttribute(Namespace = "http://smartcheck.example/2022/11/17/synergia/")]
+    [XmlTypeAttribute(Namespace = "http://monitoring-vendor.example/2022/11/17/synergia/")]
     [DebuggerStepThroughAttribute()]
     [DesignerCategoryAttribute("code")]
     public class UnitsSortOrderType : object, System.ComponentModel.INotifyPropertyChanged
@@ -179,7 +179,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117
 
     [GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
     [SerializableAttribute()]
-    [XmlTypeAttribute(Namespace = "http://smartcheck.example/2022/11/17/synergia/")]
+    [XmlTypeAttribute(Namespace = "http://monitoring-vendor.example/2022/11/17/synergia/")]
     [DebuggerStepThroughAttribute()]
     [DesignerCategoryAttribute("code")]
     public class UnitSearchCriteriaType : object, System.ComponentModel.INotifyPropertyChanged
@@ -224,7 +224,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117
 
     [GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
     [SerializableAttribute()]
-    [XmlTypeAttribute(Namespace = "http://smartcheck.example/2022/11/17/synergia/")]
+    [XmlTypeAttribute(Namespace = "http://monitoring-vendor.example/2022/11/17/synergia/")]
     [DebuggerStepThroughAttribute()]
     [DesignerCategoryAttribute("code")]
     public class UnitGroupSearchCriteriaType : object, System.ComponentModel.INotifyPropertyChanged
@@ -269,7 +269,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117
 
     [GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
     [SerializableAttribute()]
-    [XmlTypeAttribute(Namespace = "http://smartcheck.example/2022/11/17/synergia/")]
+    [XmlTypeAttribute(Namespace = "http://monitoring-vendor.example/2022/11/17/synergia/")]
     [DebuggerStepThroughAttribute()]
     [DesignerCategoryAttribute("code")]
     public class UnitTypeSearchCriteriaType : object, System.ComponentModel.INotifyPropertyChanged
@@ -314,7 +314,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117
 
     [GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
     [SerializableAttribute()]
-    [XmlTypeAttribute(Namespace = "http://smartcheck.example/2022/11/17/synergia/")]
+    [XmlTypeAttribute(Namespace = "http://monitoring-vendor.example/2022/11/17/synergia/")]
     [DebuggerStepThroughAttribute()]
     [DesignerCategoryAttribute("code")]
     public class UnitsSearchCriteriaType : object, System.ComponentModel.INotifyPropertyChanged
@@ -369,7 +369,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117
 
     [GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
     [SerializableAttribute()]
-    [XmlTypeAttribute(Namespace = "http://smartcheck.example/2022/11/17/synergia/")]
+    [XmlTypeAttribute(Namespace = "http://monitoring-vendor.example/2022/11/17/synergia/")]
     [DebuggerStepThroughAttribute()]
     [DesignerCategoryAttribute("code")]
     public class TemplatesWriteType : object, System.ComponentModel.INotifyPropertyChanged
@@ -412,7 +412,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117
 
     [GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
     [SerializableAttribute()]
-    [XmlTypeAttribute(Namespace = "http://smartcheck.example/2022/11/17/synergia/")]
+    [XmlTypeAttribute(Namespace = "http://monitoring-vendor.example/2022/11/17/synergia/")]
     [DebuggerStepThroughAttribute()]
     [DesignerCategoryAttribute("code")]
     public class TemplateType : object, System.ComponentModel.INotifyPropertyChanged
@@ -601,7 +601,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117
 
     [GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
     [SerializableAttribute()]
-    [XmlTypeAttribute(Namespace = "http://smartcheck.example/2022/11/17/synergia/")]
+    [XmlTypeAttribute(Namespace = "http://monitoring-vendor.example/2022/11/17/synergia/")]
     [DebuggerStepThroughAttribute()]
     [DesignerCategoryAttribute("code")]
     public class TemplateDetailsXmlType : object, System.ComponentModel.INotifyPropertyChanged
@@ -706,7 +706,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117
 
     [GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
     [SerializableAttribute()]
-    [XmlTypeAttribute(Namespace = "http://smartcheck.example/2022/11/17/synergia/")]
+    [XmlTypeAttribute(Namespace = "http://monitoring-vendor.example/2022/11/17/synergia/")]
     [DebuggerStepThroughAttribute()]
     [DesignerCategoryAttribute("code")]
     public class WizardType : object, System.ComponentModel.INotifyPropertyChanged
@@ -762,7 +762,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117
 
     [GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
     [SerializableAttribute()]
-    [XmlTypeAttribute(Namespace = "http://smartcheck.example/2022/11/17/synergia/")]
+    [XmlTypeAttribute(Namespace = "http://monitoring-vendor.example/2022/11/17/synergia/")]
     [DebuggerStepThroughAttribute()]
     [DesignerCategoryAttribute("code")]
     public class WizardStepType : object, System.ComponentModel.INotifyPropertyChanged
@@ -842,7 +842,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117
 
     [GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
     [SerializableAttribute()]
-    [XmlTypeAttribute(Namespace = "http://smartcheck.example/2022/11/17/synergia/")]
+    [XmlTypeAttribute(Namespace = "http://monitoring-vendor.example/2022/11/17/synergia/")]
     [DebuggerStepThroughAttribute()]
     [DesignerCategoryAttribute("code")]
     public class WizardInputType : object, System.ComponentModel.INotifyPropertyChanged
@@ -981,7 +981,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117
 
     [GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
     [SerializableAttribute()]
-    [XmlTypeAttribute(Namespace = "http://smartcheck.example/2022/11/17/synergia/")]
+    [XmlTypeAttribute(Namespace = "http://monitoring-vendor.example/2022/11/17/synergia/")]
     [DebuggerStepThroughAttribute()]
     [DesignerCategoryAttribute("code")]
     public class ParameterType : object, System.ComponentModel.INotifyPropertyChanged
@@ -1024,7 +1024,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117
 
     [GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
     [SerializableAttribute()]
-    [XmlTypeAttribute(Namespace = "http://smartcheck.example/2022/11/17/synergia/")]
+    [XmlTypeAttribute(Namespace = "http://monitoring-vendor.example/2022/11/17/synergia/")]
     [DebuggerStepThroughAttribute()]
     [DesignerCategoryAttribute("code")]
     public class CharacteristicValueTemplateType : object, System.ComponentModel.INotifyPropertyChanged
@@ -1067,7 +1067,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117
 
     [GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
     [SerializableAttribute()]
-    [XmlTypeAttribute(Namespace = "http://smartcheck.example/2022/11/17/synergia/")]
+    [XmlTypeAttribute(Namespace = "http://monitoring-vendor.example/2022/11/17/synergia/")]
     [DebuggerStepThroughAttribute()]
     [DesignerCategoryAttribute("code")]
     public class CharacteristicValueTemplateConfigType : BaseTemplateConfigType

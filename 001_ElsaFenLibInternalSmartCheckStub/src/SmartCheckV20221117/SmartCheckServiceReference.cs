@@ -3,7 +3,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117 {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2022/11/17/synergia/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://monitoring-vendor.example/2022/11/17/synergia/")]
     public partial class MeasuredDataHeaderInfoType : object, System.ComponentModel.INotifyPropertyChanged {
         
         private ushort binaryHeaderVersionField;
@@ -215,7 +215,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117 {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://vendor.example/2022/11/17/synergia/")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://monitoring-vendor.example/2022/11/17/synergia/")]
     public partial class MeasurementDataDetailsXmlTypeSignalValidator : object, System.ComponentModel.INotifyPropertyChanged {
         
         private string validatorUuidField;
@@ -284,7 +284,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117 {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://vendor.example/2022/11/17/synergia/")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://monitoring-vendor.example/2022/11/17/synergia/")]
     public partial class MeasurementDataDetailsXmlTypeSignalTrigger : object, System.ComponentModel.INotifyPropertyChanged {
         
         private string triggerUuidField;
@@ -353,7 +353,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117 {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://vendor.example/2022/11/17/synergia/")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://monitoring-vendor.example/2022/11/17/synergia/")]
     public partial class MeasurementDataDetailsXmlTypeSignalCharacteristicValue : object, System.ComponentModel.INotifyPropertyChanged {
         
         private string characteristicValueUuidField;
@@ -448,7 +448,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117 {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2022/11/17/synergia/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://monitoring-vendor.example/2022/11/17/synergia/")]
     public partial class MeasurementDataSortOrderType : object, System.ComponentModel.INotifyPropertyChanged {
         
         private SortOrderType currentUuidField;
@@ -530,7 +530,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117 {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2022/11/17/synergia/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://monitoring-vendor.example/2022/11/17/synergia/")]
     public partial class MeasurementDataSearchCriteriaType : object, System.ComponentModel.INotifyPropertyChanged {
         
         private TimeStampSearchCriteria measurementTimeStampField;
@@ -599,7 +599,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117 {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2022/11/17/synergia/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://monitoring-vendor.example/2022/11/17/synergia/")]
     public partial class CharacteristicValueDataSortOrderType : object, System.ComponentModel.INotifyPropertyChanged {
         
         private SortOrderType currentUuidField;

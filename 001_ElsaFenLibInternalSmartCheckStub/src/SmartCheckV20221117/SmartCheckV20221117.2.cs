@@ -7,7 +7,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace = "http://vendor-services.example/2022/11/17/synergia/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace = "http://monitoring-vendor.example/2022/11/17/synergia/")]
     public class ConfigurationSearchCriteriaType : object, System.ComponentModel.INotifyPropertyChanged
     {
         private StructureSearchCriteriaType[] structureField;
@@ -401,7 +401,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace = "http://vendor-services.example/2022/11/17/synergia/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace = "http://monitoring-vendor.example/2022/11/17/synergia/")]
     public class VersionInfoType : object, System.ComponentModel.INotifyPropertyChanged
     {
         private string nameField;
@@ -472,7 +472,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace = "http://vendor-services.example/2022/11/17/synergia/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace = "http://monitoring-vendor.example/2022/11/17/synergia/")]
     public class VersionInfoSortOrderType : object, System.ComponentModel.INotifyPropertyChanged
     {
         private SortOrderType nameField;
@@ -543,7 +543,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace = "http://vendor-services.example/2022/11/17/synergia/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace = "http://monitoring-vendor.example/2022/11/17/synergia/")]
     public class TrendDataHeaderInfoType : object, System.ComponentModel.INotifyPropertyChanged
     {
         private ushort binaryHeaderVersionField;
@@ -716,7 +716,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace = "http://vendor-services.example/2022/11/17/synergia/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace = "http://monitoring-vendor.example/2022/11/17/synergia/")]
     public class TrendDataDetailsXmlType : object, System.ComponentModel.INotifyPropertyChanged
     {
         private string fileVersionXmlField;
@@ -770,7 +770,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType = true, Namespace = "http://vendor-services.example/2022/11/17/synergia/")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType = true, Namespace = "http://monitoring-vendor.example/2022/11/17/synergia/")]
     public class TrendDataDetailsXmlTypeSignal : object, System.ComponentModel.INotifyPropertyChanged
     {
         private TrendDataHeaderInfoType headerInfoField;
@@ -926,7 +926,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace = "http://vendor-services.example/2022/11/17/synergia/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace = "http://monitoring-vendor.example/2022/11/17/synergia/")]
     public class TrendDataType : object, System.ComponentModel.INotifyPropertyChanged
     {
         private string currentUuidField;
@@ -1099,7 +1099,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace = "http://vendor-services.example/2022/11/17/synergia/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace = "http://monitoring-vendor.example/2022/11/17/synergia/")]
     public class TrendDataSortOrderType : object, System.ComponentModel.INotifyPropertyChanged
     {
         private SortOrderType currentUuidField;
@@ -1238,7 +1238,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace = "http://vendor-services.example/2022/11/17/synergia/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace = "http://monitoring-vendor.example/2022/11/17/synergia/")]
     public class TrendDataSearchCriteriaType : object, System.ComponentModel.INotifyPropertyChanged
     {
         private bool closedField;

@@ -1,6 +1,5 @@
 namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117
 {
-    using ElsaFen.LibInternal.SmartCheckStub;
     using System.ServiceModel;
     
     
@@ -11,8 +10,8 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117
         
         [OperationContractAttribute(Action="http://monitoring-vendor.example/2022/11/17/synergia/authenticate", ReplyAction="*")]
         [XmlSerializerFormatAttribute(SupportFaults=true)]
-        [ServiceKnownType(typeof(ElsaFen.LibInternal.SmartCheckStub.BaseTemplateConfigType))]
-        [ServiceKnownType(typeof(ElsaFen.LibInternal.SmartCheckStub.SearchCriteria))]
+        [ServiceKnownType(typeof(BaseTemplateConfigType))]
+        [ServiceKnownType(typeof(SearchCriteria))]
         [ServiceKnownType(typeof(BaseRequest))]
         authenticateResponse1 authenticate(authenticateRequest request);
         
@@ -21,8 +20,8 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117
         
         [OperationContractAttribute(Action="http://monitoring-vendor.example/2022/11/17/synergia/changePassword", ReplyAction="*")]
         [XmlSerializerFormatAttribute(SupportFaults=true)]
-        [ServiceKnownType(typeof(ElsaFen.LibInternal.SmartCheckStub.BaseTemplateConfigType))]
-        [ServiceKnownType(typeof(ElsaFen.LibInternal.SmartCheckStub.SearchCriteria))]
+        [ServiceKnownType(typeof(BaseTemplateConfigType))]
+        [ServiceKnownType(typeof(SearchCriteria))]
         [ServiceKnownType(typeof(BaseRequest))]
         changePasswordResponse1 changePassword(changePasswordRequest request);
         
@@ -31,8 +30,8 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117
         
         [OperationContractAttribute(Action="http://monitoring-vendor.example/2022/11/17/synergia/changeDeviceName", ReplyAction="*")]
         [XmlSerializerFormatAttribute(SupportFaults=true)]
-        [ServiceKnownType(typeof(ElsaFen.LibInternal.SmartCheckStub.BaseTemplateConfigType))]
-        [ServiceKnownType(typeof(ElsaFen.LibInternal.SmartCheckStub.SearchCriteria))]
+        [ServiceKnownType(typeof(BaseTemplateConfigType))]
+        [ServiceKnownType(typeof(SearchCriteria))]
         [ServiceKnownType(typeof(BaseRequest))]
         changeDeviceNameResponse1 changeDeviceName(changeDeviceNameRequest request);
         
@@ -41,8 +40,8 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117
         
         [OperationContractAttribute(Action="http://monitoring-vendor.example/2022/11/17/synergia/changeDeviceSecurity", ReplyAction="*")]
         [XmlSerializerFormatAttribute(SupportFaults=true)]
-        [ServiceKnownType(typeof(ElsaFen.LibInternal.SmartCheckStub.BaseTemplateConfigType))]
-        [ServiceKnownType(typeof(ElsaFen.LibInternal.SmartCheckStub.SearchCriteria))]
+        [ServiceKnownType(typeof(BaseTemplateConfigType))]
+        [ServiceKnownType(typeof(SearchCriteria))]
         [ServiceKnownType(typeof(BaseRequest))]
         changeDeviceSecurityResponse1 changeDeviceSecurity(changeDeviceSecurityRequest request);
         
@@ -51,8 +50,8 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117
         
         [OperationContractAttribute(Action="http://monitoring-vendor.example/2022/11/17/synergia/changeSmartWebSettings", ReplyAction="*")]
         [XmlSerializerFormatAttribute(SupportFaults=true)]
-        [ServiceKnownType(typeof(ElsaFen.LibInternal.SmartCheckStub.BaseTemplateConfigType))]
-        [ServiceKnownType(typeof(ElsaFen.LibInternal.SmartCheckStub.SearchCriteria))]
+        [ServiceKnownType(typeof(BaseTemplateConfigType))]
+        [ServiceKnownType(typeof(SearchCriteria))]
         [ServiceKnownType(typeof(BaseRequest))]
         changeSmartWebSettingsResponse1 changeSmartWebSettings(changeSmartWebSettingsRequest request);
         
@@ -61,8 +60,8 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117
         
         [OperationContractAttribute(Action="http://monitoring-vendor.example/2022/11/17/synergia/changeDeviceSettings", ReplyAction="*")]
         [XmlSerializerFormatAttribute(SupportFaults=true)]
-        [ServiceKnownType(typeof(ElsaFen.LibInternal.SmartCheckStub.BaseTemplateConfigType))]
-        [ServiceKnownType(typeof(ElsaFen.LibInternal.SmartCheckStub.SearchCriteria))]
+        [ServiceKnownType(typeof(BaseTemplateConfigType))]
+        [ServiceKnownType(typeof(SearchCriteria))]
         [ServiceKnownType(typeof(BaseRequest))]
         changeDeviceSettingsResponse1 changeDeviceSettings(changeDeviceSettingsRequest request);
         
@@ -71,8 +70,8 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117
         
         [OperationContractAttribute(Action="http://monitoring-vendor.example/2022/11/17/synergia/systemInfo", ReplyAction="*")]
         [XmlSerializerFormatAttribute(SupportFaults=true)]
-        [ServiceKnownType(typeof(ElsaFen.LibInternal.SmartCheckStub.BaseTemplateConfigType))]
-        [ServiceKnownType(typeof(ElsaFen.LibInternal.SmartCheckStub.SearchCriteria))]
+        [ServiceKnownType(typeof(BaseTemplateConfigType))]
+        [ServiceKnownType(typeof(SearchCriteria))]
         [ServiceKnownType(typeof(BaseRequest))]
         systemInfoResponse1 systemInfo(systemInfoRequest request);
         
@@ -81,8 +80,8 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117
         
         [OperationContractAttribute(Action="http://monitoring-vendor.example/2022/11/17/synergia/loadUserList", ReplyAction="*")]
         [XmlSerializerFormatAttribute(SupportFaults=true)]
-        [ServiceKnownType(typeof(ElsaFen.LibInternal.SmartCheckStub.BaseTemplateConfigType))]
-        [ServiceKnownType(typeof(ElsaFen.LibInternal.SmartCheckStub.SearchCriteria))]
+        [ServiceKnownType(typeof(BaseTemplateConfigType))]
+        [ServiceKnownType(typeof(SearchCriteria))]
         [ServiceKnownType(typeof(BaseRequest))]
         loadUserListResponse loadUserList(loadUserListRequest request);
         
@@ -91,8 +90,8 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117
         
         [OperationContractAttribute(Action="http://monitoring-vendor.example/2022/11/17/synergia/deleteData", ReplyAction="*")]
         [XmlSerializerFormatAttribute(SupportFaults=true)]
-        [ServiceKnownType(typeof(ElsaFen.LibInternal.SmartCheckStub.BaseTemplateConfigType))]
-        [ServiceKnownType(typeof(ElsaFen.LibInternal.SmartCheckStub.SearchCriteria))]
+        [ServiceKnownType(typeof(BaseTemplateConfigType))]
+        [ServiceKnownType(typeof(SearchCriteria))]
         [ServiceKnownType(typeof(BaseRequest))]
         deleteDataResponse1 deleteData(deleteDataRequest request);
         
@@ -101,8 +100,8 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117
         
         [OperationContractAttribute(Action="http://monitoring-vendor.example/2022/11/17/synergia/unitConvert", ReplyAction="*")]
         [XmlSerializerFormatAttribute(SupportFaults=true)]
-        [ServiceKnownType(typeof(ElsaFen.LibInternal.SmartCheckStub.BaseTemplateConfigType))]
-        [ServiceKnownType(typeof(ElsaFen.LibInternal.SmartCheckStub.SearchCriteria))]
+        [ServiceKnownType(typeof(BaseTemplateConfigType))]
+        [ServiceKnownType(typeof(SearchCriteria))]
         [ServiceKnownType(typeof(BaseRequest))]
         unitConvertRequestResponse unitConvertRequest(unitConvertRequestRequest request);
         
@@ -111,8 +110,8 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117
         
         [OperationContractAttribute(Action="http://monitoring-vendor.example/2022/11/17/synergia/systemTime", ReplyAction="*")]
         [XmlSerializerFormatAttribute(SupportFaults=true)]
-        [ServiceKnownType(typeof(ElsaFen.LibInternal.SmartCheckStub.BaseTemplateConfigType))]
-        [ServiceKnownType(typeof(ElsaFen.LibInternal.SmartCheckStub.SearchCriteria))]
+        [ServiceKnownType(typeof(BaseTemplateConfigType))]
+        [ServiceKnownType(typeof(SearchCriteria))]
         [ServiceKnownType(typeof(BaseRequest))]
         systemTimeResponse1 systemTime(systemTimeRequest request);
         
@@ -121,8 +120,8 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117
         
         [OperationContractAttribute(Action="http://monitoring-vendor.example/2022/11/17/synergia/showLicenses", ReplyAction="*")]
         [XmlSerializerFormatAttribute(SupportFaults=true)]
-        [ServiceKnownType(typeof(ElsaFen.LibInternal.SmartCheckStub.BaseTemplateConfigType))]
-        [ServiceKnownType(typeof(ElsaFen.LibInternal.SmartCheckStub.SearchCriteria))]
+        [ServiceKnownType(typeof(BaseTemplateConfigType))]
+        [ServiceKnownType(typeof(SearchCriteria))]
         [ServiceKnownType(typeof(BaseRequest))]
         showLicensesResponse showLicenses(showLicensesRequest request);
         
@@ -131,8 +130,8 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117
         
         [OperationContractAttribute(Action="http://monitoring-vendor.example/2022/11/17/synergia/addLicenses", ReplyAction="*")]
         [XmlSerializerFormatAttribute(SupportFaults=true)]
-        [ServiceKnownType(typeof(ElsaFen.LibInternal.SmartCheckStub.BaseTemplateConfigType))]
-        [ServiceKnownType(typeof(ElsaFen.LibInternal.SmartCheckStub.SearchCriteria))]
+        [ServiceKnownType(typeof(BaseTemplateConfigType))]
+        [ServiceKnownType(typeof(SearchCriteria))]
         [ServiceKnownType(typeof(BaseRequest))]
         showLicensesResponse addLicenses(addLicensesRequest request);
         
@@ -141,8 +140,8 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117
         
         [OperationContractAttribute(Action="http://monitoring-vendor.example/2022/11/17/synergia/deleteLicenses", ReplyAction="*")]
         [XmlSerializerFormatAttribute(SupportFaults=true)]
-        [ServiceKnownType(typeof(ElsaFen.LibInternal.SmartCheckStub.BaseTemplateConfigType))]
-        [ServiceKnownType(typeof(ElsaFen.LibInternal.SmartCheckStub.SearchCriteria))]
+        [ServiceKnownType(typeof(BaseTemplateConfigType))]
+        [ServiceKnownType(typeof(SearchCriteria))]
         [ServiceKnownType(typeof(BaseRequest))]
         showLicensesResponse deleteLicenses(deleteLicensesRequest request);
         
@@ -151,8 +150,8 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117
         
         [OperationContractAttribute(Action="http://monitoring-vendor.example/2022/11/17/synergia/timeZoneInfo", ReplyAction="*")]
         [XmlSerializerFormatAttribute(SupportFaults=true)]
-        [ServiceKnownType(typeof(ElsaFen.LibInternal.SmartCheckStub.BaseTemplateConfigType))]
-        [ServiceKnownType(typeof(ElsaFen.LibInternal.SmartCheckStub.SearchCriteria))]
+        [ServiceKnownType(typeof(BaseTemplateConfigType))]
+        [ServiceKnownType(typeof(SearchCriteria))]
         [ServiceKnownType(typeof(BaseRequest))]
         timeZoneInfoResponse timeZoneInfo(timeZoneInfoRequest1 request);
         
@@ -161,8 +160,8 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117
         
         [OperationContractAttribute(Action="http://monitoring-vendor.example/2022/11/17/synergia/liveViewData", ReplyAction="*")]
         [XmlSerializerFormatAttribute(SupportFaults=true)]
-        [ServiceKnownType(typeof(ElsaFen.LibInternal.SmartCheckStub.BaseTemplateConfigType))]
-        [ServiceKnownType(typeof(ElsaFen.LibInternal.SmartCheckStub.SearchCriteria))]
+        [ServiceKnownType(typeof(BaseTemplateConfigType))]
+        [ServiceKnownType(typeof(SearchCriteria))]
         [ServiceKnownType(typeof(BaseRequest))]
         liveViewDataResponse liveViewData(liveViewDataRequest request);
         
@@ -171,8 +170,8 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117
         
         [OperationContractAttribute(Action="http://monitoring-vendor.example/2022/11/17/synergia/taskSchedulerInfo", ReplyAction="*")]
         [XmlSerializerFormatAttribute(SupportFaults=true)]
-        [ServiceKnownType(typeof(ElsaFen.LibInternal.SmartCheckStub.BaseTemplateConfigType))]
-        [ServiceKnownType(typeof(ElsaFen.LibInternal.SmartCheckStub.SearchCriteria))]
+        [ServiceKnownType(typeof(BaseTemplateConfigType))]
+        [ServiceKnownType(typeof(SearchCriteria))]
         [ServiceKnownType(typeof(BaseRequest))]
         taskSchedulerInfoResponse1 taskSchedulerInfo(taskSchedulerInfoRequest1 request);
         
@@ -181,8 +180,8 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117
         
         [OperationContractAttribute(Action="http://monitoring-vendor.example/2022/11/17/synergia/liveCharacteristicValue", ReplyAction="*")]
         [XmlSerializerFormatAttribute(SupportFaults=true)]
-        [ServiceKnownType(typeof(ElsaFen.LibInternal.SmartCheckStub.BaseTemplateConfigType))]
-        [ServiceKnownType(typeof(ElsaFen.LibInternal.SmartCheckStub.SearchCriteria))]
+        [ServiceKnownType(typeof(BaseTemplateConfigType))]
+        [ServiceKnownType(typeof(SearchCriteria))]
         [ServiceKnownType(typeof(BaseRequest))]
         liveCharacteristicValueResponse liveCharacteristicValue(liveCharacteristicValueRequest request);
         
@@ -191,8 +190,8 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117
         
         [OperationContractAttribute(Action="http://monitoring-vendor.example/2022/11/17/synergia/liveOutputValue", ReplyAction="*")]
         [XmlSerializerFormatAttribute(SupportFaults=true)]
-        [ServiceKnownType(typeof(ElsaFen.LibInternal.SmartCheckStub.BaseTemplateConfigType))]
-        [ServiceKnownType(typeof(ElsaFen.LibInternal.SmartCheckStub.SearchCriteria))]
+        [ServiceKnownType(typeof(BaseTemplateConfigType))]
+        [ServiceKnownType(typeof(SearchCriteria))]
         [ServiceKnownType(typeof(BaseRequest))]
         liveOutputValueResponse liveOutputValue(liveOutputValueRequest request);
         
@@ -201,8 +200,8 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117
         
         [OperationContractAttribute(Action="http://monitoring-vendor.example/2022/11/17/synergia/loadSignal", ReplyAction="*")]
         [XmlSerializerFormatAttribute(SupportFaults=true)]
-        [ServiceKnownType(typeof(ElsaFen.LibInternal.SmartCheckStub.BaseTemplateConfigType))]
-        [ServiceKnownType(typeof(ElsaFen.LibInternal.SmartCheckStub.SearchCriteria))]
+        [ServiceKnownType(typeof(BaseTemplateConfigType))]
+        [ServiceKnownType(typeof(SearchCriteria))]
         [ServiceKnownType(typeof(BaseRequest))]
         loadSignalResponse1 loadSignal(loadSignalRequest1 request);
         
@@ -211,8 +210,8 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117
         
         [OperationContractAttribute(Action="http://monitoring-vendor.example/2022/11/17/synergia/loadTimeSignal", ReplyAction="*")]
         [XmlSerializerFormatAttribute(SupportFaults=true)]
-        [ServiceKnownType(typeof(ElsaFen.LibInternal.SmartCheckStub.BaseTemplateConfigType))]
-        [ServiceKnownType(typeof(ElsaFen.LibInternal.SmartCheckStub.SearchCriteria))]
+        [ServiceKnownType(typeof(BaseTemplateConfigType))]
+        [ServiceKnownType(typeof(SearchCriteria))]
         [ServiceKnownType(typeof(BaseRequest))]
         loadTimeSignalResponse1 loadTimeSignal(loadTimeSignalRequest1 request);
         
@@ -221,8 +220,8 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117
         
         [OperationContractAttribute(Action="http://monitoring-vendor.example/2022/11/17/synergia/ClassificationMatrices", ReplyAction="*")]
         [XmlSerializerFormatAttribute(SupportFaults=true)]
-        [ServiceKnownType(typeof(ElsaFen.LibInternal.SmartCheckStub.BaseTemplateConfigType))]
-        [ServiceKnownType(typeof(ElsaFen.LibInternal.SmartCheckStub.SearchCriteria))]
+        [ServiceKnownType(typeof(BaseTemplateConfigType))]
+        [ServiceKnownType(typeof(SearchCriteria))]
         [ServiceKnownType(typeof(BaseRequest))]
         loadClassificationMatricesResponse loadClassificationMatrices(loadClassificationMatricesRequest1 request);
         
@@ -231,8 +230,8 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117
         
         [OperationContractAttribute(Action="http://monitoring-vendor.example/2022/11/17/synergia/loadTrend", ReplyAction="*")]
         [XmlSerializerFormatAttribute(SupportFaults=true)]
-        [ServiceKnownType(typeof(ElsaFen.LibInternal.SmartCheckStub.BaseTemplateConfigType))]
-        [ServiceKnownType(typeof(ElsaFen.LibInternal.SmartCheckStub.SearchCriteria))]
+        [ServiceKnownType(typeof(BaseTemplateConfigType))]
+        [ServiceKnownType(typeof(SearchCriteria))]
         [ServiceKnownType(typeof(BaseRequest))]
         loadTrendResponse1 loadTrend(loadTrendRequest1 request);
         
@@ -241,8 +240,8 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117
         
         [OperationContractAttribute(Action="http://monitoring-vendor.example/2022/11/17/synergia/loadAlarmValues", ReplyAction="*")]
         [XmlSerializerFormatAttribute(SupportFaults=true)]
-        [ServiceKnownType(typeof(ElsaFen.LibInternal.SmartCheckStub.BaseTemplateConfigType))]
-        [ServiceKnownType(typeof(ElsaFen.LibInternal.SmartCheckStub.SearchCriteria))]
+        [ServiceKnownType(typeof(BaseTemplateConfigType))]
+        [ServiceKnownType(typeof(SearchCriteria))]
         [ServiceKnownType(typeof(BaseRequest))]
         loadAlarmValuesResponse1 loadAlarmValues(loadAlarmValuesRequest1 request);
         
@@ -251,8 +250,8 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117
         
         [OperationContractAttribute(Action="http://monitoring-vendor.example/2022/11/17/synergia/resetAlarmStatus", ReplyAction="*")]
         [XmlSerializerFormatAttribute(SupportFaults=true)]
-        [ServiceKnownType(typeof(ElsaFen.LibInternal.SmartCheckStub.BaseTemplateConfigType))]
-        [ServiceKnownType(typeof(ElsaFen.LibInternal.SmartCheckStub.SearchCriteria))]
+        [ServiceKnownType(typeof(BaseTemplateConfigType))]
+        [ServiceKnownType(typeof(SearchCriteria))]
         [ServiceKnownType(typeof(BaseRequest))]
         resetAlarmStatusResponse1 resetAlarmStatus(resetAlarmStatusRequest1 request);
         
@@ -261,8 +260,8 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117
         
         [OperationContractAttribute(Action="http://monitoring-vendor.example/2022/11/17/synergia/startLearningMode", ReplyAction="*")]
         [XmlSerializerFormatAttribute(SupportFaults=true)]
-        [ServiceKnownType(typeof(ElsaFen.LibInternal.SmartCheckStub.BaseTemplateConfigType))]
-        [ServiceKnownType(typeof(ElsaFen.LibInternal.SmartCheckStub.SearchCriteria))]
+        [ServiceKnownType(typeof(BaseTemplateConfigType))]
+        [ServiceKnownType(typeof(SearchCriteria))]
         [ServiceKnownType(typeof(BaseRequest))]
         startLearningModeResponse1 startLearningMode(startLearningModeRequest1 request);
         
@@ -271,8 +270,8 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117
         
         [OperationContractAttribute(Action="http://monitoring-vendor.example/2022/11/17/synergia/interruptMeasurement", ReplyAction="*")]
         [XmlSerializerFormatAttribute(SupportFaults=true)]
-        [ServiceKnownType(typeof(ElsaFen.LibInternal.SmartCheckStub.BaseTemplateConfigType))]
-        [ServiceKnownType(typeof(ElsaFen.LibInternal.SmartCheckStub.SearchCriteria))]
+        [ServiceKnownType(typeof(BaseTemplateConfigType))]
+        [ServiceKnownType(typeof(SearchCriteria))]
         [ServiceKnownType(typeof(BaseRequest))]
         interruptMeasurementResponse1 interruptMeasurement(interruptMeasurementRequest1 request);
         
@@ -281,8 +280,8 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117
         
         [OperationContractAttribute(Action="http://monitoring-vendor.example/2022/11/17/synergia/testExternalDeviceConnection", ReplyAction="*")]
         [XmlSerializerFormatAttribute(SupportFaults=true)]
-        [ServiceKnownType(typeof(ElsaFen.LibInternal.SmartCheckStub.BaseTemplateConfigType))]
-        [ServiceKnownType(typeof(ElsaFen.LibInternal.SmartCheckStub.SearchCriteria))]
+        [ServiceKnownType(typeof(BaseTemplateConfigType))]
+        [ServiceKnownType(typeof(SearchCriteria))]
         [ServiceKnownType(typeof(BaseRequest))]
         testExternalDeviceConnectionResponse1 testExternalDeviceConnection(testExternalDeviceConnectionRequest1 request);
         
@@ -291,8 +290,8 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117
         
         [OperationContractAttribute(Action="http://monitoring-vendor.example/2022/11/17/synergia/testOutput", ReplyAction="*")]
         [XmlSerializerFormatAttribute(SupportFaults=true)]
-        [ServiceKnownType(typeof(ElsaFen.LibInternal.SmartCheckStub.BaseTemplateConfigType))]
-        [ServiceKnownType(typeof(ElsaFen.LibInternal.SmartCheckStub.SearchCriteria))]
+        [ServiceKnownType(typeof(BaseTemplateConfigType))]
+        [ServiceKnownType(typeof(SearchCriteria))]
         [ServiceKnownType(typeof(BaseRequest))]
         testOutputResponse1 testOutput(testOutputRequest1 request);
         
@@ -301,8 +300,8 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117
         
         [OperationContractAttribute(Action="http://monitoring-vendor.example/2022/11/17/synergia/moduleIdentify", ReplyAction="*")]
         [XmlSerializerFormatAttribute(SupportFaults=true)]
-        [ServiceKnownType(typeof(ElsaFen.LibInternal.SmartCheckStub.BaseTemplateConfigType))]
-        [ServiceKnownType(typeof(ElsaFen.LibInternal.SmartCheckStub.SearchCriteria))]
+        [ServiceKnownType(typeof(BaseTemplateConfigType))]
+        [ServiceKnownType(typeof(SearchCriteria))]
         [ServiceKnownType(typeof(BaseRequest))]
         moduleIdentifyResponse moduleIdentify(moduleIdentifyRequest1 request);
         
@@ -311,8 +310,8 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117
         
         [OperationContractAttribute(Action="http://monitoring-vendor.example/2022/11/17/synergia/changeModuleParameter", ReplyAction="*")]
         [XmlSerializerFormatAttribute(SupportFaults=true)]
-        [ServiceKnownType(typeof(ElsaFen.LibInternal.SmartCheckStub.BaseTemplateConfigType))]
-        [ServiceKnownType(typeof(ElsaFen.LibInternal.SmartCheckStub.SearchCriteria))]
+        [ServiceKnownType(typeof(BaseTemplateConfigType))]
+        [ServiceKnownType(typeof(SearchCriteria))]
         [ServiceKnownType(typeof(BaseRequest))]
         changeModuleParameterResponse1 changeModuleParameter(changeModuleParameterRequest1 request);
         
@@ -321,8 +320,8 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117
         
         [OperationContractAttribute(Action="http://monitoring-vendor.example/2022/11/17/synergia/deleteModule", ReplyAction="*")]
         [XmlSerializerFormatAttribute(SupportFaults=true)]
-        [ServiceKnownType(typeof(ElsaFen.LibInternal.SmartCheckStub.BaseTemplateConfigType))]
-        [ServiceKnownType(typeof(ElsaFen.LibInternal.SmartCheckStub.SearchCriteria))]
+        [ServiceKnownType(typeof(BaseTemplateConfigType))]
+        [ServiceKnownType(typeof(SearchCriteria))]
         [ServiceKnownType(typeof(BaseRequest))]
         deleteModuleResponse1 deleteModule(deleteModuleRequest1 request);
         
@@ -331,8 +330,8 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117
         
         [OperationContractAttribute(Action="http://monitoring-vendor.example/2022/11/17/synergia/resetDevice", ReplyAction="*")]
         [XmlSerializerFormatAttribute(SupportFaults=true)]
-        [ServiceKnownType(typeof(ElsaFen.LibInternal.SmartCheckStub.BaseTemplateConfigType))]
-        [ServiceKnownType(typeof(ElsaFen.LibInternal.SmartCheckStub.SearchCriteria))]
+        [ServiceKnownType(typeof(BaseTemplateConfigType))]
+        [ServiceKnownType(typeof(SearchCriteria))]
         [ServiceKnownType(typeof(BaseRequest))]
         resetDeviceResponse1 resetDevice(resetDeviceRequest1 request);
         
@@ -341,8 +340,8 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117
         
         [OperationContractAttribute(Action="http://monitoring-vendor.example/2022/11/17/synergia/deleteUnusedBearingsResponse", ReplyAction="*")]
         [XmlSerializerFormatAttribute(SupportFaults=true)]
-        [ServiceKnownType(typeof(ElsaFen.LibInternal.SmartCheckStub.BaseTemplateConfigType))]
-        [ServiceKnownType(typeof(ElsaFen.LibInternal.SmartCheckStub.SearchCriteria))]
+        [ServiceKnownType(typeof(BaseTemplateConfigType))]
+        [ServiceKnownType(typeof(SearchCriteria))]
         [ServiceKnownType(typeof(BaseRequest))]
         deleteUnusedBearingsResponse1 deleteUnusedBearings(deleteUnusedBearingsRequest1 request);
         
@@ -351,8 +350,8 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117
         
         [OperationContractAttribute(Action="http://monitoring-vendor.example/2022/11/17/synergia/fileUpload", ReplyAction="*")]
         [XmlSerializerFormatAttribute(SupportFaults=true)]
-        [ServiceKnownType(typeof(ElsaFen.LibInternal.SmartCheckStub.BaseTemplateConfigType))]
-        [ServiceKnownType(typeof(ElsaFen.LibInternal.SmartCheckStub.SearchCriteria))]
+        [ServiceKnownType(typeof(BaseTemplateConfigType))]
+        [ServiceKnownType(typeof(SearchCriteria))]
         [ServiceKnownType(typeof(BaseRequest))]
         fileUploadResponse1 fileUpload(fileUploadRequest1 request);
         
@@ -361,8 +360,8 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117
         
         [OperationContractAttribute(Action="http://monitoring-vendor.example/2022/11/17/synergia/resetHourMeter", ReplyAction="*")]
         [XmlSerializerFormatAttribute(SupportFaults=true)]
-        [ServiceKnownType(typeof(ElsaFen.LibInternal.SmartCheckStub.BaseTemplateConfigType))]
-        [ServiceKnownType(typeof(ElsaFen.LibInternal.SmartCheckStub.SearchCriteria))]
+        [ServiceKnownType(typeof(BaseTemplateConfigType))]
+        [ServiceKnownType(typeof(SearchCriteria))]
         [ServiceKnownType(typeof(BaseRequest))]
         resetHourMeterResponse1 resetHourMeter(resetHourMeterRequest1 request);
         
@@ -371,8 +370,8 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117
         
         [OperationContractAttribute(Action="http://monitoring-vendor.example/2022/11/17/synergia/externalDeviceInfo", ReplyAction="*")]
         [XmlSerializerFormatAttribute(SupportFaults=true)]
-        [ServiceKnownType(typeof(ElsaFen.LibInternal.SmartCheckStub.BaseTemplateConfigType))]
-        [ServiceKnownType(typeof(ElsaFen.LibInternal.SmartCheckStub.SearchCriteria))]
+        [ServiceKnownType(typeof(BaseTemplateConfigType))]
+        [ServiceKnownType(typeof(SearchCriteria))]
         [ServiceKnownType(typeof(BaseRequest))]
         externalDeviceInfoResponse externalDeviceInfo(externalDeviceInfoRequest1 request);
         
@@ -381,8 +380,8 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117
         
         [OperationContractAttribute(Action="http://monitoring-vendor.example/2022/11/17/synergia/commitOilChange", ReplyAction="*")]
         [XmlSerializerFormatAttribute(SupportFaults=true)]
-        [ServiceKnownType(typeof(ElsaFen.LibInternal.SmartCheckStub.BaseTemplateConfigType))]
-        [ServiceKnownType(typeof(ElsaFen.LibInternal.SmartCheckStub.SearchCriteria))]
+        [ServiceKnownType(typeof(BaseTemplateConfigType))]
+        [ServiceKnownType(typeof(SearchCriteria))]
         [ServiceKnownType(typeof(BaseRequest))]
         commitOilChangeResponse1 commitOilChange(commitOilChangeRequest1 request);
         
@@ -391,8 +390,8 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117
         
         [OperationContractAttribute(Action="http://monitoring-vendor.example/2022/11/17/synergia/loadBearingManufacturer", ReplyAction="*")]
         [XmlSerializerFormatAttribute(SupportFaults=true)]
-        [ServiceKnownType(typeof(ElsaFen.LibInternal.SmartCheckStub.BaseTemplateConfigType))]
-        [ServiceKnownType(typeof(ElsaFen.LibInternal.SmartCheckStub.SearchCriteria))]
+        [ServiceKnownType(typeof(BaseTemplateConfigType))]
+        [ServiceKnownType(typeof(SearchCriteria))]
         [ServiceKnownType(typeof(BaseRequest))]
         loadBearingManufacturerResponse1 loadBearingManufacturer(loadBearingManufacturerRequest1 request);
         
@@ -401,8 +400,8 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117
         
         [OperationContractAttribute(Action="http://monitoring-vendor.example/2022/11/17/synergia/storeBearingManufacturer", ReplyAction="*")]
         [XmlSerializerFormatAttribute(SupportFaults=true)]
-        [ServiceKnownType(typeof(ElsaFen.LibInternal.SmartCheckStub.BaseTemplateConfigType))]
-        [ServiceKnownType(typeof(ElsaFen.LibInternal.SmartCheckStub.SearchCriteria))]
+        [ServiceKnownType(typeof(BaseTemplateConfigType))]
+        [ServiceKnownType(typeof(SearchCriteria))]
         [ServiceKnownType(typeof(BaseRequest))]
         storeBearingManufacturerResponse1 storeBearingManufacturer(storeBearingManufacturerRequest1 request);
         
@@ -411,8 +410,8 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117
         
         [OperationContractAttribute(Action="http://monitoring-vendor.example/2022/11/17/synergia/loadBearingCache", ReplyAction="*")]
         [XmlSerializerFormatAttribute(SupportFaults=true)]
-        [ServiceKnownType(typeof(ElsaFen.LibInternal.SmartCheckStub.BaseTemplateConfigType))]
-        [ServiceKnownType(typeof(ElsaFen.LibInternal.SmartCheckStub.SearchCriteria))]
+        [ServiceKnownType(typeof(BaseTemplateConfigType))]
+        [ServiceKnownType(typeof(SearchCriteria))]
         [ServiceKnownType(typeof(BaseRequest))]
         loadBearingCacheResponse1 loadBearingCache(loadBearingCacheRequest1 request);
         
@@ -421,8 +420,8 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117
         
         [OperationContractAttribute(Action="http://monitoring-vendor.example/2022/11/17/synergia/storeBearingCache", ReplyAction="*")]
         [XmlSerializerFormatAttribute(SupportFaults=true)]
-        [ServiceKnownType(typeof(ElsaFen.LibInternal.SmartCheckStub.BaseTemplateConfigType))]
-        [ServiceKnownType(typeof(ElsaFen.LibInternal.SmartCheckStub.SearchCriteria))]
+        [ServiceKnownType(typeof(BaseTemplateConfigType))]
+        [ServiceKnownType(typeof(SearchCriteria))]
         [ServiceKnownType(typeof(BaseRequest))]
         storeBearingCacheResponse1 storeBearingCache(storeBearingCacheRequest1 request);
         
@@ -431,8 +430,8 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117
         
         [OperationContractAttribute(Action="http://monitoring-vendor.example/2022/11/17/synergia/loadJobData", ReplyAction="*")]
         [XmlSerializerFormatAttribute(SupportFaults=true)]
-        [ServiceKnownType(typeof(ElsaFen.LibInternal.SmartCheckStub.BaseTemplateConfigType))]
-        [ServiceKnownType(typeof(ElsaFen.LibInternal.SmartCheckStub.SearchCriteria))]
+        [ServiceKnownType(typeof(BaseTemplateConfigType))]
+        [ServiceKnownType(typeof(SearchCriteria))]
         [ServiceKnownType(typeof(BaseRequest))]
         loadJobDataResponse1 loadJobData(loadJobDataRequest1 request);
         
@@ -441,8 +440,8 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117
         
         [OperationContractAttribute(Action="http://monitoring-vendor.example/2022/11/17/synergia/loadCharacteristicValueData", ReplyAction="*")]
         [XmlSerializerFormatAttribute(SupportFaults=true)]
-        [ServiceKnownType(typeof(ElsaFen.LibInternal.SmartCheckStub.BaseTemplateConfigType))]
-        [ServiceKnownType(typeof(ElsaFen.LibInternal.SmartCheckStub.SearchCriteria))]
+        [ServiceKnownType(typeof(BaseTemplateConfigType))]
+        [ServiceKnownType(typeof(SearchCriteria))]
         [ServiceKnownType(typeof(BaseRequest))]
         loadCharacteristicValueDataResponse1 loadCharacteristicValueData(loadCharacteristicValueDataRequest1 request);
         
@@ -451,8 +450,8 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117
         
         [OperationContractAttribute(Action="http://monitoring-vendor.example/2022/11/17/synergia/loadMeasurementData", ReplyAction="*")]
         [XmlSerializerFormatAttribute(SupportFaults=true)]
-        [ServiceKnownType(typeof(ElsaFen.LibInternal.SmartCheckStub.BaseTemplateConfigType))]
-        [ServiceKnownType(typeof(ElsaFen.LibInternal.SmartCheckStub.SearchCriteria))]
+        [ServiceKnownType(typeof(BaseTemplateConfigType))]
+        [ServiceKnownType(typeof(SearchCriteria))]
         [ServiceKnownType(typeof(BaseRequest))]
         loadMeasurementDataResponse1 loadMeasurementData(loadMeasurementDataRequest1 request);
         
@@ -461,8 +460,8 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117
         
         [OperationContractAttribute(Action="http://monitoring-vendor.example/2022/11/17/synergia/loadCharacteristicValueDataMeasurementDataMap", ReplyAction="*")]
         [XmlSerializerFormatAttribute(SupportFaults=true)]
-        [ServiceKnownType(typeof(ElsaFen.LibInternal.SmartCheckStub.BaseTemplateConfigType))]
-        [ServiceKnownType(typeof(ElsaFen.LibInternal.SmartCheckStub.SearchCriteria))]
+        [ServiceKnownType(typeof(BaseTemplateConfigType))]
+        [ServiceKnownType(typeof(SearchCriteria))]
         [ServiceKnownType(typeof(BaseRequest))]
         loadCharacteristicValueDataMeasurementDataMapResponse1 loadCharacteristicValueDataMeasurementDataMap(loadCharacteristicValueDataMeasurementDataMapRequest1 request);
         
@@ -471,8 +470,8 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117
         
         [OperationContractAttribute(Action="http://monitoring-vendor.example/2022/11/17/synergia/loadAlarmData", ReplyAction="*")]
         [XmlSerializerFormatAttribute(SupportFaults=true)]
-        [ServiceKnownType(typeof(ElsaFen.LibInternal.SmartCheckStub.BaseTemplateConfigType))]
-        [ServiceKnownType(typeof(ElsaFen.LibInternal.SmartCheckStub.SearchCriteria))]
+        [ServiceKnownType(typeof(BaseTemplateConfigType))]
+        [ServiceKnownType(typeof(SearchCriteria))]
         [ServiceKnownType(typeof(BaseRequest))]
         loadAlarmDataResponse1 loadAlarmData(loadAlarmDataRequest1 request);
         
@@ -481,8 +480,8 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117
         
         [OperationContractAttribute(Action="http://monitoring-vendor.example/2022/11/17/synergia/loadClassificationData", ReplyAction="*")]
         [XmlSerializerFormatAttribute(SupportFaults=true)]
-        [ServiceKnownType(typeof(ElsaFen.LibInternal.SmartCheckStub.BaseTemplateConfigType))]
-        [ServiceKnownType(typeof(ElsaFen.LibInternal.SmartCheckStub.SearchCriteria))]
+        [ServiceKnownType(typeof(BaseTemplateConfigType))]
+        [ServiceKnownType(typeof(SearchCriteria))]
         [ServiceKnownType(typeof(BaseRequest))]
         loadClassificationDataResponse1 loadClassificationData(loadClassificationDataRequest1 request);
         
@@ -491,8 +490,8 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117
         
         [OperationContractAttribute(Action="http://monitoring-vendor.example/2022/11/17/synergia/loadLogBook", ReplyAction="*")]
         [XmlSerializerFormatAttribute(SupportFaults=true)]
-        [ServiceKnownType(typeof(ElsaFen.LibInternal.SmartCheckStub.BaseTemplateConfigType))]
-        [ServiceKnownType(typeof(ElsaFen.LibInternal.SmartCheckStub.SearchCriteria))]
+        [ServiceKnownType(typeof(BaseTemplateConfigType))]
+        [ServiceKnownType(typeof(SearchCriteria))]
         [ServiceKnownType(typeof(BaseRequest))]
         loadLogBookResponse1 loadLogBook(loadLogBookRequest1 request);
         
@@ -501,8 +500,8 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117
         
         [OperationContractAttribute(Action="http://monitoring-vendor.example/2022/11/17/synergia/storeLogBook", ReplyAction="*")]
         [XmlSerializerFormatAttribute(SupportFaults=true)]
-        [ServiceKnownType(typeof(ElsaFen.LibInternal.SmartCheckStub.BaseTemplateConfigType))]
-        [ServiceKnownType(typeof(ElsaFen.LibInternal.SmartCheckStub.SearchCriteria))]
+        [ServiceKnownType(typeof(BaseTemplateConfigType))]
+        [ServiceKnownType(typeof(SearchCriteria))]
         [ServiceKnownType(typeof(BaseRequest))]
         storeLogBookResponse1 storeLogBook(storeLogBookRequest1 request);
         
@@ -511,8 +510,8 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117
         
         [OperationContractAttribute(Action="http://monitoring-vendor.example/2022/11/17/synergia/loadTrendData", ReplyAction="*")]
         [XmlSerializerFormatAttribute(SupportFaults=true)]
-        [ServiceKnownType(typeof(ElsaFen.LibInternal.SmartCheckStub.BaseTemplateConfigType))]
-        [ServiceKnownType(typeof(ElsaFen.LibInternal.SmartCheckStub.SearchCriteria))]
+        [ServiceKnownType(typeof(BaseTemplateConfigType))]
+        [ServiceKnownType(typeof(SearchCriteria))]
         [ServiceKnownType(typeof(BaseRequest))]
         loadTrendDataResponse1 loadTrendData(loadTrendDataRequest1 request);
         
@@ -521,8 +520,8 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117
         
         [OperationContractAttribute(Action="http://monitoring-vendor.example/2022/11/17/synergia/loadVersionInfo", ReplyAction="*")]
         [XmlSerializerFormatAttribute(SupportFaults=true)]
-        [ServiceKnownType(typeof(ElsaFen.LibInternal.SmartCheckStub.BaseTemplateConfigType))]
-        [ServiceKnownType(typeof(ElsaFen.LibInternal.SmartCheckStub.SearchCriteria))]
+        [ServiceKnownType(typeof(BaseTemplateConfigType))]
+        [ServiceKnownType(typeof(SearchCriteria))]
         [ServiceKnownType(typeof(BaseRequest))]
         loadVersionInfoResponse1 loadVersionInfo(loadVersionInfoRequest1 request);
         
@@ -531,8 +530,8 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117
         
         [OperationContractAttribute(Action="http://monitoring-vendor.example/2022/11/17/synergia/loadConfiguration", ReplyAction="*")]
         [XmlSerializerFormatAttribute(SupportFaults=true)]
-        [ServiceKnownType(typeof(ElsaFen.LibInternal.SmartCheckStub.BaseTemplateConfigType))]
-        [ServiceKnownType(typeof(ElsaFen.LibInternal.SmartCheckStub.SearchCriteria))]
+        [ServiceKnownType(typeof(BaseTemplateConfigType))]
+        [ServiceKnownType(typeof(SearchCriteria))]
         [ServiceKnownType(typeof(BaseRequest))]
         loadConfigurationResponse1 loadConfiguration(loadConfigurationRequest1 request);
         
@@ -541,8 +540,8 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117
         
         [OperationContractAttribute(Action="http://monitoring-vendor.example/2022/11/17/synergia/storeConfiguration", ReplyAction="*")]
         [XmlSerializerFormatAttribute(SupportFaults=true)]
-        [ServiceKnownType(typeof(ElsaFen.LibInternal.SmartCheckStub.BaseTemplateConfigType))]
-        [ServiceKnownType(typeof(ElsaFen.LibInternal.SmartCheckStub.SearchCriteria))]
+        [ServiceKnownType(typeof(BaseTemplateConfigType))]
+        [ServiceKnownType(typeof(SearchCriteria))]
         [ServiceKnownType(typeof(BaseRequest))]
         storeConfigurationResponse1 storeConfiguration(storeConfigurationRequest1 request);
         
@@ -551,8 +550,8 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117
         
         [OperationContractAttribute(Action="http://monitoring-vendor.example/2022/11/17/synergia/loadFeatures", ReplyAction="*")]
         [XmlSerializerFormatAttribute(SupportFaults=true)]
-        [ServiceKnownType(typeof(ElsaFen.LibInternal.SmartCheckStub.BaseTemplateConfigType))]
-        [ServiceKnownType(typeof(ElsaFen.LibInternal.SmartCheckStub.SearchCriteria))]
+        [ServiceKnownType(typeof(BaseTemplateConfigType))]
+        [ServiceKnownType(typeof(SearchCriteria))]
         [ServiceKnownType(typeof(BaseRequest))]
         loadFeaturesResponse1 loadFeatures(loadFeaturesRequest1 request);
         
@@ -561,8 +560,8 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117
         
         [OperationContractAttribute(Action="http://monitoring-vendor.example/2022/11/17/synergia/loadUsers", ReplyAction="*")]
         [XmlSerializerFormatAttribute(SupportFaults=true)]
-        [ServiceKnownType(typeof(ElsaFen.LibInternal.SmartCheckStub.BaseTemplateConfigType))]
-        [ServiceKnownType(typeof(ElsaFen.LibInternal.SmartCheckStub.SearchCriteria))]
+        [ServiceKnownType(typeof(BaseTemplateConfigType))]
+        [ServiceKnownType(typeof(SearchCriteria))]
         [ServiceKnownType(typeof(BaseRequest))]
         loadUsersResponse1 loadUsers(loadUsersRequest1 request);
         
@@ -571,8 +570,8 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117
         
         [OperationContractAttribute(Action="http://monitoring-vendor.example/2022/11/17/synergia/storeUsers", ReplyAction="*")]
         [XmlSerializerFormatAttribute(SupportFaults=true)]
-        [ServiceKnownType(typeof(ElsaFen.LibInternal.SmartCheckStub.BaseTemplateConfigType))]
-        [ServiceKnownType(typeof(ElsaFen.LibInternal.SmartCheckStub.SearchCriteria))]
+        [ServiceKnownType(typeof(BaseTemplateConfigType))]
+        [ServiceKnownType(typeof(SearchCriteria))]
         [ServiceKnownType(typeof(BaseRequest))]
         storeUsersResponse1 storeUsers(storeUsersRequest1 request);
         
@@ -581,8 +580,8 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117
         
         [OperationContractAttribute(Action="http://monitoring-vendor.example/2022/11/17/synergia/loadTemplates", ReplyAction="*")]
         [XmlSerializerFormatAttribute(SupportFaults=true)]
-        [ServiceKnownType(typeof(ElsaFen.LibInternal.SmartCheckStub.BaseTemplateConfigType))]
-        [ServiceKnownType(typeof(ElsaFen.LibInternal.SmartCheckStub.SearchCriteria))]
+        [ServiceKnownType(typeof(BaseTemplateConfigType))]
+        [ServiceKnownType(typeof(SearchCriteria))]
         [ServiceKnownType(typeof(BaseRequest))]
         loadTemplatesResponse1 loadTemplates(loadTemplatesRequest1 request);
         
@@ -591,8 +590,8 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117
         
         [OperationContractAttribute(Action="http://monitoring-vendor.example/2022/11/17/synergia/storeTemplates", ReplyAction="*")]
         [XmlSerializerFormatAttribute(SupportFaults=true)]
-        [ServiceKnownType(typeof(ElsaFen.LibInternal.SmartCheckStub.BaseTemplateConfigType))]
-        [ServiceKnownType(typeof(ElsaFen.LibInternal.SmartCheckStub.SearchCriteria))]
+        [ServiceKnownType(typeof(BaseTemplateConfigType))]
+        [ServiceKnownType(typeof(SearchCriteria))]
         [ServiceKnownType(typeof(BaseRequest))]
         storeTemplatesResponse1 storeTemplates(storeTemplatesRequest1 request);
         
@@ -601,8 +600,8 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117
         
         [OperationContractAttribute(Action="http://monitoring-vendor.example/2022/11/17/synergia/loadUnits", ReplyAction="*")]
         [XmlSerializerFormatAttribute(SupportFaults=true)]
-        [ServiceKnownType(typeof(ElsaFen.LibInternal.SmartCheckStub.BaseTemplateConfigType))]
-        [ServiceKnownType(typeof(ElsaFen.LibInternal.SmartCheckStub.SearchCriteria))]
+        [ServiceKnownType(typeof(BaseTemplateConfigType))]
+        [ServiceKnownType(typeof(SearchCriteria))]
         [ServiceKnownType(typeof(BaseRequest))]
         loadUnitsResponse1 loadUnits(loadUnitsRequest1 request);
         
@@ -611,8 +610,8 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117
         
         [OperationContractAttribute(Action="http://monitoring-vendor.example/2022/11/17/synergia/loadMachineStructure", ReplyAction="*")]
         [XmlSerializerFormatAttribute(SupportFaults=true)]
-        [ServiceKnownType(typeof(ElsaFen.LibInternal.SmartCheckStub.BaseTemplateConfigType))]
-        [ServiceKnownType(typeof(ElsaFen.LibInternal.SmartCheckStub.SearchCriteria))]
+        [ServiceKnownType(typeof(BaseTemplateConfigType))]
+        [ServiceKnownType(typeof(SearchCriteria))]
         [ServiceKnownType(typeof(BaseRequest))]
         loadMachineStructureResponse1 loadMachineStructure(loadMachineStructureRequest1 request);
         
