@@ -1,41 +1,11 @@
-using ElsaFen.LibInternal.Basics.Interfaces.Vhf;
-using ElsaFen.LibInternal.Basics.Data;
-using ElsaFen.LibInternal.Basics.Data.Constants;
-using ElsaFen.LibInternal.Basics.Data.Database;
-using ElsaFen.LibInternal.Basics.Data.String;
-using ElsaFen.LibInternal.Basics.Data.UnitConversion;
-using ElsaFen.LibInternal.Basics.Enumerations;
-using ElsaFen.LibInternal.Basics.Interfaces.ErrorCodeHandling;
-using ElsaFen.LibInternal.Basics.Interfaces.IO;
-using ElsaFen.LibInternal.Database.Data.Database;
-using ElsaFen.LibInternal.Database.Data.Database.Constants;
-using ElsaFen.LibInternal.Database.Data.Database.Converter;
-using ElsaFen.LibInternal.Database.Data.Database.Exceptions;
-using ElsaFen.LibInternal.Database.Interfaces.Services;
-using ElsaFen.LibInternal.Tools.Aggregators;
-using ElsaFen.LibInternal.Tools.Aggregators.FileManager;
-using ElsaFen.LibInternal.Tools.ErrorCodeManager;
-using ElsaFen.LibInternal.Tools.ErrorCodeManager.Database;
-using ElsaFen.LibInternal.Tools.Extensions;
-using ElsaFen.LibInternal.Tools.Helpers;
-using ElsaFen.LibInternal.Basics.Interfaces.LoggingWrapper;
 using System;
-using System.Collections.Concurrent;
 using System.Data;
 using System.Data.SQLite;
 using System.IO;
-using System.Linq;
-using Err = ElsaFen.LibInternal.Basics.Data.Database.ErrorCodeDatabase;
-using ElsaFen.LibInternal.Database.SqLite.Helpers;
-using ElsaFen.LibInternal.Database.SqLite.Data;
-using ElsaFen.LibInternal.Basics.IO.DirectoryHelper;
-using ElsaFen.LibInternal.Basics.Data.UserInterface.Bitmaps;
-using NHibernate;
-using NHibernate.Criterion;
-using ElsaFen.Bin.Base.Classes.Vhf.Exceptions;
-using System.IO.Compression;
-using ElsaFen.LibInternal.Database.Extensions;
-using System.Data.SqlClient;
+using ElsaFen.LibInternal.Basics.Enumerations;
+using ElsaFen.LibInternal.Basics.Interfaces.LoggingWrapper;
+using ElsaFen.LibInternal.Basics.Interfaces.Vhf;
+using ElsaFen.LibInternal.Tools.Aggregators;
 
 namespace ElsaFen.LibInternal.Database.SqLite.Services
 {
@@ -91,7 +61,7 @@ namespace ElsaFen.LibInternal.Database.SqLite.Services
 						// every id already has a GUID. The logger is reached with ?., so without a
 						// registered logger the message is skipped but the repair goes on.
 						int rows = cmd.ExecuteNonQuery();
-						ServiceAggregator.Get<IMessageLogger>()?.Log(LoggerLevels.LogLevelDebug, $"Added {rows} missing guids to tbl_alarm_data");
+						ServiceAggregator.Get<IMessageLogger>()?.Log(LoggerLevels.Debug, $"Added {rows} missing guids to tbl_alarm_data");
 
 						cmd.CommandText = "INSERT INTO tbl_id_guid " +
 											"SELECT a.CurrentUuid as Id, " +
@@ -103,7 +73,7 @@ namespace ElsaFen.LibInternal.Database.SqLite.Services
 											") " +
 											"AND a.CurrentUuid NOT NULL;";
 						rows = cmd.ExecuteNonQuery();
-						ServiceAggregator.Get<IMessageLogger>()?.Log(LoggerLevels.LogLevelDebug, $"Added {rows} missing guids to tbl_bearing_cache");
+						ServiceAggregator.Get<IMessageLogger>()?.Log(LoggerLevels.Debug, $"Added {rows} missing guids to tbl_bearing_cache");
 
 						// Second pass over the same table, this time for BaseUuid. A BaseUuid
 						// equal to an id that is already mapped is skipped. It logs with the same
@@ -119,7 +89,7 @@ namespace ElsaFen.LibInternal.Database.SqLite.Services
 											") " +
 											"AND a.BaseUuid NOT NULL;";
 						rows = cmd.ExecuteNonQuery();
-						ServiceAggregator.Get<IMessageLogger>()?.Log(LoggerLevels.LogLevelDebug, $"Added {rows} missing guids to tbl_bearing_cache");
+						ServiceAggregator.Get<IMessageLogger>()?.Log(LoggerLevels.Debug, $"Added {rows} missing guids to tbl_bearing_cache");
 
 						cmd.CommandText = "INSERT INTO tbl_id_guid " +
 											"SELECT a.CurrentUuid as Id, " +
@@ -131,7 +101,7 @@ namespace ElsaFen.LibInternal.Database.SqLite.Services
 											") " +
 											"AND a.CurrentUuid NOT NULL;";
 						rows = cmd.ExecuteNonQuery();
-						ServiceAggregator.Get<IMessageLogger>()?.Log(LoggerLevels.LogLevelDebug, $"Added {rows} missing guids to tbl_bearing_manufacturer");
+						ServiceAggregator.Get<IMessageLogger>()?.Log(LoggerLevels.Debug, $"Added {rows} missing guids to tbl_bearing_manufacturer");
 						
 						cmd.CommandText = "INSERT INTO tbl_id_guid " +
 											"SELECT a.CurrentUuid as Id, " +
@@ -143,7 +113,7 @@ namespace ElsaFen.LibInternal.Database.SqLite.Services
 											") " +
 											"AND a.CurrentUuid NOT NULL;";
 						rows = cmd.ExecuteNonQuery();
-						ServiceAggregator.Get<IMessageLogger>()?.Log(LoggerLevels.LogLevelDebug, $"Added {rows} missing guids to tbl_charac_value_config");
+						ServiceAggregator.Get<IMessageLogger>()?.Log(LoggerLevels.Debug, $"Added {rows} missing guids to tbl_charac_value_config");
 						
 						cmd.CommandText = "INSERT INTO tbl_id_guid " +
 											"SELECT a.BaseUuid as Id, " +
@@ -155,7 +125,7 @@ namespace ElsaFen.LibInternal.Database.SqLite.Services
 											") " +
 											"AND a.BaseUuid NOT NULL;";
 						rows = cmd.ExecuteNonQuery();
-						ServiceAggregator.Get<IMessageLogger>()?.Log(LoggerLevels.LogLevelDebug, $"Added {rows} missing guids to tbl_charac_value_config");
+						ServiceAggregator.Get<IMessageLogger>()?.Log(LoggerLevels.Debug, $"Added {rows} missing guids to tbl_charac_value_config");
 						
 						cmd.CommandText = "INSERT INTO tbl_id_guid " +
 											"SELECT a.CurrentUuid as Id, " +
@@ -167,7 +137,7 @@ namespace ElsaFen.LibInternal.Database.SqLite.Services
 											") " +
 											"AND a.CurrentUuid NOT NULL;";
 						rows = cmd.ExecuteNonQuery();
-						ServiceAggregator.Get<IMessageLogger>()?.Log(LoggerLevels.LogLevelDebug, $"Added {rows} missing guids to tbl_device");
+						ServiceAggregator.Get<IMessageLogger>()?.Log(LoggerLevels.Debug, $"Added {rows} missing guids to tbl_device");
 						
 						cmd.CommandText = "INSERT INTO tbl_id_guid " +
 											"SELECT a.BaseUuid as Id, " +
@@ -179,7 +149,7 @@ namespace ElsaFen.LibInternal.Database.SqLite.Services
 											") " +
 											"AND a.BaseUuid NOT NULL;";
 						rows = cmd.ExecuteNonQuery();
-						ServiceAggregator.Get<IMessageLogger>()?.Log(LoggerLevels.LogLevelDebug, $"Added {rows} missing guids to tbl_device");
+						ServiceAggregator.Get<IMessageLogger>()?.Log(LoggerLevels.Debug, $"Added {rows} missing guids to tbl_device");
 						
 						cmd.CommandText = "INSERT INTO tbl_id_guid " +
 											"SELECT a.CurrentUuid as Id, " +
@@ -191,7 +161,7 @@ namespace ElsaFen.LibInternal.Database.SqLite.Services
 											") " +
 											"AND a.CurrentUuid NOT NULL;";
 						rows = cmd.ExecuteNonQuery();
-						ServiceAggregator.Get<IMessageLogger>()?.Log(LoggerLevels.LogLevelDebug, $"Added {rows} missing guids to tbl_job_config");
+						ServiceAggregator.Get<IMessageLogger>()?.Log(LoggerLevels.Debug, $"Added {rows} missing guids to tbl_job_config");
 						
 						cmd.CommandText = "INSERT INTO tbl_id_guid " +
 											"SELECT a.BaseUuid as Id, " +
@@ -203,7 +173,7 @@ namespace ElsaFen.LibInternal.Database.SqLite.Services
 											") " +
 											"AND a.BaseUuid NOT NULL;";
 						rows = cmd.ExecuteNonQuery();
-						ServiceAggregator.Get<IMessageLogger>()?.Log(LoggerLevels.LogLevelDebug, $"Added {rows} missing guids to tbl_job_config");
+						ServiceAggregator.Get<IMessageLogger>()?.Log(LoggerLevels.Debug, $"Added {rows} missing guids to tbl_job_config");
 
 						cmd.CommandText = "INSERT INTO tbl_id_guid " +
 											"SELECT a.CurrentUuid as Id, " +
@@ -215,7 +185,7 @@ namespace ElsaFen.LibInternal.Database.SqLite.Services
 											") " +
 											"AND a.CurrentUuid NOT NULL;";
 						rows = cmd.ExecuteNonQuery();
-						ServiceAggregator.Get<IMessageLogger>()?.Log(LoggerLevels.LogLevelDebug, $"Added {rows} missing guids to tbl_logbook");
+						ServiceAggregator.Get<IMessageLogger>()?.Log(LoggerLevels.Debug, $"Added {rows} missing guids to tbl_logbook");
 
 						cmd.CommandText = "INSERT INTO tbl_id_guid " +
 											"SELECT a.CurrentUuid as Id, " +
@@ -227,7 +197,7 @@ namespace ElsaFen.LibInternal.Database.SqLite.Services
 											") " +
 											"AND a.CurrentUuid NOT NULL;";
 						rows = cmd.ExecuteNonQuery();
-						ServiceAggregator.Get<IMessageLogger>()?.Log(LoggerLevels.LogLevelDebug, $"Added {rows} missing guids to tbl_logical_input_channel");
+						ServiceAggregator.Get<IMessageLogger>()?.Log(LoggerLevels.Debug, $"Added {rows} missing guids to tbl_logical_input_channel");
 						
 						cmd.CommandText = "INSERT INTO tbl_id_guid " +
 											"SELECT a.BaseUuid as Id, " +
@@ -239,7 +209,7 @@ namespace ElsaFen.LibInternal.Database.SqLite.Services
 											") " +
 											"AND a.BaseUuid NOT NULL;";
 						rows = cmd.ExecuteNonQuery();
-						ServiceAggregator.Get<IMessageLogger>()?.Log(LoggerLevels.LogLevelDebug, $"Added {rows} missing guids to tbl_logical_input_channel");
+						ServiceAggregator.Get<IMessageLogger>()?.Log(LoggerLevels.Debug, $"Added {rows} missing guids to tbl_logical_input_channel");
 						
 						cmd.CommandText = "INSERT INTO tbl_id_guid " +
 											"SELECT a.CurrentUuid as Id, " +
@@ -251,7 +221,7 @@ namespace ElsaFen.LibInternal.Database.SqLite.Services
 											") " +
 											"AND a.CurrentUuid NOT NULL;";
 						rows = cmd.ExecuteNonQuery();
-						ServiceAggregator.Get<IMessageLogger>()?.Log(LoggerLevels.LogLevelDebug, $"Added {rows} missing guids to tbl_measurement_config");
+						ServiceAggregator.Get<IMessageLogger>()?.Log(LoggerLevels.Debug, $"Added {rows} missing guids to tbl_measurement_config");
 						
 						cmd.CommandText = "INSERT INTO tbl_id_guid " +
 											"SELECT a.BaseUuid as Id, " +
@@ -263,7 +233,7 @@ namespace ElsaFen.LibInternal.Database.SqLite.Services
 											") " +
 											"AND a.BaseUuid NOT NULL;";
 						rows = cmd.ExecuteNonQuery();
-						ServiceAggregator.Get<IMessageLogger>()?.Log(LoggerLevels.LogLevelDebug, $"Added {rows} missing guids to tbl_measurement_config");
+						ServiceAggregator.Get<IMessageLogger>()?.Log(LoggerLevels.Debug, $"Added {rows} missing guids to tbl_measurement_config");
 
 						cmd.CommandText = "INSERT INTO tbl_id_guid " +
 											"SELECT a.CurrentUuid as Id, " +
@@ -275,7 +245,7 @@ namespace ElsaFen.LibInternal.Database.SqLite.Services
 											") " +
 											"AND a.CurrentUuid NOT NULL;";
 						rows = cmd.ExecuteNonQuery();
-						ServiceAggregator.Get<IMessageLogger>()?.Log(LoggerLevels.LogLevelDebug, $"Added {rows} missing guids to tbl_template");
+						ServiceAggregator.Get<IMessageLogger>()?.Log(LoggerLevels.Debug, $"Added {rows} missing guids to tbl_template");
 						
 						cmd.CommandText = "INSERT INTO tbl_id_guid " +
 											"SELECT a.BaseUuid as Id, " +
@@ -287,7 +257,7 @@ namespace ElsaFen.LibInternal.Database.SqLite.Services
 											") " +
 											"AND a.BaseUuid NOT NULL;";
 						rows = cmd.ExecuteNonQuery();
-						ServiceAggregator.Get<IMessageLogger>()?.Log(LoggerLevels.LogLevelDebug, $"Added {rows} missing guids to tbl_template");
+						ServiceAggregator.Get<IMessageLogger>()?.Log(LoggerLevels.Debug, $"Added {rows} missing guids to tbl_template");
 
 						cmd.CommandText = "INSERT INTO tbl_id_guid " +
 											"SELECT a.CurrentUuid as Id, " +
@@ -299,7 +269,7 @@ namespace ElsaFen.LibInternal.Database.SqLite.Services
 											") " +
 											"AND a.CurrentUuid NOT NULL;";
 						rows = cmd.ExecuteNonQuery();
-						ServiceAggregator.Get<IMessageLogger>()?.Log(LoggerLevels.LogLevelDebug, $"Added {rows} missing guids to tbl_trigger");
+						ServiceAggregator.Get<IMessageLogger>()?.Log(LoggerLevels.Debug, $"Added {rows} missing guids to tbl_trigger");
 						
 						cmd.CommandText = "INSERT INTO tbl_id_guid " +
 											"SELECT a.BaseUuid as Id, " +
@@ -311,7 +281,7 @@ namespace ElsaFen.LibInternal.Database.SqLite.Services
 											") " +
 											"AND a.BaseUuid NOT NULL;";
 						rows = cmd.ExecuteNonQuery();
-						ServiceAggregator.Get<IMessageLogger>()?.Log(LoggerLevels.LogLevelDebug, $"Added {rows} missing guids to tbl_trigger");
+						ServiceAggregator.Get<IMessageLogger>()?.Log(LoggerLevels.Debug, $"Added {rows} missing guids to tbl_trigger");
 						
 						cmd.CommandText = "INSERT INTO tbl_id_guid " +
 											"SELECT a.CurrentUuid as Id, " +
@@ -323,7 +293,7 @@ namespace ElsaFen.LibInternal.Database.SqLite.Services
 											") " +
 											"AND a.CurrentUuid NOT NULL;";
 						rows = cmd.ExecuteNonQuery();
-						ServiceAggregator.Get<IMessageLogger>()?.Log(LoggerLevels.LogLevelDebug, $"Added {rows} missing guids to tbl_validator");
+						ServiceAggregator.Get<IMessageLogger>()?.Log(LoggerLevels.Debug, $"Added {rows} missing guids to tbl_validator");
 						
 						cmd.CommandText = "INSERT INTO tbl_id_guid " +
 											"SELECT a.BaseUuid as Id, " +
@@ -335,7 +305,7 @@ namespace ElsaFen.LibInternal.Database.SqLite.Services
 											") " +
 											"AND a.BaseUuid NOT NULL;";
 						rows = cmd.ExecuteNonQuery();
-						ServiceAggregator.Get<IMessageLogger>()?.Log(LoggerLevels.LogLevelDebug, $"Added {rows} missing guids to tbl_validator");
+						ServiceAggregator.Get<IMessageLogger>()?.Log(LoggerLevels.Debug, $"Added {rows} missing guids to tbl_validator");
 						
 						cmd.CommandText = "INSERT INTO tbl_id_guid " +
 											"SELECT a.CurrentUuid as Id, " +
@@ -347,7 +317,7 @@ namespace ElsaFen.LibInternal.Database.SqLite.Services
 											") " +
 											"AND a.CurrentUuid NOT NULL;";
 						rows = cmd.ExecuteNonQuery();
-						ServiceAggregator.Get<IMessageLogger>()?.Log(LoggerLevels.LogLevelDebug, $"Added {rows} missing guids to tblc_charac_value_data_measurement_data");
+						ServiceAggregator.Get<IMessageLogger>()?.Log(LoggerLevels.Debug, $"Added {rows} missing guids to tblc_charac_value_data_measurement_data");
 
 						cmd.CommandText = "INSERT INTO tbl_id_guid " +
 											"SELECT a.CurrentUuid as Id, " +
@@ -359,7 +329,7 @@ namespace ElsaFen.LibInternal.Database.SqLite.Services
 											") " +
 											"AND a.CurrentUuid NOT NULL;";
 						rows = cmd.ExecuteNonQuery();
-						ServiceAggregator.Get<IMessageLogger>()?.Log(LoggerLevels.LogLevelDebug, $"Added {rows} missing guids to tblc_characteristic_value_config_characteristic_value_config");
+						ServiceAggregator.Get<IMessageLogger>()?.Log(LoggerLevels.Debug, $"Added {rows} missing guids to tblc_characteristic_value_config_characteristic_value_config");
 						
 						cmd.CommandText = "INSERT INTO tbl_id_guid " +
 											"SELECT a.CurrentUuid as Id, " +
@@ -371,7 +341,7 @@ namespace ElsaFen.LibInternal.Database.SqLite.Services
 											") " +
 											"AND a.CurrentUuid NOT NULL;";
 						rows = cmd.ExecuteNonQuery();
-						ServiceAggregator.Get<IMessageLogger>()?.Log(LoggerLevels.LogLevelDebug, $"Added {rows} missing guids to tblc_characteristic_value_config_measurement_config");
+						ServiceAggregator.Get<IMessageLogger>()?.Log(LoggerLevels.Debug, $"Added {rows} missing guids to tblc_characteristic_value_config_measurement_config");
 						
 						cmd.CommandText = "INSERT INTO tbl_id_guid " +
 											"SELECT a.CurrentUuid as Id, " +
@@ -383,7 +353,7 @@ namespace ElsaFen.LibInternal.Database.SqLite.Services
 											") " +
 											"AND a.CurrentUuid NOT NULL;";
 						rows = cmd.ExecuteNonQuery();
-						ServiceAggregator.Get<IMessageLogger>()?.Log(LoggerLevels.LogLevelDebug, $"Added {rows} missing guids to tblc_job_config_trigger");
+						ServiceAggregator.Get<IMessageLogger>()?.Log(LoggerLevels.Debug, $"Added {rows} missing guids to tblc_job_config_trigger");
 						
 						cmd.CommandText = "INSERT INTO tbl_id_guid " +
 											"SELECT a.CurrentUuid as Id, " +
@@ -395,7 +365,7 @@ namespace ElsaFen.LibInternal.Database.SqLite.Services
 											") " +
 											"AND a.CurrentUuid NOT NULL;";
 						rows = cmd.ExecuteNonQuery();
-						ServiceAggregator.Get<IMessageLogger>()?.Log(LoggerLevels.LogLevelDebug, $"Added {rows} missing guids to tblc_job_config_validator");
+						ServiceAggregator.Get<IMessageLogger>()?.Log(LoggerLevels.Debug, $"Added {rows} missing guids to tblc_job_config_validator");
 						
 						cmd.CommandText = "INSERT INTO tbl_id_guid " +
 											"SELECT a.CurrentUuid as Id, " +
@@ -407,7 +377,7 @@ namespace ElsaFen.LibInternal.Database.SqLite.Services
 											") " +
 											"AND a.CurrentUuid NOT NULL;";
 						rows = cmd.ExecuteNonQuery();
-						ServiceAggregator.Get<IMessageLogger>()?.Log(LoggerLevels.LogLevelDebug, $"Added {rows} missing guids to tblc_template_characteristic_value_config");
+						ServiceAggregator.Get<IMessageLogger>()?.Log(LoggerLevels.Debug, $"Added {rows} missing guids to tblc_template_characteristic_value_config");
 
 						cmd.CommandText = "UPDATE tbl_charac_value_config " +
 											"SET Template = (CASE " +
@@ -497,7 +467,7 @@ namespace ElsaFen.LibInternal.Database.SqLite.Services
 						// There is no WHERE, so every row is written. The logged count is the
 						// number of rows in the table, not the number whose Template changed.
 						rows = cmd.ExecuteNonQuery();
-						ServiceAggregator.Get<IMessageLogger>()?.Log(LoggerLevels.LogLevelDebug, $"Corrected {rows} entries in tbl_charac_value_config");
+						ServiceAggregator.Get<IMessageLogger>()?.Log(LoggerLevels.Debug, $"Corrected {rows} entries in tbl_charac_value_config");
 						
 						// Applies the same rules to the template link rows. It reads the settings,
 						// Name, Unit and Bearing of the linked characteristic through c, and
@@ -593,7 +563,7 @@ namespace ElsaFen.LibInternal.Database.SqLite.Services
 
 						// As above, every link row is written and counted, changed or not.
 						rows = cmd.ExecuteNonQuery();
-						ServiceAggregator.Get<IMessageLogger>()?.Log(LoggerLevels.LogLevelDebug, $"Corrected {rows} entries in tblc_template_characteristic_value_config");
+						ServiceAggregator.Get<IMessageLogger>()?.Log(LoggerLevels.Debug, $"Corrected {rows} entries in tblc_template_characteristic_value_config");
 					}
 				}
 			}
@@ -601,8 +571,8 @@ namespace ElsaFen.LibInternal.Database.SqLite.Services
 			{
 				// The reason goes out in the second call, as e.Message with the exception. The
 				// method then returns normally.
-				ServiceAggregator.Get<IMessageLogger>()?.Log(LoggerLevels.LogLevelError, "Database repair failed. Reason: ");
-				ServiceAggregator.Get<IMessageLogger>()?.LogEx(e.Message, e);
+				ServiceAggregator.Get<IMessageLogger>()?.Log(LoggerLevels.Error, "Database repair failed. Reason: ");
+				ServiceAggregator.Get<IMessageLogger>()?.LogEx(e.Message, e, true);
 			}
 		}
 	}

@@ -8,20 +8,15 @@ using System.IO;
 using System.Linq;
 using System.Text;
 using System.Threading.Tasks;
-using ElsaFen.LibInternal.Base.Enum;
-using ElsaFen.LibInternal.Base.Universal.Containers.Devices;
-using ElsaFen.LibInternal.Base.Universal.Containers.MeasurementData;
 using ElsaFen.LibInternal.Basics;
 using ElsaFen.LibInternal.Basics.Enumerations;
 using ElsaFen.LibInternal.Basics.FileTools;
 using ElsaFen.LibInternal.Basics.Generic;
 using ElsaFen.LibInternal.Basics.Helpers;
 using ElsaFen.LibInternal.Basics.Interfaces.Database;
-using ElsaFen.LibInternal.Basics.Loggers;
 using ElsaFen.LibInternal.Basics.StreamingHelper;
 using ElsaFen.LibInternal.Database.SqLite.Container;
 using ElsaFen.LibInternal.Database.SqLite.Exceptions;
-using ElsaFen.LibInternal.Database.SqLite.V130Constants;
 using ElsaFen.LibInternal.Database.SqLite.V160;
 using ElsaFen.LibInternal.Database.Tools;
 using ElsaFen.LibInternal.Database.Writer;
@@ -120,7 +115,7 @@ namespace ElsaFen.LibInternal.Database.SqLite.V160
                 {
                     return new SequenceResult
                     {
-                        State = ResultState.NoDataInRange,
+                        State = ResultState.Information,
                         Message = Strings.CaptionNoDataToImport
                     };
                 }

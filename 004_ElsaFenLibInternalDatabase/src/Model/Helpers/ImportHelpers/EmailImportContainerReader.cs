@@ -8,12 +8,7 @@ using ElsaFen.LibInternal.Basics.FileTools;
 using ElsaFen.LibInternal.Basics.Helpers;
 using ElsaFen.LibInternal.Basics.Interfaces.Database;
 using ElsaFen.LibInternal.Basics.Interfaces.EntityTranslator;
-using ElsaFen.LibInternal.Basics.Interfaces.Features;
-using ElsaFen.LibInternal.Basics.Interfaces.Features.Provider;
 using ElsaFen.LibInternal.Basics.Interfaces.LoggingWrapper;
-using ElsaFen.LibInternal.Basics.Interfaces.Model;
-using ElsaFen.LibInternal.Basics.Interfaces.Persistence.Main;
-using ElsaFen.LibInternal.Basics.Interfaces.Persistence.Query;
 using ElsaFen.LibInternal.Database.Model.Helpers.NhTools;
 using ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities;
 using ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Details.CharacteristicValueData;
@@ -294,7 +289,7 @@ namespace ElsaFen.LibInternal.Database.Model.Helpers.ImportHelpers {
                 measuredDataReadWriteType.MeasurementDatas.Add(measurementData);
             }
             catch (Exception ex) {
-                ServiceAggregator.Get<IMessageLogger>()?.LogEx($"AddMeasurementData: {ex.Message}", ex);
+                ServiceAggregator.Get<IMessageLogger>()?.LogEx($"AddMeasurementData: {ex.Message}", ex, true);
             }
         }
 
