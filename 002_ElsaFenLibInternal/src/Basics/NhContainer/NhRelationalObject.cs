@@ -21,7 +21,7 @@ namespace ElsaFen.LibInternal.Basics.NhContainer
         {
             PropertyName = propertyName;
             Value = value;
-            Operator = value is IList ? SqlRelationalOperator.@in : SqlRelationalOperator.eq;
+            Operator = value is IList ? SqlRelationalOperator.In : SqlRelationalOperator.Eq;
         }
 
         /// <summary>

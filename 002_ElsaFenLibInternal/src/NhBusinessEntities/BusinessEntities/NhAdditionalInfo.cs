@@ -9,7 +9,7 @@ using ElsaFen.LibInternal.NhBusinessEntities.Exceptions;
 using NHibernate;
 using ElsaFen.LibInternal.Basics.Serializer;
 using System.Globalization;
-using static ElsaFen.LibInternal.Basics.Enumerations;
+using ElsaFen.LibInternal.Basics.Enumerations;
 
 namespace ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities
 {

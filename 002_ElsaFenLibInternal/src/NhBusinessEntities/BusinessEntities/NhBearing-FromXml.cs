@@ -233,7 +233,7 @@ namespace ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities
 								{
 									// Any unknown non-ignored tag aborts the whole read instead of
 									// being skipped.
-									throw new NhXmlReaderException(NhXmlReaderExceptionEnum.TagNotFound, GetType(), tagName, propertyName, rdoName: string.Empty, rdoPropertyType: null);
+									throw new NhXmlReaderException(NhXmlReaderExceptionEnum.TagNotFound, GetType(), tagName, propertyName, propertyName: string.Empty, propertyType: null);
 								}
 							}
 							else
@@ -258,7 +258,7 @@ namespace ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities
 					// last tag, value and target property for diagnosis.
 					if (e is NhXmlReaderException)
 						throw;
-					throw new NhXmlReaderException(NhXmlReaderExceptionEnum.InvalidCast, GetType(), tagName, propertyName, propertyValue, e, rdoName: rdoName, rdoPropertyType: rdoPropertyType);
+					throw new NhXmlReaderException(NhXmlReaderExceptionEnum.InvalidCast, GetType(), tagName, propertyName, propertyValue, e, propertyName: rdoName, propertyType: rdoPropertyType);
 				}
 			}
 		}

@@ -103,7 +103,7 @@ namespace ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities
 								else
 								{
 									// Any unknown non-ignored tag aborts the read.
-									throw new NhXmlReaderException(NhXmlReaderExceptionEnum.TagNotFound, GetType(), tagName, propertyName, rdoName: string.Empty, rdoPropertyType: null);
+									throw new NhXmlReaderException(NhXmlReaderExceptionEnum.TagNotFound, GetType(), tagName, propertyName, propertyName: string.Empty, propertyType: null);
 								}
 							}
 							else
@@ -128,7 +128,7 @@ namespace ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities
 					// target property.
 					if (e is NhXmlReaderException)
 						throw;
-					throw new NhXmlReaderException(NhXmlReaderExceptionEnum.InvalidCast, GetType(), tagName, propertyName, propertyValue, e, rdoName: rdoName, rdoPropertyType: rdoPropertyType);
+					throw new NhXmlReaderException(NhXmlReaderExceptionEnum.InvalidCast, GetType(), tagName, propertyName, propertyValue, e, propertyName: rdoName, propertyType: rdoPropertyType);
 				}
 			}
 		}

@@ -13,7 +13,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using ElsaFen.LibInternal.Basics.Attributes;
-using ElsaFen.LibInternal.Basics.Attributes.NhBusinessEntitiesXmlNames;
+using static ElsaFen.LibInternal.Basics.Attributes.NhBusinessEntitiesXmlNames;
 
 [Serializable]
 [XmlType(Namespace = "http://vendor.example/synergia/")]

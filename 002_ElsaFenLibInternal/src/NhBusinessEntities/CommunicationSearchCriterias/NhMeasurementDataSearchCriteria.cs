@@ -3,7 +3,6 @@ namespace ElsaFen.LibInternal.NhBusinessEntities.CommunicationSearchCriterias
     using System;
     using Basics.Communication.SmartProduct;
     using Base;
-    using BusinessEntities.MeasurementValues;
     using Interfaces;
 
     /// <summary>

@@ -516,7 +516,7 @@ public class @NhConfigurationReadWriteType : NhBaseReadWriteType
             // A job qualifies if it is flagged as the trigger-validator job or has the
             // DataCollection type, and it must also be active. The first qualifying job in list
             // order wins. With no match the result is null, and JobConfigs must be non-null.
-            if (jobConfig.IsTriggerValidatorJob == true || jobConfig.JobType == Eum3ObjectJobType.DataCollection)
+            if (jobConfig.IsTriggerValidatorJob == true || jobConfig.JobType == (int)JobType.Validator)
             {
                 if (jobConfig.@Active == true)
                 {

@@ -22,7 +22,7 @@ namespace ElsaFen.LibInternal.NhBusinessEntities.ReadWriteTypes
     [Serializable()]
     [DesignerCategory("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace = "http://vendor.example/synergia/")]
-    [XmlName(classnameCurrent: "NhFeaturesReadWriteType", classnameOldRead: "MaFeaturesReadWriteType")]
+    [XmlName("NhFeaturesReadWriteType", "MaFeaturesReadWriteType")]
     public class NhFeaturesReadWriteType : NhBaseReadWriteType
     {
         /// <summary>

@@ -23,7 +23,7 @@ namespace ElsaFen.LibInternal.NhBusinessEntities.ReadWriteTypes
     [DebuggerStepThrough()]
     [DesignerCategory("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace = "http://vendor.example/synergia/")]
-    [XmlName(classnameCurrent: "NhLogBookReadWriteType", classnameOldRead: "MaLogBookReadWriteType")]
+    [XmlName("NhLogBookReadWriteType", "MaLogBookReadWriteType")]
     public class NhLogBookReadWriteType : NhBaseReadWriteType
     {
         /// <summary>
@@ -40,12 +40,12 @@ namespace ElsaFen.LibInternal.NhBusinessEntities.ReadWriteTypes
 
         /// <summary>Collection of all Logbook Entries.</summary>
         [System.Xml.Serialization.XmlElementAttribute()]
-        [XmlName(listName: "LogEntries", itemName: "LogEntry")]
+        [XmlName("LogEntries", "LogEntry")]
         public List<NhLogbook> LogEntries { get; set; }
 
         /// <summary>User of the Logbook Entries.</summary>
         [System.Xml.Serialization.XmlElementAttribute()]
-        [XmlName(listName: "Users", itemName: "User")]
+        [XmlName("Users", "User")]
         public NhUsersReadWriteType User { get; set; }
 
         [System.Xml.Serialization.XmlElementAttribute()]

@@ -34,20 +34,20 @@ namespace ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Base
         /// <summary>
         /// Checks wether the given xmName is in the PropertyNameNode of the given propertyName
         /// </summary>
-        /// <param name="propertyName"></param>
+        /// <param name="currentPropertyName"></param>
         /// <param name="xmlName"></param>
         /// <exception cref="NhXmlReaderException"></exception>
-        public bool IsProperty(string propertyName, string xmlName)
+        public bool IsProperty(string currentPropertyName, string xmlName)
         {
             // The first query for a property reads its XmlName attributes through reflection;
             // later queries use the cache.
-            if (!this.mappings.ContainsKey(propertyName))
+            if (!this.mappings.ContainsKey(currentPropertyName))
             {
-                List<Tuple<List<string>, Type>> names = XmlNameAttribute.GetPropertyNameLists(this.classType, propertyName);
-                this.mappings.Add(propertyName, names);
+                List<Tuple<List<string>, Type>> names = XmlNameAttribute.GetPropertyNameLists(this.classType, currentPropertyName);
+                this.mappings.Add(currentPropertyName, names);
             }
 
-            foreach (var mapping in this.mappings[propertyName])
+            foreach (var mapping in this.mappings[currentPropertyName])
             {
                 foreach (string xName in mapping.Item1)
                 {

@@ -14,6 +14,11 @@ namespace ElsaFen.LibInternal.NhBusinessEntities.ReadWriteTypes.Base
 	[Serializable]
 	public abstract class NhBaseReadWriteType : IWebSvcExchangeType,IVersionContainer,IContainer
 	{
+		/// <summary>
+		/// The XML namespace of the read/write types.
+		/// </summary>
+		public const string XmlNameSpace = ElsaFen.LibInternal.NhBusinessEntities.Helper.NhBusinessEntitesHelper.NH_BUSINESSENTITIES_XML_NAMESPACE;
+
 		#region Abstract members
 
 		public abstract void PatchReferences(NhEntityContainer container);

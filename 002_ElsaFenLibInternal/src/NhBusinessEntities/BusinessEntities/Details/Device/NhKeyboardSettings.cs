@@ -16,29 +16,29 @@ namespace ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Details.Device
 	/// </summary>
 	[Serializable]
 	[XmlType(Namespace = "http://vendor.example/synergia/")]
-	[XmlName(className: "KeyboardSettings")]
+	[XmlName("KeyboardSettings")]
 	public class NhKeyboardSettings : NhBaseEntity, IEquatable<NhKeyboardSettings>
 	{
         #region Properties
 
 		[XmlElement]
-		[XmlName(propertyName: "EnableResetAlarmState")]
+		[XmlName("EnableResetAlarmState")]
         public bool? EnableResetAlarmState { get; set; }
 
 		[XmlElement]
-		[XmlName(propertyName: "EnableRebootDevice")]
+		[XmlName("EnableRebootDevice")]
         public bool? EnableRebootDevice { get; set; }
 
 		[XmlElement]
-		[XmlName(propertyName: "EnableResetToFactoryDefaults")]
+		[XmlName("EnableResetToFactoryDefaults")]
         public bool? EnableResetToFactoryDefaults { get; set; }
 
 		[XmlElement]
-		[XmlName(propertyName: "EnableRestartLearningMode")]
+		[XmlName("EnableRestartLearningMode")]
         public bool? EnableRestartLearningMode { get; set; }
 
 		[XmlElement]
-		[XmlName(propertyName: "EnableSendCurrentMeasurement")]
+		[XmlName("EnableSendCurrentMeasurement")]
         public bool? EnableSendCurrentMeasurement { get; set; }
 
 		/// <summary>
@@ -47,7 +47,7 @@ namespace ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Details.Device
 		/// through the name helper, so both spellings must be changed together.
 		/// </summary>
 		[XmlElement("EnableAssignRS485Address")]
-		[XmlName(propertyName: "EnableAssignRS485Address")]
+		[XmlName("EnableAssignRS485Address")]
         public bool? EnableAssignRs485Address { get; set; }
 		
         #endregion

@@ -17,17 +17,17 @@ namespace ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Details.Device
 	/// </summary>
 	[Serializable]
 	[XmlType(Namespace = "http://vendor.example/synergia/")]
-	[XmlName(className: "LedSettings")]
+	[XmlName("LedSettings")]
 	public class NhLedSettings : NhBaseEntity, IEquatable<NhLedSettings>
 	{
         #region Properties
 
 		[XmlElement]
-		[XmlName(propertyName: "EnableStatusLed")]
+		[XmlName("EnableStatusLed")]
         public bool EnableStatusLed { get; set; }
 
 		[XmlElement]
-		[XmlName(propertyName: "DisableUntil")]
+		[XmlName("DisableUntil")]
         public virtual DateTime? DisableUntil { get; set; }
 
         #endregion

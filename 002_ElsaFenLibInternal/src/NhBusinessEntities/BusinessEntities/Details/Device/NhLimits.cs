@@ -17,29 +17,29 @@ namespace ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Details.Device
 	/// </summary>
 	[Serializable]
 	[XmlType(Namespace = "http://vendor.example/synergia/")]
-	[XmlName(className: "Limits")]
+	[XmlName("Limits")]
 	public class NhLimits : NhBaseEntity, IEquatable<NhLimits>
 	{
         #region Properties
 
 		[XmlElement]
-		[XmlName(propertyName: "MinimalDigitalInputFrequency")]
+		[XmlName("MinimalDigitalInputFrequency")]
         public double MinimalDigitalInputFrequency { get; set; }
 
 		[XmlElement]
-		[XmlName(propertyName: "MaximalDigitalInputFrequency")]
+		[XmlName("MaximalDigitalInputFrequency")]
         public double MaximalDigitalInputFrequency { get; set; }
 
 		[XmlElement]
-		[XmlName(propertyName: "MaximalDigitalInputSpeed")]
+		[XmlName("MaximalDigitalInputSpeed")]
         public double MaximalDigitalInputSpeed { get; set; }
 
 		[XmlElement]
-		[XmlName(propertyName: "MinimalDigitalInputVoltage")]
+		[XmlName("MinimalDigitalInputVoltage")]
         public double MinimalDigitalInputVoltage { get; set; }
 
 		[XmlElement]
-		[XmlName(propertyName: "MaximalDigitalInputVoltage")]
+		[XmlName("MaximalDigitalInputVoltage")]
         public double MaximalDigitalInputVoltage { get; set; }		
         #endregion
 

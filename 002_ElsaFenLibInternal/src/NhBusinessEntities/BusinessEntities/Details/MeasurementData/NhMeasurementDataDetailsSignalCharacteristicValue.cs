@@ -1,10 +1,12 @@
 using System;
 using System.Globalization;
+using System.IO;
 using System.Text;
 using System.Xml;
 using System.Xml.Serialization;
 using ProtoBuf;
 using ElsaFen.LibInternal.Basics.Attributes;
+using ElsaFen.LibInternal.Basics.Enumerations;
 using ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Base;
 using ElsaFen.LibInternal.NhBusinessEntities.Exceptions;
 

@@ -170,7 +170,7 @@ namespace ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Details.Templa
                                 //- CharacteristicValueConfig
                                 if (names.IsProperty("CharacteristicValueConfig", currentName))
                                 {
-                                    this.CharacteristicValueConfig = new ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Details.Template.NhCharacteristicValueConfig();
+                                    this.CharacteristicValueConfig = new ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.NhCharacteristicValueConfig();
 
                                     // The child parser reads up to its own end tag and stops
                                     // there. The final else branch below then steps past that end
@@ -180,21 +180,21 @@ namespace ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Details.Templa
                                 //- JobConfig
                                 else if (names.IsProperty("JobConfig", currentName))
                                 {
-                                    this.JobConfig = new ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Details.Template.NhJobConfig();
+                                    this.JobConfig = new ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.NhJobConfig();
 
                                     this.JobConfig.FromXml(reader);
                                 }
                                 //- Machine
                                 else if (names.IsProperty("Machine", currentName))
                                 {
-                                    this.Machine = new ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Details.Template.NhMachine();
+                                    this.Machine = new ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.NhMachine();
 
                                     this.Machine.FromXml(reader);
                                 }
                                 //- MeasurementConfig
                                 else if (names.IsProperty("MeasurementConfig", currentName))
                                 {
-                                    this.MeasurementConfig = new ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Details.Template.NhMeasurementConfig();
+                                    this.MeasurementConfig = new ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.NhMeasurementConfig();
 
                                     this.MeasurementConfig.FromXml(reader);
                                 }
@@ -794,7 +794,7 @@ namespace ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Details.Templa
                                 //- CharacteristicValueConfig
                                 if (names.IsProperty("CharacteristicValueConfig", currentName))
                                 {
-                                    this.CharacteristicValueConfig = new ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Details.Template.NhCharacteristicValueConfig();
+                                    this.CharacteristicValueConfig = new ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.NhCharacteristicValueConfig();
 
                                     // The child reads up to its own end tag. The loop's final else
                                     // branch steps past that tag.
@@ -803,14 +803,14 @@ namespace ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Details.Templa
                                 //- JobConfig
                                 else if (names.IsProperty("JobConfig", currentName))
                                 {
-                                    this.JobConfig = new ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Details.Template.NhJobConfig();
+                                    this.JobConfig = new ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.NhJobConfig();
 
                                     this.JobConfig.FromXml(reader);
                                 }
                                 //- Machine
                                 else if (names.IsProperty("Machine", currentName))
                                 {
-                                    this.Machine = new ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Details.Template.NhMachine();
+                                    this.Machine = new ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.NhMachine();
 
                                     this.Machine.FromXml(reader);
                                 }

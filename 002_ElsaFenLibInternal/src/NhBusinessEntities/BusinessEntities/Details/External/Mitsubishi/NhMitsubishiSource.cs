@@ -16,7 +16,7 @@ namespace ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Details.Extern
     [Serializable]
     [XmlType(Namespace = "http://welsavo-services.de/synergia/")]
     [XmlName("MitsubishiSource")]
-    public class NhMitsubishiSource : NhBaseEntity, IEquatable<NhMitsubishiSource>
+    public class NhMitsubishiSource : NhBaseEntity, IEquatable<NhMitsubishiSource>, INhExternalSourceDetails
     {
         #region Properties
 

@@ -20,7 +20,7 @@ namespace ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Details.Extern
     [Serializable]
     [XmlType(Namespace = "http://vendor.example/synergia/")]
     [XmlName("OPCUA")]
-    public class NhOpcuaSource : NhBaseEntity, IEquatable<NhOpcuaSource>
+    public class NhOpcuaSource : NhBaseEntity, IEquatable<NhOpcuaSource>, INhExternalSourceDetails
     {
         /// <summary>
         /// The opcua data

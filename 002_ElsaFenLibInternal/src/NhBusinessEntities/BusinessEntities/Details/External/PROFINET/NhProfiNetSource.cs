@@ -20,7 +20,7 @@ namespace ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Details.Extern
     [Serializable]
     [XmlType(Namespace = "http://vendor.example/synergia/")]
     [XmlName("ProfiNetSource")]
-    public class NhProfiNetSource : NhBaseEntity, IEquatable<NhProfiNetSource>
+    public class NhProfiNetSource : NhBaseEntity, IEquatable<NhProfiNetSource>, INhExternalSourceDetails
     {
         /// <summary>
         /// The profinet data
