@@ -249,9 +249,10 @@ namespace ElsaFen.Viewer.Viewer.Comments
             {
                 // The views are released before the texture they belong to. Nulling Texture makes
                 // Render skip this item and keeps a second Cleanup from disposing again.
-                Texture.RenderTargetView.Dispose();
-                Texture.ShaderResourceView.Dispose();
-                Texture.Texture.Dispose();
+                Texture.RenderTargetView?.Dispose();
+                Texture.ShaderResourceView?.Dispose();
+                Texture.Texture?.Dispose();
+                DX.Instance.RemoveTexture(Texture);
                 Texture = null;
             }
             dx = null;
