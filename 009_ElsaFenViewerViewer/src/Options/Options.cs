@@ -20,15 +20,15 @@ namespace ElsaFen.Viewer.Viewer.Options {
   /// </summary>
   [ProtoContract]
   public sealed class Options : IOptions {
-    public static readonly string AppData = Environment.GetEnvironmentVariable("APPDATA");
+    public static readonly string AppData = Environment.GetEnvironmentVariable("APPDATA") ?? Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
     /// <summary>
     /// Strips ".vshost" so a process hosted by the debugger uses the same file names as the normal
     /// executable.
     /// </summary>
-    public static readonly string StartupFileName = Path.Combine(AppData, "Condition Monitoring\\") + Process.GetCurrentProcess().ProcessName.Replace(".vshost", string.Empty) + ".startup_lng";
-    internal static readonly string FullFileName = Path.Combine(AppData, "Condition Monitoring\\") + Process.GetCurrentProcess().ProcessName.Replace(".vshost", string.Empty) + "-settings.bin";
+    public static readonly string StartupFileName = Path.Combine(AppData, SubFolder, Process.GetCurrentProcess().ProcessName.Replace(".vshost", string.Empty) + ".startup_lng");
+    internal static readonly string FullFileName = Path.Combine(AppData, SubFolder, Process.GetCurrentProcess().ProcessName.Replace(".vshost", string.Empty) + "-settings.bin");
 
-    private const string SubFolder = @"Condition Monitoring\";
+    private const string SubFolder = "Condition Monitoring";
     private static Options optionsInstance;
 
     /// <summary>

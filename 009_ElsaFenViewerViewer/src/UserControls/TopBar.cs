@@ -318,7 +318,6 @@ namespace ElsaFen.Viewer.Viewer.UserControls
             AddMenuItem(export, "ViewerSaveRtfToFile", () => wrapper.ExportRtfToFile?.Invoke());
             AddMenuItem(export, "ViewerCopyImageToClipboard", () => wrapper.ExportImageToClipboard?.Invoke());
             AddMenuItem(export, "ViewerSaveImageToFile", () => wrapper.ExportImageToFile?.Invoke());
-            AddMenuItem(export, "ViewerSnapshot", () => wrapper.Snapshot?.Invoke());
             wrapper = new ExportPluginGuiWrapper(enable => export.Enabled = enable);
             return wrapper;
         }
