@@ -3,7 +3,9 @@ using System;
 using System.Collections.Generic;
 using System.Security.Cryptography;
 using System.Text;
+using ElsaFen.LibInternal.Basics.Communication;
 using ElsaFen.LibInternal.Basics.Constants;
+using ElsaFen.LibInternal.Basics.Enumerations;
 
 namespace ElsaFen.Stubs.DeviceStandIn
 {
@@ -27,6 +29,10 @@ namespace ElsaFen.Stubs.DeviceStandIn
             Udp = Option("udp", "1.2.2");
             ProductId = options.TryGetValue("product", out var product) ? new Guid(product) : ProductGuids.SmartCheckProductId;
             MacAddress = Option("mac", "02:00:00:00:00:01");
+            Port = Option("port", "80");
+            Hostname = Name;
+            Netmask = "255.0.0.0";
+            Gateway = Host;
             DeviceUuid = Guid.NewGuid();
             StartTime = DateTime.UtcNow;
         }
@@ -46,6 +52,16 @@ namespace ElsaFen.Stubs.DeviceStandIn
         public string Wsdl { get; }
 
         public string Udp { get; }
+
+        public string Port { get; }
+
+        public string Hostname { get; private set; }
+
+        public DhcpMode DhcpMode { get; private set; }
+
+        public string Netmask { get; private set; }
+
+        public string Gateway { get; private set; }
 
         public Guid ProductId { get; }
 
@@ -120,6 +136,49 @@ namespace ElsaFen.Stubs.DeviceStandIn
             }
 
             throw new DeviceFault("authentication_failed");
+        }
+
+        /// <summary>
+        /// Network settings received over UDP. The device keeps its address on this machine.
+        /// </summary>
+        public void SetNetwork(string name, string hostname, DhcpMode dhcpMode, string netmask, string gateway)
+        {
+            lock (sync)
+            {
+                Name = name;
+                Hostname = hostname;
+                DhcpMode = dhcpMode;
+                Netmask = netmask;
+                Gateway = gateway;
+            }
+        }
+
+        /// <summary>
+        /// What the status telegram tells: identity, versions, network settings and alarm state.
+        /// </summary>
+        public DeviceInformation UdpStatus(string udpVersion)
+        {
+            lock (sync)
+            {
+                return new DeviceInformation
+                {
+                    UdpVersionString = udpVersion,
+                    FirmwareVersionString = Firmware,
+                    DeviceType = SmartProductId.ProductSmartCheck,
+                    SerialNumber = SerialNumber,
+                    TcpPort = Port,
+                    Name = Name,
+                    Hostname = Hostname,
+                    DhcpMode = DhcpMode,
+                    Netmask = Netmask,
+                    Gateway = Gateway,
+                    NameServer = Host,
+                    Address = Host,
+                    MacAdress = MacAddress,
+                    Alarmstate = (AlarmStatus)AlarmStatus,
+                    UserManagmentActive = true
+                };
+            }
         }
 
         /// <summary>

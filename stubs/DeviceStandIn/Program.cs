@@ -13,8 +13,8 @@ namespace ElsaFen.Stubs.DeviceStandIn
         /// <summary>
         /// Options: --port N (required), --host ADDRESS (127.0.0.1), --serial, --name, --user,
         /// --password, --firmware, --wsdl (the contract version reported by the version probe),
-        /// --udp-port N (port the discovery telegrams come to; none when left out),
-        /// --udp-reply-port N (port the answers go to). Runs until its standard input closes.
+        /// --udp-port N (port the discovery telegrams come to; none when left out; the answer goes to
+        /// the port the telegram names). Runs until its standard input closes.
         /// </summary>
         private static int Main(string[] args)
         {
@@ -26,7 +26,7 @@ namespace ElsaFen.Stubs.DeviceStandIn
 
             if (!options.ContainsKey("port"))
             {
-                Console.Error.WriteLine("usage: DeviceStandIn --port N [--host 127.0.0.1] [--serial S] [--name N] [--user U] [--password P] [--firmware V] [--wsdl V] [--udp-port N] [--udp-reply-port N]");
+                Console.Error.WriteLine("usage: DeviceStandIn --port N [--host 127.0.0.1] [--serial S] [--name N] [--user U] [--password P] [--firmware V] [--wsdl V] [--udp-port N]");
                 return 2;
             }
 
@@ -37,6 +37,12 @@ namespace ElsaFen.Stubs.DeviceStandIn
                 endpoint.Register("smartcheck", typeof(LibInternal.SmartCheckStub.SmartCheckV20230919.smartcheck), new VersionProbeService(device));
                 endpoint.Register("smcstatus", typeof(LibInternal.SmartCheckStub.SmC201601Status.smcstatus), new StatusService(device));
                 endpoint.Start();
+                UdpResponder udp = null;
+                if (options.TryGetValue("udp-port", out var udpPort))
+                {
+                    udp = new UdpResponder(device, int.Parse(udpPort));
+                    udp.Start();
+                }
 
                 Console.WriteLine("device stand-in {0} listening on {1}:{2}", device.SerialNumber, device.Host, options["port"]);
                 Console.Out.Flush();
@@ -45,6 +51,8 @@ namespace ElsaFen.Stubs.DeviceStandIn
                 while (Console.In.ReadLine() != null)
                 {
                 }
+
+                udp?.Dispose();
             }
 
             return 0;

@@ -198,7 +198,7 @@ namespace ElsaFen.LibInternal.Communication.Services
             periodCriterion = new NhTimeStampSearchCriteria
                                   {
                                       Operand = new[] { startInclusive, endInclusive }, 
-                                      Operator = SearchCriteriaOperator.Between
+                                      Operator = SearchCriteriaOperator.BetweenInclusive
                                   };
 
             devices = GetDeviceSpecificInformations(serialNumbers);
@@ -240,7 +240,7 @@ namespace ElsaFen.LibInternal.Communication.Services
             var criteria = new NhTimeStampSearchCriteria
             {
                 Operand = new[] { startInclusive, endInclusive },
-                Operator = SearchCriteriaOperator.Between
+                Operator = SearchCriteriaOperator.BetweenInclusive
             };
             // The destination directory is passed through the state service under
             // "CommunicationFilename". WriteData and SendConfiguration read it from there, so it

@@ -19,6 +19,11 @@ namespace ElsaFen.LibInternal.Communication.Basics.Helpers
 		public ushort SendPort { get; set; }
 
 		/// <summary>
+		///     address the telegrams go to: the broadcast address, unless the settings name another
+		/// </summary>
+		public IPAddress BroadcastAddress { get; set; } = IPAddress.Broadcast;
+
+		/// <summary>
 		///     listen port
 		/// </summary>
 		[CLSCompliant(false)]
@@ -122,7 +127,7 @@ namespace ElsaFen.LibInternal.Communication.Basics.Helpers
 						// every time, which needs a seekable stream.
 						data.Position = 0;
 						data.Read(buffer, 0, buffer.Length);
-						var endP = new IPEndPoint(IPAddress.Broadcast, SendPort);
+						var endP = new IPEndPoint(BroadcastAddress, SendPort);
 						// The return value reflects only the last interface sent from; with no
 						// IPv4 address it stays true.
 						result = myClient.Send(buffer, buffer.Length, endP) == buffer.Length;
@@ -183,8 +188,5 @@ namespace ElsaFen.LibInternal.Communication.Basics.Helpers
 			OnException?.Invoke(sender, e);
 		}
 
-		public delegate void NewUdpPacketReceived(object sender, EventArgs e);
-
-		public delegate void OnNewException(object sender, OnExceptionEventArgs e);
 	}
 }

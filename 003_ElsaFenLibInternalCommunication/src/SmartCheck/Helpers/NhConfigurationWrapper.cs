@@ -219,7 +219,7 @@ namespace ElsaFen.LibInternal.Communication.SmartCheck.Helpers
                         CharacteristicValue = new NhUuidSearchCriteria()
                         {
                             Operand = new[] { charValueConfig.CurrentUuid },
-                            Operator = SearchCriteriaOperator.Equals
+                            Operator = SearchCriteriaOperator.Equal
                         }
                     };
 
@@ -255,7 +255,7 @@ namespace ElsaFen.LibInternal.Communication.SmartCheck.Helpers
                         CurrentUuid = new NhUuidSearchCriteria()
                         {
                             Operand = new[] { bearingGuid },
-                            Operator = SearchCriteriaOperator.Equals
+                            Operator = SearchCriteriaOperator.Equal
                         }
                     };
 

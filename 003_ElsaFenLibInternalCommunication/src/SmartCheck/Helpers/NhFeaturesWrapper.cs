@@ -32,7 +32,7 @@ namespace ElsaFen.LibInternal.Communication.SmartCheck.Helpers
                 }
             }
 
-            return SmartProductId.CheckmateUnknown;
+            return SmartProductId.ProductUndefined;
         }
 
         public string GetMacAddress()

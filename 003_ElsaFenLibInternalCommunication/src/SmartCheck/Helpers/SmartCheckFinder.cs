@@ -68,7 +68,7 @@ namespace ElsaFen.LibInternal.Communication.SmartCheck.Helpers
                     information = this.DownloadInformation(
                         "80",
                         ipAdress,
-                        SmartProductId.CheckmateOrDualCheck,
+                        SmartProductId.ProductSmartCheck,
                         username,
                         password);
 
@@ -152,7 +152,7 @@ namespace ElsaFen.LibInternal.Communication.SmartCheck.Helpers
         public DeviceInformation DownloadInformation(string port, string ipadress, SmartProductId productId, string username, string password)
         {
             // check for null
-            if(string.IsNullOrEmpty(port) || string.IsNullOrEmpty(ipadress) || productId != SmartProductId.CheckmateOrDualCheck ||
+            if(string.IsNullOrEmpty(port) || string.IsNullOrEmpty(ipadress) || productId != SmartProductId.ProductSmartCheck ||
                 string.IsNullOrEmpty(username) || string.IsNullOrEmpty(password))
             {
                 return new DeviceInformation();

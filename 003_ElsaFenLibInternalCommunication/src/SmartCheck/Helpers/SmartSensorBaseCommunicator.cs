@@ -157,6 +157,15 @@ namespace ElsaFen.LibInternal.Communication.SmartCheck.Helpers
         }
 
         /// <summary>
+        ///     Gets or sets the address the telegrams are sent to.
+        /// </summary>
+        public System.Net.IPAddress BroadcastAddress
+        {
+            get { return Server.BroadcastAddress; }
+            set { Server.BroadcastAddress = value; }
+        }
+
+        /// <summary>
         /// Timeout in Ms bis nach dem Senden eines Send-Kommandos ein Gerät auf die Kommunikation reagiert sein muss.
         /// </summary>
         public int SendTimeout { get; set; }
@@ -457,7 +466,7 @@ namespace ElsaFen.LibInternal.Communication.SmartCheck.Helpers
             // static address fields are checked below only when the DHCP mode calls for them.
             bool networkSettingUdpured =
                         foundSensor.Status != null &&
-                        foundSensor.Status.ErrorCode.UdpErrorCode.Equals(SmartProductUdpErrorcode.OK) &&
+                        foundSensor.Status.ErrorCode.UdpErrorCode.Equals(SmartProductUdpErrorcode.Ok) &&
                         foundSensor.Status.DeviceName.Equals(foundSensor.Config.UdpTelegramm.DeviceName) &&
                         foundSensor.Status.DhcpMode.Equals(foundSensor.Config.UdpTelegramm.DhcpMode) &&
                         foundSensor.Status.MacAdress.Equals(foundSensor.Config.UdpTelegramm.MacAdress);

@@ -249,6 +249,11 @@ namespace ElsaFen.LibInternal.Communication.SmartCheck.Services
                 }
             }
 
+            if (System.Net.IPAddress.TryParse(udpCommunicationOptions.BroadcastAddress, out var broadcastAddress))
+            {
+                UdpCommunication.BroadcastAddress = broadcastAddress;
+            }
+
             //Update UDP Search Interval
             if (udpCommunicationOptions.SearchIntervalMs.HasValue)
             {
