@@ -8,7 +8,6 @@ using ElsaFen.LibInternal.Basics.Generic;
 using ElsaFen.LibInternal.Basics.Interfaces.MultipleProgress;
 using ElsaFen.LibInternal.Basics.OSTools;
 using ElsaFen.LibInternal.Globalization;
-using ElsaFen.LibInternal.Tools.CommonTools;
 using ElsaFen.LibVisual.Wpf.Controls;
 using ElsaFen.LibVisual.Wpf.Windows;
 using Application = System.Windows.Application;

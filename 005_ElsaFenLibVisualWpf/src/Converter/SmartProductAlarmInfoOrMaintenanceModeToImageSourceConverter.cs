@@ -33,7 +33,7 @@ namespace ElsaFen.LibVisual.Wpf.Converter
 
             switch (deviceInformation.Alarmstate)
             {
-                case AlarmStatus.Undefined:
+                case AlarmStatus.NotDefined:
                     return ImageResourceHelper.GetImageAsSource(ImageResourceHelper.UndefinedAlarmResourceName());
 
                 case AlarmStatus.NoAlarm:

@@ -22,7 +22,7 @@ namespace ElsaFen.LibVisual.Wpf.Converter
 
             switch ((AlarmStatus)value)
             {
-                case AlarmStatus.Undefined:
+                case AlarmStatus.NotDefined:
                     return ImageResourceHelper.GetImageAsSource(ImageResourceHelper.UndefinedAlarmResourceName());
 
                 case AlarmStatus.NoAlarm:

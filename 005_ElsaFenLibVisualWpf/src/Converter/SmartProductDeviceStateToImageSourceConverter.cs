@@ -23,7 +23,7 @@ namespace ElsaFen.LibVisual.Wpf.Converter
 
             switch ((SmartDeviceState)value)
             {
-                case SmartDeviceState.Undefined:
+                case SmartDeviceState.NotDefined:
                     return ImageResourceHelper.GetImageAsSource(ImageResourceHelper.UndefinedAlarmResourceName());
 
                 case SmartDeviceState.NoAlarm:
@@ -35,10 +35,10 @@ namespace ElsaFen.LibVisual.Wpf.Converter
                 case SmartDeviceState.MainAlarm:
                     return ImageResourceHelper.GetImageAsSource(ImageResourceHelper.MainAlarmResourceName());
 
-                case SmartDeviceState.Unreachable:
+                case SmartDeviceState.Offline:
                     return ImageResourceHelper.GetImageAsSource(ImageResourceHelper.UnreachableResourceName());
 
-                case SmartDeviceState.MaintenancMode:
+                case SmartDeviceState.MaintenanceMode:
                     return ImageResourceHelper.GetImageAsSource(ImageResourceHelper.MaintenanceResourceName());
 
                 default:
