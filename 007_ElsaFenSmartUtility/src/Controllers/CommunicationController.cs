@@ -8,7 +8,6 @@ using ElsaFen.LibInternal.Basics.Interfaces.Messaging;
 using ElsaFen.LibInternal.Basics.Interfaces.Vhf;
 using ElsaFen.LibInternal.Basics.ModalWindow;
 using ElsaFen.LibInternal.Basics.MVVM.ViewModel;
-using ElsaFen.LibInternal.Communication.CommunicationAdapter.AdapterSettings;
 using ElsaFen.LibInternal.Database.SqLite.Helper;
 using ElsaFen.LibInternal.Globalization;
 using ElsaFen.LibInternal.Tools.Aggregators;

@@ -4,7 +4,6 @@ using System.Windows;
 
 using ElsaFen.LibInternal.Basics.Communication.SmartProduct.BusinessEntities;
 using ElsaFen.LibInternal.Basics.Enumerations;
-using ElsaFen.LibInternal.Tools.Controls;
 using ElsaFen.LibVisual.Wpf.BusinessEntities;
 
 using ElsaFen.SmartUtility.Interfaces;

@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel;
 
 using ElsaFen.LibInternal.Basics.Communication;
-using ElsaFen.LibInternal.Basics.Communication.SmartProduct.Comparer;
 using ElsaFen.LibVisual.Wpf.BusinessEntities;
 
 namespace ElsaFen.SmartUtility.BusinessEntities

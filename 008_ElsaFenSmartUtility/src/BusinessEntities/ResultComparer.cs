@@ -1,6 +1,5 @@
 using System;
 using System.ComponentModel;
-using ElsaFen.LibInternal.Basics.Communication.SmartProduct.Comparer;
 using ElsaFen.LibInternal.Tools.Report.Interfaces;
 using ElsaFen.LibVisual.Wpf.BusinessEntities;
 

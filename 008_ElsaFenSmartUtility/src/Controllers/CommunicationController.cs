@@ -5,7 +5,6 @@ using ElsaFen.LibInternal.Basics.Enumerations;
 using ElsaFen.LibInternal.Basics.Interfaces;
 using ElsaFen.LibInternal.Basics.ModalWindow;
 using ElsaFen.LibInternal.Tools.Aggregators;
-using ElsaFen.LibInternal.Tools.Controls;
 using ElsaFen.LibVisual.Wpf.Interfaces;
 
 using ElsaFen.SmartUtility.Helpers;

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Media;
 using ElsaFen.LibInternal.Basics.Communication;
-using ElsaFen.LibInternal.Basics.Delegates;
 using ElsaFen.LibInternal.Basics.Enumerations;
 using ElsaFen.LibInternal.Basics.Helpers;
 using ElsaFen.LibInternal.Globalization;

@@ -1,6 +1,5 @@
 using ElsaFen.LibInternal.Basics;
 using ElsaFen.LibInternal.Basics.Constants;
-using ElsaFen.LibInternal.Basics.Delegates;
 using ElsaFen.LibInternal.Tools.UserConfiguration.Helpers;
 
 namespace ElsaFen.SmartUtility.Helpers

@@ -6,22 +6,14 @@ using ElsaFen.LibInternal.Basics.MVVM.Common;
 using ElsaFen.LibInternal.Basics.MVVM.ViewModel;
 using ElsaFen.LibInternal.Tools.Aggregators;
 using ElsaFen.LibInternal.Basics.Interfaces.Helper;
-using ElsaFen.LibInternal.Tools.Network;
-using ElsaFen.LibInternal.Tools.Network.Interfaces;
 using ElsaFen.LibInternal.Tools.Settings.Interfaces;
-using ElsaFen.LibInternal.Tools.Tools;
-using ElsaFen.LibInternal.Tools.Tools.Interfaces;
-using ElsaFen.LibInternal.Tools.Updates;
-using ElsaFen.LibInternal.Tools.Updates.Interfaces;
 using ElsaFen.LibVisual.Wpf.Interfaces;
 using ElsaFen.SmartUtility.Commands;
-using ElsaFen.SmartUtility.Views;
 using static ElsaFen.LibInternal.Basics.LoggingWrapper.FrameworkWrapper;
 using static ElsaFen.LibInternal.Basics.Enumerations.LoggerLevels;
 using ElsaFen.LibInternal.Database;
 using ElsaFen.LibInternal.Database.Model;
 using ElsaFen.LibInternal.Basics.Interfaces;
-using ElsaFen.LibInternal.Tools.DatabaseConstants.DatabaseServices;
 
 namespace ElsaFen.SmartUtility.Interfaces
 {

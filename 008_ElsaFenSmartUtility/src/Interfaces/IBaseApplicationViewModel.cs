@@ -1,12 +1,9 @@
 using ElsaFen.LibInternal.Basics.Enumerations;
 using ElsaFen.LibInternal.Basics.MVVM.Common;
-using ElsaFen.LibInternal.Basics.MVVM.Model;
 using ElsaFen.LibInternal.Basics.MVVM.ViewModel;
 using ElsaFen.LibInternal.Basics.LoggingWrapper;
 using ElsaFen.LibInternal.Tools.Aggregators;
 using ElsaFen.LibInternal.Basics.Interfaces.Helper;
-using ElsaFen.LibInternal.Tools.Tools;
-using ElsaFen.LibInternal.Tools.Tools.Interfaces;
 using ElsaFen.LibVisual.Wpf.Interfaces;
 
 namespace ElsaFen.SmartUtility.Interfaces

@@ -2,7 +2,6 @@ using ElsaFen.LibInternal.Basics.Interfaces.FileTools;
 using ElsaFen.LibInternal.Basics.Interfaces.Helper;
 using ElsaFen.LibInternal.Database.SqLite.Helper;
 using ElsaFen.LibInternal.Basics.FileTools;
-using ElsaFen.LibInternal.Database.SqLite.Database;
 using ElsaFen.LibInternal.Tools.Aggregators;
 using ElsaFen.SmartUtility.BusinessEntities;
 using ElsaFen.SmartUtility.Helpers;

@@ -1,7 +1,6 @@
 using ElsaFen.LibInternal.Basics.Interfaces.Helper;
 using ElsaFen.LibInternal.Globalization;
 using ElsaFen.LibInternal.Tools.Aggregators;
-using ElsaFen.LibInternal.Tools.Enums;
 using ElsaFen.LibInternal.Tools.Settings;
 using ElsaFen.LibInternal.Tools.Settings.Interfaces;
 using ElsaFen.LibVisual.Wpf.BusinessEntities;

@@ -3,7 +3,6 @@ using ElsaFen.LibInternal.Basics.Interfaces.FileTools;
 using ElsaFen.LibInternal.Basics.Interfaces.Report;
 using ElsaFen.LibInternal.Globalization;
 using ElsaFen.LibInternal.Tools.Aggregators;
-using ElsaFen.LibInternal.Tools.Enums;
 using ElsaFen.LibInternal.Tools.Settings;
 using ElsaFen.SmartUtility.Helpers;
 using System.IO;

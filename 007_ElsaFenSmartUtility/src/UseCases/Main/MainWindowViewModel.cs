@@ -1,4 +1,3 @@
-using ElsaFen.LibInternal.Basics.Extensions.String;
 using ElsaFen.LibInternal.Basics.MVVM.Commanding;
 using ElsaFen.LibInternal.Basics.MVVM.Notification;
 using ElsaFen.LibInternal.Globalization.Translation;

@@ -1,11 +1,9 @@
-using ElsaFen.LibInternal.Basics.MVVM.Command;
 using ElsaFen.LibInternal.Basics.MVVM.ViewModel;
 using ElsaFen.LibVisual.Wpf.BusinessEntities;
 using ElsaFen.LibVisual.Wpf.Interfaces;
 using ElsaFen.SmartUtility.Helpers;
 using ElsaFen.SmartUtility.Interfaces;
 using ElsaFen.SmartUtility.Interfaces.UseCases.Report;
-using ElsaFen.SmartUtility.LogicLayer.Helpers;
 using ElsaFen.SmartUtility.Properties;
 using System.Windows.Input;
 

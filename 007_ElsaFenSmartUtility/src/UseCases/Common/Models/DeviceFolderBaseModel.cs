@@ -17,7 +17,6 @@ using ElsaFen.LibInternal.Tools.Aggregators;
 using ElsaFen.LibInternal.Tools.Logging;
 using ElsaFen.LibInternal.Tools.Settings;
 using ElsaFen.SmartUtility.Interfaces;
-using ElsaFen.SmartUtility.Interfaces.Communication;
 using ElsaFen.SmartUtility.Interfaces.UseCases.Common;
 using ElsaFen.SmartUtility.UseCases.RescanFolder;
 

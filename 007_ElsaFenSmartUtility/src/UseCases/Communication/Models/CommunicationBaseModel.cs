@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Threading;
 using ElsaFen.SmartUtility.Interfaces;
-using ElsaFen.SmartUtility.Interfaces.Logger;
 using ElsaFen.SmartUtility.UseCases.Common.Models;
 using ElsaFen.LibInternal.Basics.Communication;
 using ElsaFen.LibInternal.Basics.Enumerations;

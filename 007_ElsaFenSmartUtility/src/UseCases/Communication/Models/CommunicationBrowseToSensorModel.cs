@@ -2,7 +2,6 @@ using System;
 using System.Runtime.CompilerServices;
 using ElsaFen.SmartUtility.Interfaces;
 using ElsaFen.SmartUtility.UseCases.Common.Models;
-using ElsaFen.LibInternal.Basics.Compression;
 using ElsaFen.LibInternal.Basics.Cryptography;
 using ElsaFen.LibInternal.Basics.Enumerations;
 using ElsaFen.LibInternal.Basics.OSTools;

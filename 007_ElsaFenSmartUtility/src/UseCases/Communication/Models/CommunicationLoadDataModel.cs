@@ -14,14 +14,11 @@ using ElsaFen.LibInternal.Basics.Interfaces.Helper;
 using ElsaFen.LibInternal.Basics.Services;
 using ElsaFen.LibInternal.Globalization;
 using ElsaFen.LibInternal.Tools.Aggregators;
-using ElsaFen.LibInternal.Tools.Common;
 using ElsaFen.LibInternal.Tools.Settings;
 using ElsaFen.LibInternal.Tools.UserConfiguration.Helpers;
 using ElsaFen.SmartUtility.Helpers;
 using ElsaFen.SmartUtility.Interfaces;
 using ElsaFen.SmartUtility.Interfaces.UseCases.Common;
-using ElsaFen.SmartUtility.Modules.Communication.Interfaces;
-using ElsaFen.SmartUtility.Modules.Common.Interfaces;
 using ElsaFen.SmartUtility.UseCases.Common.Models;
 
 namespace ElsaFen.SmartUtility.UseCases.Communication.Models

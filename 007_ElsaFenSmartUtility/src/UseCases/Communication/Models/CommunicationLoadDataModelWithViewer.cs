@@ -19,7 +19,6 @@ using ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities;
 using ElsaFen.LibInternal.Tools.Aggregators;
 using ElsaFen.SmartUtility.Interfaces;
 using ElsaFen.SmartUtility.Helpers;
-using ElsaFen.SmartUtility.Resources.Constants.Communication.CommunicationLoadDataModelWithViewer;
 
 namespace ElsaFen.SmartUtility.UseCases.Communication.Models
 {

@@ -1,5 +1,4 @@
 using ElsaFen.SmartUtility.Interfaces;
-using ElsaFen.SmartUtility.LogicLayer.Helpers;
 using ElsaFen.SmartUtility.UseCases.Common.ViewModels;
 
 namespace ElsaFen.SmartUtility.UseCases.ImportExport.ViewModel

@@ -6,7 +6,6 @@ using ElsaFen.LibInternal.Basics.Interfaces.Helper;
 using ElsaFen.LibInternal.Tools.Aggregators;
 using ElsaFen.LibInternal.Tools.Settings;
 using ElsaFen.LibInternal.Tools.Settings.Interfaces;
-using ElsaFen.LibInternal.Types.CSExceptions;
 using ElsaFen.SmartUtility.Interfaces.UseCases.Options;
 using ElsaFen.SmartUtility.UseCases.Common.Models;
 

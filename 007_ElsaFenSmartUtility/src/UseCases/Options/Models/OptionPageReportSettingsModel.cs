@@ -7,7 +7,6 @@ using ElsaFen.LibInternal.Basics.FileTools;
 using ElsaFen.LibInternal.Basics.Interfaces.FileTools;
 using ElsaFen.LibInternal.Tools.Settings;
 using ElsaFen.LibInternal.Tools.Settings.Interfaces;
-using ElsaFen.LibInternal.Types.CSExceptions;
 using ElsaFen.LibVisual.Wpf.Wizard;
 using ElsaFen.SmartUtility.Interfaces.UseCases.Options;
 

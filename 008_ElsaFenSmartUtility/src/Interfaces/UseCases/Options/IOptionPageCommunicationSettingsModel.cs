@@ -8,7 +8,6 @@ using ElsaFen.LibInternal.Basics.MVVM.Common;
 using ElsaFen.LibInternal.Tools.Aggregators;
 using ElsaFen.LibInternal.Basics.Interfaces.Helper;
 using ElsaFen.LibInternal.Tools.Settings.Interfaces;
-using ElsaFen.LibInternal.Tools.Tools;
 using ElsaFen.LibVisual.Wpf.BusinessEntities;
 
 namespace ElsaFen.SmartUtility.Interfaces.UseCases.Options

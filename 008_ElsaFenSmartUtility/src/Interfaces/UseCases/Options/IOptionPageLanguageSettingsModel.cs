@@ -1,4 +1,3 @@
-using ElsaFen.LibInternal.Tools.Language;
 using ElsaFen.LibVisual.Wpf.BusinessEntities;
 
 namespace ElsaFen.SmartUtility.Interfaces.UseCases.Options

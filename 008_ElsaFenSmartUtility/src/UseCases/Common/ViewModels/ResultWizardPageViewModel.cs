@@ -2,7 +2,6 @@ using System;
 using System.Windows;
 
 using ElsaFen.LibInternal.Basics.Helpers;
-using ElsaFen.LibInternal.Basics.MVVM.PropertyChanged;
 using ElsaFen.LibVisual.Wpf.Helper;
 using ElsaFen.LibVisual.Wpf.Interfaces;
 using ElsaFen.LibVisual.Wpf.Wizard;

@@ -4,7 +4,6 @@ using System.Windows.Threading;
 using ElsaFen.LibInternal.Basics.Communication;
 using ElsaFen.LibInternal.Basics.Enumerations;
 using ElsaFen.LibInternal.Basics.Helpers;
-using ElsaFen.LibInternal.Basics.MVVM.PropertyChanged;
 using ElsaFen.LibInternal.Tools.Aggregators;
 using ElsaFen.SmartUtility.Interfaces;
 using ElsaFen.SmartUtility.UseCases.Common.Models;

@@ -4,7 +4,6 @@ using ElsaFen.LibInternal.Basics.Enumerations;
 using ElsaFen.LibInternal.Basics.OSTools;
 using ElsaFen.LibInternal.Globalization.ResourceHelper;
 using ElsaFen.SmartUtility.Interfaces;
-using ElsaFen.SmartUtility.Interfaces.UseCases.CommunicationBrowseToSensor;
 using ElsaFen.SmartUtility.UseCases.Common.Models;
 
 namespace ElsaFen.SmartUtility.UseCases.Communication.Models

@@ -17,7 +17,6 @@ using ElsaFen.LibInternal.Tools.Settings;
 using ElsaFen.LibInternal.Tools.UserConfiguration.Helpers;
 using ElsaFen.SmartUtility.Helpers;
 using ElsaFen.SmartUtility.Interfaces;
-using ElsaFen.SmartUtility.Interfaces.UseCases.CommunicationLoadData;
 using ElsaFen.SmartUtility.UseCases.Common.Models;
 
 namespace ElsaFen.SmartUtility.UseCases.Communication.Models

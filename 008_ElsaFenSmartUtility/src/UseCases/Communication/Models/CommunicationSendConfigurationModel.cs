@@ -22,9 +22,7 @@ namespace ElsaFen.SmartUtility.UseCases.Communication.Models
     using ElsaFen.LibInternal.Tools.Persistence.Helpers.Readers;
     using ElsaFen.LibInternal.Tools.Settings;
     using ElsaFen.LibInternal.Tools.UserConfiguration.Helpers;
-    using ElsaFen.LibVisual.Wpf.Interfaces.MessageService;
     using ElsaFen.SmartUtility.Interfaces;
-    using ElsaFen.SmartUtility.Interfaces.UseCases.Configuration;
 
     /// <summary>
     /// Model for SmartUtility communication with passwort and configuration id.

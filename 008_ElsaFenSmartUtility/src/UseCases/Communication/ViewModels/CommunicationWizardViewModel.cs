@@ -1,14 +1,11 @@
 namespace ElsaFen.SmartUtility.UseCases.Communication.ViewModels {
   using ElsaFen.LibInternal.Basics.Communication;
-  using ElsaFen.LibInternal.Basics.General;
   using ElsaFen.LibInternal.Basics.MVVM.ViewModel;
   using ElsaFen.LibVisual.Wpf.Interfaces;
   using ElsaFen.LibVisual.Wpf.Wizard;
-  using ElsaFen.SmartUtility.Infrastructure;
   using ElsaFen.SmartUtility.Interfaces;
   using ElsaFen.SmartUtility.Properties;
   using ElsaFen.SmartUtility.Services;
-  using ElsaFen.SmartUtility.UseCases.Devices.ViewModels;
   using System;
 
   /// <summary>

@@ -1,6 +1,5 @@
 namespace ElsaFen.SmartUtility.UseCases.Communication.Views {
   using ElsaFen.LibVisual.Wpf.Controls;
-  using ElsaFen.SmartUtility.Infrastructure;
   using System.Windows;
   using System.Windows.Controls;
 

@@ -1,7 +1,5 @@
 namespace ElsaFen.SmartUtility.UseCases.Communication.Views {
-  using ElsaFen.SmartUtility.Domain.McCom;
   using ElsaFen.SmartUtility.Interfaces;
-  using ElsaFen.SmartUtility.Themes;
   using System.Windows;
   using System.Windows.Controls;
 

@@ -22,9 +22,7 @@ namespace ElsaFen.SmartUtility.UseCases.Options.Models
     using LibInternal.Communication.SmartCheck.Helpers;
     using LibInternal.Globalization;
     using LibInternal.Globalization.Translation;
-    using LibInternal.Misc.ExtensionMethods;
     using LibInternal.Tools.Aggregators;
-    using LibInternal.Tools.Elevation;
     using LibInternal.Tools.Settings;
     using LibInternal.Tools.Settings.Interfaces;
     using LibVisual.Wpf.BusinessEntities;
