@@ -5,7 +5,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
     using System.Diagnostics;
     using System.Xml.Serialization;
 
-    // from V20230919
     /// <summary>
     /// Common part of every request body: the caller's user id, user name and time dependent
     /// password, and the device the request is meant for.
@@ -33,7 +32,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class BaseTemplateConfigType : object, System.ComponentModel.INotifyPropertyChanged {
@@ -51,7 +49,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         public MachineType Machine { get; set; }
     }
 
-    // from V20200825
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
@@ -121,7 +118,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class CharacteristicValueConfigCharacteristicValueConfigMapType {
@@ -135,7 +131,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         public string VariableName { get; set; }
     }
 
-    // from V20200825
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
     [System.SerializableAttribute()]
@@ -184,7 +179,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class CharacteristicValueConfigMeasurementConfigMapType {
@@ -196,7 +190,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         public string MeasurementConfig { get; set; }
     }
 
-    // from V20200825
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
@@ -435,7 +428,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class CharacteristicValueConfigType {
@@ -483,7 +475,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         public string AlarmMapSecondDimension { get; set; }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class ClassificationDataType {
@@ -509,7 +500,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         public byte[] Data { get; set; }
     }
 
-    // from V20200825
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
@@ -529,7 +519,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         gzip,
     }
 
-    // from V20200825
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
@@ -664,7 +653,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class ExternalDeviceType {
@@ -694,7 +682,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         public string Name { get; set; }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class ExternalOutputType {
@@ -728,7 +715,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         public string Name { get; set; }
     }
 
-    // from V20200825
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
     [System.SerializableAttribute()]
@@ -847,7 +833,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         }
     }
 
-    // from V20230919
     [GeneratedCodeAttribute("System.Xml", "4.7.2612.0")]
     [SerializableAttribute()]
     [DebuggerStepThroughAttribute()]
@@ -1029,7 +1014,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         }
     }
 
-    // from V20200825
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
     [System.SerializableAttribute()]
@@ -1178,7 +1162,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         }
     }
 
-    // from V20230919
     [GeneratedCodeAttribute("System.Xml", "4.7.2612.0")]
     [SerializableAttribute()]
     [DebuggerStepThroughAttribute()]
@@ -1394,7 +1377,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         }
     }
 
-    // from V20200825
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
@@ -1568,7 +1550,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         }
     }
 
-    // from V20200825
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -1625,7 +1606,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class JobConfigTriggerMapType {
@@ -1637,7 +1617,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         public string Trigger { get; set; }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class JobConfigType {
@@ -1669,7 +1648,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         public string ParentCharacteristicValue { get; set; }
     }
 
-    // from V20200825
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -1726,7 +1704,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class JobConfigValidatorMapType {
@@ -1738,7 +1715,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         public string Validator { get; set; }
     }
 
-    // from V20250623
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
     [System.SerializableAttribute()]
@@ -1811,19 +1787,16 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         }
     }
 
-    // from V20250623
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class LiveOutputValueDataType {
     }
 
-    // from V20250623
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class LiveViewDataType {
     }
 
-    // from V20200825
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
     [System.SerializableAttribute()]
@@ -1982,7 +1955,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class LogicalInputChannelType {
@@ -2020,7 +1992,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         public string DisplayUnit { get; set; }
     }
 
-    // from V20200825
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
     [System.SerializableAttribute()]
@@ -2129,7 +2100,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class LogicalInputChannelTypeType {
@@ -2157,7 +2127,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         public bool ReadOnly { get; set; }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class MachineBearingCacheMapSearchCriteriaType {
@@ -2167,13 +2136,11 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         public bool ActiveOnlySpecified { get; set; }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class MachineBearingCacheMapSortOrderType {
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class MachineBearingCacheMapType {
@@ -2185,7 +2152,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         public string Machine { get; set; }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class MachineSearchCriteriaType {
@@ -2195,13 +2161,11 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         public bool ActiveOnlySpecified { get; set; }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class MachineSortOrderType {
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class MachineType {
@@ -2237,7 +2201,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         public bool ReadOnly { get; set; }
     }
 
-    // from V20200825
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
     [System.SerializableAttribute()]
@@ -2406,7 +2369,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class MeasurementConfigType {
@@ -2450,7 +2412,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         public string Unit { get; set; }
     }
 
-    // from V20200825
     /// <remarks/>
     [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://vendor.example/2021/01/28/synergia/")]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
@@ -2553,7 +2514,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         }
     }
 
-    // from V20200825
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -2623,7 +2583,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         }
     }
 
-    // from V20200825
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
     [System.SerializableAttribute()]
@@ -2722,7 +2681,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class MeasuringPointType {
@@ -2950,7 +2908,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         }
     }
 
-    // from V20200825
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
@@ -3036,7 +2993,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         }
     }
 
-    // from V20200825
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
     [System.SerializableAttribute()]
@@ -3135,7 +3091,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         }
     }
 
-    // from V20230919
     [GeneratedCodeAttribute("System.Xml", "4.7.2612.0")]
     [SerializableAttribute()]
     [DebuggerStepThroughAttribute()]
@@ -3290,7 +3245,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         }
     }
 
-    // from V20200825
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
@@ -3313,7 +3267,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         order_analysis,
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public enum SortOrderType {
@@ -3321,7 +3274,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         Descending,
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class StructureSearchCriteriaType {
@@ -3331,13 +3283,11 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         public bool ActiveOnlySpecified { get; set; }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class StructureSortOrderType {
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class StructureType {
@@ -3369,7 +3319,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         public bool ReadOnly { get; set; }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class TemplateCharacteristicValueConfigMapType {
@@ -3411,7 +3360,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         }
     }
 
-    // from V20200825
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
     [System.SerializableAttribute()]
@@ -3520,7 +3468,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class TriggerType {
@@ -3628,7 +3575,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         }
     }
 
-    // from V20200825
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -3776,7 +3722,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class ValidatorType {
@@ -3808,151 +3753,126 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         public uint ValidatorType1 { get; set; }
     }
 
-    // from V20250623
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class addLicenses {
     }
 
-    // from V20250623
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class authenticate {
     }
 
-    // from V20250623
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class authenticateResponse {
     }
 
-    // from V20250623
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class changeDeviceName {
     }
 
-    // from V20250623
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class changeDeviceNameResponse {
     }
 
-    // from V20250623
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class changeDeviceSecurity {
     }
 
-    // from V20250623
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class changeDeviceSecurityResponse {
     }
 
-    // from V20250623
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class changeDeviceSettings {
     }
 
-    // from V20250623
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class changeDeviceSettingsResponse {
     }
 
-    // from V20250623
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class changeModuleParameterRequest {
     }
 
-    // from V20250623
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class changeModuleParameterResponse {
     }
 
-    // from V20250623
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class changePassword {
     }
 
-    // from V20250623
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class changePasswordResponse {
     }
 
-    // from V20250623
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class commitOilChangeRequest {
     }
 
-    // from V20250623
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class commitOilChangeResponse {
     }
 
-    // from V20250623
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class deleteData {
     }
 
-    // from V20250623
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class deleteDataResponse {
     }
 
-    // from V20250623
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class deleteLicenses {
     }
 
-    // from V20250623
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class deleteModuleRequest {
     }
 
-    // from V20250623
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class deleteModuleResponse {
     }
 
-    // from V20250623
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class deleteUnusedBearingsRequest {
     }
 
-    // from V20250623
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class deleteUnusedBearingsResponse {
     }
 
-    // from V20250623
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class fileUploadRequest {
     }
 
-    // from V20250623
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class fileUploadResponse {
     }
 
-    // from V20230919
     public partial class interruptMeasurementRequest : BaseRequest {
         [System.Xml.Serialization.XmlElementAttribute(Order=100)]
         public bool InterruptMeasurement { get; set; }
@@ -3962,24 +3882,20 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         public bool PeriodSpecified { get; set; }
     }
 
-    // from V20230919
     public partial class interruptMeasurementResponse {
         public bool Success { get; set; }
     }
 
-    // from V20250623
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class licensesResponse {
     }
 
-    // from V20250623
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class liveCharacteristicValue {
     }
 
-    // from V20230919
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ServiceModel.MessageContractAttribute(IsWrapped=false)]
     public partial class liveCharacteristicValueRequest {
@@ -3995,7 +3911,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         }
     }
 
-    // from V20230919
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ServiceModel.MessageContractAttribute(IsWrapped=false)]
     public partial class liveCharacteristicValueResponse {
@@ -4012,13 +3927,11 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         }
     }
 
-    // from V20250623
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class liveOutputValue {
     }
 
-    // from V20230919
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ServiceModel.MessageContractAttribute(IsWrapped=false)]
     public partial class liveOutputValueRequest {
@@ -4034,7 +3947,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         }
     }
 
-    // from V20230919
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ServiceModel.MessageContractAttribute(IsWrapped=false)]
     public partial class liveOutputValueResponse {
@@ -4051,13 +3963,11 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         }
     }
 
-    // from V20250623
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class liveViewData {
     }
 
-    // from V20230919
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ServiceModel.MessageContractAttribute(IsWrapped=false)]
     public partial class liveViewDataRequest {
@@ -4073,7 +3983,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         }
     }
 
-    // from V20230919
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ServiceModel.MessageContractAttribute(IsWrapped=false)]
     public partial class liveViewDataResponse {
@@ -4090,28 +3999,23 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         }
     }
 
-    // from V20230919
     public partial class loadAlarmDataRequest : BaseRequest {
     }
 
-    // from V20230919
     public partial class loadAlarmDataResponse {
         public AlarmDataType[] AlarmData { get; set; }
     }
 
-    // from V20250623
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class loadAlarmValuesRequest {
     }
 
-    // from V20250623
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class loadAlarmValuesResponse {
     }
 
-    // from V20230919
     public partial class loadBearingCacheRequest : BaseRequest {
         [System.Xml.Serialization.XmlElementAttribute(Order=100)]
         public BearingCacheSearchCriteriaType[] BearingCacheSearchCriteria { get; set; }
@@ -4125,22 +4029,18 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         public bool PageSizeSpecified { get; set; }
     }
 
-    // from V20230919
     public partial class loadBearingCacheResponse {
         public long TotalNumberOfItems { get; set; }
         public BearingCacheType[] BearingCache { get; set; }
     }
 
-    // from V20230919
     public partial class loadBearingManufacturerRequest : BaseRequest {
     }
 
-    // from V20230919
     public partial class loadBearingManufacturerResponse {
         public BearingManufacturerType[] BearingManufacturer { get; set; }
     }
 
-    // from V20230919
     public partial class loadCharacteristicValueDataMeasurementDataMapRequest : BaseRequest {
         [System.Xml.Serialization.XmlElementAttribute(Order=100)]
         public CharacteristicValueDataMeasurementDataMapSearchCriteriaType[] CharacteristicValueDataMeasurementDataMapSearchCriteria { get; set; }
@@ -4154,13 +4054,11 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         public bool PageSizeSpecified { get; set; }
     }
 
-    // from V20230919
     public partial class loadCharacteristicValueDataMeasurementDataMapResponse {
         public long TotalNumberOfItems { get; set; }
         public CharacteristicValueDataMeasurementDataMapType[] CharacteristicValueDataMeasurementDataMap { get; set; }
     }
 
-    // from V20230919
     public partial class loadCharacteristicValueDataRequest : BaseRequest {
         [System.Xml.Serialization.XmlElementAttribute(Order=100)]
         public CharacteristicValueDataSearchCriteriaType[] CharacteristicValueDataSearchCriteria { get; set; }
@@ -4174,13 +4072,11 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         public bool PageSizeSpecified { get; set; }
     }
 
-    // from V20230919
     public partial class loadCharacteristicValueDataResponse {
         public long TotalNumberOfItems { get; set; }
         public CharacteristicValueDataType[] CharacteristicValueData { get; set; }
     }
 
-    // from V20230919
     public partial class loadClassificationDataRequest : BaseRequest {
         [System.Xml.Serialization.XmlElementAttribute(Order=100)]
         public ClassificationDataSearchCriteriaType[] ClassificationDataSearchCriteria { get; set; }
@@ -4194,19 +4090,16 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         public bool PageSizeSpecified { get; set; }
     }
 
-    // from V20230919
     public partial class loadClassificationDataResponse {
         public long TotalNumberOfItems { get; set; }
         public ClassificationDataType[] ClassificationData { get; set; }
     }
 
-    // from V20250623
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class loadClassificationMatricesRequest {
     }
 
-    // from V20230919
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ServiceModel.MessageContractAttribute(IsWrapped=false)]
     public partial class loadClassificationMatricesRequest1 {
@@ -4222,7 +4115,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         }
     }
 
-    // from V20230919
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ServiceModel.MessageContractAttribute(IsWrapped=false)]
     public partial class loadClassificationMatricesResponse {
@@ -4239,29 +4131,24 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         }
     }
 
-    // from V20230919
     public partial class loadConfigurationRequest : BaseRequest {
         [System.Xml.Serialization.XmlElementAttribute(Order=100)]
         public loadConfigurationRequestSearchCriteria SearchCriteria { get; set; }
     }
 
-    // from V20230919
     public partial class loadConfigurationResponse {
         public ConfigurationReadType Configuration { get; set; }
     }
 
-    // from V20230919
     public partial class loadFeaturesRequest : BaseRequest {
         [System.Xml.Serialization.XmlElementAttribute(Order=100)]
         public loadFeaturesRequestSearchCriteria SearchCriteria { get; set; }
     }
 
-    // from V20230919
     public partial class loadFeaturesResponse {
         public FeaturesReadType Features { get; set; }
     }
 
-    // from V20230919
     public partial class loadJobDataRequest : BaseRequest {
         [System.Xml.Serialization.XmlElementAttribute(Order=100)]
         public JobDataSearchCriteriaType[] JobDataSearchCriteria { get; set; }
@@ -4275,13 +4162,11 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         public bool PageSizeSpecified { get; set; }
     }
 
-    // from V20230919
     public partial class loadJobDataResponse {
         public long TotalNumberOfItems { get; set; }
         public JobDataType[] JobData { get; set; }
     }
 
-    // from V20230919
     public partial class loadLogBookRequest : BaseRequest {
         [System.Xml.Serialization.XmlElementAttribute(Order=100)]
         public LogBookSearchCriteriaType[] LogBookSearchCriteria { get; set; }
@@ -4295,13 +4180,11 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         public bool PageSizeSpecified { get; set; }
     }
 
-    // from V20230919
     public partial class loadLogBookResponse {
         public long TotalNumberOfItems { get; set; }
         public LogBookType[] LogBook { get; set; }
     }
 
-    // from V20250623
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.0.30319.33440")]
     [System.SerializableAttribute()]
@@ -4346,13 +4229,11 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         }
     }
 
-    // from V20250623
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class loadMachineStructureResponse {
     }
 
-    // from V20230919
     public partial class loadMeasurementDataRequest : BaseRequest {
         [System.Xml.Serialization.XmlElementAttribute(Order=100)]
         public MeasurementDataSearchCriteriaType[] MeasurementDataSearchCriteria { get; set; }
@@ -4366,48 +4247,40 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         public bool PageSizeSpecified { get; set; }
     }
 
-    // from V20230919
     public partial class loadMeasurementDataResponse {
         public long TotalNumberOfItems { get; set; }
         public MeasurementDataType[] MeasurementData { get; set; }
     }
 
-    // from V20250623
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class loadSignalRequest {
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class loadSignalResponse {
     }
 
-    // from V20230919
     public partial class loadTemplatesRequest : BaseRequest {
         [System.Xml.Serialization.XmlElementAttribute(Order=100)]
         public loadTemplatesRequestSearchCriteria SearchCriteria { get; set; }
     }
 
-    // from V20230919
     public partial class loadTemplatesResponse {
         public TemplatesWriteType Templates { get; set; }
     }
 
-    // from V20250623
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class loadTimeSignalRequest {
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class loadTimeSignalResponse {
     }
 
-    // from V20230919
     public partial class loadTrendDataRequest : BaseRequest {
         [System.Xml.Serialization.XmlElementAttribute(Order=100)]
         public TrendDataSearchCriteriaType[] TrendDataSearchCriteria { get; set; }
@@ -4421,40 +4294,33 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         public bool PageSizeSpecified { get; set; }
     }
 
-    // from V20230919
     public partial class loadTrendDataResponse {
         public long TotalNumberOfItems { get; set; }
         public TrendDataType[] TrendData { get; set; }
     }
 
-    // from V20250623
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class loadTrendRequest {
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class loadTrendResponse {
     }
 
-    // from V20230919
     public partial class loadUnitsRequest : BaseRequest {
     }
 
-    // from V20230919
     public partial class loadUnitsResponse {
         public UnitsReadType Units { get; set; }
     }
 
-    // from V20250623
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class loadUserList {
     }
 
-    // from V20230919
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ServiceModel.MessageContractAttribute(IsWrapped=false)]
     public partial class loadUserListRequest {
@@ -4470,7 +4336,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         }
     }
 
-    // from V20230919
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ServiceModel.MessageContractAttribute(IsWrapped=false)]
     public partial class loadUserListResponse {
@@ -4487,31 +4352,25 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         }
     }
 
-    // from V20230919
     public partial class loadUsersRequest : BaseRequest {
     }
 
-    // from V20230919
     public partial class loadUsersResponse {
         public UsersReadType Users { get; set; }
     }
 
-    // from V20230919
     public partial class loadVersionInfoRequest : BaseRequest {
     }
 
-    // from V20230919
     public partial class loadVersionInfoResponse {
         public VersionInfoType[] VersionInfo { get; set; }
     }
 
-    // from V20250623
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class moduleIdentifyRequest {
     }
 
-    // from V20230919
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ServiceModel.MessageContractAttribute(IsWrapped=false)]
     public partial class moduleIdentifyRequest1 {
@@ -4527,7 +4386,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         }
     }
 
-    // from V20230919
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ServiceModel.MessageContractAttribute(IsWrapped=false)]
     public partial class moduleIdentifyResponse {
@@ -4544,82 +4402,68 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         }
     }
 
-    // from V20250623
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class resetAlarmStatusRequest {
     }
 
-    // from V20250623
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class resetAlarmStatusResponse {
     }
 
-    // from V20230919
     public partial class resetDeviceRequest : BaseRequest {
         [System.Xml.Serialization.XmlElementAttribute(Order=100)]
         public ResetModeType Mode { get; set; }
     }
 
-    // from V20230919
     public partial class resetDeviceResponse {
         public bool Success { get; set; }
     }
 
-    // from V20250623
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class resetHourMeterRequest {
     }
 
-    // from V20250623
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class resetHourMeterResponse {
     }
 
-    // from V20250623
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class showLicenses {
     }
 
-    // from V20250623
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class startLearningModeRequest {
     }
 
-    // from V20250623
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class startLearningModeResponse {
     }
 
-    // from V20230919
     public partial class storeBearingCacheRequest : BaseRequest {
         [System.Xml.Serialization.XmlElementAttribute(Order=100)]
         public BearingCacheType[] BearingCache { get; set; }
     }
 
-    // from V20230919
     public partial class storeBearingCacheResponse {
         public bool success { get; set; }
     }
 
-    // from V20230919
     public partial class storeBearingManufacturerRequest : BaseRequest {
         [System.Xml.Serialization.XmlElementAttribute(Order=100)]
         public BearingManufacturerType[] BearingManufacturer { get; set; }
     }
 
-    // from V20230919
     public partial class storeBearingManufacturerResponse {
         public bool success { get; set; }
     }
 
-    // from V20230919
     public partial class storeConfigurationRequest : BaseRequest {
         [System.Xml.Serialization.XmlElementAttribute(Order=100)]
         public ConfigurationWriteType Configuration { get; set; }
@@ -4629,36 +4473,30 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         public ItemChoiceType5 ItemElementName { get; set; }
     }
 
-    // from V20230919
     public partial class storeConfigurationResponse {
         public bool success { get; set; }
     }
 
-    // from V20250623
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class storeLogBookRequest {
     }
 
-    // from V20250623
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class storeLogBookResponse {
     }
 
-    // from V20250623
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class storeTemplatesRequest {
     }
 
-    // from V20250623
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class storeTemplatesResponse {
     }
 
-    // from V20250623
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.0.30319.33440")]
     [System.SerializableAttribute()]
@@ -4720,63 +4558,52 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         }
     }
 
-    // from V20250623
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class storeUsersResponse {
     }
 
-    // from V20230919
     public partial class systemInfo : BaseRequest {
     }
 
-    // from V20230919
     public partial class systemInfoResponse {
         public SystemInfoType SystemInfo { get; set; }
     }
 
-    // from V20230919
     public partial class systemTime : BaseRequest {
         [System.Xml.Serialization.XmlElementAttribute(Order=100)]
         public System.DateTime Item { get; set; }
     }
 
-    // from V20230919
     public partial class systemTimeResponse {
         public System.DateTime SystemTime { get; set; }
     }
 
-    // from V20250623
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class testExternalDeviceConnectionRequest {
     }
 
-    // from V20250623
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class testExternalDeviceConnectionResponse {
     }
 
-    // from V20250623
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class testOutputRequest {
     }
 
-    // from V20250623
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class testOutputResponse {
     }
 
-    // from V20250623
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class timeZoneInfoRequest {
     }
 
-    // from V20230919
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ServiceModel.MessageContractAttribute(IsWrapped=false)]
     public partial class timeZoneInfoRequest1 {
@@ -4792,7 +4619,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         }
     }
 
-    // from V20230919
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ServiceModel.MessageContractAttribute(IsWrapped=false)]
     public partial class timeZoneInfoResponse {
@@ -4809,19 +4635,16 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         }
     }
 
-    // from V20250623
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class unitConvertRequest {
     }
 
-    // from V20250623
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class unitConvertResponse {
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class AlarmConfigDetailsXmlType {
@@ -4847,7 +4670,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         public LearningModeType LearningMode { get; set; }
     }
 
-    // from V20220304
     [Serializable()]
     [GeneratedCode("System.Xml", "4.8.4084.0")]
     [DebuggerStepThrough()]
@@ -4986,7 +4808,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class BearingCacheType {
@@ -5026,7 +4847,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         public bool ReadOnly { get; set; }
     }
 
-    // from V20220304
     [Serializable()]
     [GeneratedCode("System.Xml", "4.8.4084.0")]
     [DebuggerStepThrough()]
@@ -5225,7 +5045,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class CharacteristicValueConfigDetailsXmlType {
@@ -5241,7 +5060,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         public bool ConfidentialSpecified { get; set; }
     }
 
-    // from V20220304
     [Serializable()]
     [GeneratedCode("System.Xml", "4.8.4084.0")]
     [DebuggerStepThrough()]
@@ -5346,7 +5164,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         }
     }
 
-    // from V20230919
     [GeneratedCodeAttribute("System.Xml", "4.7.2612.0")]
     [SerializableAttribute()]
     [DebuggerStepThroughAttribute()]
@@ -5494,7 +5311,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class ClassificationDataDetailsXmlType {
@@ -5502,7 +5318,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         public ClassifcationDataHeaderInfoType HeaderInfo { get; set; }
     }
 
-    // from V20230919
     [Serializable]
     [GeneratedCode("System.Xml", "4.7.2612.0")]
     [DebuggerStepThrough]
@@ -5776,7 +5591,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class ExternalDeviceDetailsXmlType {
@@ -5784,7 +5598,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         public object Item { get; set; }
     }
 
-    // from V20230919
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -5841,7 +5654,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         }
     }
 
-    // from V20230919
     public partial class ExternalOutputDetailsXmlType {
         [System.Xml.Serialization.XmlElementAttribute("MitsubishiOutput", typeof(MitsubishiOutputType), Order=100)]
         [System.Xml.Serialization.XmlElementAttribute("EmailOutput", typeof(EmailOutputType), Order=100)]
@@ -5851,7 +5663,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         public object Item { get; set; }
     }
 
-    // from V20230919
     [GeneratedCodeAttribute("System.Xml", "4.7.2612.0")]
     [SerializableAttribute()]
     [DebuggerStepThroughAttribute()]
@@ -5981,7 +5792,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class FeaturesReadType {
@@ -6025,7 +5835,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         }
     }
 
-    // from V20230919
     [GeneratedCodeAttribute("System.Xml", "4.7.2612.0")]
     [SerializableAttribute()]
     [DebuggerStepThroughAttribute()]
@@ -6135,7 +5944,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         }
     }
 
-    // from V20200825
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/", IncludeInSchema=false)]
@@ -6149,7 +5957,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         ReplaceAllExisting,
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class JobConfigDetailsXmlType {
@@ -6171,7 +5978,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         public bool ConfidentialSpecified { get; set; }
     }
 
-    // from V20220304
     [Serializable()]
     [GeneratedCode("System.Xml", "4.8.4084.0")]
     [DebuggerStepThrough()]
@@ -6242,7 +6048,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         }
     }
 
-    // from V20220304
     [Serializable()]
     [GeneratedCode("System.Xml", "4.8.4084.0")]
     [DebuggerStepThrough()]
@@ -6313,7 +6118,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class MachineDetailsXmlType {
@@ -6321,13 +6125,11 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         public string Parameters { get; set; }
     }
 
-    // from V20250623
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class MachineStructureSortOrderType {
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class MeasurementConfigDetailsXmlType {
@@ -6359,7 +6161,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         public string Integration { get; set; }
     }
 
-    // from V20220304
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -6429,7 +6230,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class OutputConfigDetailsXmlType {
@@ -6439,7 +6239,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         public object Item { get; set; }
     }
 
-    // from V20200825
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
@@ -6462,7 +6261,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         REBOOT_TO_MAINTENANCE,
     }
 
-    // from V20200825
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
     [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://vendor.example/2021/01/28/synergia/")]
@@ -6503,7 +6301,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         IN,
     }
 
-    // from V20230919
     [GeneratedCodeAttribute("System.Xml", "4.7.2612.0")]
     [SerializableAttribute()]
     [DebuggerStepThroughAttribute()]
@@ -6534,7 +6331,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class StructureDetailsXmlType {
@@ -6542,7 +6338,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         public string Parameters { get; set; }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class SystemInfoType {
@@ -6580,7 +6375,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         public ModuleInfoType[] ModuleInfo { get; set; }
     }
 
-    // from V20221117
     [GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
     [SerializableAttribute()]
     [XmlTypeAttribute(Namespace = "http://vendor.example/2021/01/28/synergia/")]
@@ -6624,7 +6418,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class TriggerDetailsXmlType {
@@ -6666,7 +6459,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class UnitsReadType {
@@ -6678,7 +6470,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         public UnitTypeType[] UnitType { get; set; }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class UsersReadType {
@@ -6692,7 +6483,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         public UserGroupActionCatalogMapType[] UserGroupActionCatalogMap { get; set; }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class UsersWriteType {
@@ -6704,7 +6494,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         public UserGroupActionCatalogMapType[] UserGroupActionCatalogMap { get; set; }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class ValidatorDetailsXmlType {
@@ -6714,7 +6503,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         public ValidatorRangeType[] ValidatorRange { get; set; }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class loadConfigurationRequestSearchCriteria {
@@ -6722,7 +6510,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         public bool Item { get; set; }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class loadFeaturesRequestSearchCriteria {
@@ -6730,13 +6517,11 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         public object Item { get; set; }
     }
 
-    // from V20250623
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class loadMachineStructureRequestSearchCriteria {
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class loadTemplatesRequestSearchCriteria {
@@ -6744,7 +6529,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         public object Item { get; set; }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class ActionCatalogType {
@@ -6754,7 +6538,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         public string Name { get; set; }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class AlarmMapConfigType {
@@ -6766,7 +6549,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         public AlarmMapDimensionType SecondDimension { get; set; }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class AnalogAlarmOutputType {
@@ -6777,7 +6559,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         public AnalogOutputTypeType OutputType { get; set; }
     }
 
-    // from V20230919
     [GeneratedCodeAttribute("System.Xml", "4.7.2612.0")]
     [SerializableAttribute()]
     [DebuggerStepThroughAttribute()]
@@ -6884,7 +6665,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         }
     }
 
-    // from V20220304
     [GeneratedCode("System.Xml", "4.8.4084.0")]
     [Serializable]
     [DebuggerStepThrough]
@@ -6953,7 +6733,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class CalculationTypeType {
@@ -6963,7 +6742,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         public ItemChoiceType3 ItemElementName { get; set; }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class ChannelType {
@@ -6999,7 +6777,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         public bool IsNew { get; set; }
     }
 
-    // from V20220304
     [GeneratedCode("System.Xml", "4.8.4084.0")]
     [Serializable]
     [DebuggerStepThrough]
@@ -7179,7 +6956,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         }
     }
 
-    // from V20230919
     [GeneratedCodeAttribute("System.Xml", "4.7.2612.0")]
     [SerializableAttribute()]
     [DebuggerStepThroughAttribute()]
@@ -7311,7 +7087,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class ClassifcationDataHeaderInfoType {
@@ -7337,7 +7112,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         public uint HeaderSize { get; set; }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class DayTimeConditionType {
@@ -7361,7 +7135,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         public bool Sunday { get; set; }
     }
 
-    // from V20230919
     [SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -7635,7 +7408,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class DeviceTypeType {
@@ -7647,7 +7419,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         public string Name { get; set; }
     }
 
-    // from V20230919
     [GeneratedCodeAttribute("System.Xml", "4.7.2612.0")]
     [SerializableAttribute()]
     [DebuggerStepThroughAttribute()]
@@ -7752,7 +7523,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         }
     }
 
-    // from V20220304
     [GeneratedCode("System.Xml", "4.8.4084.0")]
     [Serializable]
     [DebuggerStepThrough]
@@ -7804,7 +7574,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         }
     }
 
-    // from V20200825
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
@@ -7818,7 +7587,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         rising,
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class EmailOutputType {
@@ -7842,7 +7610,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         public EventTriggerType EventTrigger { get; set; }
     }
 
-    // from V20230919
     [SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -8028,7 +7795,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class LearningModeType {
@@ -8124,7 +7890,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class MaxDeviationType {
@@ -8232,7 +7997,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         }
     }
 
-    // from V20230919
     [GeneratedCodeAttribute("System.Xml", "4.7.2612.0")]
     [SerializableAttribute()]
     [DebuggerStepThroughAttribute()]
@@ -8410,7 +8174,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class ModuleType {
@@ -8434,7 +8197,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         public string Device { get; set; }
     }
 
-    // from V20200825
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
@@ -8495,7 +8257,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class OrderAnalysisConfigType {
@@ -8511,7 +8272,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         public string DigitalPulseChannel { get; set; }
     }
 
-    // from V20200825
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
@@ -8541,7 +8301,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         MainAlarm,
     }
 
-    // from V20200825
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
@@ -8564,7 +8323,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         immediate,
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class SaveSettings {
@@ -8576,7 +8334,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         public SaveSettingsType PreAlarm { get; set; }
     }
 
-    // from V20200825
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
@@ -8602,7 +8359,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         FIRMWARE_DEFAULTS_RESTORED,
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class TemplateTemplateMapType {
@@ -8618,7 +8374,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         public string VariableName { get; set; }
     }
 
-    // from V20221117
     [GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
     [SerializableAttribute()]
     [XmlTypeAttribute(Namespace = "http://vendor.example/2021/01/28/synergia/")]
@@ -8808,7 +8563,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class TimerMeasurementType {
@@ -8818,7 +8572,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         public System.DateTime StartDate { get; set; }
     }
 
-    // from V20200825
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
@@ -8844,7 +8597,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         calculation_type_signed_peak,
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class UnitGroupType {
@@ -8872,7 +8624,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         public string UnitType { get; set; }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class UnitType {
@@ -8902,7 +8653,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         public string UnitGroup { get; set; }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class UnitTypeType {
@@ -8930,7 +8680,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         public UnitTypeDetailsXmlType UnitTypeDetails { get; set; }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class UserGroupActionCatalogMapType {
@@ -8942,7 +8691,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         public bool Active { get; set; }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class UserGroupType {
@@ -8964,7 +8712,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         public string Name { get; set; }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class UserType {
@@ -8990,7 +8737,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         public string UserId { get; set; }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class ValidatorRangeType {
@@ -9000,7 +8746,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         public double UpperThreshold { get; set; }
     }
 
-    // from V20200825
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
@@ -9017,7 +8762,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         hamming,
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class AlarmMapDimensionType {
@@ -9027,7 +8771,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         public double Low { get; set; }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class AlarmTriggerType {
@@ -9035,7 +8778,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         public LimitType Limit { get; set; }
     }
 
-    // from V20200825
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
@@ -9055,7 +8797,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         preandmainalarm,
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class AveragesType {
@@ -9067,7 +8808,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         public double PreAlarm { get; set; }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class CalculatedCharacteristicValueType {
@@ -9076,7 +8816,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         public object Item { get; set; }
     }
 
-    // from V20220304
     [GeneratedCode("System.Xml", "4.8.4084.0")]
     [Serializable]
     [DebuggerStepThrough]
@@ -9129,7 +8868,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         }
     }
 
-    // from V20230919
     [GeneratedCodeAttribute("System.Xml", "4.7.2612.0")]
     [SerializableAttribute()]
     [DebuggerStepThroughAttribute()]
@@ -9229,7 +8967,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         }
     }
 
-    // from V20230919
     [SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -9455,7 +9192,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class DeviceTypeDetailsXmlType {
@@ -9465,7 +9201,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         public LimitsType Limits { get; set; }
     }
 
-    // from V20200825
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
@@ -9481,7 +9216,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         mainalarm,
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class EventTriggerType {
@@ -9491,7 +9225,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         public EventTriggerTypeEventType[] EventType { get; set; }
     }
 
-    // from V20230919
     [SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -9541,7 +9274,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         }
     }
 
-    // from V20230919
     [GeneratedCodeAttribute("System.Xml", "4.7.2612.0")]
     [SerializableAttribute()]
     [DebuggerStepThroughAttribute()]
@@ -9611,7 +9343,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         }
     }
 
-    // from V20230919
     [GeneratedCodeAttribute("System.Xml", "4.7.2612.0")]
     [SerializableAttribute()]
     [DebuggerStepThroughAttribute()]
@@ -9642,7 +9373,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         }
     }
 
-    // from V20230919
     [GeneratedCodeAttribute("System.Xml", "4.7.2612.0")]
     [SerializableAttribute()]
     [DebuggerStepThroughAttribute()]
@@ -9673,7 +9403,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         }
     }
 
-    // from V20200825
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/", IncludeInSchema=false)]
@@ -9747,7 +9476,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         WellhausenCounts,
     }
 
-    // from V20200825
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
@@ -9776,7 +9504,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         ja_JP,
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class MeasurementJobOutputType {
@@ -9792,7 +9519,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         public bool ClassificationData { get; set; }
     }
 
-    // from V20200825
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
@@ -9815,7 +9541,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         REAL,
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class ModuleDetailsXmlType {
@@ -9829,7 +9554,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         public bool StreamableSpecified { get; set; }
     }
 
-    // from V20220304
     [GeneratedCode("System.Xml", "4.8.4084.0")]
     [Serializable]
     [DebuggerStepThrough]
@@ -9865,7 +9589,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         }
     }
 
-    // from V20220304
     [GeneratedCode("System.Xml", "4.8.4084.0")]
     [Serializable]
     [DebuggerStepThrough]
@@ -9901,7 +9624,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class RepetitionType {
@@ -9911,7 +9633,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         public ItemChoiceType ItemElementName { get; set; }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class SaveSettingsType {
@@ -9921,7 +9642,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         public ItemChoiceType2 ItemElementName { get; set; }
     }
 
-    // from V20200825
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
@@ -9941,7 +9661,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         A_B_ENCODER,
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class StandardDeviationType {
@@ -9951,7 +9670,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         public double PreAlarm { get; set; }
     }
 
-    // from V20221117
     [GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
     [SerializableAttribute()]
     [XmlTypeAttribute(Namespace = "http://vendor.example/2021/01/28/synergia/")]
@@ -10057,7 +9775,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class TemplateTemplateMapDetailsXmlType {
@@ -10071,7 +9788,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         public uint TemplateVersion { get; set; }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class TimerOuputType {
@@ -10085,7 +9801,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         public bool MinimumAlarmLevelSpecified { get; set; }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class UnitDetailsXmlType {
@@ -10097,7 +9812,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         public UnitLocaleType[] Locale { get; set; }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class UnitGroupDetailsXmlType {
@@ -10107,7 +9821,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         public OriginType Origin { get; set; }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class UnitTypeDetailsXmlType {
@@ -10119,7 +9832,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         public string SIUnit { get; set; }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class AlarmFormulaType {
@@ -10129,7 +9841,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         public string PreAlarmFormula { get; set; }
     }
 
-    // from V20221117
     [GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
     [SerializableAttribute()]
     [XmlTypeAttribute(Namespace = "http://vendor.example/2021/01/28/synergia/")]
@@ -10173,7 +9884,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class CommunicationChannelSettingsType {
@@ -10181,7 +9891,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         public GarritixCloudSettingsType GarritixCloudSettings { get; set; }
     }
 
-    // from V20230919
     [SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -10231,7 +9940,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class ComponentTemplateType {
@@ -10241,7 +9949,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         public TemplateOutputType[] TemplateOutput { get; set; }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class DefaultValuesType {
@@ -10251,7 +9958,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         public int NoTriggerValidatorSamples { get; set; }
     }
 
-    // from V20200825
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
     [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://vendor.example/2021/01/28/synergia/")]
@@ -10274,7 +9980,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         EVENT_OIL_TEMPERATURE_GT_THETA_MAX_SHORT,
     }
 
-    // from V20220304
     [GeneratedCode("System.Xml", "4.8.4084.0")]
     [Serializable]
     [DebuggerStepThrough]
@@ -10491,7 +10196,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         }
     }
 
-    // from V20200825
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
@@ -10507,7 +10211,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         Item4_20mA,
     }
 
-    // from V20200825
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
@@ -10535,7 +10238,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         Item10V,
     }
 
-    // from V20200825
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/", IncludeInSchema=false)]
@@ -10552,7 +10254,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         SerialNumber,
     }
 
-    // from V20200825
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/", IncludeInSchema=false)]
@@ -10569,7 +10270,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         Time,
     }
 
-    // from V20230919
     [SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -10779,7 +10479,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class LedSettingsType {
@@ -10791,7 +10490,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         public bool EnableStatusLed { get; set; }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class LimitType {
@@ -10801,7 +10499,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         public ItemChoiceType4 ItemElementName { get; set; }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class LimitsType {
@@ -10817,7 +10514,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         public double MinimalDigitalInputVoltage { get; set; }
     }
 
-    // from V20230919
     [SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -10851,7 +10547,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         }
     }
 
-    // from V20200825
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
@@ -10883,7 +10578,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         PROLINK_DO4_AO4,
     }
 
-    // from V20230919
     [SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -10917,7 +10611,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class NumericFormulaType {
@@ -10925,7 +10618,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         public string Formula { get; set; }
     }
 
-    // from V20200825
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
@@ -10942,7 +10634,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         Uni,
     }
 
-    // from V20220304
     [GeneratedCode("System.Xml", "4.8.4084.0")]
     [Serializable]
     [DebuggerStepThrough]
@@ -11027,7 +10718,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         }
     }
 
-    // from V20200825
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
@@ -11043,7 +10733,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         Item4_20mA,
     }
 
-    // from V20200825
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
@@ -11055,7 +10744,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         Item0_10V,
     }
 
-    // from V20200825
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
@@ -11078,7 +10766,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         ProLink,
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class SecurityType {
@@ -11088,7 +10775,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         public string DataEncSecret { get; set; }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class SmartWebSettingsType {
@@ -11096,7 +10782,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         public uint AutomaticLogoutTime { get; set; }
     }
 
-    // from V20230919
     [SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -11213,7 +10898,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         }
     }
 
-    // from V20230919
     [SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -11247,7 +10931,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         }
     }
 
-    // from V20200825
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
@@ -11269,7 +10952,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         off_DC,
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class TemplateParameterMappingType {
@@ -11279,7 +10961,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         public string Id { get; set; }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class TemplateRepetitionType {
@@ -11290,7 +10971,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         public object Item { get; set; }
     }
 
-    // from V20230919
     [SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -11372,7 +11052,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class UnitIntegrationType {
@@ -11382,7 +11061,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         public string IntegratedUnit { get; set; }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class UnitLocaleType {
@@ -11392,7 +11070,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         public string DisplayName { get; set; }
     }
 
-    // from V20221117
     [GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
     [SerializableAttribute()]
     [XmlTypeAttribute(Namespace = "http://vendor.example/2021/01/28/synergia/")]
@@ -11448,7 +11125,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         }
     }
 
-    // from V20220304
     [GeneratedCode("System.Xml", "4.8.4084.0")]
     [Serializable]
     [DebuggerStepThrough]
@@ -11468,7 +11144,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         }
     }
 
-    // from V20220304
     [GeneratedCode("System.Xml", "4.8.4084.0")]
     [Serializable]
     [DebuggerStepThrough]
@@ -11504,7 +11179,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         }
     }
 
-    // from V20220304
     [GeneratedCode("System.Xml", "4.8.4084.0")]
     [Serializable]
     [DebuggerStepThrough]
@@ -11556,7 +11230,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         }
     }
 
-    // from V20200825
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
@@ -11582,7 +11255,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         ProLinkChannel,
     }
 
-    // from V20221117
     [GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
     [SerializableAttribute()]
     [XmlTypeAttribute(Namespace = "http://vendor.example/2021/01/28/synergia/")]
@@ -11604,7 +11276,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class ComponentTemplateConfigType {
@@ -11616,7 +11287,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         public MachineType Machine { get; set; }
     }
 
-    // from V20200825
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
@@ -11636,7 +11306,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         FLOAT32,
     }
 
-    // from V20220304
     [GeneratedCode("System.Xml", "4.8.4084.0")]
     [Serializable]
     [DebuggerStepThrough]
@@ -11656,7 +11325,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         }
     }
 
-    // from V20220304
     [GeneratedCode("System.Xml", "4.8.4084.0")]
     [Serializable]
     [DebuggerStepThrough]
@@ -11676,7 +11344,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class DigitalOutputChannelType {
@@ -11684,7 +11351,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         public OutputConfigDetailsXmlType DefaultOutputConfig { get; set; }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class GarritixCloudSettingsType {
@@ -11696,7 +11362,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         public GarritixCloudSettingsDefaultsType Defaults { get; set; }
     }
 
-    // from V20220304
     [GeneratedCode("System.Xml", "4.8.4084.0")]
     [Serializable]
     [DebuggerStepThrough]
@@ -11732,7 +11397,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         }
     }
 
-    // from V20220304
     [GeneratedCode("System.Xml", "4.8.4084.0")]
     [Serializable]
     [DebuggerStepThrough]
@@ -11848,7 +11512,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         }
     }
 
-    // from V20200825
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/", IncludeInSchema=false)]
@@ -11865,7 +11528,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         Minutes,
     }
 
-    // from V20220304
     [GeneratedCode("System.Xml", "4.8.4084.0")]
     [Serializable]
     [DebuggerStepThrough]
@@ -11901,7 +11563,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         }
     }
 
-    // from V20230919
     [SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -11919,7 +11580,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         }
     }
 
-    // from V20220304
     [GeneratedCode("System.Xml", "4.8.4084.0")]
     [Serializable]
     [DebuggerStepThrough]
@@ -11939,7 +11599,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         }
     }
 
-    // from V20220304
     [GeneratedCode("System.Xml", "4.8.4084.0")]
     [Serializable]
     [DebuggerStepThrough]
@@ -11959,7 +11618,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         }
     }
 
-    // from V20230919
     [SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -12089,7 +11747,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         }
     }
 
-    // from V20220304
     [GeneratedCode("System.Xml", "4.8.4084.0")]
     [Serializable]
     [DebuggerStepThrough]
@@ -12109,7 +11766,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class TemplateOutputType {
@@ -12123,7 +11779,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         public string ToPath { get; set; }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class TemplateRepetitionRangeType {
@@ -12133,7 +11788,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         public string To { get; set; }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class TemplateRepetitionValuesType {
@@ -12141,7 +11795,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         public string[] Value { get; set; }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class TrendCleanupHourType {
@@ -12149,7 +11802,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         public object Item { get; set; }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class TrendCleanupType {
@@ -12157,7 +11809,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         public object Item { get; set; }
     }
 
-    // from V20200825
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
@@ -12171,7 +11822,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         IIR,
     }
 
-    // from V20220304
     [GeneratedCode("System.Xml", "4.8.4084.0")]
     [Serializable]
     [DebuggerStepThrough]
@@ -12191,7 +11841,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         }
     }
 
-    // from V20221117
     [GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
     [SerializableAttribute()]
     [XmlTypeAttribute(Namespace = "http://vendor.example/2021/01/28/synergia/")]
@@ -12271,7 +11920,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         }
     }
 
-    // from V20200825
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
@@ -12291,7 +11939,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         DHCP_CLIENT_SEND_HOSTNAME,
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class GarritixCloudSettingsDefaultsType {
@@ -12301,7 +11948,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         public RepetitionType Repetition { get; set; }
     }
 
-    // from V20221117
     [GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
     [SerializableAttribute()]
     [XmlTypeAttribute(Namespace = "http://vendor.example/2021/01/28/synergia/")]
@@ -12441,7 +12087,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class GarritixCloudConnectorType {
@@ -12457,7 +12102,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         public bool Enabled { get; set; }
     }
 
-    // from V20221117
     [GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
     [SerializableAttribute()]
     [XmlTypeAttribute(Namespace = "http://vendor.example/2021/01/28/synergia/")]
@@ -12501,7 +12145,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         }
     }
 
-    // from V20200825
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
@@ -12641,7 +12284,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         TEXT_AREA,
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class CloudDataSpecificationType {
@@ -12649,7 +12291,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         public bool VibrationDataOnly { get; set; }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class MQTTDeviceType {
@@ -12657,7 +12298,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         public MQTTTopicsType Topics { get; set; }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class ProxyType {
@@ -12673,7 +12313,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         public string User { get; set; }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class ServerType {
@@ -12687,7 +12326,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         public bool SkipVerificationSpecified { get; set; }
     }
 
-    // from V20200825
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
@@ -12704,7 +12342,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         NTLM,
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class MQTTTopicsType {
@@ -12738,7 +12375,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         public string Will { get; set; }
     }
 
-    // from V20220304
     [Serializable()]
     [GeneratedCode("System.Xml", "4.8.4084.0")]
     [DebuggerStepThrough()]
@@ -12792,7 +12428,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class ChannelMonitorType {
@@ -12804,7 +12439,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         public TriggerValidatorCalculationType CalculationType { get; set; }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class ConditionGuardType {
@@ -12883,7 +12517,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class EmailConnectorType {
@@ -12901,7 +12534,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         public uint MaxNumberOfAttachments { get; set; }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class EthernetType {
@@ -13018,7 +12650,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class HourMeterType {
@@ -13030,7 +12661,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         public bool NoAlarm { get; set; }
     }
 
-    // from V20250623
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class ISO10816Type {
@@ -13038,7 +12668,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         public double Speed { get; set; }
     }
 
-    // from V20200825
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/", IncludeInSchema=false)]
@@ -13061,7 +12690,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         Weeks,
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class LddDimensionType {
@@ -13077,7 +12705,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         public string Unit { get; set; }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class LoadDurationDistributionType {
@@ -13091,7 +12718,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         public TimeRangeType TimeRange { get; set; }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class MQTTConnectorType {
@@ -13103,7 +12729,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         public ServerType Server { get; set; }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class MachineStructureReadType {
@@ -13115,7 +12740,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         public StructureType[] Structure { get; set; }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class MachineStructureSearchCriteriaType {
@@ -13125,7 +12749,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         public MachineBearingCacheMapSearchCriteriaType[] MachineBearingCacheMap { get; set; }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class MitsubishiDeviceType {
@@ -13149,7 +12772,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         public string VersionRegister { get; set; }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class ModuleConnectionType {
@@ -13157,7 +12779,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         public object Item { get; set; }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class ModuleTCPConnectionType {
@@ -13167,7 +12788,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         public ushort Port { get; set; }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class OPCUAConnectorType {
@@ -13179,7 +12799,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         public OPCUAEncryptionType Encryption { get; set; }
     }
 
-    // from V20200825
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
@@ -13193,7 +12812,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         Basic256Sha256,
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class OPCUAType {
@@ -13201,7 +12819,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         public OPCUATypeDataType DataType { get; set; }
     }
 
-    // from V20200825
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
     [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://vendor.example/2021/01/28/synergia/")]
@@ -13215,7 +12832,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         INTEGER,
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class OffsetType {
@@ -13223,7 +12839,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         public bool RemoveOffset { get; set; }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class OilChangeType {
@@ -13239,7 +12854,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         public uint OverlapHours { get; set; }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class OilLifeTimeEstimateType {
@@ -13255,7 +12869,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         public uint RuntimeCorrection { get; set; }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class OilTemperatureMonitorType {
@@ -13269,7 +12882,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         public int Delay { get; set; }
     }
 
-    // from V20200825
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
@@ -13283,7 +12895,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         PERCENT,
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class OilTemperatureOverrunType {
@@ -13293,7 +12904,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         public string OilType { get; set; }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class OilThetaEquivalentType {
@@ -13301,7 +12911,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         public string OilType { get; set; }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class OilTotalUsageTimeType {
@@ -13311,7 +12920,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         public uint RuntimeCorrection { get; set; }
     }
 
-    // from V20200825
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
@@ -13325,13 +12933,11 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         UDP,
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class RS485Type {
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class RainflowCountType {
@@ -13355,7 +12961,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         public string Unit { get; set; }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class RmsBandsType {
@@ -13365,7 +12970,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         public double TopFrequency { get; set; }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class SMTPType {
@@ -13379,7 +12983,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         public string Sender { get; set; }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class SpectralRmsType {
@@ -13387,7 +12990,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         public RmsBandsType[] RmsBands { get; set; }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class TemplateSearchCriteriaType {
@@ -13397,7 +12999,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         public bool ActiveOnlySpecified { get; set; }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class TemplateTemplateMapSearchCriteriaType {
@@ -13407,7 +13008,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         public bool ActiveOnlySpecified { get; set; }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class TemplatesReadType {
@@ -13417,7 +13017,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         public TemplateTemplateMapType[] TemplateTemplateMap { get; set; }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class TemplatesSearchCriteriaType {
@@ -13427,7 +13026,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         public TemplateTemplateMapSearchCriteriaType[] TemplateTemplateMap { get; set; }
     }
 
-    // from V20200825
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
@@ -13501,7 +13099,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         MQTT_SERVER_CONNECTION,
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class TimeRangeType {
@@ -13511,7 +13108,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         public System.DateTime To { get; set; }
     }
 
-    // from V20200825
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
@@ -13528,7 +13124,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         SSL,
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class TorqueCorrectionType {
@@ -13536,7 +13131,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         public LddDimensionType TorqueChannel { get; set; }
     }
 
-    // from V20200825
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
@@ -13550,7 +13144,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         ASCII,
     }
 
-    // from V20200825
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
@@ -13564,7 +13157,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         resilient,
     }
 
-    // from V20200825
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
@@ -13588,7 +13180,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         Group4,
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class VDI3836Type {
@@ -13602,7 +13193,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         public VDI3836MachineGroupType VDI3836MachineGroup { get; set; }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class WellhausenCountsType {

@@ -5,7 +5,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20220304 {
     using System.Diagnostics;
     using System.Xml.Serialization;
 
-    // from V20230919
     /// <summary>
     /// Common part of every request body: the caller's user id, user name and time dependent
     /// password, and the device the request is meant for.
@@ -33,7 +32,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20220304 {
         }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2022/03/04/synergia/")]
     public partial class BaseTemplateConfigType : object, System.ComponentModel.INotifyPropertyChanged {
@@ -51,7 +49,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20220304 {
         public MachineType Machine { get; set; }
     }
 
-    // from V20210128
         [System.Serializable]
         [System.CodeDom.Compiler.GeneratedCode("System.Xml", "4.8.4084.0")]
         [System.Diagnostics.DebuggerStepThrough]
@@ -112,7 +109,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20220304 {
                 }
         }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2022/03/04/synergia/")]
     public partial class CharacteristicValueConfigCharacteristicValueConfigMapType {
@@ -193,7 +189,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20220304 {
         }
     }
 
-    // from V20200825
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
     [System.SerializableAttribute()]
@@ -242,7 +237,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20220304 {
         }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2022/03/04/synergia/")]
     public partial class CharacteristicValueConfigMeasurementConfigMapType {
@@ -349,7 +343,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20220304 {
         }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2022/03/04/synergia/")]
     public partial class CharacteristicValueConfigType {
@@ -397,7 +390,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20220304 {
         public string AlarmMapSecondDimension { get; set; }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2022/03/04/synergia/")]
     public partial class ClassificationDataType {
@@ -423,7 +415,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20220304 {
         public byte[] Data { get; set; }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2022/03/04/synergia/")]
     public partial class DigitalOutputChannelType {
@@ -431,7 +422,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20220304 {
         public OutputConfigDetailsXmlType DefaultOutputConfig { get; set; }
     }
 
-    // from V20210128
         [System.Serializable]
         [System.CodeDom.Compiler.GeneratedCode("System.Xml", "4.8.4084.0")]
         [System.Diagnostics.DebuggerStepThrough]
@@ -481,7 +471,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20220304 {
                 }
         }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2022/03/04/synergia/")]
     public partial class ExternalDeviceType {
@@ -511,7 +500,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20220304 {
         public string Name { get; set; }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2022/03/04/synergia/")]
     public partial class ExternalOutputType {
@@ -545,7 +533,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20220304 {
         public string Name { get; set; }
     }
 
-    // from V20210128
         [System.Serializable]
         [System.CodeDom.Compiler.GeneratedCode("System.Xml", "4.8.4084.0")]
         [System.Diagnostics.DebuggerStepThrough]
@@ -595,7 +582,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20220304 {
                 }
         }
 
-    // from V20230919
     [GeneratedCodeAttribute("System.Xml", "4.7.2612.0")]
     [SerializableAttribute()]
     [DebuggerStepThroughAttribute()]
@@ -777,7 +763,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20220304 {
         }
     }
 
-    // from V20210128
         [System.Serializable]
         [System.CodeDom.Compiler.GeneratedCode("System.Xml", "4.8.4084.0")]
         [System.Diagnostics.DebuggerStepThrough]
@@ -860,7 +845,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20220304 {
                 }
         }
 
-    // from V20230919
     [GeneratedCodeAttribute("System.Xml", "4.7.2612.0")]
     [SerializableAttribute()]
     [DebuggerStepThroughAttribute()]
@@ -1076,7 +1060,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20220304 {
         }
     }
 
-    // from V20210128
         [System.Serializable]
         [System.CodeDom.Compiler.GeneratedCode("System.Xml", "4.8.4084.0")]
         [System.Diagnostics.DebuggerStepThrough]
@@ -1216,7 +1199,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20220304 {
         }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2022/03/04/synergia/")]
     public partial class JobConfigTriggerMapType {
@@ -1228,7 +1210,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20220304 {
         public string Trigger { get; set; }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2022/03/04/synergia/")]
     public partial class JobConfigType {
@@ -1260,7 +1241,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20220304 {
         public string ParentCharacteristicValue { get; set; }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2022/03/04/synergia/")]
     public partial class JobConfigValidatorMapType {
@@ -1272,7 +1252,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20220304 {
         public string Validator { get; set; }
     }
 
-    // from V20250623
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
     [System.SerializableAttribute()]
@@ -1345,13 +1324,11 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20220304 {
         }
     }
 
-    // from V20250623
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2022/03/04/synergia/")]
     public partial class LiveOutputValueDataType {
     }
 
-    // from V20250623
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2022/03/04/synergia/")]
     public partial class LiveViewDataType {
@@ -1425,7 +1402,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20220304 {
         }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2022/03/04/synergia/")]
     public partial class LogicalInputChannelType {
@@ -1463,7 +1439,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20220304 {
         public string DisplayUnit { get; set; }
     }
 
-    // from V20210128
         [System.Serializable]
         [System.CodeDom.Compiler.GeneratedCode("System.Xml", "4.8.4084.0")]
         [System.Diagnostics.DebuggerStepThrough]
@@ -1513,7 +1488,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20220304 {
                 }
         }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2022/03/04/synergia/")]
     public partial class LogicalInputChannelTypeType {
@@ -1541,7 +1515,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20220304 {
         public bool ReadOnly { get; set; }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2022/03/04/synergia/")]
     public partial class MachineBearingCacheMapSearchCriteriaType {
@@ -1551,13 +1524,11 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20220304 {
         public bool ActiveOnlySpecified { get; set; }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2022/03/04/synergia/")]
     public partial class MachineBearingCacheMapSortOrderType {
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2022/03/04/synergia/")]
     public partial class MachineBearingCacheMapType {
@@ -1569,7 +1540,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20220304 {
         public string Machine { get; set; }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2022/03/04/synergia/")]
     public partial class MachineSearchCriteriaType {
@@ -1579,13 +1549,11 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20220304 {
         public bool ActiveOnlySpecified { get; set; }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2022/03/04/synergia/")]
     public partial class MachineSortOrderType {
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2022/03/04/synergia/")]
     public partial class MachineType {
@@ -1689,7 +1657,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20220304 {
         }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2022/03/04/synergia/")]
     public partial class MeasurementConfigType {
@@ -1788,7 +1755,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20220304 {
         }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2022/03/04/synergia/")]
     public partial class MeasuringPointType {
@@ -1814,7 +1780,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20220304 {
         public string Name { get; set; }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2022/03/04/synergia/")]
     public partial class OutputConfigDetailsXmlType {
@@ -2074,7 +2039,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20220304 {
         }
     }
 
-    // from V20210128
         [System.Serializable]
         [System.CodeDom.Compiler.GeneratedCode("System.Xml", "4.8.4084.0")]
         [System.Diagnostics.DebuggerStepThrough]
@@ -2113,7 +2077,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20220304 {
                 }
         }
 
-    // from V20230919
     [GeneratedCodeAttribute("System.Xml", "4.7.2612.0")]
     [SerializableAttribute()]
     [DebuggerStepThroughAttribute()]
@@ -2268,7 +2231,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20220304 {
         }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2022/03/04/synergia/")]
     public enum SortOrderType {
@@ -2276,7 +2238,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20220304 {
         Descending,
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2022/03/04/synergia/")]
     public partial class StructureSearchCriteriaType {
@@ -2286,13 +2247,11 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20220304 {
         public bool ActiveOnlySpecified { get; set; }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2022/03/04/synergia/")]
     public partial class StructureSortOrderType {
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2022/03/04/synergia/")]
     public partial class StructureType {
@@ -2324,7 +2283,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20220304 {
         public bool ReadOnly { get; set; }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2022/03/04/synergia/")]
     public partial class TemplateCharacteristicValueConfigMapType {
@@ -2421,7 +2379,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20220304 {
         }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2022/03/04/synergia/")]
     public partial class TriggerType {
@@ -2529,7 +2486,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20220304 {
         }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2022/03/04/synergia/")]
     public partial class ValidatorType {
@@ -2561,145 +2517,121 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20220304 {
         public uint ValidatorType1 { get; set; }
     }
 
-    // from V20250623
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2022/03/04/synergia/")]
     public partial class addLicenses {
     }
 
-    // from V20250623
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2022/03/04/synergia/")]
     public partial class authenticate {
     }
 
-    // from V20250623
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2022/03/04/synergia/")]
     public partial class authenticateResponse {
     }
 
-    // from V20250623
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2022/03/04/synergia/")]
     public partial class changeDeviceName {
     }
 
-    // from V20250623
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2022/03/04/synergia/")]
     public partial class changeDeviceNameResponse {
     }
 
-    // from V20250623
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2022/03/04/synergia/")]
     public partial class changeDeviceSecurity {
     }
 
-    // from V20250623
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2022/03/04/synergia/")]
     public partial class changeDeviceSecurityResponse {
     }
 
-    // from V20250623
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2022/03/04/synergia/")]
     public partial class changeDeviceSettings {
     }
 
-    // from V20250623
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2022/03/04/synergia/")]
     public partial class changeDeviceSettingsResponse {
     }
 
-    // from V20250623
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2022/03/04/synergia/")]
     public partial class changeModuleParameterRequest {
     }
 
-    // from V20250623
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2022/03/04/synergia/")]
     public partial class changeModuleParameterResponse {
     }
 
-    // from V20250623
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2022/03/04/synergia/")]
     public partial class changePassword {
     }
 
-    // from V20250623
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2022/03/04/synergia/")]
     public partial class changePasswordResponse {
     }
 
-    // from V20250623
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2022/03/04/synergia/")]
     public partial class changeSmartWebSettings {
     }
 
-    // from V20250623
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2022/03/04/synergia/")]
     public partial class changeSmartWebSettingsResponse {
     }
 
-    // from V20250623
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2022/03/04/synergia/")]
     public partial class commitOilChangeRequest {
     }
 
-    // from V20250623
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2022/03/04/synergia/")]
     public partial class commitOilChangeResponse {
     }
 
-    // from V20250623
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2022/03/04/synergia/")]
     public partial class deleteData {
     }
 
-    // from V20250623
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2022/03/04/synergia/")]
     public partial class deleteDataResponse {
     }
 
-    // from V20250623
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2022/03/04/synergia/")]
     public partial class deleteLicenses {
     }
 
-    // from V20250623
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2022/03/04/synergia/")]
     public partial class deleteModuleRequest {
     }
 
-    // from V20250623
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2022/03/04/synergia/")]
     public partial class deleteModuleResponse {
     }
 
-    // from V20250623
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2022/03/04/synergia/")]
     public partial class deleteUnusedBearingsRequest {
     }
 
-    // from V20250623
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2022/03/04/synergia/")]
     public partial class deleteUnusedBearingsResponse {
@@ -2741,19 +2673,16 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20220304 {
         }
     }
 
-    // from V20250623
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2022/03/04/synergia/")]
     public partial class fileUploadRequest {
     }
 
-    // from V20250623
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2022/03/04/synergia/")]
     public partial class fileUploadResponse {
     }
 
-    // from V20230919
     public partial class interruptMeasurementRequest : BaseRequest {
         [System.Xml.Serialization.XmlElementAttribute(Order=100)]
         public bool InterruptMeasurement { get; set; }
@@ -2763,24 +2692,20 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20220304 {
         public bool PeriodSpecified { get; set; }
     }
 
-    // from V20230919
     public partial class interruptMeasurementResponse {
         public bool Success { get; set; }
     }
 
-    // from V20250623
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2022/03/04/synergia/")]
     public partial class licensesResponse {
     }
 
-    // from V20250623
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2022/03/04/synergia/")]
     public partial class liveCharacteristicValue {
     }
 
-    // from V20230919
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ServiceModel.MessageContractAttribute(IsWrapped=false)]
     public partial class liveCharacteristicValueRequest {
@@ -2796,7 +2721,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20220304 {
         }
     }
 
-    // from V20230919
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ServiceModel.MessageContractAttribute(IsWrapped=false)]
     public partial class liveCharacteristicValueResponse {
@@ -2813,13 +2737,11 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20220304 {
         }
     }
 
-    // from V20250623
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2022/03/04/synergia/")]
     public partial class liveOutputValue {
     }
 
-    // from V20230919
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ServiceModel.MessageContractAttribute(IsWrapped=false)]
     public partial class liveOutputValueRequest {
@@ -2835,7 +2757,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20220304 {
         }
     }
 
-    // from V20230919
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ServiceModel.MessageContractAttribute(IsWrapped=false)]
     public partial class liveOutputValueResponse {
@@ -2852,13 +2773,11 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20220304 {
         }
     }
 
-    // from V20250623
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2022/03/04/synergia/")]
     public partial class liveViewData {
     }
 
-    // from V20230919
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ServiceModel.MessageContractAttribute(IsWrapped=false)]
     public partial class liveViewDataRequest {
@@ -2874,7 +2793,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20220304 {
         }
     }
 
-    // from V20230919
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ServiceModel.MessageContractAttribute(IsWrapped=false)]
     public partial class liveViewDataResponse {
@@ -2891,28 +2809,23 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20220304 {
         }
     }
 
-    // from V20230919
     public partial class loadAlarmDataRequest : BaseRequest {
     }
 
-    // from V20230919
     public partial class loadAlarmDataResponse {
         public AlarmDataType[] AlarmData { get; set; }
     }
 
-    // from V20250623
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2022/03/04/synergia/")]
     public partial class loadAlarmValuesRequest {
     }
 
-    // from V20250623
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2022/03/04/synergia/")]
     public partial class loadAlarmValuesResponse {
     }
 
-    // from V20230919
     public partial class loadBearingCacheRequest : BaseRequest {
         [System.Xml.Serialization.XmlElementAttribute(Order=100)]
         public BearingCacheSearchCriteriaType[] BearingCacheSearchCriteria { get; set; }
@@ -2926,22 +2839,18 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20220304 {
         public bool PageSizeSpecified { get; set; }
     }
 
-    // from V20230919
     public partial class loadBearingCacheResponse {
         public long TotalNumberOfItems { get; set; }
         public BearingCacheType[] BearingCache { get; set; }
     }
 
-    // from V20230919
     public partial class loadBearingManufacturerRequest : BaseRequest {
     }
 
-    // from V20230919
     public partial class loadBearingManufacturerResponse {
         public BearingManufacturerType[] BearingManufacturer { get; set; }
     }
 
-    // from V20230919
     public partial class loadCharacteristicValueDataMeasurementDataMapRequest : BaseRequest {
         [System.Xml.Serialization.XmlElementAttribute(Order=100)]
         public CharacteristicValueDataMeasurementDataMapSearchCriteriaType[] CharacteristicValueDataMeasurementDataMapSearchCriteria { get; set; }
@@ -2955,13 +2864,11 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20220304 {
         public bool PageSizeSpecified { get; set; }
     }
 
-    // from V20230919
     public partial class loadCharacteristicValueDataMeasurementDataMapResponse {
         public long TotalNumberOfItems { get; set; }
         public CharacteristicValueDataMeasurementDataMapType[] CharacteristicValueDataMeasurementDataMap { get; set; }
     }
 
-    // from V20230919
     public partial class loadCharacteristicValueDataRequest : BaseRequest {
         [System.Xml.Serialization.XmlElementAttribute(Order=100)]
         public CharacteristicValueDataSearchCriteriaType[] CharacteristicValueDataSearchCriteria { get; set; }
@@ -2975,13 +2882,11 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20220304 {
         public bool PageSizeSpecified { get; set; }
     }
 
-    // from V20230919
     public partial class loadCharacteristicValueDataResponse {
         public long TotalNumberOfItems { get; set; }
         public CharacteristicValueDataType[] CharacteristicValueData { get; set; }
     }
 
-    // from V20230919
     public partial class loadClassificationDataRequest : BaseRequest {
         [System.Xml.Serialization.XmlElementAttribute(Order=100)]
         public ClassificationDataSearchCriteriaType[] ClassificationDataSearchCriteria { get; set; }
@@ -2995,19 +2900,16 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20220304 {
         public bool PageSizeSpecified { get; set; }
     }
 
-    // from V20230919
     public partial class loadClassificationDataResponse {
         public long TotalNumberOfItems { get; set; }
         public ClassificationDataType[] ClassificationData { get; set; }
     }
 
-    // from V20250623
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2022/03/04/synergia/")]
     public partial class loadClassificationMatricesRequest {
     }
 
-    // from V20230919
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ServiceModel.MessageContractAttribute(IsWrapped=false)]
     public partial class loadClassificationMatricesRequest1 {
@@ -3023,7 +2925,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20220304 {
         }
     }
 
-    // from V20230919
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ServiceModel.MessageContractAttribute(IsWrapped=false)]
     public partial class loadClassificationMatricesResponse {
@@ -3040,29 +2941,24 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20220304 {
         }
     }
 
-    // from V20230919
     public partial class loadConfigurationRequest : BaseRequest {
         [System.Xml.Serialization.XmlElementAttribute(Order=100)]
         public loadConfigurationRequestSearchCriteria SearchCriteria { get; set; }
     }
 
-    // from V20230919
     public partial class loadConfigurationResponse {
         public ConfigurationReadType Configuration { get; set; }
     }
 
-    // from V20230919
     public partial class loadFeaturesRequest : BaseRequest {
         [System.Xml.Serialization.XmlElementAttribute(Order=100)]
         public loadFeaturesRequestSearchCriteria SearchCriteria { get; set; }
     }
 
-    // from V20230919
     public partial class loadFeaturesResponse {
         public FeaturesReadType Features { get; set; }
     }
 
-    // from V20230919
     public partial class loadJobDataRequest : BaseRequest {
         [System.Xml.Serialization.XmlElementAttribute(Order=100)]
         public JobDataSearchCriteriaType[] JobDataSearchCriteria { get; set; }
@@ -3076,13 +2972,11 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20220304 {
         public bool PageSizeSpecified { get; set; }
     }
 
-    // from V20230919
     public partial class loadJobDataResponse {
         public long TotalNumberOfItems { get; set; }
         public JobDataType[] JobData { get; set; }
     }
 
-    // from V20230919
     public partial class loadLogBookRequest : BaseRequest {
         [System.Xml.Serialization.XmlElementAttribute(Order=100)]
         public LogBookSearchCriteriaType[] LogBookSearchCriteria { get; set; }
@@ -3096,13 +2990,11 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20220304 {
         public bool PageSizeSpecified { get; set; }
     }
 
-    // from V20230919
     public partial class loadLogBookResponse {
         public long TotalNumberOfItems { get; set; }
         public LogBookType[] LogBook { get; set; }
     }
 
-    // from V20250623
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.0.30319.33440")]
     [System.SerializableAttribute()]
@@ -3147,13 +3039,11 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20220304 {
         }
     }
 
-    // from V20250623
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2022/03/04/synergia/")]
     public partial class loadMachineStructureResponse {
     }
 
-    // from V20230919
     public partial class loadMeasurementDataRequest : BaseRequest {
         [System.Xml.Serialization.XmlElementAttribute(Order=100)]
         public MeasurementDataSearchCriteriaType[] MeasurementDataSearchCriteria { get; set; }
@@ -3167,48 +3057,40 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20220304 {
         public bool PageSizeSpecified { get; set; }
     }
 
-    // from V20230919
     public partial class loadMeasurementDataResponse {
         public long TotalNumberOfItems { get; set; }
         public MeasurementDataType[] MeasurementData { get; set; }
     }
 
-    // from V20250623
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2022/03/04/synergia/")]
     public partial class loadSignalRequest {
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2022/03/04/synergia/")]
     public partial class loadSignalResponse {
     }
 
-    // from V20230919
     public partial class loadTemplatesRequest : BaseRequest {
         [System.Xml.Serialization.XmlElementAttribute(Order=100)]
         public loadTemplatesRequestSearchCriteria SearchCriteria { get; set; }
     }
 
-    // from V20230919
     public partial class loadTemplatesResponse {
         public TemplatesWriteType Templates { get; set; }
     }
 
-    // from V20250623
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2022/03/04/synergia/")]
     public partial class loadTimeSignalRequest {
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2022/03/04/synergia/")]
     public partial class loadTimeSignalResponse {
     }
 
-    // from V20230919
     public partial class loadTrendDataRequest : BaseRequest {
         [System.Xml.Serialization.XmlElementAttribute(Order=100)]
         public TrendDataSearchCriteriaType[] TrendDataSearchCriteria { get; set; }
@@ -3222,40 +3104,33 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20220304 {
         public bool PageSizeSpecified { get; set; }
     }
 
-    // from V20230919
     public partial class loadTrendDataResponse {
         public long TotalNumberOfItems { get; set; }
         public TrendDataType[] TrendData { get; set; }
     }
 
-    // from V20250623
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2022/03/04/synergia/")]
     public partial class loadTrendRequest {
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2022/03/04/synergia/")]
     public partial class loadTrendResponse {
     }
 
-    // from V20230919
     public partial class loadUnitsRequest : BaseRequest {
     }
 
-    // from V20230919
     public partial class loadUnitsResponse {
         public UnitsReadType Units { get; set; }
     }
 
-    // from V20250623
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2022/03/04/synergia/")]
     public partial class loadUserList {
     }
 
-    // from V20230919
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ServiceModel.MessageContractAttribute(IsWrapped=false)]
     public partial class loadUserListRequest {
@@ -3271,7 +3146,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20220304 {
         }
     }
 
-    // from V20230919
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ServiceModel.MessageContractAttribute(IsWrapped=false)]
     public partial class loadUserListResponse {
@@ -3288,31 +3162,25 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20220304 {
         }
     }
 
-    // from V20230919
     public partial class loadUsersRequest : BaseRequest {
     }
 
-    // from V20230919
     public partial class loadUsersResponse {
         public UsersReadType Users { get; set; }
     }
 
-    // from V20230919
     public partial class loadVersionInfoRequest : BaseRequest {
     }
 
-    // from V20230919
     public partial class loadVersionInfoResponse {
         public VersionInfoType[] VersionInfo { get; set; }
     }
 
-    // from V20250623
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2022/03/04/synergia/")]
     public partial class moduleIdentifyRequest {
     }
 
-    // from V20230919
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ServiceModel.MessageContractAttribute(IsWrapped=false)]
     public partial class moduleIdentifyRequest1 {
@@ -3328,7 +3196,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20220304 {
         }
     }
 
-    // from V20230919
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ServiceModel.MessageContractAttribute(IsWrapped=false)]
     public partial class moduleIdentifyResponse {
@@ -3345,82 +3212,68 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20220304 {
         }
     }
 
-    // from V20250623
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2022/03/04/synergia/")]
     public partial class resetAlarmStatusRequest {
     }
 
-    // from V20250623
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2022/03/04/synergia/")]
     public partial class resetAlarmStatusResponse {
     }
 
-    // from V20230919
     public partial class resetDeviceRequest : BaseRequest {
         [System.Xml.Serialization.XmlElementAttribute(Order=100)]
         public ResetModeType Mode { get; set; }
     }
 
-    // from V20230919
     public partial class resetDeviceResponse {
         public bool Success { get; set; }
     }
 
-    // from V20250623
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2022/03/04/synergia/")]
     public partial class resetHourMeterRequest {
     }
 
-    // from V20250623
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2022/03/04/synergia/")]
     public partial class resetHourMeterResponse {
     }
 
-    // from V20250623
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2022/03/04/synergia/")]
     public partial class showLicenses {
     }
 
-    // from V20250623
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2022/03/04/synergia/")]
     public partial class startLearningModeRequest {
     }
 
-    // from V20250623
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2022/03/04/synergia/")]
     public partial class startLearningModeResponse {
     }
 
-    // from V20230919
     public partial class storeBearingCacheRequest : BaseRequest {
         [System.Xml.Serialization.XmlElementAttribute(Order=100)]
         public BearingCacheType[] BearingCache { get; set; }
     }
 
-    // from V20230919
     public partial class storeBearingCacheResponse {
         public bool success { get; set; }
     }
 
-    // from V20230919
     public partial class storeBearingManufacturerRequest : BaseRequest {
         [System.Xml.Serialization.XmlElementAttribute(Order=100)]
         public BearingManufacturerType[] BearingManufacturer { get; set; }
     }
 
-    // from V20230919
     public partial class storeBearingManufacturerResponse {
         public bool success { get; set; }
     }
 
-    // from V20230919
     public partial class storeConfigurationRequest : BaseRequest {
         [System.Xml.Serialization.XmlElementAttribute(Order=100)]
         public ConfigurationWriteType Configuration { get; set; }
@@ -3430,36 +3283,30 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20220304 {
         public ItemChoiceType5 ItemElementName { get; set; }
     }
 
-    // from V20230919
     public partial class storeConfigurationResponse {
         public bool success { get; set; }
     }
 
-    // from V20250623
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2022/03/04/synergia/")]
     public partial class storeLogBookRequest {
     }
 
-    // from V20250623
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2022/03/04/synergia/")]
     public partial class storeLogBookResponse {
     }
 
-    // from V20250623
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2022/03/04/synergia/")]
     public partial class storeTemplatesRequest {
     }
 
-    // from V20250623
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2022/03/04/synergia/")]
     public partial class storeTemplatesResponse {
     }
 
-    // from V20250623
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.0.30319.33440")]
     [System.SerializableAttribute()]
@@ -3521,63 +3368,52 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20220304 {
         }
     }
 
-    // from V20250623
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2022/03/04/synergia/")]
     public partial class storeUsersResponse {
     }
 
-    // from V20230919
     public partial class systemInfo : BaseRequest {
     }
 
-    // from V20230919
     public partial class systemInfoResponse {
         public SystemInfoType SystemInfo { get; set; }
     }
 
-    // from V20230919
     public partial class systemTime : BaseRequest {
         [System.Xml.Serialization.XmlElementAttribute(Order=100)]
         public System.DateTime Item { get; set; }
     }
 
-    // from V20230919
     public partial class systemTimeResponse {
         public System.DateTime SystemTime { get; set; }
     }
 
-    // from V20250623
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2022/03/04/synergia/")]
     public partial class testExternalDeviceConnectionRequest {
     }
 
-    // from V20250623
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2022/03/04/synergia/")]
     public partial class testExternalDeviceConnectionResponse {
     }
 
-    // from V20250623
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2022/03/04/synergia/")]
     public partial class testOutputRequest {
     }
 
-    // from V20250623
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2022/03/04/synergia/")]
     public partial class testOutputResponse {
     }
 
-    // from V20250623
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2022/03/04/synergia/")]
     public partial class timeZoneInfoRequest {
     }
 
-    // from V20230919
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ServiceModel.MessageContractAttribute(IsWrapped=false)]
     public partial class timeZoneInfoRequest1 {
@@ -3593,7 +3429,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20220304 {
         }
     }
 
-    // from V20230919
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ServiceModel.MessageContractAttribute(IsWrapped=false)]
     public partial class timeZoneInfoResponse {
@@ -3610,19 +3445,16 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20220304 {
         }
     }
 
-    // from V20250623
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2022/03/04/synergia/")]
     public partial class unitConvertRequest {
     }
 
-    // from V20250623
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2022/03/04/synergia/")]
     public partial class unitConvertResponse {
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2022/03/04/synergia/")]
     public partial class AlarmConfigDetailsXmlType {
@@ -3648,7 +3480,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20220304 {
         public LearningModeType LearningMode { get; set; }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2022/03/04/synergia/")]
     public partial class AnalogAlarmOutputType {
@@ -3659,7 +3490,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20220304 {
         public AnalogOutputTypeType OutputType { get; set; }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2022/03/04/synergia/")]
     public partial class BearingCacheType {
@@ -3725,7 +3555,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20220304 {
         }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2022/03/04/synergia/")]
     public partial class CharacteristicValueConfigDetailsXmlType {
@@ -3787,7 +3616,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20220304 {
         }
     }
 
-    // from V20230919
     [GeneratedCodeAttribute("System.Xml", "4.7.2612.0")]
     [SerializableAttribute()]
     [DebuggerStepThroughAttribute()]
@@ -3935,7 +3763,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20220304 {
         }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2022/03/04/synergia/")]
     public partial class ClassificationDataDetailsXmlType {
@@ -3943,7 +3770,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20220304 {
         public ClassifcationDataHeaderInfoType HeaderInfo { get; set; }
     }
 
-    // from V20230919
     [Serializable]
     [GeneratedCode("System.Xml", "4.7.2612.0")]
     [DebuggerStepThrough]
@@ -4217,7 +4043,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20220304 {
         }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2022/03/04/synergia/")]
     public partial class ExternalDeviceDetailsXmlType {
@@ -4225,7 +4050,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20220304 {
         public object Item { get; set; }
     }
 
-    // from V20230919
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -4282,7 +4106,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20220304 {
         }
     }
 
-    // from V20230919
     public partial class ExternalOutputDetailsXmlType {
         [System.Xml.Serialization.XmlElementAttribute("MitsubishiOutput", typeof(MitsubishiOutputType), Order=100)]
         [System.Xml.Serialization.XmlElementAttribute("EmailOutput", typeof(EmailOutputType), Order=100)]
@@ -4292,7 +4115,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20220304 {
         public object Item { get; set; }
     }
 
-    // from V20230919
     [GeneratedCodeAttribute("System.Xml", "4.7.2612.0")]
     [SerializableAttribute()]
     [DebuggerStepThroughAttribute()]
@@ -4422,7 +4244,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20220304 {
         }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2022/03/04/synergia/")]
     public partial class FeaturesReadType {
@@ -4466,7 +4287,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20220304 {
         }
     }
 
-    // from V20230919
     [GeneratedCodeAttribute("System.Xml", "4.7.2612.0")]
     [SerializableAttribute()]
     [DebuggerStepThroughAttribute()]
@@ -4576,7 +4396,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20220304 {
         }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2022/03/04/synergia/")]
     public partial class JobConfigDetailsXmlType {
@@ -4698,7 +4517,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20220304 {
         }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2022/03/04/synergia/")]
     public partial class MachineDetailsXmlType {
@@ -4706,13 +4524,11 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20220304 {
         public string Parameters { get; set; }
     }
 
-    // from V20250623
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2022/03/04/synergia/")]
     public partial class MachineStructureSortOrderType {
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2022/03/04/synergia/")]
     public partial class MeasurementConfigDetailsXmlType {
@@ -4860,7 +4676,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20220304 {
         }
     }
 
-    // from V20230919
     [GeneratedCodeAttribute("System.Xml", "4.7.2612.0")]
     [SerializableAttribute()]
     [DebuggerStepThroughAttribute()]
@@ -4891,7 +4706,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20220304 {
         }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2022/03/04/synergia/")]
     public partial class StructureDetailsXmlType {
@@ -4899,7 +4713,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20220304 {
         public string Parameters { get; set; }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2022/03/04/synergia/")]
     public partial class SystemInfoType {
@@ -4980,7 +4793,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20220304 {
         }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2022/03/04/synergia/")]
     public partial class TriggerDetailsXmlType {
@@ -5022,7 +4834,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20220304 {
         }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2022/03/04/synergia/")]
     public partial class UnitsReadType {
@@ -5034,7 +4845,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20220304 {
         public UnitTypeType[] UnitType { get; set; }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2022/03/04/synergia/")]
     public partial class UsersReadType {
@@ -5048,7 +4858,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20220304 {
         public UserGroupActionCatalogMapType[] UserGroupActionCatalogMap { get; set; }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2022/03/04/synergia/")]
     public partial class UsersWriteType {
@@ -5060,7 +4869,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20220304 {
         public UserGroupActionCatalogMapType[] UserGroupActionCatalogMap { get; set; }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2022/03/04/synergia/")]
     public partial class ValidatorDetailsXmlType {
@@ -5070,7 +4878,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20220304 {
         public ValidatorRangeType[] ValidatorRange { get; set; }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2022/03/04/synergia/")]
     public partial class loadConfigurationRequestSearchCriteria {
@@ -5078,7 +4885,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20220304 {
         public bool Item { get; set; }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2022/03/04/synergia/")]
     public partial class loadFeaturesRequestSearchCriteria {
@@ -5086,13 +4892,11 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20220304 {
         public object Item { get; set; }
     }
 
-    // from V20250623
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2022/03/04/synergia/")]
     public partial class loadMachineStructureRequestSearchCriteria {
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2022/03/04/synergia/")]
     public partial class loadTemplatesRequestSearchCriteria {
@@ -5100,7 +4904,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20220304 {
         public object Item { get; set; }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2022/03/04/synergia/")]
     public partial class ActionCatalogType {
@@ -5110,7 +4913,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20220304 {
         public string Name { get; set; }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2022/03/04/synergia/")]
     public partial class AlarmMapConfigType {
@@ -5122,7 +4924,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20220304 {
         public AlarmMapDimensionType SecondDimension { get; set; }
     }
 
-    // from V20230919
     [GeneratedCodeAttribute("System.Xml", "4.7.2612.0")]
     [SerializableAttribute()]
     [DebuggerStepThroughAttribute()]
@@ -5229,7 +5030,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20220304 {
         }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2022/03/04/synergia/")]
     public partial class CalculationTypeType {
@@ -5239,7 +5039,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20220304 {
         public ItemChoiceType3 ItemElementName { get; set; }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2022/03/04/synergia/")]
     public partial class ChannelType {
@@ -5275,7 +5074,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20220304 {
         public bool IsNew { get; set; }
     }
 
-    // from V20230919
     [GeneratedCodeAttribute("System.Xml", "4.7.2612.0")]
     [SerializableAttribute()]
     [DebuggerStepThroughAttribute()]
@@ -5407,7 +5205,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20220304 {
         }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2022/03/04/synergia/")]
     public partial class ClassifcationDataHeaderInfoType {
@@ -5433,7 +5230,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20220304 {
         public uint HeaderSize { get; set; }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2022/03/04/synergia/")]
     public partial class DayTimeConditionType {
@@ -5457,7 +5253,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20220304 {
         public bool Sunday { get; set; }
     }
 
-    // from V20230919
     [SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2022/03/04/synergia/")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -5731,7 +5526,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20220304 {
         }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2022/03/04/synergia/")]
     public partial class DeviceTypeType {
@@ -5743,7 +5537,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20220304 {
         public string Name { get; set; }
     }
 
-    // from V20230919
     [GeneratedCodeAttribute("System.Xml", "4.7.2612.0")]
     [SerializableAttribute()]
     [DebuggerStepThroughAttribute()]
@@ -5848,7 +5641,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20220304 {
         }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2022/03/04/synergia/")]
     public partial class EmailOutputType {
@@ -5872,7 +5664,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20220304 {
         public EventTriggerType EventTrigger { get; set; }
     }
 
-    // from V20230919
     [SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2022/03/04/synergia/")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -6058,7 +5849,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20220304 {
         }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2022/03/04/synergia/")]
     public partial class LearningModeType {
@@ -6154,7 +5944,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20220304 {
         }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2022/03/04/synergia/")]
     public partial class MaxDeviationType {
@@ -6308,7 +6097,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20220304 {
         }
     }
 
-    // from V20230919
     [GeneratedCodeAttribute("System.Xml", "4.7.2612.0")]
     [SerializableAttribute()]
     [DebuggerStepThroughAttribute()]
@@ -6486,7 +6274,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20220304 {
         }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2022/03/04/synergia/")]
     public partial class ModuleType {
@@ -6543,7 +6330,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20220304 {
         }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2022/03/04/synergia/")]
     public partial class OrderAnalysisConfigType {
@@ -6559,7 +6345,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20220304 {
         public string DigitalPulseChannel { get; set; }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2022/03/04/synergia/")]
     public partial class SaveSettings {
@@ -6571,7 +6356,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20220304 {
         public SaveSettingsType PreAlarm { get; set; }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2022/03/04/synergia/")]
     public partial class TemplateTemplateMapType {
@@ -6776,7 +6560,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20220304 {
         }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2022/03/04/synergia/")]
     public partial class TimerMeasurementType {
@@ -6786,7 +6569,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20220304 {
         public System.DateTime StartDate { get; set; }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2022/03/04/synergia/")]
     public partial class UnitGroupType {
@@ -6814,7 +6596,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20220304 {
         public string UnitType { get; set; }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2022/03/04/synergia/")]
     public partial class UnitType {
@@ -6844,7 +6625,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20220304 {
         public string UnitGroup { get; set; }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2022/03/04/synergia/")]
     public partial class UnitTypeType {
@@ -6872,7 +6652,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20220304 {
         public UnitTypeDetailsXmlType UnitTypeDetails { get; set; }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2022/03/04/synergia/")]
     public partial class UserGroupActionCatalogMapType {
@@ -6884,7 +6663,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20220304 {
         public bool Active { get; set; }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2022/03/04/synergia/")]
     public partial class UserGroupType {
@@ -6906,7 +6684,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20220304 {
         public string Name { get; set; }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2022/03/04/synergia/")]
     public partial class UserType {
@@ -6932,7 +6709,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20220304 {
         public string UserId { get; set; }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2022/03/04/synergia/")]
     public partial class ValidatorRangeType {
@@ -6942,7 +6718,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20220304 {
         public double UpperThreshold { get; set; }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2022/03/04/synergia/")]
     public partial class AlarmMapDimensionType {
@@ -6952,7 +6727,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20220304 {
         public double Low { get; set; }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2022/03/04/synergia/")]
     public partial class AlarmTriggerType {
@@ -6960,7 +6734,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20220304 {
         public LimitType Limit { get; set; }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2022/03/04/synergia/")]
     public partial class AveragesType {
@@ -6972,7 +6745,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20220304 {
         public double PreAlarm { get; set; }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2022/03/04/synergia/")]
     public partial class CalculatedCharacteristicValueType {
@@ -6981,7 +6753,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20220304 {
         public object Item { get; set; }
     }
 
-    // from V20230919
     [GeneratedCodeAttribute("System.Xml", "4.7.2612.0")]
     [SerializableAttribute()]
     [DebuggerStepThroughAttribute()]
@@ -7081,7 +6852,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20220304 {
         }
     }
 
-    // from V20230919
     [SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2022/03/04/synergia/")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -7307,7 +7077,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20220304 {
         }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2022/03/04/synergia/")]
     public partial class DeviceTypeDetailsXmlType {
@@ -7317,7 +7086,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20220304 {
         public LimitsType Limits { get; set; }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2022/03/04/synergia/")]
     public partial class EventTriggerType {
@@ -7327,7 +7095,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20220304 {
         public EventTriggerTypeEventType[] EventType { get; set; }
     }
 
-    // from V20230919
     [SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2022/03/04/synergia/")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -7377,7 +7144,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20220304 {
         }
     }
 
-    // from V20230919
     [GeneratedCodeAttribute("System.Xml", "4.7.2612.0")]
     [SerializableAttribute()]
     [DebuggerStepThroughAttribute()]
@@ -7447,7 +7213,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20220304 {
         }
     }
 
-    // from V20230919
     [GeneratedCodeAttribute("System.Xml", "4.7.2612.0")]
     [SerializableAttribute()]
     [DebuggerStepThroughAttribute()]
@@ -7478,7 +7243,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20220304 {
         }
     }
 
-    // from V20230919
     [GeneratedCodeAttribute("System.Xml", "4.7.2612.0")]
     [SerializableAttribute()]
     [DebuggerStepThroughAttribute()]
@@ -7613,7 +7377,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20220304 {
         }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2022/03/04/synergia/")]
     public partial class MeasurementJobOutputType {
@@ -7629,7 +7392,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20220304 {
         public bool ClassificationData { get; set; }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2022/03/04/synergia/")]
     public partial class ModuleDetailsXmlType {
@@ -7643,7 +7405,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20220304 {
         public bool StreamableSpecified { get; set; }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2022/03/04/synergia/")]
     public partial class RepetitionType {
@@ -7653,7 +7414,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20220304 {
         public ItemChoiceType ItemElementName { get; set; }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2022/03/04/synergia/")]
     public partial class SaveSettingsType {
@@ -7663,7 +7423,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20220304 {
         public ItemChoiceType2 ItemElementName { get; set; }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2022/03/04/synergia/")]
     public partial class StandardDeviationType {
@@ -7778,7 +7537,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20220304 {
         }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2022/03/04/synergia/")]
     public partial class TemplateTemplateMapDetailsXmlType {
@@ -7792,7 +7550,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20220304 {
         public uint TemplateVersion { get; set; }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2022/03/04/synergia/")]
     public partial class TimerOuputType {
@@ -7806,7 +7563,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20220304 {
         public bool MinimumAlarmLevelSpecified { get; set; }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2022/03/04/synergia/")]
     public partial class UnitDetailsXmlType {
@@ -7818,7 +7574,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20220304 {
         public UnitLocaleType[] Locale { get; set; }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2022/03/04/synergia/")]
     public partial class UnitGroupDetailsXmlType {
@@ -7828,7 +7583,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20220304 {
         public OriginType Origin { get; set; }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2022/03/04/synergia/")]
     public partial class UnitTypeDetailsXmlType {
@@ -7840,7 +7594,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20220304 {
         public string SIUnit { get; set; }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2022/03/04/synergia/")]
     public partial class AlarmFormulaType {
@@ -7893,7 +7646,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20220304 {
         }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2022/03/04/synergia/")]
     public partial class CommunicationChannelSettingsType {
@@ -7901,7 +7653,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20220304 {
         public GarritixCloudSettingsType GarritixCloudSettings { get; set; }
     }
 
-    // from V20230919
     [SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2022/03/04/synergia/")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -7951,7 +7702,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20220304 {
         }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2022/03/04/synergia/")]
     public partial class ComponentTemplateType {
@@ -7961,7 +7711,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20220304 {
         public TemplateOutputType[] TemplateOutput { get; set; }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2022/03/04/synergia/")]
     public partial class DefaultValuesType {
@@ -7971,7 +7720,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20220304 {
         public int NoTriggerValidatorSamples { get; set; }
     }
 
-    // from V20230919
     [SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2022/03/04/synergia/")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -8181,7 +7929,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20220304 {
         }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2022/03/04/synergia/")]
     public partial class LedSettingsType {
@@ -8193,7 +7940,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20220304 {
         public bool EnableStatusLed { get; set; }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2022/03/04/synergia/")]
     public partial class LimitType {
@@ -8203,7 +7949,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20220304 {
         public ItemChoiceType4 ItemElementName { get; set; }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2022/03/04/synergia/")]
     public partial class LimitsType {
@@ -8219,7 +7964,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20220304 {
         public double MinimalDigitalInputVoltage { get; set; }
     }
 
-    // from V20230919
     [SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2022/03/04/synergia/")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -8253,7 +7997,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20220304 {
         }
     }
 
-    // from V20230919
     [SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2022/03/04/synergia/")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -8287,7 +8030,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20220304 {
         }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2022/03/04/synergia/")]
     public partial class NumericFormulaType {
@@ -8295,7 +8037,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20220304 {
         public string Formula { get; set; }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2022/03/04/synergia/")]
     public partial class SecurityType {
@@ -8305,7 +8046,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20220304 {
         public string DataEncSecret { get; set; }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2022/03/04/synergia/")]
     public partial class SmartWebSettingsType {
@@ -8313,7 +8053,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20220304 {
         public uint AutomaticLogoutTime { get; set; }
     }
 
-    // from V20230919
     [SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2022/03/04/synergia/")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -8430,7 +8169,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20220304 {
         }
     }
 
-    // from V20230919
     [SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2022/03/04/synergia/")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -8464,7 +8202,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20220304 {
         }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2022/03/04/synergia/")]
     public partial class TemplateParameterMappingType {
@@ -8474,7 +8211,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20220304 {
         public string Id { get; set; }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2022/03/04/synergia/")]
     public partial class TemplateRepetitionType {
@@ -8485,7 +8221,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20220304 {
         public object Item { get; set; }
     }
 
-    // from V20230919
     [SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2022/03/04/synergia/")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -8567,7 +8302,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20220304 {
         }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2022/03/04/synergia/")]
     public partial class UnitIntegrationType {
@@ -8577,7 +8311,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20220304 {
         public string IntegratedUnit { get; set; }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2022/03/04/synergia/")]
     public partial class UnitLocaleType {
@@ -8663,7 +8396,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20220304 {
         }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2022/03/04/synergia/")]
     public partial class ComponentTemplateConfigType {
@@ -8675,7 +8407,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20220304 {
         public MachineType Machine { get; set; }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2022/03/04/synergia/")]
     public partial class GarritixCloudSettingsType {
@@ -8687,7 +8418,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20220304 {
         public GarritixCloudSettingsDefaultsType Defaults { get; set; }
     }
 
-    // from V20230919
     [SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2022/03/04/synergia/")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -8705,7 +8435,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20220304 {
         }
     }
 
-    // from V20230919
     [SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2022/03/04/synergia/")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -8835,7 +8564,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20220304 {
         }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2022/03/04/synergia/")]
     public partial class TemplateOutputType {
@@ -8849,7 +8577,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20220304 {
         public string ToPath { get; set; }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2022/03/04/synergia/")]
     public partial class TemplateRepetitionRangeType {
@@ -8859,7 +8586,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20220304 {
         public string To { get; set; }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2022/03/04/synergia/")]
     public partial class TemplateRepetitionValuesType {
@@ -8867,7 +8593,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20220304 {
         public string[] Value { get; set; }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2022/03/04/synergia/")]
     public partial class TrendCleanupHourType {
@@ -8875,7 +8600,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20220304 {
         public object Item { get; set; }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2022/03/04/synergia/")]
     public partial class TrendCleanupType {
@@ -8962,7 +8686,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20220304 {
         }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2022/03/04/synergia/")]
     public partial class GarritixCloudSettingsDefaultsType {
@@ -9111,7 +8834,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20220304 {
         }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2022/03/04/synergia/")]
     public partial class GarritixCloudConnectorType {
@@ -9170,7 +8892,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20220304 {
         }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2022/03/04/synergia/")]
     public partial class CloudDataSpecificationType {
@@ -9178,7 +8899,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20220304 {
         public bool VibrationDataOnly { get; set; }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2022/03/04/synergia/")]
     public partial class MQTTDeviceType {
@@ -9186,7 +8906,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20220304 {
         public MQTTTopicsType Topics { get; set; }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2022/03/04/synergia/")]
     public partial class ProxyType {
@@ -9202,7 +8921,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20220304 {
         public string User { get; set; }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2022/03/04/synergia/")]
     public partial class ServerType {
@@ -9216,7 +8934,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20220304 {
         public bool SkipVerificationSpecified { get; set; }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2022/03/04/synergia/")]
     public partial class MQTTTopicsType {
@@ -9250,7 +8967,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20220304 {
         public string Will { get; set; }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2022/03/04/synergia/")]
     public partial class ChannelMonitorType {
@@ -9262,7 +8978,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20220304 {
         public TriggerValidatorCalculationType CalculationType { get; set; }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2022/03/04/synergia/")]
     public partial class ConditionGuardType {
@@ -9341,7 +9056,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20220304 {
         }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2022/03/04/synergia/")]
     public partial class EmailConnectorType {
@@ -9359,7 +9073,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20220304 {
         public uint MaxNumberOfAttachments { get; set; }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2022/03/04/synergia/")]
     public partial class EthernetType {
@@ -9476,7 +9189,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20220304 {
         }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2022/03/04/synergia/")]
     public partial class HourMeterType {
@@ -9488,7 +9200,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20220304 {
         public bool NoAlarm { get; set; }
     }
 
-    // from V20250623
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2022/03/04/synergia/")]
     public partial class ISO10816Type {
@@ -9496,7 +9207,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20220304 {
         public double Speed { get; set; }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2022/03/04/synergia/")]
     public partial class LddDimensionType {
@@ -9512,7 +9222,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20220304 {
         public string Unit { get; set; }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2022/03/04/synergia/")]
     public partial class LoadDurationDistributionType {
@@ -9526,7 +9235,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20220304 {
         public TimeRangeType TimeRange { get; set; }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2022/03/04/synergia/")]
     public partial class MQTTConnectorType {
@@ -9538,7 +9246,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20220304 {
         public ServerType Server { get; set; }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2022/03/04/synergia/")]
     public partial class MachineStructureReadType {
@@ -9550,7 +9257,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20220304 {
         public StructureType[] Structure { get; set; }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2022/03/04/synergia/")]
     public partial class MachineStructureSearchCriteriaType {
@@ -9560,7 +9266,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20220304 {
         public MachineBearingCacheMapSearchCriteriaType[] MachineBearingCacheMap { get; set; }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2022/03/04/synergia/")]
     public partial class MitsubishiDeviceType {
@@ -9584,7 +9289,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20220304 {
         public string VersionRegister { get; set; }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2022/03/04/synergia/")]
     public partial class ModuleConnectionType {
@@ -9592,7 +9296,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20220304 {
         public object Item { get; set; }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2022/03/04/synergia/")]
     public partial class ModuleTCPConnectionType {
@@ -9602,7 +9305,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20220304 {
         public ushort Port { get; set; }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2022/03/04/synergia/")]
     public partial class OPCUAConnectorType {
@@ -9614,7 +9316,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20220304 {
         public OPCUAEncryptionType Encryption { get; set; }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2022/03/04/synergia/")]
     public partial class OPCUAType {
@@ -9622,7 +9323,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20220304 {
         public OPCUATypeDataType DataType { get; set; }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2022/03/04/synergia/")]
     public partial class OffsetType {
@@ -9630,7 +9330,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20220304 {
         public bool RemoveOffset { get; set; }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2022/03/04/synergia/")]
     public partial class OilChangeType {
@@ -9646,7 +9345,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20220304 {
         public uint OverlapHours { get; set; }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2022/03/04/synergia/")]
     public partial class OilLifeTimeEstimateType {
@@ -9662,7 +9360,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20220304 {
         public uint RuntimeCorrection { get; set; }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2022/03/04/synergia/")]
     public partial class OilTemperatureMonitorType {
@@ -9676,7 +9373,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20220304 {
         public int Delay { get; set; }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2022/03/04/synergia/")]
     public partial class OilTemperatureOverrunType {
@@ -9686,7 +9382,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20220304 {
         public string OilType { get; set; }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2022/03/04/synergia/")]
     public partial class OilThetaEquivalentType {
@@ -9694,7 +9389,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20220304 {
         public string OilType { get; set; }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2022/03/04/synergia/")]
     public partial class OilTotalUsageTimeType {
@@ -9718,13 +9412,11 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20220304 {
         public bool Enabled { get; set; }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2022/03/04/synergia/")]
     public partial class RS485Type {
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2022/03/04/synergia/")]
     public partial class RainflowCountType {
@@ -9748,7 +9440,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20220304 {
         public string Unit { get; set; }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2022/03/04/synergia/")]
     public partial class RmsBandsType {
@@ -9758,7 +9449,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20220304 {
         public double TopFrequency { get; set; }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2022/03/04/synergia/")]
     public partial class SMTPType {
@@ -9772,7 +9462,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20220304 {
         public string Sender { get; set; }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2022/03/04/synergia/")]
     public partial class SpectralRmsType {
@@ -9780,7 +9469,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20220304 {
         public RmsBandsType[] RmsBands { get; set; }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2022/03/04/synergia/")]
     public partial class TemplateSearchCriteriaType {
@@ -9790,7 +9478,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20220304 {
         public bool ActiveOnlySpecified { get; set; }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2022/03/04/synergia/")]
     public partial class TemplateTemplateMapSearchCriteriaType {
@@ -9800,7 +9487,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20220304 {
         public bool ActiveOnlySpecified { get; set; }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2022/03/04/synergia/")]
     public partial class TemplatesReadType {
@@ -9810,7 +9496,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20220304 {
         public TemplateTemplateMapType[] TemplateTemplateMap { get; set; }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2022/03/04/synergia/")]
     public partial class TemplatesSearchCriteriaType {
@@ -9820,7 +9505,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20220304 {
         public TemplateTemplateMapSearchCriteriaType[] TemplateTemplateMap { get; set; }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2022/03/04/synergia/")]
     public partial class TimeRangeType {
@@ -9830,7 +9514,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20220304 {
         public System.DateTime To { get; set; }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2022/03/04/synergia/")]
     public partial class TorqueCorrectionType {
@@ -9838,7 +9521,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20220304 {
         public LddDimensionType TorqueChannel { get; set; }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2022/03/04/synergia/")]
     public partial class VDI3836Type {
@@ -9852,7 +9534,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20220304 {
         public VDI3836MachineGroupType VDI3836MachineGroup { get; set; }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2022/03/04/synergia/")]
     public partial class WellhausenCountsType {

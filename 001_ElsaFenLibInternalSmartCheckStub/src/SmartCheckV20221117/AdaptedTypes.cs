@@ -5,7 +5,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117 {
     using System.Diagnostics;
     using System.Xml.Serialization;
 
-    // from V20210506
     /// <summary>
     /// Common part of every request body: the caller's user id, user name and time dependent
     /// password, and the device the request is meant for.
@@ -33,7 +32,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117 {
         }
     }
 
-    // from V20210506
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://monitoring-vendor.example/2022/11/17/synergia/")]
     public partial class BaseTemplateConfigType : object, System.ComponentModel.INotifyPropertyChanged {
@@ -51,7 +49,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117 {
         public MachineType Machine { get; set; }
     }
 
-    // from V20210506
         [System.Serializable]
         [System.CodeDom.Compiler.GeneratedCode("System.Xml", "4.8.4084.0")]
         [System.Diagnostics.DebuggerStepThrough]
@@ -112,7 +109,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117 {
                 }
         }
 
-    // from V20210506
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://monitoring-vendor.example/2022/11/17/synergia/")]
     public partial class CharacteristicValueConfigCharacteristicValueConfigMapType {
@@ -126,7 +122,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117 {
         public string VariableName { get; set; }
     }
 
-    // from V20210506
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace = "http://monitoring-vendor.example/2022/11/17/synergia/")]
     [System.SerializableAttribute()]
@@ -194,7 +189,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117 {
         }
     }
 
-    // from V20210506
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
     [System.SerializableAttribute()]
@@ -243,7 +237,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117 {
         }
     }
 
-    // from V20210506
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://monitoring-vendor.example/2022/11/17/synergia/")]
     public partial class CharacteristicValueConfigMeasurementConfigMapType {
@@ -255,7 +248,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117 {
         public string MeasurementConfig { get; set; }
     }
 
-    // from V20210506
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -351,7 +343,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117 {
         }
     }
 
-    // from V20210506
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://monitoring-vendor.example/2022/11/17/synergia/")]
     public partial class CharacteristicValueConfigType {
@@ -399,7 +390,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117 {
         public string AlarmMapSecondDimension { get; set; }
     }
 
-    // from V20210506
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://monitoring-vendor.example/2022/11/17/synergia/")]
     public partial class ClassificationDataType {
@@ -425,7 +415,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117 {
         public byte[] Data { get; set; }
     }
 
-    // from V20210506
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://monitoring-vendor.example/2022/11/17/synergia/")]
     public partial class ComponentTemplateType {
@@ -507,7 +496,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117 {
         }
     }
 
-    // from V20210506
         [System.Serializable]
         [System.CodeDom.Compiler.GeneratedCode("System.Xml", "4.8.4084.0")]
         [System.Diagnostics.DebuggerStepThrough]
@@ -687,7 +675,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117 {
         }
     }
 
-    // from V20210506
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://monitoring-vendor.example/2022/11/17/synergia/")]
     public partial class ExternalDeviceType {
@@ -717,7 +704,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117 {
         public string Name { get; set; }
     }
 
-    // from V20210506
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://monitoring-vendor.example/2022/11/17/synergia/")]
     public partial class ExternalOutputType {
@@ -751,7 +737,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117 {
         public string Name { get; set; }
     }
 
-    // from V20210506
         [System.Serializable]
         [System.CodeDom.Compiler.GeneratedCode("System.Xml", "4.8.4084.0")]
         [System.Diagnostics.DebuggerStepThrough]
@@ -948,7 +933,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117 {
         }
     }
 
-    // from V20210506
     [GeneratedCodeAttribute("System.Xml", "4.7.2612.0")]
     [SerializableAttribute()]
     [DebuggerStepThroughAttribute()]
@@ -1130,7 +1114,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117 {
         }
     }
 
-    // from V20210506
         [System.Serializable]
         [System.CodeDom.Compiler.GeneratedCode("System.Xml", "4.8.4084.0")]
         [System.Diagnostics.DebuggerStepThrough]
@@ -1399,7 +1382,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117 {
         }
     }
 
-    // from V20210506
     [GeneratedCodeAttribute("System.Xml", "4.7.2612.0")]
     [SerializableAttribute()]
     [DebuggerStepThroughAttribute()]
@@ -1615,7 +1597,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117 {
         }
     }
 
-    // from V20210506
         [System.Serializable]
         [System.CodeDom.Compiler.GeneratedCode("System.Xml", "4.8.4084.0")]
         [System.Diagnostics.DebuggerStepThrough]
@@ -1687,7 +1668,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117 {
                 }
         }
 
-    // from V20210506
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace = "http://monitoring-vendor.example/2022/11/17/synergia/")]
     [System.SerializableAttribute()]
@@ -1812,7 +1792,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117 {
         }
     }
 
-    // from V20210506
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://monitoring-vendor.example/2022/11/17/synergia/")]
     public partial class JobConfigTriggerMapType {
@@ -1824,7 +1803,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117 {
         public string Trigger { get; set; }
     }
 
-    // from V20210506
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://monitoring-vendor.example/2022/11/17/synergia/")]
     public partial class JobConfigType {
@@ -1856,7 +1834,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117 {
         public string ParentCharacteristicValue { get; set; }
     }
 
-    // from V20210506
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://monitoring-vendor.example/2022/11/17/synergia/")]
     public partial class JobConfigValidatorMapType {
@@ -1868,7 +1845,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117 {
         public string Validator { get; set; }
     }
 
-    // from V20210506
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
     [System.SerializableAttribute()]
@@ -1941,19 +1917,16 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117 {
         }
     }
 
-    // from V20210506
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://monitoring-vendor.example/2022/11/17/synergia/")]
     public partial class LiveOutputValueDataType {
     }
 
-    // from V20210506
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://monitoring-vendor.example/2022/11/17/synergia/")]
     public partial class LiveViewDataType {
     }
 
-    // from V20210506
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace = "http://monitoring-vendor.example/2022/11/17/synergia/")]
     [System.SerializableAttribute()]
@@ -2221,7 +2194,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117 {
         }
     }
 
-    // from V20210506
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://monitoring-vendor.example/2022/11/17/synergia/")]
     public partial class LogicalInputChannelType {
@@ -2259,7 +2231,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117 {
         public string DisplayUnit { get; set; }
     }
 
-    // from V20210506
         [System.Serializable]
         [System.CodeDom.Compiler.GeneratedCode("System.Xml", "4.8.4084.0")]
         [System.Diagnostics.DebuggerStepThrough]
@@ -2443,7 +2414,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117 {
         }
     }
 
-    // from V20210506
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://monitoring-vendor.example/2022/11/17/synergia/")]
     public partial class LogicalInputChannelTypeType {
@@ -2471,7 +2441,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117 {
         public bool ReadOnly { get; set; }
     }
 
-    // from V20210506
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://monitoring-vendor.example/2022/11/17/synergia/")]
     public partial class MachineBearingCacheMapSearchCriteriaType {
@@ -2481,13 +2450,11 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117 {
         public bool ActiveOnlySpecified { get; set; }
     }
 
-    // from V20210506
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://monitoring-vendor.example/2022/11/17/synergia/")]
     public partial class MachineBearingCacheMapSortOrderType {
     }
 
-    // from V20210506
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://monitoring-vendor.example/2022/11/17/synergia/")]
     public partial class MachineBearingCacheMapType {
@@ -2499,7 +2466,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117 {
         public string Machine { get; set; }
     }
 
-    // from V20210506
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://monitoring-vendor.example/2022/11/17/synergia/")]
     public partial class MachineSearchCriteriaType {
@@ -2509,13 +2475,11 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117 {
         public bool ActiveOnlySpecified { get; set; }
     }
 
-    // from V20210506
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://monitoring-vendor.example/2022/11/17/synergia/")]
     public partial class MachineSortOrderType {
     }
 
-    // from V20210506
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://monitoring-vendor.example/2022/11/17/synergia/")]
     public partial class MachineType {
@@ -2551,7 +2515,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117 {
         public bool ReadOnly { get; set; }
     }
 
-    // from V20210506
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace = "http://monitoring-vendor.example/2022/11/17/synergia/")]
     [System.SerializableAttribute()]
@@ -2832,7 +2795,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117 {
         }
     }
 
-    // from V20210506
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://monitoring-vendor.example/2022/11/17/synergia/")]
     public partial class MeasurementConfigType {
@@ -2876,7 +2838,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117 {
         public string Unit { get; set; }
     }
 
-    // from V20210506
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace = "http://monitoring-vendor.example/2022/11/17/synergia/")]
     [System.SerializableAttribute()]
@@ -3053,7 +3014,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117 {
         }
     }
 
-    // from V20210506
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://monitoring-vendor.example/2022/11/17/synergia/")]
     public partial class MeasuringPointType {
@@ -3079,7 +3039,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117 {
         public string Name { get; set; }
     }
 
-    // from V20210506
     /// <summary>
     /// OutputConfigType
     /// </summary>
@@ -3319,7 +3278,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117 {
         data_float64_t,
     }
 
-    // from V20210506
         [System.Serializable]
         [System.CodeDom.Compiler.GeneratedCode("System.Xml", "4.8.4084.0")]
         [System.Diagnostics.DebuggerStepThrough]
@@ -3479,7 +3437,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117 {
         }
     }
 
-    // from V20210506
     [GeneratedCodeAttribute("System.Xml", "4.7.2612.0")]
     [SerializableAttribute()]
     [DebuggerStepThroughAttribute()]
@@ -3659,7 +3616,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117 {
         demodulated_order_analysis,
     }
 
-    // from V20210506
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://monitoring-vendor.example/2022/11/17/synergia/")]
     public enum SortOrderType {
@@ -3667,7 +3623,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117 {
         Descending,
     }
 
-    // from V20210506
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://monitoring-vendor.example/2022/11/17/synergia/")]
     public partial class StructureSearchCriteriaType {
@@ -3677,13 +3632,11 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117 {
         public bool ActiveOnlySpecified { get; set; }
     }
 
-    // from V20210506
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://monitoring-vendor.example/2022/11/17/synergia/")]
     public partial class StructureSortOrderType {
     }
 
-    // from V20210506
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://monitoring-vendor.example/2022/11/17/synergia/")]
     public partial class StructureType {
@@ -3715,7 +3668,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117 {
         public bool ReadOnly { get; set; }
     }
 
-    // from V20210506
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://monitoring-vendor.example/2022/11/17/synergia/")]
     public partial class TemplateCharacteristicValueConfigMapType {
@@ -3731,7 +3683,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117 {
         public string Value { get; set; }
     }
 
-    // from V20210506
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://monitoring-vendor.example/2022/11/17/synergia/")]
     public partial class TemplateOutputType {
@@ -3745,7 +3696,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117 {
         public string ToPath { get; set; }
     }
 
-    // from V20210506
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://monitoring-vendor.example/2022/11/17/synergia/")]
     public partial class TemplateTemplateMapType {
@@ -3903,7 +3853,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117 {
         ORDER_ANALYSIS,
     }
 
-    // from V20210506
     /// <remarks/>
     [GeneratedCode("System.Xml", "4.8.4084.0")]
     [Serializable]
@@ -3930,7 +3879,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117 {
         }
     }
 
-    // from V20210506
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace = "http://monitoring-vendor.example/2022/11/17/synergia/")]
     [System.SerializableAttribute()]
@@ -4120,7 +4068,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117 {
         }
     }
 
-    // from V20210506
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://monitoring-vendor.example/2022/11/17/synergia/")]
     public partial class TriggerType {
@@ -4150,7 +4097,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117 {
         public TriggerDetailsXmlType TriggerDetails { get; set; }
     }
 
-    // from V20210506
     /// <remarks/>
     [GeneratedCode("System.Xml", "4.8.4084.0")]
     [Serializable]
@@ -4177,7 +4123,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117 {
         }
     }
 
-    // from V20210506
     /// <remarks/>
     [GeneratedCode("System.Xml", "4.8.4084.0")]
     [Serializable]
@@ -4204,7 +4149,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117 {
         }
     }
 
-    // from V20210506
     /// <remarks/>
     [GeneratedCode("System.Xml", "4.8.4084.0")]
     [Serializable]
@@ -4231,7 +4175,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117 {
         }
     }
 
-    // from V20210506
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://monitoring-vendor.example/2022/11/17/synergia/")]
     public partial class ValidatorType {
@@ -4263,157 +4206,131 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117 {
         public uint ValidatorType1 { get; set; }
     }
 
-    // from V20210506
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://monitoring-vendor.example/2022/11/17/synergia/")]
     public partial class addLicenses {
     }
 
-    // from V20210506
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://monitoring-vendor.example/2022/11/17/synergia/")]
     public partial class authenticate {
     }
 
-    // from V20210506
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://monitoring-vendor.example/2022/11/17/synergia/")]
     public partial class authenticateResponse {
     }
 
-    // from V20210506
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://monitoring-vendor.example/2022/11/17/synergia/")]
     public partial class changeDeviceName {
     }
 
-    // from V20210506
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://monitoring-vendor.example/2022/11/17/synergia/")]
     public partial class changeDeviceNameResponse {
     }
 
-    // from V20210506
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://monitoring-vendor.example/2022/11/17/synergia/")]
     public partial class changeDeviceSecurity {
     }
 
-    // from V20210506
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://monitoring-vendor.example/2022/11/17/synergia/")]
     public partial class changeDeviceSecurityResponse {
     }
 
-    // from V20210506
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://monitoring-vendor.example/2022/11/17/synergia/")]
     public partial class changeDeviceSettings {
     }
 
-    // from V20210506
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://monitoring-vendor.example/2022/11/17/synergia/")]
     public partial class changeDeviceSettingsResponse {
     }
 
-    // from V20210506
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://monitoring-vendor.example/2022/11/17/synergia/")]
     public partial class changeModuleParameterRequest {
     }
 
-    // from V20210506
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://monitoring-vendor.example/2022/11/17/synergia/")]
     public partial class changeModuleParameterResponse {
     }
 
-    // from V20210506
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://monitoring-vendor.example/2022/11/17/synergia/")]
     public partial class changePassword {
     }
 
-    // from V20210506
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://monitoring-vendor.example/2022/11/17/synergia/")]
     public partial class changePasswordResponse {
     }
 
-    // from V20210506
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://monitoring-vendor.example/2022/11/17/synergia/")]
     public partial class changeSmartWebSettings {
     }
 
-    // from V20210506
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://monitoring-vendor.example/2022/11/17/synergia/")]
     public partial class changeSmartWebSettingsResponse {
     }
 
-    // from V20210506
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://monitoring-vendor.example/2022/11/17/synergia/")]
     public partial class commitOilChangeRequest {
     }
 
-    // from V20210506
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://monitoring-vendor.example/2022/11/17/synergia/")]
     public partial class commitOilChangeResponse {
     }
 
-    // from V20210506
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://monitoring-vendor.example/2022/11/17/synergia/")]
     public partial class deleteData {
     }
 
-    // from V20210506
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://monitoring-vendor.example/2022/11/17/synergia/")]
     public partial class deleteDataResponse {
     }
 
-    // from V20210506
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://monitoring-vendor.example/2022/11/17/synergia/")]
     public partial class deleteLicenses {
     }
 
-    // from V20210506
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://monitoring-vendor.example/2022/11/17/synergia/")]
     public partial class deleteModuleRequest {
     }
 
-    // from V20210506
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://monitoring-vendor.example/2022/11/17/synergia/")]
     public partial class deleteModuleResponse {
     }
 
-    // from V20210506
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://monitoring-vendor.example/2022/11/17/synergia/")]
     public partial class deleteUnusedBearingsRequest {
     }
 
-    // from V20210506
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://monitoring-vendor.example/2022/11/17/synergia/")]
     public partial class deleteUnusedBearingsResponse {
     }
 
-    // from V20250623
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://monitoring-vendor.example/2022/11/17/synergia/")]
     public partial class externalDeviceInfoRequest {
     }
 
-    // from V20230919
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ServiceModel.MessageContractAttribute(IsWrapped=false)]
     public partial class externalDeviceInfoRequest1 {
@@ -4429,7 +4346,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117 {
         }
     }
 
-    // from V20230919
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ServiceModel.MessageContractAttribute(IsWrapped=false)]
     public partial class externalDeviceInfoResponse {
@@ -4446,19 +4362,16 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117 {
         }
     }
 
-    // from V20210506
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://monitoring-vendor.example/2022/11/17/synergia/")]
     public partial class fileUploadRequest {
     }
 
-    // from V20210506
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://monitoring-vendor.example/2022/11/17/synergia/")]
     public partial class fileUploadResponse {
     }
 
-    // from V20210506
     public partial class interruptMeasurementRequest : BaseRequest {
         [System.Xml.Serialization.XmlElementAttribute(Order=100)]
         public bool InterruptMeasurement { get; set; }
@@ -4468,24 +4381,20 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117 {
         public bool PeriodSpecified { get; set; }
     }
 
-    // from V20210506
     public partial class interruptMeasurementResponse {
         public bool Success { get; set; }
     }
 
-    // from V20210506
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://monitoring-vendor.example/2022/11/17/synergia/")]
     public partial class licensesResponse {
     }
 
-    // from V20210506
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://monitoring-vendor.example/2022/11/17/synergia/")]
     public partial class liveCharacteristicValue {
     }
 
-    // from V20210506
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ServiceModel.MessageContractAttribute(IsWrapped=false)]
     public partial class liveCharacteristicValueRequest {
@@ -4501,7 +4410,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117 {
         }
     }
 
-    // from V20210506
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ServiceModel.MessageContractAttribute(IsWrapped=false)]
     public partial class liveCharacteristicValueResponse {
@@ -4518,13 +4426,11 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117 {
         }
     }
 
-    // from V20210506
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://monitoring-vendor.example/2022/11/17/synergia/")]
     public partial class liveOutputValue {
     }
 
-    // from V20210506
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ServiceModel.MessageContractAttribute(IsWrapped=false)]
     public partial class liveOutputValueRequest {
@@ -4540,7 +4446,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117 {
         }
     }
 
-    // from V20210506
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ServiceModel.MessageContractAttribute(IsWrapped=false)]
     public partial class liveOutputValueResponse {
@@ -4557,13 +4462,11 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117 {
         }
     }
 
-    // from V20210506
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://monitoring-vendor.example/2022/11/17/synergia/")]
     public partial class liveViewData {
     }
 
-    // from V20210506
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ServiceModel.MessageContractAttribute(IsWrapped=false)]
     public partial class liveViewDataRequest {
@@ -4579,7 +4482,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117 {
         }
     }
 
-    // from V20210506
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ServiceModel.MessageContractAttribute(IsWrapped=false)]
     public partial class liveViewDataResponse {
@@ -4596,28 +4498,23 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117 {
         }
     }
 
-    // from V20210506
     public partial class loadAlarmDataRequest : BaseRequest {
     }
 
-    // from V20210506
     public partial class loadAlarmDataResponse {
         public AlarmDataType[] AlarmData { get; set; }
     }
 
-    // from V20210506
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://monitoring-vendor.example/2022/11/17/synergia/")]
     public partial class loadAlarmValuesRequest {
     }
 
-    // from V20210506
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://monitoring-vendor.example/2022/11/17/synergia/")]
     public partial class loadAlarmValuesResponse {
     }
 
-    // from V20210506
     public partial class loadBearingCacheRequest : BaseRequest {
         [System.Xml.Serialization.XmlElementAttribute(Order=100)]
         public BearingCacheSearchCriteriaType[] BearingCacheSearchCriteria { get; set; }
@@ -4631,22 +4528,18 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117 {
         public bool PageSizeSpecified { get; set; }
     }
 
-    // from V20210506
     public partial class loadBearingCacheResponse {
         public long TotalNumberOfItems { get; set; }
         public BearingCacheType[] BearingCache { get; set; }
     }
 
-    // from V20210506
     public partial class loadBearingManufacturerRequest : BaseRequest {
     }
 
-    // from V20210506
     public partial class loadBearingManufacturerResponse {
         public BearingManufacturerType[] BearingManufacturer { get; set; }
     }
 
-    // from V20210506
     public partial class loadCharacteristicValueDataMeasurementDataMapRequest : BaseRequest {
         [System.Xml.Serialization.XmlElementAttribute(Order=100)]
         public CharacteristicValueDataMeasurementDataMapSearchCriteriaType[] CharacteristicValueDataMeasurementDataMapSearchCriteria { get; set; }
@@ -4660,13 +4553,11 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117 {
         public bool PageSizeSpecified { get; set; }
     }
 
-    // from V20210506
     public partial class loadCharacteristicValueDataMeasurementDataMapResponse {
         public long TotalNumberOfItems { get; set; }
         public CharacteristicValueDataMeasurementDataMapType[] CharacteristicValueDataMeasurementDataMap { get; set; }
     }
 
-    // from V20210506
     public partial class loadCharacteristicValueDataRequest : BaseRequest {
         [System.Xml.Serialization.XmlElementAttribute(Order=100)]
         public CharacteristicValueDataSearchCriteriaType[] CharacteristicValueDataSearchCriteria { get; set; }
@@ -4680,13 +4571,11 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117 {
         public bool PageSizeSpecified { get; set; }
     }
 
-    // from V20210506
     public partial class loadCharacteristicValueDataResponse {
         public long TotalNumberOfItems { get; set; }
         public CharacteristicValueDataType[] CharacteristicValueData { get; set; }
     }
 
-    // from V20210506
     public partial class loadClassificationDataRequest : BaseRequest {
         [System.Xml.Serialization.XmlElementAttribute(Order=100)]
         public ClassificationDataSearchCriteriaType[] ClassificationDataSearchCriteria { get; set; }
@@ -4700,19 +4589,16 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117 {
         public bool PageSizeSpecified { get; set; }
     }
 
-    // from V20210506
     public partial class loadClassificationDataResponse {
         public long TotalNumberOfItems { get; set; }
         public ClassificationDataType[] ClassificationData { get; set; }
     }
 
-    // from V20210506
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://monitoring-vendor.example/2022/11/17/synergia/")]
     public partial class loadClassificationMatricesRequest {
     }
 
-    // from V20210506
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ServiceModel.MessageContractAttribute(IsWrapped=false)]
     public partial class loadClassificationMatricesRequest1 {
@@ -4728,7 +4614,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117 {
         }
     }
 
-    // from V20210506
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ServiceModel.MessageContractAttribute(IsWrapped=false)]
     public partial class loadClassificationMatricesResponse {
@@ -4745,29 +4630,24 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117 {
         }
     }
 
-    // from V20210506
     public partial class loadConfigurationRequest : BaseRequest {
         [System.Xml.Serialization.XmlElementAttribute(Order=100)]
         public loadConfigurationRequestSearchCriteria SearchCriteria { get; set; }
     }
 
-    // from V20210506
     public partial class loadConfigurationResponse {
         public ConfigurationReadType Configuration { get; set; }
     }
 
-    // from V20210506
     public partial class loadFeaturesRequest : BaseRequest {
         [System.Xml.Serialization.XmlElementAttribute(Order=100)]
         public loadFeaturesRequestSearchCriteria SearchCriteria { get; set; }
     }
 
-    // from V20210506
     public partial class loadFeaturesResponse {
         public FeaturesReadType Features { get; set; }
     }
 
-    // from V20210506
     public partial class loadJobDataRequest : BaseRequest {
         [System.Xml.Serialization.XmlElementAttribute(Order=100)]
         public JobDataSearchCriteriaType[] JobDataSearchCriteria { get; set; }
@@ -4781,13 +4661,11 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117 {
         public bool PageSizeSpecified { get; set; }
     }
 
-    // from V20210506
     public partial class loadJobDataResponse {
         public long TotalNumberOfItems { get; set; }
         public JobDataType[] JobData { get; set; }
     }
 
-    // from V20210506
     public partial class loadLogBookRequest : BaseRequest {
         [System.Xml.Serialization.XmlElementAttribute(Order=100)]
         public LogBookSearchCriteriaType[] LogBookSearchCriteria { get; set; }
@@ -4801,13 +4679,11 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117 {
         public bool PageSizeSpecified { get; set; }
     }
 
-    // from V20210506
     public partial class loadLogBookResponse {
         public long TotalNumberOfItems { get; set; }
         public LogBookType[] LogBook { get; set; }
     }
 
-    // from V20210506
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.0.30319.33440")]
     [System.SerializableAttribute()]
@@ -4852,13 +4728,11 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117 {
         }
     }
 
-    // from V20210506
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://monitoring-vendor.example/2022/11/17/synergia/")]
     public partial class loadMachineStructureResponse {
     }
 
-    // from V20210506
     public partial class loadMeasurementDataRequest : BaseRequest {
         [System.Xml.Serialization.XmlElementAttribute(Order=100)]
         public MeasurementDataSearchCriteriaType[] MeasurementDataSearchCriteria { get; set; }
@@ -4872,48 +4746,40 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117 {
         public bool PageSizeSpecified { get; set; }
     }
 
-    // from V20210506
     public partial class loadMeasurementDataResponse {
         public long TotalNumberOfItems { get; set; }
         public MeasurementDataType[] MeasurementData { get; set; }
     }
 
-    // from V20210506
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://monitoring-vendor.example/2022/11/17/synergia/")]
     public partial class loadSignalRequest {
     }
 
-    // from V20210506
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://monitoring-vendor.example/2022/11/17/synergia/")]
     public partial class loadSignalResponse {
     }
 
-    // from V20210506
     public partial class loadTemplatesRequest : BaseRequest {
         [System.Xml.Serialization.XmlElementAttribute(Order=100)]
         public loadTemplatesRequestSearchCriteria SearchCriteria { get; set; }
     }
 
-    // from V20210506
     public partial class loadTemplatesResponse {
         public TemplatesWriteType Templates { get; set; }
     }
 
-    // from V20210506
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://monitoring-vendor.example/2022/11/17/synergia/")]
     public partial class loadTimeSignalRequest {
     }
 
-    // from V20210506
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://monitoring-vendor.example/2022/11/17/synergia/")]
     public partial class loadTimeSignalResponse {
     }
 
-    // from V20210506
     public partial class loadTrendDataRequest : BaseRequest {
         [System.Xml.Serialization.XmlElementAttribute(Order=100)]
         public TrendDataSearchCriteriaType[] TrendDataSearchCriteria { get; set; }
@@ -4927,40 +4793,33 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117 {
         public bool PageSizeSpecified { get; set; }
     }
 
-    // from V20210506
     public partial class loadTrendDataResponse {
         public long TotalNumberOfItems { get; set; }
         public TrendDataType[] TrendData { get; set; }
     }
 
-    // from V20210506
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://monitoring-vendor.example/2022/11/17/synergia/")]
     public partial class loadTrendRequest {
     }
 
-    // from V20210506
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://monitoring-vendor.example/2022/11/17/synergia/")]
     public partial class loadTrendResponse {
     }
 
-    // from V20210506
     public partial class loadUnitsRequest : BaseRequest {
     }
 
-    // from V20210506
     public partial class loadUnitsResponse {
         public UnitsReadType Units { get; set; }
     }
 
-    // from V20210506
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://monitoring-vendor.example/2022/11/17/synergia/")]
     public partial class loadUserList {
     }
 
-    // from V20210506
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ServiceModel.MessageContractAttribute(IsWrapped=false)]
     public partial class loadUserListRequest {
@@ -4976,7 +4835,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117 {
         }
     }
 
-    // from V20210506
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ServiceModel.MessageContractAttribute(IsWrapped=false)]
     public partial class loadUserListResponse {
@@ -4993,31 +4851,25 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117 {
         }
     }
 
-    // from V20210506
     public partial class loadUsersRequest : BaseRequest {
     }
 
-    // from V20210506
     public partial class loadUsersResponse {
         public UsersReadType Users { get; set; }
     }
 
-    // from V20210506
     public partial class loadVersionInfoRequest : BaseRequest {
     }
 
-    // from V20210506
     public partial class loadVersionInfoResponse {
         public VersionInfoType[] VersionInfo { get; set; }
     }
 
-    // from V20210506
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://monitoring-vendor.example/2022/11/17/synergia/")]
     public partial class moduleIdentifyRequest {
     }
 
-    // from V20210506
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ServiceModel.MessageContractAttribute(IsWrapped=false)]
     public partial class moduleIdentifyRequest1 {
@@ -5033,7 +4885,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117 {
         }
     }
 
-    // from V20210506
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ServiceModel.MessageContractAttribute(IsWrapped=false)]
     public partial class moduleIdentifyResponse {
@@ -5050,82 +4901,68 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117 {
         }
     }
 
-    // from V20210506
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://monitoring-vendor.example/2022/11/17/synergia/")]
     public partial class resetAlarmStatusRequest {
     }
 
-    // from V20210506
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://monitoring-vendor.example/2022/11/17/synergia/")]
     public partial class resetAlarmStatusResponse {
     }
 
-    // from V20210506
     public partial class resetDeviceRequest : BaseRequest {
         [System.Xml.Serialization.XmlElementAttribute(Order=100)]
         public ResetModeType Mode { get; set; }
     }
 
-    // from V20210506
     public partial class resetDeviceResponse {
         public bool Success { get; set; }
     }
 
-    // from V20210506
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://monitoring-vendor.example/2022/11/17/synergia/")]
     public partial class resetHourMeterRequest {
     }
 
-    // from V20210506
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://monitoring-vendor.example/2022/11/17/synergia/")]
     public partial class resetHourMeterResponse {
     }
 
-    // from V20210506
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://monitoring-vendor.example/2022/11/17/synergia/")]
     public partial class showLicenses {
     }
 
-    // from V20210506
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://monitoring-vendor.example/2022/11/17/synergia/")]
     public partial class startLearningModeRequest {
     }
 
-    // from V20210506
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://monitoring-vendor.example/2022/11/17/synergia/")]
     public partial class startLearningModeResponse {
     }
 
-    // from V20210506
     public partial class storeBearingCacheRequest : BaseRequest {
         [System.Xml.Serialization.XmlElementAttribute(Order=100)]
         public BearingCacheType[] BearingCache { get; set; }
     }
 
-    // from V20210506
     public partial class storeBearingCacheResponse {
         public bool success { get; set; }
     }
 
-    // from V20210506
     public partial class storeBearingManufacturerRequest : BaseRequest {
         [System.Xml.Serialization.XmlElementAttribute(Order=100)]
         public BearingManufacturerType[] BearingManufacturer { get; set; }
     }
 
-    // from V20210506
     public partial class storeBearingManufacturerResponse {
         public bool success { get; set; }
     }
 
-    // from V20210506
     public partial class storeConfigurationRequest : BaseRequest {
         [System.Xml.Serialization.XmlElementAttribute(Order=100)]
         public ConfigurationWriteType Configuration { get; set; }
@@ -5135,36 +4972,30 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117 {
         public ItemChoiceType5 ItemElementName { get; set; }
     }
 
-    // from V20210506
     public partial class storeConfigurationResponse {
         public bool success { get; set; }
     }
 
-    // from V20210506
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://monitoring-vendor.example/2022/11/17/synergia/")]
     public partial class storeLogBookRequest {
     }
 
-    // from V20210506
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://monitoring-vendor.example/2022/11/17/synergia/")]
     public partial class storeLogBookResponse {
     }
 
-    // from V20210506
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://monitoring-vendor.example/2022/11/17/synergia/")]
     public partial class storeTemplatesRequest {
     }
 
-    // from V20210506
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://monitoring-vendor.example/2022/11/17/synergia/")]
     public partial class storeTemplatesResponse {
     }
 
-    // from V20210506
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.0.30319.33440")]
     [System.SerializableAttribute()]
@@ -5226,28 +5057,23 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117 {
         }
     }
 
-    // from V20210506
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://monitoring-vendor.example/2022/11/17/synergia/")]
     public partial class storeUsersResponse {
     }
 
-    // from V20210506
     public partial class systemInfo : BaseRequest {
     }
 
-    // from V20210506
     public partial class systemInfoResponse {
         public SystemInfoType SystemInfo { get; set; }
     }
 
-    // from V20210506
     public partial class systemTime : BaseRequest {
         [System.Xml.Serialization.XmlElementAttribute(Order=100)]
         public System.DateTime Item { get; set; }
     }
 
-    // from V20210506
     public partial class systemTimeResponse {
         public System.DateTime SystemTime { get; set; }
     }
@@ -5262,37 +5088,31 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117 {
     public partial class taskSchedulerInfoResponse {
     }
 
-    // from V20210506
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://monitoring-vendor.example/2022/11/17/synergia/")]
     public partial class testExternalDeviceConnectionRequest {
     }
 
-    // from V20210506
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://monitoring-vendor.example/2022/11/17/synergia/")]
     public partial class testExternalDeviceConnectionResponse {
     }
 
-    // from V20210506
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://monitoring-vendor.example/2022/11/17/synergia/")]
     public partial class testOutputRequest {
     }
 
-    // from V20210506
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://monitoring-vendor.example/2022/11/17/synergia/")]
     public partial class testOutputResponse {
     }
 
-    // from V20210506
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://monitoring-vendor.example/2022/11/17/synergia/")]
     public partial class timeZoneInfoRequest {
     }
 
-    // from V20210506
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ServiceModel.MessageContractAttribute(IsWrapped=false)]
     public partial class timeZoneInfoRequest1 {
@@ -5308,7 +5128,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117 {
         }
     }
 
-    // from V20210506
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ServiceModel.MessageContractAttribute(IsWrapped=false)]
     public partial class timeZoneInfoResponse {
@@ -5325,19 +5144,16 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117 {
         }
     }
 
-    // from V20210506
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://monitoring-vendor.example/2022/11/17/synergia/")]
     public partial class unitConvertRequest {
     }
 
-    // from V20210506
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://monitoring-vendor.example/2022/11/17/synergia/")]
     public partial class unitConvertResponse {
     }
 
-    // from V20210506
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://monitoring-vendor.example/2022/11/17/synergia/")]
     public partial class AlarmConfigDetailsXmlType {
@@ -5501,7 +5317,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117 {
         }
     }
 
-    // from V20210506
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://monitoring-vendor.example/2022/11/17/synergia/")]
     public partial class BearingCacheType {
@@ -5713,7 +5528,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117 {
         }
     }
 
-    // from V20210506
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://monitoring-vendor.example/2022/11/17/synergia/")]
     public partial class CharacteristicValueConfigDetailsXmlType {
@@ -5729,7 +5543,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117 {
         public bool ConfidentialSpecified { get; set; }
     }
 
-    // from V20210506
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
     [System.SerializableAttribute()]
@@ -5880,7 +5693,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117 {
         }
     }
 
-    // from V20210506
     [GeneratedCodeAttribute("System.Xml", "4.7.2612.0")]
     [SerializableAttribute()]
     [DebuggerStepThroughAttribute()]
@@ -6028,7 +5840,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117 {
         }
     }
 
-    // from V20210506
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://monitoring-vendor.example/2022/11/17/synergia/")]
     public partial class ClassificationDataDetailsXmlType {
@@ -6036,7 +5847,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117 {
         public ClassifcationDataHeaderInfoType HeaderInfo { get; set; }
     }
 
-    // from V20210506
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://monitoring-vendor.example/2022/11/17/synergia/")]
     public partial class ComponentTemplateConfigType {
@@ -6048,7 +5858,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117 {
         public MachineType Machine { get; set; }
     }
 
-    // from V20210506
     [Serializable]
     [GeneratedCode("System.Xml", "4.7.2612.0")]
     [DebuggerStepThrough]
@@ -6296,7 +6105,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117 {
         }
     }
 
-    // from V20210506
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://monitoring-vendor.example/2022/11/17/synergia/")]
     public partial class ExternalDeviceDetailsXmlType {
@@ -6304,7 +6112,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117 {
         public object Item { get; set; }
     }
 
-    // from V20210506
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -6361,7 +6168,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117 {
         }
     }
 
-    // from V20210506
     public partial class ExternalOutputDetailsXmlType {
         [System.Xml.Serialization.XmlElementAttribute("MitsubishiOutput", typeof(MitsubishiOutputType), Order=100)]
         [System.Xml.Serialization.XmlElementAttribute("EmailOutput", typeof(EmailOutputType), Order=100)]
@@ -6371,7 +6177,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117 {
         public object Item { get; set; }
     }
 
-    // from V20210506
     [GeneratedCodeAttribute("System.Xml", "4.7.2612.0")]
     [SerializableAttribute()]
     [DebuggerStepThroughAttribute()]
@@ -6501,7 +6306,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117 {
         }
     }
 
-    // from V20210506
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://monitoring-vendor.example/2022/11/17/synergia/")]
     public partial class FeaturesReadType {
@@ -6519,7 +6323,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117 {
         public ModuleType[] Module { get; set; }
     }
 
-    // from V20210506
     [GeneratedCodeAttribute("System.Xml", "4.7.2612.0")]
     [SerializableAttribute()]
     [DebuggerStepThroughAttribute()]
@@ -6564,7 +6367,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117 {
         ReplaceAllExisting,
     }
 
-    // from V20210506
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://monitoring-vendor.example/2022/11/17/synergia/")]
     public partial class JobConfigDetailsXmlType {
@@ -6726,7 +6528,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117 {
         }
     }
 
-    // from V20210506
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://monitoring-vendor.example/2022/11/17/synergia/")]
     public partial class MachineDetailsXmlType {
@@ -6734,13 +6535,11 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117 {
         public string Parameters { get; set; }
     }
 
-    // from V20210506
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://monitoring-vendor.example/2022/11/17/synergia/")]
     public partial class MachineStructureSortOrderType {
     }
 
-    // from V20210506
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://monitoring-vendor.example/2022/11/17/synergia/")]
     public partial class MeasurementConfigDetailsXmlType {
@@ -6772,7 +6571,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117 {
         public string Integration { get; set; }
     }
 
-    // from V20210506
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
     [System.SerializableAttribute()]
@@ -6889,7 +6687,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117 {
         }
     }
 
-    // from V20210506
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://monitoring-vendor.example/2022/11/17/synergia/")]
     public partial class OutputConfigDetailsXmlType {
@@ -7127,7 +6924,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117 {
         REBOOT_TO_MAINTENANCE,
     }
 
-    // from V20210506
     /// <remarks/>
     [GeneratedCode("System.Xml", "4.8.4084.0")]
     [Serializable]
@@ -7176,7 +6972,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117 {
         }
     }
 
-    // from V20210506
     [GeneratedCodeAttribute("System.Xml", "4.7.2612.0")]
     [SerializableAttribute()]
     [DebuggerStepThroughAttribute()]
@@ -7207,7 +7002,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117 {
         }
     }
 
-    // from V20210506
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://monitoring-vendor.example/2022/11/17/synergia/")]
     public partial class StructureDetailsXmlType {
@@ -7215,7 +7009,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117 {
         public string Parameters { get; set; }
     }
 
-    // from V20210506
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://monitoring-vendor.example/2022/11/17/synergia/")]
     public partial class SystemInfoType {
@@ -7253,7 +7046,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117 {
         public ModuleInfoType[] ModuleInfo { get; set; }
     }
 
-    // from V20210506
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://monitoring-vendor.example/2022/11/17/synergia/")]
     public partial class TemplateRepetitionType {
@@ -7264,7 +7056,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117 {
         public object Item { get; set; }
     }
 
-    // from V20210506
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://monitoring-vendor.example/2022/11/17/synergia/")]
     public partial class TemplateTemplateMapDetailsXmlType {
@@ -7278,7 +7069,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117 {
         public uint TemplateVersion { get; set; }
     }
 
-    // from V20210506
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://monitoring-vendor.example/2022/11/17/synergia/")]
     public partial class TriggerDetailsXmlType {
@@ -7294,7 +7084,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117 {
         public bool LeadTimeSpecified { get; set; }
     }
 
-    // from V20210506
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://monitoring-vendor.example/2022/11/17/synergia/")]
     public partial class UnitsReadType {
@@ -7306,7 +7095,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117 {
         public UnitTypeType[] UnitType { get; set; }
     }
 
-    // from V20210506
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://monitoring-vendor.example/2022/11/17/synergia/")]
     public partial class UsersReadType {
@@ -7320,7 +7108,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117 {
         public UserGroupActionCatalogMapType[] UserGroupActionCatalogMap { get; set; }
     }
 
-    // from V20210506
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://monitoring-vendor.example/2022/11/17/synergia/")]
     public partial class UsersWriteType {
@@ -7332,7 +7119,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117 {
         public UserGroupActionCatalogMapType[] UserGroupActionCatalogMap { get; set; }
     }
 
-    // from V20210506
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://monitoring-vendor.example/2022/11/17/synergia/")]
     public partial class ValidatorDetailsXmlType {
@@ -7342,7 +7128,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117 {
         public ValidatorRangeType[] ValidatorRange { get; set; }
     }
 
-    // from V20210506
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://monitoring-vendor.example/2022/11/17/synergia/")]
     public partial class loadConfigurationRequestSearchCriteria {
@@ -7350,7 +7135,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117 {
         public bool Item { get; set; }
     }
 
-    // from V20210506
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://monitoring-vendor.example/2022/11/17/synergia/")]
     public partial class loadFeaturesRequestSearchCriteria {
@@ -7358,13 +7142,11 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117 {
         public object Item { get; set; }
     }
 
-    // from V20210506
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://monitoring-vendor.example/2022/11/17/synergia/")]
     public partial class loadMachineStructureRequestSearchCriteria {
     }
 
-    // from V20210506
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://monitoring-vendor.example/2022/11/17/synergia/")]
     public partial class loadTemplatesRequestSearchCriteria {
@@ -7372,7 +7154,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117 {
         public object Item { get; set; }
     }
 
-    // from V20210506
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://monitoring-vendor.example/2022/11/17/synergia/")]
     public partial class ActionCatalogType {
@@ -7382,7 +7163,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117 {
         public string Name { get; set; }
     }
 
-    // from V20210506
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://monitoring-vendor.example/2022/11/17/synergia/")]
     public partial class AlarmMapConfigType {
@@ -7394,7 +7174,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117 {
         public AlarmMapDimensionType SecondDimension { get; set; }
     }
 
-    // from V20210506
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://monitoring-vendor.example/2022/11/17/synergia/")]
     public partial class AnalogAlarmOutputType {
@@ -7405,7 +7184,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117 {
         public AnalogOutputTypeType OutputType { get; set; }
     }
 
-    // from V20210506
     [GeneratedCodeAttribute("System.Xml", "4.7.2612.0")]
     [SerializableAttribute()]
     [DebuggerStepThroughAttribute()]
@@ -7580,7 +7358,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117 {
         }
     }
 
-    // from V20210506
     /// <remarks/>
     [GeneratedCode("System.Xml", "4.8.4084.0")]
     [Serializable]
@@ -7607,7 +7384,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117 {
         }
     }
 
-    // from V20210506
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://monitoring-vendor.example/2022/11/17/synergia/")]
     public partial class CalculationTypeType {
@@ -7617,7 +7393,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117 {
         public ItemChoiceType3 ItemElementName { get; set; }
     }
 
-    // from V20210506
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://monitoring-vendor.example/2022/11/17/synergia/")]
     public partial class ChannelType {
@@ -7832,7 +7607,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117 {
         }
     }
 
-    // from V20210506
     [GeneratedCodeAttribute("System.Xml", "4.7.2612.0")]
     [SerializableAttribute()]
     [DebuggerStepThroughAttribute()]
@@ -7964,7 +7738,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117 {
         }
     }
 
-    // from V20210506
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://monitoring-vendor.example/2022/11/17/synergia/")]
     public partial class ClassifcationDataHeaderInfoType {
@@ -7990,7 +7763,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117 {
         public uint HeaderSize { get; set; }
     }
 
-    // from V20210506
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://monitoring-vendor.example/2022/11/17/synergia/")]
     public partial class DayTimeConditionType {
@@ -8014,7 +7786,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117 {
         public bool Sunday { get; set; }
     }
 
-    // from V20210506
     [SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://monitoring-vendor.example/2022/11/17/synergia/")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -8288,7 +8059,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117 {
         }
     }
 
-    // from V20210506
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://monitoring-vendor.example/2022/11/17/synergia/")]
     public partial class DeviceTypeType {
@@ -8300,7 +8070,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117 {
         public string Name { get; set; }
     }
 
-    // from V20210506
     [GeneratedCodeAttribute("System.Xml", "4.7.2612.0")]
     [SerializableAttribute()]
     [DebuggerStepThroughAttribute()]
@@ -8456,7 +8225,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117 {
         }
     }
 
-    // from V20210506
     /// <remarks/>
     [GeneratedCode("System.Xml", "4.8.4084.0")]
     [Serializable]
@@ -8496,7 +8264,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117 {
         rising,
     }
 
-    // from V20210506
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://monitoring-vendor.example/2022/11/17/synergia/")]
     public partial class EmailOutputType {
@@ -8520,7 +8287,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117 {
         public EventTriggerType EventTrigger { get; set; }
     }
 
-    // from V20210506
     [SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://monitoring-vendor.example/2022/11/17/synergia/")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -8634,7 +8400,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117 {
         }
     }
 
-    // from V20210506
     /// <remarks/>
     [GeneratedCode("System.Xml", "4.8.4084.0")]
     [Serializable]
@@ -8661,7 +8426,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117 {
         }
     }
 
-    // from V20210506
     /// <summary>
     /// GarritixCloudOutputType
     /// </summary>
@@ -8734,7 +8498,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117 {
         }
     }
 
-    // from V20210506
     /// <remarks/>
     [GeneratedCode("System.Xml", "4.8.4084.0")]
     [Serializable]
@@ -8761,7 +8524,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117 {
         }
     }
 
-    // from V20210506
     /// <remarks/>
     [GeneratedCode("System.Xml", "4.8.4084.0")]
     [Serializable]
@@ -8788,7 +8550,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117 {
         }
     }
 
-    // from V20210506
     /// <remarks/>
     [GeneratedCode("System.Xml", "4.8.4084.0")]
     [Serializable]
@@ -8815,7 +8576,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117 {
         }
     }
 
-    // from V20210506
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://monitoring-vendor.example/2022/11/17/synergia/")]
     public partial class LearningModeType {
@@ -8826,7 +8586,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117 {
         public int TotalNumberOfRequiredValues { get; set; }
     }
 
-    // from V20210506
     /// <summary>
     /// MQTTOutputType
     /// </summary>
@@ -8912,7 +8671,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117 {
         }
     }
 
-    // from V20210506
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://monitoring-vendor.example/2022/11/17/synergia/")]
     public partial class MaxDeviationType {
@@ -8922,7 +8680,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117 {
         public bool Percentage { get; set; }
     }
 
-    // from V20210506
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
     [System.SerializableAttribute()]
@@ -8969,7 +8726,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117 {
         }
     }
 
-    // from V20210506
     /// <summary>
     /// MitsubishiOutputType
     /// </summary>
@@ -9068,7 +8824,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117 {
         }
     }
 
-    // from V20210506
     [GeneratedCodeAttribute("System.Xml", "4.7.2612.0")]
     [SerializableAttribute()]
     [DebuggerStepThroughAttribute()]
@@ -9112,7 +8867,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117 {
         }
     }
 
-    // from V20210506
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -9247,7 +9001,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117 {
         }
     }
 
-    // from V20210506
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://monitoring-vendor.example/2022/11/17/synergia/")]
     public partial class ModuleType {
@@ -9298,7 +9051,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117 {
         Item25600,
     }
 
-    // from V20210506
     /// <summary>
     /// OPCUAOutputType
     /// </summary>
@@ -9332,7 +9084,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117 {
         }
     }
 
-    // from V20210506
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://monitoring-vendor.example/2022/11/17/synergia/")]
     public partial class OrderAnalysisConfigType {
@@ -9399,7 +9150,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117 {
         immediate,
     }
 
-    // from V20210506
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://monitoring-vendor.example/2022/11/17/synergia/")]
     public partial class SaveSettings {
@@ -9476,7 +9226,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117 {
         FIRMWARE_DEFAULTS_RESTORED,
     }
 
-    // from V20210506
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://monitoring-vendor.example/2022/11/17/synergia/")]
     public partial class TemplateParameterMappingType {
@@ -9486,7 +9235,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117 {
         public string Id { get; set; }
     }
 
-    // from V20210506
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://monitoring-vendor.example/2022/11/17/synergia/")]
     public partial class TemplateRepetitionRangeType {
@@ -9496,7 +9244,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117 {
         public string To { get; set; }
     }
 
-    // from V20210506
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://monitoring-vendor.example/2022/11/17/synergia/")]
     public partial class TemplateRepetitionValuesType {
@@ -9504,7 +9251,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117 {
         public string[] Value { get; set; }
     }
 
-    // from V20210506
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://monitoring-vendor.example/2022/11/17/synergia/")]
     public partial class TimerMeasurementType {
@@ -9539,7 +9285,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117 {
         calculation_type_signed_peak,
     }
 
-    // from V20210506
     /// <remarks/>
     [GeneratedCode("System.Xml", "4.8.4084.0")]
     [Serializable]
@@ -9566,7 +9311,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117 {
         }
     }
 
-    // from V20210506
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://monitoring-vendor.example/2022/11/17/synergia/")]
     public partial class UnitGroupType {
@@ -9594,7 +9338,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117 {
         public string UnitType { get; set; }
     }
 
-    // from V20210506
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://monitoring-vendor.example/2022/11/17/synergia/")]
     public partial class UnitType {
@@ -9624,7 +9367,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117 {
         public string UnitGroup { get; set; }
     }
 
-    // from V20210506
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://monitoring-vendor.example/2022/11/17/synergia/")]
     public partial class UnitTypeType {
@@ -9652,7 +9394,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117 {
         public UnitTypeDetailsXmlType UnitTypeDetails { get; set; }
     }
 
-    // from V20210506
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://monitoring-vendor.example/2022/11/17/synergia/")]
     public partial class UserGroupActionCatalogMapType {
@@ -9664,7 +9405,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117 {
         public bool Active { get; set; }
     }
 
-    // from V20210506
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://monitoring-vendor.example/2022/11/17/synergia/")]
     public partial class UserGroupType {
@@ -9686,7 +9426,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117 {
         public string Name { get; set; }
     }
 
-    // from V20210506
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://monitoring-vendor.example/2022/11/17/synergia/")]
     public partial class UserType {
@@ -9712,7 +9451,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117 {
         public string UserId { get; set; }
     }
 
-    // from V20210506
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://monitoring-vendor.example/2022/11/17/synergia/")]
     public partial class ValidatorRangeType {
@@ -9738,7 +9476,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117 {
         hamming,
     }
 
-    // from V20210506
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://monitoring-vendor.example/2022/11/17/synergia/")]
     public partial class AlarmMapDimensionType {
@@ -9748,7 +9485,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117 {
         public double Low { get; set; }
     }
 
-    // from V20210506
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://monitoring-vendor.example/2022/11/17/synergia/")]
     public partial class AlarmTriggerType {
@@ -9775,7 +9511,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117 {
         preandmainalarm,
     }
 
-    // from V20210506
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://monitoring-vendor.example/2022/11/17/synergia/")]
     public partial class AveragesType {
@@ -9787,7 +9522,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117 {
         public double PreAlarm { get; set; }
     }
 
-    // from V20210506
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://monitoring-vendor.example/2022/11/17/synergia/")]
     public partial class CalculatedCharacteristicValueType {
@@ -9848,7 +9582,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117 {
         }
     }
 
-    // from V20210506
     [GeneratedCodeAttribute("System.Xml", "4.7.2612.0")]
     [SerializableAttribute()]
     [DebuggerStepThroughAttribute()]
@@ -9948,7 +9681,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117 {
         }
     }
 
-    // from V20210506
     [SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://monitoring-vendor.example/2022/11/17/synergia/")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -10174,7 +9906,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117 {
         }
     }
 
-    // from V20210506
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://monitoring-vendor.example/2022/11/17/synergia/")]
     public partial class DeviceTypeDetailsXmlType {
@@ -10199,7 +9930,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117 {
         mainalarm,
     }
 
-    // from V20210506
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://monitoring-vendor.example/2022/11/17/synergia/")]
     public partial class EventTriggerType {
@@ -10209,7 +9939,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117 {
         public EventTriggerTypeEventType[] EventType { get; set; }
     }
 
-    // from V20210506
     [SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://monitoring-vendor.example/2022/11/17/synergia/")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -10259,7 +9988,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117 {
         }
     }
 
-    // from V20210506
     [GeneratedCodeAttribute("System.Xml", "4.7.2612.0")]
     [SerializableAttribute()]
     [DebuggerStepThroughAttribute()]
@@ -10329,7 +10057,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117 {
         }
     }
 
-    // from V20210506
     [GeneratedCodeAttribute("System.Xml", "4.7.2612.0")]
     [SerializableAttribute()]
     [DebuggerStepThroughAttribute()]
@@ -10360,7 +10087,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117 {
         }
     }
 
-    // from V20210506
     [GeneratedCodeAttribute("System.Xml", "4.7.2612.0")]
     [SerializableAttribute()]
     [DebuggerStepThroughAttribute()]
@@ -10504,7 +10230,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117 {
         ru_RU,
     }
 
-    // from V20210506
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
     [System.SerializableAttribute()]
@@ -10609,7 +10334,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117 {
         }
     }
 
-    // from V20210506
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://monitoring-vendor.example/2022/11/17/synergia/")]
     public partial class MeasurementJobOutputType {
@@ -10647,7 +10371,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117 {
         REAL,
     }
 
-    // from V20210506
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://monitoring-vendor.example/2022/11/17/synergia/")]
     public partial class ModuleDetailsXmlType {
@@ -10731,7 +10454,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117 {
         }
     }
 
-    // from V20210506
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://monitoring-vendor.example/2022/11/17/synergia/")]
     public partial class RepetitionType {
@@ -10741,7 +10463,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117 {
         public ItemChoiceType ItemElementName { get; set; }
     }
 
-    // from V20210506
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://monitoring-vendor.example/2022/11/17/synergia/")]
     public partial class SaveSettingsType {
@@ -10770,7 +10491,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117 {
         A_B_ENCODER,
     }
 
-    // from V20210506
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://monitoring-vendor.example/2022/11/17/synergia/")]
     public partial class StandardDeviationType {
@@ -10780,7 +10500,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117 {
         public double PreAlarm { get; set; }
     }
 
-    // from V20210506
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://monitoring-vendor.example/2022/11/17/synergia/")]
     public partial class TimerOuputType {
@@ -10794,7 +10513,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117 {
         public bool MinimumAlarmLevelSpecified { get; set; }
     }
 
-    // from V20210506
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://monitoring-vendor.example/2022/11/17/synergia/")]
     public partial class UnitDetailsXmlType {
@@ -10806,7 +10524,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117 {
         public UnitLocaleType[] Locale { get; set; }
     }
 
-    // from V20210506
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://monitoring-vendor.example/2022/11/17/synergia/")]
     public partial class UnitGroupDetailsXmlType {
@@ -10816,7 +10533,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117 {
         public OriginType Origin { get; set; }
     }
 
-    // from V20210506
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://monitoring-vendor.example/2022/11/17/synergia/")]
     public partial class UnitTypeDetailsXmlType {
@@ -10828,7 +10544,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117 {
         public string SIUnit { get; set; }
     }
 
-    // from V20210506
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://monitoring-vendor.example/2022/11/17/synergia/")]
     public partial class AlarmFormulaType {
@@ -10838,7 +10553,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117 {
         public string PreAlarmFormula { get; set; }
     }
 
-    // from V20210506
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://monitoring-vendor.example/2022/11/17/synergia/")]
     public partial class CommunicationChannelSettingsType {
@@ -10846,7 +10560,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117 {
         public GarritixCloudSettingsType GarritixCloudSettings { get; set; }
     }
 
-    // from V20210506
     [SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://monitoring-vendor.example/2022/11/17/synergia/")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -10896,7 +10609,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117 {
         }
     }
 
-    // from V20210506
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://monitoring-vendor.example/2022/11/17/synergia/")]
     public partial class DefaultValuesType {
@@ -11212,7 +10924,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117 {
         Time,
     }
 
-    // from V20210506
     [SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://monitoring-vendor.example/2022/11/17/synergia/")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -11422,7 +11133,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117 {
         }
     }
 
-    // from V20210506
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://monitoring-vendor.example/2022/11/17/synergia/")]
     public partial class LedSettingsType {
@@ -11434,7 +11144,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117 {
         public bool EnableStatusLed { get; set; }
     }
 
-    // from V20210506
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://monitoring-vendor.example/2022/11/17/synergia/")]
     public partial class LimitType {
@@ -11444,7 +11153,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117 {
         public ItemChoiceType4 ItemElementName { get; set; }
     }
 
-    // from V20210506
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://monitoring-vendor.example/2022/11/17/synergia/")]
     public partial class LimitsType {
@@ -11460,7 +11168,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117 {
         public double MinimalDigitalInputVoltage { get; set; }
     }
 
-    // from V20210506
     [SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://monitoring-vendor.example/2022/11/17/synergia/")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -11528,7 +11235,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117 {
         PROLINK_IO8,
     }
 
-    // from V20210506
     [SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://monitoring-vendor.example/2022/11/17/synergia/")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -11562,7 +11268,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117 {
         }
     }
 
-    // from V20210506
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://monitoring-vendor.example/2022/11/17/synergia/")]
     public partial class NumericFormulaType {
@@ -11718,7 +11423,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117 {
         ProLink,
     }
 
-    // from V20210506
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://monitoring-vendor.example/2022/11/17/synergia/")]
     public partial class SecurityType {
@@ -11728,7 +11432,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117 {
         public string DataEncSecret { get; set; }
     }
 
-    // from V20210506
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://monitoring-vendor.example/2022/11/17/synergia/")]
     public partial class SmartWebSettingsType {
@@ -11736,7 +11439,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117 {
         public uint AutomaticLogoutTime { get; set; }
     }
 
-    // from V20210506
     [SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://monitoring-vendor.example/2022/11/17/synergia/")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -11853,7 +11555,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117 {
         }
     }
 
-    // from V20210506
     [SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://monitoring-vendor.example/2022/11/17/synergia/")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -11908,7 +11609,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117 {
         off_DC,
     }
 
-    // from V20210506
     [SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://monitoring-vendor.example/2022/11/17/synergia/")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -11990,7 +11690,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117 {
         }
     }
 
-    // from V20210506
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://monitoring-vendor.example/2022/11/17/synergia/")]
     public partial class UnitIntegrationType {
@@ -12000,7 +11699,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117 {
         public string IntegratedUnit { get; set; }
     }
 
-    // from V20210506
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://monitoring-vendor.example/2022/11/17/synergia/")]
     public partial class UnitLocaleType {
@@ -12197,7 +11895,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117 {
         }
     }
 
-    // from V20210506
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://monitoring-vendor.example/2022/11/17/synergia/")]
     public partial class DigitalOutputChannelType {
@@ -12205,7 +11902,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117 {
         public OutputConfigDetailsXmlType DefaultOutputConfig { get; set; }
     }
 
-    // from V20210506
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://monitoring-vendor.example/2022/11/17/synergia/")]
     public partial class GarritixCloudSettingsType {
@@ -12418,7 +12114,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117 {
         }
     }
 
-    // from V20210506
     [SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://monitoring-vendor.example/2022/11/17/synergia/")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -12474,7 +12169,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117 {
         }
     }
 
-    // from V20210506
     [SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://monitoring-vendor.example/2022/11/17/synergia/")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -12623,7 +12317,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117 {
         }
     }
 
-    // from V20210506
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://monitoring-vendor.example/2022/11/17/synergia/")]
     public partial class TrendCleanupHourType {
@@ -12631,7 +12324,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117 {
         public object Item { get; set; }
     }
 
-    // from V20210506
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://monitoring-vendor.example/2022/11/17/synergia/")]
     public partial class TrendCleanupType {
@@ -12690,7 +12382,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117 {
         DHCP_CLIENT_SEND_HOSTNAME,
     }
 
-    // from V20210506
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://monitoring-vendor.example/2022/11/17/synergia/")]
     public partial class GarritixCloudSettingsDefaultsType {
@@ -12700,7 +12391,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117 {
         public RepetitionType Repetition { get; set; }
     }
 
-    // from V20210506
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://monitoring-vendor.example/2022/11/17/synergia/")]
     public partial class GarritixCloudConnectorType {
@@ -12716,7 +12406,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117 {
         public bool Enabled { get; set; }
     }
 
-    // from V20210506
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://monitoring-vendor.example/2022/11/17/synergia/")]
     public partial class CloudDataSpecificationType {
@@ -12724,7 +12413,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117 {
         public bool VibrationDataOnly { get; set; }
     }
 
-    // from V20210506
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://monitoring-vendor.example/2022/11/17/synergia/")]
     public partial class MQTTDeviceType {
@@ -12732,7 +12420,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117 {
         public MQTTTopicsType Topics { get; set; }
     }
 
-    // from V20210506
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://monitoring-vendor.example/2022/11/17/synergia/")]
     public partial class ProxyType {
@@ -12748,7 +12435,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117 {
         public string User { get; set; }
     }
 
-    // from V20210506
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://monitoring-vendor.example/2022/11/17/synergia/")]
     public partial class ServerType {
@@ -12778,7 +12464,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117 {
         NTLM,
     }
 
-    // from V20210506
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://monitoring-vendor.example/2022/11/17/synergia/")]
     public partial class MQTTTopicsType {
@@ -12865,7 +12550,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117 {
         }
     }
 
-    // from V20210506
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://monitoring-vendor.example/2022/11/17/synergia/")]
     public partial class ChannelMonitorType {
@@ -12877,7 +12561,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117 {
         public TriggerValidatorCalculationType CalculationType { get; set; }
     }
 
-    // from V20210506
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://monitoring-vendor.example/2022/11/17/synergia/")]
     public partial class ConditionGuardType {
@@ -12885,7 +12568,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117 {
         public int Delay { get; set; }
     }
 
-    // from V20210506
     /// <remarks/>
     [GeneratedCode("System.Xml", "4.8.4084.0")]
     [Serializable]
@@ -12957,7 +12639,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117 {
         }
     }
 
-    // from V20210506
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://monitoring-vendor.example/2022/11/17/synergia/")]
     public partial class EmailConnectorType {
@@ -13178,7 +12859,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117 {
         }
     }
 
-    // from V20210506
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://monitoring-vendor.example/2022/11/17/synergia/")]
     public partial class EthernetType {
@@ -13190,7 +12870,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117 {
         public ProtocolType Protocol { get; set; }
     }
 
-    // from V20210506
     /// <remarks/>
     [GeneratedCode("System.Xml", "4.8.4084.0")]
     [Serializable]
@@ -13296,7 +12975,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117 {
         }
     }
 
-    // from V20210506
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://monitoring-vendor.example/2022/11/17/synergia/")]
     public partial class HourMeterType {
@@ -13308,7 +12986,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117 {
         public bool NoAlarm { get; set; }
     }
 
-    // from V20210506
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://monitoring-vendor.example/2022/11/17/synergia/")]
     public partial class ISO10816Type {
@@ -13338,7 +13015,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117 {
         Weeks,
     }
 
-    // from V20210506
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://monitoring-vendor.example/2022/11/17/synergia/")]
     public partial class LddDimensionType {
@@ -13354,7 +13030,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117 {
         public string Unit { get; set; }
     }
 
-    // from V20210506
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://monitoring-vendor.example/2022/11/17/synergia/")]
     public partial class LoadDurationDistributionType {
@@ -13368,7 +13043,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117 {
         public TimeRangeType TimeRange { get; set; }
     }
 
-    // from V20210506
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://monitoring-vendor.example/2022/11/17/synergia/")]
     public partial class MQTTConnectorType {
@@ -13380,7 +13054,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117 {
         public ServerType Server { get; set; }
     }
 
-    // from V20210506
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://monitoring-vendor.example/2022/11/17/synergia/")]
     public partial class MachineStructureReadType {
@@ -13392,7 +13065,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117 {
         public StructureType[] Structure { get; set; }
     }
 
-    // from V20210506
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://monitoring-vendor.example/2022/11/17/synergia/")]
     public partial class MachineStructureSearchCriteriaType {
@@ -13402,7 +13074,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117 {
         public MachineBearingCacheMapSearchCriteriaType[] MachineBearingCacheMap { get; set; }
     }
 
-    // from V20210506
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://monitoring-vendor.example/2022/11/17/synergia/")]
     public partial class MitsubishiDeviceType {
@@ -13426,7 +13097,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117 {
         public string VersionRegister { get; set; }
     }
 
-    // from V20210506
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://monitoring-vendor.example/2022/11/17/synergia/")]
     public partial class ModuleConnectionType {
@@ -13434,7 +13104,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117 {
         public object Item { get; set; }
     }
 
-    // from V20210506
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://monitoring-vendor.example/2022/11/17/synergia/")]
     public partial class ModuleTCPConnectionType {
@@ -13444,7 +13113,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117 {
         public ushort Port { get; set; }
     }
 
-    // from V20210506
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://monitoring-vendor.example/2022/11/17/synergia/")]
     public partial class OPCUAConnectorType {
@@ -13469,7 +13137,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117 {
         Basic256Sha256,
     }
 
-    // from V20210506
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://monitoring-vendor.example/2022/11/17/synergia/")]
     public partial class OPCUAType {
@@ -13490,7 +13157,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117 {
         INTEGER,
     }
 
-    // from V20210506
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://monitoring-vendor.example/2022/11/17/synergia/")]
     public partial class OffsetType {
@@ -13498,7 +13164,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117 {
         public bool RemoveOffset { get; set; }
     }
 
-    // from V20210506
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://monitoring-vendor.example/2022/11/17/synergia/")]
     public partial class OilChangeType {
@@ -13514,7 +13179,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117 {
         public uint OverlapHours { get; set; }
     }
 
-    // from V20210506
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://monitoring-vendor.example/2022/11/17/synergia/")]
     public partial class OilLifeTimeEstimateType {
@@ -13530,7 +13194,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117 {
         public uint RuntimeCorrection { get; set; }
     }
 
-    // from V20210506
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://monitoring-vendor.example/2022/11/17/synergia/")]
     public partial class OilTemperatureMonitorType {
@@ -13557,7 +13220,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117 {
         PERCENT,
     }
 
-    // from V20210506
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://monitoring-vendor.example/2022/11/17/synergia/")]
     public partial class OilTemperatureOverrunType {
@@ -13567,7 +13229,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117 {
         public string OilType { get; set; }
     }
 
-    // from V20210506
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://monitoring-vendor.example/2022/11/17/synergia/")]
     public partial class OilThetaEquivalentType {
@@ -13575,7 +13236,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117 {
         public string OilType { get; set; }
     }
 
-    // from V20210506
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://monitoring-vendor.example/2022/11/17/synergia/")]
     public partial class OilTotalUsageTimeType {
@@ -13585,7 +13245,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117 {
         public uint RuntimeCorrection { get; set; }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://monitoring-vendor.example/2022/11/17/synergia/")]
     public partial class PROFINETType {
@@ -13603,7 +13262,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117 {
         FLOAT,
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://monitoring-vendor.example/2022/11/17/synergia/")]
     public partial class ProfiNETConnectorType {
@@ -13637,13 +13295,11 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117 {
         PT1000,
     }
 
-    // from V20210506
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://monitoring-vendor.example/2022/11/17/synergia/")]
     public partial class RS485Type {
     }
 
-    // from V20210506
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://monitoring-vendor.example/2022/11/17/synergia/")]
     public partial class RainflowCountType {
@@ -13667,7 +13323,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117 {
         public string Unit { get; set; }
     }
 
-    // from V20210506
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://monitoring-vendor.example/2022/11/17/synergia/")]
     public partial class RmsBandsType {
@@ -13677,7 +13332,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117 {
         public double TopFrequency { get; set; }
     }
 
-    // from V20210506
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://monitoring-vendor.example/2022/11/17/synergia/")]
     public partial class SMTPType {
@@ -13691,7 +13345,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117 {
         public string Sender { get; set; }
     }
 
-    // from V20210506
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://monitoring-vendor.example/2022/11/17/synergia/")]
     public partial class SpectralRmsType {
@@ -13699,7 +13352,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117 {
         public RmsBandsType[] RmsBands { get; set; }
     }
 
-    // from V20210506
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://monitoring-vendor.example/2022/11/17/synergia/")]
     public partial class TemplateSearchCriteriaType {
@@ -13709,7 +13361,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117 {
         public bool ActiveOnlySpecified { get; set; }
     }
 
-    // from V20210506
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://monitoring-vendor.example/2022/11/17/synergia/")]
     public partial class TemplateTemplateMapSearchCriteriaType {
@@ -13719,7 +13370,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117 {
         public bool ActiveOnlySpecified { get; set; }
     }
 
-    // from V20210506
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://monitoring-vendor.example/2022/11/17/synergia/")]
     public partial class TemplatesReadType {
@@ -13729,7 +13379,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117 {
         public TemplateTemplateMapType[] TemplateTemplateMap { get; set; }
     }
 
-    // from V20210506
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://monitoring-vendor.example/2022/11/17/synergia/")]
     public partial class TemplatesSearchCriteriaType {
@@ -13812,7 +13461,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117 {
         MQTT_SERVER_CONNECTION,
     }
 
-    // from V20210506
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://monitoring-vendor.example/2022/11/17/synergia/")]
     public partial class TimeRangeType {
@@ -13838,7 +13486,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117 {
         SSL,
     }
 
-    // from V20210506
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://monitoring-vendor.example/2022/11/17/synergia/")]
     public partial class TorqueCorrectionType {
@@ -13895,7 +13542,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117 {
         Group4,
     }
 
-    // from V20210506
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://monitoring-vendor.example/2022/11/17/synergia/")]
     public partial class VDI3836Type {
@@ -13909,7 +13555,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117 {
         public VDI3836MachineGroupType VDI3836MachineGroup { get; set; }
     }
 
-    // from V20210506
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://monitoring-vendor.example/2022/11/17/synergia/")]
     public partial class WellhausenCountsType {
@@ -13917,7 +13562,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117 {
         public double ThresholdFactor { get; set; }
     }
 
-    // from V20210506
     /// <remarks/>
     [GeneratedCode("System.Xml", "4.8.4084.0")]
     [Serializable]
@@ -13972,7 +13616,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117 {
         }
     }
 
-    // from V20210506
     /// <remarks/>
     [GeneratedCode("System.Xml", "4.8.4084.0")]
     [Serializable]
@@ -14010,7 +13653,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117 {
         }
     }
 
-    // from V20210506
     /// <remarks/>
     [GeneratedCode("System.Xml", "4.8.4084.0")]
     [Serializable]
@@ -14048,7 +13690,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117 {
         }
     }
 
-    // from V20210506
     /// <remarks/>
     [GeneratedCode("System.Xml", "4.8.4084.0")]
     [Serializable]
