@@ -1,6 +1,5 @@
 using System;
 using ElsaFen.LibInternal.Basics.Interfaces.EntityTranslator;
-using FrameworkExtensions;
 using Newtonsoft.Json;
 using ElsaFen.LibInternal.Basics.EntityTranslator.Helpers;
 using ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities;

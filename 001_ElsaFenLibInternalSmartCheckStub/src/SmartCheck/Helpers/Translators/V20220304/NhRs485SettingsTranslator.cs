@@ -1,5 +1,4 @@
 using ElsaFen.LibInternal.Basics.Interfaces.EntityTranslator;
-using FrameworkExtensions;
 using Newtonsoft.Json;
 using ElsaFen.LibInternal.Basics.EntityTranslator.Helpers;
 using ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities;

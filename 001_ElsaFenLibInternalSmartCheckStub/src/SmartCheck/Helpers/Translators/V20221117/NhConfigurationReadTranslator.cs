@@ -10,7 +10,6 @@ using ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117;
 using ConnectivityBindingsV20221117 = ElsaFen.LibInternal.Helpers.Bindings.ConnectivityBindingsV20221117;
 using CommonBindingsV20221117 = ElsaFen.LibInternal.Helpers.Bindings.CommonBindingsV20221117;
 using CommonFaultBindingsV20221117 = ElsaFen.LibInternal.Helpers.Bindings.CommonFaultBindingsV20221117;
-using CommonTypes;
 using ConfigurationWarning = ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.ConfigurationWarning;
 
 namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V20221117

@@ -1,6 +1,6 @@
 using ElsaFen.LibInternal.Basics.EntityTranslator.Helpers;
 using ElsaFen.LibInternal.Basics.Interfaces.EntityTranslator;
-using ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Details.External.Email;
+using ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Details.External;
 
 using ServiceType = ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128.TlsType;
 

@@ -2,7 +2,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
 {
     using Basics.Enumerations;
     using Basics.EntityTranslator.Helpers;
-    using SmartCheck.Helpers.Translators.EntityTranslatorHelper;
     using SmartCheckV20210128;
 
     /// <summary>

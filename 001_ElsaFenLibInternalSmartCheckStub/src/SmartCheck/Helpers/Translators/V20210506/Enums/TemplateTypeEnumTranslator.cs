@@ -2,7 +2,6 @@ using System.Diagnostics.CodeAnalysis;
 using ElsaFen.LibInternal.Basics.Enumerations;
 using ElsaFen.LibInternal.Basics.EntityTranslator.Helpers;
 using ElsaFen.LibInternal.Basics.Exceptions;
-using ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210506;
 using ElsaFen.LibInternal.Basics.Interfaces.EntityTranslator;
 
 namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V20210506.Enums

@@ -2,7 +2,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
 {
     using ElsaFen.LibInternal.Basics.EntityTranslator.Helpers;
     using ElsaFen.LibInternal.Basics.Interfaces.EntityTranslator;
-    using ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Details.External.Email;
+    using ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Details.External;
     using ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210506;
 
     /// <summary>

@@ -1,4 +1,4 @@
-using ElsaFen.LibInternal.Basics.Enumerations;
+using ModuleType = ElsaFen.LibInternal.Basics.Enumerations.ModuleType;
 using ElsaFen.LibInternal.Basics.Interfaces.EntityTranslator;
 using ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20220304;
 using ElsaFen.LibInternal.Basics.EntityTranslator.Helpers;

@@ -1,6 +1,6 @@
 using ElsaFen.LibInternal.Basics.EntityTranslator.Helpers;
 using ElsaFen.LibInternal.Basics.Interfaces.EntityTranslator;
-using ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Details.External.Email;
+using ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Details.External;
 using ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117;
 
 namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V20221117.Enums
