@@ -6,6 +6,7 @@ namespace ElsaFen.ReportGenerator.ReportGenerators
     using System.Text;
     using Data;
     using Interfaces;
+    using LibInternal.Basics;
     using LibInternal.Basics.Communication;
     using LibInternal.Basics.Enumerations;
     using LibInternal.Basics.Enumerations.Report;
@@ -192,7 +193,7 @@ namespace ElsaFen.ReportGenerator.ReportGenerators
                                 Message = e.Message,
                                 DeviceSerialnumber = this.DevInfo.SerialNumber
                             },
-                        ResultSignificance.Error);
+                        ResultSignificance.SingleDevice);
                 }
 
                 // The device status is written before loading the trend; HandleAlarmStatus only
@@ -385,7 +386,7 @@ namespace ElsaFen.ReportGenerator.ReportGenerators
                         Exception = ex,
                         DeviceSerialnumber = serialNumber
                     },
-                ResultSignificance.Error);
+                ResultSignificance.SingleDevice);
         }
 
         /// <summary>
@@ -475,19 +476,19 @@ namespace ElsaFen.ReportGenerator.ReportGenerators
             if (this.TakeAlarmStatusFromDevice == false &&
                 this.StopIndex < alarmTrend.AlarmValues.Length)
             {
-                var status = AlarmStatus.Unknown;
-                // The alarm value is truncated toward zero, so 1.7 gives 1 (Warning) and -0.5
-                // gives 0 (Ok); any value other than 0, 1 or 2 becomes Unknown.
+                var status = AlarmStatus.NotDefined;
+                // The alarm value is truncated toward zero, so 1.7 gives 1 (PreAlarm) and -0.5
+                // gives 0 (NoAlarm); any value other than 0, 1 or 2 becomes NotDefined.
                 switch (Convert.ToInt32(Math.Truncate(alarmTrend.AlarmValues[this.StopIndex])))
                 {
                     case 0:
-                        status = AlarmStatus.Ok;
+                        status = AlarmStatus.NoAlarm;
                         break;
                     case 1:
-                        status = AlarmStatus.Warning;
+                        status = AlarmStatus.PreAlarm;
                         break;
                     case 2:
-                        status = AlarmStatus.Alarm;
+                        status = AlarmStatus.MainAlarm;
                         break;
                 }
 

@@ -232,9 +232,9 @@ namespace ElsaFen.ReportGenerator.ReportGenerators
 								ResultCallBackExecute(new SequenceResult
 								                      {
 									                      Message = "ReportResultError",
-									                      State = ResultState.ReportZipFailed
+									                      State = ResultState.NoZipFileCreated
 								                      },
-								                      ResultSignificance.FinalResult);
+								                      ResultSignificance.Global);
 							}
 						}
 					}
@@ -262,9 +262,9 @@ namespace ElsaFen.ReportGenerator.ReportGenerators
 				ResultCallBackExecute(new SequenceResult
 				                      {
 					                      Message = "ReportResultError",
-					                      State = ResultState.UnknownError
+					                      State = ResultState.NoReportOptions
 				                      },
-				                      ResultSignificance.FinalResult);
+				                      ResultSignificance.Global);
 			}
 
 			// Results are sent on both the normal and the rejected path. An exception from the run
@@ -299,7 +299,7 @@ namespace ElsaFen.ReportGenerator.ReportGenerators
 			var sendData = sh.ConvertToByteArray(reportResultHelper);
 			var header = new PipeMessageHeader
 			             {
-				             ControllerMessageCode = ControllerPipeMessageCode.ReportResult,
+				             ControllerMessageCode = ControllerPipeMessageCode.SendResult,
 				             CallerId = Process.GetCurrentProcess().Id,
 				             MessageLength = sendData.Length
 			             };
@@ -330,7 +330,7 @@ namespace ElsaFen.ReportGenerator.ReportGenerators
 
 			var header = new PipeMessageHeader
 			             {
-				             ControllerMessageCode = ControllerPipeMessageCode.ReportProgress,
+				             ControllerMessageCode = ControllerPipeMessageCode.SendProgress,
 				             CallerId = Process.GetCurrentProcess().Id,
 				             MessageLength = sendData.Length
 			             };
@@ -369,9 +369,9 @@ namespace ElsaFen.ReportGenerator.ReportGenerators
 			{
 				ResultHelper.AddResult(new SequenceResult
 				                       {
-					                       State = ResultState.NoDevicesSelected
+					                       State = ResultState.NoDeviceSelected
 				                       },
-				                       ResultSignificance.FinalResult);
+				                       ResultSignificance.Global);
 
 				return;
 			}
@@ -412,9 +412,9 @@ namespace ElsaFen.ReportGenerator.ReportGenerators
 			{
 				ResultHelper.AddResult(new SequenceResult
 				                       {
-					                       State = ResultState.NoDevicesSelected
+					                       State = ResultState.NoDeviceSelected
 				                       },
-				                       ResultSignificance.FinalResult);
+				                       ResultSignificance.Global);
 
 				return;
 			}
@@ -438,21 +438,21 @@ namespace ElsaFen.ReportGenerator.ReportGenerators
 				splittedOptions.UseDeviceSerialNumberInFilename = useShortSerialNumber;
 				// Assumes each split option holds at least one device. The started message is sent
 				// even when the device is then cancelled, so the controller sees it followed by a
-				// ReportCancelled result.
-				DoProgress(splittedOptions.SelectedDevices[0].SerialNumber, ReportProgress.DeviceReportingStarted);
+				// Cancelled result.
+				DoProgress(splittedOptions.SelectedDevices[0].SerialNumber, ReportProgress.DeviceInfo);
 
 				// Cancellation is checked only between devices. The loop does not stop, so every
-				// remaining device gets its own ReportCancelled result.
+				// remaining device gets its own Cancelled result.
 				if (DoCancelToken.IsCancellationRequested)
 				{
 					LogMessage(
 					           $"Reports cancelled before [{splittedOptions.SelectedDevices[0]}] reporting to [{splittedOptions.ReportFileName}]");
 					ResultHelper.AddResult(new SequenceResult
 					                       {
-						                       State = ResultState.ReportCancelled,
+						                       State = ResultState.Cancelled,
 						                       DeviceSerialnumber = splittedOptions.SelectedDevices[0].SerialNumber
 					                       },
-					                       ResultSignificance.ResultOnly);
+					                       ResultSignificance.SingleDevice);
 				}
 				else
 				{

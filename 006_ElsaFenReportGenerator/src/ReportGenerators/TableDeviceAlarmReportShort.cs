@@ -5,7 +5,6 @@ using System.Globalization;
 using ElsaFen.LibInternal.Basics.Communication;
 using ElsaFen.LibInternal.Basics.Enumerations;
 using ElsaFen.LibInternal.Basics.Enumerations.Report;
-using ElsaFen.LibInternal.Basics.ExceptionManagement;
 using ElsaFen.LibInternal.Globalization;
 using ElsaFen.LibInternal.Tools.Persistence.Helpers;
 using ElsaFen.LibInternal.Tools.Report.Engine.BusinessEntities;
@@ -132,11 +131,11 @@ namespace ElsaFen.ReportGenerator.ReportGenerators
                 // Indexing the cache throws if a listed uuid has no entry, so every value in the
                 // list must also be present in Cache.BaseCharacValues.
                 matrix.Cell(targetRow, ColIconIdx).Image(Cache.BaseCharacValues[guid].AlarmState, true);
-                matrix.Cell(targetRow, ColIconIdx).Keep();
+                matrix.Cell(targetRow, ColIconIdx).Keep(true);
 
                 matrix.Cell(targetRow, ColTextIdx).VerticalAlignment = CellVerticalAlignment.Center;
                 matrix.Cell(targetRow, ColTextIdx).Text(list[i].CharacteristicValueName, false, false, false, 22);
-                matrix.Cell(targetRow, ColTextIdx).Keep();
+                matrix.Cell(targetRow, ColTextIdx).Keep(true);
 
                 // Without an end text the caption and value cells stay empty and the row shows
                 // only the icon and name.
@@ -144,14 +143,14 @@ namespace ElsaFen.ReportGenerator.ReportGenerators
                 {
                     matrix.Cell(targetRow, ColTextCaptionLastMeasureMent).VerticalAlignment = CellVerticalAlignment.Center;
                     matrix.Cell(targetRow, ColTextCaptionLastMeasureMent).Text(Strings.LabelLastMeasurement + Strings.Colon, false, false, false, 18);
-                    matrix.Cell(targetRow, ColTextCaptionLastMeasureMent).Keep();
+                    matrix.Cell(targetRow, ColTextCaptionLastMeasureMent).Keep(true);
 
                     matrix.Cell(targetRow, ColTextLastMeasureMent).Right();
                     matrix.Cell(targetRow, ColTextLastMeasureMent).VerticalAlignment = CellVerticalAlignment.Center;
                     // The two trailing spaces keep the right-aligned value clear of the right
                     // border.
                     matrix.Cell(targetRow, ColTextLastMeasureMent).Text(Cache.BaseCharacValues[guid].EndText + "  ", false, false, false, 18);
-                    matrix.Cell(targetRow, ColTextLastMeasureMent).Keep();
+                    matrix.Cell(targetRow, ColTextLastMeasureMent).Keep(true);
                 }
             }
             // The matrix becomes part of the report only here, after every row has been filled.
@@ -224,10 +223,10 @@ namespace ElsaFen.ReportGenerator.ReportGenerators
             matrix.Cell(HeaderRowIdx, ColIconIdx).Right();
             // The name cell spans across the remaining three columns, so the title has the width
             // of every column except the icon.
-            matrix.Cell(HeaderRowIdx, ColTextIdx).MergeHorizontally = CellMerge.SpanNext;
-            matrix.Cell(HeaderRowIdx, ColTextCaptionLastMeasureMent).MergeHorizontally = CellMerge.SpanPrevious;
-            matrix.Cell(HeaderRowIdx, ColTextLastMeasureMent).MergeHorizontally = CellMerge.SpanPrevious;
-            matrix.Cell(HeaderRowIdx, ColRightAlign).MergeHorizontally = CellMerge.SpanPrevious;
+            matrix.Cell(HeaderRowIdx, ColTextIdx).MergeHorizontally = CellMerge.First;
+            matrix.Cell(HeaderRowIdx, ColTextCaptionLastMeasureMent).MergeHorizontally = CellMerge.Merge;
+            matrix.Cell(HeaderRowIdx, ColTextLastMeasureMent).MergeHorizontally = CellMerge.Merge;
+            matrix.Cell(HeaderRowIdx, ColRightAlign).MergeHorizontally = CellMerge.Merge;
             matrix.Cell(HeaderRowIdx, ColTextIdx).Text(title, true, false, false, 22);
             // Borders are set after the merge flags; the right border of the merged span comes
             // from the name cell and the last column.
@@ -236,7 +235,7 @@ namespace ElsaFen.ReportGenerator.ReportGenerators
             matrix.Cell(HeaderRowIdx, ColTextCaptionLastMeasureMent).Borders  = CellBorder.Bottom | CellBorder.Top | CellBorder.Left;
             matrix.Cell(HeaderRowIdx, ColTextLastMeasureMent).Borders  = CellBorder.Bottom | CellBorder.Top        | CellBorder.Right;
             matrix.Cell(HeaderRowIdx, ColRightAlign).Borders   = CellBorder.Bottom | CellBorder.Top        | CellBorder.Right;
-            matrix.Cell(HeaderRowIdx, ColIconIdx).Keep();
+            matrix.Cell(HeaderRowIdx, ColIconIdx).Keep(true);
         }
 
         #endregion

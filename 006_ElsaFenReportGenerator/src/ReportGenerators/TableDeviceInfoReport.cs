@@ -4,7 +4,6 @@ using System.Globalization;
 using ElsaFen.LibInternal.Basics.Communication;
 using ElsaFen.LibInternal.Basics.Enumerations;
 using ElsaFen.LibInternal.Basics.Enumerations.Report;
-using ElsaFen.LibInternal.Basics.ExceptionManagement;
 using ElsaFen.LibInternal.Globalization;
 using ElsaFen.LibInternal.Tools.Report.Engine.BusinessEntities;
 using Matrix = ElsaFen.LibInternal.Tools.Report.Engine.BusinessEntities.Matrix;
@@ -151,10 +150,10 @@ namespace ElsaFen.ReportGenerator.ReportGenerators
             matrix.Cell(HeaderRowIdx, ImageColIdx).Background = Color.LightGray;
             matrix.Cell(HeaderRowIdx, TextColIdx).Background = Color.LightGray;
             matrix.Cell(HeaderRowIdx, ImageColIdx).Image(Cache.AlarmState, false);
-            matrix.Cell(HeaderRowIdx, ImageColIdx).Keep();
+            matrix.Cell(HeaderRowIdx, ImageColIdx).Keep(true);
             matrix.Cell(HeaderRowIdx, TextColIdx).VerticalAlignment = CellVerticalAlignment.Center;
             matrix.Cell(HeaderRowIdx, TextColIdx).Text(caption, true);
-            matrix.Cell(HeaderRowIdx, TextColIdx).Keep();
+            matrix.Cell(HeaderRowIdx, TextColIdx).Keep(true);
             matrix.Cell(HeaderRowIdx, ImageColIdx).Borders = CellBorder.Bottom | CellBorder.Top | CellBorder.Left;
             matrix.Cell(HeaderRowIdx, TextColIdx).Borders= CellBorder.Bottom | CellBorder.Top | CellBorder.Right;
 
@@ -174,13 +173,13 @@ namespace ElsaFen.ReportGenerator.ReportGenerators
             // The firmware row is the only one without Keep, on either its caption or its value.
             SetMatrix(matrix, FirmwareRowIdx, Strings.Firmware, false);
             matrix.Cell(IpAddressRowIdx, TextColIdx).Text(InternalDeviceInformation.Address);
-            matrix.Cell(IpAddressRowIdx, TextColIdx).Keep();
+            matrix.Cell(IpAddressRowIdx, TextColIdx).Keep(true);
             matrix.Cell(SerialNumberRowIdx, TextColIdx).Text(InternalDeviceInformation.SerialNumber);
-            matrix.Cell(SerialNumberRowIdx, TextColIdx).Keep();
+            matrix.Cell(SerialNumberRowIdx, TextColIdx).Keep(true);
             // A missing download date becomes the DateTime default before it is converted to local
             // time, so it prints as that default date and not as an empty cell.
             matrix.Cell(LastDownloadDateRowIdx, TextColIdx).Text(InternalDeviceInformation.LastDownloadDate.GetValueOrDefault().ToLocalTime().ToString(InternalCultureinfo));
-            matrix.Cell(LastDownloadDateRowIdx, TextColIdx).Keep();
+            matrix.Cell(LastDownloadDateRowIdx, TextColIdx).Keep(true);
             // A null firmware version prints as an empty cell.
             matrix.Cell(FirmwareRowIdx, TextColIdx).Text(InternalDeviceInformation.FirmwareVersion != null ? InternalDeviceInformation.FirmwareVersion.ToString(): string.Empty);
             Table(matrix);
@@ -196,14 +195,14 @@ namespace ElsaFen.ReportGenerator.ReportGenerators
         private void SetMatrix(Matrix matrix, int rowIdx, string text, bool keep = true)
         {
             // ImageColIdx and CaptionColIdx are both 0, so these two lines set merge flags on the
-            // same cell and only the SpanPrevious setting is kept.
-            matrix.Cell(rowIdx, ImageColIdx).MergeHorizontally = CellMerge.SpanNext;
-            matrix.Cell(rowIdx, CaptionColIdx).MergeHorizontally = CellMerge.SpanPrevious;
+            // same cell and only the Merge setting is kept.
+            matrix.Cell(rowIdx, ImageColIdx).MergeHorizontally = CellMerge.First;
+            matrix.Cell(rowIdx, CaptionColIdx).MergeHorizontally = CellMerge.Merge;
             matrix.Cell(rowIdx, CaptionColIdx).Text(text);
 
             if (keep)
             {
-                matrix.Cell(rowIdx, CaptionColIdx).Keep();
+                matrix.Cell(rowIdx, CaptionColIdx).Keep(true);
             }
         }
     }

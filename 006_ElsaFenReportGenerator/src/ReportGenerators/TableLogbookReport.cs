@@ -5,7 +5,6 @@ using System.Globalization;
 using ElsaFen.LibInternal.Basics.Communication;
 using ElsaFen.LibInternal.Basics.Enumerations;
 using ElsaFen.LibInternal.Basics.Enumerations.Report;
-using ElsaFen.LibInternal.Basics.ExceptionManagement;
 using ElsaFen.LibInternal.Database.SqLite.Helper;
 using ElsaFen.LibInternal.Globalization;
 using ElsaFen.LibInternal.Globalization.ResourceHelper;
@@ -184,15 +183,15 @@ namespace ElsaFen.ReportGenerator.ReportGenerators
             // 0 + 1 + 1 = 2 rows, title and column header; data rows are appended with AddRow.
             Matrix matrix = new Matrix(TitleRowIdx + HeaderRowIdx + 1, 5);
             matrix.Cell(TitleRowIdx, ColIdxIcon).Background = Color.LightGray;
-            matrix.Cell(TitleRowIdx, ColIdxIcon).MergeHorizontally = CellMerge.SpanNext;
+            matrix.Cell(TitleRowIdx, ColIdxIcon).MergeHorizontally = CellMerge.First;
             matrix.Cell(TitleRowIdx, ColIdxCreateDate).Background = Color.LightGray;
-            matrix.Cell(TitleRowIdx, ColIdxCreateDate).MergeHorizontally = CellMerge.SpanPrevious;
+            matrix.Cell(TitleRowIdx, ColIdxCreateDate).MergeHorizontally = CellMerge.Merge;
             matrix.Cell(TitleRowIdx, ColIdxChangeDate).Background = Color.LightGray;
-            matrix.Cell(TitleRowIdx, ColIdxChangeDate).MergeHorizontally = CellMerge.SpanPrevious;
+            matrix.Cell(TitleRowIdx, ColIdxChangeDate).MergeHorizontally = CellMerge.Merge;
             matrix.Cell(TitleRowIdx, ColIdxUser).Background = Color.LightGray;
-            matrix.Cell(TitleRowIdx, ColIdxUser).MergeHorizontally = CellMerge.SpanPrevious;
+            matrix.Cell(TitleRowIdx, ColIdxUser).MergeHorizontally = CellMerge.Merge;
             matrix.Cell(TitleRowIdx, ColIdxMessage).Background = Color.LightGray;
-            matrix.Cell(TitleRowIdx, ColIdxMessage).MergeHorizontally = CellMerge.SpanPrevious;
+            matrix.Cell(TitleRowIdx, ColIdxMessage).MergeHorizontally = CellMerge.Merge;
             // The title is written into the first cell and spreads across all five through the
             // merge flags set above.
             matrix.Cell(TitleRowIdx, ColIdxIcon).Text((ShowCounter ? Counter.ToString(CultInfo) + ". " : string.Empty) + DeviceInformation.Name, true);
@@ -280,11 +279,11 @@ namespace ElsaFen.ReportGenerator.ReportGenerators
             if (visibleLogCount == 0)
             {
                 matrix.AddRow();
-                matrix.Cell(HeaderRowIdx + 1, ColIdxIcon).MergeHorizontally = CellMerge.SpanNext;
-                matrix.Cell(HeaderRowIdx + 1, ColIdxCreateDate).MergeHorizontally = CellMerge.SpanPrevious;
-                matrix.Cell(HeaderRowIdx + 1, ColIdxChangeDate).MergeHorizontally = CellMerge.SpanPrevious;
-                matrix.Cell(HeaderRowIdx + 1, ColIdxUser).MergeHorizontally = CellMerge.SpanPrevious;
-                matrix.Cell(HeaderRowIdx + 1, ColIdxMessage).MergeHorizontally = CellMerge.SpanPrevious;
+                matrix.Cell(HeaderRowIdx + 1, ColIdxIcon).MergeHorizontally = CellMerge.First;
+                matrix.Cell(HeaderRowIdx + 1, ColIdxCreateDate).MergeHorizontally = CellMerge.Merge;
+                matrix.Cell(HeaderRowIdx + 1, ColIdxChangeDate).MergeHorizontally = CellMerge.Merge;
+                matrix.Cell(HeaderRowIdx + 1, ColIdxUser).MergeHorizontally = CellMerge.Merge;
+                matrix.Cell(HeaderRowIdx + 1, ColIdxMessage).MergeHorizontally = CellMerge.Merge;
                 matrix.Cell(HeaderRowIdx + 1, ColIdxIcon).Center();
                 matrix.Cell(HeaderRowIdx + 1, ColIdxIcon).Text( Strings.ErrorReportNoLogbookEntries);
             }

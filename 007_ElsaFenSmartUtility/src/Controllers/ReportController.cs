@@ -373,9 +373,7 @@ public class ReportController : IController
             return;
         }
 
-        // This needs at least two elements, but DoReport passes an array of length one, so with
-        // that argument no report is started.
-        if (array.Length < 2) {
+        if (array.Length < 1) {
             return;
         }
         Dictionary<string, IReportOptions>? newoptions = array[0] as Dictionary<string, IReportOptions>;
