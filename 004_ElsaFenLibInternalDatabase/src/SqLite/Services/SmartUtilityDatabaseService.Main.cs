@@ -65,11 +65,14 @@ namespace ElsaFen.LibInternal.Database.SqLite.Services
         }
 
         /// <summary>
-        /// The data layers and instances of the open files.
+        /// The data layers and instances of the open files: the registered cache, which the
+        /// deleting also uses, else an own one.
         /// </summary>
         public ISmartUtilityDatabaseCacheService DatabaseCacheService
         {
-            get => databaseCacheService ?? (databaseCacheService = new SmartUtilityDatabaseCacheService());
+            get => databaseCacheService ?? (databaseCacheService = ServiceAggregator.Contains<ISmartUtilityDatabaseCacheService>()
+                ? ServiceAggregator.Get<ISmartUtilityDatabaseCacheService>()
+                : new SmartUtilityDatabaseCacheService());
             set => databaseCacheService = value;
         }
 
