@@ -138,7 +138,7 @@ namespace ElsaFen.Viewer.Viewer.Axes
                 if (!ReferenceEquals(currentUnit, value))
                 {
                     currentUnit = value;
-                    NotifyAxisChanged(AxisChange.UnitChanged);
+                    NotifyAxisChanged(AxisChange.CurrentUnit);
                 }
             }
         }
@@ -242,7 +242,7 @@ namespace ElsaFen.Viewer.Viewer.Axes
                 {
                     maximum = Math.Min(value, NormalizedMaximum);
                     Changed = true;
-                    NotifyAxisChanged(AxisChange.MaximumChanged);
+                    NotifyAxisChanged(AxisChange.Maximum);
                 }
             }
         }
@@ -261,7 +261,7 @@ namespace ElsaFen.Viewer.Viewer.Axes
                     // Minimum never goes below NormalizedMinimum when set through this property.
                     minimum = Math.Max(value, NormalizedMinimum);
                     Changed = true;
-                    NotifyAxisChanged(AxisChange.MinimumChanged);
+                    NotifyAxisChanged(AxisChange.Minimum);
                 }
             }
         }
@@ -282,7 +282,7 @@ namespace ElsaFen.Viewer.Viewer.Axes
                     undoStack.Clear();
                     normalizedMaximum = value;
                     Maximum = value;
-                    NotifyAxisChanged(AxisChange.NormalizedMaximumChanged);
+                    NotifyAxisChanged(AxisChange.NormalizedMaximum);
                 }
             }
         }
@@ -302,7 +302,7 @@ namespace ElsaFen.Viewer.Viewer.Axes
                     undoStack.Clear();
                     normalizedMinimum = value;
                     Minimum = value;
-                    NotifyAxisChanged(AxisChange.NormalizedMinimumChanged);
+                    NotifyAxisChanged(AxisChange.NormalizedMinimum);
                 }
             }
         }
@@ -327,7 +327,7 @@ namespace ElsaFen.Viewer.Viewer.Axes
                     }
                     else
                     {
-                        if (UnitConverter.Instance.UnitProfileOptions.SelectedProfile == UnitProfile.Custom)
+                        if (UnitConverter.Instance.UnitProfileOptions.SelectedProfile == UnitProfile.CustomProfile)
                         {
                             if (UnitConverter.Instance.UnitProfileOptions.PreferredUnits.ContainsKey(unitType.GUID))
                             {
@@ -364,7 +364,7 @@ namespace ElsaFen.Viewer.Viewer.Axes
 
                     // Read after auto-scaling, because auto-scaling may replace CurrentUnit.
                     IsDateTime = CurrentUnit.IsDateTime();
-                    NotifyAxisChanged(AxisChange.OriginalUnitChanged);
+                    NotifyAxisChanged(AxisChange.OriginalUnit);
                 }
             }
         }
@@ -526,7 +526,7 @@ namespace ElsaFen.Viewer.Viewer.Axes
 
                 // Sent even when the unit is unchanged. If the CurrentUnit setter already
                 // notified, listeners get UnitChanged twice.
-                NotifyAxisChanged(AxisChange.UnitChanged);
+                NotifyAxisChanged(AxisChange.CurrentUnit);
             }
         }
 

@@ -7,7 +7,7 @@ namespace ElsaFen.Viewer.Viewer.Axes
     /// </summary>
     public class AxisLabel
     {
-        public AxisLabel(string value, Vector3 position, Vector2 center, bool bold)
+        public AxisLabel(string value, Vector3 position, Vector2 center, bool bold = false)
         {
             Text = value;
             Position = position;

@@ -86,8 +86,8 @@ namespace ElsaFen.Viewer.Viewer.Axes
                 var screenPosRight = relBarRight + translate.X;
                 var iconAnchorRight = DX.Instance.ProjectTo2D(new Vector3((float)screenPosRight, translate.Y + scale.Y, 0));
 
-                DX.Instance.DrawStartEndIcon(StartEndMarker.Start, iconAnchorLeft.X, iconAnchorLeft.Y);
-                DX.Instance.DrawStartEndIcon(StartEndMarker.End, iconAnchorRight.X, iconAnchorRight.Y);
+                DX.Instance.DrawStartEndIcon(StartEndMarker.MarkerStart, iconAnchorLeft.X, iconAnchorLeft.Y);
+                DX.Instance.DrawStartEndIcon(StartEndMarker.MarkerEnd, iconAnchorRight.X, iconAnchorRight.Y);
             }
 
             if ((CurrentUnit != null) && !SuppressRenderAxxisLabel)

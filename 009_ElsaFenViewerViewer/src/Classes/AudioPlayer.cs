@@ -23,7 +23,7 @@ namespace ElsaFen.Viewer.Viewer.Classes
             }
             catch
             {
-                GlobalChangeDelegator.Instance.Log(LoggerLevels.ERRORS_ONLY, "Audio driver not installed.");
+                GlobalChangeDelegator.Instance.Log(LoggerLevels.Error, "Audio driver not installed.");
             }
         }
 

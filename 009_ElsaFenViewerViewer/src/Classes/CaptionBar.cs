@@ -145,7 +145,7 @@ namespace ElsaFen.Viewer.Viewer.Classes
         {
             float width = x;
 
-            if (SignalTypeIcon != LargeIcons.Empty)
+            if (SignalTypeIcon != LargeIcons.None)
             {
                 
                 // Draw passes -2, so the icon is drawn at y 2, level with the entries.

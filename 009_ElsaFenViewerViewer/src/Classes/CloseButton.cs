@@ -9,9 +9,9 @@ namespace ElsaFen.Viewer.Viewer.Classes
     {
         public CloseButton()
         {
-            Image = LargeIcons.Close;
-            HoveredImage = LargeIcons.CloseHovered;
-            PressedImage = LargeIcons.ClosePressed;
+            Image = LargeIcons.DiagramClose;
+            HoveredImage = LargeIcons.DiagramHover;
+            PressedImage = LargeIcons.DiagramDown;
         }
     }
 }

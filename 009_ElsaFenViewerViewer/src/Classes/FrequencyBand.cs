@@ -112,7 +112,7 @@ namespace ElsaFen.Viewer.Viewer.Classes
             Vector3 translation = dataTranslationVector + Translation.MultiplyComponents(dataScaleVector);
 
             DX.Instance.SetWorldMatrix(Matrix.Scaling(scaling), Matrix.Translation(translation));
-            DX.Instance.FrequencyBandsRenderer.RenderFrequencyBand(Checked ? AlarmStatus : AlarmStatus.Green);
+            DX.Instance.FrequencyBandsRenderer.RenderFrequencyBand(Checked ? AlarmStatus : AlarmStatus.NoAlarm);
         }
 
         /// <summary>

@@ -25,7 +25,7 @@ namespace ElsaFen.Viewer.Viewer.Classes
                 if (Checked)
                     DX.Instance.FrequencyBandsRenderer.RenderInfoBand(false);
                 else
-                    DX.Instance.FrequencyBandsRenderer.RenderFrequencyBand(AlarmStatus.normal);
+                    DX.Instance.FrequencyBandsRenderer.RenderFrequencyBand(AlarmStatus.NoAlarm);
             }
         }
 

@@ -17,9 +17,9 @@ namespace ElsaFen.Viewer.Viewer.Classes
         {
             // Starts with the open icon, while the pinned field keeps its default value until
             // Pinned is set.
-            Image = LargeIcons.PinOpen;
-            HoveredImage = LargeIcons.PinHover;
-            PressedImage = LargeIcons.PinPressed;
+            Image = LargeIcons.DiagramPin;
+            HoveredImage = LargeIcons.DiagramHover;
+            PressedImage = LargeIcons.DiagramDown;
         }
 
         #endregion
@@ -35,14 +35,14 @@ namespace ElsaFen.Viewer.Viewer.Classes
                 // the open icon.
                 switch (pinned)
                 {
-                    case DiagramPin.Invalid:
-                        Image = LargeIcons.PinDisabled;
+                    case DiagramPin.Indeterminate:
+                        Image = LargeIcons.DiagramPinIndeterminate;
                         break;
-                    case DiagramPin.Closed:
-                        Image = LargeIcons.PinClosed;
+                    case DiagramPin.Pinned:
+                        Image = LargeIcons.DiagramPinned;
                         break;
                     default:
-                        Image = LargeIcons.PinOpen;
+                        Image = LargeIcons.DiagramPin;
                         break;
                 }
             }
@@ -58,7 +58,7 @@ namespace ElsaFen.Viewer.Viewer.Classes
                 // A click toggles the state: any state above Opened becomes Opened, and any other
                 // becomes Closed. This relies on the numeric order of DiagramPin, so reordering
                 // the enum changes the toggle.
-                Pinned = Pinned > DiagramPin.Opened ? DiagramPin.Opened : DiagramPin.Closed;
+                Pinned = Pinned > DiagramPin.Unpinned ? DiagramPin.Unpinned : DiagramPin.Pinned;
             }
             return result;
         }

@@ -63,12 +63,12 @@ namespace ElsaFen.Viewer.Viewer.Classes
             {
                 if (Bounds.Contains(x, y))
                 {
-                    State = ButtonState.Active;
+                    State = ButtonState.Pressed;
                     return true;
                 }
             }
 
-            State = ButtonState.Inactive;
+            State = ButtonState.Idle;
             return false;
         }
 
@@ -82,12 +82,12 @@ namespace ElsaFen.Viewer.Viewer.Classes
             {
                 if (Bounds.Contains(x, y))
                 {
-                    State = ButtonState.Clicked;
+                    State = ButtonState.Released;
                     return true;
                 }
             }
 
-            State = ButtonState.Inactive;
+            State = ButtonState.Idle;
             return false;
         }
 
@@ -102,7 +102,7 @@ namespace ElsaFen.Viewer.Viewer.Classes
                 return false;
             }
 
-            if (State is ButtonState.Hovered or ButtonState.Active)
+            if (State is ButtonState.Hover or ButtonState.Pressed)
             {
                 if (Bounds.Contains(x, y))
                 {
@@ -110,22 +110,22 @@ namespace ElsaFen.Viewer.Viewer.Classes
                 }
             }
 
-            if (State == ButtonState.Inactive)
+            if (State == ButtonState.Idle)
             {
                 if (Bounds.Contains(x, y))
                 {
-                    State = ButtonState.Hovered;
+                    State = ButtonState.Hover;
                     return true;
                 }
             }
 
             // Leaving the bounds drops Hovered or Clicked back to Inactive; Active is kept so a
             // press dragged outside is not lost.
-            if (State is ButtonState.Hovered or ButtonState.Clicked)
+            if (State is ButtonState.Hover or ButtonState.Released)
             {
                 if (!Bounds.Contains(x, y))
                 {
-                    State = ButtonState.Inactive;
+                    State = ButtonState.Idle;
                     return true;
                 }
             }
@@ -144,13 +144,13 @@ namespace ElsaFen.Viewer.Viewer.Classes
             // afterwards.
             switch (State)
             {
-                case ButtonState.Hovered:
+                case ButtonState.Hover:
                     {
                         DX.Instance.DrawLargeIcon(HoveredImage, Position.X, Position.Y);
                         break;
                     }
 
-                case ButtonState.Active:
+                case ButtonState.Pressed:
                     {
                         DX.Instance.DrawLargeIcon(PressedImage, Position.X, Position.Y);
                         break;

@@ -17,13 +17,13 @@ namespace ElsaFen.Viewer.Viewer.Classes
             Images.Add(AlarmStatusDevice.MainAlarm, ImageResourceHelper.GetSvg(ImageResourceHelper.MainAlarm24dpResourceName(), 18, 18));
             Images.Add(AlarmStatusDevice.PreAlarm, ImageResourceHelper.GetSvg(ImageResourceHelper.PreAlarm24dpResourceName(), 18, 18));
             Images.Add(AlarmStatusDevice.NoAlarm, ImageResourceHelper.GetSvg(ImageResourceHelper.NoAlarm24dpResourceName(), 18, 18));
-            Images.Add(AlarmStatusDevice.Undefined, ImageResourceHelper.GetSvg(ImageResourceHelper.Undefined24dpResourceName(), 18, 18));
+            Images.Add(AlarmStatusDevice.NotDefined, ImageResourceHelper.GetSvg(ImageResourceHelper.Undefined24dpResourceName(), 18, 18));
             Images.Add(AlarmStatusDevice.LearningPhase1, ImageResourceHelper.GetSvg(ImageResourceHelper.LearningPhase124dpResourceName(), 18, 18));
             Images.Add(AlarmStatusDevice.LearningPhase2, ImageResourceHelper.GetSvg(ImageResourceHelper.LearningPhase224dpResourceName(), 18, 18));
-            Images.Add(AlarmStatusDevice.BatteryEmpty, ImageResourceHelper.GetSvg(ImageResourceHelper.BatteryEmpty24dpResourceName(), 18, 18));
-            Images.Add(AlarmStatusDevice.NoData, ImageResourceHelper.GetSvg(ImageResourceHelper.NoData24dpResourceName(), 18, 18));
+            Images.Add(AlarmStatusDevice.BatteryLow, ImageResourceHelper.GetSvg(ImageResourceHelper.BatteryEmpty24dpResourceName(), 18, 18));
+            Images.Add(AlarmStatusDevice.NoDataIn24h, ImageResourceHelper.GetSvg(ImageResourceHelper.NoData24dpResourceName(), 18, 18));
             Images.Add(AlarmStatusDevice.ConditionAnalyzer, ImageResourceHelper.GetSvg(ImageResourceHelper.ConditionAnalyzer24dpResourceName(), 18, 18));
-            Images.Add(AlarmStatusDevice.RawDataError, ImageResourceHelper.GetSvg(ImageResourceHelper.RawDataError24dpResourceName(), 18, 18));
+            Images.Add(AlarmStatusDevice.CharValError, ImageResourceHelper.GetSvg(ImageResourceHelper.RawDataError24dpResourceName(), 18, 18));
             Images.Add(AlarmStatusDevice.ExpertFeedback, ImageResourceHelper.GetSvg(ImageResourceHelper.ExpertFeedback24dpResourceName(), 18, 18));
         }
 

@@ -38,7 +38,7 @@ namespace ElsaFen.Viewer.Viewer.Classes
                     // Hover and mouse down look the same; an unchecked button shows light grey so
                     // it can be told apart from the white idle state.
                     case ButtonState.Hover:
-                    case ButtonState.MouseDown:
+                    case ButtonState.Pressed:
                         if (Checked)
                         {
                             directXInstance.DrawBox(Position, Size, Color.Black, Color.DarkGray);
@@ -50,12 +50,6 @@ namespace ElsaFen.Viewer.Viewer.Classes
                             directXInstance.Text(Bounds, Text, TextAlignment.Center, ParagraphAlignment.Center, Color.Black);
                         }
 
-                        break;
-                    // Disabled uses the same dark fill as checked but black text, so checked and
-                    // disabled can be told apart only by the text colour.
-                    case ButtonState.Disabled:
-                        directXInstance.DrawBox(Position, Size, Color.Black, Color.DarkGray);
-                        directXInstance.Text(Bounds, Text, TextAlignment.Center, ParagraphAlignment.Center, Color.Black);
                         break;
                     default:
                         if (Checked)

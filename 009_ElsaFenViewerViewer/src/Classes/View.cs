@@ -47,7 +47,7 @@ namespace ElsaFen.Viewer.Viewer.Classes
         /// <summary>
         ///     This attribute represent the coordinate systems that the view contains.
         /// </summary>
-        private readonly CoordinateSystems.CoordinateSystems coordinateSystems = new CoordinateSystems.CoordinateSystems();
+        private readonly ElsaFen.Viewer.Viewer.CoordinateSystems.CoordinateSystems coordinateSystems = new ElsaFen.Viewer.Viewer.CoordinateSystems.CoordinateSystems();
 
         /// <summary>
         ///     This attribute holds the tooltip wrapper to init the axis tooltip.
@@ -136,10 +136,10 @@ namespace ElsaFen.Viewer.Viewer.Classes
                 case DisplayTypes.Matrix:
                     this.AlignMatrix();
                     break;
-                case DisplayTypes.Triple:
-                case DisplayTypes.XYZ:
-                case DisplayTypes.Time3D:
-                case DisplayTypes.CScan:
+                case DisplayTypes.Wireframe:
+                case DisplayTypes.Waterfall:
+                case DisplayTypes.Spectrogram3D:
+                case DisplayTypes.Distribution3D:
                     this.Align3D();
                     break;
                 case DisplayTypes.SmartMatrix:
@@ -979,11 +979,11 @@ namespace ElsaFen.Viewer.Viewer.Classes
                     // negative infinity, and the Max keeps the count at 1.
                     this.Columns = Math.Max(1, (int)Math.Truncate(Math.Log(this.coordinateSystems.VisibleCount, 2)));
                     break;
-                case DisplayTypes.Triple:
-                case DisplayTypes.XYZ:
-                case DisplayTypes.Spectrogram:
-                case DisplayTypes.Time3D:
-                case DisplayTypes.CScan:
+                case DisplayTypes.Wireframe:
+                case DisplayTypes.Waterfall:
+                case DisplayTypes.Spectrogram2D:
+                case DisplayTypes.Spectrogram3D:
+                case DisplayTypes.Distribution3D:
                     // In 3D and spectrogram modes every signal shares the first system.
                     signal.CoordinateSystem = this.coordinateSystems.Count > 0 ? this.coordinateSystems[0] : this.CreateNewCoordinateSystem(signal, signals);
                     this.Columns = 1;
@@ -1002,7 +1002,7 @@ namespace ElsaFen.Viewer.Viewer.Classes
                     break;
                 // Dispersion assigns no system, so the signal keeps its previous CoordinateSystem,
                 // and it is added to that system below if that one is not null.
-                case DisplayTypes.Dispersion:
+                case DisplayTypes.None:
                     break;
                 default:
                     throw new ArgumentOutOfRangeException();
@@ -1028,10 +1028,10 @@ namespace ElsaFen.Viewer.Viewer.Classes
         /// <param name="force">A value indicating whether force.</param>
         public void UpdateAxisLabels(bool force)
         {
-            if (this.DisplayType == DisplayTypes.Triple
-                || this.DisplayType == DisplayTypes.XYZ
-                || this.DisplayType == DisplayTypes.Time3D
-                || this.DisplayType == DisplayTypes.CScan)
+            if (this.DisplayType == DisplayTypes.Wireframe
+                || this.DisplayType == DisplayTypes.Waterfall
+                || this.DisplayType == DisplayTypes.Spectrogram3D
+                || this.DisplayType == DisplayTypes.Distribution3D)
             {
                 // Well on 3d a fixed spacing since each has same space and scale
                 Vector3 scale = new Vector3(4.0f, 2.0f, 4.0f);
@@ -1533,7 +1533,7 @@ namespace ElsaFen.Viewer.Viewer.Classes
 
             if (this.DisplayType == DisplayTypes.Orbit)
             {
-                if (signal.SignalType != SignalType.Orbit)
+                if (signal.SignalType != SignalType.OrbitSignal)
                 {
                     result = new CoordinateSystem2D(signal.UnitX, signal.UnitY, signal.UnitZ, new Logarithm(), this.axisChangedDelegate, this.tooltip)
                                  {
@@ -1554,9 +1554,9 @@ namespace ElsaFen.Viewer.Viewer.Classes
                     };
                 }
             }
-            else if (this.DisplayType < DisplayTypes.Triple)
+            else if (this.DisplayType < DisplayTypes.Wireframe)
             {
-                if (signal.SignalType != SignalType.Orbit)
+                if (signal.SignalType != SignalType.OrbitSignal)
                 {
                     result = new CoordinateSystem2D(signal.UnitX, signal.UnitY, signal.UnitZ, new Logarithm(), this.axisChangedDelegate, this.tooltip)
                                  {
@@ -1577,7 +1577,7 @@ namespace ElsaFen.Viewer.Viewer.Classes
                     };
                 }
             }
-            else if (this.DisplayType == DisplayTypes.Spectrogram)
+            else if (this.DisplayType == DisplayTypes.Spectrogram2D)
             {
                 // The ignore option replaces the time unit with Unknown, so spectrogram systems do
                 // not group by time unit.

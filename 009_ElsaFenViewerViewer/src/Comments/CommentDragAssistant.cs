@@ -50,7 +50,7 @@ namespace ElsaFen.Viewer.Viewer.Comments
 
 		public CommentDragAssistant()
 		{
-			DragState = CommentDragState.None;
+			DragState = CommentDragState.NotDragging;
 		}
 
 		/// <summary>
@@ -74,7 +74,7 @@ namespace ElsaFen.Viewer.Viewer.Comments
 				return;
 
 			if ((e.Button == MouseButtons.Left) &&
-				(DragState != CommentDragState.None))
+				(DragState != CommentDragState.NotDragging))
 			{
 				switch (DragState)
 				{
@@ -115,7 +115,7 @@ namespace ElsaFen.Viewer.Viewer.Comments
 		/// <param name="e">The information about the mouse.</param>
 		private void CheckDragRect(IBaseData signal, IViewerCommentItem viewerComment, MouseEventArgs e)
 		{
-			DragState = CommentDragState.None;
+			DragState = CommentDragState.NotDragging;
 
 			if ((signal != null) &&
 				signal.Visible)
@@ -154,7 +154,7 @@ namespace ElsaFen.Viewer.Viewer.Comments
 						signal.Comments.MoveToTop(viewerComment);
 					}
 					else if (e.Button == MouseButtons.None)
-						DragState = CommentDragState.MouseHoverRect;
+						DragState = CommentDragState.HoverRect;
 				}
 			}
 		}
@@ -167,7 +167,7 @@ namespace ElsaFen.Viewer.Viewer.Comments
 		/// <param name="e">The information about the mouse.</param>
 		private void CheckDragSizeGrip(IBaseData signal, IViewerCommentItem viewerComment, MouseEventArgs e)
 		{
-			DragState = CommentDragState.None;
+			DragState = CommentDragState.NotDragging;
 
 			if ((signal != null) &&
 				signal.Visible)
@@ -204,7 +204,7 @@ namespace ElsaFen.Viewer.Viewer.Comments
 						signal.Comments.MoveToTop(viewerComment);
 					}
 					else if (e.Button == MouseButtons.None)
-						DragState = CommentDragState.MouseHoverSizeGrip;
+						DragState = CommentDragState.HoverSizeGrip;
 				}
 			}
 		}
@@ -217,14 +217,14 @@ namespace ElsaFen.Viewer.Viewer.Comments
 		/// <param name="e">The information about the mouse.</param>
 		private void CheckDragTip(IBaseData signal, IViewerCommentItem viewerComment, MouseEventArgs e)
 		{
-			DragState = CommentDragState.None;
+			DragState = CommentDragState.NotDragging;
 
 			if ((signal != null) &&
 				signal.Visible)
 			{
 				const double MAXDISTANCE = 4;
 				// In Bode display Y and Z of the stored values are swapped before projecting.
-				Tripel values = viewerComment.Signal.CurrentDisplayType == DisplayType.Bode ? viewerComment.Values.FlipYz() : viewerComment.Values;
+				Tripel values = viewerComment.Signal.CurrentDisplayType == DisplayTypes.Spectrogram2D ? viewerComment.Values.FlipYz() : viewerComment.Values;
 				// Projection needs the current view and projection matrices, which are reset to
 				// identity right after so other drawing is unaffected.
 				DX.Instance.SetViewAndProjectionMatrix(ViewMatrix, ProjectionMatrix);
@@ -244,7 +244,7 @@ namespace ElsaFen.Viewer.Viewer.Comments
 						signal.Comments.MoveToTop(viewerComment);
 					}
 					else if (e.Button == MouseButtons.None)
-						DragState = CommentDragState.MouseHoverTip;
+						DragState = CommentDragState.HoverTip;
 				}
 			}
 		}
@@ -305,7 +305,7 @@ namespace ElsaFen.Viewer.Viewer.Comments
 			// base value that may be limitted and changed to max in following steps.
 			Tripel baseValue = draggedSignal.CoordinateSystem.GetValuesAt(e.X, e.Y, draggedSignal.ZValue(0));
 
-			if (draggedSignal.CurrentDisplayType == DisplayType.Bode)
+			if (draggedSignal.CurrentDisplayType == DisplayTypes.Spectrogram2D)
 			{
 				// In Bode display the tip snaps to the signal's interpolated value at the pointer
 				// X, and limits are computed with Y and Z swapped then swapped back.
@@ -340,7 +340,7 @@ namespace ElsaFen.Viewer.Viewer.Comments
 		/// </summary>
 		private void GetDragInfo(MouseEventArgs e)
 		{
-			DragState = CommentDragState.None;
+			DragState = CommentDragState.NotDragging;
 
 			// Signals and comments are walked from last to first so the topmost drawn item wins
 			// the hit test.
@@ -348,19 +348,19 @@ namespace ElsaFen.Viewer.Viewer.Comments
 			{
 				for (int commentIndex = Signals[signalIndex].Comments.Count - 1; commentIndex >= 0; commentIndex--)
 				{
-					Tripel values = Signals[signalIndex].CurrentDisplayType == DisplayType.Bode ? Signals[signalIndex].Comments[commentIndex].Values.FlipYz() : Signals[signalIndex].Comments[commentIndex].Values;
+					Tripel values = Signals[signalIndex].CurrentDisplayType == DisplayTypes.Spectrogram2D ? Signals[signalIndex].Comments[commentIndex].Values.FlipYz() : Signals[signalIndex].Comments[commentIndex].Values;
 					if (Signals[signalIndex].CoordinateSystem.IsValueInsideBounds(values))
 					{
 						// The grip is checked before the box because it lies inside the box area;
 						// otherwise a grip press would move the box.
 						CheckDragSizeGrip(Signals[signalIndex], Signals[signalIndex].Comments[commentIndex], e);
-						if (DragState != CommentDragState.None)
+						if (DragState != CommentDragState.NotDragging)
 							return;
 						CheckDragRect(Signals[signalIndex], Signals[signalIndex].Comments[commentIndex], e);
-						if (DragState != CommentDragState.None)
+						if (DragState != CommentDragState.NotDragging)
 							return;
 						CheckDragTip(Signals[signalIndex], Signals[signalIndex].Comments[commentIndex], e);
-						if (DragState != CommentDragState.None)
+						if (DragState != CommentDragState.NotDragging)
 							return;
 					}
 				}
@@ -372,7 +372,7 @@ namespace ElsaFen.Viewer.Viewer.Comments
 		/// </summary>
 		private void ResetDragging()
 		{
-			DragState = CommentDragState.None;
+			DragState = CommentDragState.NotDragging;
 			DraggedItem = null;
 			draggedSignal = null;
 		}

@@ -92,7 +92,7 @@ namespace ElsaFen.Viewer.Viewer.Comments
 
                 // wavelet1DTime plots swap Y and Z before the values are normalised against the
                 // signals' range.
-                var values = comment.Signal.CurrentDisplayType == DisplayType.wavelet1DTime ? comment.Values.FlipYz() : comment.Values;
+                var values = comment.Signal.CurrentDisplayType == DisplayTypes.Spectrogram2D ? comment.Values.FlipYz() : comment.Values;
 
                 comment.TipLocation = ViewerMath.ComputeNormalizedVector(values, coordinateSystem.Signals.MinimumValues,
                                                                          coordinateSystem.Signals.MaximumValues, coordinateSystem.GetLogSettings());

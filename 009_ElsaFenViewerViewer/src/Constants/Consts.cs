@@ -234,7 +234,7 @@ namespace ElsaFen.Viewer.Viewer.Constants
         /// <summary>
         /// Only these window types are offered for this spectrum subset; entries are boxed as Enum.
         /// </summary>
-        public static readonly List<Enum> SubSetWindowForSpectrum = new List<Enum> { FftWindowType.Hanning, FftWindowType.Hamming, FftWindowType.PeakPeak };
+        public static readonly List<Enum> SubSetWindowForSpectrum = new List<Enum> { FftWindowType.Hanning, FftWindowType.Hamming, FftWindowType.Rectangular };
 
         /// <summary>
         /// Axis step candidates from largest to smallest in a 1-2-4-5-8 pattern per decade; order

@@ -80,16 +80,16 @@ namespace ElsaFen.Viewer.Viewer.Constants
         private static readonly Dictionary<FftWindowType, double> StateHandler = new Dictionary<FftWindowType, double>
         {
             { FftWindowType.Blackman, BlackmanCorrectionFactor.FirstFactor },
-            { FftWindowType.Blackmanharris, BlackmanHarrisCorrectionFactor.FirstFactor },
-            { FftWindowType.Exactblackman, ExactBlackmanCorrectionFactor.FirstFactor },
-            { FftWindowType.Flattop, FlatTopCorrectionFactor.FirstFactor },
-            { FftWindowType.Bharrisfourterm, BharrisFourTermCorrectionFactor.FirstFactor },
-            { FftWindowType.Bharrisseventerm, BharrisSevenTermCorrectionFactor.FirstFactor },
+            { FftWindowType.BlackmanHarris, BlackmanHarrisCorrectionFactor.FirstFactor },
+            { FftWindowType.ExactBlackman, ExactBlackmanCorrectionFactor.FirstFactor },
+            { FftWindowType.FlatTop, FlatTopCorrectionFactor.FirstFactor },
+            { FftWindowType.BharrisFourTerm, BharrisFourTermCorrectionFactor.FirstFactor },
+            { FftWindowType.BharrisSevenTerm, BharrisSevenTermCorrectionFactor.FirstFactor },
             { FftWindowType.Hamming, HammingCorrectionFactor.FirstFactor },
             { FftWindowType.Hanning, HanningCorrectionFactor.FirstFactor },
-            { FftWindowType.Lowsidelobe, LowSidelobeCorrectionFactor.FirstFactor },
+            { FftWindowType.LowSidelobe, LowSidelobeCorrectionFactor.FirstFactor },
             { FftWindowType.None, GetFftTypeNoneValue },
-            { FftWindowType.PeakPeak, GetFftTypeNoneValue },
+            { FftWindowType.Rectangular, GetFftTypeNoneValue },
         };
 
         /// <summary>
@@ -110,16 +110,16 @@ namespace ElsaFen.Viewer.Viewer.Constants
         private static readonly Dictionary<FftWindowType, double> StateHandler = new Dictionary<FftWindowType, double>
         {
             { FftWindowType.Blackman, BlackmanCorrectionFactor.Enbw },
-            { FftWindowType.Blackmanharris, BlackmanHarrisCorrectionFactor.Enbw },
-            { FftWindowType.Exactblackman, ExactBlackmanCorrectionFactor.Enbw },
-            { FftWindowType.Flattop, FlatTopCorrectionFactor.Enbw},
-            { FftWindowType.Bharrisfourterm, BharrisFourTermCorrectionFactor.Enbw },
-            { FftWindowType.Bharrisseventerm, BharrisSevenTermCorrectionFactor.Enbw },
+            { FftWindowType.BlackmanHarris, BlackmanHarrisCorrectionFactor.Enbw },
+            { FftWindowType.ExactBlackman, ExactBlackmanCorrectionFactor.Enbw },
+            { FftWindowType.FlatTop, FlatTopCorrectionFactor.Enbw},
+            { FftWindowType.BharrisFourTerm, BharrisFourTermCorrectionFactor.Enbw },
+            { FftWindowType.BharrisSevenTerm, BharrisSevenTermCorrectionFactor.Enbw },
             { FftWindowType.Hamming, HammingCorrectionFactor.Enbw },
             { FftWindowType.Hanning, HanningCorrectionFactor.Enbw },
-            { FftWindowType.Lowsidelobe, LowSidelobeCorrectionFactor.Enbw },
+            { FftWindowType.LowSidelobe, LowSidelobeCorrectionFactor.Enbw },
             { FftWindowType.None, GetFftTypeNoneValue },
-            { FftWindowType.PeakPeak, GetFftTypeNoneValue },
+            { FftWindowType.Rectangular, GetFftTypeNoneValue },
         };
 
         public static double Get(FftWindowType windowType)
@@ -137,14 +137,14 @@ namespace ElsaFen.Viewer.Viewer.Constants
         private static readonly Dictionary<FftWindowType, double[]> StateHandler = new Dictionary<FftWindowType, double[]>
         {
             { FftWindowType.Blackman, BlackmanCorrectionFactor.Factors },
-            { FftWindowType.Blackmanharris, BlackmanHarrisCorrectionFactor.Factors },
-            { FftWindowType.Exactblackman, ExactBlackmanCorrectionFactor.Factors },
-            { FftWindowType.Flattop, FlatTopCorrectionFactor.Factors },
-            { FftWindowType.Bharrisfourterm, BharrisFourTermCorrectionFactor.Factors },
-            { FftWindowType.Bharrisseventerm, BharrisSevenTermCorrectionFactor.Factors },
+            { FftWindowType.BlackmanHarris, BlackmanHarrisCorrectionFactor.Factors },
+            { FftWindowType.ExactBlackman, ExactBlackmanCorrectionFactor.Factors },
+            { FftWindowType.FlatTop, FlatTopCorrectionFactor.Factors },
+            { FftWindowType.BharrisFourTerm, BharrisFourTermCorrectionFactor.Factors },
+            { FftWindowType.BharrisSevenTerm, BharrisSevenTermCorrectionFactor.Factors },
             { FftWindowType.Hamming, HammingCorrectionFactor.Factors },
             { FftWindowType.Hanning, HanningCorrectionFactor.Factors },
-            { FftWindowType.Lowsidelobe, LowSidelobeCorrectionFactor.Factors },
+            { FftWindowType.LowSidelobe, LowSidelobeCorrectionFactor.Factors },
         };
 
         /// <summary>
@@ -170,7 +170,7 @@ namespace ElsaFen.Viewer.Viewer.Constants
 
             // Rectangular window: every sample weight is 1, checked before the table lookup, which
             // would throw for these types.
-            if (windowType == FftWindowType.None || windowType == FftWindowType.PeakPeak)
+            if (windowType == FftWindowType.None || windowType == FftWindowType.Rectangular)
             {
                 return 1.0;
             }

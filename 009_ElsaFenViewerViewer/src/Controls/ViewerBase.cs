@@ -586,7 +586,7 @@ namespace ElsaFen.Viewer.Viewer.Controls
       return SnapShotToBitmap(width, height);
     }
 
-    protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
+    protected override bool ProcessCmdKey(ref System.Windows.Forms.Message msg, Keys keyData)
     {
       if (Focused)
       {

@@ -185,7 +185,7 @@ namespace ElsaFen.Viewer.Viewer.CoordinateSystems
                 return;
             }
 
-            if (this.Signals.CurrentDisplayType == DisplayTypes.Spectrogram)
+            if (this.Signals.CurrentDisplayType == DisplayTypes.Spectrogram2D)
             {
                 if (this.Signals.Count == 1 && this.Signals is SpectrumContainer spectrumContainer)
                 {
@@ -588,7 +588,7 @@ namespace ElsaFen.Viewer.Viewer.CoordinateSystems
                 {
                     DX.Instance.AxisRenderer.RenderCaption(titleScale, title, highlight);
                 }
-                else if (this.Signals?.CurrentDisplayType != DisplayTypes.Spectrum)
+                else if (this.Signals?.CurrentDisplayType != DisplayTypes.Spectrogram2D)
                 {
                     DX.Instance.AxisRenderer.RenderInactiveCaption(titleScale, title, highlight);
                 }
@@ -603,16 +603,16 @@ namespace ElsaFen.Viewer.Viewer.CoordinateSystems
                 this.DataDisplayOffsetStart,
                 this.DataDisplayOffsetEnd,
                 rotationMatrix,
-                this.Signals?.CurrentDisplayType == DisplayTypes.Spectrum ? this.Signals[0].GetSignalColor() : Color.Black,
+                this.Signals?.CurrentDisplayType == DisplayTypes.Spectrogram2D ? this.Signals[0].GetSignalColor() : Color.Black,
                 this.ExtendedScale - this.AxisOffset);
             // In spectrum layout the XAxis is only drawn in the frame holding the current signal;
             // all other layouts always draw it.
-            if (this.Signals?.Contains(currentSignal) == true && this.Signals?.CurrentDisplayType == DisplayTypes.Spectrum || this.Signals?.CurrentDisplayType != DisplayTypes.Spectrum)
+            if (this.Signals?.Contains(currentSignal) == true && this.Signals?.CurrentDisplayType == DisplayTypes.Spectrogram2D || this.Signals?.CurrentDisplayType != DisplayTypes.Spectrogram2D)
             {
                 this.XAxis.Render(this.Scale, this.Translation, this.DataDisplayOffsetStart, this.DataDisplayOffsetEnd, rotationMatrix, Color.Black, this.ExtendedScale);
             }
 
-            if (this.Signals?.CurrentDisplayType == DisplayTypes.Spectrum)
+            if (this.Signals?.CurrentDisplayType == DisplayTypes.Spectrogram2D)
             {
                 // Render YAxis label
                 var pos = DX.Instance.ProjectTo2D(this.Translation + this.AxisOffset);
@@ -666,7 +666,7 @@ namespace ElsaFen.Viewer.Viewer.CoordinateSystems
             translation.X += this.DataDisplayOffsetStart.X;
             // Grid lines for spectrum frames without the current signal are suppressed so they do
             // not cover the metadata shown there.
-            if (this.Signals.Contains(currentSignal) && this.Signals.CurrentDisplayType == DisplayTypes.Spectrum || this.Signals.CurrentDisplayType != DisplayTypes.Spectrum)
+            if (this.Signals.Contains(currentSignal) && this.Signals.CurrentDisplayType == DisplayTypes.Spectrogram2D || this.Signals.CurrentDisplayType != DisplayTypes.Spectrogram2D)
             {
                 // Ensure grid lines do not render over metadata (e.g. revs, load spectrum etc...)
                 this.XAxis.RenderGrid(scale, translation, grayScale);
@@ -680,7 +680,7 @@ namespace ElsaFen.Viewer.Viewer.CoordinateSystems
             // translation, so the start offset is added only when the grid is placed.
             scale.X -= this.DataDisplayOffsetStart.X + this.DataDisplayOffsetEnd.X;
             scale.Y -= this.DataDisplayOffsetStart.Y + this.DataDisplayOffsetEnd.Y;
-            if (this.Signals.Contains(currentSignal) && this.Signals.CurrentDisplayType == DisplayTypes.Spectrum || this.Signals.CurrentDisplayType != DisplayTypes.Spectrum)
+            if (this.Signals.Contains(currentSignal) && this.Signals.CurrentDisplayType == DisplayTypes.Spectrogram2D || this.Signals.CurrentDisplayType != DisplayTypes.Spectrogram2D)
             {
                 // Ensure grid lines do not render over metadata (e.g. revs, load spectrum etc...)
                 this.YAxis.RenderGrid(scale, translation + new Vector3(this.DataDisplayOffsetStart.X, 0, 0), grayScale);
@@ -869,7 +869,7 @@ namespace ElsaFen.Viewer.Viewer.CoordinateSystems
 
             // In a spectrogram the vertical axis shows the third signal dimension and the ZAxis
             // takes the second, so Y and Z are swapped here.
-            if (this.Signals.CurrentDisplayType == DisplayTypes.Spectrogram)
+            if (this.Signals.CurrentDisplayType == DisplayTypes.Spectrogram2D)
             {
                 this.ZAxis.NormalizedMinimum = this.Signals.MinimumValues.Y;
                 this.ZAxis.NormalizedMaximum = this.Signals.MaximumValues.Y;
@@ -922,7 +922,7 @@ namespace ElsaFen.Viewer.Viewer.CoordinateSystems
             // empty signal list counts as none pinned.
             if (pinCount == 0)
             {
-                this.buttonPin.Pinned = DiagramPin.NoPin;
+                this.buttonPin.Pinned = DiagramPin.Unpinned;
             }
             else if (pinCount == this.Signals.Count)
             {
@@ -930,7 +930,7 @@ namespace ElsaFen.Viewer.Viewer.CoordinateSystems
             }
             else
             {
-                this.buttonPin.Pinned = DiagramPin.PartialPin;
+                this.buttonPin.Pinned = DiagramPin.Indeterminate;
             }
         }
 
@@ -980,12 +980,12 @@ namespace ElsaFen.Viewer.Viewer.CoordinateSystems
         /// <param name="end">The end.</param>
         public override void Zoom(AxisZoom type, Vector3 start, Vector3 end)
         {
-            if (type == AxisZoom.X || type == AxisZoom.XY)
+            if (type == AxisZoom.ZoomHorizontal || type == AxisZoom.ZoomFree2D)
             {
                 this.XAxis.Zoom(start, end);
             }
 
-            if (type == AxisZoom.Y || type == AxisZoom.XY)
+            if (type == AxisZoom.ZoomVertical || type == AxisZoom.ZoomFree2D)
             {
                 this.YAxis.Zoom(start, end);
             }
@@ -1005,7 +1005,7 @@ namespace ElsaFen.Viewer.Viewer.CoordinateSystems
                 this.XAxis.ZoomIn();
                 needsUpdate = true;
             }
-            else if (modifierKeys == Keys.Shift && this.Signals?.CurrentDisplayType != DisplayTypes.Spectrum)
+            else if (modifierKeys == Keys.Shift && this.Signals?.CurrentDisplayType != DisplayTypes.Spectrogram2D)
             {
                 this.YAxis.ZoomIn();
                 needsUpdate = true;
@@ -1084,7 +1084,7 @@ namespace ElsaFen.Viewer.Viewer.CoordinateSystems
         protected override void RenderTopText(Matrix rotationMatrix, bool grayScale, IBaseData currentSignal)
         {
             // Hides TopText when there is no signal present in spectrums, but keeps signal information such as metadata (e.g. revs)
-            if (!this.ShowTopText || !this.RenderCaptionBar || (this.Signals?.Contains(currentSignal) == false && this.Signals.CurrentDisplayType == DisplayTypes.Spectrum))
+            if (!this.ShowTopText || !this.RenderCaptionBar || (this.Signals?.Contains(currentSignal) == false && this.Signals.CurrentDisplayType == DisplayTypes.Spectrogram2D))
             {
                 return;
             }

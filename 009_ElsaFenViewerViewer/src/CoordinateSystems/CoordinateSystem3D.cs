@@ -315,7 +315,7 @@ namespace ElsaFen.Viewer.Viewer.CoordinateSystems
 
         public override void Zoom(AxisZoom type, Vector3 start, Vector3 end)
         {
-            if (type == AxisZoom.Z)
+            if (type == AxisZoom.ZoomDepth)
             {
                 ((IAxisBase)this.ZAxis).Zoom(start, end);
             }

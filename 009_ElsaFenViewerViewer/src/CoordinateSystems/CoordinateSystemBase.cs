@@ -15,6 +15,7 @@ namespace ElsaFen.Viewer.Viewer.CoordinateSystems
     using System.Collections.Generic;
     using System.Drawing;
     using System.Windows.Forms;
+    using SignalType = ElsaFen.LibInternal.Basics.Enumerations.Viewer.SignalType;
 
     /// <summary>
     /// Base for all coordinate systems. It owns the three axes, disposing them with itself, and the
@@ -371,7 +372,7 @@ namespace ElsaFen.Viewer.Viewer.CoordinateSystems
                 // This relies on the enum order, where a larger value means a more severe alarm. A
                 // null or empty container returns Good, and a status ordered below Good is never
                 // returned.
-                var status = AlarmStatus.Good;
+                var status = AlarmStatus.NotDefined;
                 if (this.Signals != null)
                 {
                     foreach (var signal in this.Signals)
@@ -480,7 +481,7 @@ namespace ElsaFen.Viewer.Viewer.CoordinateSystems
         {
             // Syncing needs the same original Y unit and a non-polar display. With no signal
             // container the null-conditional compares null to Polar, so that part is true.
-            var canSyncVertical = this.YAxis.OriginalUnit == source.YAxis.OriginalUnit && this.Signals?.CurrentDisplayType != DisplayTypes.Polar;
+            var canSyncVertical = this.YAxis.OriginalUnit == source.YAxis.OriginalUnit && this.Signals?.CurrentDisplayType != DisplayTypes.Orbit;
             // Signal types are only compared when this container exists. Entries that are not
             // ISignalItem are ignored. With no signal items at all the count is 0, so syncing
             // stays allowed.

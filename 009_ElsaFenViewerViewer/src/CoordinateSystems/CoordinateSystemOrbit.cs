@@ -119,8 +119,8 @@ namespace ElsaFen.Viewer.Viewer.CoordinateSystems
             // && binds tighter than ||, so the grid is drawn whenever the display type is not
             // Radial, and in Radial mode only for a signal in this system.
             if (Signals.Contains(currentSignal) &&
-                Signals.CurrentDisplayType == (DisplayTypes) TimeDataDisplayType.Radial ||
-                Signals.CurrentDisplayType != (DisplayTypes) TimeDataDisplayType.Radial)
+                Signals.CurrentDisplayType == DisplayTypes.Orbit ||
+                Signals.CurrentDisplayType != DisplayTypes.Orbit)
             {
                 XAxis.RenderGrid(newScale, newTranslation, grayScale);
             }
@@ -131,8 +131,8 @@ namespace ElsaFen.Viewer.Viewer.CoordinateSystems
             newScale.X -= DataDisplayOffsetStart.X + DataDisplayOffsetEnd.X;
             newScale.Y -= DataDisplayOffsetStart.Y + DataDisplayOffsetEnd.Y;
             if (Signals.Contains(currentSignal) &&
-                Signals.CurrentDisplayType == (DisplayTypes) TimeDataDisplayType.Radial ||
-                Signals.CurrentDisplayType != (DisplayTypes) TimeDataDisplayType.Radial)
+                Signals.CurrentDisplayType == DisplayTypes.Orbit ||
+                Signals.CurrentDisplayType != DisplayTypes.Orbit)
             {
                 YAxis.RenderGrid(newScale, newTranslation, grayScale);
             }

@@ -18,7 +18,7 @@ namespace ElsaFen.Viewer.Viewer.Cursors
         /// as whole values, not per flag.
         /// </summary>
         public override Keys EndKey => Keys.Space | Keys.Shift | Keys.RButton | Keys.LButton;
-        public override ViewerCursors CursorType => ViewerCursors.Cursor;
+        public override ViewerCursors CursorType => ViewerCursors.Measure;
         public override Keys HomeKey => Keys.Space | Keys.Shift | Keys.MButton;
         public override Keys MoveLeftLargeKey => Keys.Space | Keys.Shift | Keys.Back;
         public override Keys MoveLeftNormalKey => Keys.Down;

@@ -11,6 +11,7 @@ using ElsaFen.Viewer.Viewer.SignalContainers;
 using ElsaFen.Viewer.Viewer.Structs;
 using SharpDX;
 using ElsaFen.LibInternal.Basics;
+using Point = System.Drawing.Point;
 
 namespace ElsaFen.Viewer.Viewer.Cursors
 {
@@ -37,7 +38,7 @@ namespace ElsaFen.Viewer.Viewer.Cursors
         protected SignalCursor(Control renderControl)
         {
             Visible = true;
-            DragMode = DragMode.STT;
+            DragMode = DragMode.NearestPeak;
 
             RenderControl = renderControl ?? throw new ArgumentNullException(nameof(renderControl));
         }
@@ -83,7 +84,7 @@ namespace ElsaFen.Viewer.Viewer.Cursors
 
             // Hit testing is skipped while a drag or mouse action is in progress, so the current
             // action is not replaced.
-            if (CursorAction == CursorActions.None)
+            if (CursorAction == CursorActions.Nothing)
             {
                 if (Signal?.CoordinateSystem != null)
                 {
@@ -134,16 +135,16 @@ namespace ElsaFen.Viewer.Viewer.Cursors
 
                 switch (DragMode)
                 {
-                    case DragMode.Time:
+                    case DragMode.Free:
                         result = MoveByIndex(keys);
                         break;
 
-                    case DragMode.FFT:
-                    case DragMode.STT:
+                    case DragMode.NearestSample:
+                    case DragMode.NearestPeak:
                         result = MoveByIndex(keys);
                         break;
 
-                    case DragMode.Order:
+                    case DragMode.Tenths:
                         if (signalItem != null)
                         {
                             // Order and Reset step by value rather than by sample index: 0.1 and
@@ -153,18 +154,13 @@ namespace ElsaFen.Viewer.Viewer.Cursors
 
                         break;
 
-                    case DragMode.Reset:
+                    case DragMode.Hundredths:
                         if (signalItem != null)
                         {
                             result = MoveByValue(keys, 0.01);
                         }
 
                         break;
-
-                    case DragMode.SigGen:
-                        {
-                            break;
-                        }
                 }
 
                 var valueDelta = Values - valueOld;
@@ -196,7 +192,7 @@ namespace ElsaFen.Viewer.Viewer.Cursors
             mouseDownPosition = e.Location;
             // Any earlier action is cleared on each press, so a refused press leaves the cursor
             // idle.
-            CursorAction = CursorActions.None;
+            CursorAction = CursorActions.Nothing;
 
             if (!CanOperate)
             {
@@ -224,7 +220,7 @@ namespace ElsaFen.Viewer.Viewer.Cursors
             {
                 if (modifierKeys == ModifierKeys || modifierKeys == (ModifierKeys | Keys.Control))
                 {
-                    CursorAction = CursorActions.Mouse;
+                    CursorAction = CursorActions.Place;
                     return true;
                 }
             }
@@ -244,13 +240,13 @@ namespace ElsaFen.Viewer.Viewer.Cursors
                 }
                 else if (e.Button == MouseButtons.Left)
                 {
-                    if (CursorAction == CursorActions.Mouse)
+                    if (CursorAction == CursorActions.Place)
                     {
                         // Moving more than 4 pixels after pressing cancels the pending snap, so a
                         // drag with the modifier does not snap on release.
                         if (ViewerMath.CalculateSquaredDistance(mouseDownPosition, e.Location) > ToleranceSquared)
                         {
-                            CursorAction = CursorActions.None;
+                            CursorAction = CursorActions.Nothing;
                         }
                     }
                     else if (CursorAction == CursorActions.Drag && modifierKeys == Keys.None)
@@ -292,7 +288,7 @@ namespace ElsaFen.Viewer.Viewer.Cursors
                 {
                     // Plain release ends a drag at the mouse; modifier release snaps to the
                     // nearest peak.
-                    if (modifierKeys == Keys.None && CursorAction == CursorActions.Drag || modifierKeys == ModifierKeys && CursorAction == CursorActions.Mouse)
+                    if (modifierKeys == Keys.None && CursorAction == CursorActions.Drag || modifierKeys == ModifierKeys && CursorAction == CursorActions.Place)
                     {
                         result = true;
 
@@ -310,7 +306,7 @@ namespace ElsaFen.Viewer.Viewer.Cursors
 
                     // The same two cases with Control also pass the X change to CursorMove and
                     // undo the move if it is refused.
-                    if (modifierKeys == Keys.Control && CursorAction == CursorActions.Drag || modifierKeys == (Keys.Control | ModifierKeys) && CursorAction == CursorActions.Mouse)
+                    if (modifierKeys == Keys.Control && CursorAction == CursorActions.Drag || modifierKeys == (Keys.Control | ModifierKeys) && CursorAction == CursorActions.Place)
                     {
                         result = true;
                         var valueOld = Values;
@@ -489,7 +485,7 @@ namespace ElsaFen.Viewer.Viewer.Cursors
 
         private void EndDragging()
         {
-            CursorAction = CursorActions.None;
+            CursorAction = CursorActions.Nothing;
         }
 
         private bool MoveByIndex(Keys keys)
@@ -575,9 +571,9 @@ namespace ElsaFen.Viewer.Viewer.Cursors
             {
                 var value = Signal.CoordinateSystem.GetValuesAt(x, y, Signal.ZValue(0));
 
-                // Always uses STT mode, whatever DragMode is, so the peak search works the same in
+                // Always uses NearestPeak, whatever DragMode is, so the peak search works the same in
                 // every mode.
-                Values = Signal.ComputeValues(DragMode.STT, value, Signal.CoordinateSystem.GetMinimumValues(), Signal.CoordinateSystem.GetMaximumValues());
+                Values = Signal.ComputeValues(DragMode.NearestPeak, value, Signal.CoordinateSystem.GetMinimumValues(), Signal.CoordinateSystem.GetMaximumValues());
                 RefreshCoordinates();
             }
         }

@@ -237,7 +237,7 @@ namespace ElsaFen.Viewer.Viewer.Export
                 {
                     // Metafile output needs the render control, while any other image type is
                     // embedded as PNG.
-                    if (options.ImageType == ImageType.Metafile)
+                    if (options.ImageType == ImageType.Wmf)
                     {
                         rtf.WmfImage(bitmap, RenderControl);
                     }

@@ -235,26 +235,6 @@ namespace ElsaFen.Viewer.Viewer.Feedback
 
 	#endregion
 
-	#region DamageConfidence
-
-	/// <summary>
-	/// Defines the confidence, that huge damage is more probable or less probable in the future (also possible vice verca).
-	/// </summary>
-	public enum DamageConfidence
-	{
-		/// <summary>
-		/// Zero means no confidence was given; Level0 starts at 1, so a level number is the enum
-		/// value minus one, for example Level2 = 3.
-		/// </summary>
-		Unset                                                       =  0,
-		Level0                                                      =  1,
-		Level1                                                      =  2,
-		Level2                                                      =  3,
-		Level3                                                      =  4
-	}
-
-	#endregion
-
 	#region DamageSeverity
 
 	/// <summary>

@@ -8,7 +8,7 @@ namespace ElsaFen.Viewer.Viewer.FileImport
     {
         public static FileTypes GetFileType(string fileName)
         {
-            var result = FileTypes.None;
+            var result = FileTypes.Unknown;
             // Reads at most 200 characters, so a marker must appear at the very start of the file.
             var content = GetFirst200Bytes(fileName);
 

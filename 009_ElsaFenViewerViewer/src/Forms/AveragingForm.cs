@@ -368,7 +368,7 @@ namespace ElsaFen.Viewer.Viewer.Forms
             this.viewerGroupBox.Mode = LibInternal.Basics.Enumerations.ContainerMode.RoundCorners;
             this.viewerGroupBox.Name = "viewerGroupBox";
             this.viewerGroupBox.Padding = new System.Windows.Forms.Padding(0);
-            this.viewerGroupBox.Retract = LibInternal.Basics.Enumerations.Viewer.RetractMode.FullRetract;
+            this.viewerGroupBox.Retract = LibInternal.Basics.Enumerations.Viewer.RetractMode.Vertical;
             this.viewerGroupBox.Retracted = false;
             this.viewerGroupBox.Size = new System.Drawing.Size(460, 278);
             this.viewerGroupBox.TabIndex = 23;
@@ -396,7 +396,7 @@ namespace ElsaFen.Viewer.Viewer.Forms
             this.doubleInputBoxThreshold.DecimalPlaces = 3;
             this.doubleInputBoxThreshold.Location = new System.Drawing.Point(210, 55);
             this.doubleInputBoxThreshold.Margin = new System.Windows.Forms.Padding(0);
-            this.doubleInputBoxThreshold.Mode = LibInternal.Basics.Enumerations.Viewer.DoubleInputBoxMode.ValueBox;
+            this.doubleInputBoxThreshold.Mode = LibInternal.Basics.Enumerations.Viewer.DoubleInputBoxMode.Double;
             this.doubleInputBoxThreshold.Name = "doubleInputBoxThreshold";
             this.doubleInputBoxThreshold.ReadOnly = false;
             this.doubleInputBoxThreshold.Size = new System.Drawing.Size(120, 25);
@@ -457,7 +457,7 @@ namespace ElsaFen.Viewer.Viewer.Forms
             this.doubleInputBoxValues.DecimalPlaces = 0;
             this.doubleInputBoxValues.Location = new System.Drawing.Point(340, 235);
             this.doubleInputBoxValues.Margin = new System.Windows.Forms.Padding(0);
-            this.doubleInputBoxValues.Mode = LibInternal.Basics.Enumerations.Viewer.DoubleInputBoxMode.ValueBox;
+            this.doubleInputBoxValues.Mode = LibInternal.Basics.Enumerations.Viewer.DoubleInputBoxMode.Double;
             this.doubleInputBoxValues.Name = "doubleInputBoxValues";
             this.doubleInputBoxValues.ReadOnly = false;
             this.doubleInputBoxValues.Size = new System.Drawing.Size(60, 25);
@@ -473,7 +473,7 @@ namespace ElsaFen.Viewer.Viewer.Forms
             this.doubleInputBoxDays.DecimalPlaces = 0;
             this.doubleInputBoxDays.Location = new System.Drawing.Point(340, 175);
             this.doubleInputBoxDays.Margin = new System.Windows.Forms.Padding(0);
-            this.doubleInputBoxDays.Mode = LibInternal.Basics.Enumerations.Viewer.DoubleInputBoxMode.ValueBox;
+            this.doubleInputBoxDays.Mode = LibInternal.Basics.Enumerations.Viewer.DoubleInputBoxMode.Double;
             this.doubleInputBoxDays.Name = "doubleInputBoxDays";
             this.doubleInputBoxDays.ReadOnly = false;
             this.doubleInputBoxDays.Size = new System.Drawing.Size(60, 25);

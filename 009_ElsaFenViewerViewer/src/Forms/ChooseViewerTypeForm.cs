@@ -53,10 +53,10 @@ namespace ElsaFen.Viewer.Viewer.Forms
             this.InitializeComponent();
             // PageType starts as Unknown, so closing the dialog without any radio button clicked
             // reports Unknown unless DefaultSelection is set afterwards.
-            this.PageType = PageType.Unknown;
+            this.PageType = PageType.Default;
             // Setting DefaultSelection also overwrites PageType, so it must come after the line
             // above or the reset would be lost.
-            this.DefaultSelection = PageType.Unknown;
+            this.DefaultSelection = PageType.Default;
             this.MakeBorderless();
         }
 

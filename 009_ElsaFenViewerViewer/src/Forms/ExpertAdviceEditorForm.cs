@@ -60,14 +60,14 @@ namespace ElsaFen.Viewer.Viewer.Forms
       certaintyControl.DamageConfidence = Advice.ExpertConfidence;
       // Only the first advice type is shown and edited. An empty list selects Unknown, which keeps
       // OK disabled until a real type is chosen.
-      viewerComboboxAdvice.SelectByEnum( Advice.Advice.Count > 0 ? Advice.Advice[0] : AdviceType.Unknown ); // "real" advice can be more than 1... But currently only the first is edited here so
+      viewerComboboxAdvice.SelectByEnum( Advice.Advice.Count > 0 ? Advice.Advice[0] : AdviceType.Unset ); // "real" advice can be more than 1... But currently only the first is edited here so
       textBoxComment.Text = Advice.Text;
       checkBoxInternal.Checked = Advice.Visibility == FeedbackVisibility.ExpertsOnly || Advice.Visibility == FeedbackVisibility.CustomerOnly;
     }
 
     private void FillAdviceCombobox()
     {
-      viewerComboboxAdvice.FillCombobox( AdviceType.Unknown );
+      viewerComboboxAdvice.FillCombobox( AdviceType.Unset );
     }
 
     private void UpdateFeedback()
@@ -103,7 +103,7 @@ namespace ElsaFen.Viewer.Viewer.Forms
     {
       var item = viewerComboboxAdvice.SelectedItem as EnumComboboxItem;
       // OK needs a real advice type and a set confidence. Unknown or Unset keeps it disabled.
-      okCancel.EnableButtonOk = item != null && (AdviceType)item.Item != AdviceType.Unknown && certaintyControl.DamageConfidence != DamageConfidence.Unset;
+      okCancel.EnableButtonOk = item != null && (AdviceType)item.Item != AdviceType.Unset && certaintyControl.DamageConfidence != DamageConfidence.Unset;
     }
 
     private void OkCancel_OnClickButtonOk( object sender, EventArgs e )

@@ -142,7 +142,7 @@ public class ExpertFeedbackEditorForm : ToolWindowForm
 	private void UpdateActions()
 	{
 		// OK stays disabled until type, confidence and severity are all set.
-		okCancel.EnableButtonOk = (DamageType)enumComboboxDamage.SelectedValue.Item != DamageType.Unset && damageConfidenceControl.DamageConfidence != DamageConfidence.Unset && damageConfidenceControl.ExpertDamageSeverity != ExpertDamageSeverity.Unknown;
+		okCancel.EnableButtonOk = (DamageType)enumComboboxDamage.SelectedValue.Item != DamageType.Unset && damageConfidenceControl.DamageConfidence != DamageConfidence.Unset && damageConfidenceControl.ExpertDamageSeverity != ExpertDamageSeverity.Unset;
 	}
 
 	private void OnDamageConfidenceChange()
@@ -250,7 +250,7 @@ public class ExpertFeedbackEditorForm : ToolWindowForm
 		this.doubleInputBoxStartDate.Value = 0.0;
 		this.damageConfidenceControl.Change = null;
 		this.damageConfidenceControl.DamageConfidence = ElsaFen.LibInternal.Basics.Enumerations.Viewer.DamageConfidence.Unset;
-		this.damageConfidenceControl.ExpertDamageSeverity = ElsaFen.LibInternal.Basics.Enumerations.Viewer.ExpertDamageSeverity.Unknown;
+		this.damageConfidenceControl.ExpertDamageSeverity = ElsaFen.LibInternal.Basics.Enumerations.Viewer.ExpertDamageSeverity.Unset;
 		this.damageConfidenceControl.Location = new System.Drawing.Point(10, 130);
 		this.damageConfidenceControl.Margin = new System.Windows.Forms.Padding(0);
 		this.damageConfidenceControl.Name = "damageConfidenceControl";

@@ -99,18 +99,18 @@ namespace ElsaFen.Viewer.Viewer.Forms
             // Severity images are keyed by enum name and type images by class name; both getters
             // look them up by those strings, so renaming an enum member or class breaks the
             // lookup.
-            this.imageList.Images.Add(ExpertDamageSeverity.Undefined.ToString(), ImageResourceHelper.GetUndefinedAlarmResourceBitmap());
+            this.imageList.Images.Add(ExpertDamageSeverity.Unset.ToString(), ImageResourceHelper.GetUndefinedAlarmResourceBitmap());
             this.imageList.Images.Add(
-                ExpertDamageSeverity.Unnecessary.ToString(),
+                ExpertDamageSeverity.Green.ToString(),
                 ImageResourceHelper.GetSvg(ImageResourceHelper.ExpertEvaluationGreen24dpResourceName(), 24, 24));
             this.imageList.Images.Add(
-                ExpertDamageSeverity.Low.ToString(),
+                ExpertDamageSeverity.Yellow.ToString(),
                 ImageResourceHelper.GetSvg(ImageResourceHelper.ExpertEvaluationYellow24dpResourceName(), 24, 24));
             this.imageList.Images.Add(
-                ExpertDamageSeverity.Medium.ToString(),
+                ExpertDamageSeverity.Orange.ToString(),
                 ImageResourceHelper.GetSvg(ImageResourceHelper.ExpertEvaluationOrange24dpResourceName(), 24, 24));
             this.imageList.Images.Add(
-                ExpertDamageSeverity.High.ToString(),
+                ExpertDamageSeverity.Red.ToString(),
                 ImageResourceHelper.GetSvg(ImageResourceHelper.ExpertEvaluationRed24dpResourceName(), 24, 24));
             this.objectListView.SmallImageList = this.imageList;
 
@@ -302,7 +302,7 @@ namespace ElsaFen.Viewer.Viewer.Forms
             var item = new DamageFeedback() {
                 DamageTypes = new List<DamageType>() {DamageType.Undefined},
                 ExpertConfidence = DamageConfidence.Unknown,
-                ExpertSeverity = ExpertDamageSeverity.Undefined,
+                ExpertSeverity = ExpertDamageSeverity.Unset,
                 MeasuringPointId = this.currentSignal.ConfigurationGuid,
                 RangeEndDate = end,
                 RangeStartDate = start,
@@ -432,7 +432,7 @@ namespace ElsaFen.Viewer.Viewer.Forms
             DateTime.SpecifyKind(date, DateTimeKind.Utc);
 
             var item = new ExpertAdvice() {
-                Advice = new List<AdviceType> {AdviceType.Undefined},
+                Advice = new List<AdviceType> {AdviceType.Unset},
                 ExpertConfidence = DamageConfidence.Unknown,
                 MeasuringPointId = this.currentSignal.ConfigurationGuid,
                 RangeEndDate = date,

@@ -296,7 +296,7 @@ namespace ElsaFen.Viewer.Viewer.Forms
             doubleInputBoxStartDate.DecimalPlaces = 0;
             doubleInputBoxStartDate.Location = new System.Drawing.Point(10, 60);
             doubleInputBoxStartDate.Margin = new System.Windows.Forms.Padding(0);
-            doubleInputBoxStartDate.Mode = LibInternal.Basics.Enumerations.Viewer.DoubleInputBoxMode.Removable;
+            doubleInputBoxStartDate.Mode = LibInternal.Basics.Enumerations.Viewer.DoubleInputBoxMode.DateTime;
             doubleInputBoxStartDate.Name = "doubleInputBoxStartDate";
             doubleInputBoxStartDate.ReadOnly = false;
             doubleInputBoxStartDate.Size = new System.Drawing.Size(160, 21);
@@ -329,7 +329,7 @@ namespace ElsaFen.Viewer.Viewer.Forms
             doubleInputBoxEndDate.DecimalPlaces = 0;
             doubleInputBoxEndDate.Location = new System.Drawing.Point(175, 60);
             doubleInputBoxEndDate.Margin = new System.Windows.Forms.Padding(0);
-            doubleInputBoxEndDate.Mode = LibInternal.Basics.Enumerations.Viewer.DoubleInputBoxMode.Removable;
+            doubleInputBoxEndDate.Mode = LibInternal.Basics.Enumerations.Viewer.DoubleInputBoxMode.DateTime;
             doubleInputBoxEndDate.Name = "doubleInputBoxEndDate";
             doubleInputBoxEndDate.ReadOnly = false;
             doubleInputBoxEndDate.Size = new System.Drawing.Size(160, 21);
@@ -346,7 +346,7 @@ namespace ElsaFen.Viewer.Viewer.Forms
             doubleInputThreshold.DecimalPlaces = 3;
             doubleInputThreshold.Location = new System.Drawing.Point(10, 105);
             doubleInputThreshold.Margin = new System.Windows.Forms.Padding(0);
-            doubleInputThreshold.Mode = LibInternal.Basics.Enumerations.Viewer.DoubleInputBoxMode.Normal;
+            doubleInputThreshold.Mode = LibInternal.Basics.Enumerations.Viewer.DoubleInputBoxMode.Double;
             doubleInputThreshold.Name = "doubleInputThreshold";
             doubleInputThreshold.ReadOnly = false;
             doubleInputThreshold.Size = new System.Drawing.Size(100, 21);

@@ -353,7 +353,7 @@ namespace ElsaFen.Viewer.Viewer.Forms
             this.doubleInputBoxRpm.DecimalPlaces = 3;
             this.doubleInputBoxRpm.Location = new System.Drawing.Point(0, 15);
             this.doubleInputBoxRpm.Margin = new System.Windows.Forms.Padding(0);
-            this.doubleInputBoxRpm.Mode = ElsaFen.LibInternal.Basics.Enumerations.Viewer.DoubleInputBoxMode.Numeric;
+            this.doubleInputBoxRpm.Mode = ElsaFen.LibInternal.Basics.Enumerations.Viewer.DoubleInputBoxMode.Double;
             this.doubleInputBoxRpm.Name = "doubleInputBoxRpm";
             this.doubleInputBoxRpm.ReadOnly = false;
             this.doubleInputBoxRpm.Size = new System.Drawing.Size(160, 21);

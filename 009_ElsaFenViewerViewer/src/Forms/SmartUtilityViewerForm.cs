@@ -46,7 +46,7 @@ namespace ElsaFen.Viewer.Viewer.Forms
 
             lastWindowState = WindowState;
 
-            GlobalChangeDelegator.Instance.Log(LoggerLevels.levInfoIntern, string.Format(@"Start: SmartUtilityViewer {0}", System.Reflection.Assembly.GetExecutingAssembly().GetName().Version));
+            GlobalChangeDelegator.Instance.Log(LoggerLevels.Info, string.Format(@"Start: SmartUtilityViewer {0}", System.Reflection.Assembly.GetExecutingAssembly().GetName().Version));
 
             // The handler is set only after InitializeComponent, because the designer code first
             // sets NewPageRequested to null on the newly created engine.
@@ -174,7 +174,7 @@ namespace ElsaFen.Viewer.Viewer.Forms
 
         void MainFormFormClosing(object sender, FormClosingEventArgs e)
         {
-            GlobalChangeDelegator.Instance.Log(LoggerLevels.levInfoIntern, string.Format(@"Stop: SmartUtilityViewer {0}", System.Reflection.Assembly.GetExecutingAssembly().GetName().Version));
+            GlobalChangeDelegator.Instance.Log(LoggerLevels.Info, string.Format(@"Stop: SmartUtilityViewer {0}", System.Reflection.Assembly.GetExecutingAssembly().GetName().Version));
         }
 
         void ViewerEngineNewPageRequested()
@@ -185,19 +185,19 @@ namespace ElsaFen.Viewer.Viewer.Forms
                 // is titled with 2. It grows even when the dialog is cancelled.
                 newPageCounter++;
                 dlg.PageTitle = string.Format(Strings.ViewerPage, newPageCounter);
-                dlg.DefaultSelection = PageType.SmartUtility;
+                dlg.DefaultSelection = PageType.SmartUtilityDatabase;
 
-                dlg.AddChoice(PageType.SmartUtility);
-                dlg.AddChoice(PageType.FileViewer);
+                dlg.AddChoice(PageType.SmartUtilityDatabase);
+                dlg.AddChoice(PageType.FileSystem);
 
                 if (dlg.ShowModalDialog() == DialogResult.OK)
                 {
                     switch (dlg.PageType)
                     {
-                        case PageType.Viewer:
+                        case PageType.ServicePlatform:
                         // Viewer is never offered as a choice, but it is handled the same way as
                         // SmartUtility.
-                        case PageType.SmartUtility:
+                        case PageType.SmartUtilityDatabase:
                         {
                             // AddPage can return null at the page limit, and these lines do not
                             // check for it.
@@ -209,7 +209,7 @@ namespace ElsaFen.Viewer.Viewer.Forms
                             page.Init();
                         }
                             break;
-                        case PageType.FileViewer:
+                        case PageType.FileSystem:
                             {
                                 FileViewerPage page = AddPage<FileViewerPage>();
                                 viewerEngine.CurrentPage.TabPage.Text = dlg.PageTitle;

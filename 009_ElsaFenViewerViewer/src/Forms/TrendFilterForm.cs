@@ -164,7 +164,7 @@ namespace ElsaFen.Viewer.Viewer.Forms
                     var trend = trendFilterModel.Trend.Filter(FilterSettings.StartDate, FilterSettings.EndDate, FilterSettings.Filters);
                     if (trend == null)
                     {
-                        viewer.Viewer.EmptyViewerText = EmptyViewerText.NoPreview;
+                        viewer.Viewer.EmptyViewerText = EmptyViewerText.ViewerNoFilterResults;
                     }
                     else
                     {
@@ -304,7 +304,7 @@ namespace ElsaFen.Viewer.Viewer.Forms
             controlContainerPreview.HeaderImage = null;
             controlContainerPreview.Location = new System.Drawing.Point(10, 305);
             controlContainerPreview.Margin = new Padding(0);
-            controlContainerPreview.Mode = ContainerMode.None;
+            controlContainerPreview.Mode = ContainerMode.Light;
             controlContainerPreview.Name = "controlContainerPreview";
             controlContainerPreview.Padding = new Padding(0, 20, 0, 0);
             controlContainerPreview.Retract = RetractMode.None;

@@ -11,6 +11,7 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using ElsaFen.LibInternal.Basics;
+using SignalType = ElsaFen.LibInternal.Basics.Enumerations.Viewer.SignalType;
 
 namespace ElsaFen.Viewer.Viewer.Interfaces
 {

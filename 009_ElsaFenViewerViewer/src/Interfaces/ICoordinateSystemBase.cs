@@ -8,6 +8,7 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using ElsaFen.LibInternal.Basics;
+using SignalType = ElsaFen.LibInternal.Basics.Enumerations.Viewer.SignalType;
 
 namespace ElsaFen.Viewer.Viewer.Interfaces
 {

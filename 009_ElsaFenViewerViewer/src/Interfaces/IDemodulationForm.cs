@@ -11,9 +11,9 @@ namespace ElsaFen.Viewer.Viewer.Interfaces
     {
         string TabName { get; set; }
 
-        string TargetTab { get; set; }
+        string TargetTab { get; }
 
-        decimal HighPass { get; set; }
+        decimal HighPass { get; }
 
         /// <summary>
         /// Asked with the high pass and the tab whether the demodulation can be computed.

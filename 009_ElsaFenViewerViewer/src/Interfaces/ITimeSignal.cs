@@ -7,6 +7,7 @@ namespace ElsaFen.Viewer.Viewer.Interfaces
     using ElsaFen.LibInternal.Basics.Enumerations.Viewer;
     using ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities;
     using ElsaFen.LibInternal.Tools.Persistence.BusinessEntities;
+    using SignalType = ElsaFen.LibInternal.Basics.Enumerations.Viewer.SignalType;
 
     /// <summary>
     /// Represents a time signal
@@ -26,7 +27,7 @@ namespace ElsaFen.Viewer.Viewer.Interfaces
         /// <summary>
         /// Original Signal type
         /// </summary>
-        SignalType OriginalSignalType { get; set; }
+        ElsaFen.LibInternal.Basics.Enumerations.SignalType OriginalSignalType { get; set; }
 
         /// <summary>
         /// Calculates a spectrum

@@ -30,25 +30,25 @@ namespace ElsaFen.Viewer.Viewer.Options
             if (init)
             {
                 // Add throws on a duplicate key, so each cursor kind may appear only once here.
-                Add(ViewerCursors.BaseCursor, new CursorOptions(CursorShapes.Donut, Consts.ColorCursorLine,
+                Add(ViewerCursors.Base, new CursorOptions(CursorShapes.Circle, Consts.ColorCursorLine,
                     Consts.ColorCursorOutline, Consts.ColorBaseCursorShape));
-                Add(ViewerCursors.HarmonicCursor, new CursorOptions(CursorShapes.Square,
+                Add(ViewerCursors.Harmonic, new CursorOptions(CursorShapes.Box,
                     Consts.ColorCursorLine, Consts.ColorCursorOutline, Consts.ColorHarmonicCursorShape));
-                Add(ViewerCursors.MeasureCursor, new CursorOptions(CursorShapes.Cross,
+                Add(ViewerCursors.Measure, new CursorOptions(CursorShapes.Cross,
                     Consts.ColorCursorLine, Consts.ColorCursorOutline, Consts.ColorMeasureCursorShape));
-                Add(ViewerCursors.SidebandCursor, new CursorOptions(CursorShapes.Triangle,
+                Add(ViewerCursors.SideBand, new CursorOptions(CursorShapes.Triangle,
                     Consts.ColorCursorLine, Consts.ColorCursorOutline, Consts.ColorSidebandCursorShape));
-                Add(ViewerCursors.SpeedCursor, new CursorOptions(CursorShapes.SpeedSensor, Consts.ColorCursorLine,
+                Add(ViewerCursors.Speed, new CursorOptions(CursorShapes.Triangle, Consts.ColorCursorLine,
                     Consts.ColorCursorOutline, Consts.ColorSpeedCursorShape));
-                Add(ViewerCursors.ParentSpeedCursor, new CursorOptions(CursorShapes.Donut, Consts.ColorCursorLine,
+                Add(ViewerCursors.GearMesh, new CursorOptions(CursorShapes.Circle, Consts.ColorCursorLine,
                     Consts.ColorCursorOutline, Consts.ColorSpeedCursorShape));
-                Add(ViewerCursors.PeakCursor, new CursorOptions(CursorShapes.Square, Consts.ColorCursorLine,
+                Add(ViewerCursors.HighestPeaks, new CursorOptions(CursorShapes.Box, Consts.ColorCursorLine,
                     Consts.ColorCursorOutline, Consts.ColorPeakShape));
                 // The vector cursor reuses the peak cursor's shape and colours.
-                Add(ViewerCursors.VectorCursor, new CursorOptions(CursorShapes.Square, Consts.ColorCursorLine,
+                Add(ViewerCursors.TimeSignalMarker, new CursorOptions(CursorShapes.Box, Consts.ColorCursorLine,
                     Consts.ColorCursorOutline, Consts.ColorPeakShape));
 
-                Add(ViewerCursors.MuvaCursor, new CursorOptions(CursorShapes.Triangle, Consts.ColorCursorLine,
+                Add(ViewerCursors.MuvaMarker, new CursorOptions(CursorShapes.Triangle, Consts.ColorCursorLine,
                     Consts.ColorCursorOutline, Consts.ColorMuvaShape));
             }
         }
@@ -60,58 +60,58 @@ namespace ElsaFen.Viewer.Viewer.Options
         /// </summary>
         public void Verify()
         {
-            if (!ContainsKey(ViewerCursors.BaseCursor))
+            if (!ContainsKey(ViewerCursors.Base))
             {
-                Add(ViewerCursors.BaseCursor, new CursorOptions(CursorShapes.Donut, Consts.ColorCursorLine,
+                Add(ViewerCursors.Base, new CursorOptions(CursorShapes.Circle, Consts.ColorCursorLine,
                     Consts.ColorCursorOutline, Consts.ColorBaseCursorShape));
             }
 
-            if (!ContainsKey(ViewerCursors.HarmonicCursor))
+            if (!ContainsKey(ViewerCursors.Harmonic))
             {
-                Add(ViewerCursors.HarmonicCursor, new CursorOptions(CursorShapes.Square,
+                Add(ViewerCursors.Harmonic, new CursorOptions(CursorShapes.Box,
                     Consts.ColorCursorLine, Consts.ColorCursorOutline, Consts.ColorHarmonicCursorShape));
             }
 
-            if (!ContainsKey(ViewerCursors.MeasureCursor))
+            if (!ContainsKey(ViewerCursors.Measure))
             {
-                Add(ViewerCursors.MeasureCursor,
+                Add(ViewerCursors.Measure,
                     new CursorOptions(CursorShapes.Cross,
                         Consts.ColorCursorLine, Consts.ColorCursorOutline, Consts.ColorMeasureCursorShape));
             }
 
-            if (!ContainsKey(ViewerCursors.SidebandCursor))
+            if (!ContainsKey(ViewerCursors.SideBand))
             {
-                Add(ViewerCursors.SidebandCursor, new CursorOptions(CursorShapes.Triangle,
+                Add(ViewerCursors.SideBand, new CursorOptions(CursorShapes.Triangle,
                     Consts.ColorCursorLine, Consts.ColorCursorOutline, Consts.ColorSidebandCursorShape));
             }
 
-            if (!ContainsKey(ViewerCursors.SpeedCursor))
+            if (!ContainsKey(ViewerCursors.Speed))
             {
-                Add(ViewerCursors.SpeedCursor, new CursorOptions(CursorShapes.SpeedSensor, Consts.ColorCursorLine,
+                Add(ViewerCursors.Speed, new CursorOptions(CursorShapes.Triangle, Consts.ColorCursorLine,
                     Consts.ColorCursorOutline, Consts.ColorSpeedCursorShape));
             }
 
-            if (!ContainsKey(ViewerCursors.ParentSpeedCursor))
+            if (!ContainsKey(ViewerCursors.GearMesh))
             {
-                Add(ViewerCursors.ParentSpeedCursor, new CursorOptions(CursorShapes.Donut, Consts.ColorCursorLine,
+                Add(ViewerCursors.GearMesh, new CursorOptions(CursorShapes.Circle, Consts.ColorCursorLine,
                     Consts.ColorCursorOutline, Consts.ColorSpeedCursorShape));
             }
 
-            if (!ContainsKey(ViewerCursors.PeakCursor))
+            if (!ContainsKey(ViewerCursors.HighestPeaks))
             {
-                Add(ViewerCursors.PeakCursor, new CursorOptions(CursorShapes.Square, Consts.ColorCursorLine,
+                Add(ViewerCursors.HighestPeaks, new CursorOptions(CursorShapes.Box, Consts.ColorCursorLine,
                     Consts.ColorCursorOutline, Consts.ColorPeakShape));
             }
 
-            if (!ContainsKey(ViewerCursors.VectorCursor))
+            if (!ContainsKey(ViewerCursors.TimeSignalMarker))
             {
-                Add(ViewerCursors.VectorCursor, new CursorOptions(CursorShapes.Square, Consts.ColorCursorLine,
+                Add(ViewerCursors.TimeSignalMarker, new CursorOptions(CursorShapes.Box, Consts.ColorCursorLine,
                     Consts.ColorCursorOutline, Consts.ColorPeakShape));
             }
 
-            if (!ContainsKey(ViewerCursors.MuvaCursor))
+            if (!ContainsKey(ViewerCursors.MuvaMarker))
             {
-                Add(ViewerCursors.MuvaCursor, new CursorOptions(CursorShapes.Triangle, Consts.ColorCursorLine,
+                Add(ViewerCursors.MuvaMarker, new CursorOptions(CursorShapes.Triangle, Consts.ColorCursorLine,
                     Consts.ColorCursorOutline, Consts.ColorMuvaShape));
             }
         }

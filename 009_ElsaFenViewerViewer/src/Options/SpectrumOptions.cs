@@ -18,10 +18,10 @@ namespace ElsaFen.Viewer.Viewer.Options
         {
             if (init)
             {
-                FftWindowType = FftWindowType.Hann;
+                FftWindowType = FftWindowType.Hanning;
                 Overlap = 0;
                 Samples = 8192;
-                SpectrumType = SpectrumType.Peak;
+                SpectrumType = SpectrumType.Spectrum;
                 TimeSignalRange = TimeSignalRange.Full; 
             }
         }

@@ -16,14 +16,14 @@ namespace ElsaFen.Viewer.Viewer.Options
         /// </summary>
         public StartupOptions()
         {
-            SpectrumDisplayType = DisplayTypes.Vertical;
-            TimesignalDisplayType = DisplayTypes.Vertical;
-            TrendDisplayType = DisplayTypes.PlotShowLine;
-            TrendDragMode = DragMode.Pan;
-            TimesignalDragMode = DragMode.Pan;
-            SpectrumDragMode = DragMode.Pan;
-            SpectrumDefaultCursor = CursorFunction.Peak;
-            TimesignalDefaultCursor = CursorFunction.Peak;
+            SpectrumDisplayType = DisplayTypes.Stack;
+            TimesignalDisplayType = DisplayTypes.Stack;
+            TrendDisplayType = DisplayTypes.Stack;
+            TrendDragMode = DragMode.Free;
+            TimesignalDragMode = DragMode.Free;
+            SpectrumDragMode = DragMode.Free;
+            SpectrumDefaultCursor = CursorFunction.Basic;
+            TimesignalDefaultCursor = CursorFunction.Basic;
         }
 
         /// <summary>
@@ -39,15 +39,15 @@ namespace ElsaFen.Viewer.Viewer.Options
                 TrendDatasets = Consts.MinimumTrendDatasets;
                 IgnoreTimestampsInSpectogram = false;
                 Language = "en";
-                SpectrumDisplayType = DisplayTypes.Vertical;
-                TimesignalDisplayType = DisplayTypes.Vertical;
-                TrendDisplayType = DisplayTypes.PlotShowLine;
+                SpectrumDisplayType = DisplayTypes.Stack;
+                TimesignalDisplayType = DisplayTypes.Stack;
+                TrendDisplayType = DisplayTypes.Stack;
                 SetTrendCursorToEnd = false;
-                TrendDragMode = DragMode.Pan;
-                TimesignalDragMode = DragMode.Pan;
-                SpectrumDragMode = DragMode.Pan;
-                SpectrumDefaultCursor = CursorFunction.Peak;
-                TimesignalDefaultCursor = CursorFunction.Peak;
+                TrendDragMode = DragMode.Free;
+                TimesignalDragMode = DragMode.Free;
+                SpectrumDragMode = DragMode.Free;
+                SpectrumDefaultCursor = CursorFunction.Basic;
+                TimesignalDefaultCursor = CursorFunction.Basic;
             }
         }
 

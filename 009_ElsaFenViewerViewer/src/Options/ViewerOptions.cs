@@ -31,7 +31,7 @@ namespace ElsaFen.Viewer.Viewer.Options
                 LabelsColor = Color.Black;
                 AxisColor = Color.Black;
                 BackgroundColor = Color.White;
-                InformationAreaStyle = InformationAreaStyle.OnlyDiffValue;
+                InformationAreaStyle = InformationAreaStyle.Floating;
                 // toolbar and info bar default to visible
                 ShowToolbar = true;
                 ShowInformationBar = true;

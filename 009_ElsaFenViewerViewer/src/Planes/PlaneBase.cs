@@ -64,10 +64,10 @@ namespace ElsaFen.Viewer.Viewer.Planes
         {
             switch (zoomType)
             {
-                case ZoomType.PrimaryAxis:
+                case ZoomType.Primary:
                     return Matrix.Scaling(PrimaryAxis.GetZoomScaleVector(start, end, Scale));
 
-                case ZoomType.SecondaryAxis:
+                case ZoomType.Secondary:
                     return Matrix.Scaling(SecondaryAxis.GetZoomScaleVector(start, end, Scale));
 
                 default:
@@ -83,10 +83,10 @@ namespace ElsaFen.Viewer.Viewer.Planes
         {
             switch (zoomType)
             {
-                case ZoomType.PrimaryAxis:
+                case ZoomType.Primary:
                     return Matrix.Translation(PrimaryAxis.GetZoomTranslationVector(start, end, Translation));
 
-                case ZoomType.SecondaryAxis:
+                case ZoomType.Secondary:
                     return Matrix.Translation(SecondaryAxis.GetZoomTranslationVector(start, end, Translation));
 
                 default:
@@ -99,8 +99,8 @@ namespace ElsaFen.Viewer.Viewer.Planes
         /// </summary>
         public bool IsZooming(ZoomType zoomType, Vector3 start, Vector3 end)
         {
-            return (zoomType == ZoomType.PrimaryAxis || zoomType == ZoomType.BothAxis) && PrimaryAxis.IsZooming(start, end) ||
-                              (zoomType == ZoomType.SecondaryAxis || zoomType == ZoomType.BothAxis) && SecondaryAxis.IsZooming(start, end);
+            return (zoomType == ZoomType.Primary || zoomType == ZoomType.Both) && PrimaryAxis.IsZooming(start, end) ||
+                              (zoomType == ZoomType.Secondary || zoomType == ZoomType.Both) && SecondaryAxis.IsZooming(start, end);
         }
 
         public void Render(ZoomType zoomType, Vector3 start, Vector3 end)
@@ -132,15 +132,15 @@ namespace ElsaFen.Viewer.Viewer.Planes
         {
             switch (zoomType)
             {
-                case ZoomType.PrimaryAxis:
+                case ZoomType.Primary:
                     PrimaryAxis.Zoom(start, end);
                     break;
 
-                case ZoomType.SecondaryAxis:
+                case ZoomType.Secondary:
                     SecondaryAxis.Zoom(start, end);
                     break;
 
-                case ZoomType.BothAxis:
+                case ZoomType.Both:
                     PrimaryAxis.Zoom(start, end);
                     SecondaryAxis.Zoom(start, end);
                     break;

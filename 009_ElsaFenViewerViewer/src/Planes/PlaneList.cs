@@ -78,22 +78,22 @@ namespace ElsaFen.Viewer.Viewer.Planes
 
                     if (zoomTypePlane == p.GetType())
                     {
-                        if (zoomType == ZoomType.PrimaryAxis || zoomType == ZoomType.BothAxis)
+                        if (zoomType == ZoomType.Primary || zoomType == ZoomType.Both)
                         {
                             // X zooms are shared only when both axes reference the very same unit
                             // object, not merely an equal one.
                             if (ReferenceEquals(p.PrimaryAxis.OriginalUnit, plane.PrimaryAxis.OriginalUnit))
                             {
-                                p.Zoom(ZoomType.PrimaryAxis, start, end);
+                                p.Zoom(ZoomType.Primary, start, end);
                             }
                         }
-                        if (zoomType == ZoomType.SecondaryAxis || zoomType == ZoomType.BothAxis)
+                        if (zoomType == ZoomType.Secondary || zoomType == ZoomType.Both)
                         {
                             // Y zooms are shared only where the coordinate systems allow vertical
                             // sync.
                             if (p.CoordinateSystem.CanSyncVertical(plane.CoordinateSystem))
                             {
-                                p.Zoom(ZoomType.SecondaryAxis, start, end);
+                                p.Zoom(ZoomType.Secondary, start, end);
                             }
                         }
                     }

@@ -140,22 +140,22 @@ namespace ElsaFen.Viewer.Viewer.Plugins
 
 			switch (m)
 			{
-				case MouseOperation.MouseMove:
+				case MouseOperation.Move:
 					MouseMove(e, modifierKeys, out cancelOtherPlugins, out needsRedrawing);
 					break;
-				case MouseOperation.MouseDown:
+				case MouseOperation.Down:
 					MouseDown(e, modifierKeys, out cancelOtherPlugins, out needsRedrawing);
 					break;
-				case MouseOperation.MouseUp:
+				case MouseOperation.Up:
 					MouseUp(e, modifierKeys, out cancelOtherPlugins, out needsRedrawing);
 					break;
-				case MouseOperation.MouseWheel:
+				case MouseOperation.Wheel:
 					MouseWheel(e, modifierKeys, out cancelOtherPlugins, out needsRedrawing);
 					break;
 				case MouseOperation.DoubleClick:
 					DoubleClick(e, modifierKeys, out cancelOtherPlugins, out needsRedrawing);
 					break;
-				case MouseOperation.MouseHover:
+				case MouseOperation.Hover:
 					MouseHover(e, modifierKeys, out cancelOtherPlugins, out needsRedrawing);
 					break;
 			}
@@ -172,7 +172,7 @@ namespace ElsaFen.Viewer.Viewer.Plugins
 				throw new ArgumentNullException("e");
 			}
 
-			if (m == MouseOperation.MouseMove)
+			if (m == MouseOperation.Move)
 			{
 				UnfocusedMouseMove(e, modifierKeys, out cancelOtherPlugins, out needsRedrawing);
 			}

@@ -87,7 +87,7 @@ namespace ElsaFen.Viewer.Viewer.Plugins
 			Matrix inverseView;
 			Vector3 position;
 
-			if (cameraMode == CameraModes.ThreeD)
+			if (cameraMode == CameraModes.Dynamic)
 			{
 				// In 3D mode the camera is sent to the renderer and to all plugins before each
 				// frame.
@@ -133,20 +133,20 @@ namespace ElsaFen.Viewer.Viewer.Plugins
 			{
 				var displayType = viewStyleChange.DisplayTypes;
 				// Use 3D-camera for 3D
-				if (displayType == DisplayTypes.Waterfall3D || displayType == DisplayTypes.Surface3D
-					|| displayType == DisplayTypes.ContourPlot || displayType == DisplayTypes.Octave)
+				if (displayType == DisplayTypes.Waterfall || displayType == DisplayTypes.Spectrogram3D
+					|| displayType == DisplayTypes.Wireframe || displayType == DisplayTypes.Distribution3D)
 				{
-					cameraMode = CameraModes.ThreeD;
+					cameraMode = CameraModes.Dynamic;
 				}
 				else
 				{
-					cameraMode = CameraModes.TwoD;
+					cameraMode = CameraModes.Static;
 				}
 
 				if (cameraForm != null)
 				{
 					// Camera form controls work only in 3D mode.
-					cameraForm.EnableControls = cameraMode == CameraModes.ThreeD;
+					cameraForm.EnableControls = cameraMode == CameraModes.Dynamic;
 				}
 
 				SetTopBarSettings();
@@ -181,7 +181,7 @@ namespace ElsaFen.Viewer.Viewer.Plugins
 
 			if (!skipCamUpdate)
 			{
-				if (cameraMode == CameraModes.ThreeD && e.Button == MouseButtons.Middle && modifierKeys == (Keys.Control | Keys.Alt))
+				if (cameraMode == CameraModes.Dynamic && e.Button == MouseButtons.Middle && modifierKeys == (Keys.Control | Keys.Alt))
 				{
 					// Horizontal drag turns around Y, vertical around X; 100 pixels give one
 					// radian, e.g. a 50 pixel drag turns by 0.5.
@@ -207,7 +207,7 @@ namespace ElsaFen.Viewer.Viewer.Plugins
 			cancelOtherPlugins = false;
 			needsRedrawing = false;
 
-			if (cameraMode == CameraModes.ThreeD && e.Button == MouseButtons.None && modifierKeys == (Keys.Control | Keys.Alt))
+			if (cameraMode == CameraModes.Dynamic && e.Button == MouseButtons.None && modifierKeys == (Keys.Control | Keys.Alt))
 			{
 				if (e.Delta < 0)
 				{
@@ -236,7 +236,7 @@ namespace ElsaFen.Viewer.Viewer.Plugins
 				// Camera button appears only for spectrum and distribution data and is enabled
 				// only in 3D.
 				wrapper.ShowCamera(SignalContainer is SpectrumContainer || SignalContainer is DistributionContainer);
-				wrapper.EnableCamera((SignalContainer is SpectrumContainer || SignalContainer is DistributionContainer) && cameraMode == CameraModes.ThreeD);
+				wrapper.EnableCamera((SignalContainer is SpectrumContainer || SignalContainer is DistributionContainer) && cameraMode == CameraModes.Dynamic);
 			}
 		}
 

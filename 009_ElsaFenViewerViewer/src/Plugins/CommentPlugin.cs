@@ -19,6 +19,7 @@ using ElsaFen.LibInternal.Basics.Generic;
 using ElsaFen.LibInternal.Globalization;
 using ElsaFen.Viewer.Viewer.Delegates;
 using SharpDX;
+using Point = System.Drawing.Point;
 
 namespace ElsaFen.Viewer.Viewer.Plugins
 {
@@ -227,7 +228,7 @@ namespace ElsaFen.Viewer.Viewer.Plugins
                 AxisPropertiesChange tmpArgs = change as AxisPropertiesChange;
                 // Toggling log scaling moves the normalized positions, so the comment textures are
                 // rebuilt and the view redrawn before the X-axis check.
-                if( SignalContainer != null && tmpArgs.Change == AxisChange.UseLog )
+                if( SignalContainer != null && tmpArgs.Change == AxisChange.Nothing )
                 {
                     SignalContainer.PrepareTextures();
                     DoRedrawCallback();
@@ -388,7 +389,7 @@ namespace ElsaFen.Viewer.Viewer.Plugins
             comment.BeginUpdate();
 
             // If the current displaymode is YZ, we have to flip the axes.
-            if( CurrentSignal.CurrentDisplayType == DisplayType.Yz )
+            if( CurrentSignal.CurrentDisplayType == DisplayTypes.Spectrogram2D )
             {
                 // In YZ display mode the cursor values and normalized tip are stored with Y and Z
                 // swapped. CommentChange applies the same swap before it recomputes the tip, so
@@ -527,10 +528,10 @@ namespace ElsaFen.Viewer.Viewer.Plugins
             dragAssistant.HandleMouseDownEvent( e, modifierKeys );
             // A click that hits a comment claims the event, so other plugins such as a camera drag
             // do not act on it, and it also triggers a redraw.
-            cancelOtherPlugins = dragAssistant.DragState != CommentDragState.NoDrag;
+            cancelOtherPlugins = dragAssistant.DragState != CommentDragState.NotDragging;
             needsRedrawing = cancelOtherPlugins;
 
-            if( dragAssistant.DragState == CommentDragState.DragOrResize && CommentsForm != null )
+            if( (dragAssistant.DragState is CommentDragState.DragRect or CommentDragState.DragTip or CommentDragState.DragSizeGrip) && CommentsForm != null )
             {
                 CommentsForm.ChangeHighlightState( dragAssistant.DraggedItem );
             }
@@ -562,9 +563,9 @@ namespace ElsaFen.Viewer.Viewer.Plugins
             dragAssistant.ViewMatrix = viewMatrix;
             dragAssistant.ProjectionMatrix = projectionMatrix;
             dragAssistant.HandleMouseMoveEvent( e, modifierKeys, CursorValues.DragMode );
-            cancelOtherPlugins = dragAssistant.DragState != CommentDragState.NoDrag;
+            cancelOtherPlugins = dragAssistant.DragState != CommentDragState.NotDragging;
 
-            if( dragAssistant.DragState == CommentDragState.Drag && dragAssistant.DraggedItem != null && CommentsForm != null )
+            if( (dragAssistant.DragState is CommentDragState.DragRect or CommentDragState.DragTip or CommentDragState.DragSizeGrip) && dragAssistant.DraggedItem != null && CommentsForm != null )
             {
                 CommentsForm.RefreshComment( dragAssistant.DraggedItem );
             }
@@ -593,7 +594,7 @@ namespace ElsaFen.Viewer.Viewer.Plugins
             // Notifications go out only when a drag or hover state was active. The saved
             // collection belongs to the dragged item's signal, which may differ from
             // CurrentSignal.
-            if( dragAssistant.DragState != CommentDragState.NoDrag )
+            if( dragAssistant.DragState != CommentDragState.NotDragging )
             {
                 dragAssistant.HandleMouseUpEvent( e, modifierKeys );
                 ChangeDelegator.NotifyChangeComment(
@@ -620,7 +621,7 @@ namespace ElsaFen.Viewer.Viewer.Plugins
 
             // This is read after HandleMouseUpEvent, so it reflects the state the assistant left
             // once the button was released.
-            cancelOtherPlugins = dragAssistant.DragState != CommentDragState.NoDrag;
+            cancelOtherPlugins = dragAssistant.DragState != CommentDragState.NotDragging;
             needsRedrawing = cancelOtherPlugins;
             SetCursor();
         }
@@ -661,7 +662,7 @@ namespace ElsaFen.Viewer.Viewer.Plugins
             // The tip location is recomputed from the edited Values against the coordinate
             // system's min and max and its log settings. The YZ swap mirrors the one in
             // AddComment.
-            Tripel tmp = ( viewerComment.Signal.CurrentDisplayType == DisplayType.Yz ) ? viewerComment.Values.FlipYz() : viewerComment.Values;
+            Tripel tmp = ( viewerComment.Signal.CurrentDisplayType == DisplayTypes.Spectrogram2D ) ? viewerComment.Values.FlipYz() : viewerComment.Values;
             viewerComment.TipLocation = ViewerMath.ComputeNormalizedVector(
                 tmp,
                 viewerComment.Signal.CoordinateSystem.Signals.MinimumValues,
@@ -882,15 +883,15 @@ namespace ElsaFen.Viewer.Viewer.Plugins
             // last set it.
             switch( dragAssistant.DragState )
             {
-                case CommentDragState.Drag:
-                case CommentDragState.DragOrResize:
-                case CommentDragState.MouseOver:
-                case CommentDragState.FixedMouseOver:
+                case CommentDragState.DragRect:
+                case CommentDragState.DragTip:
+                case CommentDragState.HoverRect:
+                case CommentDragState.HoverTip:
                     DoPluginChangeCallback( this, new MouseCursorChange( Cursors.Hand ) );
                     break;
 
-                case CommentDragState.Resize:
-                case CommentDragState.Moving:
+                case CommentDragState.DragSizeGrip:
+                case CommentDragState.HoverSizeGrip:
                     DoPluginChangeCallback( this, new MouseCursorChange( Cursors.SizeNWSE ) );
                     break;
             }

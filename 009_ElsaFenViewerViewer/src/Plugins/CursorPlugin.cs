@@ -168,13 +168,13 @@ namespace ElsaFen.Viewer.Viewer.Plugins
         /// Holds the current <see cref="SpectrumOptions"/>. Will be loaded from <see cref="Options.Options"/>
         /// at startup and saved at application exit.
         /// </summary>
-        private SpectrumOptions spectrumOptions = Options.Options.Instance.SpectrumOptions.Clone();
+        private SpectrumOptions spectrumOptions = Options.Instance.SpectrumOptions.Clone();
 
         /// <summary>
         /// Holds the current <see cref="ViewerOptions"/>. Will be loaded from <see cref="Options.Options"/>
         /// at startup and saved at application exit.
         /// </summary>
-        private readonly ViewerOptions viewerOptions = Options.Options.Instance.ViewerOptions.Clone();
+        private readonly ViewerOptions viewerOptions = Options.Instance.ViewerOptions.Clone();
 
         /// <summary>
         /// The used object factory
@@ -208,7 +208,7 @@ namespace ElsaFen.Viewer.Viewer.Plugins
             // the same delta.
             cursors.Add(CursorType.BaseCursor, new BaseCursor(renderControl) { CursorMove = OnCursorMove });
             cursors.Add(CursorType.MeasureCursor, new MeasureCursor(renderControl) { CursorMove = OnCursorMove });
-            cursorFunction = CursorFunction.BasicData;
+            cursorFunction = CursorFunction.Basic;
 
             // Each container type gets its own copies of the cursor function options. Time signals
             // get no gear mesh, sideband or harmonics-with-sidebands options. Trend, distribution
@@ -216,22 +216,22 @@ namespace ElsaFen.Viewer.Viewer.Plugins
             // options field null, so InitFromOptions checks each one.
             if (signalContainer is TimeSignalContainer)
             {
-                this.basicOptions = Options.Options.Instance.BasicOptionsTimesignal.Clone();
-                this.speedOptions = Options.Options.Instance.SpeedOptionsTimesignal.Clone();
-                this.harmonicsOptions = Options.Options.Instance.HarmonicsOptionsTimesignal.Clone();
+                this.basicOptions = Options.Instance.BasicOptionsTimesignal.Clone();
+                this.speedOptions = Options.Instance.SpeedOptionsTimesignal.Clone();
+                this.harmonicsOptions = Options.Instance.HarmonicsOptionsTimesignal.Clone();
             }
             else if (signalContainer is SpectrumContainer)
             {
-                this.basicOptions = Options.Options.Instance.BasicOptionsSpectrum.Clone();
-                this.speedOptions = Options.Options.Instance.SpeedOptionsSpectrum.Clone();
-                this.harmonicsOptions = Options.Options.Instance.HarmonicsOptionsSpectrum.Clone();
-                this.gearMeshOptions = Options.Options.Instance.GearMeshOptionsSpectrum.Clone();
-                this.harmonicsWithSidebandsOptions = Options.Options.Instance.HarmonicsWithSidebandsOptionsSpectrum.Clone();
-                this.sidebandOptions = Options.Options.Instance.SidebandOptionsSpectrum.Clone();
+                this.basicOptions = Options.Instance.BasicOptionsSpectrum.Clone();
+                this.speedOptions = Options.Instance.SpeedOptionsSpectrum.Clone();
+                this.harmonicsOptions = Options.Instance.HarmonicsOptionsSpectrum.Clone();
+                this.gearMeshOptions = Options.Instance.GearMeshOptionsSpectrum.Clone();
+                this.harmonicsWithSidebandsOptions = Options.Instance.HarmonicsWithSidebandsOptionsSpectrum.Clone();
+                this.sidebandOptions = Options.Instance.SidebandOptionsSpectrum.Clone();
             }
             else if (signalContainer is TrendContainer || signalContainer is DistributionContainer || signalContainer is AlarmTrendContainer)
             {
-                this.basicOptions = Options.Options.Instance.BasicOptionsTrend.Clone();
+                this.basicOptions = Options.Instance.BasicOptionsTrend.Clone();
             }
         }
         #endregion Constructors
@@ -371,7 +371,7 @@ namespace ElsaFen.Viewer.Viewer.Plugins
                     {
                         // The cursor form shortcut only opens the form. It leaves the active
                         // cursor function as it was.
-                        if (value == CursorFunction.CursorForm)
+                        if (value == CursorFunction.MoreOptions)
                         {
                             this.ShowCursorForm();
                         }
@@ -656,7 +656,7 @@ namespace ElsaFen.Viewer.Viewer.Plugins
 
                 // The split pointer is shown while a cursor is moving, even if the pointer has
                 // left the line's hit range.
-                if (this.currentCursor.CursorAction == CursorActions.Move || this.currentCursor.IsMouseInLineRange(e.X, e.Y))
+                if (this.currentCursor.CursorAction == CursorActions.Drag || this.currentCursor.IsMouseInLineRange(e.X, e.Y))
                 {
                     this.DoPluginChangeCallback(this, new MouseCursorChange(Cursors.VSplit));
                 }
@@ -877,7 +877,7 @@ namespace ElsaFen.Viewer.Viewer.Plugins
 
             // Only a newly opened trend jumps to its last sample, and only when the startup option
             // asks for it. The measure cursor keeps its position.
-            if (newSignal && this.CurrentSignal is ITrend && Options.Options.Instance.StartupOptions.SetTrendCursorToEnd)
+            if (newSignal && this.CurrentSignal is ITrend && Options.Instance.StartupOptions.SetTrendCursorToEnd)
             {
                 // (m-7238) Only set base cursor to end. Do not alter the measure cursor
                 this.cursors[CursorType.BaseCursor].Values = this.CurrentSignal.GetTripelFromIndex(this.CurrentSignal.Count - 1);
@@ -921,9 +921,9 @@ namespace ElsaFen.Viewer.Viewer.Plugins
             // The combobox lists only the functions and drag modes the container allows, matching
             // the shortcut filtering in KeyDown.
             this.wrapper.FillCursorFunctions(this.SignalContainer.AllowedCursorFunctions);
-            this.wrapper.SetCursorFunction(CursorFunction.BasicData);
+            this.wrapper.SetCursorFunction(CursorFunction.Basic);
             this.wrapper.FillDragModes(this.SignalContainer.AllowedDragModes);
-            this.wrapper.SetDragMode(DragMode.Normal);
+            this.wrapper.SetDragMode(DragMode.Free);
             // The FFT command is offered only for time signal containers.
             this.wrapper.ShowFFt(this.SignalContainer is TimeSignalContainer);
         }
@@ -1224,7 +1224,7 @@ namespace ElsaFen.Viewer.Viewer.Plugins
                 }
 
                 // Check which type of FFT the user wants to have. Single or multiple form one time signal
-                if (this.spectrumOptions.SpectrumType == SpectrumType.Single)
+                if (this.spectrumOptions.SpectrumType == SpectrumType.Spectrum)
                 {
                     var spectrumList = new List<ISpectrum>();
 
@@ -1239,11 +1239,11 @@ namespace ElsaFen.Viewer.Viewer.Plugins
                             ISpectrum spectrum = null;
                             switch (this.spectrumOptions.TimeSignalRange)
                             {
-                                case TimeSignalRange.AllTimeSignals:
+                                case TimeSignalRange.Full:
                                     // Cursors are not yet being used
                                     spectrum = timeSignal.CalculateSpectrum(this.spectrumOptions.FftWindowType, true);
                                     break;
-                                case TimeSignalRange.BetweenCursors:
+                                case TimeSignalRange.CursorRange:
                                     spectrum = timeSignal.CalculateSpectrum(this.spectrumOptions.FftWindowType, this.cursors[CursorType.BaseCursor].Values.X, this.cursors[CursorType.MeasureCursor].Values.X);
                                     break;
                             }
@@ -1264,13 +1264,13 @@ namespace ElsaFen.Viewer.Viewer.Plugins
                         page.Add(spectrumList);
                     }
                 }
-                else if (this.spectrumOptions.SpectrumType == SpectrumType.MultipleSeries)
+                else if (this.spectrumOptions.SpectrumType == SpectrumType.Spectogram)
                 {
                     // waterfall plot
                     List<ISpectrum> spectrums = null;
                     switch (this.spectrumOptions.TimeSignalRange)
                     {
-                        case TimeSignalRange.AllTimeSignals:
+                        case TimeSignalRange.Full:
                             // Series mode works only on the current signal, cut into Samples-long
                             // blocks with the given Overlap.
                             spectrums = ((TimeSignal)this.CurrentSignal).CalculateSpectrums(
@@ -1278,7 +1278,7 @@ namespace ElsaFen.Viewer.Viewer.Plugins
                                 this.spectrumOptions.Samples,
                                 this.spectrumOptions.Overlap);
                             break;
-                        case TimeSignalRange.BetweenCursors:
+                        case TimeSignalRange.CursorRange:
                             // The cursors are turned into sample indices and sorted, so their
                             // order does not matter. For example, base index 900 and measure index
                             // 100 give the range 100 to 900.
@@ -1334,14 +1334,14 @@ namespace ElsaFen.Viewer.Viewer.Plugins
             // only time signals (beside orbit signal) can calculate a spectrum
             if (this.spectrumSettingsForm != null && this.CurrentSignal is ITimeSignal && !(this.CurrentSignal is OrbitSignal))
             {
-                if (this.spectrumSettingsForm.SelectedSpectrumType == SpectrumType.Single)
+                if (this.spectrumSettingsForm.SelectedSpectrumType == SpectrumType.Spectrum)
                 {
-                    if (this.spectrumSettingsForm.SelectedRange == TimeSignalRange.AllTimeSignals)
+                    if (this.spectrumSettingsForm.SelectedRange == TimeSignalRange.Full)
                     {
                         // single fft calculation of x dir need at least 64 samples and no more than 524288
                         ok = this.CurrentSignal.Count >= 64 && this.CurrentSignal.Count <= 524288;
                     }
-                    else if (this.spectrumSettingsForm.SelectedRange == TimeSignalRange.BetweenCursors)
+                    else if (this.spectrumSettingsForm.SelectedRange == TimeSignalRange.CursorRange)
                     {
                         // check if it can calculate spectrum
                         ok = ((TimeSignal)this.CurrentSignal).CanCalculateSpectrum(
@@ -1349,14 +1349,14 @@ namespace ElsaFen.Viewer.Viewer.Plugins
                             this.cursors[CursorType.MeasureCursor].Values.X);
                     }
                 }
-                else if (this.spectrumSettingsForm.SelectedSpectrumType == SpectrumType.MultipleSeries)
+                else if (this.spectrumSettingsForm.SelectedSpectrumType == SpectrumType.Spectogram)
                 {
-                    if (this.spectrumSettingsForm.SelectedRange == TimeSignalRange.AllTimeSignals)
+                    if (this.spectrumSettingsForm.SelectedRange == TimeSignalRange.Full)
                     {
                         // single fft calculation of x dir need at least 64 samples
                         ok = this.CurrentSignal.Count >= 64 && !(this.CurrentSignal.Count < this.spectrumSettingsForm.SampleCount);
                     }
-                    else if (this.spectrumSettingsForm.SelectedRange == TimeSignalRange.BetweenCursors)
+                    else if (this.spectrumSettingsForm.SelectedRange == TimeSignalRange.CursorRange)
                     {
                         // check if it can calculate spectrum
                         ok = ((SignalItem)this.CurrentSignal).GetSampleCountBetween(
@@ -1461,7 +1461,7 @@ namespace ElsaFen.Viewer.Viewer.Plugins
         /// <param name="function">the new function</param>
         private void HandleCursorFunction(CursorFunction function)
         {
-            if (function == CursorFunction.CursorForm)
+            if (function == CursorFunction.MoreOptions)
             {
                 this.ShowCursorForm();
                 return;
@@ -1572,50 +1572,50 @@ namespace ElsaFen.Viewer.Viewer.Plugins
                     {
                         // A clone is stored, so later edits in this plugin do not change the saved
                         // options.
-                        Options.Options.Instance.BasicOptionsTimesignal = (e.Data as BasicOptions)?.Clone();
+                        Options.Instance.BasicOptionsTimesignal = (e.Data as BasicOptions)?.Clone();
                     }
                     else if (this.SignalContainer is SpectrumContainer)
                     {
-                        Options.Options.Instance.BasicOptionsSpectrum = (e.Data as BasicOptions)?.Clone();
+                        Options.Instance.BasicOptionsSpectrum = (e.Data as BasicOptions)?.Clone();
                     }
                     else if (this.SignalContainer is TrendContainer)
                     {
-                        Options.Options.Instance.BasicOptionsTrend = (e.Data as BasicOptions)?.Clone();
+                        Options.Instance.BasicOptionsTrend = (e.Data as BasicOptions)?.Clone();
                     }
 
                     break;
                 case HarmonicsOptions _:
                     if (this.SignalContainer is TimeSignalContainer)
                     {
-                        Options.Options.Instance.HarmonicsOptionsTimesignal = (e.Data as HarmonicsOptions)?.Clone();
+                        Options.Instance.HarmonicsOptionsTimesignal = (e.Data as HarmonicsOptions)?.Clone();
                     }
                     else if (this.SignalContainer is SpectrumContainer)
                     {
-                        Options.Options.Instance.HarmonicsOptionsSpectrum = (e.Data as HarmonicsOptions)?.Clone();
+                        Options.Instance.HarmonicsOptionsSpectrum = (e.Data as HarmonicsOptions)?.Clone();
                     }
 
                     break;
                 case SpeedOptions _:
                     if (this.SignalContainer is TimeSignalContainer)
                     {
-                        Options.Options.Instance.SpeedOptionsTimesignal = (e.Data as SpeedOptions)?.Clone();
+                        Options.Instance.SpeedOptionsTimesignal = (e.Data as SpeedOptions)?.Clone();
                     }
                     else if (this.SignalContainer is SpectrumContainer)
                     {
-                        Options.Options.Instance.SpeedOptionsSpectrum = (e.Data as SpeedOptions)?.Clone();
+                        Options.Instance.SpeedOptionsSpectrum = (e.Data as SpeedOptions)?.Clone();
                     }
 
                     break;
                 case HarmonicsWithSidebandsOptions _:
                     // Sideband-related and gear mesh options exist only for spectra, so they are
                     // stored without a container check.
-                    Options.Options.Instance.HarmonicsWithSidebandsOptionsSpectrum = (e.Data as HarmonicsWithSidebandsOptions)?.Clone();
+                    Options.Instance.HarmonicsWithSidebandsOptionsSpectrum = (e.Data as HarmonicsWithSidebandsOptions)?.Clone();
                     break;
                 case GearMeshOptions _:
-                    Options.Options.Instance.GearMeshOptionsSpectrum = (e.Data as GearMeshOptions)?.Clone();
+                    Options.Instance.GearMeshOptionsSpectrum = (e.Data as GearMeshOptions)?.Clone();
                     break;
                 case SidebandOptions _:
-                    Options.Options.Instance.SidebandOptionsSpectrum = (e.Data as SidebandOptions)?.Clone();
+                    Options.Instance.SidebandOptionsSpectrum = (e.Data as SidebandOptions)?.Clone();
                     break;
             }
         }
@@ -1680,7 +1680,7 @@ namespace ElsaFen.Viewer.Viewer.Plugins
             {
                 // The same calculatedValues are rendered for every function. The flag switches the
                 // layout to Z display.
-                var rtf = this.RtfHelper.FillDocument(this.calculatedValues, this.CurrentSignal.CurrentDisplayType == DigitalDisplayType.Z);
+                var rtf = this.RtfHelper.FillDocument(this.calculatedValues, this.CurrentSignal.CurrentDisplayType == DisplayTypes.Distribution3D);
                 this.cursorForm?.FillBasic(rtf);
             }
         }
@@ -1692,7 +1692,7 @@ namespace ElsaFen.Viewer.Viewer.Plugins
         {
             if (this.CurrentSignal != null)
             {
-                var rtf = this.RtfHelper.FillDocument(this.calculatedValues, (this.CurrentSignal.CurrentDisplayType == DigitalDisplayType.Z));
+                var rtf = this.RtfHelper.FillDocument(this.calculatedValues, (this.CurrentSignal.CurrentDisplayType == DisplayTypes.Distribution3D));
                 this.cursorForm?.FillGearMesh(rtf);
             }
         }
@@ -1704,7 +1704,7 @@ namespace ElsaFen.Viewer.Viewer.Plugins
         {
             if (this.CurrentSignal != null)
             {
-                var rtf = this.RtfHelper.FillDocument(this.calculatedValues, (this.CurrentSignal.CurrentDisplayType == DigitalDisplayType.Z));
+                var rtf = this.RtfHelper.FillDocument(this.calculatedValues, (this.CurrentSignal.CurrentDisplayType == DisplayTypes.Distribution3D));
                 this.cursorForm?.FillHarmonics(rtf);
             }
         }
@@ -1716,7 +1716,7 @@ namespace ElsaFen.Viewer.Viewer.Plugins
         {
             if (this.CurrentSignal != null)
             {
-                var rtf = this.RtfHelper.FillDocument(this.calculatedValues, (this.CurrentSignal.CurrentDisplayType == DigitalDisplayType.Z));
+                var rtf = this.RtfHelper.FillDocument(this.calculatedValues, (this.CurrentSignal.CurrentDisplayType == DisplayTypes.Distribution3D));
                 this.cursorForm?.FillHarmonicsWithSidebands(rtf);
             }
         }
@@ -1728,7 +1728,7 @@ namespace ElsaFen.Viewer.Viewer.Plugins
         {
             if (this.CurrentSignal != null)
             {
-                var rtf = this.RtfHelper.FillDocument(this.calculatedValues, (this.CurrentSignal.CurrentDisplayType == DigitalDisplayType.Z));
+                var rtf = this.RtfHelper.FillDocument(this.calculatedValues, (this.CurrentSignal.CurrentDisplayType == DisplayTypes.Distribution3D));
                 this.cursorForm?.FillSidebands(rtf);
             }
         }
@@ -1740,7 +1740,7 @@ namespace ElsaFen.Viewer.Viewer.Plugins
         {
             if (this.CurrentSignal != null)
             {
-                var rtf = this.RtfHelper.FillDocument(this.calculatedValues, (this.CurrentSignal.CurrentDisplayType == DigitalDisplayType.Z));
+                var rtf = this.RtfHelper.FillDocument(this.calculatedValues, (this.CurrentSignal.CurrentDisplayType == DisplayTypes.Distribution3D));
                 this.cursorForm?.FillSpeed(rtf);
             }
         }
@@ -2175,7 +2175,7 @@ namespace ElsaFen.Viewer.Viewer.Plugins
             var coordinateSystem = this.CurrentSignal.CoordinateSystem;
 
             // Check for z mode
-            if (this.CurrentSignal.CurrentDisplayType == DigitalDisplayType.Z)
+            if (this.CurrentSignal.CurrentDisplayType == DisplayTypes.Distribution3D)
             {
                 this.cursorForm.SetZMode(true);
                 this.cursorForm.SetOrbitMode(false);
@@ -2285,8 +2285,8 @@ namespace ElsaFen.Viewer.Viewer.Plugins
             {
                 // CursorForm shows the basic values, because opening the form does not change the
                 // active function.
-                case CursorFunction.BasicData:
-                case CursorFunction.CursorForm:
+                case CursorFunction.Basic:
+                case CursorFunction.MoreOptions:
                     this.FillBasic();
                     break;
                 case CursorFunction.Harmonics:

@@ -32,6 +32,7 @@ using SharpDX;
 using Point = System.Drawing.Point;
 using Rectangle = System.Drawing.Rectangle;
 using Size = System.Drawing.Size;
+using SignalType = ElsaFen.LibInternal.Basics.Enumerations.Viewer.SignalType;
 
 namespace ElsaFen.Viewer.Viewer.Plugins
 {
@@ -375,7 +376,7 @@ namespace ElsaFen.Viewer.Viewer.Plugins
 			DX.Instance.SetViewPort(RenderControl.Width, RenderControl.Height);
 			signalRenderer.CurrentView.AlignAxes();
 			DX.Instance.SetViewPort(RenderControl.Width, RenderControl.Height);
-			if (currentDisplayType == DisplayTypes.Normalized)
+			if (currentDisplayType == DisplayTypes.Overlap)
 			{
 				signalRenderer.CurrentView.NormalizeAutomatically();
 			}
@@ -437,7 +438,7 @@ namespace ElsaFen.Viewer.Viewer.Plugins
 			{
 				trendContainer.PrepareTimesignalMarkers();
 			}
-			if (currentDisplayType == DisplayTypes.Normalized)
+			if (currentDisplayType == DisplayTypes.Overlap)
 			{
 				signalRenderer.CurrentView.NormalizeAutomatically();
 			}
@@ -620,7 +621,7 @@ namespace ElsaFen.Viewer.Viewer.Plugins
 			wrapper.EnableBearingDB(SignalContainer is ISpectrumContainer && (ViewerLicense.FeatureOnlineBearingDbEnabled || ViewerLicense.FeatureSUBearingDatabaseEnabled));
 			// Comments stay disabled on snapshot pages. OverrideWithPageType repeats this check
 			// when the page type changes later.
-			wrapper.EnableComments(ViewerLicense.FeatureCommentsEnabled && PageType != PageType.Snapshot);
+			wrapper.EnableComments(ViewerLicense.FeatureCommentsEnabled && PageType != PageType.IotTicket);
 			wrapper.EnableExpertFeedback(SignalContainer is TrendContainer && ViewerLicense.FeatureViewExpertFeedbackEnabled);
 			wrapper.EnableConditionanalyser(SignalContainer is SpectrumContainer && ViewerLicense.FeatureViewConditionAnalyzerResultsEnabled);
 			wrapper.EnableMaximo(SignalContainer is TrendContainer && ViewerLicense.CanAddMaximoTask);
@@ -629,7 +630,7 @@ namespace ElsaFen.Viewer.Viewer.Plugins
 		protected override void OverrideWithPageType()
 		{
 			base.OverrideWithPageType();
-			wrapper.EnableComments(ViewerLicense.FeatureCommentsEnabled && PageType != PageType.Snapshot);
+			wrapper.EnableComments(ViewerLicense.FeatureCommentsEnabled && PageType != PageType.IotTicket);
 		}
 
 		protected override void Dispose(bool disposing)
@@ -689,7 +690,7 @@ namespace ElsaFen.Viewer.Viewer.Plugins
 			if (currentSignal != null)
 			{
 				SignalType signalType = currentSignal.SignalType;
-				result = signalType == SignalType.Time;
+				result = signalType == SignalType.RawTimesignal;
 			}
 			else
 			{
@@ -710,7 +711,7 @@ namespace ElsaFen.Viewer.Viewer.Plugins
 					// A signal is skipped when it is not a time signal or when the target viewer
 					// already holds its demodulated copy under the guid suffix "_demod" plus the
 					// low pass. Repeating a run adds no duplicates.
-					if (!(item is TimeSignal timeSignal) || timeSignal.SignalType != SignalType.Time || viewer.ContainsSignalWithGuid(timeSignal.Guid + "_demod" + lowpass))
+					if (!(item is TimeSignal timeSignal) || timeSignal.SignalType != SignalType.RawTimesignal || viewer.ContainsSignalWithGuid(timeSignal.Guid + "_demod" + lowpass))
 					{
 						continue;
 					}
@@ -766,7 +767,7 @@ namespace ElsaFen.Viewer.Viewer.Plugins
 			SetShowAlarms();
 			SetTimeSignalMarkers();
 			InitTexture();
-			if (normalizingEnabled || signalRenderer.CurrentView?.DisplayType == DisplayTypes.Normalized)
+			if (normalizingEnabled || signalRenderer.CurrentView?.DisplayType == DisplayTypes.Overlap)
 			{
 				NormalizeAutomatically();
 			}
@@ -811,7 +812,7 @@ namespace ElsaFen.Viewer.Viewer.Plugins
 					list.Add(signal);
 				}
 				break;
-			case RemoveSignalAction.AllButCurrent:
+			case RemoveSignalAction.Other:
 				foreach (IBaseData signal2 in SignalContainer!)
 				{
 					// A signal is kept when it is the current one or linked to it. Every other
@@ -1037,7 +1038,7 @@ namespace ElsaFen.Viewer.Viewer.Plugins
 			{
 				// The container is switched to Raw while its Z values are overridden and vertices
 				// rebuilt, then set back to the view's display type.
-				spectrumContainer.SetCurrentDisplayType(DisplayTypes.Raw);
+				spectrumContainer.SetCurrentDisplayType(DisplayTypes.None);
 				spectrumContainer.IgnoreTimestampsInSpectogram = value;
 				spectrumContainer.ResetToOriginalValues();
 				spectrumContainer.OverrideZValues();
@@ -1147,7 +1148,7 @@ namespace ElsaFen.Viewer.Viewer.Plugins
 			DoPluginChangeCallback(this, new SignalContainerChange(SignalContainer));
 			DoPluginChangeCallback(this, new CurrentSignalChange(CurrentSignal));
 			DoPluginChangeCallback(this, new PresenterChange(signalRenderer.CurrentView));
-			if (normalizingEnabled || signalRenderer.CurrentView?.DisplayType == DisplayTypes.Normalized)
+			if (normalizingEnabled || signalRenderer.CurrentView?.DisplayType == DisplayTypes.Overlap)
 			{
 				NormalizeAutomatically();
 			}
@@ -1218,13 +1219,13 @@ namespace ElsaFen.Viewer.Viewer.Plugins
 			if (SignalContainer != null)
 			{
 				SignalContainer!.BeginUpdate();
-				if (SignalContainer!.CurrentDisplayType == DisplayTypes.TimeDirection)
+				if (SignalContainer!.CurrentDisplayType == DisplayTypes.MultipleYAxes)
 				{
 					foreach (IBaseData signal in SignalContainer)
 					{
 						if (signal is Trend trend)
 						{
-							// In TimeDirection mode only the current trend shows alarms, so
+							// With multiple Y axes only the current trend shows alarms, so
 							// overlapping alarm lines of other trends are not drawn. In every
 							// other mode all trends follow the toggle.
 							trend.AlarmsVisible = showAlarms && CurrentSignal == signal;
@@ -1288,7 +1289,7 @@ namespace ElsaFen.Viewer.Viewer.Plugins
 			{
 				if (CurrentSignal.CoordinateSystem is CoordinateSystem2D coordinateSystem2D)
 				{
-					if (axisControlBase.AxisType == AxisType.XAxis)
+					if (axisControlBase.AxisType == AxisType.Horizontal)
 					{
 						// With synchronous axes the view applies the change to all matching axes.
 						// Otherwise only the current system's axis changes.
@@ -1303,7 +1304,7 @@ namespace ElsaFen.Viewer.Viewer.Plugins
 							coordinateSystem2D.XAxis.NormalizedMaximum = maximum.X;
 						}
 					}
-					else if (axisControlBase.AxisType == AxisType.YAxis)
+					else if (axisControlBase.AxisType == AxisType.Vertical)
 					{
 						if (synchronousAxes)
 						{
@@ -1317,7 +1318,7 @@ namespace ElsaFen.Viewer.Viewer.Plugins
 						}
 					}
 				}
-				if (CurrentSignal.CoordinateSystem is CoordinateSystem3D coordinateSystem3D && axisControlBase.AxisType == AxisType.ZAxis)
+				if (CurrentSignal.CoordinateSystem is CoordinateSystem3D coordinateSystem3D && axisControlBase.AxisType == AxisType.Depth)
 				{
 					if (synchronousAxes)
 					{
@@ -1346,7 +1347,7 @@ namespace ElsaFen.Viewer.Viewer.Plugins
 				{
 					coordinateSystem2D.XAxis.AutoScale = e.Data;
 				}
-				PerformAxisChangeNotification(coordinateSystem2D.XAxis, AxisChange.Scaling);
+				PerformAxisChangeNotification(coordinateSystem2D.XAxis, AxisChange.Nothing);
 				DoRedrawCallback();
 			}
 		}
@@ -1363,7 +1364,7 @@ namespace ElsaFen.Viewer.Viewer.Plugins
 				{
 					coordinateSystem2D.YAxis.AutoScale = e.Data;
 				}
-				PerformAxisChangeNotification(coordinateSystem2D.YAxis, AxisChange.Scaling);
+				PerformAxisChangeNotification(coordinateSystem2D.YAxis, AxisChange.Nothing);
 				DoRedrawCallback();
 			}
 		}
@@ -1380,7 +1381,7 @@ namespace ElsaFen.Viewer.Viewer.Plugins
 				{
 					coordinateSystem3D.ZAxis.AutoScale = e.Data;
 				}
-				PerformAxisChangeNotification(coordinateSystem3D.ZAxis, AxisChange.Scaling);
+				PerformAxisChangeNotification(coordinateSystem3D.ZAxis, AxisChange.Nothing);
 				DoRedrawCallback();
 			}
 		}
@@ -1410,7 +1411,7 @@ namespace ElsaFen.Viewer.Viewer.Plugins
 					Logarithm logSettings = coordinateSystem2D.GetLogSettings();
 					coordinateSystem2D.Signals.SetupVertices(currentDisplayType, logSettings);
 				}
-				PerformAxisChangeNotification(coordinateSystem2D.XAxis, AxisChange.Scaling);
+				PerformAxisChangeNotification(coordinateSystem2D.XAxis, AxisChange.Nothing);
 				// Scale and translation are recomputed after the vertices change, because log mode
 				// changes the data range that is drawn.
 				coordinateSystem2D.Signals.ComputeScaleAndTranslation();
@@ -1431,7 +1432,7 @@ namespace ElsaFen.Viewer.Viewer.Plugins
 					Logarithm logSettings = coordinateSystem2D.GetLogSettings();
 					coordinateSystem2D.Signals.SetupVertices(currentDisplayType, logSettings);
 				}
-				PerformAxisChangeNotification(coordinateSystem2D.YAxis, AxisChange.Scaling);
+				PerformAxisChangeNotification(coordinateSystem2D.YAxis, AxisChange.Nothing);
 				coordinateSystem2D.Signals.ComputeScaleAndTranslation();
 			}
 		}
@@ -1450,7 +1451,7 @@ namespace ElsaFen.Viewer.Viewer.Plugins
 					Logarithm logSettings = coordinateSystem3D.GetLogSettings();
 					coordinateSystem3D.Signals.SetupVertices(currentDisplayType, logSettings);
 				}
-				PerformAxisChangeNotification(coordinateSystem3D.ZAxis, AxisChange.Scaling);
+				PerformAxisChangeNotification(coordinateSystem3D.ZAxis, AxisChange.Nothing);
 				coordinateSystem3D.Signals.ComputeScaleAndTranslation();
 			}
 		}
@@ -1606,7 +1607,7 @@ namespace ElsaFen.Viewer.Viewer.Plugins
 					coordinateSystem2D.XAxis.DecimalPlaces = e.Data;
 				}
 				signalRenderer.CurrentView.UpdateAxisLabels(refresh: true);
-				PerformAxisChangeNotification(coordinateSystem2D.XAxis, AxisChange.Scaling);
+				PerformAxisChangeNotification(coordinateSystem2D.XAxis, AxisChange.Nothing);
 				DoRedrawCallback();
 			}
 		}
@@ -1628,7 +1629,7 @@ namespace ElsaFen.Viewer.Viewer.Plugins
 					coordinateSystem2D.YAxis.DecimalPlaces = e.Data;
 				}
 				signalRenderer.CurrentView.UpdateAxisLabels(refresh: true);
-				PerformAxisChangeNotification(coordinateSystem2D.YAxis, AxisChange.Scaling);
+				PerformAxisChangeNotification(coordinateSystem2D.YAxis, AxisChange.Nothing);
 				DoRedrawCallback();
 			}
 		}
@@ -1650,7 +1651,7 @@ namespace ElsaFen.Viewer.Viewer.Plugins
 					coordinateSystem3D.ZAxis.DecimalPlaces = e.Data;
 				}
 				signalRenderer.CurrentView.UpdateAxisLabels(refresh: true);
-				PerformAxisChangeNotification(coordinateSystem3D.ZAxis, AxisChange.Scaling);
+				PerformAxisChangeNotification(coordinateSystem3D.ZAxis, AxisChange.Nothing);
 				DoRedrawCallback();
 			}
 		}
@@ -1743,13 +1744,13 @@ namespace ElsaFen.Viewer.Viewer.Plugins
 			case AxisAction.Normalize:
 				NormalizeAxes(sender);
 				break;
-			case AxisAction.Reset:
+			case AxisAction.ResetBounds:
 				ResetAxesBounds(sender);
 				break;
 			// An unknown action throws. Repaint only falls through to the redraw below.
 			default:
 				throw new ArgumentOutOfRangeException("e:action");
-			case AxisAction.Repaint:
+			case AxisAction.None:
 				break;
 			}
 			DoRedrawCallback();
@@ -1791,7 +1792,7 @@ namespace ElsaFen.Viewer.Viewer.Plugins
 				// The coordinate system is set up again so ranges and labels use the new unit.
 				CurrentSignal.CoordinateSystem!.Setup();
 				signalRenderer.CurrentView.UpdateAxisLabels(refresh: true);
-				PerformAxisChangeNotification(coordinateSystem2D.XAxis, AxisChange.Scaling);
+				PerformAxisChangeNotification(coordinateSystem2D.XAxis, AxisChange.Nothing);
 				axisControlBase.EnableCallbacks = true;
 				DoRedrawCallback();
 			}
@@ -1813,7 +1814,7 @@ namespace ElsaFen.Viewer.Viewer.Plugins
 				}
 				CurrentSignal.CoordinateSystem!.Setup();
 				signalRenderer.CurrentView.UpdateAxisLabels(refresh: true);
-				PerformAxisChangeNotification(coordinateSystem2D.YAxis, AxisChange.Scaling);
+				PerformAxisChangeNotification(coordinateSystem2D.YAxis, AxisChange.Nothing);
 				axisControlBase.EnableCallbacks = true;
 				DoRedrawCallback();
 			}
@@ -1838,7 +1839,7 @@ namespace ElsaFen.Viewer.Viewer.Plugins
 					signalRenderer.CurrentView.SetZUnit(coordinateSystem3D);
 				}
 				signalRenderer.CurrentView.UpdateAxisLabels(refresh: true);
-				PerformAxisChangeNotification(coordinateSystem3D.ZAxis, AxisChange.Scaling);
+				PerformAxisChangeNotification(coordinateSystem3D.ZAxis, AxisChange.Nothing);
 				axisControlBase.EnableCallbacks = true;
 				DoRedrawCallback();
 			}
@@ -1859,7 +1860,7 @@ namespace ElsaFen.Viewer.Viewer.Plugins
 					((IAxisBase)coordinateSystem2D.XAxis).Zoom(coordinateSystem2D.XAxis.Minimum, coordinateSystem2D.XAxis.UnscaleValue(e.Data));
 				}
 				DoRedrawCallback();
-				PerformAxisChangeNotification(coordinateSystem2D.XAxis, AxisChange.ZoomMaximum);
+				PerformAxisChangeNotification(coordinateSystem2D.XAxis, AxisChange.NormalizedMaximum);
 			}
 		}
 
@@ -1876,7 +1877,7 @@ namespace ElsaFen.Viewer.Viewer.Plugins
 					((IAxisBase)coordinateSystem2D.YAxis).Zoom(coordinateSystem2D.YAxis.Minimum, coordinateSystem2D.YAxis.UnscaleValue(e.Data));
 				}
 				DoRedrawCallback();
-				PerformAxisChangeNotification(coordinateSystem2D.YAxis, AxisChange.ZoomMaximum);
+				PerformAxisChangeNotification(coordinateSystem2D.YAxis, AxisChange.NormalizedMaximum);
 			}
 		}
 
@@ -1893,7 +1894,7 @@ namespace ElsaFen.Viewer.Viewer.Plugins
 					((IAxisBase)coordinateSystem3D.ZAxis).Zoom(coordinateSystem3D.ZAxis.Minimum, coordinateSystem3D.ZAxis.UnscaleValue(e.Data));
 				}
 				DoRedrawCallback();
-				PerformAxisChangeNotification(coordinateSystem3D.ZAxis, AxisChange.ZoomMaximum);
+				PerformAxisChangeNotification(coordinateSystem3D.ZAxis, AxisChange.NormalizedMaximum);
 			}
 		}
 
@@ -1909,7 +1910,7 @@ namespace ElsaFen.Viewer.Viewer.Plugins
 				{
 					((IAxisBase)coordinateSystem2D.XAxis).Zoom(coordinateSystem2D.XAxis.UnscaleValue(e.Data), coordinateSystem2D.XAxis.Maximum);
 				}
-				PerformAxisChangeNotification(coordinateSystem2D.XAxis, AxisChange.ZoomMinimum);
+				PerformAxisChangeNotification(coordinateSystem2D.XAxis, AxisChange.NormalizedMinimum);
 				DoRedrawCallback();
 			}
 		}
@@ -1926,7 +1927,7 @@ namespace ElsaFen.Viewer.Viewer.Plugins
 				{
 					((IAxisBase)coordinateSystem2D.YAxis).Zoom(coordinateSystem2D.YAxis.UnscaleValue(e.Data), coordinateSystem2D.YAxis.Maximum);
 				}
-				PerformAxisChangeNotification(coordinateSystem2D.YAxis, AxisChange.ZoomMinimum);
+				PerformAxisChangeNotification(coordinateSystem2D.YAxis, AxisChange.NormalizedMinimum);
 				DoRedrawCallback();
 			}
 		}
@@ -1943,7 +1944,7 @@ namespace ElsaFen.Viewer.Viewer.Plugins
 				{
 					((IAxisBase)coordinateSystem3D.ZAxis).Zoom(coordinateSystem3D.ZAxis.UnscaleValue(e.Data), coordinateSystem3D.ZAxis.Maximum);
 				}
-				PerformAxisChangeNotification(coordinateSystem3D.ZAxis, AxisChange.ZoomMinimum);
+				PerformAxisChangeNotification(coordinateSystem3D.ZAxis, AxisChange.NormalizedMinimum);
 				DoRedrawCallback();
 			}
 		}
@@ -1963,7 +1964,7 @@ namespace ElsaFen.Viewer.Viewer.Plugins
 			{
 				if (CurrentSignal.CoordinateSystem is CoordinateSystem2D coordinateSystem2D)
 				{
-					if (axisControlBase.AxisType == AxisType.XAxis)
+					if (axisControlBase.AxisType == AxisType.Horizontal)
 					{
 						if (synchronousAxes)
 						{
@@ -1974,7 +1975,7 @@ namespace ElsaFen.Viewer.Viewer.Plugins
 							coordinateSystem2D.XAxis.ResetBounds();
 						}
 					}
-					else if (axisControlBase.AxisType == AxisType.YAxis)
+					else if (axisControlBase.AxisType == AxisType.Vertical)
 					{
 						if (synchronousAxes)
 						{
@@ -1986,7 +1987,7 @@ namespace ElsaFen.Viewer.Viewer.Plugins
 						}
 					}
 				}
-				if (CurrentSignal.CoordinateSystem is CoordinateSystem3D coordinateSystem3D && axisControlBase.AxisType == AxisType.ZAxis)
+				if (CurrentSignal.CoordinateSystem is CoordinateSystem3D coordinateSystem3D && axisControlBase.AxisType == AxisType.Depth)
 				{
 					if (synchronousAxes)
 					{
@@ -2140,7 +2141,7 @@ namespace ElsaFen.Viewer.Viewer.Plugins
 			{
 				ReassignView();
 			}
-			if (normalizingEnabled || signalRenderer.CurrentView?.DisplayType == DisplayTypes.Normalized)
+			if (normalizingEnabled || signalRenderer.CurrentView?.DisplayType == DisplayTypes.Overlap)
 			{
 				NormalizeAutomatically();
 			}
@@ -2248,7 +2249,7 @@ namespace ElsaFen.Viewer.Viewer.Plugins
 						coordinateSystem2D.XAxis.DecimalPlaces = num;
 					}
 					signalRenderer.CurrentView.UpdateAxisLabels(refresh: true);
-					PerformAxisChangeNotification(coordinateSystem2D.YAxis, AxisChange.Scaling);
+					PerformAxisChangeNotification(coordinateSystem2D.YAxis, AxisChange.Nothing);
 				}
 				if (CurrentSignal!.CoordinateSystem is CoordinateSystem3D coordinateSystem3D)
 				{
@@ -2260,7 +2261,7 @@ namespace ElsaFen.Viewer.Viewer.Plugins
 					{
 						coordinateSystem3D.ZAxis.DecimalPlaces = num;
 					}
-					PerformAxisChangeNotification(coordinateSystem3D.ZAxis, AxisChange.Scaling);
+					PerformAxisChangeNotification(coordinateSystem3D.ZAxis, AxisChange.Nothing);
 				}
 				SignalContainer.UpdateColorIndexes();
 				DoRedrawCallback();
@@ -2394,7 +2395,7 @@ namespace ElsaFen.Viewer.Viewer.Plugins
 			normalizingEnabled = value;
 			// Turning normalization off resets X and Y bounds and unzooms each coordinate system,
 			// unless the display type is Normalized, which always normalizes.
-			if (normalizingEnabled || signalRenderer.CurrentView?.DisplayType == DisplayTypes.Normalized)
+			if (normalizingEnabled || signalRenderer.CurrentView?.DisplayType == DisplayTypes.Overlap)
 			{
 				NormalizeAutomatically();
 				return;

@@ -145,7 +145,7 @@ namespace ElsaFen.Viewer.Viewer.Plugins
 			if (change is ZoomChange)
 			{
 				// Only the multiple-time display needs fresh peaks after a zoom.
-				if (currentView?.DisplayType == DisplayTypes.TimeMultiple)
+				if (currentView?.DisplayType == DisplayTypes.Stack)
 				{
 					UpdateHighestPeaksForm(true);
 				}
@@ -388,7 +388,7 @@ namespace ElsaFen.Viewer.Viewer.Plugins
 				}
 
 				// update rtf document
-				highestPeaksForm?.SetHighestPeaks(RtfHelper.FillDocument(calculatedValues, CurrentSignal.CurrentDisplayType == DisplayTypes.Distribution));
+				highestPeaksForm?.SetHighestPeaks(RtfHelper.FillDocument(calculatedValues, CurrentSignal.CurrentDisplayType == DisplayTypes.Distribution3D));
 
 				// Peaks just calculated need coordinates before RenderPeaks can place them.
 				RefreshCoordinates();

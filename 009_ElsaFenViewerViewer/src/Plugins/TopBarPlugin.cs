@@ -91,7 +91,7 @@ namespace ElsaFen.Viewer.Viewer.Plugins
             // TopBarScrollOffset pixels below the bar's top edge scrolls it in, and any other
             // point scrolls it out. With Top at 0 that band is rows 0 to 8.
             topBar?.InitScroll(e.Location.Y <= topBar.Top + TopBarScrollOffset ? 
-                TopBarScrollDirection.Start : TopBarScrollDirection.End);
+                TopBarScrollDirection.Down : TopBarScrollDirection.Up);
         }
         protected override void SetActive(bool active)
         {
@@ -134,7 +134,7 @@ namespace ElsaFen.Viewer.Viewer.Plugins
         
         private void HideTopBar()
         {
-            topBar?.InitScroll(TopBarScrollDirection.Hide);   
+            topBar?.InitScroll(TopBarScrollDirection.ImmediateUp);   
         }
     }
 }

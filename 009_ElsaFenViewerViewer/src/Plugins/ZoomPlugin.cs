@@ -155,14 +155,14 @@ namespace ElsaFen.Viewer.Viewer.Plugins
 			{
 				switch (mouseAction)
 				{
-					case ZoomAction.ZoomX:
-						nearestPlane.Render(ZoomType.PrimAxis, zoomStart, zoomEnd);
+					case ZoomAction.ZoomPrimaryAxis:
+						nearestPlane.Render(ZoomType.Primary, zoomStart, zoomEnd);
 						break;
-					case ZoomAction.ZoomY:
-						nearestPlane.Render(ZoomType.SecAxis, zoomStart, zoomEnd);
+					case ZoomAction.ZoomSecondaryAxis:
+						nearestPlane.Render(ZoomType.Secondary, zoomStart, zoomEnd);
 						break;
-					case ZoomAction.ZoomXY:
-						nearestPlane.Render(ZoomType.Box, zoomStart, zoomEnd);
+					case ZoomAction.ZoomPrimaryAndSecondary:
+						nearestPlane.Render(ZoomType.Both, zoomStart, zoomEnd);
 						break;
 				}
 			}
@@ -211,7 +211,7 @@ namespace ElsaFen.Viewer.Viewer.Plugins
 			//Determine action on given mouse action
 			if (currentView != null)
 			{
-				if (currentView.DisplayType == DisplayTypes.FullScreen)
+				if (currentView.DisplayType == DisplayTypes.MultipleYAxes)
 				{
 					currentCoordinateSystem = CurrentSignal?.CoordinateSystem;
 				}
@@ -232,7 +232,7 @@ namespace ElsaFen.Viewer.Viewer.Plugins
 			needsRedrawing = false;
 			if (currentView != null)
 			{
-				if (currentView.DisplayType == DisplayTypes.FullScreen)
+				if (currentView.DisplayType == DisplayTypes.MultipleYAxes)
 				{
 					currentCoordinateSystem = CurrentSignal?.CoordinateSystem;
 				}
@@ -278,13 +278,13 @@ namespace ElsaFen.Viewer.Viewer.Plugins
 			if (e.Button == MouseButtons.Left)
 			{
 				//Undo zoom
-				if (mouseAction == ZoomAction.Unzoom)
+				if (mouseAction == ZoomAction.ZoomOut)
 				{
 					UndoZoom();
 				}
 				// Not an else-if, so an unzoom action falls through to the zoom branch; zooming is
 				// false then, so nothing more happens.
-				if (mouseAction == ZoomAction.FullUnzoom)
+				if (mouseAction == ZoomAction.ZoomOutFull)
 				{
 					FullUnzoom();
 				}
@@ -312,7 +312,7 @@ namespace ElsaFen.Viewer.Viewer.Plugins
 			if (currentView != null
 				&& CurrentSignal != null)
 			{
-				if (currentView.DisplayType == DisplayTypes.FullScreen)
+				if (currentView.DisplayType == DisplayTypes.MultipleYAxes)
 				{
 					currentCoordinateSystem = CurrentSignal.CoordinateSystem;
 				}
@@ -355,11 +355,11 @@ namespace ElsaFen.Viewer.Viewer.Plugins
 			// Undefined and no action.
 			switch (modifierKeys)
 			{
-				case Keys.None: return ZoomAction.ZoomX;
-				case Keys.Shift: return ZoomAction.ZoomY;
-				case Keys.Control: return ZoomAction.ZoomXY;
-				case Keys.Alt: return ZoomAction.Unzoom;
-				case Keys.Alt | Keys.Shift: return ZoomAction.FullUnzoom;
+				case Keys.None: return ZoomAction.ZoomPrimaryAxis;
+				case Keys.Shift: return ZoomAction.ZoomSecondaryAxis;
+				case Keys.Control: return ZoomAction.ZoomPrimaryAndSecondary;
+				case Keys.Alt: return ZoomAction.ZoomOut;
+				case Keys.Alt | Keys.Shift: return ZoomAction.ZoomOutFull;
 				default: return ZoomAction.Undefined;
 			}
 		}
@@ -417,9 +417,9 @@ namespace ElsaFen.Viewer.Viewer.Plugins
 			{
 				// A box zoom needs both axes zoomable; zooming one axis only needs that axis.
 				result =
-					(mouseAction == ZoomAction.ZoomX && nearestPlane.PrimaryAxis.CanZoom)
-					|| (mouseAction == ZoomAction.ZoomY && nearestPlane.SecondaryAxis.CanZoom)
-					|| (mouseAction == ZoomAction.ZoomXY && nearestPlane.PrimaryAxis.CanZoom && nearestPlane.SecondaryAxis.CanZoom);
+					(mouseAction == ZoomAction.ZoomPrimaryAxis && nearestPlane.PrimaryAxis.CanZoom)
+					|| (mouseAction == ZoomAction.ZoomSecondaryAxis && nearestPlane.SecondaryAxis.CanZoom)
+					|| (mouseAction == ZoomAction.ZoomPrimaryAndSecondary && nearestPlane.PrimaryAxis.CanZoom && nearestPlane.SecondaryAxis.CanZoom);
 			}
 
 			return result;
@@ -433,19 +433,19 @@ namespace ElsaFen.Viewer.Viewer.Plugins
 			if (modifierKeys == Keys.Alt && button == MouseButtons.Left)
 			{
 				result = true;
-				mouseAction = ZoomAction.Unzoom;
+				mouseAction = ZoomAction.ZoomOut;
 			}
 			else if (modifierKeys == (Keys.Shift | Keys.Alt) && button == MouseButtons.Left)
 			{
 				result = true;
-				mouseAction = ZoomAction.FullUnzoom;
+				mouseAction = ZoomAction.ZoomOutFull;
 			}
 			else
 			{
 				mouseAction = ZoomAction.Undefined;
 			}
 
-			if ((mouseAction == ZoomAction.Unzoom || mouseAction == ZoomAction.FullUnzoom))
+			if ((mouseAction == ZoomAction.ZoomOut || mouseAction == ZoomAction.ZoomOutFull))
 			{
 				if (currentCoordinateSystem != null)
 				{
@@ -464,9 +464,9 @@ namespace ElsaFen.Viewer.Viewer.Plugins
 			}
 			switch (mouseAction)
 			{
-				case ZoomAction.ZoomX: return nearestPlane.IsZooming(ZoomType.PrimAxis, zoomStart, zoomEnd);
-				case ZoomAction.ZoomY: return nearestPlane.IsZooming(ZoomType.SecAxis, zoomStart, zoomEnd);
-				case ZoomAction.ZoomXY: return nearestPlane.IsZooming(ZoomType.Box, zoomStart, zoomEnd);
+				case ZoomAction.ZoomPrimaryAxis: return nearestPlane.IsZooming(ZoomType.Primary, zoomStart, zoomEnd);
+				case ZoomAction.ZoomSecondaryAxis: return nearestPlane.IsZooming(ZoomType.Secondary, zoomStart, zoomEnd);
+				case ZoomAction.ZoomPrimaryAndSecondary: return nearestPlane.IsZooming(ZoomType.Both, zoomStart, zoomEnd);
 				default: return false;
 			}
 		}
@@ -484,7 +484,7 @@ namespace ElsaFen.Viewer.Viewer.Plugins
 					nearestPlane = GetNearestPlane(e.X, e.Y);
 					if (nearestPlane != null)
 					{
-						mouseAction = ZoomAction.ScrollXY;
+						mouseAction = ZoomAction.Scroll;
 					}
 				}
 			}
@@ -494,7 +494,7 @@ namespace ElsaFen.Viewer.Viewer.Plugins
 				if (nearestPlane != null)
 				{
 					mouseAction = DetermineZoomType(modifierKeys);
-					if (mouseAction != ZoomAction.Undefined && mouseAction != ZoomAction.Unzoom && mouseAction != ZoomAction.FullUnzoom)
+					if (mouseAction != ZoomAction.Undefined && mouseAction != ZoomAction.ZoomOut && mouseAction != ZoomAction.ZoomOutFull)
 					{
 						// Unzoom actions have no start point; the end point is recorded on each
 						// later move.
@@ -511,7 +511,7 @@ namespace ElsaFen.Viewer.Viewer.Plugins
 
 			if (e.Button == MouseButtons.Left)
 			{
-				if (nearestPlane != null && mouseAction != ZoomAction.Unzoom && mouseAction != ZoomAction.FullUnzoom && mouseAction != ZoomAction.Undefined)
+				if (nearestPlane != null && mouseAction != ZoomAction.ZoomOut && mouseAction != ZoomAction.ZoomOutFull && mouseAction != ZoomAction.Undefined)
 				{
 					nearestPlane.GetRawCoordinates(e.X, e.Y, out zoomEnd);
 					// Keeps the box end inside the axis range when the mouse leaves the plot.
@@ -563,14 +563,14 @@ namespace ElsaFen.Viewer.Viewer.Plugins
 
 				switch (mouseAction)
 				{
-					case ZoomAction.ZoomX:
-						SyncZoom(nearestPlane, ZoomType.PrimAxis, start, end);
+					case ZoomAction.ZoomPrimaryAxis:
+						SyncZoom(nearestPlane, ZoomType.Primary, start, end);
 						break;
-					case ZoomAction.ZoomY:
-						SyncZoom(nearestPlane, ZoomType.SecAxis, start, end);
+					case ZoomAction.ZoomSecondaryAxis:
+						SyncZoom(nearestPlane, ZoomType.Secondary, start, end);
 						break;
-					case ZoomAction.ZoomXY:
-						SyncZoom(nearestPlane, ZoomType.Box, start, end);
+					case ZoomAction.ZoomPrimaryAndSecondary:
+						SyncZoom(nearestPlane, ZoomType.Both, start, end);
 						break;
 				}
 
@@ -702,10 +702,10 @@ namespace ElsaFen.Viewer.Viewer.Plugins
 			// Linked scrolling is skipped for planar and z-axis views, where axes do not share a
 			// common meaning.
 			if (synchronous && currentView != null
-				&& currentView.DisplayType != DisplayTypes.Planar2D
-				&& currentView.DisplayType != DisplayTypes.Planar3D
-				&& currentView.DisplayType != DisplayTypes.X2Z
-				&& currentView.DisplayType != DisplayTypes.Y2Z)
+				&& currentView.DisplayType != DisplayTypes.Wireframe
+				&& currentView.DisplayType != DisplayTypes.Waterfall
+				&& currentView.DisplayType != DisplayTypes.Spectrogram3D
+				&& currentView.DisplayType != DisplayTypes.Distribution3D)
 			{
 				for (int i = 0; i < currentView.CoordinateSystemsCount; i++)
 				{

@@ -7,6 +7,7 @@ using SharpDX.Direct3D;
 using System;
 using System.Collections.Generic;
 using System.Drawing;
+using Color = System.Drawing.Color;
 
 namespace ElsaFen.Viewer.Viewer.Renderer
 {

@@ -32,7 +32,7 @@ namespace ElsaFen.Viewer.Viewer.Renderer
                 // inward; at a width of 800 the x scale is 1 - 1/800 = 0.99875. The zero z scale
                 // flattens the frame onto one plane. An inactive panel draws no border here.
                 DX.Instance.SetWorldMatrix(Matrix.Scaling(1 - 1f / DX.Instance.WidthAsFloat, 1 - 1f / DX.Instance.HeightAsFloat, 0), Matrix.Translation(0, 0, 0));
-                RenderInternal(CaptionComponents.CaptionBorder);
+                RenderInternal(CaptionComponents.ActiveBorder);
             }
         }
 
@@ -45,7 +45,7 @@ namespace ElsaFen.Viewer.Viewer.Renderer
             float scale = height / DX.Instance.Height;
             float translationY = 1 - height / DX.Instance.Height;
             DX.Instance.SetWorldMatrix(Matrix.Scaling(1, scale, 1), Matrix.Translation(0, translationY, 0));
-            RenderInternal(active ? CaptionComponents.ActiveGradient : CaptionComponents.InactiveGradient);
+            RenderInternal(active ? CaptionComponents.Gradient : CaptionComponents.InactiveGradient);
         }
 
         public void RenderHorizontalLine(float position)
@@ -148,7 +148,7 @@ namespace ElsaFen.Viewer.Viewer.Renderer
 
             // Five vertices close the rectangle, with the last repeating the first.
             int primitiveCount = 5;
-            dict.Add(CaptionComponents.CaptionBorder, new ColoredPrimitive(SharpDX.Direct3D.PrimitiveTopology.LineStrip, list.Count, primitiveCount));
+            dict.Add(CaptionComponents.ActiveBorder, new ColoredPrimitive(SharpDX.Direct3D.PrimitiveTopology.LineStrip, list.Count, primitiveCount));
             list.Add(new PositionColored(-1, 1, 0, ElsaFen.Viewer.Viewer.Options.Options.Instance.ViewerOptions.FrameColor));
             list.Add(new PositionColored(1, 1, 0, ElsaFen.Viewer.Viewer.Options.Options.Instance.ViewerOptions.FrameColor));
             list.Add(new PositionColored(1, -1, 0, ElsaFen.Viewer.Viewer.Options.Options.Instance.ViewerOptions.FrameColor));
@@ -194,7 +194,7 @@ namespace ElsaFen.Viewer.Viewer.Renderer
             // The bottom edge fades to alpha 100 so the bar shades from solid at the top.
             Color color1 = ElsaFen.Viewer.Viewer.Options.Options.Instance.ViewerOptions.HeaderColor.NewAlpha((byte)100);
             int triangleCount = 4;
-            dict.Add(CaptionComponents.ActiveGradient, new ColoredPrimitive(SharpDX.Direct3D.PrimitiveTopology.TriangleStrip, list.Count, triangleCount));
+            dict.Add(CaptionComponents.Gradient, new ColoredPrimitive(SharpDX.Direct3D.PrimitiveTopology.TriangleStrip, list.Count, triangleCount));
             list.Add(new PositionColored(-1, 1, 0, color));
             list.Add(new PositionColored(1, 1, 0, color));
             list.Add(new PositionColored(-1, -1, 0, color1));

@@ -92,8 +92,8 @@ namespace ElsaFen.Viewer.Viewer.Renderer
             Setup();
 
             DX.Instance.SetWorldMatrix(Matrix.Scaling(scale), Matrix.Translation(translate));
-            RenderInternal(CommentComponents.Rectangle);
-            RenderInternal(CommentComponents.RectangleBorder);
+            RenderInternal(CommentComponents.BackgroundNormal);
+            RenderInternal(CommentComponents.BoundingBox);
         }
 
         /// <summary>
@@ -104,8 +104,8 @@ namespace ElsaFen.Viewer.Viewer.Renderer
             Setup();
 
             DX.Instance.SetWorldMatrix(Matrix.Scaling(scale), Matrix.Translation(translate));
-            RenderInternal(CommentComponents.RectangleAlpha);
-            RenderInternal(CommentComponents.RectangleBorder);
+            RenderInternal(CommentComponents.BackgroundAlpha);
+            RenderInternal(CommentComponents.BoundingBox);
         }
 
         /// <summary>
@@ -116,7 +116,7 @@ namespace ElsaFen.Viewer.Viewer.Renderer
             Setup();
 
             DX.Instance.SetWorldMatrix(Matrix.Scaling(scale), Matrix.Translation(translate));
-            RenderInternal(CommentComponents.RectangleAlpha);
+            RenderInternal(CommentComponents.BackgroundAlpha);
         }
 
         /// <summary>
@@ -175,19 +175,19 @@ namespace ElsaFen.Viewer.Viewer.Renderer
             // top-left corner, which is (-1, 1) in clip space.
             DX.Instance.SetWorldMatrix(Matrix.Scaling(scale),
                 Matrix.Translation(-1 + 6 / DX.Instance.WidthAsFloat * 2, 1 - 6 / DX.Instance.HeightAsFloat * 2, 0));
-            RenderInternal(CommentComponents.RectangleShadow);
+            RenderInternal(CommentComponents.Shadow);
 
             // The main box is drawn after the shadow, so it covers the shadow everywhere except
             // the 6 px offset strip.
             DX.Instance.SetWorldMatrix(Matrix.Scaling(scale), Matrix.Translation(-1, 1, 0));
-            RenderInternal(highLight ? CommentComponents.RectangleHighlight : CommentComponents.Rectangle);
-            RenderInternal(CommentComponents.RectangleBorder);
+            RenderInternal(highLight ? CommentComponents.BackgroundHighlight : CommentComponents.BackgroundNormal);
+            RenderInternal(CommentComponents.BoundingBox);
 
             //Zusätzlicher Text
             var textTop = Strings.ViewerXColon + " " + signal.CoordinateSystem.ScaleWithXUnit(values.X) + "\n";
             // In spectrogram display the second value is labeled and scaled as Z, even though it
             // is taken from values.Y.
-            if (signal.CurrentDisplayType == EDisplayType.Spectogram)
+            if (signal.CurrentDisplayType == DisplayTypes.Spectrogram2D)
                 textTop += Strings.ViewerZColon + " " + signal.CoordinateSystem.ScaleWithZUnit(values.Y);
             else
                 textTop += Strings.ViewerYColon + " " + signal.CoordinateSystem.ScaleWithYUnit(values.Y);
@@ -211,7 +211,7 @@ namespace ElsaFen.Viewer.Viewer.Renderer
             var translate = new Vector3((rectSize.Width - 6 - 6) / DX.Instance.WidthAsFloat * 2 - 1,
                 1 - (rectSize.Height - 6 - 6) / DX.Instance.HeightAsFloat * 2, 0);
             DX.Instance.SetWorldMatrix(Matrix.Scaling(scale), Matrix.Translation(translate));
-            RenderInternal(CommentComponents.RectangleBorder);
+            RenderInternal(CommentComponents.BoundingBox);
             // This ends the texture scene opened by BeginScene above. Every path that gets past
             // the argument checks reaches this call.
             DX.Instance.EndSceneTexture();
@@ -226,21 +226,21 @@ namespace ElsaFen.Viewer.Viewer.Renderer
             primitives = new Dictionary<CommentComponents, PrimitiveBase>();
 
             //Rechteck normal
-            primitives.Add(CommentComponents.Rectangle, new ColoredPrimitive(PrimitiveTopology.TriangleStrip, temp.Count, 4));
+            primitives.Add(CommentComponents.BackgroundNormal, new ColoredPrimitive(PrimitiveTopology.TriangleStrip, temp.Count, 4));
             temp.Add(new PositionColored(0, 0, 0, Consts.ColorCommentNormalTop));
             temp.Add(new PositionColored(1, 0, 0, Consts.ColorCommentNormalTop));
             temp.Add(new PositionColored(0, -1, 0, Consts.ColorCommentNormalBottom));
             temp.Add(new PositionColored(1, -1, 0, Consts.ColorCommentNormalBottom));
 
             //Rechteck normal alpha
-            primitives.Add(CommentComponents.RectangleAlpha, new ColoredPrimitive(PrimitiveTopology.TriangleStrip, temp.Count, 4));
+            primitives.Add(CommentComponents.BackgroundAlpha, new ColoredPrimitive(PrimitiveTopology.TriangleStrip, temp.Count, 4));
             temp.Add(new PositionColored(0, 0, 0, Consts.ColorCommentNormalTopAlpha));
             temp.Add(new PositionColored(1, 0, 0, Consts.ColorCommentNormalTopAlpha));
             temp.Add(new PositionColored(0, -1, 0, Consts.ColorCommentNormalBottomAlpha));
             temp.Add(new PositionColored(1, -1, 0, Consts.ColorCommentNormalBottomAlpha));
 
             //Rechteck highlight
-            primitives.Add(CommentComponents.RectangleHighlight,
+            primitives.Add(CommentComponents.BackgroundHighlight,
                 new ColoredPrimitive(PrimitiveTopology.TriangleStrip, temp.Count, 4));
             temp.Add(new PositionColored(0, 0, 0, Consts.ColorCommentHighlightTop));
             temp.Add(new PositionColored(1, 0, 0, Consts.ColorCommentHighlightTop));
@@ -248,14 +248,14 @@ namespace ElsaFen.Viewer.Viewer.Renderer
             temp.Add(new PositionColored(1, -1, 0, Consts.ColorCommentHighlightBottom));
 
             //Schatten
-            primitives.Add(CommentComponents.RectangleShadow, new ColoredPrimitive(PrimitiveTopology.TriangleStrip, temp.Count, 4));
+            primitives.Add(CommentComponents.Shadow, new ColoredPrimitive(PrimitiveTopology.TriangleStrip, temp.Count, 4));
             temp.Add(new PositionColored(0, 0, 0, Consts.ColorCommentShadow));
             temp.Add(new PositionColored(1, 0, 0, Consts.ColorCommentShadow));
             temp.Add(new PositionColored(0, -1, 0, Consts.ColorCommentShadow));
             temp.Add(new PositionColored(1, -1, 0, Consts.ColorCommentShadow));
 
             //Rechteck border
-            primitives.Add(CommentComponents.RectangleBorder, new ColoredPrimitive(PrimitiveTopology.LineStrip, temp.Count, 5));
+            primitives.Add(CommentComponents.BoundingBox, new ColoredPrimitive(PrimitiveTopology.LineStrip, temp.Count, 5));
             temp.Add(new PositionColored(0, 0, 0, Consts.ColorCommentBorder));
             temp.Add(new PositionColored(1, 0, 0, Consts.ColorCommentBorder));
             temp.Add(new PositionColored(1, -1, 0, Consts.ColorCommentBorder));
@@ -263,7 +263,7 @@ namespace ElsaFen.Viewer.Viewer.Renderer
             temp.Add(new PositionColored(0, 0, 0, Consts.ColorCommentBorder));
 
             //Pfeil
-            primitives.Add(CommentComponents.CommentTip, new ColoredPrimitive(PrimitiveTopology.TriangleList, temp.Count, 3));
+            primitives.Add(CommentComponents.Tip, new ColoredPrimitive(PrimitiveTopology.TriangleList, temp.Count, 3));
             temp.Add(new PositionColored(-0.5f, 1, 0, Consts.ColorCommentShape));
             temp.Add(new PositionColored(0.5f, 1, 0, Consts.ColorCommentShape));
             temp.Add(new PositionColored(0, 0, 0, Consts.ColorCommentShape));
@@ -301,7 +301,7 @@ namespace ElsaFen.Viewer.Viewer.Renderer
                 {
                     // For spectrograms the Y and Z components are swapped before the bounds test,
                     // so the test runs on the axes the view actually displays.
-                    var values = data.CurrentDisplayType == EDisplayType.Spectogram
+                    var values = data.CurrentDisplayType == DisplayTypes.Spectrogram2D
                         ? comment.Values.FlipYz()
                         : comment.Values;
 
@@ -377,7 +377,7 @@ namespace ElsaFen.Viewer.Viewer.Renderer
                             // to identity matrices, and the next comment's tip must be projected
                             // with the real camera.
                             DX.Instance.SetViewAndProjectionMatrix(view, projection);
-                            Tripel value = data.CurrentDisplayType == EDisplayType.Spectogram
+                            Tripel value = data.CurrentDisplayType == DisplayTypes.Spectrogram2D
                                 ? comment.Values.FlipYz()
                                 : comment.Values;
 
@@ -389,7 +389,7 @@ namespace ElsaFen.Viewer.Viewer.Renderer
                                 // For spectrograms the tip is projected from values normalized
                                 // against the Y/Z-swapped minimum and maximum of the container,
                                 // taking log scaling into account.
-                                if (data.CurrentDisplayType == EDisplayType.Spectogram)
+                                if (data.CurrentDisplayType == DisplayTypes.Spectrogram2D)
                                 {
                                     Vector3 normalizedVector = ViewerMath.ComputeNormalizedVector(
                                         comment.Values.FlipYz(),
@@ -461,7 +461,7 @@ namespace ElsaFen.Viewer.Viewer.Renderer
                         {
                             if (comment != null)
                             {
-                                Tripel value = data.CurrentDisplayType == EDisplayType.Spectogram
+                                Tripel value = data.CurrentDisplayType == DisplayTypes.Spectrogram2D
                                     ? comment.Values.FlipYz()
                                     : comment.Values;
                                 if (data.CoordinateSystem.IsValueInsideBounds(value))
@@ -473,7 +473,7 @@ namespace ElsaFen.Viewer.Viewer.Renderer
                                     // timestamps and the display is a spectrogram. In every other
                                     // case the stored TipLocation is used.
                                     if (!(signals is SpectrumContainer container) || container.IgnoreTimestampsInSpectogram ||
-                                        data.CurrentDisplayType != EDisplayType.Spectogram)
+                                        data.CurrentDisplayType != DisplayTypes.Spectrogram2D)
                                     {
                                         translate = data.CoordinateSystem.GetDataTranslationVector() +
                                                     comment.TipLocation.MultiplyComponents(
@@ -498,7 +498,7 @@ namespace ElsaFen.Viewer.Viewer.Renderer
                                     DX.Instance.SetWorldMatrixScaleRotateTranslate(Matrix.Scaling(scale), rotation,
                                         Matrix.Translation(translate));
 
-                                    RenderInternal(CommentComponents.CommentTip);
+                                    RenderInternal(CommentComponents.Tip);
                                 }
                             }
                         }

@@ -415,7 +415,7 @@ namespace ElsaFen.Viewer.Viewer.Renderer {
 
             // This replaces the guide that the shape builder already set. The vertices the builder
             // appended remain in the list, but nothing references them.
-            if (cursor == ViewerCursors.DottedHorizontal || cursor == ViewerCursors.DottedVertical) {
+            if (cursor == ViewerCursors.TimeSignalMarker || cursor == ViewerCursors.MuvaMarker) {
                 def.Guide = BuildDottedLine(list, Options.Options.Instance.CursorVisualOptions[cursor].LineColor);
             } else {
                 def.Guide = BuildSolidCursorLine(list, Options.Options.Instance.CursorVisualOptions[cursor].LineColor);
@@ -465,7 +465,7 @@ namespace ElsaFen.Viewer.Viewer.Renderer {
             // This list is index-parallel to SignalColors. RenderIndicator's color argument is an
             // index into both, not an ARGB value.
             foreach (var color in Options.Options.Instance.SignalsOptions.SignalColors) {
-                timeSignalIndicators.Add(BuildTimeSignalIndicator(ViewerCursors.TimeSignal, list, color));
+                timeSignalIndicators.Add(BuildTimeSignalIndicator(ViewerCursors.TimeSignalMarker, list, color));
             }
 
             // This is a black line one unit long along Y, used by RenderSolidLine. It is appended

@@ -140,16 +140,16 @@ namespace ElsaFen.Viewer.Viewer.Renderer
             {
                 switch (df.ExpertSeverity)
                 {
-                    case LibInternal.Basics.Enumerations.Viewer.ExpertDamageSeverity.Good:
+                    case LibInternal.Basics.Enumerations.Viewer.ExpertDamageSeverity.Green:
                         color = ColorManager.GetColor(UiColor.Success, alpha);
                         break;
-                    case LibInternal.Basics.Enumerations.Viewer.ExpertDamageSeverity.Elevated:
+                    case LibInternal.Basics.Enumerations.Viewer.ExpertDamageSeverity.Yellow:
                         color = ColorManager.GetColor(UiColor.Warning, alpha);
                         break;
-                    case LibInternal.Basics.Enumerations.Viewer.ExpertDamageSeverity.High:
+                    case LibInternal.Basics.Enumerations.Viewer.ExpertDamageSeverity.Orange:
                         color = ColorManager.GetColor(UiColor.Chart1, alpha);
                         break;
-                    case LibInternal.Basics.Enumerations.Viewer.ExpertDamageSeverity.VeryHigh:
+                    case LibInternal.Basics.Enumerations.Viewer.ExpertDamageSeverity.Red:
                         color = ColorManager.GetColor(UiColor.Error, alpha);
                         break;
                 }

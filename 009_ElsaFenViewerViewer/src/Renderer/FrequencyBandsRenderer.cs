@@ -86,11 +86,11 @@ namespace ElsaFen.Viewer.Viewer.Renderer
         {
             var vertices = new List<PositionColored>();
 
-            primitives.Add(AlarmStatus.Ok, CreateRectangle(Color.FromArgb(0x40, 0x80, 0x80, 0x80).ToArgb(), vertices));
-            primitives.Add(AlarmStatus.Low, CreateRectangle(Color.FromArgb(0x40, 0x00, 0x80, 0x00).ToArgb(), vertices));
-            primitives.Add(AlarmStatus.Guarded, CreateRectangle(Color.FromArgb(0x40, 0xFF, 0xFF, 0x00).ToArgb(), vertices));
-            primitives.Add(AlarmStatus.Alarm, CreateRectangle(Color.FromArgb(0x40, 0xFF, 0x00, 0x00).ToArgb(), vertices));
-            primitives.Add(AlarmStatus.High, CreateRectangle(Color.FromArgb(0x40, 0x80, 0x80, 0x00).ToArgb(), vertices));
+            primitives.Add(AlarmStatus.NotDefined, CreateRectangle(Color.FromArgb(0x40, 0x80, 0x80, 0x80).ToArgb(), vertices));
+            primitives.Add(AlarmStatus.NoAlarm, CreateRectangle(Color.FromArgb(0x40, 0x00, 0x80, 0x00).ToArgb(), vertices));
+            primitives.Add(AlarmStatus.PreAlarm, CreateRectangle(Color.FromArgb(0x40, 0xFF, 0xFF, 0x00).ToArgb(), vertices));
+            primitives.Add(AlarmStatus.MainAlarm, CreateRectangle(Color.FromArgb(0x40, 0xFF, 0x00, 0x00).ToArgb(), vertices));
+            primitives.Add(AlarmStatus.CharValError, CreateRectangle(Color.FromArgb(0x40, 0x80, 0x80, 0x00).ToArgb(), vertices));
 
             bearingBandDefinition = CreateBearingRectangle(Color.FromArgb(0x40, 0x80, 0x80, 0x80).ToArgb(), vertices);
             infoBandDefinition = CreateRectangle(Color.FromArgb(0x40, 0x00, 0x00, 0xC0).ToArgb(), vertices);

@@ -270,10 +270,10 @@ namespace ElsaFen.Viewer.Viewer.Renderer
                 if (cont != null)
                 {
                     cont.UpdateAllMinMax();
-                    // In SpectrumAndStats mode the magnitude lies on Z, otherwise on Y. With max =
+                    // In Spectrogram2D mode the magnitude lies on Z, otherwise on Y. With max =
                     // 200 the stops are 0, 50, 100, 150 and 200 for the low, lower-mid, mid,
                     // upper-mid and high colours.
-                    double max = displayType == DisplayTypes.SpectrumAndStats ? cont.MaximumValues.Z : cont.MaximumValues.Y;
+                    double max = displayType == DisplayTypes.Spectrogram2D ? cont.MaximumValues.Z : cont.MaximumValues.Y;
 
                     textureProperties = new GradientTextureProps
                     {
@@ -362,9 +362,9 @@ namespace ElsaFen.Viewer.Viewer.Renderer
 
         private void RenderCurrentAndHighlightSignals()
         {
-            // The current signal is drawn again on top only in SpecificSpectrum mode with no
+            // The current signal is drawn again on top only in Waterfall mode with no
             // highlight active, and only when both it and its coordinate system are visible.
-            if (HighlightSignal == null && CurrentSignal != null && CurrentSignal.CurrentDisplayType == DisplayTypes.SpecificSpectrum && CurrentSignal.CoordinateSystem.Visible
+            if (HighlightSignal == null && CurrentSignal != null && CurrentSignal.CurrentDisplayType == DisplayTypes.Waterfall && CurrentSignal.CoordinateSystem.Visible
                 && CurrentSignal.Visible)
             {
                 CurrentSignal.Render(false);
@@ -401,8 +401,8 @@ namespace ElsaFen.Viewer.Viewer.Renderer
 
                 // The min and max come from all signals and use the same axis choice as
                 // InitTexture, so the gradient range matches the data shown in the current mode.
-                double min = displayType == DisplayTypes.SpectrumAndStats ? allSignals.MinimumValues.Z : allSignals.MinimumValues.Y;
-                double max = displayType == DisplayTypes.SpectrumAndStats ? allSignals.MaximumValues.Z : allSignals.MaximumValues.Y;
+                double min = displayType == DisplayTypes.Spectrogram2D ? allSignals.MinimumValues.Z : allSignals.MinimumValues.Y;
+                double max = displayType == DisplayTypes.Spectrogram2D ? allSignals.MaximumValues.Z : allSignals.MaximumValues.Y;
 
                 // The texture is passed by ref, so PrepareTexture can create or replace the field
                 // that RenderSignals binds.

@@ -10,6 +10,6 @@ namespace ElsaFen.Viewer.Viewer.SignalContainers
 		/// <summary>
 		/// Mouse cursor mode
 		/// </summary>
-		public override CursorFunction AllowedCursorFunctions => CursorFunction.Live;
+		public override CursorFunction AllowedCursorFunctions => CursorFunction.Basic;
 	}
 }

@@ -16,17 +16,17 @@ namespace ElsaFen.Viewer.Viewer.SignalContainers
         /// The cursors offer no harmonic or sideband functions. Only base and measure cursors and
         /// automatic scaling apply.
         /// </summary>
-        public override CursorFunction AllowedCursorFunctions => CursorFunction.BaseCursor | CursorFunction.MeasureCursor | CursorFunction.AutomaticScale;
+        public override CursorFunction AllowedCursorFunctions => CursorFunction.Basic;
 
-        public override DragMode AllowedDragModes => DragMode.DragX | DragMode.DragY | DragMode.DragZ;
+        public override DragMode AllowedDragModes => DragMode.Free | DragMode.NearestSample | DragMode.NearestPeak;
 
-        public override LargeIcons LargeIcon => LargeIcons.Distribution;
+        public override LargeIcons LargeIcon => LargeIcons.Trend;
 
-        public override DisplayTypes AllowedDisplayTypes => DisplayTypes.Vertices | DisplayTypes.Line | DisplayTypes.Wireframe;
+        public override DisplayTypes AllowedDisplayTypes => DisplayTypes.Distribution3D;
 
-        public override DisplayTypes DefaultDisplayType => DisplayTypes.Wireframe;
+        public override DisplayTypes DefaultDisplayType => DisplayTypes.Distribution3D;
 
-        public override SignalDescription DescriptionResourceName => SignalDescription.Distribution;
+        public override SignalDescription DescriptionResourceName => SignalDescription.ViewerDistribution;
 
         #endregion AllowedFunctions
 

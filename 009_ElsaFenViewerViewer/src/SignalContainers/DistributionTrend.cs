@@ -119,7 +119,7 @@ namespace ElsaFen.Viewer.Viewer.SignalContainers
             this.UnitZ = UnitConverter.Instance.GetUnitByGuid(new System.Guid("F28456BF-BE45-4BC4-AD64-86737622FF26"));
             this.ConfigurationAndJobName = "Trend test configuration";
             this.CharacValueName = "Test Charac value";
-            this.AlarmStatus = AlarmStatus.OutOfLimit;
+            this.AlarmStatus = AlarmStatus.MainAlarm;
             // This goes through the property so that the Y range also covers the sample limits.
             this.AlarmsVisible = true;
             this.MeasureTime = System.DateTime.UtcNow;
@@ -267,7 +267,7 @@ namespace ElsaFen.Viewer.Viewer.SignalContainers
 
             // In point mode the limits are drawn as faded points too. Other modes draw them as
             // line strips plus a shaded band.
-            if (displayType == DisplayTypes.Vertices)
+            if (displayType == DisplayTypes.Distribution3D)
             {
                 if (this.LowerPreAlarmDefined)
                 {

@@ -14,6 +14,7 @@ namespace ElsaFen.Viewer.Viewer.SignalContainers
     using Newtonsoft.Json;
     using SharpDX;
     using SharpDX.Direct3D;
+    using Color = System.Drawing.Color;
 
     /// <summary>
     /// Contains Muva data.
@@ -155,7 +156,7 @@ namespace ElsaFen.Viewer.Viewer.SignalContainers
                     }
 
                     Vector3 position = dataTranslationVector + this.trainingPositions[i].MultiplyComponents(dataScaleVector);
-                    DX.Instance.CursorRenderer.RenderCursor(ViewerCursors.Pipe, this.CoordinateSystem.GetCursorScaleVector(), position, Matrix.Identity);
+                    DX.Instance.CursorRenderer.RenderCursor(ViewerCursors.MuvaMarker, this.CoordinateSystem.GetCursorScaleVector(), position, Matrix.Identity);
                 }
 
                 DX.Instance.CursorRenderer.EndBatch();
@@ -165,7 +166,7 @@ namespace ElsaFen.Viewer.Viewer.SignalContainers
         /// <inheritdoc />
         public override void PrepareVerticesForPreview()
         {
-            this.PrepareVertices(DisplayTypes.Overview, default(Logarithm), default(Tripel));
+            this.PrepareVertices(DisplayTypes.None, default(Logarithm), default(Tripel));
         }
 
         /// <inheritdoc />

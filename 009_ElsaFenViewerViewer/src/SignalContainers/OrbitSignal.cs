@@ -53,7 +53,7 @@ namespace ElsaFen.Viewer.Viewer.SignalContainers {
 
         public override Bitmap SmallIcon {
             get {
-                if (SignalType == SignalType.TimeSignalRaw) return ImageResourceHelper.GetViewerTsRawSmallResourceBitmap();
+                if (SignalType == SignalType.RawTimesignal) return ImageResourceHelper.GetViewerTsRawSmallResourceBitmap();
                 return ImageResourceHelper.GetViewerTsEnvSmallResourceBitmap();
             }
         }
@@ -132,7 +132,7 @@ namespace ElsaFen.Viewer.Viewer.SignalContainers {
 				var (_, rightValue) = CalculatePhiAndRadius(GetTripelFromIndex(i + 1));
                 if (middleValue > leftValue && middleValue > rightValue) {
                     var tempPeak = new ValueItemAdditional {
-                        CursorStyle = ViewerCursors.PeakMarker, Render = true,
+                        CursorStyle = ViewerCursors.HighestPeaks, Render = true,
                         Value = new Tripel(XValue(i), YValue(i), ZValue(i))
                     };
                     HighestPeaks.Add(tempPeak);
@@ -329,7 +329,7 @@ namespace ElsaFen.Viewer.Viewer.SignalContainers {
                 Value = InterpolateOriginal(leftPhi), 
                 Render = renderBase, 
                 RenderLine = false,
-                CursorStyle = ViewerCursors.SlimLine,
+                CursorStyle = ViewerCursors.Base,
                 Name = Strings.ViewerBaseCursor
              };
 
@@ -339,7 +339,7 @@ namespace ElsaFen.Viewer.Viewer.SignalContainers {
                 Value = InterpolateOriginal(rightPhi),
                 Render = renderBase, 
                 RenderLine = false,
-                CursorStyle = ViewerCursors.SlimCursor,
+                CursorStyle = ViewerCursors.HighestPeaks,
                 Name = Strings.ViewerMeasureCursor
             };
 
@@ -348,7 +348,7 @@ namespace ElsaFen.Viewer.Viewer.SignalContainers {
             GetMinMaxInRange(start, end, out var minTripel, out var maxTripel);
 
             var minCursor = new ValueItemAdditional {
-                Value = minTripel, Render = false, CursorStyle = ViewerCursors.SlimCursor, Name = Strings.ViewerMinimum
+                Value = minTripel, Render = false, CursorStyle = ViewerCursors.HighestPeaks, Name = Strings.ViewerMinimum
             };
 
             result.Add(minCursor);
@@ -356,7 +356,7 @@ namespace ElsaFen.Viewer.Viewer.SignalContainers {
             var maxCursor = new ValueItemAdditional {
                 Value = maxTripel, 
                 Render = false, 
-                CursorStyle = ViewerCursors.SlimCursor,
+                CursorStyle = ViewerCursors.HighestPeaks,
                 Name = Strings.ViewerMaximum
             };
             result.Add(maxCursor);
@@ -671,15 +671,15 @@ namespace ElsaFen.Viewer.Viewer.SignalContainers {
                 // source.
                 OriginalTurningFrequency ??= signal.OriginalTurningFrequency;
 
-                this.SignalType = SignalType.TimeSignalOrbit;
+                this.SignalType = SignalType.OrbitSignal;
 
                 speed = this.CurrentTurningFrequency ?? 0;
 
                 if ((signal is ITimeSignal timSignal)) {
 
                     switch (timSignal.OriginalSignalType) {
-                        case BasicSignalType.DemodOrder:
-                        case BasicSignalType.OrderSpectrum:
+                        case BasicSignalType.DemodulatedOrderAnalysis:
+                        case BasicSignalType.OrderAnalysis:
                             // Order-based signals are already per revolution, so the range is used
                             // as revolutions directly; for others seconds are multiplied by the
                             // speed.
@@ -694,7 +694,7 @@ namespace ElsaFen.Viewer.Viewer.SignalContainers {
                     this.UnitY = signal.UnitY;
                     this.UnitZ = DefaultUnits.TrendX;
 
-                    if ((timSignal.OriginalSignalType != BasicSignalType.OrderSpectrum) && (timSignal.OriginalSignalType != BasicSignalType.DemodOrder)) {
+                    if ((timSignal.OriginalSignalType != BasicSignalType.OrderAnalysis) && (timSignal.OriginalSignalType != BasicSignalType.DemodulatedOrderAnalysis)) {
                         CreateOrbitValues(start * speed, end * speed, this.Delay);
                     } else {
                         CreateOrbitValues(start, end, this.Delay);

@@ -102,8 +102,8 @@ namespace ElsaFen.Viewer.Viewer.SignalContainers
             result.UnitX = Constants.DefaultUnits.OrderSpectrumX;
             // In phased display Y and Z units are swapped, so the new spectrum receives the units
             // in their displayed order.
-            result.UnitY = origin.CurrentDisplayType == SpectrumDisplayType.Phased ? origin.UnitZ : origin.UnitY;
-            result.UnitZ = origin.CurrentDisplayType == SpectrumDisplayType.Phased ? origin.UnitY : origin.UnitZ;
+            result.UnitY = origin.CurrentDisplayType == DisplayTypes.Spectrogram2D ? origin.UnitZ : origin.UnitY;
+            result.UnitZ = origin.CurrentDisplayType == DisplayTypes.Spectrogram2D ? origin.UnitY : origin.UnitZ;
             result.WindowType = origin.WindowType;
             result.SignalType = origin.SignalType;
             // Order step is frequency step divided by turning frequency, e.g. Delta 0.5 Hz at 25
@@ -157,8 +157,8 @@ namespace ElsaFen.Viewer.Viewer.SignalContainers
             result.SampleRate = this.SampleRate;
             result.MeasureTime = this.MeasureTime;
             result.UnitX = Constants.DefaultUnits.SpectrumX;
-            result.UnitY = this.CurrentDisplayType == SpectrumDisplayType.Phased ? this.UnitZ : this.UnitY;
-            result.UnitZ = this.CurrentDisplayType == SpectrumDisplayType.Phased ? this.UnitY : this.UnitZ;
+            result.UnitY = this.CurrentDisplayType == DisplayTypes.Spectrogram2D ? this.UnitZ : this.UnitY;
+            result.UnitZ = this.CurrentDisplayType == DisplayTypes.Spectrogram2D ? this.UnitY : this.UnitZ;
             result.WindowType = this.WindowType;
             result.SignalType = this.SignalType;
             // With no turning frequency the step stays as it is, matching the division skipped in

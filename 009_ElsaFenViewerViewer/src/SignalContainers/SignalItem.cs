@@ -196,14 +196,14 @@ namespace ElsaFen.Viewer.Viewer.SignalContainers
             var baseValue = Getvalue(baseCursorValue, 0);
             baseValue.Render = renderBase;
             baseValue.RenderLine = false;
-            baseValue.CursorStyle = ViewerCursors.BaseCursor;
+            baseValue.CursorStyle = ViewerCursors.Base;
             baseValue.Name = baseFrequencyName;
             valuesList.Add(baseValue);
 
             var measureValue = Getvalue(measureCursorValue, 0);
             measureValue.Render = renderBase;
             measureValue.RenderLine = false;
-            measureValue.CursorStyle = ViewerCursors.MeasureCursor;
+            measureValue.CursorStyle = ViewerCursors.Measure;
             measureValue.Name = Strings.ViewerMeasureCursor;
 
             // The measure cursor is attached to the base value rather than to the list, so later
@@ -352,14 +352,14 @@ namespace ElsaFen.Viewer.Viewer.SignalContainers
 
             var baseValue = Getvalue(baseFrequency, 0);
             baseValue.Name = Strings.ViewerBaseCursor;
-            baseValue.CursorStyle = ViewerCursors.BaseCursor;
+            baseValue.CursorStyle = ViewerCursors.Base;
             baseValue.Render = renderBase;
             valuesList.Add(baseValue);
 
             var measureValue = Getvalue(measureCursor, 0);
             measureValue.Name = Strings.ViewerMeasureCursor;
             measureValue.Render = renderBase;
-            measureValue.CursorStyle = ViewerCursors.MeasureCursor;
+            measureValue.CursorStyle = ViewerCursors.Measure;
             baseValue.AdditionalValues.Add(measureValue);
 
             if (count > 0)
@@ -373,7 +373,7 @@ namespace ElsaFen.Viewer.Viewer.SignalContainers
                     if (minus >= MinX)
                     {
                         var newValueItem = Getvalue(minus, neighbours);
-                        newValueItem.CursorStyle = ViewerCursors.Sideband;
+                        newValueItem.CursorStyle = ViewerCursors.SideBand;
                         newValueItem.Name = string.Format(Strings.ViewerSidebandFormat, i);
                         valuesList.Insert(0, newValueItem);
                     }
@@ -382,7 +382,7 @@ namespace ElsaFen.Viewer.Viewer.SignalContainers
                     if (plus <= MaxX)
                     {
                         var newValueItem = Getvalue(plus, neighbours);
-                        newValueItem.CursorStyle = ViewerCursors.Sideband;
+                        newValueItem.CursorStyle = ViewerCursors.SideBand;
                         newValueItem.Name = string.Format(Strings.ViewerSidebandFormat, i);
                         valuesList.Add(newValueItem);
                     }
@@ -407,7 +407,7 @@ namespace ElsaFen.Viewer.Viewer.SignalContainers
             valuesList.Description = Strings.ViewerSpeedColon;
 
             var baseValue = Getvalue(baseFrequency, 0);
-            baseValue.CursorStyle = ViewerCursors.BaseCursor;
+            baseValue.CursorStyle = ViewerCursors.Base;
             baseValue.Name = Strings.ViewerBaseCursor;
             baseValue.Render = renderBase;
             valuesList.Add(baseValue);
@@ -415,7 +415,7 @@ namespace ElsaFen.Viewer.Viewer.SignalContainers
             var measureValue = Getvalue(measureCursor, 0);
             measureValue.Name = Strings.ViewerMeasureCursor;
             measureValue.Render = renderBase;
-            measureValue.CursorStyle = ViewerCursors.MeasureCursor;
+            measureValue.CursorStyle = ViewerCursors.Measure;
             baseValue.AdditionalValues.Add(measureValue);
 
             // Without a known, non-zero turning speed only the base and measure cursors are
@@ -515,7 +515,7 @@ namespace ElsaFen.Viewer.Viewer.SignalContainers
                     {
                         var newValueItem = Getvalue(value, neighbours);
                         newValueItem.Render = true;
-                        newValueItem.CursorStyle = ViewerCursors.Sideband;
+                        newValueItem.CursorStyle = ViewerCursors.SideBand;
                         newValueItem.Name = string.Format("    " + Strings.ViewerSidebandFormat, index);
                         valuesList[j].AdditionalValues.Add(newValueItem);
                         index++;
@@ -568,7 +568,7 @@ namespace ElsaFen.Viewer.Viewer.SignalContainers
             {
                 // create value based on supplied frequency and sideband
                 var newValueItem = Getvalue(value, neighbours);
-                newValueItem.CursorStyle = ViewerCursors.Sideband;
+                newValueItem.CursorStyle = ViewerCursors.SideBand;
                 newValueItem.Name = string.Format("     " + Strings.ViewerSidebandFormat, index);
                 additional.AdditionalValues.Add(newValueItem);
             }

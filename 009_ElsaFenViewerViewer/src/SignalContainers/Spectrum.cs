@@ -27,14 +27,14 @@ using ElsaFen.LibInternal.Basics;
 namespace ElsaFen.Viewer.Viewer.SignalContainers
 {
    /// <summary>
-   /// Spectrum container for one FFT result. In the Spectrongram2D view, amplitude lives on Z and
+   /// Spectrum container for one FFT result. In the Spectrogram2D view, amplitude lives on Z and
    /// the Z value on Y, so several members below swap Y and Z for that view.
    /// </summary>
    public class Spectrum : SignalItem, ElsaFen.Viewer.Viewer.Interfaces.ISpectrum
    {
       /// <summary>
       /// Z extent given to this spectrum by OverrideZValues. Scaling uses it as the range from MinZ
-      /// to MinZ + depth in the Surface3D and Spectrongram2D views.
+      /// to MinZ + depth in the Spectrogram3D and Spectrogram2D views.
       /// </summary>
       private double depth;
 
@@ -50,7 +50,7 @@ namespace ElsaFen.Viewer.Viewer.SignalContainers
          WindowType = FftWindowType.Hanning;
          var empty = Guid.Empty;
          TimeSignalGuid = empty.ToString();
-         SignalType = SignalType.FftEnvelope;
+         SignalType = SignalType.DemodSpectrum;
       }
 
       public override string PreviewText2
@@ -58,7 +58,7 @@ namespace ElsaFen.Viewer.Viewer.SignalContainers
          get
          {
             // Only maxIndex is used, to find the frequency where the maximum occurs. The amplitude
-            // shown comes from MaxY, which follows the Spectrongram2D swap.
+            // shown comes from MaxY, which follows the Spectrogram2D swap.
             BaseData.GetMinMaxIndex(CurrentYValues, 0, Count - 1, out _, out int maxIndex);
             return string.Format(Strings.ViewerMaxInSpectrum, ScaleHelper.AutoScale(MaxY, UnitY, UnitY), ScaleHelper.AutoScale(CurrentXValues[maxIndex], UnitX, UnitX));
          }
@@ -112,31 +112,31 @@ namespace ElsaFen.Viewer.Viewer.SignalContainers
       private ConditionAnalyzerResult conditionAnalyzerResult;
 
       /// <summary>
-      /// In Spectrongram2D the amplitude is mapped to Z, so the Y and Z limits trade places. MinY,
+      /// In Spectrogram2D the amplitude is mapped to Z, so the Y and Z limits trade places. MinY,
       /// MinZ and MaxZ below follow the same rule.
       /// </summary>
-      public override double MaxY => CurrentDisplayType switch { DisplayTypes.Spectrongram2D => base.MaxZ, _ => base.MaxY };
+      public override double MaxY => CurrentDisplayType switch { DisplayTypes.Spectrogram2D => base.MaxZ, _ => base.MaxY };
 
-      public override double MaxZ => CurrentDisplayType switch { DisplayTypes.Spectrongram2D => base.MaxY, _ => base.MaxZ };
+      public override double MaxZ => CurrentDisplayType switch { DisplayTypes.Spectrogram2D => base.MaxY, _ => base.MaxZ };
 
-      public override double MinY => CurrentDisplayType switch { DisplayTypes.Spectrongram2D => base.MinZ, _ => base.MinY };
+      public override double MinY => CurrentDisplayType switch { DisplayTypes.Spectrogram2D => base.MinZ, _ => base.MinY };
 
-      public override double MinZ => CurrentDisplayType switch { DisplayTypes.Spectrongram2D => base.MinY, _ => base.MinZ };
+      public override double MinZ => CurrentDisplayType switch { DisplayTypes.Spectrogram2D => base.MinY, _ => base.MinZ };
 
-      public override Bitmap SmallIcon => SignalType == SignalType.FftTime ? ImageResourceHelper.GetViewerFftRawSmallResourceBitmap() : ImageResourceHelper.GetViewerFftEnvSmallResourceBitmap();
+      public override Bitmap SmallIcon => SignalType == SignalType.ViewerRawSpectrum ? ImageResourceHelper.GetViewerFftRawSmallResourceBitmap() : ImageResourceHelper.GetViewerFftEnvSmallResourceBitmap();
 
       public override string TypeAsString => SignalType.GetResourceString();
 
       /// <summary>
-      /// The setter writes to the same base field the getter reads. In Spectrongram2D, setting
+      /// The setter writes to the same base field the getter reads. In Spectrogram2D, setting
       /// UnitY therefore changes base.UnitZ.
       /// </summary>
       public override Unit UnitY
       {
-         get => CurrentDisplayType switch { DisplayTypes.Spectrongram2D => base.UnitZ, _ => base.UnitY };
+         get => CurrentDisplayType switch { DisplayTypes.Spectrogram2D => base.UnitZ, _ => base.UnitY };
          set
          {
-            if (CurrentDisplayType == DisplayTypes.Spectrongram2D)
+            if (CurrentDisplayType == DisplayTypes.Spectrogram2D)
             {
                base.UnitZ = value;
             }
@@ -149,10 +149,10 @@ namespace ElsaFen.Viewer.Viewer.SignalContainers
 
       public override Unit UnitZ
       {
-         get => CurrentDisplayType switch { DisplayTypes.Spectrongram2D => base.UnitY, _ => base.UnitZ };
+         get => CurrentDisplayType switch { DisplayTypes.Spectrogram2D => base.UnitY, _ => base.UnitZ };
          set
          {
-            if (CurrentDisplayType == DisplayTypes.Spectrongram2D)
+            if (CurrentDisplayType == DisplayTypes.Spectrogram2D)
             {
                base.UnitY = value;
             }
@@ -208,20 +208,20 @@ namespace ElsaFen.Viewer.Viewer.SignalContainers
          ValueItemAdditional baseCursorVals = Getvalue(baseCursor, 0);
          baseCursorVals.Render = renderBase;
          baseCursorVals.RenderLine = false;
-         baseCursorVals.CursorStyle = ViewerCursors.BaseCursor;
+         baseCursorVals.CursorStyle = ViewerCursors.Base;
          baseCursorVals.Name = Strings.ViewerBaseCursor;
          getHarmonicForGearMesh.Insert(0, baseCursorVals);
          ValueItemAdditional cursorVals = Getvalue(measureCursor, 0);
          cursorVals.Render = renderBase;
          cursorVals.RenderLine = false;
-         cursorVals.CursorStyle = ViewerCursors.MeasureCursor;
+         cursorVals.CursorStyle = ViewerCursors.Measure;
          cursorVals.Name = Strings.ViewerMeasureCursor;
          baseCursorVals.AdditionalValues.Add(cursorVals);
          return getHarmonicForGearMesh;
       }
       public override string CreateCursorInfoNames()
       {
-         return CurrentDisplayType == DisplayTypes.Spectrongram2D ? Strings.ViewerXColon + "\n" + Strings.ViewerZColon : base.CreateCursorInfoNames();
+         return CurrentDisplayType == DisplayTypes.Spectrogram2D ? Strings.ViewerXColon + "\n" + Strings.ViewerZColon : base.CreateCursorInfoNames();
       }
 
       /// <summary>
@@ -257,20 +257,20 @@ namespace ElsaFen.Viewer.Viewer.SignalContainers
          ValueItemAdditional baseCursorVals = Getvalue(baseFrequency, 0);
          baseCursorVals.Render = renderBase;
          baseCursorVals.RenderLine = false;
-         baseCursorVals.CursorStyle = ViewerCursors.BaseCursor;
+         baseCursorVals.CursorStyle = ViewerCursors.Base;
          baseCursorVals.Name = Strings.ViewerBaseCursor;
          result.Insert(0, baseCursorVals);
          ValueItemAdditional cursorVals = Getvalue(measureCursor, 0);
          cursorVals.Render = renderBase;
          cursorVals.RenderLine = false;
-         cursorVals.CursorStyle = ViewerCursors.MeasureCursor;
+         cursorVals.CursorStyle = ViewerCursors.Measure;
          cursorVals.Name = Strings.ViewerMeasureCursor;
          baseCursorVals.AdditionalValues.Add(cursorVals);
 
          double turningFrequencyHz = Math.Abs(CurrentTurningFrequency ?? 0);
 
          ValueItemAdditional additionalHarmonics = Getvalue(turningFrequencyHz, neighbours);
-         additionalHarmonics.CursorStyle = ViewerCursors.Harmonics;
+         additionalHarmonics.CursorStyle = ViewerCursors.Harmonic;
          additionalHarmonics.Name = Strings.ViewerTurningFrequency;
          result.Add(additionalHarmonics);
 
@@ -287,7 +287,7 @@ namespace ElsaFen.Viewer.Viewer.SignalContainers
                continue;
             }
             additionalHarmonics = Getvalue(currentValue, neighbours);
-            additionalHarmonics.CursorStyle = ViewerCursors.Harmonics;
+            additionalHarmonics.CursorStyle = ViewerCursors.Harmonic;
             additionalHarmonics.Name = string.Format(Strings.ViewerHarmonicFormat, i);
             result.Add(additionalHarmonics);
          }
@@ -354,7 +354,7 @@ namespace ElsaFen.Viewer.Viewer.SignalContainers
 
       public override double YValue(int index)
       {
-         return CurrentDisplayType == DisplayTypes.Spectrongram2D ? base.ZValue(index) : base.YValue(index);
+         return CurrentDisplayType == DisplayTypes.Spectrogram2D ? base.ZValue(index) : base.YValue(index);
       }
 
       /// <summary>
@@ -437,7 +437,7 @@ namespace ElsaFen.Viewer.Viewer.SignalContainers
       public Spectrum Integrate(bool once)
       {
          // Time-domain signals cannot be integrated here, so no spectrum is produced for them.
-         if (SignalType == SignalType.TimeDomain)
+         if (SignalType == SignalType.RawTimesignal)
          {
             return null;
          }
@@ -473,7 +473,7 @@ namespace ElsaFen.Viewer.Viewer.SignalContainers
                   MainAlarm = MainAlarm,
                   MeasureTime = MeasureTime,
                   PreAlarm = PreAlarm,
-                  SignalType = once ? SignalType.FftAccEnvelope : SignalType.FftVelEnvelope,
+                  SignalType = once ? SignalType.ViewerRawSpectrumInt1 : SignalType.ViewerRawSpectrumInt2,
                   UnitX = DefaultUnits.SpectrumX,
                   UnitY = integrateUnit,
                   UnitZ = DefaultUnits.TrendX,
@@ -508,22 +508,22 @@ namespace ElsaFen.Viewer.Viewer.SignalContainers
 
       public override double ZValue(int index)
       {
-         return CurrentDisplayType == DisplayTypes.Spectrongram2D ? base.YValue(index) : base.ZValue(index);
+         return CurrentDisplayType == DisplayTypes.Spectrogram2D ? base.YValue(index) : base.ZValue(index);
       }
 
       /// <summary>
-      /// Spectrongram2D maps data Z onto the screen Y axis, using depth as the Z extent. Surface3D
+      /// Spectrogram2D maps data Z onto the screen Y axis, using depth as the Z extent. Spectrogram3D
       /// also scales Z over depth instead of the Z data range. Every other view uses the base
       /// mapping.
       /// </summary>
       public override void ComputeScaleAndTranslation(Tripel globalMinimumValues, Tripel globalMaximumValues)
       {
-         if (CurrentDisplayType == DisplayTypes.Spectrongram2D)
+         if (CurrentDisplayType == DisplayTypes.Spectrogram2D)
          {
             Scale = new SharpDX.Vector3(GetScaleFactor(MinX, MaxX, globalMinimumValues.X, globalMaximumValues.X, Logarithmic.X), GetScaleFactor(MinZ, MinZ + depth, globalMinimumValues.Z, globalMaximumValues.Z, Logarithmic.Z), 0.0f);
             Translation = new SharpDX.Vector3(GetTranslation(MinX, globalMinimumValues.X, globalMaximumValues.X, Logarithmic.X), GetTranslation(MinY, globalMinimumValues.Z, globalMaximumValues.Z, Logarithmic.Z), GetTranslation(MinZ, globalMinimumValues.Y, globalMaximumValues.Y, Logarithmic.Y));
          }
-         else if (CurrentDisplayType == DisplayTypes.Surface3D)
+         else if (CurrentDisplayType == DisplayTypes.Spectrogram3D)
          {
             Scale = new SharpDX.Vector3(GetScaleFactor(MinX, MaxX, globalMinimumValues.X, globalMaximumValues.X, Logarithmic.X), GetScaleFactor(MinY, MaxY, globalMinimumValues.Y, globalMaximumValues.Y, Logarithmic.Y), GetScaleFactor(MinZ, MinZ + depth, globalMinimumValues.Z, globalMaximumValues.Z, Logarithmic.Z));
             Translation = new SharpDX.Vector3(GetTranslation(MinX, globalMinimumValues.X, globalMaximumValues.X, Logarithmic.X), GetTranslation(MinY, globalMinimumValues.Y, globalMaximumValues.Y, Logarithmic.Y), GetTranslation(MinZ, globalMinimumValues.Z, globalMaximumValues.Z, Logarithmic.Z));
@@ -535,12 +535,12 @@ namespace ElsaFen.Viewer.Viewer.SignalContainers
       }
 
       /// <summary>
-      /// Averages Z, which holds amplitude in Spectrongram2D, over an inclusive index range given
+      /// Averages Z, which holds amplitude in Spectrogram2D, over an inclusive index range given
       /// in either order. For example, indices 3 to 5 sum three values and divide by 3.
       /// </summary>
       public override double GetAverageValue(int startIndex, int endIndex)
       {
-         if (CurrentDisplayType == DisplayTypes.Spectrongram2D)
+         if (CurrentDisplayType == DisplayTypes.Spectrogram2D)
          {
             double result = 0;
             ViewerMath.SwapIfNecessary(ref startIndex, ref endIndex);
@@ -572,7 +572,7 @@ namespace ElsaFen.Viewer.Viewer.SignalContainers
                if (!current.Equals(0.0))
                {
                   ValueItemAdditional cursorVals = Getvalue(current, neighbours);
-                  cursorVals.CursorStyle = ViewerCursors.SubHarmonics;
+                  cursorVals.CursorStyle = ViewerCursors.Harmonic;
                   cursorVals.Name = string.Format(Strings.ViewerSubHarmonicsFormat, i - 1, i);
                   result.Add(cursorVals);
                }
@@ -581,13 +581,13 @@ namespace ElsaFen.Viewer.Viewer.SignalContainers
          ValueItemAdditional baseCursorVals = Getvalue(baseCursorValue, 0);
          baseCursorVals.Render = renderBase;
          baseCursorVals.RenderLine = false;
-         baseCursorVals.CursorStyle = ViewerCursors.BaseCursor;
+         baseCursorVals.CursorStyle = ViewerCursors.Base;
          baseCursorVals.Name = baseFrequencyName;
          result.Add(baseCursorVals);
          ValueItemAdditional cursorVals1 = Getvalue(measureCursorValue, 0);
          cursorVals1.Render = renderBase;
          cursorVals1.RenderLine = false;
-         cursorVals1.CursorStyle = ViewerCursors.MeasureCursor;
+         cursorVals1.CursorStyle = ViewerCursors.Measure;
          cursorVals1.Name = Strings.ViewerMeasureCursor;
          baseCursorVals.AdditionalValues.Add(cursorVals1);
 
@@ -602,7 +602,7 @@ namespace ElsaFen.Viewer.Viewer.SignalContainers
             }
 
             ValueItemAdditional additionalHarmonics = Getvalue(current, neighbours);
-            additionalHarmonics.CursorStyle = ViewerCursors.SubHarmonics;
+            additionalHarmonics.CursorStyle = ViewerCursors.Harmonic;
             additionalHarmonics.Name = string.Format(Strings.ViewerHarmonicFormat, i);
             result.Add(additionalHarmonics);
          }
@@ -613,7 +613,7 @@ namespace ElsaFen.Viewer.Viewer.SignalContainers
       {
          if (CoordinateSystem != null)
          {
-            return CurrentDisplayType == DisplayTypes.Spectrongram2D
+            return CurrentDisplayType == DisplayTypes.Spectrogram2D
                        ? CoordinateSystem.XAxis.ScaleValueStringWithUnit(cursor.X) + GetOrderString(cursor.X) + "\n" + CoordinateSystem.ZAxis.ScaleValueStringWithUnit(cursor.Z)
                        : CoordinateSystem.XAxis.ScaleValueStringWithUnit(cursor.X) + GetOrderString(cursor.X) + "\n" + CoordinateSystem.YAxis.ScaleValueStringWithUnit(cursor.Y);
          }
@@ -621,11 +621,11 @@ namespace ElsaFen.Viewer.Viewer.SignalContainers
       }
       public override string CreateDeltaInfoNames()
       {
-         return CurrentDisplayType == DisplayTypes.Spectrongram2D ? Strings.ViewerDeltaX + "\n" + Strings.ViewerDeltaZ : base.CreateDeltaInfoNames();
+         return CurrentDisplayType == DisplayTypes.Spectrogram2D ? Strings.ViewerDeltaX + "\n" + Strings.ViewerDeltaZ : base.CreateDeltaInfoNames();
       }
       /// <summary>
       /// Builds a flat strip in which each line becomes a vertical edge from Y 0 to 1, coloured by
-      /// texture coordinate from amplitude. The view is then marked as Spectrongram2D.
+      /// texture coordinate from amplitude. The view is then marked as Spectrogram2D.
       /// </summary>
       public void PrepareVerticesSingleSpectogram2D(Logarithm logarithm, Tripel normalizeForTexture, Tripel minimum)
       {
@@ -638,12 +638,12 @@ namespace ElsaFen.Viewer.Viewer.SignalContainers
          }
          TexturedPrimitive primitive = new TexturedPrimitive(PrimitiveTopology.TriangleStrip, DX.Instance.CreateVertexBuffer(data), 0, data.Count);
          Primitives.Add(primitive);
-         CurrentDisplayType = DisplayTypes.Spectrongram2D;
+         CurrentDisplayType = DisplayTypes.Spectrogram2D;
       }
       public override void GetMinMaxValues(Tripel baseCursor, Tripel measureCursor, out string minimum, out string maximum)
       {
          GetMinMaxInRange(baseCursor, measureCursor, out Tripel minimumInRange, out Tripel maximumInRange);
-         if (CurrentDisplayType == DisplayTypes.Spectrongram2D)
+         if (CurrentDisplayType == DisplayTypes.Spectrogram2D)
          {
             minimum = CoordinateSystem.ZAxis.ScaleValueStringWithUnit(minimumInRange.Z);
             maximum = CoordinateSystem.ZAxis.ScaleValueStringWithUnit(maximumInRange.Z);
@@ -656,11 +656,11 @@ namespace ElsaFen.Viewer.Viewer.SignalContainers
       }
       public override void GetDeltaValues(Tripel baseCursor, Tripel measureCursor, out string deltaX, out string deltaY)
       {
-         // Delta is taken as an absolute value per axis. In Spectrongram2D the amplitude delta is
+         // Delta is taken as an absolute value per axis. In Spectrogram2D the amplitude delta is
          // read from Z.
          var delta = Tripel.Abs(baseCursor - measureCursor);
          deltaX = CoordinateSystem.XAxis.ScaleValueStringWithUnit(delta.X) + GetOrderString(delta.X);
-         deltaY = CurrentDisplayType == DisplayTypes.Spectrongram2D ? CoordinateSystem.ZAxis.ScaleValueStringWithUnit(delta.Z) : CoordinateSystem.YAxis.ScaleValueStringWithUnit(delta.Y);
+         deltaY = CurrentDisplayType == DisplayTypes.Spectrogram2D ? CoordinateSystem.ZAxis.ScaleValueStringWithUnit(delta.Z) : CoordinateSystem.YAxis.ScaleValueStringWithUnit(delta.Y);
 
       }
       /// <summary>
@@ -712,7 +712,7 @@ namespace ElsaFen.Viewer.Viewer.SignalContainers
          }
       }
       /// <summary>
-      /// Old primitives are released first. The Spectrongram2D and Surface3D views only record the
+      /// Old primitives are released first. The Spectrogram2D and Spectrogram3D views only record the
       /// display type here, because their vertices are built by the dedicated methods that need the
       /// neighbouring spectrum.
       /// </summary>
@@ -722,18 +722,12 @@ namespace ElsaFen.Viewer.Viewer.SignalContainers
          CurrentDisplayType = displayType;
          switch (displayType)
          {
-            case DisplayTypes.DefaultView:
-            case DisplayTypes.SolidSpectrum2D:
-            case DisplayTypes.Surface2D:
-            case DisplayTypes.SolidSpectrum3D:
-               PrepareVerticesDefault(displayType, logarithm, globalMinimum);
-               break;
-            case DisplayTypes.Waterfall3D:
+            case DisplayTypes.Waterfall:
                PrepareVerticesWaterfall(logarithm);
                break;
-            case DisplayTypes.Spectrongram2D:
+            case DisplayTypes.Spectrogram2D:
                break;
-            case DisplayTypes.Surface3D:
+            case DisplayTypes.Spectrogram3D:
                break;
             default:
                PrepareVerticesDefault(displayType, logarithm, globalMinimum);
@@ -742,7 +736,7 @@ namespace ElsaFen.Viewer.Viewer.SignalContainers
       }
       public void PrepareVerticesSpectogram2D()
       {
-         CurrentDisplayType = DisplayTypes.Spectrongram2D;
+         CurrentDisplayType = DisplayTypes.Spectrogram2D;
       }
       public override void Render(bool grayScale)
       {
@@ -838,7 +832,7 @@ namespace ElsaFen.Viewer.Viewer.SignalContainers
       {
          Logarithmic = logarithm;
          List<OwnStructs.PositionTextured> vertices = new List<OwnStructs.PositionTextured>();
-         CurrentDisplayType = DisplayTypes.Surface3D;
+         CurrentDisplayType = DisplayTypes.Spectrogram3D;
          Tripel normalizeFactors = GetNormalizeFactors(logarithm);
          for (int i = 0; i < Count; i++)
          {
@@ -895,7 +889,7 @@ namespace ElsaFen.Viewer.Viewer.SignalContainers
       internal void PrepareVerticesSpectogram3D(Spectrum nextSpectrum, Logarithm logarithm, Tripel normalizeTexture, Tripel minimum)
       {
          Logarithmic = logarithm;
-         CurrentDisplayType = DisplayTypes.Surface3D;
+         CurrentDisplayType = DisplayTypes.Spectrogram3D;
          Tripel normalizeFactors = GetNormalizeFactors(logarithm);
          Tripel nextNormalizeFactors = new Tripel(MinX, MinY, MinZ);
 
@@ -957,24 +951,24 @@ namespace ElsaFen.Viewer.Viewer.SignalContainers
       }
 
       /// <summary>
-      /// The result is placed on Z for Spectrongram2D and on Y otherwise, with the unused axes set
+      /// The result is placed on Z for Spectrogram2D and on Y otherwise, with the unused axes set
       /// to NaN.
       /// </summary>
       protected override void CalculateAverage(Tripel start, Tripel end, ValuesList result)
       {
-         if (CurrentDisplayType == DisplayTypes.Spectrongram2D)
+         if (CurrentDisplayType == DisplayTypes.Spectrogram2D)
          {
             Tripel meanValue = new Tripel(double.NaN, double.NaN, GetAverageValue(start.X, end.X));
             ValueItemAdditional meanItem = new ValueItemAdditional
             {
                Value = meanValue,
                Render = false,
-               CursorStyle = ViewerCursors.MeasureCursor,
+               CursorStyle = ViewerCursors.Measure,
                Name = Strings.ViewerAverageValue
             };
             result.Add(meanItem);
             Tripel rmsValue = new Tripel(double.NaN, double.NaN, GetRmsValue(start.X, end.X, false));
-            ValueItemAdditional rmsItem = new ValueItemAdditional { Value = rmsValue, Render = false, CursorStyle = ViewerCursors.MeasureCursor, Name = Strings.ViewerRms };
+            ValueItemAdditional rmsItem = new ValueItemAdditional { Value = rmsValue, Render = false, CursorStyle = ViewerCursors.Measure, Name = Strings.ViewerRms };
             result.Add(rmsItem);
          }
          else
@@ -984,12 +978,12 @@ namespace ElsaFen.Viewer.Viewer.SignalContainers
             {
                Value = meanValue,
                Render = false,
-               CursorStyle = ViewerCursors.MeasureCursor,
+               CursorStyle = ViewerCursors.Measure,
                Name = Strings.ViewerAverageValue
             };
             result.Add(meanItem);
             Tripel rmsValue = new Tripel(double.NaN, GetRmsValue(start.X, end.X, false), double.NaN);
-            ValueItemAdditional rmsItem = new ValueItemAdditional { Value = rmsValue, Render = false, CursorStyle = ViewerCursors.MeasureCursor, Name = Strings.ViewerRms };
+            ValueItemAdditional rmsItem = new ValueItemAdditional { Value = rmsValue, Render = false, CursorStyle = ViewerCursors.Measure, Name = Strings.ViewerRms };
             result.Add(rmsItem);
          }
       }
@@ -1010,7 +1004,7 @@ namespace ElsaFen.Viewer.Viewer.SignalContainers
          baseCursorVals.Render = true;
 
          baseCursorVals.RenderLine = true;
-         baseCursorVals.CursorStyle = ViewerCursors.BaseFrequency;
+         baseCursorVals.CursorStyle = ViewerCursors.Harmonic;
          baseCursorVals.Name = Strings.ViewerBaseFrequency;
          result.Add(baseCursorVals);
 
@@ -1023,7 +1017,7 @@ namespace ElsaFen.Viewer.Viewer.SignalContainers
             }
 
             ValueItemAdditional additionalHarmonics = Getvalue(current, neighbours);
-            additionalHarmonics.CursorStyle = ViewerCursors.BaseFrequency;
+            additionalHarmonics.CursorStyle = ViewerCursors.Harmonic;
             additionalHarmonics.Name = string.Format(Strings.ViewerHarmonicFormat, i);
             result.Add(additionalHarmonics);
          }

@@ -37,7 +37,7 @@ namespace ElsaFen.Viewer.Viewer.SignalContainers
             get { return Options.Options.Instance.StartupOptions.SpectrumDisplayType; }
         }
 
-        public override SignalDescription DescriptionResourceName => SignalDescription.Spectrum;
+        public override SignalDescription DescriptionResourceName => SignalDescription.ViewerSpectrums;
 
         public override CursorFunction AllowedCursorFunctions => AllowedCursorFunctionsConst;
 
@@ -94,7 +94,6 @@ namespace ElsaFen.Viewer.Viewer.SignalContainers
             var allowed = true;
             switch (type)
             {
-                case DisplayTypes.Cepstrum:
                 case DisplayTypes.Waterfall:
                 case DisplayTypes.Spectrogram2D:
                 case DisplayTypes.Spectrogram3D:
@@ -337,7 +336,7 @@ namespace ElsaFen.Viewer.Viewer.SignalContainers
         {
             // Points is set during preparation and switched to Spectrogram2D at the end, so the
             // vertices are not built with logarithmic normalisation.
-            SetCurrentDisplayType(DisplayTypes.Points);
+            SetCurrentDisplayType(DisplayTypes.None);
             CleanUpPrimitives();
             ResetToOriginalValues();
             SortByTimeStamp();

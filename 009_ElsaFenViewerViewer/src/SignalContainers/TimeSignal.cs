@@ -44,7 +44,7 @@ namespace ElsaFen.Viewer.Viewer.SignalContainers
         {
             get
             {
-                if (SignalType == SignalType.TimeSynchronous)
+                if (SignalType == SignalType.RawTimesignal)
                 {
                     return ImageResourceHelper.GetViewerTsRawSmallResourceBitmap();
                 }
@@ -285,7 +285,7 @@ namespace ElsaFen.Viewer.Viewer.SignalContainers
                 ConfigurationAndJobName = ConfigurationAndJobName,
                 OriginalTurningFrequency = OriginalTurningFrequency,
                 CurrentTurningFrequency = CurrentTurningFrequency,
-                SignalType = SignalType.TimeSynchronousEnvelope,
+                SignalType = SignalType.DemodulatedTimesignal,
                 HighPassFrequency = highpassFrequency,
                 Guid = Guid + "_demod" + highpassFrequency,
                 OriginalSignalType = OriginalSignalType
@@ -456,22 +456,22 @@ namespace ElsaFen.Viewer.Viewer.SignalContainers
             spectrum.WindowType = windowType;
             switch (SignalType)
             {
-                case SignalType.TimeSynchronous:
-                    spectrum.SignalType = SignalType.Spectrum;
+                case SignalType.RawTimesignal:
+                    spectrum.SignalType = SignalType.ViewerRawSpectrum;
                     break;
-                case SignalType.TimeSynchronousEnvelope:
-                    spectrum.SignalType = SignalType.SpectrumEnvelopeCurve;
+                case SignalType.DemodulatedTimesignal:
+                    spectrum.SignalType = SignalType.DemodSpectrum;
                     break;
-                case SignalType.TimeSynchronousOrderRaw:
+                case SignalType.OrderTimesignal:
                     spectrum.SignalType = SignalType.OrderSpectrum;
                     spectrum.UnitX = DefaultUnits.OrderSpectrumX;
                     break;
-                case SignalType.TimeSynchronousOrderEnv:
-                    spectrum.SignalType = SignalType.OrderSpectrumEnvelope;
+                case SignalType.OrderDemodulatedTimesignal:
+                    spectrum.SignalType = SignalType.OrderDemodulatedSpectrum;
                     spectrum.UnitX = DefaultUnits.OrderSpectrumX;
                     break;
                 default:
-                    spectrum.SignalType = SignalType.Spectrum;
+                    spectrum.SignalType = SignalType.ViewerRawSpectrum;
                     break;
             }
             
@@ -500,13 +500,13 @@ namespace ElsaFen.Viewer.Viewer.SignalContainers
             // Only the two plain time signal types are mapped here; any other type keeps the
             // SignalType copied by CreateSpectrum, and order signals also keep the frequency X
             // unit.
-            if (SignalType == SignalType.TimeSynchronous)
+            if (SignalType == SignalType.RawTimesignal)
             {
-                spectrum.SignalType = SignalType.Spectrum;
+                spectrum.SignalType = SignalType.ViewerRawSpectrum;
             }
-            else if (SignalType == SignalType.TimeSynchronousEnvelope)
+            else if (SignalType == SignalType.DemodulatedTimesignal)
             {
-                spectrum.SignalType = SignalType.SpectrumEnvelopeCurve;
+                spectrum.SignalType = SignalType.DemodSpectrum;
             }
 
             var x = new List<double>();
@@ -574,13 +574,13 @@ namespace ElsaFen.Viewer.Viewer.SignalContainers
                 spectrum.MeasureTime = MeasureTime.AddSeconds(start * Delta);
                 spectrum.HighPassFrequency = HighPassFrequency;
 
-                if (SignalType == SignalType.TimeSynchronous)
+                if (SignalType == SignalType.RawTimesignal)
                 {
-                    spectrum.SignalType = SignalType.Spectrum;
+                    spectrum.SignalType = SignalType.ViewerRawSpectrum;
                 }
-                else if (SignalType == SignalType.TimeSynchronousEnvelope)
+                else if (SignalType == SignalType.DemodulatedTimesignal)
                 {
-                    spectrum.SignalType = SignalType.SpectrumEnvelopeCurve;
+                    spectrum.SignalType = SignalType.DemodSpectrum;
                 }
                 list.Add(spectrum);
 

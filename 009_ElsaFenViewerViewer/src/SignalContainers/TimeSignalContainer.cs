@@ -16,19 +16,20 @@ namespace ElsaFen.Viewer.Viewer.SignalContainers
         /// <summary>
         ///     Default display type
         /// </summary>
-        private const DisplayTypes TimeSignalContainerDefaultDisplayType = DisplayTypes.Waveform;
+        private const DisplayTypes TimeSignalContainerDefaultDisplayType = DisplayTypes.Stack;
 
         /// <summary>
         ///     Allowed cursor functions
         /// </summary>
         private const CursorFunction AllowedCursorFunctionsConst =
-            CursorFunction.AutoCursor | CursorFunction.TwoAreaCursors | CursorFunction.CursorPositions;
+            CursorFunction.Basic | CursorFunction.Harmonics | CursorFunction.Speed | CursorFunction.MoreOptions;
 
         /// <summary>
         ///     Allowed display types flags
         /// </summary>
-        private const DisplayTypes AllowedDisplayTypesConst = DisplayTypes.Waveform | DisplayTypes.FlatMap |
-                                                              DisplayTypes.Scalar | DisplayTypes.ScreenShot;
+        private const DisplayTypes AllowedDisplayTypesConst = DisplayTypes.Overlap | DisplayTypes.MultipleYAxes |
+                                                              DisplayTypes.Stack | DisplayTypes.Matrix |
+                                                              DisplayTypes.SmartMatrix | DisplayTypes.Orbit;
 
         #endregion
 
@@ -47,7 +48,7 @@ namespace ElsaFen.Viewer.Viewer.SignalContainers
         #endregion
 
         /// <summary>
-        /// True as soon as one signal has SignalType.Raw. An empty container gives false.
+        /// True as soon as one signal has SignalType.RawTimesignal. An empty container gives false.
         /// </summary>
         public bool HasRawData
         {
@@ -56,7 +57,7 @@ namespace ElsaFen.Viewer.Viewer.SignalContainers
                 var result = false;
                 foreach (var signal in SignalList)
                 {
-                    result |= signal.SignalType == SignalType.Raw;
+                    result |= signal.SignalType == SignalType.RawTimesignal;
                     // Stops at the first raw signal, because the result can no longer turn false.
                     if (result)
                     {
@@ -74,7 +75,7 @@ namespace ElsaFen.Viewer.Viewer.SignalContainers
         ///     Gets the large icon for this signal container.
         /// </summary>
         /// <value>The large icon.</value>
-        public override LargeIcons LargeIcon => LargeIcons.Waveform;
+        public override LargeIcons LargeIcon => LargeIcons.Timesignal;
 
         /// <summary>
         ///     Gets the allowed display types.
@@ -93,7 +94,7 @@ namespace ElsaFen.Viewer.Viewer.SignalContainers
         ///     Gets the name of the description resource.
         /// </summary>
         /// <value>The name of the description resource.</value>
-        public override SignalDescription DescriptionResourceName => SignalDescription.TimeSignal;
+        public override SignalDescription DescriptionResourceName => SignalDescription.ViewerTimeSignals;
 
         /// <summary>
         ///     Gets the allowed cursor functions.

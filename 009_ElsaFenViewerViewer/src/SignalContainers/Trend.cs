@@ -327,7 +327,7 @@ namespace ElsaFen.Viewer.Viewer.SignalContainers
             this.UnitZ = UnitConverter.Instance.GetUnitByGuid(new Guid("F28456BF-BE45-4BC4-AD64-86737622FF26"));
             this.ConfigurationAndJobName = "Trend test configuration";
             this.CharacValueName = "Test Charac value";
-            this.AlarmStatus = AlarmStatus.Pre;
+            this.AlarmStatus = AlarmStatus.PreAlarm;
             this.AlarmsVisible = true;
         }
 
@@ -354,7 +354,7 @@ namespace ElsaFen.Viewer.Viewer.SignalContainers
             this.UnitZ = UnitConverter.Instance.GetUnitByGuid(new Guid("F28456BF-BE45-4BC4-AD64-86737622FF26"));
             this.ConfigurationAndJobName = "Trend test configuration";
             this.CharacValueName = "Test Charac value";
-            this.AlarmStatus = AlarmStatus.Pre;
+            this.AlarmStatus = AlarmStatus.PreAlarm;
             this.AlarmsVisible = true;
         }
 
@@ -510,7 +510,7 @@ namespace ElsaFen.Viewer.Viewer.SignalContainers
                             }
                             else
                             {
-                                DX.Instance.CursorRenderer.RenderCursor(ViewerCursors.GrabCursor, CoordinateSystem.GetCursorScaleVector() * 0.75f, position, Matrix.Identity);
+                                DX.Instance.CursorRenderer.RenderCursor(ViewerCursors.TimeSignalMarker, CoordinateSystem.GetCursorScaleVector() * 0.75f, position, Matrix.Identity);
                             }
                         }
                     }
@@ -518,7 +518,7 @@ namespace ElsaFen.Viewer.Viewer.SignalContainers
 
                 if (highlightPosition != null)
                 {
-                    DX.Instance.CursorRenderer.RenderCursor(ViewerCursors.GrabCursor, CoordinateSystem.GetCursorScaleVector() * 1.25f, (Vector3)highlightPosition, Matrix.Identity);
+                    DX.Instance.CursorRenderer.RenderCursor(ViewerCursors.TimeSignalMarker, CoordinateSystem.GetCursorScaleVector() * 1.25f, (Vector3)highlightPosition, Matrix.Identity);
                 }
 
                 DX.Instance.CursorRenderer.EndBatch();

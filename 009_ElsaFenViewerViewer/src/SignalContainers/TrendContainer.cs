@@ -13,7 +13,7 @@ namespace ElsaFen.Viewer.Viewer.SignalContainers
         /// <summary>
         ///     Allowed DragMode flags
         /// </summary>
-        private const DragMode AllowedDragModeFlags = DragMode.Horizontal | DragMode.Vertical | DragMode.ZoomArea;
+        private const DragMode AllowedDragModeFlags = DragMode.Free | DragMode.NearestSample | DragMode.NearestPeak;
 
         #endregion
 
@@ -26,7 +26,7 @@ namespace ElsaFen.Viewer.Viewer.SignalContainers
         {
             // Line is the starting value for this container. It is separate from
             // DefaultDisplayType, which comes from the startup options.
-            DefaultDisplay = TrendDisplay.Line;
+            DefaultDisplay = TrendDisplay.Complete;
         }
 
         #endregion
@@ -49,7 +49,7 @@ namespace ElsaFen.Viewer.Viewer.SignalContainers
         ///     Gets the allowed display types.
         /// </summary>
         /// <value>The allowed display types.</value>
-        public override DisplayTypes AllowedDisplayTypes => DisplayTypes.Trend;
+        public override DisplayTypes AllowedDisplayTypes => DisplayTypes.Overlap | DisplayTypes.MultipleYAxes | DisplayTypes.Stack | DisplayTypes.Matrix | DisplayTypes.SmartMatrix;
 
         /// <summary>
         ///     Gets the default display type.
@@ -67,13 +67,13 @@ namespace ElsaFen.Viewer.Viewer.SignalContainers
         ///     Gets the name of the description resource.
         /// </summary>
         /// <value>The name of the description resource.</value>
-        public override SignalDescription DescriptionResourceName => SignalDescription.Trend;
+        public override SignalDescription DescriptionResourceName => SignalDescription.ViewerTrends;
 
         /// <summary>
         ///     Gets the allowed cursor functions.
         /// </summary>
         /// <value>The allowed cursor functions.</value>
-        public override CursorFunction AllowedCursorFunctions => CursorFunction.CursorPositions;
+        public override CursorFunction AllowedCursorFunctions => CursorFunction.Basic;
 
         /// <summary>
         ///     Gets the trend with the specified index.

@@ -86,7 +86,7 @@ namespace ElsaFen.Viewer.Viewer.UILists
         {
             // Vertical cells stack top to bottom, so they dock Top; every other panel type docks
             // Left and sits side by side.
-            var resizePanel = new ResizePanel() { Dock = (panelType == PanelType.Vertical) ? DockStyle.Top : DockStyle.Left };
+            var resizePanel = new ResizePanel() { Dock = (panelType == PanelType.Column) ? DockStyle.Top : DockStyle.Left };
 
             parent.Controls.Add(resizePanel);
             // Windows Forms docks children in reverse z-order, so index 0 is docked last and the

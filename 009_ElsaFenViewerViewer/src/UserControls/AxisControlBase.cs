@@ -227,7 +227,7 @@ namespace ElsaFen.Viewer.Viewer.UserControls
 
         // A unit change can alter the unit type, so the list and the editor mode are rebuilt
         // before the values are rescaled.
-        case AxisChange.Unit:
+        case AxisChange.CurrentUnit:
           FillUnitsList(axis.OriginalUnit, axis.CurrentUnit);
           SetMode(axis.OriginalUnit);
           doubleInputBoxBoundMin.Value = axis.ScaleValue(axis.NormalizedMinimum);
@@ -456,7 +456,7 @@ namespace ElsaFen.Viewer.Viewer.UserControls
     /// </summary>
     void ToolStripMenuItemResetClick(object sender, EventArgs e)
     {
-      PerformAxisAction?.Invoke(this, new EventArgs<AxisAction>(AxisAction.Reset));
+      PerformAxisAction?.Invoke(this, new EventArgs<AxisAction>(AxisAction.ResetBounds));
     }
 
     void ToolStripMenuItemNormalizeClick(object sender, EventArgs e)
@@ -556,7 +556,7 @@ namespace ElsaFen.Viewer.Viewer.UserControls
       controlContainerMain.Controls.Add(controlContainerAxisScale);
       controlContainerMain.Controls.Add(controlContainerUnit);
       controlContainerMain.Location = new Point(0, 0);
-      controlContainerMain.Mode = ContainerMode.Header;
+      controlContainerMain.Mode = ContainerMode.Heavy;
       controlContainerMain.Name = "controlContainerMain";
       controlContainerMain.Size = new Size(595, 120);
       controlContainerMain.TabIndex = 50;
@@ -570,7 +570,7 @@ namespace ElsaFen.Viewer.Viewer.UserControls
       controlContainerZoom.Controls.Add(doubleInputBoxZoomMax);
       controlContainerZoom.Controls.Add(dropDownButtonZoom);
       controlContainerZoom.Location = new Point(195, 70);
-      controlContainerZoom.Mode = ContainerMode.Normal;
+      controlContainerZoom.Mode = ContainerMode.Light;
       controlContainerZoom.Name = "controlContainerZoom";
       controlContainerZoom.Size = new Size(400, 50);
       controlContainerZoom.TabIndex = 51;
@@ -650,7 +650,7 @@ namespace ElsaFen.Viewer.Viewer.UserControls
       controlContainerAxisBounds.Controls.Add(labelMin);
       controlContainerAxisBounds.Controls.Add(dropDownButtonBounds);
       controlContainerAxisBounds.Location = new Point(195, 20);
-      controlContainerAxisBounds.Mode = ContainerMode.Normal;
+      controlContainerAxisBounds.Mode = ContainerMode.Light;
       controlContainerAxisBounds.Name = "controlContainerAxisBounds";
       controlContainerAxisBounds.Size = new Size(400, 50);
       controlContainerAxisBounds.TabIndex = 51;
@@ -728,7 +728,7 @@ namespace ElsaFen.Viewer.Viewer.UserControls
       controlContainerAxisScale.Controls.Add(numericUpDownDecimals);
       controlContainerAxisScale.Controls.Add(checkBoxLog);
       controlContainerAxisScale.Location = new Point(10, 70);
-      controlContainerAxisScale.Mode = ContainerMode.Normal;
+      controlContainerAxisScale.Mode = ContainerMode.Light;
       controlContainerAxisScale.Name = "controlContainerAxisScale";
       controlContainerAxisScale.Size = new Size(175, 50);
       controlContainerAxisScale.TabIndex = 51;
@@ -765,7 +765,7 @@ namespace ElsaFen.Viewer.Viewer.UserControls
       controlContainerUnit.Controls.Add(groupedComboboxUnit);
       controlContainerUnit.Controls.Add(checkBoxAutoScale);
       controlContainerUnit.Location = new Point(10, 20);
-      controlContainerUnit.Mode = ContainerMode.Normal;
+      controlContainerUnit.Mode = ContainerMode.Light;
       controlContainerUnit.Name = "controlContainerUnit";
       controlContainerUnit.Size = new Size(175, 50);
       controlContainerUnit.TabIndex = 49;

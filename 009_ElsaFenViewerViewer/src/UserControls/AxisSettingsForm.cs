@@ -555,7 +555,7 @@ namespace ElsaFen.Viewer.Viewer.UserControls
 			// 
 			_axisControlY.AutoSize = true;
 			_axisControlY.AutoSizeMode = AutoSizeMode.GrowAndShrink;
-			_axisControlY.AxisType = AxisType.Y;
+			_axisControlY.AxisType = AxisType.Vertical;
 			_axisControlY.Dock = DockStyle.Top;
 			_axisControlY.EnableCallbacks = false;
 			_axisControlY.Location = new System.Drawing.Point(10, 163);
@@ -589,7 +589,7 @@ namespace ElsaFen.Viewer.Viewer.UserControls
 			// 
 			_axisControlZ.AutoSize = true;
 			_axisControlZ.AutoSizeMode = AutoSizeMode.GrowAndShrink;
-			_axisControlZ.AxisType = AxisType.Z;
+			_axisControlZ.AxisType = AxisType.Depth;
 			_axisControlZ.Dock = DockStyle.Top;
 			_axisControlZ.EnableCallbacks = false;
 			_axisControlZ.Location = new System.Drawing.Point(10, 286);
@@ -603,7 +603,7 @@ namespace ElsaFen.Viewer.Viewer.UserControls
 			// 
 			_axisControlX.AutoSize = true;
 			_axisControlX.AutoSizeMode = AutoSizeMode.GrowAndShrink;
-			_axisControlX.AxisType = AxisType.X;
+			_axisControlX.AxisType = AxisType.Horizontal;
 			_axisControlX.Dock = DockStyle.Top;
 			_axisControlX.EnableCallbacks = false;
 			_axisControlX.Location = new System.Drawing.Point(10, 40);

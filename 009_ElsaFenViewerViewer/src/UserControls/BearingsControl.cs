@@ -57,7 +57,7 @@ namespace ElsaFen.Viewer.Viewer.UserControls {
             // 
             // controlContainer
             // 
-            this.controlContainer.DisplayMode = ElsaFen.LibInternal.Basics.Enumerations.ContainerMode.Bearing;
+            this.controlContainer.DisplayMode = ElsaFen.LibInternal.Basics.Enumerations.ContainerMode.Light;
             this.controlContainer.Dock = System.Windows.Forms.DockStyle.Fill;
             this.controlContainer.HeaderHeight = 15;
             this.controlContainer.HeaderImage = null;

@@ -323,7 +323,7 @@ namespace ElsaFen.Viewer.Viewer.UserControls
          doubleInputBoxDistance.DecimalPlaces = 3;
          doubleInputBoxDistance.Location = new System.Drawing.Point(260, 110);
          doubleInputBoxDistance.Margin = new System.Windows.Forms.Padding(0);
-         doubleInputBoxDistance.Mode = DoubleInputBoxMode.Default;
+         doubleInputBoxDistance.Mode = DoubleInputBoxMode.Double;
          doubleInputBoxDistance.Name = "doubleInputBoxDistance";
          doubleInputBoxDistance.ReadOnly = false;
          doubleInputBoxDistance.Size = new System.Drawing.Size(80, 21);
@@ -341,7 +341,7 @@ namespace ElsaFen.Viewer.Viewer.UserControls
          doubleInputBoxVerticalAngle.DecimalPlaces = 3;
          doubleInputBoxVerticalAngle.Location = new System.Drawing.Point(260, 65);
          doubleInputBoxVerticalAngle.Margin = new System.Windows.Forms.Padding(0);
-         doubleInputBoxVerticalAngle.Mode = DoubleInputBoxMode.Default;
+         doubleInputBoxVerticalAngle.Mode = DoubleInputBoxMode.Double;
          doubleInputBoxVerticalAngle.Name = "doubleInputBoxVerticalAngle";
          doubleInputBoxVerticalAngle.ReadOnly = false;
          doubleInputBoxVerticalAngle.Size = new System.Drawing.Size(80, 21);
@@ -359,7 +359,7 @@ namespace ElsaFen.Viewer.Viewer.UserControls
          doubleInputBoxHorizontalAngle.DecimalPlaces = 3;
          doubleInputBoxHorizontalAngle.Location = new System.Drawing.Point(260, 20);
          doubleInputBoxHorizontalAngle.Margin = new System.Windows.Forms.Padding(0);
-         doubleInputBoxHorizontalAngle.Mode = DoubleInputBoxMode.Default;
+         doubleInputBoxHorizontalAngle.Mode = DoubleInputBoxMode.Double;
          doubleInputBoxHorizontalAngle.Name = "doubleInputBoxHorizontalAngle";
          doubleInputBoxHorizontalAngle.ReadOnly = false;
          doubleInputBoxHorizontalAngle.Size = new System.Drawing.Size(80, 21);

@@ -471,7 +471,7 @@ namespace ElsaFen.Viewer.Viewer.UserControls {
                     this.doubleInputBox.Mode = comment.Signal.CoordinateSystem.
                         XAxis.CurrentUnit.IsDateTime()
                                                    ? DoubleInputBoxMode.DateTime
-                                                   : DoubleInputBoxMode.Numeric;
+                                                   : DoubleInputBoxMode.Double;
 
                     this.labelXValue.Text =
                         string.Format("X [{0}]:",
@@ -611,7 +611,7 @@ namespace ElsaFen.Viewer.Viewer.UserControls {
             this.doubleInputBox.DecimalPlaces = 3;
             this.doubleInputBox.Location = new System.Drawing.Point(0, 15);
             this.doubleInputBox.Margin = new System.Windows.Forms.Padding(0);
-            this.doubleInputBox.Mode = ElsaFen.LibInternal.Basics.Enumerations.Viewer.DoubleInputBoxMode.Numeric;
+            this.doubleInputBox.Mode = ElsaFen.LibInternal.Basics.Enumerations.Viewer.DoubleInputBoxMode.Double;
             this.doubleInputBox.Name = "doubleInputBox";
             this.doubleInputBox.ReadOnly = false;
             this.doubleInputBox.Size = new System.Drawing.Size(120, 25);

@@ -570,7 +570,7 @@ namespace ElsaFen.Viewer.Viewer.UserControls
             this.controlContainerSignalSettings.HeaderImage = null;
             this.controlContainerSignalSettings.Location = new System.Drawing.Point(5, 7);
             this.controlContainerSignalSettings.Margin = new System.Windows.Forms.Padding(0);
-            this.controlContainerSignalSettings.Mode = ContainerMode.Normal;
+            this.controlContainerSignalSettings.Mode = ContainerMode.Light;
             this.controlContainerSignalSettings.Name = "controlContainerSignalSettings";
             this.controlContainerSignalSettings.Padding = new System.Windows.Forms.Padding(0);
             this.controlContainerSignalSettings.Retract = RetractMode.None;

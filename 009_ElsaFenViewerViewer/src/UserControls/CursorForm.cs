@@ -51,7 +51,7 @@ namespace ElsaFen.Viewer.Viewer.UserControls
         private CheckBox checkBoxLines;
         private ViewerGroupBox controlContainerSettings;
         private ViewerGroupBox controlContainerBasicOptions;
-        private TabControl tabControl;
+        private System.Windows.Forms.TabControl tabControl;
         private TabPage tabPageBasic;
         private TabPage tabPageHarmonics;
         private TabPage tabPageSidebands;
@@ -94,7 +94,7 @@ namespace ElsaFen.Viewer.Viewer.UserControls
 
                 // Orbit displays show the Z axis as the second value. Each cursor value is scaled
                 // by the axis it belongs to before it is shown.
-                if (currentSignal.CurrentDisplayType == DataDisplayType.Orbit)
+                if (currentSignal.CurrentDisplayType == DisplayTypes.Orbit)
                 {
                     SetZMode(true);
                     SetUnits(coordinateSystem.XAxis.CurrentUnit, coordinateSystem.ZAxis.CurrentUnit);
@@ -610,7 +610,7 @@ namespace ElsaFen.Viewer.Viewer.UserControls
         /// </summary>
         private void AssignCursorFunctionsToTabPages()
         {
-            tabPageBasic.Tag = CursorFunction.BasicAnalysis;
+            tabPageBasic.Tag = CursorFunction.Basic;
             tabPageHarmonics.Tag = CursorFunction.Harmonics;
             tabPageSidebands.Tag = CursorFunction.Sidebands;
             tabPageHarmonicsWithSidebands.Tag = CursorFunction.HarmonicsWithSidebands;
@@ -693,8 +693,8 @@ namespace ElsaFen.Viewer.Viewer.UserControls
         {
             // The images come from the shared DX renderer, which must already hold both cursor
             // images when the form is constructed.
-            cursorInfoControlBaseCursor.CursorImage = DX.Instance.CursorRenderer.Images[ViewerCursors.BaseCursor];
-            cursorInfoControlMeasureCursor.CursorImage = DX.Instance.CursorRenderer.Images[ViewerCursors.MeasureCursor];
+            cursorInfoControlBaseCursor.CursorImage = DX.Instance.CursorRenderer.Images[ViewerCursors.Base];
+            cursorInfoControlMeasureCursor.CursorImage = DX.Instance.CursorRenderer.Images[ViewerCursors.Measure];
 
             // Each options control loads its own images. This is called once, from the
             // constructor.
@@ -805,7 +805,7 @@ namespace ElsaFen.Viewer.Viewer.UserControls
             this.controlContainerFunctions.HeaderImage = null;
             this.controlContainerFunctions.Location = new Point(10, 125);
             this.controlContainerFunctions.Margin = new Padding(0);
-            this.controlContainerFunctions.Mode = ContainerMode.Header;
+            this.controlContainerFunctions.Mode = ContainerMode.Heavy;
             this.controlContainerFunctions.Name = "controlContainerFunctions";
             this.controlContainerFunctions.Padding = new Padding(0, 10, 0, 0);
             this.controlContainerFunctions.Retract = RetractMode.Vertical;
@@ -867,7 +867,7 @@ namespace ElsaFen.Viewer.Viewer.UserControls
             this.controlContainerBasicOptions.HeaderImage = null;
             this.controlContainerBasicOptions.Location = new Point(13, 3);
             this.controlContainerBasicOptions.Margin = new Padding(0);
-            this.controlContainerBasicOptions.Mode = ContainerMode.Normal;
+            this.controlContainerBasicOptions.Mode = ContainerMode.Light;
             this.controlContainerBasicOptions.Name = "controlContainerBasicOptions";
             this.controlContainerBasicOptions.Padding = new Padding(0, 0, 10, 10);
             this.controlContainerBasicOptions.Retract = RetractMode.None;
@@ -1141,7 +1141,7 @@ namespace ElsaFen.Viewer.Viewer.UserControls
             this.controlContainerSettings.HeaderImage = null;
             this.controlContainerSettings.Location = new Point(450, 40);
             this.controlContainerSettings.Margin = new Padding(0);
-            this.controlContainerSettings.Mode = ContainerMode.Header;
+            this.controlContainerSettings.Mode = ContainerMode.Heavy;
             this.controlContainerSettings.Name = "controlContainerSettings";
             this.controlContainerSettings.Padding = new Padding(0);
             this.controlContainerSettings.Retract = RetractMode.None;

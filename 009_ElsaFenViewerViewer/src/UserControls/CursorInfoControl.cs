@@ -80,7 +80,7 @@ namespace ElsaFen.Viewer.Viewer.UserControls
 				xUnit = value;
 				// A date-time unit switches the box to date display. Any other unit shows plain
 				// numbers.
-				doubleInputBoxX.Mode = xUnit.IsDateTime() ? DoubleInputBoxMode.DateTime : DoubleInputBoxMode.Numerical;
+				doubleInputBoxX.Mode = xUnit.IsDateTime() ? DoubleInputBoxMode.DateTime : DoubleInputBoxMode.Double;
 				// A null unit shows no unit text.
 				doubleInputBoxX.UnitString = xUnit?.LocalizedDisplayName() ?? string.Empty;
 			}
@@ -104,7 +104,7 @@ namespace ElsaFen.Viewer.Viewer.UserControls
 			set
 			{
 				yUnit = value;
-				doubleInputBoxY.Mode = yUnit.IsDateTime() ? DoubleInputBoxMode.DateTime : DoubleInputBoxMode.Numerical;
+				doubleInputBoxY.Mode = yUnit.IsDateTime() ? DoubleInputBoxMode.DateTime : DoubleInputBoxMode.Double;
 				doubleInputBoxY.UnitString = yUnit?.LocalizedDisplayName() ?? string.Empty;
 			}
 		}
@@ -216,7 +216,7 @@ namespace ElsaFen.Viewer.Viewer.UserControls
 			this.controlContainer.HeaderImage = null;
 			this.controlContainer.Location = new System.Drawing.Point(0, 0);
 			this.controlContainer.Margin = new System.Windows.Forms.Padding(0);
-			this.controlContainer.Mode = ElsaFen.LibInternal.Basics.Enumerations.ContainerMode.Lower;
+			this.controlContainer.Mode = ElsaFen.LibInternal.Basics.Enumerations.ContainerMode.Light;
 			this.controlContainer.Name = "controlContainer";
 			this.controlContainer.Padding = new System.Windows.Forms.Padding(0);
 			this.controlContainer.Retract = ElsaFen.LibInternal.Basics.Enumerations.Viewer.RetractMode.Undocked;
@@ -233,7 +233,7 @@ namespace ElsaFen.Viewer.Viewer.UserControls
 			this.doubleInputBoxY.DecimalPlaces = 3;
 			this.doubleInputBoxY.Location = new System.Drawing.Point(30, 50);
 			this.doubleInputBoxY.Margin = new System.Windows.Forms.Padding(0);
-			this.doubleInputBoxY.Mode = ElsaFen.LibInternal.Basics.Enumerations.Viewer.DoubleInputBoxMode.Numerical;
+			this.doubleInputBoxY.Mode = ElsaFen.LibInternal.Basics.Enumerations.Viewer.DoubleInputBoxMode.Double;
 			this.doubleInputBoxY.Name = "doubleInputBoxY";
 			this.doubleInputBoxY.ReadOnly = true;
 			this.doubleInputBoxY.Size = new System.Drawing.Size(135, 21);
@@ -249,7 +249,7 @@ namespace ElsaFen.Viewer.Viewer.UserControls
 			this.doubleInputBoxX.DecimalPlaces = 3;
 			this.doubleInputBoxX.Location = new System.Drawing.Point(30, 25);
 			this.doubleInputBoxX.Margin = new System.Windows.Forms.Padding(0);
-			this.doubleInputBoxX.Mode = ElsaFen.LibInternal.Basics.Enumerations.Viewer.DoubleInputBoxMode.Numerical;
+			this.doubleInputBoxX.Mode = ElsaFen.LibInternal.Basics.Enumerations.Viewer.DoubleInputBoxMode.Double;
 			this.doubleInputBoxX.Name = "doubleInputBoxX";
 			this.doubleInputBoxX.ReadOnly = false;
 			this.doubleInputBoxX.Size = new System.Drawing.Size(135, 21);

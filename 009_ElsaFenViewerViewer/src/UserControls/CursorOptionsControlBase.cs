@@ -73,15 +73,15 @@ namespace ElsaFen.Viewer.Viewer.UserControls
         {
             // Neighbours gets no image here, so it keeps the null set in InitializeComponent
             // unless an override assigns one.
-            spinEditorControlHarmonics.Image = DX.Instance.CursorRenderer.Images[ViewerCursors.Harmonics];
-            spinEditorControlSidebands.Image = DX.Instance.CursorRenderer.Images[ViewerCursors.Sidebands];
+            spinEditorControlHarmonics.Image = DX.Instance.CursorRenderer.Images[ViewerCursors.Harmonic];
+            spinEditorControlSidebands.Image = DX.Instance.CursorRenderer.Images[ViewerCursors.SideBand];
             // Sub-harmonics reuse the harmonics image; there is no separate cursor image for them
             // here.
-            spinEditorControlSubHarmonics.Image = DX.Instance.CursorRenderer.Images[ViewerCursors.Harmonics];
-            spinEditorControlTeethDrive.Image = DX.Instance.CursorRenderer.Images[ViewerCursors.GearTeeth];
+            spinEditorControlSubHarmonics.Image = DX.Instance.CursorRenderer.Images[ViewerCursors.Harmonic];
+            spinEditorControlTeethDrive.Image = DX.Instance.CursorRenderer.Images[ViewerCursors.GearMesh];
             // Drive and output teeth share the gear-teeth image and differ only by the order they
             // are stacked in.
-            spinEditorControlTeethOutput.Image = DX.Instance.CursorRenderer.Images[ViewerCursors.GearTeeth];
+            spinEditorControlTeethOutput.Image = DX.Instance.CursorRenderer.Images[ViewerCursors.GearMesh];
         }
 
         /// <summary>
@@ -178,7 +178,7 @@ namespace ElsaFen.Viewer.Viewer.UserControls
             this.controlContainer.HeaderImage = null;
             this.controlContainer.Location = new System.Drawing.Point(10, 0);
             this.controlContainer.Margin = new System.Windows.Forms.Padding(0);
-            this.controlContainer.Mode = ElsaFen.LibInternal.Basics.Enumerations.ContainerMode.Undefined;
+            this.controlContainer.Mode = ElsaFen.LibInternal.Basics.Enumerations.ContainerMode.Light;
             this.controlContainer.Name = "controlContainer";
             this.controlContainer.Padding = new System.Windows.Forms.Padding(0, 10, 0, 0);
             this.controlContainer.Retract = ElsaFen.LibInternal.Basics.Enumerations.Viewer.RetractMode.Undefined;

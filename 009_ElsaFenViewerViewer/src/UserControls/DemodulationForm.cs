@@ -6,6 +6,7 @@ using ElsaFen.Viewer.Viewer.Helper;
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
+using ElsaFen.Viewer.Viewer.Interfaces;
 
 namespace ElsaFen.Viewer.Viewer.UserControls
 {

@@ -494,7 +494,7 @@ namespace ElsaFen.Viewer.Viewer.UserControls
             // 
             // innerPanel
             // 
-            this.innerPanel.DisplayMode = ElsaFen.LibInternal.Basics.Enumerations.ContainerMode.LightBorder;
+            this.innerPanel.DisplayMode = ElsaFen.LibInternal.Basics.Enumerations.ContainerMode.Light;
             this.innerPanel.HeaderHeight = 20;
             this.innerPanel.HeaderImage = null;
             // 
@@ -688,7 +688,7 @@ namespace ElsaFen.Viewer.Viewer.UserControls
             // 
             // headerContainer
             // 
-            this.headerContainer.DisplayMode = ElsaFen.LibInternal.Basics.Enumerations.ContainerMode.LightBorder;
+            this.headerContainer.DisplayMode = ElsaFen.LibInternal.Basics.Enumerations.ContainerMode.Light;
             this.headerContainer.HeaderHeight = 20;
             this.headerContainer.HeaderImage = null;
             // 

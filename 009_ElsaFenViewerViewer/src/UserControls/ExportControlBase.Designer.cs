@@ -83,7 +83,7 @@ namespace ElsaFen.Viewer.Viewer.UserControls {
 			controlContainerFile.HeaderImage = null;
 			controlContainerFile.Location = new System.Drawing.Point(5, 5);
 			controlContainerFile.Margin = new Padding(0);
-			controlContainerFile.Mode = ElsaFen.LibInternal.Basics.Enumerations.ContainerMode.Normal;
+			controlContainerFile.Mode = ElsaFen.LibInternal.Basics.Enumerations.ContainerMode.Light;
 			controlContainerFile.Name = "controlContainerFile";
 			controlContainerFile.Padding = new Padding(0, 5, 0, 0);
 			controlContainerFile.Retract = ElsaFen.LibInternal.Basics.Enumerations.Viewer.RetractMode.Retractable;
@@ -103,7 +103,7 @@ namespace ElsaFen.Viewer.Viewer.UserControls {
 			fileDirPicker.Margin = new Padding(0);
 			fileDirPicker.Name = "fileDirPicker";
 			fileDirPicker.PickedName = "";
-			fileDirPicker.PickMode = ElsaFen.LibInternal.Basics.Enumerations.Viewer.PickMode.FileToSave;
+			fileDirPicker.PickMode = ElsaFen.LibInternal.Basics.Enumerations.Viewer.PickMode.SaveFile;
 			fileDirPicker.Size = new System.Drawing.Size(430, 40);
 			fileDirPicker.TabIndex = 7;
 			// 

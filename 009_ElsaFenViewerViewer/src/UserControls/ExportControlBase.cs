@@ -23,7 +23,7 @@ namespace ElsaFen.Viewer.Viewer.UserControls {
 		public ExportControlBase() {
 			InitializeComponent();
 			FilesAndFolders = new FilesAndFolders();
-			ExportMode = ExportMode.Images;
+			ExportMode = ExportMode.Clipboard;
 
 			fileDirPicker.PickedNameChanged += OnPickedNameChanged;
 		}
@@ -92,7 +92,7 @@ namespace ElsaFen.Viewer.Viewer.UserControls {
 		protected virtual bool CanEnableOkButton() {
 			// OK is blocked only in JPEG-sequence mode, and only while no file name has been
 			// picked; every other mode can always confirm.
-			return (ExportMode != ExportMode.JpegSequence) || ((ExportMode == ExportMode.JpegSequence) && !string.IsNullOrEmpty(fileDirPicker.PickedName));
+			return (ExportMode != ExportMode.File) || ((ExportMode == ExportMode.File) && !string.IsNullOrEmpty(fileDirPicker.PickedName));
 		}
 
 		protected virtual void DoStuffBeforeValidate() {
@@ -101,7 +101,7 @@ namespace ElsaFen.Viewer.Viewer.UserControls {
 		protected virtual void ExportModeChanged(ExportMode exportmode) {
 			// The file picker panel is shown only for a JPEG sequence; this runs from the setter,
 			// so the constructor's assignment hides it until the mode changes.
-			panelFileSettings.Visible = ExportMode == ExportMode.JpegSequence;
+			panelFileSettings.Visible = ExportMode == ExportMode.File;
 		}
 
 		protected virtual void LoadOptions() {
@@ -153,12 +153,12 @@ namespace ElsaFen.Viewer.Viewer.UserControls {
 					// An existing file is the only case where the user may go on: OK in the
 					// overwrite prompt accepts the name, Cancel rejects it.
 					return MessageBoxContainer.Show(() => Strings.Error, () => string.Format(Strings.ViewerOverwriteFile, filename), MessageBoxButtons.OKCancel) == DialogResult.OK;
-				case FilenameValidationResult.FilenameNotSpecified:
+				case FilenameValidationResult.FileNotSpecified:
 					MessageBoxContainer.Show(() => Strings.Error, () => string.Format(Strings.ViewerFilenameNotSpecified, filename));
 					return false;
 				// Both "path not specified" results share one message.
-				case FilenameValidationResult.PathNotSpecified1:
-				case FilenameValidationResult.PathNotSpecified2:
+				case FilenameValidationResult.PathNotSpecified:
+				case FilenameValidationResult.PathIsEmpty:
 					MessageBoxContainer.Show(() => Strings.Error , () => string.Format(Strings.ViewerDirectoryNotSpecified, filename));
 					return false;
 				// Any other result, including a valid name, lets validation pass.
@@ -171,7 +171,7 @@ namespace ElsaFen.Viewer.Viewer.UserControls {
 			DoStuffBeforeValidate();
 			// Image export skips file name checks entirely; the hook still runs first, so
 			// subclasses can prepare state in every mode.
-			e.IsValid = (ExportMode == ExportMode.Images) || ValidateFilename(fileDirPicker.PickedName);
+			e.IsValid = (ExportMode == ExportMode.Clipboard) || ValidateFilename(fileDirPicker.PickedName);
 		}
 
 		private void OnPickedNameChanged(object sender, EventArgs e) {

@@ -20,7 +20,7 @@ namespace ElsaFen.Viewer.Viewer.UserControls {
 		public FileDirPicker() {
 			InitializeComponent();
 
-			PickMode = PickMode.File;
+			PickMode = PickMode.OpenFile;
 			textEditor.Text = string.Empty;
 			DialogTitle = string.Empty;
 			DefaultExtension = string.Empty;
@@ -66,15 +66,15 @@ namespace ElsaFen.Viewer.Viewer.UserControls {
 			base.SetResources();
 
 			switch(PickMode) {
-				case PickMode.FileToSave:
+				case PickMode.SaveFile:
 					labelFilename.Text = Strings.FileDirPickerSaveFileAs;
 					toolTip1.SetToolTip(buttonFilename, Strings.SelectFileHint);
 					break;
-				case PickMode.MultipleDirectories:
+				case PickMode.SelectDirectory:
 					labelFilename.Text = Strings.FileDirPickerDirectory;
 					toolTip1.SetToolTip(buttonFilename, Strings.SelectDirectories);
 					break;
-				case PickMode.MultipleFiles:
+				case PickMode.OpenFileMulti:
 					labelFilename.Text = Strings.FileDirPickerOpenFileMulti;
 					toolTip1.SetToolTip(buttonFilename, Strings.HintSelectFiles);
 					break;
@@ -114,13 +114,13 @@ namespace ElsaFen.Viewer.Viewer.UserControls {
 				ofd.RestoreDirectory = true;
 				ofd.InitialDirectory = InitialDir;
 				// Multiselect is on only for MultipleFiles; other modes keep a single name.
-				ofd.Multiselect = PickMode == PickMode.MultipleFiles;
+				ofd.Multiselect = PickMode == PickMode.OpenFileMulti;
 				ofd.FileName = textEditor.Text;
 				if(!DialogTitle.Equals(string.Empty))
 					ofd.Title = DialogTitle;
 
 				if(ofd.ShowDialog() == DialogResult.OK) {
-					if(PickMode == PickMode.MultipleFiles)
+					if(PickMode == PickMode.OpenFileMulti)
 						textEditor.Text = string.Join(";", ofd.FileNames);
 					else
 						textEditor.Text = ofd.FileName;
@@ -144,7 +144,7 @@ namespace ElsaFen.Viewer.Viewer.UserControls {
 					sfd.Title = DialogTitle;
 
 				if(sfd.ShowDialog() == DialogResult.OK) {
-					if(PickMode == PickMode.MultipleFiles) {
+					if(PickMode == PickMode.OpenFileMulti) {
 						// Unlike the open path, this leaves a trailing ';'. It is reached only in
 						// MultipleFiles mode, and the click handler never routes that mode here.
 						var filenames = sfd.FileNames.Aggregate(string.Empty, (current, name) => current + (name + ";"));
@@ -158,13 +158,13 @@ namespace ElsaFen.Viewer.Viewer.UserControls {
 
 		private void UltraButtonFilenameClick(object sender, EventArgs e) {
 			switch(PickMode) {
-				case PickMode.FileToSave:
+				case PickMode.SaveFile:
 					GetSaveFilename();
 					break;
-				case PickMode.MultipleDirectories:
+				case PickMode.SelectDirectory:
 					GetDirectoryName();
 					break;
-				case PickMode.MultipleFiles:
+				case PickMode.OpenFileMulti:
 					GetOpenFilename();
 					break;
 				// Any mode without its own case, including the default File mode, opens a single

@@ -64,7 +64,7 @@ namespace ElsaFen.Viewer.Viewer.UserControls
 			doubleInputBoxEndDate.DecimalPlaces = 0;
 			doubleInputBoxEndDate.Location = new Point(166, 35);
 			doubleInputBoxEndDate.Margin = new Padding(0);
-			doubleInputBoxEndDate.Mode = DoubleInputBoxMode.NumericUpDown;
+			doubleInputBoxEndDate.Mode = DoubleInputBoxMode.DateTime;
 			doubleInputBoxEndDate.Name = "doubleInputBoxEndDate";
 			doubleInputBoxEndDate.ReadOnly = false;
 			doubleInputBoxEndDate.Size = new Size(130, 20);
@@ -100,7 +100,7 @@ namespace ElsaFen.Viewer.Viewer.UserControls
 			doubleInputBoxStartDate.DecimalPlaces = 0;
 			doubleInputBoxStartDate.Location = new Point(11, 35);
 			doubleInputBoxStartDate.Margin = new Padding(0);
-			doubleInputBoxStartDate.Mode = DoubleInputBoxMode.NumericUpDown;
+			doubleInputBoxStartDate.Mode = DoubleInputBoxMode.DateTime;
 			doubleInputBoxStartDate.Name = "doubleInputBoxStartDate";
 			doubleInputBoxStartDate.ReadOnly = false;
 			doubleInputBoxStartDate.Size = new Size(130, 20);
@@ -172,7 +172,7 @@ namespace ElsaFen.Viewer.Viewer.UserControls
 			doubleInputBoxFilterStart.Enabled = false;
 			doubleInputBoxFilterStart.Location = new Point(11, 140);
 			doubleInputBoxFilterStart.Margin = new Padding(0);
-			doubleInputBoxFilterStart.Mode = DoubleInputBoxMode.NumericText;
+			doubleInputBoxFilterStart.Mode = DoubleInputBoxMode.Double;
 			doubleInputBoxFilterStart.Name = "doubleInputBoxFilterStart";
 			doubleInputBoxFilterStart.ReadOnly = false;
 			doubleInputBoxFilterStart.Size = new Size(130, 21);
@@ -217,7 +217,7 @@ namespace ElsaFen.Viewer.Viewer.UserControls
 			doubleInputBoxFilterEnd.Enabled = false;
 			doubleInputBoxFilterEnd.Location = new Point(166, 140);
 			doubleInputBoxFilterEnd.Margin = new Padding(0);
-			doubleInputBoxFilterEnd.Mode = DoubleInputBoxMode.NumericText;
+			doubleInputBoxFilterEnd.Mode = DoubleInputBoxMode.Double;
 			doubleInputBoxFilterEnd.Name = "doubleInputBoxFilterEnd";
 			doubleInputBoxFilterEnd.ReadOnly = false;
 			doubleInputBoxFilterEnd.Size = new Size(130, 21);
@@ -258,10 +258,10 @@ namespace ElsaFen.Viewer.Viewer.UserControls
 			controlContainerChannelFilter.HeaderImage = null;
 			controlContainerChannelFilter.Location = new Point(0, 0);
 			controlContainerChannelFilter.Margin = new Padding(0);
-			controlContainerChannelFilter.Mode = ContainerMode.Base;
+			controlContainerChannelFilter.Mode = ContainerMode.Light;
 			controlContainerChannelFilter.Name = "controlContainerChannelFilter";
 			controlContainerChannelFilter.Padding = new Padding(0);
-			controlContainerChannelFilter.Retract = RetractMode.Width;
+			controlContainerChannelFilter.Retract = RetractMode.Horizontal;
 			controlContainerChannelFilter.Retracted = false;
 			controlContainerChannelFilter.Size = new Size(325, 170);
 			controlContainerChannelFilter.TabIndex = 31;
@@ -279,10 +279,10 @@ namespace ElsaFen.Viewer.Viewer.UserControls
 			controlContainerDateFilter.HeaderImage = null;
 			controlContainerDateFilter.Location = new Point(0, 170);
 			controlContainerDateFilter.Margin = new Padding(0);
-			controlContainerDateFilter.Mode = ContainerMode.Base;
+			controlContainerDateFilter.Mode = ContainerMode.Light;
 			controlContainerDateFilter.Name = "controlContainerDateFilter";
 			controlContainerDateFilter.Padding = new Padding(0);
-			controlContainerDateFilter.Retract = RetractMode.Width;
+			controlContainerDateFilter.Retract = RetractMode.Horizontal;
 			controlContainerDateFilter.Retracted = false;
 			controlContainerDateFilter.Size = new Size(325, 75);
 			controlContainerDateFilter.TabIndex = 32;

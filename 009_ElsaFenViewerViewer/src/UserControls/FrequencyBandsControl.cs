@@ -38,11 +38,11 @@ namespace ElsaFen.Viewer.Viewer.UserControls
         /// </summary>
         private readonly Dictionary<FrequencyBandView, List<FrequencyBandsModel>> signalRoots = new Dictionary<FrequencyBandView, List<FrequencyBandsModel>> 
         { 
-            { FrequencyBandView.ActiveSignal, null }, 
+            { FrequencyBandView.CurrentSignal, null }, 
             { FrequencyBandView.AllSignals, null }, 
-            { FrequencyBandView.UsedBearings, null }, 
+            { FrequencyBandView.BearingsOnly, null }, 
             { FrequencyBandView.AllBearings, null }, 
-            { FrequencyBandView.FavouriteBearings, null }, 
+            { FrequencyBandView.Favourites, null }, 
         };
 
         /// <summary>
@@ -52,12 +52,12 @@ namespace ElsaFen.Viewer.Viewer.UserControls
         /// </summary>
         private readonly Dictionary<BearingDescription, int> bandIndices = new Dictionary<BearingDescription, int>
             {
-                 { BearingDescription.BSF, 0 }, 
-                 { BearingDescription.CageTone, 1 }, 
-                 { BearingDescription.BPFO, 2 }, 
-                 { BearingDescription.BPFI, 3 }, 
-                 { BearingDescription.FTFI, 4 }, 
-                 { BearingDescription.FTFO, 5 },                
+                 { BearingDescription.ViewerBsf, 0 }, 
+                 { BearingDescription.ViewerFtfso, 1 }, 
+                 { BearingDescription.ViewerBpfo, 2 }, 
+                 { BearingDescription.ViewerBpfi, 3 }, 
+                 { BearingDescription.ViewerFtfsi, 4 }, 
+                 { BearingDescription.ViewerFtfso, 5 },                
             };
 
         private readonly Dictionary<FrequencyBandView, TreeListView> trees = new Dictionary<FrequencyBandView, TreeListView>();
@@ -146,7 +146,7 @@ namespace ElsaFen.Viewer.Viewer.UserControls
         /// <summary>
         /// Stores the current tab (TreeViews).
         /// </summary>
-        private TabControl frequencyViews;
+        private System.Windows.Forms.TabControl frequencyViews;
 
         /// <summary>
         /// Gets or sets data model for retrieving and inserting bearing dataset.
@@ -191,7 +191,7 @@ namespace ElsaFen.Viewer.Viewer.UserControls
                 // Signal-dependent roots are dropped so they rebuild for the new signal.
                 // All-bearings and favourites do not depend on the signal and keep their cache.
                 if (!bandView.Equals(FrequencyBandView.AllBearings) &&
-                        !bandView.Equals(FrequencyBandView.FavouriteBearings))
+                        !bandView.Equals(FrequencyBandView.Favourites))
                 {
                     signalRoots[bandView] = null;
                 }
@@ -248,16 +248,16 @@ namespace ElsaFen.Viewer.Viewer.UserControls
             {
                 // init TreeViews
                 // visible Signal
-                TabPage singalView = new TabPage(FrequencyBandView.ActiveSignal.ToString())
+                TabPage singalView = new TabPage(FrequencyBandView.CurrentSignal.ToString())
                                         {
-                                            Tag = FrequencyBandView.ActiveSignal,
+                                            Tag = FrequencyBandView.CurrentSignal,
                                             Text = Strings.ViewerActiveSignal
                                         };
                 frequencyViews.TabPages.Add(singalView);
 
                 var frequencyBandsActiveSignal = new SelectFrequenciesTreeView();
                 singalView.Controls.Add(frequencyBandsActiveSignal);
-                trees.Add(FrequencyBandView.ActiveSignal, frequencyBandsActiveSignal.TreeListView);
+                trees.Add(FrequencyBandView.CurrentSignal, frequencyBandsActiveSignal.TreeListView);
 
                 // alle Spectrums
                 TabPage spectrumsView = new TabPage(FrequencyBandView.AllSignals.ToString())
@@ -272,9 +272,9 @@ namespace ElsaFen.Viewer.Viewer.UserControls
                 trees.Add(FrequencyBandView.AllSignals, frequencyBandsAllSignals.TreeListView);
 
                 // Used Bearings
-                TabPage bearingView = new TabPage(FrequencyBandView.UsedBearings.ToString())
+                TabPage bearingView = new TabPage(FrequencyBandView.BearingsOnly.ToString())
                                             {
-                                                Tag = FrequencyBandView.UsedBearings,
+                                                Tag = FrequencyBandView.BearingsOnly,
                                                 Text = Strings.CaptionUsedBearing
                                             };
                 frequencyViews.TabPages.Add(bearingView);
@@ -291,7 +291,7 @@ namespace ElsaFen.Viewer.Viewer.UserControls
                 usedBearingsPageView.AddToFavouriteButtonClick += AddToFavoriteList;
                 usedBearingsPageView.SelectionChanged += BearingsPageViewOnSelectionChanged;
                 usedBearingsPageView.RequestFavouriteBearing += IsFavouriteBearing;
-                trees.Add(FrequencyBandView.UsedBearings, usedBearingsPageView.TreeListView);
+                trees.Add(FrequencyBandView.BearingsOnly, usedBearingsPageView.TreeListView);
 
                 // All Bearings page
                 TabPage allBearingView = new TabPage(FrequencyBandView.AllBearings.ToString())
@@ -320,9 +320,9 @@ namespace ElsaFen.Viewer.Viewer.UserControls
                 trees.Add(FrequencyBandView.AllBearings, allBearingsPageView.TreeListView);
 
                 // Favourite Bearings
-                TabPage favouriteView = new TabPage(FrequencyBandView.FavouriteBearings.ToString())
+                TabPage favouriteView = new TabPage(FrequencyBandView.Favourites.ToString())
                                             {
-                                                Tag = FrequencyBandView.FavouriteBearings,
+                                                Tag = FrequencyBandView.Favourites,
                                                 Text = Strings.CaptionFavouriteBearings
                                             };
                 frequencyViews.TabPages.Add(favouriteView);
@@ -340,13 +340,13 @@ namespace ElsaFen.Viewer.Viewer.UserControls
                 favouritesPageView.EditBearingButtonClick += FavouritesPageOnEditBearingButtonClick;
                 favouritesPageView.IsFavouritePage = true;
                 favouriteView.Controls.Add(favouritesPageView);
-                trees.Add(FrequencyBandView.FavouriteBearings, favouritesPageView.TreeListView);
+                trees.Add(FrequencyBandView.Favourites, favouritesPageView.TreeListView);
 
                 // Favourites are loaded at startup, so IsFavouriteBearing can answer for the other
                 // bearing pages before the favourites tab is opened.
-                if (signalRoots[FrequencyBandView.FavouriteBearings] == null)
+                if (signalRoots[FrequencyBandView.Favourites] == null)
                 {
-                    BuildTree(FrequencyBandView.FavouriteBearings, false);
+                    BuildTree(FrequencyBandView.Favourites, false);
                 }
 
                 foreach (TabPage tab in frequencyViews.TabPages)
@@ -376,7 +376,7 @@ namespace ElsaFen.Viewer.Viewer.UserControls
                 // This relies on the enum order: UsedBearings and every view after it are the
                 // bearing pages, and they get tri-state checkboxes.
                 foreach (var tree in
-                    trees.Where(t => t.Key >= FrequencyBandView.UsedBearings))
+                    trees.Where(t => t.Key >= FrequencyBandView.BearingsOnly))
                 {
                     tree.Value.TriStateCheckBoxes = true;
                 }
@@ -404,19 +404,19 @@ namespace ElsaFen.Viewer.Viewer.UserControls
         /// <param name="e">The <see cref="EventArgs"/> instance containing the event data.</param>
         internal void AddToFavoriteList(object sender, EventArgs e)
         {
-            if (signalRoots[FrequencyBandView.FavouriteBearings] == null)
+            if (signalRoots[FrequencyBandView.Favourites] == null)
             {
-                BuildTree(FrequencyBandView.FavouriteBearings);
+                BuildTree(FrequencyBandView.Favourites);
             }
 
             foreach (var bandsModel in checkedToAdd)
             {
                 // The favourites root list and Model.Favourites are updated separately. A bearing
                 // that is not among all bearings is shown in the list but not stored in the model.
-                if (!signalRoots[FrequencyBandView.FavouriteBearings].Exists(
+                if (!signalRoots[FrequencyBandView.Favourites].Exists(
                     i => i.Guid.Equals(bandsModel.Guid)))
                 {
-                    signalRoots[FrequencyBandView.FavouriteBearings].Add(bandsModel);
+                    signalRoots[FrequencyBandView.Favourites].Add(bandsModel);
                 }
 
                 // New Guid throws on a Guid string that does not parse, so every checked model
@@ -430,10 +430,10 @@ namespace ElsaFen.Viewer.Viewer.UserControls
 
             Model.Save();
 
-            ((ObjectListView)trees[FrequencyBandView.FavouriteBearings]).SetObjects(signalRoots[FrequencyBandView.FavouriteBearings]);
+            ((ObjectListView)trees[FrequencyBandView.Favourites]).SetObjects(signalRoots[FrequencyBandView.Favourites]);
             foreach (FrequencyBandsModel model in checkedToAdd)
             {
-                trees[FrequencyBandView.FavouriteBearings].Expand(model);
+                trees[FrequencyBandView.Favourites].Expand(model);
             }
 
             // The pending list is cleared only after it has been used, so the next add starts
@@ -490,7 +490,7 @@ namespace ElsaFen.Viewer.Viewer.UserControls
             // must be reset afterwards, and an exception inside BuildTree would leave it set.
             BlockTreeUpdate = true;
             selectedBands.Clear();
-            BuildTree(FrequencyBandView.FavouriteBearings, true);
+            BuildTree(FrequencyBandView.Favourites, true);
 
             BlockTreeUpdate = false;
         }
@@ -560,7 +560,7 @@ namespace ElsaFen.Viewer.Viewer.UserControls
         internal List<FrequencyBandsModel> BuildAllBearingsTree()
         {
             var bandsModels = new List<FrequencyBandsModel>();
-            BuildTree(FrequencyBandView.UsedBearings, true);
+            BuildTree(FrequencyBandView.BearingsOnly, true);
 
             foreach (var bearings in AllBearings)
             {
@@ -625,37 +625,37 @@ namespace ElsaFen.Viewer.Viewer.UserControls
             }
 
             // For BSF, any error is reported as the null-value message.
-            if (editBearingView.Bearing.EvaluateFrequency(BearingFrequencyError.BsfFrequency) != BearingFrequencyError.NoError)
+            if (editBearingView.Bearing.EvaluateFrequency(BearingFrequencyError.BsfLessOrEqualZero) != BearingFrequencyError.NoError)
             {
                 editBearingView.BsfError = Strings.ErrorNull;
                 cancelEventArgs.Cancel = true;
             }
 
-            var frequencyError = editBearingView.Bearing.EvaluateFrequency(BearingFrequencyError.FtfiFrequency);
+            var frequencyError = editBearingView.Bearing.EvaluateFrequency(BearingFrequencyError.FtfILessThan1Half);
             if (frequencyError != BearingFrequencyError.NoError)
             {
-                editBearingView.FtfiError = frequencyError == BearingFrequencyError.NullFrequency ? Strings.ErrorNull : Strings.ErrorFtfiFrequency;
+                editBearingView.FtfiError = frequencyError == BearingFrequencyError.BsfLessOrEqualZero ? Strings.ErrorNull : Strings.ErrorFtfiFrequency;
                 cancelEventArgs.Cancel = true;
             }
 
-            frequencyError = editBearingView.Bearing.EvaluateFrequency(BearingFrequencyError.FtfoFrequency);
+            frequencyError = editBearingView.Bearing.EvaluateFrequency(BearingFrequencyError.FtfOGreaterThan1Half);
             if (frequencyError != BearingFrequencyError.NoError)
             {
-                editBearingView.FtfoError = frequencyError == BearingFrequencyError.NullFrequency ? Strings.ErrorNull : Strings.ErrorFtfoFrequency;
+                editBearingView.FtfoError = frequencyError == BearingFrequencyError.BsfLessOrEqualZero ? Strings.ErrorNull : Strings.ErrorFtfoFrequency;
                 cancelEventArgs.Cancel = true;
             }
 
-            frequencyError = editBearingView.Bearing.EvaluateFrequency(BearingFrequencyError.BpfoFrequency);
+            frequencyError = editBearingView.Bearing.EvaluateFrequency(BearingFrequencyError.BpfOLessThan3TimesFtf);
             if (frequencyError != BearingFrequencyError.NoError)
             {
-                editBearingView.BpfoError = frequencyError == BearingFrequencyError.NullFrequency ? Strings.ErrorNull : Strings.ErrorOuterRaceFrequency;
+                editBearingView.BpfoError = frequencyError == BearingFrequencyError.BsfLessOrEqualZero ? Strings.ErrorNull : Strings.ErrorOuterRaceFrequency;
                 cancelEventArgs.Cancel = true;
             }
 
-            frequencyError = editBearingView.Bearing.EvaluateFrequency(BearingFrequencyError.BpfiFrequency);
+            frequencyError = editBearingView.Bearing.EvaluateFrequency(BearingFrequencyError.BpfILesssThanBpfo);
             if (frequencyError != BearingFrequencyError.NoError)
             {
-                editBearingView.BpfiError = frequencyError == BearingFrequencyError.NullFrequency ? Strings.ErrorNull : Strings.ErrorInnerRaceFrequency;
+                editBearingView.BpfiError = frequencyError == BearingFrequencyError.BsfLessOrEqualZero ? Strings.ErrorNull : Strings.ErrorInnerRaceFrequency;
                 cancelEventArgs.Cancel = true;
             }
         }
@@ -678,19 +678,19 @@ namespace ElsaFen.Viewer.Viewer.UserControls
                 var tabtype = (FrequencyBandView)((TabPage)page).Tag;
                 switch (tabtype)
                 {
-                    case FrequencyBandView.ActiveSignal:
+                    case FrequencyBandView.CurrentSignal:
                         ((TabPage)page).Text = Strings.ViewerActiveSignal;
                         break;
                     case FrequencyBandView.AllSignals:
                         ((TabPage)page).Text = Strings.ViewerShowAllSignals;
                         break;
-                    case FrequencyBandView.UsedBearings:
+                    case FrequencyBandView.BearingsOnly:
                         ((TabPage)page).Text = Strings.CaptionUsedBearing;
                         break;
                     case FrequencyBandView.AllBearings:
                         ((TabPage)page).Text = Strings.CaptionAllBearings;
                         break;
-                    case FrequencyBandView.FavouriteBearings:
+                    case FrequencyBandView.Favourites:
                         ((TabPage)page).Text = Strings.CaptionFavouriteBearings;
                         break;
                     default:
@@ -790,7 +790,7 @@ namespace ElsaFen.Viewer.Viewer.UserControls
             // Favourites are rebuilt before all bearings. BuildFavouritesTree only builds all
             // bearings when their cache is null, and here it was cleared just before, so the two
             // rebuilds line up.
-            this.BuildTree(FrequencyBandView.FavouriteBearings, true);
+            this.BuildTree(FrequencyBandView.Favourites, true);
             this.BuildTree(FrequencyBandView.AllBearings, true);
             this.BlockTreeUpdate = false;
         }
@@ -923,7 +923,7 @@ namespace ElsaFen.Viewer.Viewer.UserControls
                             {
                                 this.checkedToAdd.Add(this.BearingToFrequencyBandsModel(this.Model.AllKnowBearings[nhb.CurrentUuid]));
                                 this.AddToFavoriteList(this, new EventArgs());
-                                this.BuildTree(FrequencyBandView.FavouriteBearings, true);
+                                this.BuildTree(FrequencyBandView.Favourites, true);
                             }
 
                             this.Model.Save();
@@ -933,7 +933,7 @@ namespace ElsaFen.Viewer.Viewer.UserControls
                             using (new CursorRestore(Cursors.WaitCursor))
                             {
                                 this.BuildTree(FrequencyBandView.AllBearings, true);
-                                this.BuildTree(FrequencyBandView.FavouriteBearings, true);
+                                this.BuildTree(FrequencyBandView.Favourites, true);
                             }
 
                             if (ebv.ManufacturerChanged)
@@ -1183,7 +1183,7 @@ namespace ElsaFen.Viewer.Viewer.UserControls
 
             switch (bandViewType)
             {
-                case FrequencyBandView.ActiveSignal:
+                case FrequencyBandView.CurrentSignal:
                     this.signalRoots[bandViewType] = this.BuildSingleSignalsTree();
                     break;
 
@@ -1191,7 +1191,7 @@ namespace ElsaFen.Viewer.Viewer.UserControls
                     this.signalRoots[bandViewType] = this.BuildSignalsTree();
                     break;
 
-                case FrequencyBandView.UsedBearings:
+                case FrequencyBandView.BearingsOnly:
                     if (this.signalRoots[bandViewType] == null)
                     {
                         this.signalRoots[bandViewType] = this.BuildSignalsBearingTree();
@@ -1212,13 +1212,13 @@ namespace ElsaFen.Viewer.Viewer.UserControls
                     expandAll = false;
                     break;
 
-                case FrequencyBandView.FavouriteBearings:
+                case FrequencyBandView.Favourites:
                     // While a favourites removal or deletion is running, the rebuilt list is not
                     // expanded.
                     expandAll = !this.BlockTreeUpdate;
-                    if (this.signalRoots[FrequencyBandView.FavouriteBearings] == null)
+                    if (this.signalRoots[FrequencyBandView.Favourites] == null)
                     {
-                        this.signalRoots[FrequencyBandView.FavouriteBearings] = this.BuildFavouritesTree();
+                        this.signalRoots[FrequencyBandView.Favourites] = this.BuildFavouritesTree();
                     }
 
                     break;
@@ -1472,7 +1472,7 @@ namespace ElsaFen.Viewer.Viewer.UserControls
             {
                 // On the bearing pages, a bearing can show up in many spectra, so every hover flag
                 // is cleared instead of just the last object.
-                if (this.LastView >= FrequencyBandView.UsedBearings)
+                if (this.LastView >= FrequencyBandView.BearingsOnly)
                 {
                     this.ResetAllHoveredItems();
                     return;
@@ -1569,7 +1569,7 @@ namespace ElsaFen.Viewer.Viewer.UserControls
                 return;
             }
 
-            if (this.LastView >= FrequencyBandView.UsedBearings)
+            if (this.LastView >= FrequencyBandView.BearingsOnly)
             {
                 var item = e.Item as OLVListItem;
                 FrequencyBandsModel model = null;
@@ -1625,7 +1625,7 @@ namespace ElsaFen.Viewer.Viewer.UserControls
                     var hoveredBase = bandModel.Tag as FrequencyBandBase;
                     if (hoveredBase != null)
                     {
-                        if (this.LastView >= FrequencyBandView.UsedBearings)
+                        if (this.LastView >= FrequencyBandView.BearingsOnly)
                         {
                             this.HoverBearings(bandModel);
                         }
@@ -1651,7 +1651,7 @@ namespace ElsaFen.Viewer.Viewer.UserControls
                     var hoveredBand = bandModel.Tag as FrequencyBands;
                     if (hoveredBand != null)
                     {
-                        if (this.LastView >= FrequencyBandView.UsedBearings)
+                        if (this.LastView >= FrequencyBandView.BearingsOnly)
                         {
                             this.HoverBearings(bandModel);
                         }
@@ -1675,9 +1675,9 @@ namespace ElsaFen.Viewer.Viewer.UserControls
         {
             bool isFound = false;
             // Nothing counts as a favourite until the favourites root has been built.
-            if (this.signalRoots[FrequencyBandView.FavouriteBearings] != null)
+            if (this.signalRoots[FrequencyBandView.Favourites] != null)
             {
-                isFound = this.signalRoots[FrequencyBandView.FavouriteBearings].Exists(i => i.Guid.Equals(e.Data.ToString()));
+                isFound = this.signalRoots[FrequencyBandView.Favourites].Exists(i => i.Guid.Equals(e.Data.ToString()));
             }
 
             return isFound;

@@ -22,7 +22,7 @@ namespace ElsaFen.Viewer.Viewer.UserControls {
 		}
 
 		public override void SetImages() {
-			spinEditorControlHarmonics.Image = DX.Instance.CursorRenderer.Images[ViewerCursors.Gear];
+			spinEditorControlHarmonics.Image = DX.Instance.CursorRenderer.Images[ViewerCursors.GearMesh];
 		}
 
 		public void InitFromOptions(GearMeshOptions options) {

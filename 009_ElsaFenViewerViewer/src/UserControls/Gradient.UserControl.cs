@@ -256,21 +256,21 @@ namespace ElsaFen.Viewer.Viewer.UserControls
                 // Markers are tested top to bottom, so when two lie within a pixel of each other
                 // the higher one wins the drag.
                 if (IsInRange(e.Y, CalculatePosition(HighLevel)))
-                    dragMode = GradientDragMode.DragHighLevel;
+                    dragMode = GradientDragMode.High;
                 else
                 if (IsInRange(e.Y, CalculatePosition(UpperMidLevel)))
-                    dragMode = GradientDragMode.DragUpperMidLevel;
+                    dragMode = GradientDragMode.UpperMid;
                 else
                 if (IsInRange(e.Y, CalculatePosition(MidLevel)))
-                    dragMode = GradientDragMode.DragMidLevel;
+                    dragMode = GradientDragMode.Mid;
                 else
                 if (IsInRange(e.Y, CalculatePosition(LowerMidLevel)))
-                    dragMode = GradientDragMode.DragLowerMidLevel;
+                    dragMode = GradientDragMode.LowerMid;
                 else
                 if (IsInRange(e.Y, CalculatePosition(LowLevel)))
-                    dragMode = GradientDragMode.DragLowLevel;
+                    dragMode = GradientDragMode.Low;
                 else
-                    dragMode = GradientDragMode.Null;
+                    dragMode = GradientDragMode.Nothing;
             }
         }
 
@@ -284,23 +284,23 @@ namespace ElsaFen.Viewer.Viewer.UserControls
                 {
                     switch (dragMode)
                     {
-                        case GradientDragMode.DragHighLevel:
+                        case GradientDragMode.High:
                             DragHighLevel(e.Y);
                             break;
 
-                        case GradientDragMode.DragUpperMidLevel:
+                        case GradientDragMode.UpperMid:
                             DragUpperMidLevel(e.Y);
                             break;
 
-                        case GradientDragMode.DragMidLevel:
+                        case GradientDragMode.Mid:
                             DragMidLevel(e.Y);
                             break;
 
-                        case GradientDragMode.DragLowerMidLevel:
+                        case GradientDragMode.LowerMid:
                             DragLowerMidLevel(e.Y);
                             break;
 
-                        case GradientDragMode.DragLowLevel:
+                        case GradientDragMode.Low:
                             DragLowLevel(e.Y);
                             break;
                     }
@@ -311,7 +311,7 @@ namespace ElsaFen.Viewer.Viewer.UserControls
         protected override void OnMouseUp(MouseEventArgs e)
         {
             base.OnMouseUp(e);
-            dragMode = GradientDragMode.Null;
+            dragMode = GradientDragMode.Nothing;
         }
 
         protected override void OnPaint(PaintEventArgs e)
@@ -540,7 +540,7 @@ namespace ElsaFen.Viewer.Viewer.UserControls
                 IsInRange(y, CalculatePosition(MidLevel)) ||
                 IsInRange(y, CalculatePosition(LowerMidLevel)) ||
                 IsInRange(y, CalculatePosition(LowLevel)) ||
-                dragMode != GradientDragMode.Null)
+                dragMode != GradientDragMode.Nothing)
             {
                 Cursor = Cursors.HSplit;
             }

@@ -110,7 +110,7 @@ public class ImageExportOptionsControl : ExportControlBase, IImageExportOptionsC
     protected override void DoStuffBeforeValidate()
     {
         // An invalid name is left untouched so the later validation reports it as typed.
-        if (FilesAndFolders.IsFilenameValid(Filename) == FilenameValidationResult.Invalid)
+        if (FilesAndFolders.IsFilenameValid(Filename) == FilenameValidationResult.InvalidCharacters)
         {
             return;
         }

@@ -709,11 +709,11 @@ namespace ElsaFen.Viewer.Viewer.UserControls
             {
                 SizeEnum size = (SizeEnum) i;
                 ContextMenuStrip.Items.Add(new ToolStripMenuItem(StringResourceHelper.GetResourceString(size), null, OnMenuItemClick) { Tag = size });
-                if (size == SizeEnum.OneToFour)
+                if (size == SizeEnum.OneFourth)
                 {
                     ContextMenuStrip.Items.Add(new ToolStripSeparator());
                 }
-                if (size == SizeEnum.EqualizeSize)
+                if (size == SizeEnum.Equal)
                 {
                     ContextMenuStrip.Items.Add(new ToolStripSeparator());
                 }
@@ -760,31 +760,31 @@ namespace ElsaFen.Viewer.Viewer.UserControls
 
                 switch (sizeEnum)
                 {
-                    case SizeEnum.FourToOne:
+                    case SizeEnum.ThreeFourths:
                         Scale(0.75);
                         break;
-                    case SizeEnum.ThreeToOne:
+                    case SizeEnum.TwoThirds:
                         Scale(2.0 / 3.0);
                         break;
-                    case SizeEnum.TwoToOne:
+                    case SizeEnum.OneHalf:
                         Scale(0.50);
                         break;
-                    case SizeEnum.TwoToTree:
+                    case SizeEnum.OneThird:
                         Scale(1.0 / 3.0);
                         break;
-                    case SizeEnum.OneToFour:
+                    case SizeEnum.OneFourth:
                         Scale(0.25);
                         break;
-                    case SizeEnum.EqualizeSize:
+                    case SizeEnum.Equal:
                         ScaleEqual();
                         break;
-                    case SizeEnum.MinimizeSize:
+                    case SizeEnum.Minimize:
                         MinimizeScale();
                         break;
-                    case SizeEnum.MaximizeSize:
+                    case SizeEnum.Maximize:
                         MaximizeScale();
                         break;
-                    case SizeEnum.UndoSize:
+                    case SizeEnum.Undo:
                         Undo();
                         break;
                     default:

@@ -97,35 +97,35 @@ namespace ElsaFen.Viewer.Viewer.UserControls
             // Sets up the dimensions control with the minimum, back-buffer and viewport sizes and
             // the stored dimension choices. This happens before the checkboxes below are set and
             // before UpdateActions enables or disables it.
-            this.imageDimensionsControl.Initialize(Consts.ImageMinimumSize, DX.Instance.BackBufferSize, DX.Instance.ViewPortSize, Options.Options.Instance.RtfExportOptions.ImageDimensionOptions);
+            this.imageDimensionsControl.Initialize(Consts.ImageMinimumSize, DX.Instance.BackBufferSize, DX.Instance.ViewPortSize, Options.Instance.RtfExportOptions.ImageDimensionOptions);
 
-            this.Filename = Options.Options.Instance.RtfExportOptions.LastExportFilename;
+            this.Filename = Options.Instance.RtfExportOptions.LastExportFilename;
 
             #region Additional text
 
-            this.textBoxAdditional.Text = Options.Options.Instance.RtfExportOptions.AdditionalText;
-            this.checkBoxAdditionalText.Checked = Options.Options.Instance.RtfExportOptions.ExportAdditionalText;
+            this.textBoxAdditional.Text = Options.Instance.RtfExportOptions.AdditionalText;
+            this.checkBoxAdditionalText.Checked = Options.Instance.RtfExportOptions.ExportAdditionalText;
 
             #endregion
 
             #region Export options
 
-            this.checkBoxDatasetComment.Checked = Options.Options.Instance.RtfExportOptions.ExportDatasetComment;
-            this.checkBoxImage.Checked = Options.Options.Instance.RtfExportOptions.ExportImage;
-            this.checkBoxMeasurementData.Checked = Options.Options.Instance.RtfExportOptions.ExportMeasurementData;
-            this.checkBoxMeasurementDetails.Checked = Options.Options.Instance.RtfExportOptions.ExportMeasurementDetails;
+            this.checkBoxDatasetComment.Checked = Options.Instance.RtfExportOptions.ExportDatasetComment;
+            this.checkBoxImage.Checked = Options.Instance.RtfExportOptions.ExportImage;
+            this.checkBoxMeasurementData.Checked = Options.Instance.RtfExportOptions.ExportMeasurementData;
+            this.checkBoxMeasurementDetails.Checked = Options.Instance.RtfExportOptions.ExportMeasurementDetails;
 
             #endregion
 
             #region File settings
 
-            this.SaveSettings = Options.Options.Instance.RtfExportOptions.SaveSettings;
+            this.SaveSettings = Options.Instance.RtfExportOptions.SaveSettings;
 
             #endregion
 
             #region Image settings
 
-            this.imageTypeControl.ImageType = Options.Options.Instance.RtfExportOptions.ImageType;
+            this.imageTypeControl.ImageType = Options.Instance.RtfExportOptions.ImageType;
 
             #endregion
 
@@ -214,11 +214,11 @@ namespace ElsaFen.Viewer.Viewer.UserControls
             {
                 // Replaces the stored options with a fresh snapshot built by the RtfExportOptions
                 // getter, not a field-by-field update.
-                Options.Options.Instance.RtfExportOptions = RtfExportOptions;
+                Options.Instance.RtfExportOptions = RtfExportOptions;
                 return;
             }
 
-            Options.Options.Instance.RtfExportOptions.SaveSettings = false;
+            Options.Instance.RtfExportOptions.SaveSettings = false;
         }
 
         /// <summary>
@@ -312,7 +312,7 @@ namespace ElsaFen.Viewer.Viewer.UserControls
             this.controlContainerAdditionalText.HeaderImage = null;
             this.controlContainerAdditionalText.Location = new System.Drawing.Point(5, 160);
             this.controlContainerAdditionalText.Margin = new System.Windows.Forms.Padding(0);
-            this.controlContainerAdditionalText.Mode = ElsaFen.LibInternal.Basics.Enumerations.ContainerMode.Normal;
+            this.controlContainerAdditionalText.Mode = ElsaFen.LibInternal.Basics.Enumerations.ContainerMode.Light;
             this.controlContainerAdditionalText.Name = "controlContainerAdditionalText";
             this.controlContainerAdditionalText.Padding = new System.Windows.Forms.Padding(0, 10, 0, 0);
             this.controlContainerAdditionalText.Retract = ElsaFen.LibInternal.Basics.Enumerations.Viewer.RetractMode.None;
@@ -340,7 +340,7 @@ namespace ElsaFen.Viewer.Viewer.UserControls
             this.controlContainerExportOptions.HeaderImage = null;
             this.controlContainerExportOptions.Location = new System.Drawing.Point(5, 5);
             this.controlContainerExportOptions.Margin = new System.Windows.Forms.Padding(0);
-            this.controlContainerExportOptions.Mode = ElsaFen.LibInternal.Basics.Enumerations.ContainerMode.Normal;
+            this.controlContainerExportOptions.Mode = ElsaFen.LibInternal.Basics.Enumerations.ContainerMode.Light;
             this.controlContainerExportOptions.Name = "controlContainerExportOptions";
             this.controlContainerExportOptions.Padding = new System.Windows.Forms.Padding(0, 10, 0, 0);
             this.controlContainerExportOptions.Retract = ElsaFen.LibInternal.Basics.Enumerations.Viewer.RetractMode.None;

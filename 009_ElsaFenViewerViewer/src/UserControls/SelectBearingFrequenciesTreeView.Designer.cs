@@ -337,7 +337,7 @@ namespace ElsaFen.Viewer.Viewer.UserControls
             // ControlContainerBearingInfo
             // 
             this.ControlContainerBearingInfo.BackColor = System.Drawing.SystemColors.Window;
-            this.ControlContainerBearingInfo.DisplayMode = ContainerMode.Header;
+            this.ControlContainerBearingInfo.DisplayMode = ContainerMode.Heavy;
             this.ControlContainerBearingInfo.Dock = System.Windows.Forms.DockStyle.Fill;
             this.ControlContainerBearingInfo.HeaderHeight = 20;
             this.ControlContainerBearingInfo.HeaderImage = null;
@@ -415,7 +415,7 @@ namespace ElsaFen.Viewer.Viewer.UserControls
             // 
             // ControlContainerKinematics
             // 
-            this.ControlContainerKinematics.DisplayMode = ContainerMode.Header;
+            this.ControlContainerKinematics.DisplayMode = ContainerMode.Heavy;
             this.ControlContainerKinematics.Dock = System.Windows.Forms.DockStyle.Fill;
             this.ControlContainerKinematics.HeaderHeight = 20;
             this.ControlContainerKinematics.HeaderImage = null;

@@ -241,7 +241,7 @@ namespace ElsaFen.Viewer.Viewer.UserControls
             ValueControlFtfsi.Title = TranslationManager.TranslateString(BearingDescription.ViewerFtfsi.ToString());
             ValueControlFtfso.Title = TranslationManager.TranslateString(BearingDescription.ViewerFtfso.ToString());
             ValueControlBsf.Title = TranslationManager.TranslateString(BearingDescription.ViewerBsf.ToString());
-            ValueControl2Bsf.Title = TranslationManager.TranslateString(BearingDescription.Viewer2xBsf.ToString());
+            ValueControl2Bsf.Title = TranslationManager.TranslateString(BearingDescription.Viewer2XBsf.ToString());
 
             InternalToolTip.ShowAlways = true;
 
@@ -440,7 +440,7 @@ namespace ElsaFen.Viewer.Viewer.UserControls
                 ValueControl valueControl = null;
                 string unit = Strings.CaptionKinematicFrequencyUnit;
 
-                if (property.DescriptionResourceName == BearingDescription.Viewer2xBsf)
+                if (property.DescriptionResourceName == BearingDescription.Viewer2XBsf)
                 {
                     valueControl = ValueControl2Bsf;
                 }

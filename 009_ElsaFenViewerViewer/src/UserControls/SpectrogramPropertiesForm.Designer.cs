@@ -101,7 +101,7 @@ partial class SpectrogramPropertiesForm
         doubleInputBoxBandWidth.DecimalPlaces = 3;
         doubleInputBoxBandWidth.Location = new System.Drawing.Point(70, 0);
         doubleInputBoxBandWidth.Margin = new Padding(0);
-        doubleInputBoxBandWidth.Mode = DoubleInputBoxMode.General;
+        doubleInputBoxBandWidth.Mode = DoubleInputBoxMode.Double;
         doubleInputBoxBandWidth.Name = "doubleInputBoxBandWidth";
         doubleInputBoxBandWidth.ReadOnly = false;
         doubleInputBoxBandWidth.Size = new Size(60, 21);
@@ -134,10 +134,10 @@ partial class SpectrogramPropertiesForm
         expandableGroupBoxSpectogram.HeaderImage = null;
         expandableGroupBoxSpectogram.Location = new System.Drawing.Point(10, 75);
         expandableGroupBoxSpectogram.Margin = new Padding(0);
-        expandableGroupBoxSpectogram.Mode = ContainerMode.Expandable;
+        expandableGroupBoxSpectogram.Mode = ContainerMode.Light;
         expandableGroupBoxSpectogram.Name = "expandableGroupBoxSpectogram";
         expandableGroupBoxSpectogram.Padding = new Padding(0);
-        expandableGroupBoxSpectogram.Retract = RetractMode.Up;
+        expandableGroupBoxSpectogram.Retract = RetractMode.Vertical;
         expandableGroupBoxSpectogram.Retracted = false;
         expandableGroupBoxSpectogram.Size = new System.Drawing.Size(426, 330);
         expandableGroupBoxSpectogram.TabIndex = 13;
@@ -255,10 +255,10 @@ partial class SpectrogramPropertiesForm
         controlContainerGradient.HeaderImage = null;
         controlContainerGradient.Location = new System.Drawing.Point(5, 20);
         controlContainerGradient.Margin = new Padding(0);
-        controlContainerGradient.Mode = ContainerMode.General;
+        controlContainerGradient.Mode = ContainerMode.Light;
         controlContainerGradient.Name = "controlContainerGradient";
         controlContainerGradient.Padding = new Padding(0);
-        controlContainerGradient.Retract = RetractMode.Up;
+        controlContainerGradient.Retract = RetractMode.Vertical;
         controlContainerGradient.Retracted = false;
         controlContainerGradient.Size = new System.Drawing.Size(110, 300);
         controlContainerGradient.TabIndex = 21;
@@ -318,7 +318,7 @@ partial class SpectrogramPropertiesForm
         doubleInputBoxUpperLimit.DecimalPlaces = 3;
         doubleInputBoxUpperLimit.Location = new System.Drawing.Point(5, 35);
         doubleInputBoxUpperLimit.Margin = new Padding(0);
-        doubleInputBoxUpperLimit.Mode = DoubleInputBoxMode.General;
+        doubleInputBoxUpperLimit.Mode = DoubleInputBoxMode.Double;
         doubleInputBoxUpperLimit.Name = "doubleInputBoxUpperLimit";
         doubleInputBoxUpperLimit.ReadOnly = false;
         doubleInputBoxUpperLimit.Size = new Size(100, 21);

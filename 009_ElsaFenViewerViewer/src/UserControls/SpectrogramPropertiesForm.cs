@@ -104,15 +104,15 @@ public partial class SpectrogramPropertiesForm : ToolWindowForm, ISpectrogramPro
             // The gradient group shows only for waterfall displays, while the band width shows for
             // the plain spectrum view as well.
             expandableGroupBoxSpectogram.Visible =
-                currentView.DisplayType == DisplayTypes.WaterfallSpectrumView ||
-                currentView.DisplayType == DisplayTypes.SpectrumWaterfallView;
+                currentView.DisplayType == DisplayTypes.Spectrogram2D ||
+                currentView.DisplayType == DisplayTypes.Spectrogram3D;
 
-            panelBandWidth.Visible = currentView.DisplayType ==  DisplayTypes.SpectrumView || currentView.DisplayType ==  DisplayTypes.WaterfallSpectrumView || currentView.DisplayType ==  DisplayTypes.SpectrumWaterfallView;
+            panelBandWidth.Visible = currentView.DisplayType ==  DisplayTypes.Waterfall || currentView.DisplayType ==  DisplayTypes.Spectrogram2D || currentView.DisplayType ==  DisplayTypes.Spectrogram3D;
 
             // Only the two waterfall display types use the gradient, so only they get fresh levels
             // and a change report.
-            if (currentView.DisplayType == DisplayTypes.WaterfallSpectrumView ||
-                currentView.DisplayType == DisplayTypes.SpectrumWaterfallView)
+            if (currentView.DisplayType == DisplayTypes.Spectrogram2D ||
+                currentView.DisplayType == DisplayTypes.Spectrogram3D)
             {
                 // Levels are spread over the first channel's maximum Y, e.g. a maximum of 8 gives
                 // High 8, UpperMid 6, Mid 4, LowerMid 2, Low 0. This overwrites any texture given

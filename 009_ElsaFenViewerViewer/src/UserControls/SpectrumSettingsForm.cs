@@ -164,7 +164,7 @@ namespace ElsaFen.Viewer.Viewer.UserControls
         {
             // Samples and overlap apply only to a sonogram; for other types both editors are
             // disabled.
-            spinEditorControlSamples.Enabled = spinEditorControlOverlap.Enabled = SelectedSpectrumType == SpectrumType.Sonogram;
+            spinEditorControlSamples.Enabled = spinEditorControlOverlap.Enabled = SelectedSpectrumType == SpectrumType.Spectogram;
             // Calculate needs both a non-empty target text and enough selected values.
             buttonCalculate.Enabled = !string.IsNullOrEmpty(comboBoxTarget.Text) && enoughValuesSelected;
         }
@@ -201,9 +201,9 @@ namespace ElsaFen.Viewer.Viewer.UserControls
 
         private void AddWindows()
         {
-            enumComboboxRange.FillCombobox(typeof(TimeSignalRange), TimeSignalRange.Block);
-            enumComboboxWindow.FillComboboxSelective(typeof(FftWindowType), FftWindowType.Hann, Consts.SubSetWindowForSpectrum);
-            enumComboboxSpectrumType.FillCombobox(typeof(SpectrumType), SpectrumType.Octave);
+            enumComboboxRange.FillCombobox(typeof(TimeSignalRange), TimeSignalRange.Full);
+            enumComboboxWindow.FillComboboxSelective(typeof(FftWindowType), FftWindowType.Hanning, Consts.SubSetWindowForSpectrum);
+            enumComboboxSpectrumType.FillCombobox(typeof(SpectrumType), SpectrumType.Spectrum);
         }
 
         private void EnumComboboxSpectrumTypeEnumSelected(object sender, EventArgs<System.Enum> e)

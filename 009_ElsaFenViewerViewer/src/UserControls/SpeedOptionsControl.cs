@@ -23,7 +23,7 @@ namespace ElsaFen.Viewer.Viewer.UserControls
 
         public override void SetImages()
         {
-            spinEditorControlHarmonics.Image = DX.Instance.CursorRenderer.Images[ViewerCursors.DeltaRegular];
+            spinEditorControlHarmonics.Image = DX.Instance.CursorRenderer.Images[ViewerCursors.Speed];
         }
 
         public void InitFromOptions(SpeedOptions options)

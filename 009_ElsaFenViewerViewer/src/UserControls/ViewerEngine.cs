@@ -292,7 +292,7 @@ namespace ElsaFen.Viewer.Viewer.UserControls
 
         private void InitializeDx()
         {
-            GlobalChangeDelegator.Instance.Log(ElsaFen.LibInternal.Basics.Enumerations.LoggerLevels.DebugInformation, "ViewerEngine handle: " + Handle);
+            GlobalChangeDelegator.Instance.Log(ElsaFen.LibInternal.Basics.Enumerations.LoggerLevels.Debug, "ViewerEngine handle: " + Handle);
             if (SystemHelper.IsRunning)
             {
                 //font size at normal screen scaled to real size

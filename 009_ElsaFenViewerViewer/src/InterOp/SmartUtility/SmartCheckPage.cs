@@ -63,7 +63,7 @@ namespace ElsaFen.Viewer.Viewer.InterOp.SmartUtility
         private ISqliteMeasurementHelper sqliteHelper;
         private IDataHelper favouriteHelper;
 
-        public SmartCheckPage(TabControlEx parent, string caption) : base(parent, caption, PageType.SmartUtility, new SmartUtilityTreeControl())
+        public SmartCheckPage(TabControlEx parent, string caption) : base(parent, caption, PageType.SmartUtilityDatabase, new SmartUtilityTreeControl())
         {
             ServiceAggregator.Add<ILoggerService>(new LoggerService());
             ServiceAggregator.Add<ISmartUtilityDatabaseService>(dbService);
@@ -98,7 +98,7 @@ namespace ElsaFen.Viewer.Viewer.InterOp.SmartUtility
                 new CheckedComboItem("EnumMainAlarm") { Checked = true, Image = ImageResourceHelper.GetSvg(ImageResourceHelper.MainAlarm24dpResourceName(), 18, 18), Tag = AlarmStatus.MainAlarm },
                 new CheckedComboItem("EnumPreAlarm") { Checked = true, Image = ImageResourceHelper.GetSvg(ImageResourceHelper.PreAlarm24dpResourceName(), 18, 18), Tag = AlarmStatus.PreAlarm },
                 new CheckedComboItem("EnumNoAlarm") { Checked = true, Image = ImageResourceHelper.GetSvg(ImageResourceHelper.NoAlarm24dpResourceName(), 18, 18), Tag = AlarmStatus.NoAlarm },
-                new CheckedComboItem("ViewerDamageUndefined") { Checked = true, Image = ImageResourceHelper.GetSvg(ImageResourceHelper.Undefined24dpResourceName(), 18, 18), Tag = AlarmStatus.DamageUndefined },
+                new CheckedComboItem("ViewerDamageUndefined") { Checked = true, Image = ImageResourceHelper.GetSvg(ImageResourceHelper.Undefined24dpResourceName(), 18, 18), Tag = AlarmStatus.NotDefined },
                 new CheckedComboItem("EnumCharValError") { Checked = true, Image = ImageResourceHelper.GetSvg(ImageResourceHelper.RawDataError24dpResourceName(), 18, 18), Tag = AlarmStatus.CharValError }
             };
 
@@ -838,7 +838,7 @@ namespace ElsaFen.Viewer.Viewer.InterOp.SmartUtility
             if (dbInstance is not null)
             {
                 smartUtilityTreeControl.FilterControl.GetTrendDisplayContainer = dbInstance.GetTrendDisplayContainer;
-                var list = dbInstance.LoadEntities<NhTrendData>(LoadActiveOptions.Active);
+                var list = dbInstance.LoadEntities<NhTrendData>(LoadActiveOptions.OnlyActive);
                 // For each characteristic value config, this keeps the earliest first timestamp
                 // and the latest last timestamp across all active trend rows. The values are
                 // stored as UTC OLE automation dates for the filter control.
@@ -1125,7 +1125,7 @@ namespace ElsaFen.Viewer.Viewer.InterOp.SmartUtility
         {
             if (sqliteHelper is null || string.IsNullOrWhiteSpace(sqliteHelper.ConfigFilePath) || roots is null || smartUtilityTreeControl is null)
             {
-                Delegates.GlobalChangeDelegator.Instance.Log(LoggerLevels.LevelError, "Invalid call of FillTree a database must be loaded first.");
+                Delegates.GlobalChangeDelegator.Instance.Log(LoggerLevels.Error, "Invalid call of FillTree a database must be loaded first.");
                 return;
             }
             string fileName = Path.Combine(sqliteHelper.ConfigFilePath, "su.db");

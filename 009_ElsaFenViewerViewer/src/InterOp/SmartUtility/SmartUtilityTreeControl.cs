@@ -407,7 +407,7 @@ namespace ElsaFen.Viewer.Viewer.InterOp.SmartUtility
                     this.contextItemAcknowledgeAlarm.Visible = !this.PlantDesignMode;
                     // Acknowledging is enabled only for alarm states above WarningLevel1 in the
                     // enum's order.
-                    this.contextItemAcknowledgeAlarm.Enabled = node.Alarm > AlarmStatusDevice.WarningLevel1;
+                    this.contextItemAcknowledgeAlarm.Enabled = node.Alarm >= AlarmStatusDevice.PreAlarm;
                     this.ackAlarmsMenuItem.Enabled = ViewerLicense.FeatureAcknowledgeAlarmsEnabled;
                 }
             }

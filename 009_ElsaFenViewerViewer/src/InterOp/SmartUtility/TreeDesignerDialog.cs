@@ -644,7 +644,7 @@ namespace ElsaFen.Viewer.Viewer.InterOp.SmartUtility
                     }
                 }
 
-                var newNode = this.GetNode(Strings.NewNodeText, AlarmStatusDevice.green, AlarmStatusDevice.green, entity, parent, Guid.NewGuid().ToString());
+                var newNode = this.GetNode(Strings.NewNodeText, AlarmStatusDevice.NoAlarm, AlarmStatusDevice.NoAlarm, entity, parent, Guid.NewGuid().ToString());
                 if (parent != null)
                 {
                     // The node is inserted at its sort order and the entity is added to the parent
@@ -704,7 +704,7 @@ namespace ElsaFen.Viewer.Viewer.InterOp.SmartUtility
             if (!this.sqliteHelper.InsertPlanningLevels(this.levels))
             {
                 hasError = true;
-                GlobalChangeDelegator.Instance.Log(LoggerLevels.Forced, "Couldn't save planning levels!");
+                GlobalChangeDelegator.Instance.Log(LoggerLevels.Error, "Couldn't save planning levels!");
             }
 
             // After InsertPlanningLevels each map is pointed at the level instance in this.levels
@@ -722,7 +722,7 @@ namespace ElsaFen.Viewer.Viewer.InterOp.SmartUtility
             if (!this.sqliteHelper.InsertPlanningLevelJobConfigMaps(this.maps))
             {
                 hasError = true;
-                GlobalChangeDelegator.Instance.Log(LoggerLevels.Forced, "Couldn't save planning level job config maps!");
+                GlobalChangeDelegator.Instance.Log(LoggerLevels.Error, "Couldn't save planning level job config maps!");
             }
 
             // Maps are deleted before levels so no stored map is left pointing at a level that is
@@ -730,13 +730,13 @@ namespace ElsaFen.Viewer.Viewer.InterOp.SmartUtility
             if (removedMapGuids.Count > 0 && !this.sqliteHelper.DeletePermanent<NhPlanningLevelJobConfigMap>(removedMapGuids, "tblc_planning_level_job_config_map"))
             {
                 hasError = true;
-                GlobalChangeDelegator.Instance.Log(LoggerLevels.Forced, "Couldn't remove planning level job config maps from database");
+                GlobalChangeDelegator.Instance.Log(LoggerLevels.Error, "Couldn't remove planning level job config maps from database");
             }
 
             if (removedLevelGuids.Count > 0 && !this.sqliteHelper.DeletePermanent<NhPlanningLevel>(removedLevelGuids, "tbl_planning_level"))
             {
                 hasError = true;
-                GlobalChangeDelegator.Instance.Log(LoggerLevels.Forced, "Couldn't remove planning levels from database");
+                GlobalChangeDelegator.Instance.Log(LoggerLevels.Error, "Couldn't remove planning levels from database");
             }
 
             this.levels.Clear();
@@ -1437,7 +1437,7 @@ namespace ElsaFen.Viewer.Viewer.InterOp.SmartUtility
             this.splitContainer1.SplitterDistance = 408;
             this.splitContainer1.SplitterWidth = 1;
             this.splitContainer1.TabIndex = 2;
-            this.planningTreePanelContainer.DisplayMode = ContainerMode.Content;
+            this.planningTreePanelContainer.DisplayMode = ContainerMode.Light;
             this.planningTreePanelContainer.Dock = DockStyle.Fill;
             this.planningTreePanelContainer.HeaderHeight = 20;
             this.planningTreePanelContainer.HeaderImage = null;
@@ -1476,7 +1476,7 @@ namespace ElsaFen.Viewer.Viewer.InterOp.SmartUtility
             this.planningTreePanel.SplitterSize = 5;
             this.planningTreePanel.TabIndex = 0;
             this.planningTreePanel.TextResourceName = "";
-            this.deviceTreePanelContainer.DisplayMode = ContainerMode.Content;
+            this.deviceTreePanelContainer.DisplayMode = ContainerMode.Light;
             this.deviceTreePanelContainer.Dock = DockStyle.Fill;
             this.deviceTreePanelContainer.HeaderHeight = 20;
             this.deviceTreePanelContainer.HeaderImage = null;

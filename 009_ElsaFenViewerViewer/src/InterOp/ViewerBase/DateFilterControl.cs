@@ -232,7 +232,7 @@ namespace ElsaFen.Viewer.Viewer.InterOp.ViewerBase
             this.controlContainerDateFilter.HeaderImage = null;
             this.controlContainerDateFilter.Location = new System.Drawing.Point(0, 0);
             this.controlContainerDateFilter.Margin = new System.Windows.Forms.Padding(0);
-            this.controlContainerDateFilter.Mode = ElsaFen.LibInternal.Basics.Enumerations.ContainerMode.Static;
+            this.controlContainerDateFilter.Mode = ElsaFen.LibInternal.Basics.Enumerations.ContainerMode.Light;
             this.controlContainerDateFilter.Name = "controlContainerDateFilter";
             this.controlContainerDateFilter.Padding = new System.Windows.Forms.Padding(0);
             this.controlContainerDateFilter.Retract = ElsaFen.LibInternal.Basics.Enumerations.Viewer.RetractMode.None;

@@ -20,6 +20,7 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using CheckBox = System.Windows.Forms.CheckBox;
+using SignalType = ElsaFen.LibInternal.Basics.Enumerations.Viewer.SignalType;
 
 namespace ElsaFen.Viewer.Viewer.InterOp.ViewerBase
 {
@@ -77,7 +78,7 @@ namespace ElsaFen.Viewer.Viewer.InterOp.ViewerBase
                                                            };
 
     private List<ComboBoxItemBase> alarmFilterModel;
-    private GridHover gridHoverState = GridHover.Off;
+    private GridHover gridHoverState = GridHover.None;
     private TimesignalsFromTrend lastHovered;
 
     private int signalCount;
@@ -620,35 +621,35 @@ namespace ElsaFen.Viewer.Viewer.InterOp.ViewerBase
     {
       int scaledSize = ScaleX(18);
 
-      AddImage($"{Device}{AlarmStatusDevice.Undefined}", ImageResourceHelper.GetSvg(ImageResourceHelper.Undefined24dpResourceName(), scaledSize, scaledSize));
+      AddImage($"{Device}{AlarmStatusDevice.NotDefined}", ImageResourceHelper.GetSvg(ImageResourceHelper.Undefined24dpResourceName(), scaledSize, scaledSize));
       AddImage($"{Device}{AlarmStatusDevice.NoAlarm}", ImageResourceHelper.GetSvg(ImageResourceHelper.NoAlarm24dpResourceName(), scaledSize, scaledSize));
       AddImage($"{Device}{AlarmStatusDevice.PreAlarm}", ImageResourceHelper.GetSvg(ImageResourceHelper.PreAlarm24dpResourceName(), scaledSize, scaledSize));
       AddImage($"{Device}{AlarmStatusDevice.MainAlarm}", ImageResourceHelper.GetSvg(ImageResourceHelper.MainAlarm24dpResourceName(), scaledSize, scaledSize));
-      AddImage($"{Device}{AlarmStatusDevice.RawDataError}", ImageResourceHelper.GetSvg(ImageResourceHelper.RawDataError24dpResourceName(), scaledSize, scaledSize));
+      AddImage($"{Device}{AlarmStatusDevice.CharValError}", ImageResourceHelper.GetSvg(ImageResourceHelper.RawDataError24dpResourceName(), scaledSize, scaledSize));
 
-      AddImage($"{Expert}{AlarmStatusSmartGuard.Undefined}", ImageResourceHelper.GetSPNotDefined15x15ResourceImage());
-      AddImage($"{Expert}{AlarmStatusSmartGuard.No_Alarm}", ImageResourceHelper.GetSPDEVNoAlarm15x15ResourceImage());
-      AddImage($"{Expert}{AlarmStatusSmartGuard.KugellagerSchaden}", ImageResourceHelper.GetSPSGBearing315x15ResourceImage());
-      AddImage($"{Expert}{AlarmStatusSmartGuard.PrevKugellagerSchaden}", ImageResourceHelper.GetSPSGBearing215x15ResourceImage());
-      AddImage($"{Expert}{AlarmStatusSmartGuard.Aussenringschaden}", ImageResourceHelper.GetSPSGBearing115x15ResourceImage());
-      AddImage($"{Expert}{AlarmStatusSmartGuard.KugellagerVerschleisss}", ImageResourceHelper.GetSPSGHsb115x15ResourceImage());
-      AddImage($"{Expert}{AlarmStatusSmartGuard.CheckAnaylsed}", ImageResourceHelper.GetSvg(ImageResourceHelper.ConditionAnalyzerList24dpResourceName(), scaledSize, scaledSize));
+      AddImage($"{Expert}{AlarmStatusSmartGuard.NotDefined}", ImageResourceHelper.GetSPNotDefined15x15ResourceImage());
+      AddImage($"{Expert}{AlarmStatusSmartGuard.NoAlarm}", ImageResourceHelper.GetSPDEVNoAlarm15x15ResourceImage());
+      AddImage($"{Expert}{AlarmStatusSmartGuard.BearingDamageMajor}", ImageResourceHelper.GetSPSGBearing315x15ResourceImage());
+      AddImage($"{Expert}{AlarmStatusSmartGuard.BearingDamageMedium}", ImageResourceHelper.GetSPSGBearing215x15ResourceImage());
+      AddImage($"{Expert}{AlarmStatusSmartGuard.BearingDamageMinor}", ImageResourceHelper.GetSPSGBearing115x15ResourceImage());
+      AddImage($"{Expert}{AlarmStatusSmartGuard.Hsb}", ImageResourceHelper.GetSPSGHsb115x15ResourceImage());
+      AddImage($"{Expert}Analysed", ImageResourceHelper.GetSvg(ImageResourceHelper.ConditionAnalyzerList24dpResourceName(), scaledSize, scaledSize));
 
-      AddImage($"{Sensor}{AlarmStatusSimple.MainAlarm}", ImageResourceHelper.GetSPSENSORAlarmBW15x15ResourceImage());
-      AddImage($"{Sensor}{AlarmStatusSimple.Undefined}", ImageResourceHelper.GetSPNotDefined15x15ResourceImage());
+      AddImage($"{Sensor}{AlarmStatusSimple.Alarm}", ImageResourceHelper.GetSPSENSORAlarmBW15x15ResourceImage());
+      AddImage($"{Sensor}{AlarmStatusSimple.NoAlarm}", ImageResourceHelper.GetSPNotDefined15x15ResourceImage());
 
-      AddImage($"{Sum}{AlarmStatus.Undefined}", ImageResourceHelper.GetUndefinedSumResourceImage());
-      AddImage($"{Sum}{AlarmStatus.No_Alarm}", ImageResourceHelper.GetNoSumResourceImage());
-      AddImage($"{Sum}{AlarmStatus.Pre_Alarm}", ImageResourceHelper.GetPreSumResourceImage());
-      AddImage($"{Sum}{AlarmStatus.Main_Alarm}", ImageResourceHelper.GetMainSumResourceImage());
+      AddImage($"{Sum}{AlarmStatus.NotDefined}", ImageResourceHelper.GetUndefinedSumResourceImage());
+      AddImage($"{Sum}{AlarmStatus.NoAlarm}", ImageResourceHelper.GetNoSumResourceImage());
+      AddImage($"{Sum}{AlarmStatus.PreAlarm}", ImageResourceHelper.GetPreSumResourceImage());
+      AddImage($"{Sum}{AlarmStatus.MainAlarm}", ImageResourceHelper.GetMainSumResourceImage());
 
       AddImage(ErrorImage, ImageResourceHelper.GetFolderErrorResourceImage());
 
-      AddImage($"{Severity}{ExpertDamageSeverity.Undefined}", ImageResourceHelper.GetSvg(ImageResourceHelper.Undefined24dpResourceName(), scaledSize, scaledSize));
-      AddImage($"{Severity}{ExpertDamageSeverity.StateNormal}", ImageResourceHelper.GetSvg(ImageResourceHelper.ExpertEvaluationGreen24dpResourceName(), scaledSize, scaledSize));
-      AddImage($"{Severity}{ExpertDamageSeverity.StateAbnormal}", ImageResourceHelper.GetSvg(ImageResourceHelper.ExpertEvaluationYellow24dpResourceName(), scaledSize, scaledSize));
-      AddImage($"{Severity}{ExpertDamageSeverity.StateCritical}", ImageResourceHelper.GetSvg(ImageResourceHelper.ExpertEvaluationOrange24dpResourceName(), scaledSize, scaledSize));
-      AddImage($"{Severity}{ExpertDamageSeverity.StateVeryCritical}", ImageResourceHelper.GetSvg(ImageResourceHelper.ExpertEvaluationRed24dpResourceName(), scaledSize, scaledSize));
+      AddImage($"{Severity}{ExpertDamageSeverity.Unset}", ImageResourceHelper.GetSvg(ImageResourceHelper.Undefined24dpResourceName(), scaledSize, scaledSize));
+      AddImage($"{Severity}{ExpertDamageSeverity.Green}", ImageResourceHelper.GetSvg(ImageResourceHelper.ExpertEvaluationGreen24dpResourceName(), scaledSize, scaledSize));
+      AddImage($"{Severity}{ExpertDamageSeverity.Yellow}", ImageResourceHelper.GetSvg(ImageResourceHelper.ExpertEvaluationYellow24dpResourceName(), scaledSize, scaledSize));
+      AddImage($"{Severity}{ExpertDamageSeverity.Orange}", ImageResourceHelper.GetSvg(ImageResourceHelper.ExpertEvaluationOrange24dpResourceName(), scaledSize, scaledSize));
+      AddImage($"{Severity}{ExpertDamageSeverity.Red}", ImageResourceHelper.GetSvg(ImageResourceHelper.ExpertEvaluationRed24dpResourceName(), scaledSize, scaledSize));
     }
 
     /// <summary>
@@ -687,7 +688,7 @@ namespace ElsaFen.Viewer.Viewer.InterOp.ViewerBase
       {
         if (timesignals.AnalysisResult != null)
         {
-          return $"{Expert}{AlarmStatusSmartGuard.CheckAnaylsed}";
+          return $"{Expert}Analysed";
         }
       }
 
@@ -716,7 +717,7 @@ namespace ElsaFen.Viewer.Viewer.InterOp.ViewerBase
     /// </summary>
     private void OnListviewMouseMove(object sender, MouseEventArgs e)
     {
-      if (gridHoverState == GridHover.Off)
+      if (gridHoverState == GridHover.None)
       {
         return;
       }
@@ -736,22 +737,22 @@ namespace ElsaFen.Viewer.Viewer.InterOp.ViewerBase
         if (b.Item != null)
         {
           int i = b.Item.SubItems.IndexOf(b.SubItem);
-          if (listview.GetColumn(i) != olvColumnAlarm && gridHoverState == GridHover.Preview)
+          if (listview.GetColumn(i) != olvColumnAlarm && gridHoverState == GridHover.Alarm)
           {
             previewForm.Hide();
-            gridHoverState = GridHover.Off;
+            gridHoverState = GridHover.None;
 
             return;
           }
 
-          if (gridHoverState == GridHover.Highlight && listview.GetColumn(i) != olvColumnColor)
+          if (gridHoverState == GridHover.Color && listview.GetColumn(i) != olvColumnColor)
           {
             if (guidCache.ContainsKey(model.Guids[0]))
             {
               Highlight?.Invoke(null, null);
             }
 
-            gridHoverState = GridHover.Off;
+            gridHoverState = GridHover.None;
           }
         }
       }
@@ -778,7 +779,7 @@ namespace ElsaFen.Viewer.Viewer.InterOp.ViewerBase
         // lastHovered stops the same row from re-fetching its preview data on every hover event.
         if (info.Item.RowObject is TimesignalsFromTrend model && model != lastHovered)
         {
-          gridHoverState = GridHover.Preview;
+          gridHoverState = GridHover.Alarm;
           lastHovered = model;
 
           timerHover.Start();
@@ -802,12 +803,12 @@ namespace ElsaFen.Viewer.Viewer.InterOp.ViewerBase
             Highlight?.Invoke(null, null);
           }
 
-          gridHoverState = GridHover.Highlight;
+          gridHoverState = GridHover.Color;
         }
       }
       else
       {
-        gridHoverState = GridHover.Off;
+        gridHoverState = GridHover.None;
       }
     }
 
@@ -834,16 +835,16 @@ namespace ElsaFen.Viewer.Viewer.InterOp.ViewerBase
     /// </summary>
     private void OnListviewMouseLeave(object sender, EventArgs e)
     {
-      if (gridHoverState == GridHover.Preview)
+      if (gridHoverState == GridHover.Alarm)
       {
         previewForm.Hide();
-        gridHoverState = GridHover.Off;
+        gridHoverState = GridHover.None;
         lastHovered = null;
       }
-      else if (gridHoverState == GridHover.Highlight)
+      else if (gridHoverState == GridHover.Color)
       {
         Highlight?.Invoke(null, null);
-        gridHoverState = GridHover.Off;
+        gridHoverState = GridHover.None;
       }
     }
 
@@ -1113,7 +1114,7 @@ namespace ElsaFen.Viewer.Viewer.InterOp.ViewerBase
     private void OnTimerHoverTick(object sender, EventArgs e)
     {
       timerHover.Stop();
-      if (GridHovered != null && gridHoverState == GridHover.Preview && lastHovered != null)
+      if (GridHovered != null && gridHoverState == GridHover.Alarm && lastHovered != null)
       {
         GridHoverEventArgs args = new GridHoverEventArgs(lastHovered);
         GridHovered(this, args);

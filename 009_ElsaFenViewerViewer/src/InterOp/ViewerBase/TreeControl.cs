@@ -111,31 +111,31 @@ namespace ElsaFen.Viewer.Viewer.InterOp.ViewerBase
                     {
                         Checked = true,
                         Image = ImageResourceHelper.GetSvg(ImageResourceHelper.Undefined24dpResourceName(), iconSize, iconSize),
-                        Tag = AlarmStatusDevice.Undefined
+                        Tag = AlarmStatusDevice.NotDefined
                     },
                     new CheckedComboItem(nameof(Strings.ViewerLearningPhase1))
                     {
                         Checked = true,
                         Image = ImageResourceHelper.GetSvg(ImageResourceHelper.LearningPhase124dpResourceName(), iconSize, iconSize),
-                        Tag = AlarmStatusDevice.InLearning
+                        Tag = AlarmStatusDevice.LearningPhase1
                     },
                     new CheckedComboItem(nameof(Strings.ViewerLearningPhase2))
                     {
                         Checked = true,
                         Image = ImageResourceHelper.GetSvg(ImageResourceHelper.LearningPhase224dpResourceName(), iconSize, iconSize),
-                        Tag = AlarmStatusDevice.PostLearning
+                        Tag = AlarmStatusDevice.LearningPhase2
                     },
                     new CheckedComboItem(nameof(Strings.ViewerEmptyBattery))
                     {
                         Checked = true,
                         Image = ImageResourceHelper.GetSvg(ImageResourceHelper.BatteryEmpty24dpResourceName(), iconSize, iconSize),
-                        Tag = AlarmStatusDevice.EmptyBattery
+                        Tag = AlarmStatusDevice.BatteryLow
                     },
                     new CheckedComboItem(nameof(Strings.ViewerNoDataReceived))
                     {
                         Checked = true,
                         Image = ImageResourceHelper.GetSvg(ImageResourceHelper.NoData24dpResourceName(), iconSize, iconSize),
-                        Tag = AlarmStatusDevice.NoDataReceived
+                        Tag = AlarmStatusDevice.NoDataIn24h
                     },
                     new CheckedComboItem(nameof(Strings.ViewerConditionAnalyzer))
                     {
@@ -147,7 +147,7 @@ namespace ElsaFen.Viewer.Viewer.InterOp.ViewerBase
                     {
                         Checked = true,
                         Image = ImageResourceHelper.GetSvg(ImageResourceHelper.RawDataError24dpResourceName(), iconSize, iconSize),
-                        Tag = AlarmStatusDevice.RawDataError
+                        Tag = AlarmStatusDevice.CharValError
                     },
                     new CheckedComboItem(nameof(Strings.ViewerLabelExpertFeedback))
                     {
@@ -471,8 +471,8 @@ namespace ElsaFen.Viewer.Viewer.InterOp.ViewerBase
             this.toolStripDropDownButtonImport.ToolTipText = Strings.ViewerOpenDatabaseHint;
             // Visibility depends on PageType, so PageType must be set before resources are applied
             // for these buttons to show correctly.
-            this.toolStripDropDownButtonImport.Visible = PageType == PageType.CaseExplorer;
-            this.toolStripButtonRefresh.Visible = PageType == PageType.Analysis;
+            this.toolStripDropDownButtonImport.Visible = PageType == PageType.FileSystem;
+            this.toolStripButtonRefresh.Visible = PageType == PageType.SmartUtilityDatabase;
             this.toolStripButtonExpandAll.ToolTipText = Strings.TooltipExpandAll;
             this.toolStripButtonExpandAll.Image = ImageResourceHelper.GetSvg(ImageResourceHelper.ExpandAll24dpResourceName(), 24, 24);
             this.toolStripButtonCollapseAll.ToolTipText = Strings.ToolTipCollapseAll;
@@ -481,7 +481,7 @@ namespace ElsaFen.Viewer.Viewer.InterOp.ViewerBase
             this.toolStripButtonRefresh.ToolTipText = Strings.ViewerRefresh;
             this.toolStripButtonSelectFolder.ToolTipText = Strings.ViewerSelectFolders;
             this.toolStripButtonSelectFolder.Image = ImageResourceHelper.GetFolderResourceImage();
-            this.toolStripButtonSelectFolder.Visible = PageType == PageType.CaseExplorer;
+            this.toolStripButtonSelectFolder.Visible = PageType == PageType.FileSystem;
 
             // prepare the tree buttons
             this.toolStripDropDownButtonSelectTree.Image = ImageResourceHelper.GetDevice16ResourceImage();
@@ -810,7 +810,7 @@ namespace ElsaFen.Viewer.Viewer.InterOp.ViewerBase
             {
                 if (info.Item.RowObject is ViewerBaseTreeModel m && m.Parent != null && m != this.lastHovered)
                 {
-                    this.treeHover = GridHover.ImageHover;
+                    this.treeHover = GridHover.Alarm;
                     this.lastHovered = m;
                     this.timerHover.Start();
                 }
@@ -822,13 +822,13 @@ namespace ElsaFen.Viewer.Viewer.InterOp.ViewerBase
                     if (GuidCache.ContainsKey(model.Guid))
                     {
                         this.Highlight?.Invoke(GuidCache[model.Guid]);
-                        this.treeHover = GridHover.TextHover;
+                        this.treeHover = GridHover.Color;
                     }
                 }
             }
             else
             {
-                this.treeHover = GridHover.Unknown;
+                this.treeHover = GridHover.None;
             }
         }
 
@@ -845,21 +845,21 @@ namespace ElsaFen.Viewer.Viewer.InterOp.ViewerBase
             OlvListViewHitTestInfo info = tree.OlvHitTest(pt.X, pt.Y);
 
             //ImageHover beendet?
-            if ((info.Location != ListViewHitTestLocations.Image) && (this.treeHover == GridHover.ImageHover))
+            if ((info.Location != ListViewHitTestLocations.Image) && (this.treeHover == GridHover.Alarm))
             {
                 this.previewForm.Hide();
-                this.treeHover = GridHover.Unknown;
+                this.treeHover = GridHover.None;
                 this.lastHovered = null;
                 return;
             }
 
             //TextHover beendet?
-            if ((info.HitTestLocation != HitTestLocation.InCell) && (this.treeHover == GridHover.TextHover))
+            if ((info.HitTestLocation != HitTestLocation.InCell) && (this.treeHover == GridHover.Color))
             {
                 // Only reached in TextHover mode, and that mode is set only after Highlight was
                 // invoked. Highlight is called here without a null check.
                 this.Highlight(null);
-                this.treeHover = GridHover.Unknown;
+                this.treeHover = GridHover.None;
                 return;
             }
         }
@@ -1156,7 +1156,7 @@ namespace ElsaFen.Viewer.Viewer.InterOp.ViewerBase
                         // A null Alarm is treated as Undefined. A status also matches when it
                         // appears among the additional alarms of the item or of its direct parent.
                         // If every status is unchecked, no item passes.
-                        alarmMatch |= checkedAlarm.Checked && model.Alarm.GetValueOrDefault(AlarmStatusDevice.Undefined) == status;
+                        alarmMatch |= checkedAlarm.Checked && model.Alarm.GetValueOrDefault(AlarmStatusDevice.NotDefined) == status;
                         alarmMatch |= checkedAlarm.Checked && (model.AdditionalAlarms.Contains(status) || (model.Parent?.AdditionalAlarms.Contains(status) ?? false));
                     }
                 }
@@ -1189,7 +1189,7 @@ namespace ElsaFen.Viewer.Viewer.InterOp.ViewerBase
             // The timer is single-shot. It restarts only on a new hover over the icon of a
             // different row.
             this.timerHover.Stop();
-            if ((this.treeHover == GridHover.ImageHover) && (this.TreeHovered != null) && (this.lastHovered != null))
+            if ((this.treeHover == GridHover.Alarm) && (this.TreeHovered != null) && (this.lastHovered != null))
             {
                 // The cast requires lastHovered to be a ViewerBaseTreeModel, which the hover
                 // handler ensures. The handler can set Cancel to suppress the preview.

@@ -113,7 +113,7 @@ namespace ElsaFen.Viewer.Viewer.InterOp.ViewerBase
 
                 TimeSignalcontainer = new ViewerContainer<ITimeSignal, Viewer<ITimeSignal>> { Dock = DockStyle.Fill };
                 TimeSignalcontainer.Viewer.GetPlugin<PresenterPlugin>().RenderCaptionBar = true;
-                TimeSignalcontainer.Viewer.EmptyViewerText = EmptyViewerText.ViewTimesignals;
+                TimeSignalcontainer.Viewer.EmptyViewerText = EmptyViewerText.ViewerTimesignalShown;
                 TimeSignalcontainer.Viewer.SetRemoveSignalsCallback(OnRemoveSignals);
                 TimeSignalcontainer.Viewer.AddPlugin<ContextHelpPlugin>().AboutTextResourceName = "ViewerName";
 
@@ -122,7 +122,7 @@ namespace ElsaFen.Viewer.Viewer.InterOp.ViewerBase
                 SpectrumContainer.Viewer.SetViewerRequestCallback<ISpectrum>(OnNewTabWithSpectrumViewerRequested);
                 SpectrumContainer.Viewer.SetGetSpectrumTabsCallback(GetSpectrumTabNames);
                 SpectrumContainer.Viewer.SetRemoveSignalsCallback(OnRemoveSignals);
-                SpectrumContainer.Viewer.EmptyViewerText = EmptyViewerText.ViewSpectrums;
+                SpectrumContainer.Viewer.EmptyViewerText = EmptyViewerText.ViewerSpectrumCalculated;
 
                 // The condition analyser plugin is added only when the licence enables it, with
                 // the mouse position and comment plugin types passed along.
@@ -133,7 +133,7 @@ namespace ElsaFen.Viewer.Viewer.InterOp.ViewerBase
 
                 SpectrumContainer.Viewer.AddPlugin<ContextHelpPlugin>().AboutTextResourceName = "ViewerName";
 
-                TrendContainer = new ViewerContainer<ITrend, Viewer<ITrend>> { Dock = DockStyle.Fill, Viewer = { EmptyViewerText = EmptyViewerText.ViewTrend } };
+                TrendContainer = new ViewerContainer<ITrend, Viewer<ITrend>> { Dock = DockStyle.Fill, Viewer = { EmptyViewerText = EmptyViewerText.ViewerSelectCharValueInTree } };
                 TrendContainer.Viewer.GetPlugin<PresenterPlugin>().RenderCaptionBar = true;
                 TrendContainer.Viewer.GetPlugin<PresenterPlugin>().CheckLoadedTimeSignals = OnCheckLoadedTimeSignals;
                 TrendContainer.Viewer.SetRemoveSignalsCallback(OnRemoveSignals);
@@ -627,7 +627,7 @@ namespace ElsaFen.Viewer.Viewer.InterOp.ViewerBase
                     {
                         // With no trend loaded for the job, the chart shows its empty text for
                         // trends.
-                        TrendContainer.Viewer.EmptyViewerText = EmptyViewerText.ViewTrend;
+                        TrendContainer.Viewer.EmptyViewerText = EmptyViewerText.ViewerSelectCharValueInTree;
                     }
 
                     Grid.SetTurningFrequencySources(null);

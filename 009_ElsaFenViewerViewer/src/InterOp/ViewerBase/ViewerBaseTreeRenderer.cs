@@ -100,7 +100,7 @@ namespace ElsaFen.Viewer.Viewer.InterOp.ViewerBase
 
 						if(alarmItem.Value.Group.Contains("Data not received"))
 						{
-							Image dataNotReceivedImg = ResourceWrapper.FromSvg(AlarmStatusDevice.NotReceived);
+							Image dataNotReceivedImg = ResourceWrapper.FromSvg(AlarmStatusDevice.NoDataIn24h);
 
 							g.DrawImage(dataNotReceivedImg, r.X + iOffset, y, dataNotReceivedImg.Width, dataNotReceivedImg.Height);
 							iOffset += dataNotReceivedImg.Width + 1;
@@ -117,7 +117,7 @@ namespace ElsaFen.Viewer.Viewer.InterOp.ViewerBase
 
 						if(alarmItem.Value.Group.Contains("Raw data alarm"))
 						{
-							Image rawDataAlarmImg = ResourceWrapper.FromSvg(AlarmStatusDevice.Alarm);
+							Image rawDataAlarmImg = ResourceWrapper.FromSvg(AlarmStatusDevice.MainAlarm);
 
 							g.DrawImage(rawDataAlarmImg, r.X + iOffset, y, rawDataAlarmImg.Width, rawDataAlarmImg.Height);
 							iOffset += rawDataAlarmImg.Width + 1;
@@ -125,7 +125,7 @@ namespace ElsaFen.Viewer.Viewer.InterOp.ViewerBase
 
 						if(alarmItem.Value.Group.Contains("CA_Result"))
 						{
-							const AlarmStatusDevice warningCA = AlarmStatusDevice.WarningCA;
+							const AlarmStatusDevice warningCA = AlarmStatusDevice.ConditionAnalyzer;
 							Image msWarningCaImg = ResourceWrapper.FromSvg(warningCA);
 
 							g.DrawImage(msWarningCaImg, r.X + iOffset, y, msWarningCaImg.Width, msWarningCaImg.Height);
@@ -134,7 +134,7 @@ namespace ElsaFen.Viewer.Viewer.InterOp.ViewerBase
 
 						if(alarmItem.Value.Group.Contains("XVR_DamageFeedback"))
 						{
-							const AlarmStatusDevice warningXvr = AlarmStatusDevice.WarningXvr;
+							const AlarmStatusDevice warningXvr = AlarmStatusDevice.ExpertFeedback;
 							Image warningXvrImg = ResourceWrapper.FromSvg(warningXvr);
 
 							g.DrawImage(warningXvrImg, r.X + iOffset, y, warningXvrImg.Width, warningXvrImg.Height);

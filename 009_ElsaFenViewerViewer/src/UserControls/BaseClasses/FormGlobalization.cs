@@ -144,7 +144,7 @@ namespace ElsaFen.Viewer.Viewer.UserControls.BaseClasses
             {
                 // On an error the message is logged and the key goes on to the base handling; the
                 // culture reset above is skipped in that case.
-                GlobalChangeDelegator.Instance.Log( LoggerLevels.LogConsole, err.Message );
+                GlobalChangeDelegator.Instance.Log( LoggerLevels.Info, err.Message );
             }
 
             return base.ProcessCmdKey( ref msg, keyData );

@@ -5,6 +5,8 @@ using ElsaFen.LibInternal.Globalization;
 using ElsaFen.LibInternal.Globalization.ResourceHelper;
 using ElsaFen.Viewer.Viewer.Classes;
 using ElsaFen.Viewer.Viewer.Controls;
+using CloseButton = ElsaFen.Viewer.Viewer.Controls.CloseButton;
+using ElsaFen.LibInternal.Tools.Aggregators;
 
 namespace ElsaFen.Viewer.Viewer.UserControls.BaseClasses
 {
@@ -90,6 +92,11 @@ namespace ElsaFen.Viewer.Viewer.UserControls.BaseClasses
         /// Size of the small icons of a window, following the screen's scale.
         /// </summary>
         protected int GetSysIconSize() => ScaleX(18);
+
+        /// <summary>
+        /// The licence the viewer runs with, as registered with the service aggregator.
+        /// </summary>
+        protected IViewerLicense ViewerLicense => ServiceAggregator.Get<IViewerLicense>();
 
         protected override void SetResources()
         {

@@ -37,7 +37,7 @@ namespace ElsaFen.Viewer.Viewer.UserControls.BaseClasses
             SetStyle( ControlStyles.OptimizedDoubleBuffer, true );
             // Setting Mode also creates titleFont, which OnPaint needs; it must stay before the
             // first paint.
-            Mode = ContainerMode.Mode1;
+            Mode = ContainerMode.Heavy;
             stringFormat = new StringFormat
             {
                 Alignment = StringAlignment.Near,
@@ -160,7 +160,7 @@ namespace ElsaFen.Viewer.Viewer.UserControls.BaseClasses
             titleFont?.Dispose( );
 
             // Mode1 uses a 10 point title font and every other mode 9 point.
-            titleFont = new Font( Font.FontFamily, value == ContainerMode.Mode1 ? 10 : 9, FontStyle.Regular, GraphicsUnit.Point );
+            titleFont = new Font( Font.FontFamily, value == ContainerMode.Heavy ? 10 : 9, FontStyle.Regular, GraphicsUnit.Point );
         }
 
         #endregion Immediate

@@ -49,10 +49,10 @@ namespace ElsaFen.Viewer.Viewer.UserControls.Feedback
       this.radioButtonLevel1.Tag = (object) DamageConfidence.Confidence2;
       this.radioButtonLevel2.Tag = (object) DamageConfidence.Confidence3;
       this.radioButtonLevel3.Tag = (object) DamageConfidence.Confidence4;
-      this.radioButtonSeverity0.Tag = (object) ExpertDamageSeverity.EVAL1;
-      this.radioButtonSeverity1.Tag = (object) ExpertDamageSeverity.EVAL2;
-      this.radioButtonSeverity2.Tag = (object) ExpertDamageSeverity.EVAL3;
-      this.radioButtonSeverity3.Tag = (object) ExpertDamageSeverity.EVAL4;
+      this.radioButtonSeverity0.Tag = (object) ExpertDamageSeverity.Green;
+      this.radioButtonSeverity1.Tag = (object) ExpertDamageSeverity.Yellow;
+      this.radioButtonSeverity2.Tag = (object) ExpertDamageSeverity.Orange;
+      this.radioButtonSeverity3.Tag = (object) ExpertDamageSeverity.Red;
     }
 
     public DamageConfidence DamageConfidence
@@ -103,16 +103,16 @@ namespace ElsaFen.Viewer.Viewer.UserControls.Feedback
         this.expertDamageSeverity = value;
         switch (this.expertDamageSeverity)
         {
-          case ExpertDamageSeverity.EVAL1:
+          case ExpertDamageSeverity.Green:
             this.radioButtonSeverity0.Checked = true;
             break;
-          case ExpertDamageSeverity.EVAL2:
+          case ExpertDamageSeverity.Yellow:
             this.radioButtonSeverity1.Checked = true;
             break;
-          case ExpertDamageSeverity.EVAL3:
+          case ExpertDamageSeverity.Orange:
             this.radioButtonSeverity2.Checked = true;
             break;
-          case ExpertDamageSeverity.EVAL4:
+          case ExpertDamageSeverity.Red:
             this.radioButtonSeverity3.Checked = true;
             break;
           // Any value outside the four levels leaves no severity button checked.

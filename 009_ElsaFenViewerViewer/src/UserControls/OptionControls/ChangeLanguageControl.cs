@@ -125,7 +125,7 @@ namespace ElsaFen.Viewer.Viewer.UserControls.OptionControls
             this.controlContainer.Name = "controlContainer";
             this.controlContainer.PanelPadding = 0;
             this.controlContainer.ParentPadding = 0;
-            this.controlContainer.Retract = LibInternal.Basics.Enumerations.Viewer.RetractMode.Maximized;
+            this.controlContainer.Retract = LibInternal.Basics.Enumerations.Viewer.RetractMode.None;
             this.controlContainer.RetractChange = null;
             this.controlContainer.Retracted = false;
             this.controlContainer.RetractParent = null;

@@ -44,7 +44,7 @@ namespace ElsaFen.Viewer.Viewer.UserControls.OptionControls {
             // 
             // cacheTimesignalsControlContainer
             // 
-            this.cacheTimesignalsControlContainer.DisplayMode = ElsaFen.LibInternal.Basics.Enumerations.ContainerMode.SunkenBorder;
+            this.cacheTimesignalsControlContainer.DisplayMode = ElsaFen.LibInternal.Basics.Enumerations.ContainerMode.Light;
             this.cacheTimesignalsControlContainer.HeaderHeight = 15;
             this.cacheTimesignalsControlContainer.HeaderImage = null;
             // 
@@ -131,7 +131,7 @@ namespace ElsaFen.Viewer.Viewer.UserControls.OptionControls {
             this.fileDirPicker.Margin = new System.Windows.Forms.Padding(0);
             this.fileDirPicker.Name = "fileDirPicker";
             this.fileDirPicker.PickedName = "";
-            this.fileDirPicker.PickMode = ElsaFen.LibInternal.Basics.Enumerations.Viewer.PickMode.File;
+            this.fileDirPicker.PickMode = ElsaFen.LibInternal.Basics.Enumerations.Viewer.PickMode.OpenFile;
             this.fileDirPicker.Size = new System.Drawing.Size(400, 40);
             this.fileDirPicker.TabIndex = 3;
             // 
@@ -159,7 +159,7 @@ namespace ElsaFen.Viewer.Viewer.UserControls.OptionControls {
             // 
             // controlContainer1
             // 
-            this.controlContainer1.DisplayMode = ElsaFen.LibInternal.Basics.Enumerations.ContainerMode.Title;
+            this.controlContainer1.DisplayMode = ElsaFen.LibInternal.Basics.Enumerations.ContainerMode.Heavy;
             this.controlContainer1.Dock = System.Windows.Forms.DockStyle.Fill;
             this.controlContainer1.HeaderHeight = 20;
             this.controlContainer1.HeaderImage = null;

@@ -74,7 +74,7 @@ namespace ElsaFen.Viewer.Viewer.UserControls.OptionControls {
             // size leaves the slider where it was.
             cacheMemoryTextBox.Text = cachingSize.ToString();
             fileDirPicker.PickedName = optionsInstance.TimesignalCachingOptions.Path;
-            fileDirPicker.PickMode = PickMode.Folder;
+            fileDirPicker.PickMode = PickMode.SelectDirectory;
         }
 
         /// <summary>

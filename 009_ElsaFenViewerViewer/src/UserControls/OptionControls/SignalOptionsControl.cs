@@ -132,7 +132,7 @@ namespace ElsaFen.Viewer.Viewer.UserControls.OptionControls
             // signalOptionsOuter
             // 
             this.signalOptionsOuter.BackColor = SystemColors.Window;
-            this.signalOptionsOuter.DisplayMode = ContainerMode.Title;
+            this.signalOptionsOuter.DisplayMode = ContainerMode.Heavy;
             this.signalOptionsOuter.Dock = DockStyle.Fill;
             this.signalOptionsOuter.HeaderHeight = 20;
             this.signalOptionsOuter.HeaderImage = null;
@@ -169,7 +169,7 @@ namespace ElsaFen.Viewer.Viewer.UserControls.OptionControls
             // 
             // controlContainerSignalSettings
             // 
-            this.controlContainerSignalSettings.DisplayMode = ContainerMode.Group;
+            this.controlContainerSignalSettings.DisplayMode = ContainerMode.Heavy;
             this.controlContainerSignalSettings.HeaderHeight = 15;
             this.controlContainerSignalSettings.HeaderImage = null;
             this.controlContainerSignalSettings.InnerPanel.BackColor = Color.Transparent;
@@ -224,7 +224,7 @@ namespace ElsaFen.Viewer.Viewer.UserControls.OptionControls
             // controlContainerSpectrogramColors
             // 
             this.controlContainerSpectrogramColors.BackColor = Color.Transparent;
-            this.controlContainerSpectrogramColors.DisplayMode = ContainerMode.Group;
+            this.controlContainerSpectrogramColors.DisplayMode = ContainerMode.Heavy;
             this.controlContainerSpectrogramColors.HeaderHeight = 15;
             this.controlContainerSpectrogramColors.HeaderImage = null;
             this.controlContainerSpectrogramColors.InnerPanel.Controls.Add(this.gradientControlSpectogram);
@@ -247,7 +247,7 @@ namespace ElsaFen.Viewer.Viewer.UserControls.OptionControls
             // gradientControlSpectogram
             // 
             this.gradientControlSpectogram.BackColor = Color.Transparent;
-            this.gradientControlSpectogram.GradientMode = GradientMode.Linear;
+            this.gradientControlSpectogram.GradientMode = GradientMode.Horizontal;
             this.gradientControlSpectogram.Location = new Point(10, 5);
             this.gradientControlSpectogram.Margin = new Padding(0);
             this.gradientControlSpectogram.Name = "gradientControlSpectogram";
@@ -257,7 +257,7 @@ namespace ElsaFen.Viewer.Viewer.UserControls.OptionControls
             // controlContainerSignalColors
             // 
             this.controlContainerSignalColors.BackColor = Color.Transparent;
-            this.controlContainerSignalColors.DisplayMode = ContainerMode.Group;
+            this.controlContainerSignalColors.DisplayMode = ContainerMode.Heavy;
             this.controlContainerSignalColors.HeaderHeight = 15;
             this.controlContainerSignalColors.HeaderImage = null;
             this.controlContainerSignalColors.InnerPanel.Controls.Add(this.gradientControlSignals);
@@ -280,7 +280,7 @@ namespace ElsaFen.Viewer.Viewer.UserControls.OptionControls
             // gradientControlSignals
             // 
             this.gradientControlSignals.BackColor = Color.Transparent;
-            this.gradientControlSignals.GradientMode = GradientMode.Linear;
+            this.gradientControlSignals.GradientMode = GradientMode.Horizontal;
             this.gradientControlSignals.Location = new Point(10, 5);
             this.gradientControlSignals.Margin = new Padding(0);
             this.gradientControlSignals.Name = "gradientControlSignals";

@@ -101,14 +101,14 @@ namespace ElsaFen.Viewer.Viewer.UserControls.OptionControls {
                 typeof(DisplayTypes),
                 Options.Instance.StartupOptions.SpectrumDisplayType,
                 new List<Enum> {
-                    DisplayTypes.DataTable,
-                    DisplayTypes.DataList,
-                    DisplayTypes.Plot,
-                    DisplayTypes.Orbit,
-                    DisplayTypes.Campbell,
-                    DisplayTypes.Cascade,
-                    DisplayTypes.FrequencyResponse,
-                    DisplayTypes.IrregularityResponse
+                    DisplayTypes.Overlap,
+                    DisplayTypes.Stack,
+                    DisplayTypes.Matrix,
+                    DisplayTypes.SmartMatrix,
+                    DisplayTypes.Wireframe,
+                    DisplayTypes.Waterfall,
+                    DisplayTypes.Spectrogram2D,
+                    DisplayTypes.Spectrogram3D
                 });
             this.controlContainerCursors.Text   = Strings.ViewerCursorSettings;
             // The colon is added in code so the translated strings can stay free of punctuation.
@@ -124,12 +124,12 @@ namespace ElsaFen.Viewer.Viewer.UserControls.OptionControls {
                 typeof(CursorFunction),
                 Options.Instance.StartupOptions.SpectrumDefaultCursor,
                 new List<Enum> {
-                    CursorFunction.Frequency,
-                    CursorFunction.Delta,
-                    CursorFunction.Amplitude,
-                    CursorFunction.Harmonic,
-                    CursorFunction.Modulation,
-                    CursorFunction.ModulationComplex
+                    CursorFunction.Basic,
+                    CursorFunction.GearMesh,
+                    CursorFunction.Harmonics,
+                    CursorFunction.Sidebands,
+                    CursorFunction.HarmonicsWithSidebands,
+                    CursorFunction.Speed
                 });
         }
 
@@ -174,7 +174,7 @@ namespace ElsaFen.Viewer.Viewer.UserControls.OptionControls {
             //
             this.controlContainer.BackColor = Color.Transparent;
             this.controlContainer.DisplayMode =
-                global::ElsaFen.LibInternal.Basics.Enumerations.ContainerMode.Expanded;
+                global::ElsaFen.LibInternal.Basics.Enumerations.ContainerMode.Light;
             this.controlContainer.Dock       = DockStyle.Fill;
             this.controlContainer.HeaderHeight = 20;
             this.controlContainer.HeaderImage  = null;
@@ -205,7 +205,7 @@ namespace ElsaFen.Viewer.Viewer.UserControls.OptionControls {
             // controlContainerCursors
             //
             this.controlContainerCursors.DisplayMode =
-                global::ElsaFen.LibInternal.Basics.Enumerations.ContainerMode.Standard;
+                global::ElsaFen.LibInternal.Basics.Enumerations.ContainerMode.Light;
             this.controlContainerCursors.HeaderHeight                 = 15;
             this.controlContainerCursors.HeaderImage                  = null;
             this.controlContainerCursors.InnerPanel.BackColor         = Color.Transparent;
@@ -278,7 +278,7 @@ namespace ElsaFen.Viewer.Viewer.UserControls.OptionControls {
             // controlContainerDisplayTypes
             //
             this.controlContainerDisplayTypes.DisplayMode =
-                global::ElsaFen.LibInternal.Basics.Enumerations.ContainerMode.Standard;
+                global::ElsaFen.LibInternal.Basics.Enumerations.ContainerMode.Light;
             this.controlContainerDisplayTypes.HeaderHeight                 = 15;
             this.controlContainerDisplayTypes.HeaderImage                  = null;
             this.controlContainerDisplayTypes.InnerPanel.BackColor         = Color.Transparent;
@@ -318,7 +318,7 @@ namespace ElsaFen.Viewer.Viewer.UserControls.OptionControls {
             // controlContainer1
             //
             this.controlContainer1.DisplayMode =
-                global::ElsaFen.LibInternal.Basics.Enumerations.ContainerMode.Standard;
+                global::ElsaFen.LibInternal.Basics.Enumerations.ContainerMode.Light;
             this.controlContainer1.HeaderHeight                 = 15;
             this.controlContainer1.HeaderImage                  = null;
             this.controlContainer1.InnerPanel.Controls.Add(this.checkBoxShowOrderForm);
@@ -353,7 +353,7 @@ namespace ElsaFen.Viewer.Viewer.UserControls.OptionControls {
             // controlContainerStartup
             //
             this.controlContainerStartup.DisplayMode =
-                global::ElsaFen.LibInternal.Basics.Enumerations.ContainerMode.Standard;
+                global::ElsaFen.LibInternal.Basics.Enumerations.ContainerMode.Light;
             this.controlContainerStartup.HeaderHeight                 = 15;
             this.controlContainerStartup.HeaderImage                  = null;
             this.controlContainerStartup.InnerPanel.Controls.Add(this.CheckEditorShowIntegrationForm);

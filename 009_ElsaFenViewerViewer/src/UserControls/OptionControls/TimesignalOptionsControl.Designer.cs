@@ -58,7 +58,7 @@ partial class TimesignalOptionsControl
         // 
         // controlContainer
         // 
-        this.controlContainer.DisplayMode = ContainerMode.Header;
+        this.controlContainer.DisplayMode = ContainerMode.Heavy;
         this.controlContainer.Dock = System.Windows.Forms.DockStyle.Fill;
         this.controlContainer.HeaderHeight = 20;
         this.controlContainer.HeaderImage = null;
@@ -89,7 +89,7 @@ partial class TimesignalOptionsControl
         // 
         // controlContainerCursors
         // 
-        this.controlContainerCursors.DisplayMode = ContainerMode.Normal;
+        this.controlContainerCursors.DisplayMode = ContainerMode.Light;
         this.controlContainerCursors.HeaderHeight = 15;
         this.controlContainerCursors.HeaderImage = null;
         // 
@@ -162,7 +162,7 @@ partial class TimesignalOptionsControl
         // 
         // controlContainerLoadSignals
         // 
-        this.controlContainerLoadSignals.DisplayMode = ContainerMode.Normal;
+        this.controlContainerLoadSignals.DisplayMode = ContainerMode.Light;
         this.controlContainerLoadSignals.HeaderHeight = 15;
         this.controlContainerLoadSignals.HeaderImage = null;
         // 
@@ -211,7 +211,7 @@ partial class TimesignalOptionsControl
         // 
         // controlContainerDisplayTypes
         // 
-        this.controlContainerDisplayTypes.DisplayMode = ContainerMode.Normal;
+        this.controlContainerDisplayTypes.DisplayMode = ContainerMode.Light;
         this.controlContainerDisplayTypes.HeaderHeight = 15;
         this.controlContainerDisplayTypes.HeaderImage = null;
         // 

@@ -108,10 +108,10 @@ public partial class TimesignalOptionsControl : UserControlGlobalization, ITitle
         controlContainerDisplayTypes.Text = Strings.ViewerOptionsDisplayTypes;
         infoControl1.TextResource = "TimesignalInfo";
 
-        // Only these four display types can be chosen as the time-signal default.
+        // Only these display types can be chosen as the time-signal default.
         enumComboboxDisplayTypes.FillComboboxSelective(typeof(DisplayTypes),
             Options.Options.Instance.StartupOptions.TimesignalDisplayType,
-            new List<Enum> { DisplayTypes.Combined, DisplayTypes.Orbit, DisplayTypes.Plot, DisplayTypes.Stack });
+            new List<Enum> { DisplayTypes.Overlap, DisplayTypes.MultipleYAxes, DisplayTypes.Stack, DisplayTypes.Matrix, DisplayTypes.SmartMatrix, DisplayTypes.Orbit });
 
         checkBoxLoadSignals.Text = Strings.ViewerEnableSignalLimitation;
         controlContainerLoadSignals.Text = Strings.ViewerSignalLimitation;
@@ -122,7 +122,7 @@ public partial class TimesignalOptionsControl : UserControlGlobalization, ITitle
         // The cursor default is restricted to these three functions.
         enumComboboxCursorType.FillComboboxSelective(typeof(CursorFunction),
             Options.Options.Instance.StartupOptions.TimesignalDefaultCursor, [
-                CursorFunction.Normal, CursorFunction.AnglePhase, CursorFunction.Playback
+                CursorFunction.Basic, CursorFunction.Harmonics, CursorFunction.Speed
             ]);
 
         controlContainerCursors.Text = Strings.ViewerCursorSettings;

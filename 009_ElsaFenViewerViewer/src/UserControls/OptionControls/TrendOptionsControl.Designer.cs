@@ -72,7 +72,7 @@ namespace ElsaFen.Viewer.Viewer.UserControls.OptionControls
         // controlContainer
         // 
         controlContainer.BackColor = System.Drawing.Color.Transparent;
-        controlContainer.DisplayMode = ElsaFen.LibInternal.Basics.Enumerations.ContainerMode.Contained;
+        controlContainer.DisplayMode = ElsaFen.LibInternal.Basics.Enumerations.ContainerMode.Light;
         controlContainer.Dock = System.Windows.Forms.DockStyle.Fill;
         controlContainer.HeaderHeight = 20;
         controlContainer.HeaderImage = null;
@@ -101,7 +101,7 @@ namespace ElsaFen.Viewer.Viewer.UserControls.OptionControls
         // 
         // controlContainerCursors
         // 
-        controlContainerCursors.DisplayMode = ElsaFen.LibInternal.Basics.Enumerations.ContainerMode.Normal;
+        controlContainerCursors.DisplayMode = ElsaFen.LibInternal.Basics.Enumerations.ContainerMode.Light;
         controlContainerCursors.HeaderHeight = 15;
         controlContainerCursors.HeaderImage = null;
         controlContainerCursors.InnerPanel.Controls.Add(labelDragMode);
@@ -146,7 +146,7 @@ namespace ElsaFen.Viewer.Viewer.UserControls.OptionControls
         // 
         // controlContainerDisplayTypes
         // 
-        controlContainerDisplayTypes.DisplayMode = ElsaFen.LibInternal.Basics.Enumerations.ContainerMode.Normal;
+        controlContainerDisplayTypes.DisplayMode = ElsaFen.LibInternal.Basics.Enumerations.ContainerMode.Light;
         controlContainerDisplayTypes.HeaderHeight = 15;
         controlContainerDisplayTypes.HeaderImage = null;
         controlContainerDisplayTypes.InnerPanel.BackColor = System.Drawing.Color.Transparent;
@@ -183,7 +183,7 @@ namespace ElsaFen.Viewer.Viewer.UserControls.OptionControls
         // 
         // controlContainerTrend
         // 
-        controlContainerTrend.DisplayMode = ElsaFen.LibInternal.Basics.Enumerations.ContainerMode.Normal;
+        controlContainerTrend.DisplayMode = ElsaFen.LibInternal.Basics.Enumerations.ContainerMode.Light;
         controlContainerTrend.HeaderHeight = 15;
         controlContainerTrend.HeaderImage = null;
         controlContainerTrend.InnerPanel.Controls.Add(checkBoxMoveCursorToEnd);
@@ -274,7 +274,7 @@ namespace ElsaFen.Viewer.Viewer.UserControls.OptionControls
         // 
         // controlContainerTrendPreview
         // 
-        controlContainerTrendPreview.DisplayMode = ElsaFen.LibInternal.Basics.Enumerations.ContainerMode.Normal;
+        controlContainerTrendPreview.DisplayMode = ElsaFen.LibInternal.Basics.Enumerations.ContainerMode.Light;
         controlContainerTrendPreview.HeaderHeight = 15;
         controlContainerTrendPreview.HeaderImage = null;
         controlContainerTrendPreview.InnerPanel.Controls.Add(CheckBoxShowAlarmsInTrendPreview);

@@ -77,9 +77,9 @@ namespace ElsaFen.Viewer.Viewer.UserControls.OptionControls
             controlContainerDisplayTypes.Text = Strings.ViewerOptionsDisplayTypes;
             checkBoxMoveCursorToEnd.Text = Strings.ViewerOptionsSetTrendToEnd;
             enumComboboxDisplayTypes.FillComboboxSelective(typeof(DisplayTypes), Options.Options.Instance.StartupOptions.TrendDisplayType,
-                new List<Enum> { DisplayTypes.Table, DisplayTypes.TableFFT, DisplayTypes.Trend, DisplayTypes.TrendFFT });
+                new List<Enum> { DisplayTypes.Overlap, DisplayTypes.MultipleYAxes, DisplayTypes.Stack, DisplayTypes.Matrix, DisplayTypes.SmartMatrix });
             enumComboboxCursorPlacement.FillComboboxSelective(typeof(DragMode), Options.Options.Instance.StartupOptions.TrendDragMode,
-                new List<Enum> { DragMode.RatioDragging, DragMode.Instant, DragMode.HighResolution });
+                new List<Enum> { DragMode.Free, DragMode.NearestSample, DragMode.NearestPeak });
             controlContainerCursors.Text = Strings.ViewerCursorSettings;
             labelDragMode.Text = Strings.ViewerCursorDragMode + ":";
         }

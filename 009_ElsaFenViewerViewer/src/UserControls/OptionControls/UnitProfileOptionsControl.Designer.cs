@@ -47,7 +47,7 @@ namespace ElsaFen.Viewer.Viewer.UserControls.OptionControls
 			// controlContainer1
 			// 
 			this.controlContainer1.BackColor = System.Drawing.SystemColors.Window;
-			this.controlContainer1.DisplayMode = ElsaFen.LibInternal.Basics.Enumerations.ContainerMode.Header;
+			this.controlContainer1.DisplayMode = ElsaFen.LibInternal.Basics.Enumerations.ContainerMode.Heavy;
 			this.controlContainer1.Dock = System.Windows.Forms.DockStyle.Fill;
 			this.controlContainer1.HeaderHeight = 20;
 			this.controlContainer1.HeaderImage = null;
@@ -77,7 +77,7 @@ namespace ElsaFen.Viewer.Viewer.UserControls.OptionControls
 			// controlContainerColorShape
 			// 
 			this.controlContainerColorShape.BackColor = System.Drawing.Color.Transparent;
-			this.controlContainerColorShape.DisplayMode = ElsaFen.LibInternal.Basics.Enumerations.ContainerMode.Normal;
+			this.controlContainerColorShape.DisplayMode = ElsaFen.LibInternal.Basics.Enumerations.ContainerMode.Light;
 			this.controlContainerColorShape.HeaderHeight = 15;
 			this.controlContainerColorShape.HeaderImage = null;
 			// 

@@ -59,7 +59,7 @@ namespace ElsaFen.Viewer.Viewer.UserControls.OptionControls
 			// stored selection always matches what is shown.
 			options.SelectedProfile = (UnitProfile)enumComboboxProfile.SelectedValue.Item;
 
-			if (options.SelectedProfile == UnitProfile.Custom)
+			if (options.SelectedProfile == UnitProfile.CustomProfile)
 			{
 				SaveCustomProfile();
 			}
@@ -132,7 +132,7 @@ namespace ElsaFen.Viewer.Viewer.UserControls.OptionControls
 	            welsavoObjectListViewUnits.BeginUpdate();
 
 				// SI and US come from each unit type's built-in profile and are shown read-only.
-				if (profile == UnitProfile.SI || profile == UnitProfile.US)
+				if (profile == UnitProfile.IsoProfile || profile == UnitProfile.UsProfile)
 				{
 					SetListViewEditable(false);
 					SetIsoOrUsProfile(profile);
@@ -252,7 +252,7 @@ namespace ElsaFen.Viewer.Viewer.UserControls.OptionControls
 			// Leaving the custom profile writes the edited rows into options first.
 			// SetCustomProfile rebuilds its rows from options, so this is what brings the edits
 			// back when the user returns to Custom.
-			if (lastSelectedProfile == UnitProfile.Custom)
+			if (lastSelectedProfile == UnitProfile.CustomProfile)
 			{
 				SaveCustomProfile();
 			}

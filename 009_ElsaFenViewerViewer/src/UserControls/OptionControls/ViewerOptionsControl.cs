@@ -262,7 +262,7 @@ namespace ElsaFen.Viewer.Viewer.UserControls.OptionControls
       //
       // controlContainerColors
       //
-      controlContainerColors.DisplayMode = ContainerMode.Normal;
+      controlContainerColors.DisplayMode = ContainerMode.Light;
       controlContainerColors.HeaderHeight = 15;
       controlContainerColors.HeaderImage = null;
       controlContainerColors.InnerPanel.Controls.Add(colorButtonHeader);
@@ -410,7 +410,7 @@ namespace ElsaFen.Viewer.Viewer.UserControls.OptionControls
       //
       // controlContainerStartup
       //
-      controlContainerStartup.DisplayMode = ContainerMode.Normal;
+      controlContainerStartup.DisplayMode = ContainerMode.Light;
       controlContainerStartup.HeaderHeight = 15;
       controlContainerStartup.HeaderImage = null;
       controlContainerStartup.InnerPanel.Controls.Add(CheckEditorToolbarVisible);
@@ -467,7 +467,7 @@ namespace ElsaFen.Viewer.Viewer.UserControls.OptionControls
       // controlContainerCursorDefaults
       //
       controlContainerCursorDefaults.BackColor = Color.Transparent;
-      controlContainerCursorDefaults.DisplayMode = ContainerMode.Normal;
+      controlContainerCursorDefaults.DisplayMode = ContainerMode.Light;
       controlContainerCursorDefaults.HeaderHeight = 15;
       controlContainerCursorDefaults.HeaderImage = null;
       controlContainerCursorDefaults.InnerPanel.Controls.Add(CheckEditorSynchronousCursors);
@@ -502,7 +502,7 @@ namespace ElsaFen.Viewer.Viewer.UserControls.OptionControls
       //
       // controlContainerAxes
       //
-      controlContainerAxes.DisplayMode = ContainerMode.Normal;
+      controlContainerAxes.DisplayMode = ContainerMode.Light;
       controlContainerAxes.HeaderHeight = 15;
       controlContainerAxes.HeaderImage = null;
       controlContainerAxes.InnerPanel.Controls.Add(numericUpDownDecimalPlaces);
@@ -544,7 +544,7 @@ namespace ElsaFen.Viewer.Viewer.UserControls.OptionControls
       //
       // controlContainer1
       //
-      controlContainer1.DisplayMode = ContainerMode.Header;
+      controlContainer1.DisplayMode = ContainerMode.Heavy;
       controlContainer1.Dock = DockStyle.Fill;
       controlContainer1.HeaderHeight = 20;
       controlContainer1.HeaderImage = null;

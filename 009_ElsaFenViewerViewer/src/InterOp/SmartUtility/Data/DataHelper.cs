@@ -638,7 +638,7 @@ public class DataHelper : IDataHelper, IDisposable
             if (!dataHelper.DataManagementService.CurrentSession.IsOpen) { continue; }
 
             // Only active manufacturers are loaded; duplicates across databases are not merged.
-            bearingManufacturers.AddRange(dataHelper.GetAllBearingManufacturers(LoadActiveOptions.LoadActiveOnly));
+            bearingManufacturers.AddRange(dataHelper.GetAllBearingManufacturers(LoadActiveOptions.OnlyActive));
         }
         return bearingManufacturers;
     }

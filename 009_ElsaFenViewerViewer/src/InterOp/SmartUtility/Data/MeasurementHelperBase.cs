@@ -250,35 +250,35 @@ namespace ElsaFen.Viewer.Viewer.InterOp.SmartUtility.Data {
       // alarms start as Undefined.
       var mBearing = new Bearings( bearing );
       mBearing.Add( new BearingProperty {
-                                          DescriptionResourceName = BearingDescription.InnerRace,
-                                          AlarmStatus = AlarmStatus.Undefined,
+                                          DescriptionResourceName = BearingDescription.ViewerBpfi,
+                                          AlarmStatus = AlarmStatus.NotDefined,
                                           NormalizedBaseFrequency = bearing.InnerRaceFrequency
                                         } );
       mBearing.Add( new BearingProperty {
-                                          DescriptionResourceName = BearingDescription.OuterRace,
-                                          AlarmStatus = AlarmStatus.Undefined,
+                                          DescriptionResourceName = BearingDescription.ViewerBpfo,
+                                          AlarmStatus = AlarmStatus.NotDefined,
                                           NormalizedBaseFrequency = bearing.OuterRaceFrequency
                                         } );
       mBearing.Add( new BearingProperty {
-                                          DescriptionResourceName = BearingDescription.BallSpin,
-                                          AlarmStatus = AlarmStatus.Undefined,
+                                          DescriptionResourceName = BearingDescription.ViewerBsf,
+                                          AlarmStatus = AlarmStatus.NotDefined,
                                           NormalizedBaseFrequency = bearing.BallSpinFrequency
                                         } );
       // The second ball spin harmonic is twice the stored ratio; for example, 2.1 gives 4.2.
       mBearing.Add( new BearingProperty {
-                                          DescriptionResourceName = BearingDescription.BallSpin2,
-                                          AlarmStatus = AlarmStatus.Undefined,
+                                          DescriptionResourceName = BearingDescription.Viewer2XBsf,
+                                          AlarmStatus = AlarmStatus.NotDefined,
                                           NormalizedBaseFrequency = 2.0 * bearing.BallSpinFrequency
                                         } );
       mBearing.Add( new BearingProperty {
-                                          DescriptionResourceName = BearingDescription.FundamentalTrain,
-                                          AlarmStatus = AlarmStatus.Undefined,
+                                          DescriptionResourceName = BearingDescription.ViewerFtfso,
+                                          AlarmStatus = AlarmStatus.NotDefined,
                                           NormalizedBaseFrequency = bearing.FundamentalTrainFrequency
                                         } );
       // With a stored cage ratio of 0.4 the inverted entry is 0.6.
       mBearing.Add( new BearingProperty {
-                                          DescriptionResourceName = BearingDescription.FundamentalTrainInverted,
-                                          AlarmStatus = AlarmStatus.Undefined,
+                                          DescriptionResourceName = BearingDescription.ViewerFtfsi,
+                                          AlarmStatus = AlarmStatus.NotDefined,
                                           NormalizedBaseFrequency = 1.0 - bearing.FundamentalTrainFrequency
                                         } );
 
@@ -338,7 +338,7 @@ namespace ElsaFen.Viewer.Viewer.InterOp.SmartUtility.Data {
         }
       }
       catch( Exception exception ) {
-        GlobalChangeDelegator.Instance.Log( LoggerLevels.Performance, $"Load db: {exception}" );
+        GlobalChangeDelegator.Instance.Log( LoggerLevels.Trace, $"Load db: {exception}" );
         this.Erroneous = true;
       }
     }
@@ -426,21 +426,21 @@ namespace ElsaFen.Viewer.Viewer.InterOp.SmartUtility.Data {
 
       foreach( var frequencyBand in bearing.Bands ) {
         switch( frequencyBand.DescriptionResourceName ) {
-          case BearingDescription.InnerRace:
+          case BearingDescription.ViewerBpfi:
             // Every band with one of these descriptions must be a BearingProperty, or the cast
             // throws InvalidCastException.
             databaseBearing.InnerRaceFrequency =
               ( (BearingProperty)frequencyBand ).NormalizedBaseFrequency;
             break;
-          case BearingDescription.OuterRace:
+          case BearingDescription.ViewerBpfo:
             databaseBearing.OuterRaceFrequency =
               ( (BearingProperty)frequencyBand ).NormalizedBaseFrequency;
             break;
-          case BearingDescription.BallSpin:
+          case BearingDescription.ViewerBsf:
             databaseBearing.BallSpinFrequency =
               ( (BearingProperty)frequencyBand ).NormalizedBaseFrequency;
             break;
-          case BearingDescription.FundamentalTrain:
+          case BearingDescription.ViewerFtfso:
             databaseBearing.FundamentalTrainFrequency =
               ( (BearingProperty)frequencyBand ).NormalizedBaseFrequency;
             break;
@@ -479,25 +479,25 @@ namespace ElsaFen.Viewer.Viewer.InterOp.SmartUtility.Data {
         double? bandFreqReferenceRef = characteristicValue.SpeedSourceGuid.HasValue ? spectrum.CurrentTurningFrequency : 1;
         var mBearing = new Bearings( characteristicValue.Bearing );
         mBearing.Add( new BearingProperty {
-                                            DescriptionResourceName = BearingDescription.OuterRace,
+                                            DescriptionResourceName = BearingDescription.ViewerBpfo,
                                             AlarmStatus = spectrum.AlarmStatus,
                                             NormalizedBaseFrequency = characteristicValue.Bearing.OuterRaceFrequency,
                                             TurningFrequency = bandFreqReferenceRef
                                           } );
         mBearing.Add( new BearingProperty {
-                                            DescriptionResourceName = BearingDescription.InnerRace,
+                                            DescriptionResourceName = BearingDescription.ViewerBpfi,
                                             AlarmStatus = spectrum.AlarmStatus,
                                             NormalizedBaseFrequency = characteristicValue.Bearing.InnerRaceFrequency,
                                             TurningFrequency = bandFreqReferenceRef
                                           } );
         mBearing.Add( new BearingProperty {
-                                            DescriptionResourceName = BearingDescription.BallSpin,
+                                            DescriptionResourceName = BearingDescription.ViewerBsf,
                                             AlarmStatus = spectrum.AlarmStatus,
                                             NormalizedBaseFrequency = characteristicValue.Bearing.BallSpinFrequency,
                                             TurningFrequency = bandFreqReferenceRef
                                           } );
         mBearing.Add( new BearingProperty {
-                                            DescriptionResourceName = BearingDescription.BallSpin2,
+                                            DescriptionResourceName = BearingDescription.Viewer2XBsf,
                                             AlarmStatus = spectrum.AlarmStatus,
                                             NormalizedBaseFrequency = 2.0 * characteristicValue.Bearing.BallSpinFrequency,
                                             TurningFrequency = bandFreqReferenceRef
@@ -508,7 +508,7 @@ namespace ElsaFen.Viewer.Viewer.InterOp.SmartUtility.Data {
         // ratio and the inverted entry swaps with it. For a ratio of 0.4: fixed gives 0.4 here and
         // 0.6 below, not fixed gives 0.6 here and 0.4 below.
         mBearing.Add( new BearingProperty {
-                                            DescriptionResourceName = BearingDescription.FundamentalTrain,
+                                            DescriptionResourceName = BearingDescription.ViewerFtfso,
                                             AlarmStatus = spectrum.AlarmStatus,
                                             NormalizedBaseFrequency = fixOuterRace
                                                                         ? characteristicValue.Bearing.FundamentalTrainFrequency
@@ -516,7 +516,7 @@ namespace ElsaFen.Viewer.Viewer.InterOp.SmartUtility.Data {
                                             TurningFrequency = bandFreqReferenceRef
                                           } );
         mBearing.Add( new BearingProperty {
-                                            DescriptionResourceName = BearingDescription.FundamentalTrainInverted,
+                                            DescriptionResourceName = BearingDescription.ViewerFtfsi,
                                             AlarmStatus = spectrum.AlarmStatus,
                                             NormalizedBaseFrequency = fixOuterRace
                                                                         ? 1.0 - characteristicValue.Bearing.FundamentalTrainFrequency
@@ -550,7 +550,7 @@ namespace ElsaFen.Viewer.Viewer.InterOp.SmartUtility.Data {
             var frequencyBandsIndex = 1;
             foreach( var rmsBand in calcType.RmsBands ) {
               bands.Add( new FrequencyBand {
-                                             DescriptionResourceName = BearingDescription.Other,
+                                             DescriptionResourceName = BearingDescription.ViewerWindow,
                                              Index = frequencyBandsIndex,
                                              End = rmsBand.TopFrequency,
                                              Start = rmsBand.BottomFrequency,

@@ -10,6 +10,7 @@ using ElsaFen.LibInternal.Tools.UnitConverter;
 using ElsaFen.Viewer.Viewer.Delegates;
 using ElsaFen.Viewer.Viewer.Interfaces;
 using ElsaFen.Viewer.Viewer.SignalContainers;
+using ElsaFen.LibInternal.Tools.UnitConverter.Helpers.Definitions;
 
 namespace ElsaFen.Viewer.Viewer.InterOp.SmartUtility.Data
 {
@@ -105,29 +106,26 @@ namespace ElsaFen.Viewer.Viewer.InterOp.SmartUtility.Data
 
           OriginalSignalType = fullContainer.BinaryHeader.SignalType;
           
-          // Signal types not listed leave the units and SignalType untouched. ImpactingTime sets
-          // no UnitZ.
+          // Signal types not listed leave the units and SignalType untouched. Time-based
+          // signals run over seconds, order-based ones over the shaft angle.
           switch (fullContainer.BinaryHeader.SignalType)
           {
-            case LibInternal.Basics.Enumerations.SignalType.AccelerationTime:
-              UnitX = DefaultUnits.TimeSignalX;
-              UnitY = UnitConverter.Instance.GetUnitByGuid(fullContainer.BinaryHeader.Unit); 
-              UnitZ = DefaultUnits.TrendX;
-              SignalType = SignalType.Acceleration;
+            case LibInternal.Basics.Enumerations.SignalType.RawTimeSignal:
+            case LibInternal.Basics.Enumerations.SignalType.RawTimeSynchronousAverage:
+              SetUnits(DefaultUnits.TimeSignalX, fullContainer.BinaryHeader.Unit, SignalType.RawTimesignal);
               break;
 
-            case LibInternal.Basics.Enumerations.SignalType.TemperatureTime:
-            case LibInternal.Basics.Enumerations.SignalType.StatusTime:
-              UnitX = UnitConverter.Instance.GetUnitByGuid(new Guid("EF707099-01E8-43BC-B42D-D831A5A29612"));  // Time in seconds
-              UnitY = UnitConverter.Instance.GetUnitByGuid(fullContainer.BinaryHeader.Unit);
-              UnitZ = DefaultUnits.TrendX;
-              SignalType = SignalType.Other;
+            case LibInternal.Basics.Enumerations.SignalType.DemodulatedTimeSignal:
+            case LibInternal.Basics.Enumerations.SignalType.DemodulatedTimeSynchronousAverage:
+              SetUnits(DefaultUnits.TimeSignalX, fullContainer.BinaryHeader.Unit, SignalType.DemodulatedTimesignal);
               break;
 
-            case LibInternal.Basics.Enumerations.SignalType.ImpactingTime:
-              UnitX = DefaultUnits.TimeSignalX;
-              UnitY = UnitConverter.Instance.GetUnitByGuid(fullContainer.BinaryHeader.Unit); 
-              SignalType = SignalType.Impact;
+            case LibInternal.Basics.Enumerations.SignalType.OrderAnalysis:
+              SetUnits(DefaultUnits.AngleSignalX, fullContainer.BinaryHeader.Unit, SignalType.OrderTimesignal);
+              break;
+
+            case LibInternal.Basics.Enumerations.SignalType.DemodulatedOrderAnalysis:
+              SetUnits(DefaultUnits.AngleSignalX, fullContainer.BinaryHeader.Unit, SignalType.OrderDemodulatedTimesignal);
               break;
           }
 
@@ -178,6 +176,18 @@ namespace ElsaFen.Viewer.Viewer.InterOp.SmartUtility.Data
       }
 
       return success;
+    }
+
+    /// <summary>
+    /// X unit as given, Y unit from the header's unit id, Z as trend time, and the viewer's signal
+    /// type.
+    /// </summary>
+    private void SetUnits(Unit unitX, Guid unitY, SignalType signalType)
+    {
+      UnitX = unitX;
+      UnitY = UnitConverter.Instance.GetUnitByGuid(unitY);
+      UnitZ = DefaultUnits.TrendX;
+      SignalType = signalType;
     }
   }
 }

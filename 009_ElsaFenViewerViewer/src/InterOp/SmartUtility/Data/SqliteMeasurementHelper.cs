@@ -65,7 +65,7 @@ namespace ElsaFen.Viewer.Viewer.InterOp.SmartUtility.Data
             catch (Exception e)
             {
                 GlobalChangeDelegator.Instance.Log(
-                        LoggerLevels.LevelError,
+                        LoggerLevels.Error,
                         $"Load db: {e}");
 
                 Erroneous = true;
@@ -365,7 +365,7 @@ namespace ElsaFen.Viewer.Viewer.InterOp.SmartUtility.Data
             // Several rows can share a CurrentUuid; sorting newest first loads the latest version.
             return DataLayer.LoadEntity<NhBearing>(
                     new List<NhRelationalObject> { new NhRelationalObject("CurrentUuid", currentUuid) },
-                    NhSortOrder.ByNewestFirst,
+                    NhSortOrder.Descending,
                     null);
         }
         #endregion
@@ -404,7 +404,7 @@ namespace ElsaFen.Viewer.Viewer.InterOp.SmartUtility.Data
                     {
                         frequencyband.Add(new FrequencyBand()
                         {
-                            DescriptionResourceName = BearingDescription.CalculatedWithFixedFrequency,
+                            DescriptionResourceName = BearingDescription.ViewerWindow,
                             Index = i,
                             End = band.TopFrequency,
                             Start = band.BottomFrequency,

@@ -31,7 +31,7 @@ public class AcknowledgeAlarmContext : IAcknowledgeAlarmContext
     /// </summary>
     public HashSet<object> GetUpdatedEntities()
 	{
-		foreach (var entity in dataManagementService.LoadEntities<NhPlanningLevel>(LoadActiveOptions.ActiveOnly))
+		foreach (var entity in dataManagementService.LoadEntities<NhPlanningLevel>(LoadActiveOptions.OnlyActive))
 		{ 
 			UpdatedEntities.Add(entity);
 		}
@@ -78,7 +78,7 @@ public class AcknowledgeAlarmContext : IAcknowledgeAlarmContext
 	{
 		foreach (var device in databaseInstances)
 		{
-			dataManagementService.SaveEntity(device, TransactionMode.WithoutTransaction);
+			dataManagementService.SaveEntity(device, TransactionMode.UseSessionTransaction);
 		}
 	}
 
@@ -86,7 +86,7 @@ public class AcknowledgeAlarmContext : IAcknowledgeAlarmContext
 	{
 		foreach (var jobConfig in jobConfigs)
 		{
-			dataManagementService.SaveEntity(jobConfig, TransactionMode.WithoutTransaction);
+			dataManagementService.SaveEntity(jobConfig, TransactionMode.UseSessionTransaction);
 		}
 	}
 
@@ -94,7 +94,7 @@ public class AcknowledgeAlarmContext : IAcknowledgeAlarmContext
 	{
 		foreach (var ccvc in characteristicValueConfigs)
 		{
-			dataManagementService.SaveEntity(ccvc, TransactionMode.WithoutTransaction);
+			dataManagementService.SaveEntity(ccvc, TransactionMode.UseSessionTransaction);
 		}
 	}
 
@@ -102,7 +102,7 @@ public class AcknowledgeAlarmContext : IAcknowledgeAlarmContext
 	{
 		foreach (var planningLevel in planningLevels)
 		{
-			dataManagementService.SaveEntity(planningLevel, TransactionMode.WithoutTransaction);
+			dataManagementService.SaveEntity(planningLevel, TransactionMode.UseSessionTransaction);
 		}
 	}
 
@@ -112,7 +112,7 @@ public class AcknowledgeAlarmContext : IAcknowledgeAlarmContext
 		// shared by several maps is saved once per map.
 		foreach (var jobconfig in maps.Select(m => m.JobConfig))
 		{
-			dataManagementService.SaveEntity(jobconfig, TransactionMode.WithoutTransaction);
+			dataManagementService.SaveEntity(jobconfig, TransactionMode.UseSessionTransaction);
 		}
 	}
 }

@@ -2,6 +2,7 @@ using ElsaFen.LibInternal.Basics.Interfaces.Database;
 using ElsaFen.LibInternal.Basics.Interfaces.Vhf;
 using ElsaFen.LibInternal.Database.SqLite.Helper;
 using ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities;
+using ElsaFen.Viewer.Viewer.InterOp.SmartUtility.Helpers.TreeWalker;
 
 namespace ElsaFen.Viewer.Viewer.InterOp.SmartUtility.Helpers
 {

@@ -30,14 +30,14 @@ namespace ElsaFen.Viewer.Viewer.InterOp.SmartUtility.Helpers
         /// designer device trees filter on this list, so they only split correctly after
         /// CreatePlanningTree has run on this instance.
         /// </summary>
-        private readonly List<VhfDeviceInfo.VhfCharacteristicValueInfo> assignedInfos;
+        private readonly List<VhfCharacteristicValueInfo> assignedInfos;
         private readonly string fileName;
         private readonly ISqliteMeasurementHelper sqliteHelper;
         /// <summary>
         /// Cached on first use by either tree builder; later calls reuse the same list instead of
         /// querying again.
         /// </summary>
-        private List<VhfDeviceInfo.IVhfDeviceInfo> devices;
+        private List<IVhfDeviceInfo> devices;
 
         #endregion
 
@@ -47,7 +47,7 @@ namespace ElsaFen.Viewer.Viewer.InterOp.SmartUtility.Helpers
             if (string.IsNullOrWhiteSpace(fileName))
                 throw new ArgumentNullException("fileName");
             this.fileName = fileName;
-            assignedInfos = new List<VhfDeviceInfo.VhfCharacteristicValueInfo>();
+            assignedInfos = new List<VhfCharacteristicValueInfo>();
         }
 
         #region Device tree
@@ -143,7 +143,7 @@ namespace ElsaFen.Viewer.Viewer.InterOp.SmartUtility.Helpers
                         progress.Description = Strings.LoadDeviceFeaturesFromDevice;
                     }
 
-                    List<VhfDeviceInfo.VhfJobInfo> jobInfos = new List<VhfDeviceInfo.VhfJobInfo>();
+                    List<VhfJobInfo> jobInfos = new List<VhfJobInfo>();
 
                     // Devices with neither a serial number nor a name add no jobs, so their jobs
                     // never appear under a planning level.
@@ -185,10 +185,10 @@ namespace ElsaFen.Viewer.Viewer.InterOp.SmartUtility.Helpers
         /// and adds jobs in Assigne mode. isMap true tags it with the sqlite helper and adds jobs
         /// in CreateNode mode. Both flags pass unchanged to child levels.
         /// </summary>
-        private NavigationTreeModel CreateChildNode(NavigationTreeModel parentNode, NhPlanningLevel dataNode, List<VhfDeviceInfo.VhfJobInfo> jobInfos, bool isMap = true, bool showInvisibleJobNodes = true)
+        private NavigationTreeModel CreateChildNode(NavigationTreeModel parentNode, NhPlanningLevel dataNode, List<VhfJobInfo> jobInfos, bool isMap = true, bool showInvisibleJobNodes = true)
         {
             // A level without an alarm level shows as IO.
-            var alarm = AlarmStatus.IO;
+            var alarm = AlarmStatus.NotDefined;
             if (dataNode.AlarmLevel.HasValue)
                 alarm = (AlarmStatus) dataNode.AlarmLevel.Value;
             var result = GetNode(dataNode.Name, alarm.ToAlarm(), null, !isMap ? (object) dataNode : sqliteHelper,
@@ -240,7 +240,7 @@ namespace ElsaFen.Viewer.Viewer.InterOp.SmartUtility.Helpers
         /// characteristic values carry their highest sub-alarm as SubItemsAlarm. Nested values are
         /// added down two levels, and each level is checked against the create mode.
         /// </summary>
-        private ViewerBaseTreeModel AddJobInfo(NhPlanningLevelJobConfigMap map, VhfDeviceInfo.VhfJobInfo job, NavigationTreeModel root, JobInfoCreateMode createMode)
+        private ViewerBaseTreeModel AddJobInfo(NhPlanningLevelJobConfigMap map, VhfJobInfo job, NavigationTreeModel root, JobInfoCreateMode createMode)
         {
             var node = GetNode(job.JobName, AlarmLevelConverter.ToAlarm(job.AlarmStatus), null, map ?? (object) job, root, job.JobBaseUuid.ToString());
             node.TurningFrequencySources = new List<NavigationTreeModel>();
@@ -276,7 +276,7 @@ namespace ElsaFen.Viewer.Viewer.InterOp.SmartUtility.Helpers
         /// modes test membership in that record, so they depend on an Assigne pass having run first
         /// on this instance.
         /// </summary>
-        private bool ShouldCreateNode(JobInfoCreateMode createMode, VhfDeviceInfo.VhfCharacteristicValueInfo alarmValue)
+        private bool ShouldCreateNode(JobInfoCreateMode createMode, VhfCharacteristicValueInfo alarmValue)
         {
             switch (createMode)
             {
@@ -299,7 +299,7 @@ namespace ElsaFen.Viewer.Viewer.InterOp.SmartUtility.Helpers
         /// sub-values are added directly and also set the job's alarm. The second call there passes
         /// the job node as parent and adds it to the sources when its unit is a turning frequency.
         /// </summary>
-        private void CreateCharaValueNodes(VhfDeviceInfo.VhfJobInfo job, NavigationTreeModel jobNode, JobInfoCreateMode createMode)
+        private void CreateCharaValueNodes(VhfJobInfo job, NavigationTreeModel jobNode, JobInfoCreateMode createMode)
         {
             foreach (var charValue in job.CharacteristicValues)
             {
@@ -332,7 +332,7 @@ namespace ElsaFen.Viewer.Viewer.InterOp.SmartUtility.Helpers
         /// jobNode receives the child and any turning-frequency source, while parent, when given,
         /// only becomes the new node's Parent.
         /// </summary>
-        private NavigationTreeModel CreateCharacNode(NavigationTreeModel jobNode, VhfDeviceInfo.VhfCharacteristicValueInfo characValue, NavigationTreeModel parent = null, bool checkTruningFrequency = false, bool addAsChild = false, bool setSubAlarm = false)
+        private NavigationTreeModel CreateCharacNode(NavigationTreeModel jobNode, VhfCharacteristicValueInfo characValue, NavigationTreeModel parent = null, bool checkTruningFrequency = false, bool addAsChild = false, bool setSubAlarm = false)
         {
             var charNode = GetNode(characValue.CharacteristicValueName, AlarmLevelConverter.ToAlarm(characValue.AlarmStatus), setSubAlarm ? (AlarmStatusDevice?) AlarmLevelConverter.ToAlarm(characValue.HighestSubCharacAlarmStatus) : null, characValue, parent ?? jobNode, characValue.CharacteristicValueBaseUuid.ToString());
             if (checkTruningFrequency)
@@ -365,7 +365,7 @@ namespace ElsaFen.Viewer.Viewer.InterOp.SmartUtility.Helpers
             return result;
         }
 
-        private NavigationTreeModel CreateNodeForDevice(VhfDeviceInfo.IVhfDeviceInfo vhfDeviceInfo, NavigationTreeModel parent = null, JobInfoCreateMode createMode = JobInfoCreateMode.CreateNodeWhenNotAssigned)
+        private NavigationTreeModel CreateNodeForDevice(IVhfDeviceInfo vhfDeviceInfo, NavigationTreeModel parent = null, JobInfoCreateMode createMode = JobInfoCreateMode.CreateNodeWhenNotAssigned)
         {
             NavigationTreeModel result;
             if (vhfDeviceInfo != null)

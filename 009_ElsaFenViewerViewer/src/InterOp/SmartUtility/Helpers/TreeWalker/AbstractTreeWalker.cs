@@ -74,7 +74,7 @@ namespace ElsaFen.Viewer.Viewer.InterOp.SmartUtility.Helpers.TreeWalker
         /// </summary>
         private AlarmStatus SortableAlarmStatusToAlarmStatus(int alarmStatus)
         {
-            if (alarmStatus == 2) return AlarmStatus.IO;
+            if (alarmStatus == 2) return AlarmStatus.NotDefined;
             return (AlarmStatus)((alarmStatus + 2) / 3);
         }
     }

@@ -53,7 +53,7 @@ namespace ElsaFen.Viewer.Viewer.InterOp.ViewerBase.Wave.BigTimeSignal
             container.LoadFromStream(stream);
             Guid = container.BinaryHeader.UuidMeasurement.ToString();
             ConfigurationGuid = container.BinaryHeader.UuidConfig.ToString();
-            AlarmStatus = AlarmStatus.Ok;
+            AlarmStatus = AlarmStatus.NotDefined;
 
 
 

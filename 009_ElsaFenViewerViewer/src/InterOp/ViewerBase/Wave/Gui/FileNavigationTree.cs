@@ -21,15 +21,6 @@ using ElsaFen.Viewer.Viewer.Options;
 namespace ElsaFen.Viewer.Viewer.InterOp.ViewerBase.Wave.Gui
 {
     [Designer("ElsaFen.Viewer.Viewer.UserControls.Design.UserControlDesigner, ElsaFen.Viewer.ViewerDesign, Version=3.4.0.29049, Culture=neutral, PublicKeyToken=null")]
-    [ComplexityLevelSetting(ComplexityLevel.Normal)]
-    [ComplexityEntry(ComplexityLevel.Normal, "%property:TimeSignalViewer%", false, new byte[] {
-    3, 4, 0, 0})]
-    [ComplexityEntry(ComplexityLevel.Normal, "%property:SpectrumViewer%", false, new byte[] {
-    3, 4, 0, 0})]
-    [ComplexityEntry(ComplexityLevel.Normal, "%method:ScaleEqually%", false, new byte[] {
-    3, 4, 0, 0})]
-    [ComplexityEntry(ComplexityLevel.Normal, "%event:OpenTimeSignalRequested%", false, new byte[] {
-    3, 4, 0, 0})]
     public class FileNavigationTree : UserControlGlobalization
     {
         #region fields

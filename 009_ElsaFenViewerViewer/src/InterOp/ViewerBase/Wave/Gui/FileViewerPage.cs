@@ -1,3 +1,4 @@
+using ElsaFen.Viewer.Viewer.Interfaces;
 namespace ElsaFen.Viewer.Viewer.InterOp.ViewerBase.Wave.Gui
 {
     using System;
@@ -41,8 +42,8 @@ namespace ElsaFen.Viewer.Viewer.InterOp.ViewerBase.Wave.Gui
                                                            Dock = DockStyle.Fill,
                                                            RetractParent = leftColumn.ResizePanel,
                                                            Margin = new Padding(2, 2, 2, 2),
-                                                           Retract = LibInternal.Basics.Enumerations.Viewer.RetractMode.Normal,
-                                                           DisplayMode = LibInternal.Basics.Enumerations.ContainerMode.Normal,
+                                                           Retract = LibInternal.Basics.Enumerations.Viewer.RetractMode.None,
+                                                           DisplayMode = LibInternal.Basics.Enumerations.ContainerMode.Light,
                                                            ParentPadding = 0,
                                                            Text = LibInternal.Globalization.Strings.FolderBrowserDirectoryLabel
                                                        };
@@ -144,8 +145,8 @@ namespace ElsaFen.Viewer.Viewer.InterOp.ViewerBase.Wave.Gui
             navigationTree.TimeSignalViewer = timeSignalcontainer.Viewer;
             navigationTree.SpectrumViewer = spectrumViewerContainer.Viewer;
 
-            timeSignalcontainer.Viewer.EmptyViewerText = LibInternal.Basics.Enumerations.Viewer.EmptyViewerText.EmptyTimesignalViewerText;
-            spectrumViewerContainer.Viewer.EmptyViewerText = LibInternal.Basics.Enumerations.Viewer.EmptyViewerText.EmptySpectrumViewerText;
+            timeSignalcontainer.Viewer.EmptyViewerText = LibInternal.Basics.Enumerations.Viewer.EmptyViewerText.ViewerTimesignalShown;
+            spectrumViewerContainer.Viewer.EmptyViewerText = LibInternal.Basics.Enumerations.Viewer.EmptyViewerText.ViewerSpectrumCalculated;
 
 
             EndUpdate();

@@ -103,7 +103,7 @@ namespace ElsaFen.Viewer.Viewer.InterOp.ViewerBase.Wave.Gui
             this.doubleInputBoxScale.DecimalPlaces = 3;
             this.doubleInputBoxScale.Location = new System.Drawing.Point(345, 59);
             this.doubleInputBoxScale.Margin = new System.Windows.Forms.Padding(0);
-            this.doubleInputBoxScale.Mode = LibInternal.Basics.Enumerations.Viewer.DoubleInputBoxMode.Normal;
+            this.doubleInputBoxScale.Mode = LibInternal.Basics.Enumerations.Viewer.DoubleInputBoxMode.Double;
             this.doubleInputBoxScale.Name = "doubleInputBoxScale";
             this.doubleInputBoxScale.ReadOnly = false;
             this.doubleInputBoxScale.Size = new System.Drawing.Size(66, 21);
