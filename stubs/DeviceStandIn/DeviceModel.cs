@@ -1,6 +1,7 @@
 // Stand-in for the sensor device: its identity, clock, credentials and what has been stored on it.
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Security.Cryptography;
 using System.Text;
 using ElsaFen.LibInternal.Basics.Communication;
@@ -33,6 +34,7 @@ namespace ElsaFen.Stubs.DeviceStandIn
             Hostname = Name;
             Netmask = "255.0.0.0";
             Gateway = Host;
+            UpdateDirectory = Option("update-dir", null);
             DeviceUuid = Guid.NewGuid();
             StartTime = DateTime.UtcNow;
         }
@@ -68,6 +70,11 @@ namespace ElsaFen.Stubs.DeviceStandIn
         public string MacAddress { get; }
 
         public Guid DeviceUuid { get; }
+
+        /// <summary>
+        /// Where a firmware copied onto the device lands (the SSH copy's target directory).
+        /// </summary>
+        public string UpdateDirectory { get; }
 
         /// <summary>
         /// 0 no alarm, 1 pre alarm, 2 main alarm.
@@ -136,6 +143,26 @@ namespace ElsaFen.Stubs.DeviceStandIn
             }
 
             throw new DeviceFault("authentication_failed");
+        }
+
+        /// <summary>
+        /// A restart installs the newest firmware file in the update directory: a file whose text
+        /// starts with "firmware " followed by its version.
+        /// </summary>
+        public void Restart()
+        {
+            if (string.IsNullOrEmpty(UpdateDirectory) || !System.IO.Directory.Exists(UpdateDirectory))
+            {
+                return;
+            }
+
+            var newest = new System.IO.DirectoryInfo(UpdateDirectory).GetFiles().OrderBy(f => f.LastWriteTimeUtc).LastOrDefault();
+            var text = newest == null ? string.Empty : System.IO.File.ReadAllText(newest.FullName);
+            if (text.StartsWith("firmware ") && Version.TryParse(text.Substring(9).Trim(), out var version))
+            {
+                Firmware = version.ToString();
+                newest.Delete();
+            }
         }
 
         /// <summary>
