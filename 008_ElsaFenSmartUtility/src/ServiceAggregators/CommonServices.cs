@@ -10,11 +10,13 @@ using ElsaFen.LibInternal.Basics.Interfaces.LoggingWrapper;
 using ElsaFen.LibInternal.Basics.Interfaces.Messaging;
 using ElsaFen.LibInternal.Basics.Interfaces.MultipleProgress;
 using ElsaFen.LibInternal.Basics.Interfaces.OSTools;
+using ElsaFen.LibInternal.Basics.Interfaces.Vhf;
 using ElsaFen.LibInternal.Basics.OSTools;
 using ElsaFen.LibInternal.Basics.Services;
 using ElsaFen.LibInternal.Communication.Services;
 using ElsaFen.LibInternal.Communication.SmartCheck.Helpers.SshCopy;
 using ElsaFen.LibInternal.Communication.SmartCheck.Services;
+using ElsaFen.LibInternal.Database.SqLite.Services;
 using ElsaFen.LibInternal.Tools.Aggregators;
 using ElsaFen.LibInternal.Tools.EntityTranslator.Services;
 using ElsaFen.LibInternal.Tools.Persistence.Helpers;
@@ -68,6 +70,8 @@ namespace ElsaFen.SmartUtility.ServiceAggregators
 
          //Persistence-Service
          ServiceAggregator.Add<IPersistenceService>(new PersistenceService(ServiceAggregator.Get<IMessageLogger>()));
+         // The SQLite database of the measurements, which the use cases and the start get from here.
+         ServiceAggregator.Add<ISmartUtilityDatabaseService>(new SmartUtilityDatabaseService(loggerService));
          //Device information service
          ServiceAggregator.Add<IDeviceInformationService>(LibInternal.Communication.Services.SuDeviceInformationService.DeviceInformationService);
 

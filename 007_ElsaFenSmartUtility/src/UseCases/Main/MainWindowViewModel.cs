@@ -115,12 +115,12 @@ namespace ElsaFen.SmartUtility.UseCases.Main
         #region Properties
 
         /// <summary>
-        /// Gets or sets the text shown on the report page to point to the options.
+        /// Gets or sets the parameter that makes ShowOptionsOnReportPageCommand open the options on
+        /// the report page.
         /// </summary>
         public string ShowOptionsOnReportPage
         {
-            // The setter raises no change notification, so a binding reads this text once; values
-            // set after the view binds are not shown unless the binding is refreshed.
+            // The setter raises no change notification, so a binding reads this value once.
             get => showOptionsOnReportPage;
             set => showOptionsOnReportPage = value;
         }
@@ -216,9 +216,8 @@ namespace ElsaFen.SmartUtility.UseCases.Main
                 TranslationManager.Instance.CurrentLanguage =
                     (System.Globalization.CultureInfo)Languages.CurrentItem;
             };
-            // Resolved once in the constructor, so this text keeps the language that was current
-            // when the view model was built.
-            ShowOptionsOnReportPage = R.I18N(LanguageStrings.LabelPleaseShowOptionsPage);
+            // OpenReportControllerCommand opens the report page for this parameter.
+            ShowOptionsOnReportPage = "report";
         }
         #endregion
 
