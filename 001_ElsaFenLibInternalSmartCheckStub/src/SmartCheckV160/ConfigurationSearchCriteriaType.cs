@@ -1,7 +1,7 @@
 using System.Xml.Serialization;
 namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV160
 {
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://condition-services.example/synergia/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://devicevendor.example/synergia/")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.0.30319.33440")]
     [System.ComponentModel.DesignerCategoryAttribute("code")]

@@ -2,7 +2,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV160 {
     
     
     /// <remarks/>
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://condition-monitoring.example/synergia/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://devicevendor.example/synergia/")]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.0.30319.33440")]
     [System.Serializable()]
     public enum ChannelDeviceTypeType {
@@ -26,7 +26,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV160 {
     /// <summary>
     /// Type of input voltage range: 0-10V or 0-24V or +-1.5V or +-5V.
     /// </summary>
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://condition-monitoring.example/synergia/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://devicevendor.example/synergia/")]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.0.30319.33440")]
     [System.Serializable()]
     public enum InputVoltageRangeType {
@@ -53,7 +53,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV160 {
     ///                     Padding for class descriptions in brackets is for better
     ///                     alignment of class descriptions.
     /// </summary>
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://condition-monitoring.example/synergia/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://devicevendor.example/synergia/")]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.0.30319.33440")]
     [System.Serializable()]
     public enum ISO10816MachineClassType {
@@ -81,7 +81,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV160 {
     ///                     sample data of a measurement is sent as a base 64 encoded
     ///                     string.
     /// </summary>
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://condition-monitoring.example/synergia/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://devicevendor.example/synergia/")]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.0.30319.33440")]
     [System.Serializable()]
     public enum CompressionType {
@@ -100,7 +100,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV160 {
     }
 
     /// <remarks/>
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://condition-monitoring.example/synergia/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://devicevendor.example/synergia/")]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.0.30319.33440")]
     [System.Serializable()]
     public enum SignalType {
@@ -122,7 +122,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV160 {
     }
 
     /// <remarks/>
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://condition-monitoring.example/synergia/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://devicevendor.example/synergia/")]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.0.30319.33440")]
     [System.Serializable()]
     public enum SampleType {
@@ -162,7 +162,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV160 {
     /// Supply current for all sensors (2mA
     ///                        or 4.7mA).
     /// </summary>
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://condition-monitoring.example/synergia/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://devicevendor.example/synergia/")]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.0.30319.33440")]
     [System.Serializable()]
     public enum SupplyCurrentType {
@@ -177,7 +177,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV160 {
     }
 
     /// <remarks/>
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://condition-monitoring.example/synergia/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://devicevendor.example/synergia/")]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.0.30319.33440")]
     [System.Serializable()]
     public enum TransferModeType {
@@ -203,7 +203,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV160 {
     ///                     depending on the given outout definition.
     /// 
     /// </summary>
-    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://condition-monitoring.example/synergia/")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://devicevendor.example/synergia/")]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.0.30319.33440")]
     [System.Serializable()]
     public enum AnalogAlarmOutputTypeOutputType {
@@ -222,7 +222,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV160 {
     }
 
     /// <remarks/>
-    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://condition-monitoring.example/synergia/")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://devicevendor.example/synergia/")]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.0.30319.33440")]
     [System.Serializable()]
     public enum DigitalOutputTypeOutputType {
@@ -237,7 +237,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV160 {
     }
 
     /// <remarks/>
-    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://condition-monitoring.example/synergia/")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://devicevendor.example/synergia/")]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.0.30319.33440")]
     [System.Serializable()]
     public enum SpecificationTypeType {
@@ -250,7 +250,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV160 {
     }
 
     /// <remarks/>
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://condition-monitoring.example/synergia/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://devicevendor.example/synergia/")]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.0.30319.33440")]
     [System.Serializable()]
     public enum VDI3836MachineGroupType {
@@ -273,7 +273,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV160 {
     }
 
     /// <remarks/>
-    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://condition-monitoring.example/synergia/")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://devicevendor.example/synergia/")]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.0.30319.33440")]
     [System.Serializable()]
     public enum JobConfigDetailsXmlTypePriority {
@@ -295,7 +295,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV160 {
     }
 
     /// <remarks/>
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://condition-monitoring.example/synergia/", IncludeInSchema=false)]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://devicevendor.example/synergia/", IncludeInSchema=false)]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.0.30319.33440")]
     [System.Serializable()]
     public enum ItemChoiceType {
@@ -311,7 +311,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV160 {
     }
 
     /// <remarks/>
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://condition-monitoring.example/synergia/", IncludeInSchema=false)]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://devicevendor.example/synergia/", IncludeInSchema=false)]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.0.30319.33440")]
     [System.Serializable()]
     public enum ItemChoiceType1 {
@@ -327,7 +327,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV160 {
     }
 
     /// <remarks/>
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://condition-monitoring.example/synergia/", IncludeInSchema=false)]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://devicevendor.example/synergia/", IncludeInSchema=false)]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.0.30319.33440")]
     [System.Serializable()]
     public enum ItemChoiceType2 {
@@ -381,7 +381,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV160 {
     /// <summary>
     /// Specifies which jobs to append to or replace the existing jobs. Default is 'deleteAllExisting'.
     /// </summary>
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://condition-monitoring.example/synergia/", IncludeInSchema=false)]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://devicevendor.example/synergia/", IncludeInSchema=false)]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.0.30319.33440")]
     [System.Serializable()]
     public enum ItemChoiceType3 {
@@ -397,7 +397,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV160 {
     /// window type used during a measurement.
     ///                             Possible values are: rectangular, hann, hamming.
     /// </summary>
-    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://condition-monitoring.example/synergia/")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://devicevendor.example/synergia/")]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.0.30319.33440")]
     [System.Serializable()]
     public enum MeasurementConfigDetailsXmlTypeWindowType {
@@ -416,7 +416,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV160 {
     /// Number of spectral lines used during measurement.
     ///                             Possible values are: 1600, 3200, 6400, 12800.
     /// </summary>
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://condition-monitoring.example/synergia/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://devicevendor.example/synergia/")]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.0.30319.33440")]
     [System.Serializable()]
     public enum NoSpectralLinesType {
@@ -441,7 +441,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV160 {
     /// <summary>
     /// Type of input current range: 0-20mA or 4-20mA.
     /// </summary>
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://condition-monitoring.example/synergia/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://devicevendor.example/synergia/")]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.0.30319.33440")]
     [System.Serializable()]
     public enum InputCurrentRangeType {
@@ -457,7 +457,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV160 {
     }
 
     /// <remarks/>
-    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://condition-monitoring.example/synergia/")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://devicevendor.example/synergia/")]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.0.30319.33440")]
     [System.Serializable()]
     public enum InputChannelTypeDataType {
@@ -478,7 +478,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV160 {
     /// <summary>
     /// Type of output voltage range: 0-10V.
     /// </summary>
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://condition-monitoring.example/synergia/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://devicevendor.example/synergia/")]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.0.30319.33440")]
     [System.Serializable()]
     public enum OutputVoltageRangeType {
@@ -491,7 +491,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV160 {
     /// <summary>
     /// Type of output current range: 0-20mA or 4-20mA.
     /// </summary>
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://condition-monitoring.example/synergia/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://devicevendor.example/synergia/")]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.0.30319.33440")]
     [System.Serializable()]
     public enum OutputCurrentRangeType {
@@ -506,7 +506,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV160 {
     }
 
     /// <remarks/>
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://condition-monitoring.example/synergia/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://devicevendor.example/synergia/")]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.0.30319.33440")]
     [System.Serializable()]
     public enum ProductType {
@@ -522,7 +522,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV160 {
     }
 
     /// <remarks/>
-    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://condition-monitoring.example/synergia/")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://devicevendor.example/synergia/")]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.0.30319.33440")]
     [System.Serializable()]
     public enum SearchCriteriaOperator {
@@ -562,7 +562,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV160 {
     }
 
     /// <remarks/>
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://condition-monitoring.example/synergia/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://devicevendor.example/synergia/")]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.0.30319.33440")]
     [System.Serializable()]
     public enum SystemStatusType {
@@ -596,7 +596,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV160 {
     }
 
     /// <remarks/>
-    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://condition-monitoring.example/synergia/")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://devicevendor.example/synergia/")]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.0.30319.33440")]
     [System.Serializable()]
     public enum TcpSettingsTypeDhcpMode {
@@ -615,7 +615,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV160 {
     }
 
     /// <remarks/>
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://condition-monitoring.example/synergia/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://devicevendor.example/synergia/")]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.0.30319.33440")]
     [System.Serializable()]
     public enum OutputTypeType {
@@ -635,7 +635,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV160 {
     ///                      - RESET_TO_FACTORY_DEFAULTS
     ///                      - CONFIRM_RESET
     /// </summary>
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://condition-monitoring.example/synergia/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://devicevendor.example/synergia/")]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.0.30319.33440")]
     [System.Serializable()]
     public enum ResetModeType {
@@ -654,7 +654,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV160 {
     }
 
     /// <remarks/>
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://condition-monitoring.example/synergia/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://devicevendor.example/synergia/")]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.0.30319.33440")]
     [System.Serializable()]
     public enum TemplateVariableType {
@@ -772,7 +772,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV160 {
     }
 
     /// <remarks/>
-    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://condition-monitoring.example/synergia/")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://devicevendor.example/synergia/")]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.0.30319.33440")]
     [System.Serializable()]
     public enum UnitGroupDetailsXmlTypeOrigin {
@@ -788,7 +788,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV160 {
     }
 
     /// <remarks/>
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://condition-monitoring.example/synergia/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://devicevendor.example/synergia/")]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.0.30319.33440")]
     [System.Serializable()]
     public enum MitsubishiRegisterDataType {
@@ -812,7 +812,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV160 {
     /// <summary>
     /// Result of the test of the connection to an external device.
     /// </summary>
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://condition-monitoring.example/synergia/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://devicevendor.example/synergia/")]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.0.30319.33440")]
     [System.Serializable()]
     public enum TestExternalDeviceConnectionResultType {
@@ -847,7 +847,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV160 {
     /// - "calculation_type_peak" will use the Peak estimate in mechanical units as the input for the comparison with the thresholds.
     /// - "calculation_type_peak2peak" will use the Peak2peak estimate in mechanical units as the input for the comparison with the thresholds.
     /// </summary>
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://condition-monitoring.example/synergia/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://devicevendor.example/synergia/")]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.0.30319.33440")]
     [System.Serializable()]
     public enum TriggerValidatorCalculationType {
@@ -872,7 +872,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV160 {
     /// Selects the triggering edge.
     ///                       Possible values are: rising, falling.
     /// </summary>
-    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://condition-monitoring.example/synergia/")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://devicevendor.example/synergia/")]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.0.30319.33440")]
     [System.Serializable()]
     public enum TriggerDetailsXmlTypeEdge {
@@ -888,7 +888,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV160 {
     /// Type of installation: rigid or resilient.
     ///                       Possible values are: rigid, resilient.
     /// </summary>
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://condition-monitoring.example/synergia/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://devicevendor.example/synergia/")]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.0.30319.33440")]
     [System.Serializable()]
     public enum TypeOfInstallationType {
@@ -901,7 +901,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV160 {
     }
 
     /// <remarks/>
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://condition-monitoring.example/synergia/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://devicevendor.example/synergia/")]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.0.30319.33440")]
     [System.Serializable()]
     public enum ProtocolType {

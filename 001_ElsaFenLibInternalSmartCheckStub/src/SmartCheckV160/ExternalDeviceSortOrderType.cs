@@ -9,7 +9,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV160 {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/synergia/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://devicevendor.example/synergia/")]
     public class ExternalDeviceSortOrderType : object, System.ComponentModel.INotifyPropertyChanged {
 
         private SortOrderType currentUuidField;

@@ -7,7 +7,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV160
 	[System.SerializableAttribute()]
 	[System.Diagnostics.DebuggerStepThroughAttribute()]
 	[System.ComponentModel.DesignerCategoryAttribute("code")]
-	[System.Xml.Serialization.XmlTypeAttribute(Namespace="http://device-services.example/synergia/")]
+	[System.Xml.Serialization.XmlTypeAttribute(Namespace="http://devicevendor.example/synergia/")]
 	public class MeasurementDataDetailsXmlType : object, System.ComponentModel.INotifyPropertyChanged
 	{
 		

@@ -14,7 +14,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV160 {
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.0.30319.33440")]
     [System.SerializableAttribute()]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/synergia/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://devicevendor.example/synergia/")]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     public class MeasurementDataSortOrderType : object, System.ComponentModel.INotifyPropertyChanged {
         

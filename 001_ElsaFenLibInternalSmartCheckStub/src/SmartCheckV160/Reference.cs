@@ -4,7 +4,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV160 {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://config-hub.example/synergia/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://devicevendor.example/synergia/")]
     public partial class ExternalOutputDetailsXmlType : object, System.ComponentModel.INotifyPropertyChanged {
         
         private float updateIntervalField;
@@ -66,7 +66,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV160 {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://config-hub.example/synergia/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://devicevendor.example/synergia/")]
     public partial class OutputConfigType : object, System.ComponentModel.INotifyPropertyChanged {
 
         private string currentUuidField;
@@ -282,7 +282,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV160 {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://config-hub.example/synergia/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://devicevendor.example/synergia/")]
     public partial class ConfigurationReadType : object, System.ComponentModel.INotifyPropertyChanged {
 
         private StructureType[] structureField;
@@ -610,7 +610,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV160 {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://config-hub.example/synergia/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://devicevendor.example/synergia/")]
     public partial class OutputConfigSortOrderType : object, System.ComponentModel.INotifyPropertyChanged {
         
         private SortOrderType currentUuidField;
@@ -784,7 +784,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV160 {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://config-hub.example/synergia/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://devicevendor.example/synergia/")]
     public partial class ExternalOutputSortOrderType : object, System.ComponentModel.INotifyPropertyChanged {
         
         private SortOrderType currentUuidField;
@@ -972,7 +972,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV160 {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://config-hub.example/synergia/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://devicevendor.example/synergia/")]
     public partial class TemplateCharacteristicValueConfigMapSortOrderType : object, System.ComponentModel.INotifyPropertyChanged {
         
         private SortOrderType templateField;
@@ -1062,7 +1062,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV160 {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://config-hub.example/synergia/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://devicevendor.example/synergia/")]
     public partial class JobConfigValidatorMapSortOrderType : object, System.ComponentModel.INotifyPropertyChanged {
         
         private SortOrderType jobConfigField;
@@ -1124,7 +1124,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV160 {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://config-hub.example/synergia/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://devicevendor.example/synergia/")]
     public partial class ValidatorSortOrderType : object, System.ComponentModel.INotifyPropertyChanged {
         
         private SortOrderType currentUuidField;
@@ -1270,7 +1270,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV160 {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://config-hub.example/synergia/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://devicevendor.example/synergia/")]
     public partial class JobConfigTriggerMapSortOrderType : object, System.ComponentModel.INotifyPropertyChanged {
         
         private SortOrderType jobConfigField;

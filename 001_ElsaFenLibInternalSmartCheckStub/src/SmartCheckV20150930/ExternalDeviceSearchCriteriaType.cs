@@ -6,7 +6,7 @@ using System.Xml.Serialization;
 
 namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20150930
 {
-    [XmlType(Namespace = "http://industrial-services.example/2015/09/30/synergia/")]
+    [XmlType(Namespace = "http://device-api.example/2015/09/30/synergia/")]
     [DebuggerStepThrough]
     [DesignerCategory("code")]
     [GeneratedCode("System.Xml", "4.8.4084.0")]

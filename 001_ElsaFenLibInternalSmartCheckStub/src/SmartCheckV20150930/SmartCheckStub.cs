@@ -1,7 +1,7 @@
 #pragma warning disable 1591
 
 namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20150930 {
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2015/09/30/synergia/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://device-api.example/2015/09/30/synergia/")]
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
@@ -109,7 +109,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20150930 {
         }
     }
     
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2015/09/30/synergia/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://device-api.example/2015/09/30/synergia/")]
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
@@ -321,7 +321,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20150930 {
         }
     }
     
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2015/09/30/synergia/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://device-api.example/2015/09/30/synergia/")]
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
@@ -546,7 +546,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20150930 {
         }
     }
     
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2015/09/30/synergia/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://device-api.example/2015/09/30/synergia/")]
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]

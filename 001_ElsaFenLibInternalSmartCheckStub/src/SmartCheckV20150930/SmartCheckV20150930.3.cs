@@ -6,7 +6,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20150930 {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2015/09/30/synergia/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://device-api.example/2015/09/30/synergia/")]
     public partial class CharacteristicValueConfigCharacteristicValueConfigMapSearchCriteriaType : object, System.ComponentModel.INotifyPropertyChanged {
         
         private bool activeOnlyField;
@@ -73,7 +73,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20150930 {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2015/09/30/synergia/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://device-api.example/2015/09/30/synergia/")]
     public partial class CharacteristicValueConfigSearchCriteriaType : object, System.ComponentModel.INotifyPropertyChanged {
         
         private bool activeOnlyField;
@@ -152,7 +152,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20150930 {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2015/09/30/synergia/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://device-api.example/2015/09/30/synergia/")]
     public partial class ConfigurationSearchCriteriaType : object, System.ComponentModel.INotifyPropertyChanged {
         
         private StructureSearchCriteriaType[] structureField;
@@ -434,7 +434,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20150930 {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2015/09/30/synergia/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://device-api.example/2015/09/30/synergia/")]
     public partial class VersionInfoType : object, System.ComponentModel.INotifyPropertyChanged {
         
         private string nameField;
@@ -488,7 +488,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20150930 {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2015/09/30/synergia/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://device-api.example/2015/09/30/synergia/")]
     public partial class VersionInfoSortOrderType : object, System.ComponentModel.INotifyPropertyChanged {
         
         private SortOrderType nameField;
@@ -542,7 +542,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20150930 {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2015/09/30/synergia/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://device-api.example/2015/09/30/synergia/")]
     public partial class TrendDataHeaderInfoType : object, System.ComponentModel.INotifyPropertyChanged {
         
         private ushort binaryHeaderVersionField;
@@ -668,7 +668,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20150930 {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2015/09/30/synergia/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://device-api.example/2015/09/30/synergia/")]
     public partial class TrendDataDetailsXmlType : object, System.ComponentModel.INotifyPropertyChanged {
         
         private string fileVersionXmlField;
@@ -710,7 +710,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20150930 {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://vendor.example/2015/09/30/synergia/")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://device-api.example/2015/09/30/synergia/")]
     public partial class TrendDataDetailsXmlTypeSignal : object, System.ComponentModel.INotifyPropertyChanged {
         
         private TrendDataHeaderInfoType headerInfoField;
@@ -800,7 +800,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20150930 {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2015/09/30/synergia/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://device-api.example/2015/09/30/synergia/")]
     public partial class TrendDataType : object, System.ComponentModel.INotifyPropertyChanged {
         
         private string currentUuidField;
@@ -926,7 +926,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20150930 {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2015/09/30/synergia/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://device-api.example/2015/09/30/synergia/")]
     public partial class TrendDataSortOrderType : object, System.ComponentModel.INotifyPropertyChanged {
         
         private SortOrderType currentUuidField;

@@ -5,7 +5,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20150930 {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2015/09/30/synergia/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://device-api.example/2015/09/30/synergia/")]
     public class ExternalOutputDetailsXmlType : object, System.ComponentModel.INotifyPropertyChanged {
         
         private float updateIntervalField;
@@ -61,7 +61,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20150930 {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2015/09/30/synergia/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://device-api.example/2015/09/30/synergia/")]
     public class OutputConfigType : object, System.ComponentModel.INotifyPropertyChanged {
         
         private string currentUuidField;
@@ -260,7 +260,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20150930 {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2015/09/30/synergia/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://device-api.example/2015/09/30/synergia/")]
     public class ConfigurationReadType : object, System.ComponentModel.INotifyPropertyChanged {
         
         private StructureType[] structureField;
@@ -563,7 +563,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20150930 {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2015/09/30/synergia/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://device-api.example/2015/09/30/synergia/")]
     public class OutputConfigSortOrderType : object, System.ComponentModel.INotifyPropertyChanged {
         
         private SortOrderType currentUuidField;
@@ -723,7 +723,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20150930 {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2015/09/30/synergia/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://device-api.example/2015/09/30/synergia/")]
     public class ExternalOutputSortOrderType : object, System.ComponentModel.INotifyPropertyChanged {
         
         private SortOrderType currentUuidField;
@@ -896,7 +896,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20150930 {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2015/09/30/synergia/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://device-api.example/2015/09/30/synergia/")]
     public class TemplateCharacteristicValueConfigMapSortOrderType : object, System.ComponentModel.INotifyPropertyChanged {
         
         private SortOrderType templateField;
@@ -978,7 +978,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20150930 {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2015/09/30/synergia/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://device-api.example/2015/09/30/synergia/")]
     public class JobConfigValidatorMapSortOrderType : object, System.ComponentModel.INotifyPropertyChanged {
         
         private SortOrderType jobConfigField;
@@ -1034,7 +1034,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20150930 {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2015/09/30/synergia/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://device-api.example/2015/09/30/synergia/")]
     public class ValidatorSortOrderType : object, System.ComponentModel.INotifyPropertyChanged {
         
         private SortOrderType currentUuidField;

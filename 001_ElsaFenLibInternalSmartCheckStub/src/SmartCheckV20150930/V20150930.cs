@@ -6,7 +6,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20150930 {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2015/09/30/synergia/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://device-api.example/2015/09/30/synergia/")]
     public class BearingCacheSortOrderType : object, System.ComponentModel.INotifyPropertyChanged {
         
         private SortOrderType currentUuidField;
@@ -221,7 +221,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20150930 {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2015/09/30/synergia/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://device-api.example/2015/09/30/synergia/")]
     public class BearingCacheSearchCriteriaType : object, System.ComponentModel.INotifyPropertyChanged {
         
         private string nameField;
@@ -332,7 +332,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20150930 {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2015/09/30/synergia/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://device-api.example/2015/09/30/synergia/")]
     public class BearingManufacturerType : object, System.ComponentModel.INotifyPropertyChanged {
         
         private string currentUuidField;
@@ -469,7 +469,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20150930 {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2015/09/30/synergia/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://device-api.example/2015/09/30/synergia/")]
     public class BearingManufacturerSortOrderType : object, System.ComponentModel.INotifyPropertyChanged {
         
         private SortOrderType currentUuidField;
@@ -580,7 +580,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20150930 {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2015/09/30/synergia/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://device-api.example/2015/09/30/synergia/")]
     public class BearingManufacturerSearchCriteriaType : object, System.ComponentModel.INotifyPropertyChanged {
         
         private bool activeOnlyField;
@@ -626,7 +626,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20150930 {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2015/09/30/synergia/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://device-api.example/2015/09/30/synergia/")]
     public class OutputValueType : object, System.ComponentModel.INotifyPropertyChanged {
         
         private object itemField;
@@ -660,7 +660,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20150930 {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2015/09/30/synergia/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://device-api.example/2015/09/30/synergia/")]
     public class TestOutputType : object, System.ComponentModel.INotifyPropertyChanged {
         
         private string outputConfigField;
@@ -719,7 +719,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20150930 {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2015/09/30/synergia/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://device-api.example/2015/09/30/synergia/")]
     public class CharacteristicValueDataDetailsXmlType : object, System.ComponentModel.INotifyPropertyChanged {
         
         private double mainAlarmField;
@@ -804,7 +804,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20150930 {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2015/09/30/synergia/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://device-api.example/2015/09/30/synergia/")]
     public class CharacteristicValueDataType : object, System.ComponentModel.INotifyPropertyChanged {
         
         private string currentUuidField;
@@ -928,7 +928,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20150930 {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2015/09/30/synergia/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://device-api.example/2015/09/30/synergia/")]
     public class SignalDataType : object, System.ComponentModel.INotifyPropertyChanged {
         
         private int numberOfSamplesInTimeSignalField;
@@ -1000,7 +1000,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20150930 {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2015/09/30/synergia/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://device-api.example/2015/09/30/synergia/")]
     public class LiveCharacteristicValueDataType : object, System.ComponentModel.INotifyPropertyChanged {
         
         private string logicalInputChannelField;
@@ -1072,7 +1072,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20150930 {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2015/09/30/synergia/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://device-api.example/2015/09/30/synergia/")]
     public class LiveCharacteristicValueSourceType : object, System.ComponentModel.INotifyPropertyChanged {
         
         private string logicalInputChannelField;

@@ -10,7 +10,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20160713
     [SerializableAttribute()]
     [DebuggerStepThroughAttribute()]
     [DesignerCategoryAttribute("code")]
-    [XmlTypeAttribute(Namespace="http://welsavo-services.de/2016/07/13/synergia/")]
+    [XmlTypeAttribute(Namespace="http://device-vendor.example/2016/07/13/synergia/")]
     public class BearingManufacturerType : object, INotifyPropertyChanged
     {
         private string currentUuidField;

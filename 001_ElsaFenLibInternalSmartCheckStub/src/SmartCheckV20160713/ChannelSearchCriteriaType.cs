@@ -9,7 +9,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20160713 {
     [GeneratedCode("System.Xml", "4.7.2612.0")]
     [DebuggerStepThrough]
     [DesignerCategory("code")]
-    [XmlType(Namespace = "http://industrial-services.example/2016/07/13/synergia/")]
+    [XmlType(Namespace = "http://device-vendor.example/2016/07/13/synergia/")]
     public partial class ChannelSearchCriteriaType : INotifyPropertyChanged {
         private UuidSearchCriteria channelTypeField;
         private UuidSearchCriteria moduleField;
@@ -46,7 +46,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20160713 {
     [GeneratedCode("System.Xml", "4.7.2612.0")]
     [DebuggerStepThrough]
     [DesignerCategory("code")]
-    [XmlType(Namespace = "http://industrial-services.example/2016/07/13/synergia/")]
+    [XmlType(Namespace = "http://device-vendor.example/2016/07/13/synergia/")]
     [XmlInclude(typeof(UuidSearchCriteria))]
     [XmlInclude(typeof(TimeStampSearchCriteria))]
     [XmlInclude(typeof(BooleanSearchCriteria))]
@@ -83,7 +83,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20160713 {
     [GeneratedCode("System.Xml", "4.7.2612.0")]
     [DebuggerStepThrough]
     [DesignerCategory("code")]
-    [XmlType(Namespace = "http://industrial-services.example/2016/07/13/synergia/")]
+    [XmlType(Namespace = "http://device-vendor.example/2016/07/13/synergia/")]
     public partial class UuidSearchCriteria : SearchCriteria {
         private string[] operandField;
         [XmlElement("Operand", Order = 0)]
@@ -100,7 +100,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20160713 {
     [GeneratedCode("System.Xml", "4.7.2612.0")]
     [DebuggerStepThrough]
     [DesignerCategory("code")]
-    [XmlType(Namespace = "http://industrial-services.example/2016/07/13/synergia/")]
+    [XmlType(Namespace = "http://device-vendor.example/2016/07/13/synergia/")]
     public partial class TimeStampSearchCriteria : SearchCriteria {
         private DateTime[] operandField;
         [XmlElement("Operand", Order = 0)]
@@ -117,7 +117,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20160713 {
     [GeneratedCode("System.Xml", "4.7.2612.0")]
     [DebuggerStepThrough]
     [DesignerCategory("code")]
-    [XmlType(Namespace = "http://industrial-services.example/2016/07/13/synergia/")]
+    [XmlType(Namespace = "http://device-vendor.example/2016/07/13/synergia/")]
     public partial class BooleanSearchCriteria : SearchCriteria {
         private bool[] operandField;
         [XmlElement("Operand", Order = 0)]
@@ -134,7 +134,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20160713 {
     [GeneratedCode("System.Xml", "4.7.2612.0")]
     [DebuggerStepThrough]
     [DesignerCategory("code")]
-    [XmlType(Namespace = "http://industrial-services.example/2016/07/13/synergia/")]
+    [XmlType(Namespace = "http://device-vendor.example/2016/07/13/synergia/")]
     public partial class DoubleSearchCriteria : SearchCriteria {
         private double[] operandField;
         [XmlElement("Operand", Order = 0)]
@@ -151,7 +151,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20160713 {
     [GeneratedCode("System.Xml", "4.7.2612.0")]
     [DebuggerStepThrough]
     [DesignerCategory("code")]
-    [XmlType(Namespace = "http://industrial-services.example/2016/07/13/synergia/")]
+    [XmlType(Namespace = "http://device-vendor.example/2016/07/13/synergia/")]
     public partial class FloatSearchCriteria : SearchCriteria {
         private double[] operandField;
         [XmlElement("Operand", Order = 0)]
@@ -168,7 +168,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20160713 {
     [GeneratedCode("System.Xml", "4.7.2612.0")]
     [DebuggerStepThrough]
     [DesignerCategory("code")]
-    [XmlType(Namespace = "http://industrial-services.example/2016/07/13/synergia/")]
+    [XmlType(Namespace = "http://device-vendor.example/2016/07/13/synergia/")]
     public partial class Uint16SearchCriteria : SearchCriteria {
         private UInt16[] operandField;
         [XmlElement("Operand", Order = 0)]
@@ -185,7 +185,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20160713 {
     [GeneratedCode("System.Xml", "4.7.2612.0")]
     [DebuggerStepThrough]
     [DesignerCategory("code")]
-    [XmlType(Namespace = "http://industrial-services.example/2016/07/13/synergia/")]
+    [XmlType(Namespace = "http://device-vendor.example/2016/07/13/synergia/")]
     public partial class Int16SearchCriteria : SearchCriteria {
         private Int16[] operandField;
         [XmlElement("Operand", Order = 0)]
@@ -202,7 +202,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20160713 {
     [GeneratedCode("System.Xml", "4.7.2612.0")]
     [DebuggerStepThrough]
     [DesignerCategory("code")]
-    [XmlType(Namespace = "http://industrial-services.example/2016/07/13/synergia/")]
+    [XmlType(Namespace = "http://device-vendor.example/2016/07/13/synergia/")]
     public partial class Uint64SearchCriteria : SearchCriteria {
         private UInt64[] operandField;
         [XmlElement("Operand", Order = 0)]
@@ -219,7 +219,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20160713 {
     [GeneratedCode("System.Xml", "4.7.2612.0")]
     [DebuggerStepThrough]
     [DesignerCategory("code")]
-    [XmlType(Namespace = "http://industrial-services.example/2016/07/13/synergia/")]
+    [XmlType(Namespace = "http://device-vendor.example/2016/07/13/synergia/")]
     public partial class Int64SearchCriteria : SearchCriteria {
         private Int64[] operandField;
         [XmlElement("Operand", Order = 0)]
@@ -236,7 +236,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20160713 {
     [GeneratedCode("System.Xml", "4.7.2612.0")]
     [DebuggerStepThrough]
     [DesignerCategory("code")]
-    [XmlType(Namespace = "http://industrial-services.example/2016/07/13/synergia/")]
+    [XmlType(Namespace = "http://device-vendor.example/2016/07/13/synergia/")]
     public partial class Uint32SearchCriteria : SearchCriteria {
         private UInt32[] operandField;
         [XmlElement("Operand", Order = 0)]
@@ -253,7 +253,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20160713 {
     [GeneratedCode("System.Xml", "4.7.2612.0")]
     [DebuggerStepThrough]
     [DesignerCategory("code")]
-    [XmlType(Namespace = "http://industrial-services.example/2016/07/13/synergia/")]
+    [XmlType(Namespace = "http://device-vendor.example/2016/07/13/synergia/")]
     public partial class Int32SearchCriteria : SearchCriteria {
         private Int32[] operandField;
         [XmlElement("Operand", Order = 0)]
@@ -270,7 +270,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20160713 {
     [GeneratedCode("System.Xml", "4.7.2612.0")]
     [DebuggerStepThrough]
     [DesignerCategory("code")]
-    [XmlType(Namespace = "http://industrial-services.example/2016/07/13/synergia/")]
+    [XmlType(Namespace = "http://device-vendor.example/2016/07/13/synergia/")]
     public partial class ModuleSearchCriteriaType : INotifyPropertyChanged {
         private UuidSearchCriteria deviceField;
 
@@ -297,7 +297,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20160713 {
     [GeneratedCode("System.Xml", "4.7.2612.0")]
     [DebuggerStepThrough]
     [DesignerCategory("code")]
-    [XmlType(Namespace = "http://industrial-services.example/2016/07/13/synergia/")]
+    [XmlType(Namespace = "http://device-vendor.example/2016/07/13/synergia/")]
     public partial class ChannelTypeSearchCriteriaType : INotifyPropertyChanged {
         private string nameField;
 
@@ -324,7 +324,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20160713 {
     [GeneratedCode("System.Xml", "4.7.2612.0")]
     [DebuggerStepThrough]
     [DesignerCategory("code")]
-    [XmlType(Namespace = "http://industrial-services.example/2016/07/13/synergia/")]
+    [XmlType(Namespace = "http://device-vendor.example/2016/07/13/synergia/")]
     public partial class DeviceSearchCriteriaType : INotifyPropertyChanged {
         private bool activeOnlyField;
         private bool activeOnlyFieldSpecified;
@@ -371,7 +371,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20160713 {
     [GeneratedCode("System.Xml", "4.7.2612.0")]
     [DebuggerStepThrough]
     [DesignerCategory("code")]
-    [XmlType(Namespace = "http://industrial-services.example/2016/07/13/synergia/")]
+    [XmlType(Namespace = "http://device-vendor.example/2016/07/13/synergia/")]
     public partial class DeviceTypeSearchCriteriaType : INotifyPropertyChanged {
         private string nameField;
 
@@ -398,7 +398,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20160713 {
     [GeneratedCode("System.Xml", "4.7.2612.0")]
     [DebuggerStepThrough]
     [DesignerCategory("code")]
-    [XmlType(Namespace = "http://industrial-services.example/2016/07/13/synergia/")]
+    [XmlType(Namespace = "http://device-vendor.example/2016/07/13/synergia/")]
     public partial class FeaturesSearchCriteriaType : INotifyPropertyChanged {
         private DeviceTypeSearchCriteriaType[] deviceTypeField;
         private DeviceSearchCriteriaType[] deviceField;

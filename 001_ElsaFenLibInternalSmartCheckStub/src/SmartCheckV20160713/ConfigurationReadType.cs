@@ -10,7 +10,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20160713
     [Serializable()]
     [DebuggerStepThrough()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [XmlType(Namespace="http://vendor-services.example/2016/07/13/synergia/", TypeName="ConfigurationReadType")]
+    [XmlType(Namespace="http://device-vendor.example/2016/07/13/synergia/", TypeName="ConfigurationReadType")]
     public class ConfigurationReadType : object, System.ComponentModel.INotifyPropertyChanged {
         
         private StructureType[] structureField;

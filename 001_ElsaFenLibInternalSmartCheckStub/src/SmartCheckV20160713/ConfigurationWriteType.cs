@@ -9,7 +9,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20160713 {
     [GeneratedCode("System.Xml", "4.7.2612.0")]
     [DebuggerStepThrough]
     [DesignerCategory("code")]
-    [XmlType(Namespace = "http://industrial-services.example/2016/07/13/synergia/")]
+    [XmlType(Namespace = "http://device-vendor.example/2016/07/13/synergia/")]
     public partial class ConfigurationWriteType : INotifyPropertyChanged {
         private BearingCacheType[] bearingCacheField;
         private StructureType[] structureField;

@@ -10,7 +10,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20160713 {
     [SerializableAttribute()]
     [DebuggerStepThroughAttribute()]
     [DesignerCategoryAttribute("code")]
-    [XmlTypeAttribute(Namespace="http://vendor.example/2016/07/13/synergia/")]
+    [XmlTypeAttribute(Namespace="http://device-vendor.example/2016/07/13/synergia/")]
     public class ExternalSourceType : object, INotifyPropertyChanged {
         
         private string currentUuidField;

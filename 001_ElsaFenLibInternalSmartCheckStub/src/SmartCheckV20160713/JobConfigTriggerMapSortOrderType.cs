@@ -9,7 +9,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20160713
     [Serializable()]
     [DebuggerStepThrough()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [XmlType(Namespace="http://vendor-services.example/2016/07/13/synergia/", TypeName="JobConfigTriggerMapSortOrderType")]
+    [XmlType(Namespace="http://device-vendor.example/2016/07/13/synergia/", TypeName="JobConfigTriggerMapSortOrderType")]
     public class JobConfigTriggerMapSortOrderType : object, System.ComponentModel.INotifyPropertyChanged {
         
         private SortOrderType jobConfigField;

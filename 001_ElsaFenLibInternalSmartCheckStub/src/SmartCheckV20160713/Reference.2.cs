@@ -4,7 +4,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20160713 {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2016/07/13/synergia/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://device-vendor.example/2016/07/13/synergia/")]
     public class CharacteristicValueDataMeasurementDataMapSortOrderType : object, System.ComponentModel.INotifyPropertyChanged {
         
         private SortOrderType characteristicValueDataField;
@@ -47,7 +47,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20160713 {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2016/07/13/synergia/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://device-vendor.example/2016/07/13/synergia/")]
     public class CharacteristicValueDataMeasurementDataMapSearchCriteriaType : object, System.ComponentModel.INotifyPropertyChanged {
         
         private UuidSearchCriteria characteristicValueDataField;
@@ -90,7 +90,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20160713 {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2016/07/13/synergia/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://device-vendor.example/2016/07/13/synergia/")]
     public class MeasurementDataType : object, System.ComponentModel.INotifyPropertyChanged {
         
         private string currentUuidField;
@@ -198,7 +198,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20160713 {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2016/07/13/synergia/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://device-vendor.example/2016/07/13/synergia/")]
     public class MeasurementDataDetailsXmlType : object, System.ComponentModel.INotifyPropertyChanged {
         
         private string fileVersionXmlField;
@@ -241,7 +241,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20160713 {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://welsavo-services.de/2016/07/13/synergia/")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://device-vendor.example/2016/07/13/synergia/")]
     public class MeasurementDataDetailsXmlTypeSignal : object, System.ComponentModel.INotifyPropertyChanged {
         
         private MeasuredDataHeaderInfoType headerInfoField;
@@ -338,7 +338,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20160713 {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2016/07/13/synergia/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://device-vendor.example/2016/07/13/synergia/")]
     public class MeasuredDataHeaderInfoType : object, System.ComponentModel.INotifyPropertyChanged {
         
         private ushort binaryHeaderVersionField;
@@ -524,7 +524,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20160713 {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://welsavo-services.de/2016/07/13/synergia/")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://device-vendor.example/2016/07/13/synergia/")]
     public class MeasurementDataDetailsXmlTypeSignalValidator : object, System.ComponentModel.INotifyPropertyChanged {
         
         private string validatorUuidField;
@@ -593,7 +593,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20160713 {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://welsavo-services.de/2016/07/13/synergia/")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://device-vendor.example/2016/07/13/synergia/")]
     public class MeasurementDataDetailsXmlTypeSignalTrigger : object, System.ComponentModel.INotifyPropertyChanged {
         
         private string triggerUuidField;

@@ -6,7 +6,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20181030
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2018/10/30/synergia/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://device-portal.example/2018/10/30/synergia/")]
     public class JobConfigValidatorMapSortOrderType : object, System.ComponentModel.INotifyPropertyChanged
     {
         

@@ -7,7 +7,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20181030 {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2018/10/30/synergia/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://device-portal.example/2018/10/30/synergia/")]
     public class OutputConfigSortOrderType : object, System.ComponentModel.INotifyPropertyChanged {
         private SortOrderType currentUuidField;
         private SortOrderType baseUuidField;

@@ -5,7 +5,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20181030 {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://measurement-vendor.example/2018/10/30/synergia/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://device-portal.example/2018/10/30/synergia/")]
     public class MeasurementDataDetailsXmlType : object, System.ComponentModel.INotifyPropertyChanged {
         
         private string fileVersionXmlField;
@@ -48,7 +48,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20181030 {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://measurement-vendor.example/2018/10/30/synergia/")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://device-portal.example/2018/10/30/synergia/")]
     public class MeasurementDataDetailsXmlTypeSignal : object, System.ComponentModel.INotifyPropertyChanged {
         
         private MeasuredDataHeaderInfoType headerInfoField;
@@ -145,7 +145,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20181030 {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://measurement-vendor.example/2018/10/30/synergia/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://device-portal.example/2018/10/30/synergia/")]
     public class MeasuredDataHeaderInfoType : object, System.ComponentModel.INotifyPropertyChanged {
         
         private ushort binaryHeaderVersionField;
@@ -331,7 +331,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20181030 {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://measurement-vendor.example/2018/10/30/synergia/")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://device-portal.example/2018/10/30/synergia/")]
     public class MeasurementDataDetailsXmlTypeSignalValidator : object, System.ComponentModel.INotifyPropertyChanged {
         
         private string validatorUuidField;
@@ -400,7 +400,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20181030 {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://measurement-vendor.example/2018/10/30/synergia/")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://device-portal.example/2018/10/30/synergia/")]
     public class MeasurementDataDetailsXmlTypeSignalTrigger : object, System.ComponentModel.INotifyPropertyChanged {
         
         private string triggerUuidField;
@@ -469,7 +469,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20181030 {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://measurement-vendor.example/2018/10/30/synergia/")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://device-portal.example/2018/10/30/synergia/")]
     public class MeasurementDataDetailsXmlTypeSignalCharacteristicValue : object, System.ComponentModel.INotifyPropertyChanged {
         
         private string characteristicValueUuidField;
@@ -564,7 +564,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20181030 {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://measurement-vendor.example/2018/10/30/synergia/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://device-portal.example/2018/10/30/synergia/")]
     public class MeasurementDataSortOrderType : object, System.ComponentModel.INotifyPropertyChanged {
         
         private SortOrderType currentUuidField;
@@ -646,7 +646,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20181030 {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://measurement-vendor.example/2018/10/30/synergia/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://device-portal.example/2018/10/30/synergia/")]
     public class MeasurementDataSearchCriteriaType : object, System.ComponentModel.INotifyPropertyChanged {
         
         private TimeStampSearchCriteria measurementTimeStampField;
@@ -715,7 +715,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20181030 {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://measurement-vendor.example/2018/10/30/synergia/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://device-portal.example/2018/10/30/synergia/")]
     public class CharacteristicValueDataSortOrderType : object, System.ComponentModel.INotifyPropertyChanged {
         
         private SortOrderType currentUuidField;
@@ -823,7 +823,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20181030 {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://measurement-vendor.example/2018/10/30/synergia/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://device-portal.example/2018/10/30/synergia/")]
     public class CharacteristicValueDataSearchCriteriaType : object, System.ComponentModel.INotifyPropertyChanged {
         
         private TimeStampSearchCriteria measurementTimeStampField;

@@ -1,5 +1,5 @@
 namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20181030 {
-    [System.Xml.Serialization.XmlType(Namespace="http://vendor.example/2018/10/30/synergia/")]
+    [System.Xml.Serialization.XmlType(Namespace="http://device-portal.example/2018/10/30/synergia/")]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -124,7 +124,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20181030 {
         }
     }
     
-    [System.Xml.Serialization.XmlType(Namespace="http://vendor.example/2018/10/30/synergia/")]
+    [System.Xml.Serialization.XmlType(Namespace="http://device-portal.example/2018/10/30/synergia/")]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -285,7 +285,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20181030 {
         }
     }
     
-    [System.Xml.Serialization.XmlType(Namespace="http://vendor.example/2018/10/30/synergia/")]
+    [System.Xml.Serialization.XmlType(Namespace="http://device-portal.example/2018/10/30/synergia/")]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -350,7 +350,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20181030 {
         }
     }
     
-    [System.Xml.Serialization.XmlType(Namespace="http://vendor.example/2018/10/30/synergia/")]
+    [System.Xml.Serialization.XmlType(Namespace="http://device-portal.example/2018/10/30/synergia/")]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -571,7 +571,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20181030 {
         }
     }
     
-    [System.Xml.Serialization.XmlType(Namespace="http://vendor.example/2018/10/30/synergia/")]
+    [System.Xml.Serialization.XmlType(Namespace="http://device-portal.example/2018/10/30/synergia/")]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -852,7 +852,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20181030 {
         }
     }
     
-    [System.Xml.Serialization.XmlType(Namespace="http://vendor.example/2018/10/30/synergia/")]
+    [System.Xml.Serialization.XmlType(Namespace="http://device-portal.example/2018/10/30/synergia/")]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -917,7 +917,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20181030 {
         }
     }
     
-    [System.Xml.Serialization.XmlType(Namespace="http://vendor.example/2018/10/30/synergia/")]
+    [System.Xml.Serialization.XmlType(Namespace="http://device-portal.example/2018/10/30/synergia/")]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -970,7 +970,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20181030 {
         }
     }
     
-    [System.Xml.Serialization.XmlType(Namespace="http://vendor.example/2018/10/30/synergia/")]
+    [System.Xml.Serialization.XmlType(Namespace="http://device-portal.example/2018/10/30/synergia/")]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -1035,7 +1035,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20181030 {
         }
     }
     
-    [System.Xml.Serialization.XmlType(Namespace="http://vendor.example/2018/10/30/synergia/")]
+    [System.Xml.Serialization.XmlType(Namespace="http://device-portal.example/2018/10/30/synergia/")]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]

@@ -6,7 +6,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20181030
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace = "http://welsavo-services.de/2018/10/30/synergia/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace = "http://device-portal.example/2018/10/30/synergia/")]
     public partial class ConfigurationSearchCriteriaType : object, System.ComponentModel.INotifyPropertyChanged
     {
         
@@ -378,7 +378,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20181030
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace = "http://welsavo-services.de/2018/10/30/synergia/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace = "http://device-portal.example/2018/10/30/synergia/")]
     public partial class VersionInfoType : object, System.ComponentModel.INotifyPropertyChanged
     {
         
@@ -446,7 +446,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20181030
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace = "http://welsavo-services.de/2018/10/30/synergia/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace = "http://device-portal.example/2018/10/30/synergia/")]
     public partial class VersionInfoSortOrderType : object, System.ComponentModel.INotifyPropertyChanged
     {
         
@@ -514,7 +514,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20181030
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace = "http://welsavo-services.de/2018/10/30/synergia/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace = "http://device-portal.example/2018/10/30/synergia/")]
     public partial class TrendDataHeaderInfoType : object, System.ComponentModel.INotifyPropertyChanged
     {
         
@@ -678,7 +678,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20181030
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace = "http://welsavo-services.de/2018/10/30/synergia/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace = "http://device-portal.example/2018/10/30/synergia/")]
     public partial class TrendDataDetailsXmlType : object, System.ComponentModel.INotifyPropertyChanged
     {
         
@@ -730,7 +730,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20181030
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://welsavo-services.de/2018/10/30/synergia/")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://device-portal.example/2018/10/30/synergia/")]
     public partial class TrendDataDetailsXmlTypeSignal : object, System.ComponentModel.INotifyPropertyChanged
     {
         
@@ -878,7 +878,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20181030
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace = "http://welsavo-services.de/2018/10/30/synergia/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace = "http://device-portal.example/2018/10/30/synergia/")]
     public partial class TrendDataType : object, System.ComponentModel.INotifyPropertyChanged
     {
         

@@ -324,14 +324,14 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20181030 {
         [System.ServiceModel.OperationContractAttribute(Action="http://device-portal.example/2018/10/30/synergia/deleteUnusedBearingsResponse", ReplyAction="*")]
         System.Threading.Tasks.Task<deleteUnusedBearingsResponse1> deleteUnusedBearingsAsync(deleteUnusedBearingsRequest1 request);
         
-        [System.ServiceModel.OperationContractAttribute(Action="http://device-portal.example/2016/07/13/synergia/fileUpload", ReplyAction="*")]
+        [System.ServiceModel.OperationContractAttribute(Action="http://device-portal.example/2018/10/30/synergia/fileUpload", ReplyAction="*")]
         [System.ServiceModel.XmlSerializerFormatAttribute(SupportFaults=true)]
         [System.ServiceModel.ServiceKnownTypeAttribute(typeof(BaseTemplateConfigType))]
         [System.ServiceModel.ServiceKnownTypeAttribute(typeof(SearchCriteria))]
         [System.ServiceModel.ServiceKnownTypeAttribute(typeof(BaseRequest))]
         fileUploadResponse1 fileUpload(fileUploadRequest1 request);
         
-        [System.ServiceModel.OperationContractAttribute(Action="http://device-portal.example/2016/07/13/synergia/fileUpload", ReplyAction="*")]
+        [System.ServiceModel.OperationContractAttribute(Action="http://device-portal.example/2018/10/30/synergia/fileUpload", ReplyAction="*")]
         System.Threading.Tasks.Task<fileUploadResponse1> fileUploadAsync(fileUploadRequest1 request);
         
         [System.ServiceModel.OperationContractAttribute(Action="http://device-portal.example/2018/10/30/synergia/loadBearingManufacturer", ReplyAction="*")]

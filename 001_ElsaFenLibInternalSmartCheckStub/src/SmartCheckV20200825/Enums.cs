@@ -1,7 +1,7 @@
 namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20200825 {
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2020/08/25/synergia/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://device-services.example/2020/08/25/synergia/")]
     [System.SerializableAttribute()]
     public enum AnalogOutputTypeType {
         
@@ -20,7 +20,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20200825 {
 
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2020/08/25/synergia/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://device-services.example/2020/08/25/synergia/")]
     [System.SerializableAttribute()]
     public enum AuthTypeType {
         
@@ -36,7 +36,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20200825 {
 
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2020/08/25/synergia/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://device-services.example/2020/08/25/synergia/")]
     [System.SerializableAttribute()]
     public enum ChannelDeviceTypeType {
         
@@ -61,7 +61,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20200825 {
 
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2020/08/25/synergia/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://device-services.example/2020/08/25/synergia/")]
     [System.SerializableAttribute()]
     public enum CompressionType {
         
@@ -80,7 +80,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20200825 {
 
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2020/08/25/synergia/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://device-services.example/2020/08/25/synergia/")]
     [System.SerializableAttribute()]
     public enum DataTypeType {
         
@@ -99,7 +99,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20200825 {
 
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2020/08/25/synergia/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://device-services.example/2020/08/25/synergia/")]
     [System.SerializableAttribute()]
     public enum DhcpModeType {
         
@@ -118,7 +118,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20200825 {
 
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2020/08/25/synergia/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://device-services.example/2020/08/25/synergia/")]
     [System.SerializableAttribute()]
     public enum DigitalOutputTypeType {
         
@@ -133,7 +133,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20200825 {
 
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2020/08/25/synergia/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://device-services.example/2020/08/25/synergia/")]
     [System.SerializableAttribute()]
     public enum EdgeType {
         
@@ -146,7 +146,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20200825 {
 
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
-    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://welsavo-services.de/2020/08/25/synergia/")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://device-services.example/2020/08/25/synergia/")]
     [System.SerializableAttribute()]
     public enum EventTriggerTypeEventType {
         
@@ -168,7 +168,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20200825 {
 
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2020/08/25/synergia/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://device-services.example/2020/08/25/synergia/")]
     [System.SerializableAttribute()]
     public enum InputCurrentRangeType {
         
@@ -183,7 +183,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20200825 {
 
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2020/08/25/synergia/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://device-services.example/2020/08/25/synergia/")]
     [System.SerializableAttribute()]
     public enum InputVoltageRangeType {
         
@@ -210,7 +210,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20200825 {
 
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2020/08/25/synergia/", IncludeInSchema=false)]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://device-services.example/2020/08/25/synergia/", IncludeInSchema=false)]
     [System.SerializableAttribute()]
     public enum ItemChoiceType {
         
@@ -226,7 +226,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20200825 {
 
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2020/08/25/synergia/", IncludeInSchema=false)]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://device-services.example/2020/08/25/synergia/", IncludeInSchema=false)]
     [System.SerializableAttribute()]
     public enum ItemChoiceType1 {
         
@@ -248,7 +248,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20200825 {
 
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2020/08/25/synergia/", IncludeInSchema=false)]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://device-services.example/2020/08/25/synergia/", IncludeInSchema=false)]
     [System.SerializableAttribute()]
     public enum ItemChoiceType2 {
         
@@ -264,7 +264,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20200825 {
 
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2020/08/25/synergia/", IncludeInSchema=false)]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://device-services.example/2020/08/25/synergia/", IncludeInSchema=false)]
     [System.SerializableAttribute()]
     public enum ItemChoiceType3 {
         
@@ -337,7 +337,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20200825 {
 
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2020/08/25/synergia/", IncludeInSchema=false)]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://device-services.example/2020/08/25/synergia/", IncludeInSchema=false)]
     [System.SerializableAttribute()]
     public enum ItemChoiceType4 {
         
@@ -353,7 +353,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20200825 {
 
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2020/08/25/synergia/", IncludeInSchema=false)]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://device-services.example/2020/08/25/synergia/", IncludeInSchema=false)]
     [System.SerializableAttribute()]
     public enum ItemChoiceType5 {
         
@@ -366,7 +366,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20200825 {
 
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2020/08/25/synergia/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://device-services.example/2020/08/25/synergia/")]
     [System.SerializableAttribute()]
     public enum LocalizationType {
         
@@ -394,7 +394,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20200825 {
 
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2020/08/25/synergia/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://device-services.example/2020/08/25/synergia/")]
     [System.SerializableAttribute()]
     public enum MitsubishiRegisterDataType {
         
@@ -416,7 +416,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20200825 {
 
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2020/08/25/synergia/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://device-services.example/2020/08/25/synergia/")]
     [System.SerializableAttribute()]
     public enum ModuleTypeType {
 
@@ -447,7 +447,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20200825 {
 
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2020/08/25/synergia/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://device-services.example/2020/08/25/synergia/")]
     [System.SerializableAttribute()]
     public enum NoSpectralLinesType {
 
@@ -474,7 +474,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20200825 {
 
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2020/08/25/synergia/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://device-services.example/2020/08/25/synergia/")]
     [System.SerializableAttribute()]
     public enum OPCUAEncryptionType {
         
@@ -487,7 +487,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20200825 {
 
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
-    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://welsavo-services.de/2020/08/25/synergia/")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://device-services.example/2020/08/25/synergia/")]
     [System.SerializableAttribute()]
     public enum OPCUATypeDataType {
         
@@ -500,7 +500,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20200825 {
 
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2020/08/25/synergia/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://device-services.example/2020/08/25/synergia/")]
     [System.SerializableAttribute()]
     public enum OilTemperatureOverrunModeType {
         
@@ -513,7 +513,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20200825 {
 
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2020/08/25/synergia/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://device-services.example/2020/08/25/synergia/")]
     [System.SerializableAttribute()]
     public enum OriginType {
         
@@ -529,7 +529,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20200825 {
 
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2020/08/25/synergia/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://device-services.example/2020/08/25/synergia/")]
     [System.SerializableAttribute()]
     public enum OutputCurrentRangeType {
         
@@ -544,7 +544,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20200825 {
     
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2020/08/25/synergia/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://device-services.example/2020/08/25/synergia/")]
     [System.SerializableAttribute()]
     public enum OutputTypeType {
 
@@ -573,7 +573,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20200825 {
 
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2020/08/25/synergia/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://device-services.example/2020/08/25/synergia/")]
     [System.SerializableAttribute()]
     public enum OutputVoltageRangeType {
         
@@ -584,7 +584,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20200825 {
 
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2020/08/25/synergia/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://device-services.example/2020/08/25/synergia/")]
     [System.SerializableAttribute()]
     public enum PriorityType {
         
@@ -606,7 +606,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20200825 {
 
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2020/08/25/synergia/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://device-services.example/2020/08/25/synergia/")]
     [System.SerializableAttribute()]
     public enum ProductType {
         
@@ -628,7 +628,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20200825 {
 
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2020/08/25/synergia/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://device-services.example/2020/08/25/synergia/")]
     [System.SerializableAttribute()]
     public enum ProtocolType {
         
@@ -641,7 +641,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20200825 {
 
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2020/08/25/synergia/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://device-services.example/2020/08/25/synergia/")]
     [System.SerializableAttribute()]
     public enum ResetModeType {
         
@@ -663,7 +663,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20200825 {
 
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2020/08/25/synergia/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://device-services.example/2020/08/25/synergia/")]
     [System.SerializableAttribute()]
     public enum SampleType {
         
@@ -700,7 +700,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20200825 {
 
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
-    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://welsavo-services.de/2020/08/25/synergia/")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://device-services.example/2020/08/25/synergia/")]
     [System.SerializableAttribute()]
     public enum SearchCriteriaOperator {
         
@@ -740,7 +740,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20200825 {
 
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2020/08/25/synergia/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://device-services.example/2020/08/25/synergia/")]
     [System.SerializableAttribute()]
     public enum SignalType {
         
@@ -762,7 +762,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20200825 {
 
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2020/08/25/synergia/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://device-services.example/2020/08/25/synergia/")]
     [System.SerializableAttribute()]
     public enum SpeedTypeType {
         
@@ -781,7 +781,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20200825 {
 
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2020/08/25/synergia/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://device-services.example/2020/08/25/synergia/")]
     [System.SerializableAttribute()]
     public enum SupplyCurrentType {
         
@@ -802,7 +802,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20200825 {
 
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2020/08/25/synergia/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://device-services.example/2020/08/25/synergia/")]
     [System.SerializableAttribute()]
     public enum SystemStatusType {
 
@@ -827,7 +827,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20200825 {
 
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2020/08/25/synergia/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://device-services.example/2020/08/25/synergia/")]
     [System.SerializableAttribute()]
     public enum TemplateVariableType {
         
@@ -966,7 +966,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20200825 {
 
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2020/08/25/synergia/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://device-services.example/2020/08/25/synergia/")]
     [System.SerializableAttribute()]
     public enum TestExternalDeviceConnectionResultType {
         
@@ -1039,7 +1039,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20200825 {
 
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2020/08/25/synergia/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://device-services.example/2020/08/25/synergia/")]
     [System.SerializableAttribute()]
     public enum TlsType {
         
@@ -1055,7 +1055,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20200825 {
 
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2020/08/25/synergia/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://device-services.example/2020/08/25/synergia/")]
     [System.SerializableAttribute()]
     public enum TransferModeType {
         
@@ -1068,7 +1068,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20200825 {
 
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2020/08/25/synergia/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://device-services.example/2020/08/25/synergia/")]
     [System.SerializableAttribute()]
     public enum TriggerValidatorCalculationType {
         
@@ -1093,7 +1093,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20200825 {
 
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2020/08/25/synergia/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://device-services.example/2020/08/25/synergia/")]
     [System.SerializableAttribute()]
     public enum TypeOfInstallationType {
         
@@ -1106,7 +1106,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20200825 {
 
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2020/08/25/synergia/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://device-services.example/2020/08/25/synergia/")]
     [System.SerializableAttribute()]
     public enum TypeType {
         
@@ -1119,7 +1119,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20200825 {
 
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2020/08/25/synergia/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://device-services.example/2020/08/25/synergia/")]
     [System.SerializableAttribute()]
     public enum VDI3836MachineGroupType {
 
@@ -1142,7 +1142,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20200825 {
 
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/2020/08/25/synergia/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://device-services.example/2020/08/25/synergia/")]
     [System.SerializableAttribute()]
     public enum WindowTypeType {
         

@@ -1,6 +1,6 @@
 namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20200825 {
     /// <remarks/>
-    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://vendor-services.example/2020/08/25/synergia/")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://device-services.example/2020/08/25/synergia/")]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -104,7 +104,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20200825 {
 namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20200825 {
     
     /// <remarks/>
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor-services.example/2020/08/25/synergia/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://device-services.example/2020/08/25/synergia/")]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -194,7 +194,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20200825 {
 namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20200825 {
     
     /// <remarks/>
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor-services.example/2020/08/25/synergia/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://device-services.example/2020/08/25/synergia/")]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -270,7 +270,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20200825 {
 namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20200825 {
     
     /// <remarks/>
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor-services.example/2020/08/25/synergia/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://device-services.example/2020/08/25/synergia/")]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -388,7 +388,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20200825 {
 namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20200825 {
     
     /// <remarks/>
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor-services.example/2020/08/25/synergia/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://device-services.example/2020/08/25/synergia/")]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]

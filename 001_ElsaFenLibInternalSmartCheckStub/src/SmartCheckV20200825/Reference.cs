@@ -3,7 +3,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20200825 {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor-services.example/2020/08/25/synergia/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://device-services.example/2020/08/25/synergia/")]
     public class ConfigurationSearchCriteriaType : object, System.ComponentModel.INotifyPropertyChanged {
         
         private StructureSearchCriteriaType[] structureField;
@@ -306,7 +306,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20200825 {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor-services.example/2020/08/25/synergia/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://device-services.example/2020/08/25/synergia/")]
     public class VersionInfoType : object, System.ComponentModel.INotifyPropertyChanged {
         
         private string nameField;
@@ -362,7 +362,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20200825 {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor-services.example/2020/08/25/synergia/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://device-services.example/2020/08/25/synergia/")]
     public class VersionInfoSortOrderType : object, System.ComponentModel.INotifyPropertyChanged {
         
         private SortOrderType nameField;
@@ -418,7 +418,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20200825 {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor-services.example/2020/08/25/synergia/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://device-services.example/2020/08/25/synergia/")]
     public class TrendDataHeaderInfoType : object, System.ComponentModel.INotifyPropertyChanged {
         
         private ushort binaryHeaderVersionField;
@@ -552,7 +552,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20200825 {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor-services.example/2020/08/25/synergia/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://device-services.example/2020/08/25/synergia/")]
     public class TrendDataDetailsXmlType : object, System.ComponentModel.INotifyPropertyChanged {
         
         private string fileVersionXmlField;
@@ -595,7 +595,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20200825 {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://vendor-services.example/2020/08/25/synergia/")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://device-services.example/2020/08/25/synergia/")]
     public class TrendDataDetailsXmlTypeSignal : object, System.ComponentModel.INotifyPropertyChanged {
         
         private TrendDataHeaderInfoType headerInfoField;
@@ -716,7 +716,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20200825 {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor-services.example/2020/08/25/synergia/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://device-services.example/2020/08/25/synergia/")]
     public class TrendDataType : object, System.ComponentModel.INotifyPropertyChanged {
         
         private string currentUuidField;
@@ -850,7 +850,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20200825 {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor-services.example/2020/08/25/synergia/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://device-services.example/2020/08/25/synergia/")]
     public class TrendDataSortOrderType : object, System.ComponentModel.INotifyPropertyChanged {
         
         private SortOrderType currentUuidField;
@@ -958,7 +958,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20200825 {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor-services.example/2020/08/25/synergia/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://device-services.example/2020/08/25/synergia/")]
     public class TrendDataSearchCriteriaType : object, System.ComponentModel.INotifyPropertyChanged {
         
         private bool closedField;

@@ -1,7 +1,7 @@
 namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20200825 {
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://industrial-services.example/2020/08/25/synergia/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://device-services.example/2020/08/25/synergia/")]
     [System.SerializableAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     public class ExternalDeviceSortOrderType : object, System.ComponentModel.INotifyPropertyChanged {
@@ -135,7 +135,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20200825 {
 
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://industrial-services.example/2020/08/25/synergia/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://device-services.example/2020/08/25/synergia/")]
     [System.SerializableAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     public class JobConfigSortOrderType : object, System.ComponentModel.INotifyPropertyChanged {
@@ -308,7 +308,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20200825 {
 
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://industrial-services.example/2020/08/25/synergia/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://device-services.example/2020/08/25/synergia/")]
     [System.SerializableAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     public class CharacteristicValueConfigCharacteristicValueConfigMapSortOrderType : object, System.ComponentModel.INotifyPropertyChanged {
@@ -377,7 +377,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20200825 {
 
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://industrial-services.example/2020/08/25/synergia/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://device-services.example/2020/08/25/synergia/")]
     [System.SerializableAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     public class CharacteristicValueConfigSortOrderType : object, System.ComponentModel.INotifyPropertyChanged {
@@ -615,7 +615,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20200825 {
 
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://industrial-services.example/2020/08/25/synergia/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://device-services.example/2020/08/25/synergia/")]
     [System.SerializableAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     public class ConfigurationSortOrderType : object, System.ComponentModel.INotifyPropertyChanged {
@@ -918,7 +918,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20200825 {
     
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://industrial-services.example/2020/08/25/synergia/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://device-services.example/2020/08/25/synergia/")]
     [System.SerializableAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     public class OutputConfigSearchCriteriaType : object, System.ComponentModel.INotifyPropertyChanged {
@@ -987,7 +987,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20200825 {
     
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://industrial-services.example/2020/08/25/synergia/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://device-services.example/2020/08/25/synergia/")]
     [System.SerializableAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     public class ExternalOutputSearchCriteriaType : object, System.ComponentModel.INotifyPropertyChanged {
@@ -1043,7 +1043,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20200825 {
     
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://industrial-services.example/2020/08/25/synergia/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://device-services.example/2020/08/25/synergia/")]
     [System.SerializableAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     public class TemplateCharacteristicValueConfigMapSearchCriteriaType : object, System.ComponentModel.INotifyPropertyChanged {
@@ -1112,7 +1112,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20200825 {
     
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://industrial-services.example/2020/08/25/synergia/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://device-services.example/2020/08/25/synergia/")]
     [System.SerializableAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     public class JobConfigValidatorMapSearchCriteriaType : object, System.ComponentModel.INotifyPropertyChanged {

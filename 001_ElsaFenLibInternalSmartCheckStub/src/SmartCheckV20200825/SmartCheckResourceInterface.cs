@@ -5,7 +5,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20200825 {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor-services.example/2020/08/25/synergia/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://device-services.example/2020/08/25/synergia/")]
     public class ClassificationDataSortOrderType : object, System.ComponentModel.INotifyPropertyChanged {
         
         private SortOrderType currentUuidField;
@@ -139,7 +139,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20200825 {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor-services.example/2020/08/25/synergia/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://device-services.example/2020/08/25/synergia/")]
     public class ClassificationDataSearchCriteriaType : object, System.ComponentModel.INotifyPropertyChanged {
         
         private Uint32SearchCriteria dataTypeField;
@@ -260,7 +260,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20200825 {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor-services.example/2020/08/25/synergia/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://device-services.example/2020/08/25/synergia/")]
     public class AlarmDataType : object, System.ComponentModel.INotifyPropertyChanged {
         
         private string characteristicValueConfigField;
@@ -498,7 +498,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20200825 {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor-services.example/2020/08/25/synergia/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://device-services.example/2020/08/25/synergia/")]
     public class AlarmDataSortOrderType : object, System.ComponentModel.INotifyPropertyChanged {
         
         private SortOrderType characteristicValueConfigField;
@@ -736,7 +736,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20200825 {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor-services.example/2020/08/25/synergia/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://device-services.example/2020/08/25/synergia/")]
     public class AlarmDataSearchCriteriaType : object, System.ComponentModel.INotifyPropertyChanged {
         
         private Uint16SearchCriteria alarmTypeField;
@@ -805,7 +805,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20200825 {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor-services.example/2020/08/25/synergia/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://device-services.example/2020/08/25/synergia/")]
     public class CharacteristicValueDataMeasurementDataMapType : object, System.ComponentModel.INotifyPropertyChanged {
         
         private string characteristicValueDataField;

@@ -10,7 +10,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20200825 {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2020/08/25/synergia/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://device-services.example/2020/08/25/synergia/")]
     public partial class CharacteristicValueDataMeasurementDataMapSortOrderType : object, System.ComponentModel.INotifyPropertyChanged {
         
         private SortOrderType characteristicValueDataField;
@@ -56,7 +56,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20200825 {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2020/08/25/synergia/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://device-services.example/2020/08/25/synergia/")]
     public partial class CharacteristicValueDataMeasurementDataMapSearchCriteriaType : object, System.ComponentModel.INotifyPropertyChanged {
         
         private UuidSearchCriteria characteristicValueDataField;
@@ -99,7 +99,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20200825 {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2020/08/25/synergia/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://device-services.example/2020/08/25/synergia/")]
     public partial class MeasurementDataType : object, System.ComponentModel.INotifyPropertyChanged {
         
         private string currentUuidField;
@@ -207,7 +207,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20200825 {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2020/08/25/synergia/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://device-services.example/2020/08/25/synergia/")]
     public partial class MeasurementDataDetailsXmlType : object, System.ComponentModel.INotifyPropertyChanged {
         
         private string fileVersionXmlField;
@@ -250,7 +250,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20200825 {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://vendor.example/2020/08/25/synergia/")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://device-services.example/2020/08/25/synergia/")]
     public partial class MeasurementDataDetailsXmlTypeSignal : object, System.ComponentModel.INotifyPropertyChanged {
         
         private MeasuredDataHeaderInfoType headerInfoField;
@@ -347,7 +347,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20200825 {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2020/08/25/synergia/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://device-services.example/2020/08/25/synergia/")]
     public partial class MeasuredDataHeaderInfoType : object, System.ComponentModel.INotifyPropertyChanged {
         
         private ushort binaryHeaderVersionField;
@@ -533,7 +533,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20200825 {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://vendor.example/2020/08/25/synergia/")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://device-services.example/2020/08/25/synergia/")]
     public partial class MeasurementDataDetailsXmlTypeSignalValidator : object, System.ComponentModel.INotifyPropertyChanged {
         
         private string validatorUuidField;
@@ -602,7 +602,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20200825 {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://vendor.example/2020/08/25/synergia/")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://device-services.example/2020/08/25/synergia/")]
     public partial class MeasurementDataDetailsXmlTypeSignalTrigger : object, System.ComponentModel.INotifyPropertyChanged {
         
         private string triggerUuidField;

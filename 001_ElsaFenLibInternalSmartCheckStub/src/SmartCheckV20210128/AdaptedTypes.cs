@@ -3896,107 +3896,14 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
     public partial class liveCharacteristicValue {
     }
 
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ServiceModel.MessageContractAttribute(IsWrapped=false)]
-    public partial class liveCharacteristicValueRequest {
-        
-        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://vendor.example/2021/01/28/synergia/", Order=0)]
-        public liveCharacteristicValue liveCharacteristicValue;
-        
-        public liveCharacteristicValueRequest() {
-        }
-        
-        public liveCharacteristicValueRequest(liveCharacteristicValue liveCharacteristicValue) {
-            this.liveCharacteristicValue = liveCharacteristicValue;
-        }
-    }
-
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ServiceModel.MessageContractAttribute(IsWrapped=false)]
-    public partial class liveCharacteristicValueResponse {
-        
-        [System.ServiceModel.MessageBodyMemberAttribute(Name="liveCharacteristicValueResponse", Namespace="http://vendor.example/2021/01/28/synergia/", Order=0)]
-        [System.Xml.Serialization.XmlArrayItemAttribute(IsNullable=false)]
-        public LiveCharacteristicValueDataType[] liveCharacteristicValueResponse1;
-        
-        public liveCharacteristicValueResponse() {
-        }
-        
-        public liveCharacteristicValueResponse(LiveCharacteristicValueDataType[] liveCharacteristicValueResponse1) {
-            this.liveCharacteristicValueResponse1 = liveCharacteristicValueResponse1;
-        }
-    }
-
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class liveOutputValue {
     }
 
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ServiceModel.MessageContractAttribute(IsWrapped=false)]
-    public partial class liveOutputValueRequest {
-        
-        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://vendor.example/2021/01/28/synergia/", Order=0)]
-        public liveOutputValue liveOutputValue;
-        
-        public liveOutputValueRequest() {
-        }
-        
-        public liveOutputValueRequest(liveOutputValue liveOutputValue) {
-            this.liveOutputValue = liveOutputValue;
-        }
-    }
-
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ServiceModel.MessageContractAttribute(IsWrapped=false)]
-    public partial class liveOutputValueResponse {
-        
-        [System.ServiceModel.MessageBodyMemberAttribute(Name="liveOutputValueResponse", Namespace="http://vendor.example/2021/01/28/synergia/", Order=0)]
-        [System.Xml.Serialization.XmlArrayItemAttribute(IsNullable=false)]
-        public LiveOutputValueDataType[] liveOutputValueResponse1;
-        
-        public liveOutputValueResponse() {
-        }
-        
-        public liveOutputValueResponse(LiveOutputValueDataType[] liveOutputValueResponse1) {
-            this.liveOutputValueResponse1 = liveOutputValueResponse1;
-        }
-    }
-
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class liveViewData {
-    }
-
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ServiceModel.MessageContractAttribute(IsWrapped=false)]
-    public partial class liveViewDataRequest {
-        
-        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://vendor.example/2021/01/28/synergia/", Order=0)]
-        public liveViewData liveViewData;
-        
-        public liveViewDataRequest() {
-        }
-        
-        public liveViewDataRequest(liveViewData liveViewData) {
-            this.liveViewData = liveViewData;
-        }
-    }
-
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ServiceModel.MessageContractAttribute(IsWrapped=false)]
-    public partial class liveViewDataResponse {
-        
-        [System.ServiceModel.MessageBodyMemberAttribute(Name="liveViewDataResponse", Namespace="http://vendor.example/2021/01/28/synergia/", Order=0)]
-        [System.Xml.Serialization.XmlArrayItemAttribute(IsNullable=false)]
-        public LiveViewDataType[] liveViewDataResponse1;
-        
-        public liveViewDataResponse() {
-        }
-        
-        public liveViewDataResponse(LiveViewDataType[] liveViewDataResponse1) {
-            this.liveViewDataResponse1 = liveViewDataResponse1;
-        }
     }
 
     public partial class loadAlarmDataRequest : BaseRequest {
@@ -4098,37 +4005,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class loadClassificationMatricesRequest {
-    }
-
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ServiceModel.MessageContractAttribute(IsWrapped=false)]
-    public partial class loadClassificationMatricesRequest1 {
-        
-        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://vendor.example/2021/01/28/synergia/", Order=0)]
-        public loadClassificationMatricesRequest loadClassificationMatricesRequest;
-        
-        public loadClassificationMatricesRequest1() {
-        }
-        
-        public loadClassificationMatricesRequest1(loadClassificationMatricesRequest loadClassificationMatricesRequest) {
-            this.loadClassificationMatricesRequest = loadClassificationMatricesRequest;
-        }
-    }
-
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ServiceModel.MessageContractAttribute(IsWrapped=false)]
-    public partial class loadClassificationMatricesResponse {
-        
-        [System.ServiceModel.MessageBodyMemberAttribute(Name="loadClassificationMatricesResponse", Namespace="http://vendor.example/2021/01/28/synergia/", Order=0)]
-        [System.Xml.Serialization.XmlArrayItemAttribute(IsNullable=false)]
-        public ClassificationDataType[] loadClassificationMatricesResponse1;
-        
-        public loadClassificationMatricesResponse() {
-        }
-        
-        public loadClassificationMatricesResponse(ClassificationDataType[] loadClassificationMatricesResponse1) {
-            this.loadClassificationMatricesResponse1 = loadClassificationMatricesResponse1;
-        }
     }
 
     public partial class loadConfigurationRequest : BaseRequest {
@@ -4321,37 +4197,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
     public partial class loadUserList {
     }
 
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ServiceModel.MessageContractAttribute(IsWrapped=false)]
-    public partial class loadUserListRequest {
-        
-        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://vendor.example/2021/01/28/synergia/", Order=0)]
-        public loadUserList loadUserList;
-        
-        public loadUserListRequest() {
-        }
-        
-        public loadUserListRequest(loadUserList loadUserList) {
-            this.loadUserList = loadUserList;
-        }
-    }
-
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ServiceModel.MessageContractAttribute(IsWrapped=false)]
-    public partial class loadUserListResponse {
-        
-        [System.ServiceModel.MessageBodyMemberAttribute(Name="loadUserListResponse", Namespace="http://vendor.example/2021/01/28/synergia/", Order=0)]
-        [System.Xml.Serialization.XmlArrayItemAttribute(IsNullable=false)]
-        public string[] loadUserListResponse1;
-        
-        public loadUserListResponse() {
-        }
-        
-        public loadUserListResponse(string[] loadUserListResponse1) {
-            this.loadUserListResponse1 = loadUserListResponse1;
-        }
-    }
-
     public partial class loadUsersRequest : BaseRequest {
     }
 
@@ -4369,37 +4214,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class moduleIdentifyRequest {
-    }
-
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ServiceModel.MessageContractAttribute(IsWrapped=false)]
-    public partial class moduleIdentifyRequest1 {
-        
-        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://vendor.example/2021/01/28/synergia/", Order=0)]
-        public moduleIdentifyRequest moduleIdentifyRequest;
-        
-        public moduleIdentifyRequest1() {
-        }
-        
-        public moduleIdentifyRequest1(moduleIdentifyRequest moduleIdentifyRequest) {
-            this.moduleIdentifyRequest = moduleIdentifyRequest;
-        }
-    }
-
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ServiceModel.MessageContractAttribute(IsWrapped=false)]
-    public partial class moduleIdentifyResponse {
-        
-        [System.ServiceModel.MessageBodyMemberAttribute(Name="moduleIdentifyResponse", Namespace="http://vendor.example/2021/01/28/synergia/", Order=0)]
-        [System.Xml.Serialization.XmlArrayItemAttribute(IsNullable=false)]
-        public string[] moduleIdentifyResponse1;
-        
-        public moduleIdentifyResponse() {
-        }
-        
-        public moduleIdentifyResponse(string[] moduleIdentifyResponse1) {
-            this.moduleIdentifyResponse1 = moduleIdentifyResponse1;
-        }
     }
 
     [System.SerializableAttribute()]
@@ -4602,37 +4416,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class timeZoneInfoRequest {
-    }
-
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ServiceModel.MessageContractAttribute(IsWrapped=false)]
-    public partial class timeZoneInfoRequest1 {
-        
-        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://vendor.example/2021/01/28/synergia/", Order=0)]
-        public timeZoneInfoRequest timeZoneInfoRequest;
-        
-        public timeZoneInfoRequest1() {
-        }
-        
-        public timeZoneInfoRequest1(timeZoneInfoRequest timeZoneInfoRequest) {
-            this.timeZoneInfoRequest = timeZoneInfoRequest;
-        }
-    }
-
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ServiceModel.MessageContractAttribute(IsWrapped=false)]
-    public partial class timeZoneInfoResponse {
-        
-        [System.ServiceModel.MessageBodyMemberAttribute(Name="timeZoneInfoResponse", Namespace="http://vendor.example/2021/01/28/synergia/", Order=0)]
-        [System.Xml.Serialization.XmlArrayItemAttribute(IsNullable=false)]
-        public string[] timeZoneInfoResponse1;
-        
-        public timeZoneInfoResponse() {
-        }
-        
-        public timeZoneInfoResponse(string[] timeZoneInfoResponse1) {
-            this.timeZoneInfoResponse1 = timeZoneInfoResponse1;
-        }
     }
 
     [System.SerializableAttribute()]

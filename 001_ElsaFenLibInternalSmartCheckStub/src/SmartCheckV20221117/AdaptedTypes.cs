@@ -3278,6 +3278,54 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117 {
         data_float64_t,
     }
 
+    /// <remarks/>
+    [GeneratedCode("System.Xml", "4.8.4084.0")]
+    [Serializable]
+    [DebuggerStepThrough()]
+    [DesignerCategory("code")]
+    [XmlType(Namespace = "http://monitoring-vendor.example/2022/11/17/synergia/")]
+    [XmlInclude(typeof(UuidSearchCriteria))]
+    [XmlInclude(typeof(TimeStampSearchCriteria))]
+    [XmlInclude(typeof(BooleanSearchCriteria))]
+    [XmlInclude(typeof(DoubleSearchCriteria))]
+    [XmlInclude(typeof(FloatSearchCriteria))]
+    [XmlInclude(typeof(Uint16SearchCriteria))]
+    [XmlInclude(typeof(Int16SearchCriteria))]
+    [XmlInclude(typeof(Uint64SearchCriteria))]
+    [XmlInclude(typeof(Int64SearchCriteria))]
+    [XmlInclude(typeof(Uint32SearchCriteria))]
+    [XmlInclude(typeof(Int32SearchCriteria))]
+    public class SearchCriteria : INotifyPropertyChanged
+    {
+        private SearchCriteriaOperator operatorField;
+
+        /// <remarks/>
+        [XmlElement(Order = 0)]
+        public SearchCriteriaOperator Operator
+        {
+            get
+            {
+                return this.operatorField;
+            }
+            set
+            {
+                this.operatorField = value;
+                this.RaisePropertyChanged("Operator");
+            }
+        }
+
+        public event PropertyChangedEventHandler PropertyChanged;
+
+        protected void RaisePropertyChanged(string propertyName)
+        {
+            PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
+            if ((propertyChanged != null))
+            {
+                propertyChanged(this, new PropertyChangedEventArgs(propertyName));
+            }
+        }
+    }
+
         [System.Serializable]
         [System.CodeDom.Compiler.GeneratedCode("System.Xml", "4.8.4084.0")]
         [System.Diagnostics.DebuggerStepThrough]
@@ -4331,37 +4379,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117 {
     public partial class externalDeviceInfoRequest {
     }
 
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ServiceModel.MessageContractAttribute(IsWrapped=false)]
-    public partial class externalDeviceInfoRequest1 {
-        
-        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://monitoring-vendor.example/2022/11/17/synergia/", Order=0)]
-        public externalDeviceInfoRequest externalDeviceInfoRequest;
-        
-        public externalDeviceInfoRequest1() {
-        }
-        
-        public externalDeviceInfoRequest1(externalDeviceInfoRequest externalDeviceInfoRequest) {
-            this.externalDeviceInfoRequest = externalDeviceInfoRequest;
-        }
-    }
-
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ServiceModel.MessageContractAttribute(IsWrapped=false)]
-    public partial class externalDeviceInfoResponse {
-        
-        [System.ServiceModel.MessageBodyMemberAttribute(Name="externalDeviceInfoResponse", Namespace="http://monitoring-vendor.example/2022/11/17/synergia/", Order=0)]
-        [System.Xml.Serialization.XmlArrayItemAttribute(IsNullable=false)]
-        public ExternalDeviceInfoType[] externalDeviceInfoResponse1;
-        
-        public externalDeviceInfoResponse() {
-        }
-        
-        public externalDeviceInfoResponse(ExternalDeviceInfoType[] externalDeviceInfoResponse1) {
-            this.externalDeviceInfoResponse1 = externalDeviceInfoResponse1;
-        }
-    }
-
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://monitoring-vendor.example/2022/11/17/synergia/")]
     public partial class fileUploadRequest {
@@ -4395,107 +4412,14 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117 {
     public partial class liveCharacteristicValue {
     }
 
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ServiceModel.MessageContractAttribute(IsWrapped=false)]
-    public partial class liveCharacteristicValueRequest {
-        
-        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://monitoring-vendor.example/2022/11/17/synergia/", Order=0)]
-        public liveCharacteristicValue liveCharacteristicValue;
-        
-        public liveCharacteristicValueRequest() {
-        }
-        
-        public liveCharacteristicValueRequest(liveCharacteristicValue liveCharacteristicValue) {
-            this.liveCharacteristicValue = liveCharacteristicValue;
-        }
-    }
-
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ServiceModel.MessageContractAttribute(IsWrapped=false)]
-    public partial class liveCharacteristicValueResponse {
-        
-        [System.ServiceModel.MessageBodyMemberAttribute(Name="liveCharacteristicValueResponse", Namespace="http://monitoring-vendor.example/2022/11/17/synergia/", Order=0)]
-        [System.Xml.Serialization.XmlArrayItemAttribute(IsNullable=false)]
-        public LiveCharacteristicValueDataType[] liveCharacteristicValueResponse1;
-        
-        public liveCharacteristicValueResponse() {
-        }
-        
-        public liveCharacteristicValueResponse(LiveCharacteristicValueDataType[] liveCharacteristicValueResponse1) {
-            this.liveCharacteristicValueResponse1 = liveCharacteristicValueResponse1;
-        }
-    }
-
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://monitoring-vendor.example/2022/11/17/synergia/")]
     public partial class liveOutputValue {
     }
 
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ServiceModel.MessageContractAttribute(IsWrapped=false)]
-    public partial class liveOutputValueRequest {
-        
-        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://monitoring-vendor.example/2022/11/17/synergia/", Order=0)]
-        public liveOutputValue liveOutputValue;
-        
-        public liveOutputValueRequest() {
-        }
-        
-        public liveOutputValueRequest(liveOutputValue liveOutputValue) {
-            this.liveOutputValue = liveOutputValue;
-        }
-    }
-
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ServiceModel.MessageContractAttribute(IsWrapped=false)]
-    public partial class liveOutputValueResponse {
-        
-        [System.ServiceModel.MessageBodyMemberAttribute(Name="liveOutputValueResponse", Namespace="http://monitoring-vendor.example/2022/11/17/synergia/", Order=0)]
-        [System.Xml.Serialization.XmlArrayItemAttribute(IsNullable=false)]
-        public LiveOutputValueDataType[] liveOutputValueResponse1;
-        
-        public liveOutputValueResponse() {
-        }
-        
-        public liveOutputValueResponse(LiveOutputValueDataType[] liveOutputValueResponse1) {
-            this.liveOutputValueResponse1 = liveOutputValueResponse1;
-        }
-    }
-
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://monitoring-vendor.example/2022/11/17/synergia/")]
     public partial class liveViewData {
-    }
-
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ServiceModel.MessageContractAttribute(IsWrapped=false)]
-    public partial class liveViewDataRequest {
-        
-        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://monitoring-vendor.example/2022/11/17/synergia/", Order=0)]
-        public liveViewData liveViewData;
-        
-        public liveViewDataRequest() {
-        }
-        
-        public liveViewDataRequest(liveViewData liveViewData) {
-            this.liveViewData = liveViewData;
-        }
-    }
-
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ServiceModel.MessageContractAttribute(IsWrapped=false)]
-    public partial class liveViewDataResponse {
-        
-        [System.ServiceModel.MessageBodyMemberAttribute(Name="liveViewDataResponse", Namespace="http://monitoring-vendor.example/2022/11/17/synergia/", Order=0)]
-        [System.Xml.Serialization.XmlArrayItemAttribute(IsNullable=false)]
-        public LiveViewDataType[] liveViewDataResponse1;
-        
-        public liveViewDataResponse() {
-        }
-        
-        public liveViewDataResponse(LiveViewDataType[] liveViewDataResponse1) {
-            this.liveViewDataResponse1 = liveViewDataResponse1;
-        }
     }
 
     public partial class loadAlarmDataRequest : BaseRequest {
@@ -4597,37 +4521,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117 {
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://monitoring-vendor.example/2022/11/17/synergia/")]
     public partial class loadClassificationMatricesRequest {
-    }
-
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ServiceModel.MessageContractAttribute(IsWrapped=false)]
-    public partial class loadClassificationMatricesRequest1 {
-        
-        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://monitoring-vendor.example/2022/11/17/synergia/", Order=0)]
-        public loadClassificationMatricesRequest loadClassificationMatricesRequest;
-        
-        public loadClassificationMatricesRequest1() {
-        }
-        
-        public loadClassificationMatricesRequest1(loadClassificationMatricesRequest loadClassificationMatricesRequest) {
-            this.loadClassificationMatricesRequest = loadClassificationMatricesRequest;
-        }
-    }
-
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ServiceModel.MessageContractAttribute(IsWrapped=false)]
-    public partial class loadClassificationMatricesResponse {
-        
-        [System.ServiceModel.MessageBodyMemberAttribute(Name="loadClassificationMatricesResponse", Namespace="http://monitoring-vendor.example/2022/11/17/synergia/", Order=0)]
-        [System.Xml.Serialization.XmlArrayItemAttribute(IsNullable=false)]
-        public ClassificationDataType[] loadClassificationMatricesResponse1;
-        
-        public loadClassificationMatricesResponse() {
-        }
-        
-        public loadClassificationMatricesResponse(ClassificationDataType[] loadClassificationMatricesResponse1) {
-            this.loadClassificationMatricesResponse1 = loadClassificationMatricesResponse1;
-        }
     }
 
     public partial class loadConfigurationRequest : BaseRequest {
@@ -4820,37 +4713,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117 {
     public partial class loadUserList {
     }
 
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ServiceModel.MessageContractAttribute(IsWrapped=false)]
-    public partial class loadUserListRequest {
-        
-        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://monitoring-vendor.example/2022/11/17/synergia/", Order=0)]
-        public loadUserList loadUserList;
-        
-        public loadUserListRequest() {
-        }
-        
-        public loadUserListRequest(loadUserList loadUserList) {
-            this.loadUserList = loadUserList;
-        }
-    }
-
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ServiceModel.MessageContractAttribute(IsWrapped=false)]
-    public partial class loadUserListResponse {
-        
-        [System.ServiceModel.MessageBodyMemberAttribute(Name="loadUserListResponse", Namespace="http://monitoring-vendor.example/2022/11/17/synergia/", Order=0)]
-        [System.Xml.Serialization.XmlArrayItemAttribute(IsNullable=false)]
-        public string[] loadUserListResponse1;
-        
-        public loadUserListResponse() {
-        }
-        
-        public loadUserListResponse(string[] loadUserListResponse1) {
-            this.loadUserListResponse1 = loadUserListResponse1;
-        }
-    }
-
     public partial class loadUsersRequest : BaseRequest {
     }
 
@@ -4868,37 +4730,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117 {
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://monitoring-vendor.example/2022/11/17/synergia/")]
     public partial class moduleIdentifyRequest {
-    }
-
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ServiceModel.MessageContractAttribute(IsWrapped=false)]
-    public partial class moduleIdentifyRequest1 {
-        
-        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://monitoring-vendor.example/2022/11/17/synergia/", Order=0)]
-        public moduleIdentifyRequest moduleIdentifyRequest;
-        
-        public moduleIdentifyRequest1() {
-        }
-        
-        public moduleIdentifyRequest1(moduleIdentifyRequest moduleIdentifyRequest) {
-            this.moduleIdentifyRequest = moduleIdentifyRequest;
-        }
-    }
-
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ServiceModel.MessageContractAttribute(IsWrapped=false)]
-    public partial class moduleIdentifyResponse {
-        
-        [System.ServiceModel.MessageBodyMemberAttribute(Name="moduleIdentifyResponse", Namespace="http://monitoring-vendor.example/2022/11/17/synergia/", Order=0)]
-        [System.Xml.Serialization.XmlArrayItemAttribute(IsNullable=false)]
-        public string[] moduleIdentifyResponse1;
-        
-        public moduleIdentifyResponse() {
-        }
-        
-        public moduleIdentifyResponse(string[] moduleIdentifyResponse1) {
-            this.moduleIdentifyResponse1 = moduleIdentifyResponse1;
-        }
     }
 
     [System.SerializableAttribute()]
@@ -5111,37 +4942,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117 {
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://monitoring-vendor.example/2022/11/17/synergia/")]
     public partial class timeZoneInfoRequest {
-    }
-
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ServiceModel.MessageContractAttribute(IsWrapped=false)]
-    public partial class timeZoneInfoRequest1 {
-        
-        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://monitoring-vendor.example/2022/11/17/synergia/", Order=0)]
-        public timeZoneInfoRequest timeZoneInfoRequest;
-        
-        public timeZoneInfoRequest1() {
-        }
-        
-        public timeZoneInfoRequest1(timeZoneInfoRequest timeZoneInfoRequest) {
-            this.timeZoneInfoRequest = timeZoneInfoRequest;
-        }
-    }
-
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ServiceModel.MessageContractAttribute(IsWrapped=false)]
-    public partial class timeZoneInfoResponse {
-        
-        [System.ServiceModel.MessageBodyMemberAttribute(Name="timeZoneInfoResponse", Namespace="http://monitoring-vendor.example/2022/11/17/synergia/", Order=0)]
-        [System.Xml.Serialization.XmlArrayItemAttribute(IsNullable=false)]
-        public string[] timeZoneInfoResponse1;
-        
-        public timeZoneInfoResponse() {
-        }
-        
-        public timeZoneInfoResponse(string[] timeZoneInfoResponse1) {
-            this.timeZoneInfoResponse1 = timeZoneInfoResponse1;
-        }
     }
 
     [System.SerializableAttribute()]
@@ -5524,6 +5324,32 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117 {
             if ((propertyChanged != null))
             {
                 propertyChanged(this, new PropertyChangedEventArgs(propertyName));
+            }
+        }
+    }
+
+    /// <remarks/>
+    [GeneratedCode("System.Xml", "4.8.4084.0")]
+    [Serializable]
+    [DebuggerStepThrough()]
+    [DesignerCategory("code")]
+    [XmlType(Namespace = "http://monitoring-vendor.example/2022/11/17/synergia/")]
+    public class BooleanSearchCriteria : SearchCriteria
+    {
+        private bool[] operandField;
+
+        /// <remarks/>
+        [XmlElement("Operand", Order = 0)]
+        public bool[] Operand
+        {
+            get
+            {
+                return this.operandField;
+            }
+            set
+            {
+                this.operandField = value;
+                this.RaisePropertyChanged("Operand");
             }
         }
     }
@@ -6105,6 +5931,32 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117 {
         }
     }
 
+    /// <remarks/>
+    [GeneratedCode("System.Xml", "4.8.4084.0")]
+    [Serializable]
+    [DebuggerStepThrough()]
+    [DesignerCategory("code")]
+    [XmlType(Namespace = "http://monitoring-vendor.example/2022/11/17/synergia/")]
+    public class DoubleSearchCriteria : SearchCriteria
+    {
+        private double[] operandField;
+
+        /// <remarks/>
+        [XmlElement("Operand", Order = 0)]
+        public double[] Operand
+        {
+            get
+            {
+                return this.operandField;
+            }
+            set
+            {
+                this.operandField = value;
+                this.RaisePropertyChanged("Operand");
+            }
+        }
+    }
+
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://monitoring-vendor.example/2022/11/17/synergia/")]
     public partial class ExternalDeviceDetailsXmlType {
@@ -6323,6 +6175,32 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117 {
         public ModuleType[] Module { get; set; }
     }
 
+    /// <remarks/>
+    [GeneratedCode("System.Xml", "4.8.4084.0")]
+    [Serializable]
+    [DebuggerStepThrough()]
+    [DesignerCategory("code")]
+    [XmlType(Namespace = "http://monitoring-vendor.example/2022/11/17/synergia/")]
+    public class FloatSearchCriteria : SearchCriteria
+    {
+        private double[] operandField;
+
+        /// <remarks/>
+        [XmlElement("Operand", Order = 0)]
+        public double[] Operand
+        {
+            get
+            {
+                return this.operandField;
+            }
+            set
+            {
+                this.operandField = value;
+                this.RaisePropertyChanged("Operand");
+            }
+        }
+    }
+
     [GeneratedCodeAttribute("System.Xml", "4.7.2612.0")]
     [SerializableAttribute()]
     [DebuggerStepThroughAttribute()]
@@ -6350,6 +6228,84 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117 {
             PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
             if ((propertyChanged != null)) {
                 propertyChanged(this, new PropertyChangedEventArgs(propertyName));
+            }
+        }
+    }
+
+    /// <remarks/>
+    [GeneratedCode("System.Xml", "4.8.4084.0")]
+    [Serializable]
+    [DebuggerStepThrough()]
+    [DesignerCategory("code")]
+    [XmlType(Namespace = "http://monitoring-vendor.example/2022/11/17/synergia/")]
+    public class Int16SearchCriteria : SearchCriteria
+    {
+        private short[] operandField;
+
+        /// <remarks/>
+        [XmlElement("Operand", Order = 0)]
+        public short[] Operand
+        {
+            get
+            {
+                return this.operandField;
+            }
+            set
+            {
+                this.operandField = value;
+                this.RaisePropertyChanged("Operand");
+            }
+        }
+    }
+
+    /// <remarks/>
+    [GeneratedCode("System.Xml", "4.8.4084.0")]
+    [Serializable]
+    [DebuggerStepThrough()]
+    [DesignerCategory("code")]
+    [XmlType(Namespace = "http://monitoring-vendor.example/2022/11/17/synergia/")]
+    public class Int32SearchCriteria : SearchCriteria
+    {
+        private int[] operandField;
+
+        /// <remarks/>
+        [XmlElement("Operand", Order = 0)]
+        public int[] Operand
+        {
+            get
+            {
+                return this.operandField;
+            }
+            set
+            {
+                this.operandField = value;
+                this.RaisePropertyChanged("Operand");
+            }
+        }
+    }
+
+    /// <remarks/>
+    [GeneratedCode("System.Xml", "4.8.4084.0")]
+    [Serializable]
+    [DebuggerStepThrough()]
+    [DesignerCategory("code")]
+    [XmlType(Namespace = "http://monitoring-vendor.example/2022/11/17/synergia/")]
+    public class Int64SearchCriteria : SearchCriteria
+    {
+        private long[] operandField;
+
+        /// <remarks/>
+        [XmlElement("Operand", Order = 0)]
+        public long[] Operand
+        {
+            get
+            {
+                return this.operandField;
+            }
+            set
+            {
+                this.operandField = value;
+                this.RaisePropertyChanged("Operand");
             }
         }
     }
@@ -6925,51 +6881,43 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117 {
     }
 
     /// <remarks/>
-    [GeneratedCode("System.Xml", "4.8.4084.0")]
-    [Serializable]
-    [DebuggerStepThrough()]
-    [DesignerCategory("code")]
-    [XmlType(Namespace = "http://monitoring-vendor.example/2022/11/17/synergia/")]
-    [XmlInclude(typeof(UuidSearchCriteria))]
-    [XmlInclude(typeof(TimeStampSearchCriteria))]
-    [XmlInclude(typeof(BooleanSearchCriteria))]
-    [XmlInclude(typeof(DoubleSearchCriteria))]
-    [XmlInclude(typeof(FloatSearchCriteria))]
-    [XmlInclude(typeof(Uint16SearchCriteria))]
-    [XmlInclude(typeof(Int16SearchCriteria))]
-    [XmlInclude(typeof(Uint64SearchCriteria))]
-    [XmlInclude(typeof(Int64SearchCriteria))]
-    [XmlInclude(typeof(Uint32SearchCriteria))]
-    [XmlInclude(typeof(Int32SearchCriteria))]
-    public class SearchCriteria : INotifyPropertyChanged
-    {
-        private SearchCriteriaOperator operatorField;
-
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://monitoring-vendor.example/2022/11/17/synergia/")]
+    [System.Serializable()]
+    public enum SearchCriteriaOperator {
+        
         /// <remarks/>
-        [XmlElement(Order = 0)]
-        public SearchCriteriaOperator Operator
-        {
-            get
-            {
-                return this.operatorField;
-            }
-            set
-            {
-                this.operatorField = value;
-                this.RaisePropertyChanged("Operator");
-            }
-        }
-
-        public event PropertyChangedEventHandler PropertyChanged;
-
-        protected void RaisePropertyChanged(string propertyName)
-        {
-            PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
-            if ((propertyChanged != null))
-            {
-                propertyChanged(this, new PropertyChangedEventArgs(propertyName));
-            }
-        }
+        UNDEF,
+        
+        /// <remarks/>
+        MIN,
+        
+        /// <remarks/>
+        MAX,
+        
+        /// <remarks/>
+        EQUAL,
+        
+        /// <remarks/>
+        LESS,
+        
+        /// <remarks/>
+        LESS_EQUAL,
+        
+        /// <remarks/>
+        GREATER,
+        
+        /// <remarks/>
+        GREATER_EQUAL,
+        
+        /// <remarks/>
+        BETWEEN_INCLUSIVE,
+        
+        /// <remarks/>
+        BETWEEN_EXCLUSIVE,
+        
+        /// <remarks/>
+        IN,
     }
 
     [GeneratedCodeAttribute("System.Xml", "4.7.2612.0")]
@@ -7082,6 +7030,32 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117 {
         public int LeadTime { get; set; }
         [System.Xml.Serialization.XmlIgnoreAttribute()]
         public bool LeadTimeSpecified { get; set; }
+    }
+
+    /// <remarks/>
+    [GeneratedCode("System.Xml", "4.8.4084.0")]
+    [Serializable]
+    [DebuggerStepThrough()]
+    [DesignerCategory("code")]
+    [XmlType(Namespace = "http://monitoring-vendor.example/2022/11/17/synergia/")]
+    public class Uint64SearchCriteria : SearchCriteria
+    {
+        private ulong[] operandField;
+
+        /// <remarks/>
+        [XmlElement("Operand", Order = 0)]
+        public ulong[] Operand
+        {
+            get
+            {
+                return this.operandField;
+            }
+            set
+            {
+                this.operandField = value;
+                this.RaisePropertyChanged("Operand");
+            }
+        }
     }
 
     [System.SerializableAttribute()]
@@ -7354,32 +7328,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117 {
             if (propertyChanged != null)
             {
                 propertyChanged(this, new PropertyChangedEventArgs(propertyName));
-            }
-        }
-    }
-
-    /// <remarks/>
-    [GeneratedCode("System.Xml", "4.8.4084.0")]
-    [Serializable]
-    [DebuggerStepThrough()]
-    [DesignerCategory("code")]
-    [XmlType(Namespace = "http://monitoring-vendor.example/2022/11/17/synergia/")]
-    public class BooleanSearchCriteria : SearchCriteria
-    {
-        private bool[] operandField;
-
-        /// <remarks/>
-        [XmlElement("Operand", Order = 0)]
-        public bool[] Operand
-        {
-            get
-            {
-                return this.operandField;
-            }
-            set
-            {
-                this.operandField = value;
-                this.RaisePropertyChanged("Operand");
             }
         }
     }
@@ -8226,32 +8174,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117 {
     }
 
     /// <remarks/>
-    [GeneratedCode("System.Xml", "4.8.4084.0")]
-    [Serializable]
-    [DebuggerStepThrough()]
-    [DesignerCategory("code")]
-    [XmlType(Namespace = "http://monitoring-vendor.example/2022/11/17/synergia/")]
-    public class DoubleSearchCriteria : SearchCriteria
-    {
-        private double[] operandField;
-
-        /// <remarks/>
-        [XmlElement("Operand", Order = 0)]
-        public double[] Operand
-        {
-            get
-            {
-                return this.operandField;
-            }
-            set
-            {
-                this.operandField = value;
-                this.RaisePropertyChanged("Operand");
-            }
-        }
-    }
-
-    /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://monitoring-vendor.example/2022/11/17/synergia/")]
     [System.Serializable()]
@@ -8400,32 +8322,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117 {
         }
     }
 
-    /// <remarks/>
-    [GeneratedCode("System.Xml", "4.8.4084.0")]
-    [Serializable]
-    [DebuggerStepThrough()]
-    [DesignerCategory("code")]
-    [XmlType(Namespace = "http://monitoring-vendor.example/2022/11/17/synergia/")]
-    public class FloatSearchCriteria : SearchCriteria
-    {
-        private double[] operandField;
-
-        /// <remarks/>
-        [XmlElement("Operand", Order = 0)]
-        public double[] Operand
-        {
-            get
-            {
-                return this.operandField;
-            }
-            set
-            {
-                this.operandField = value;
-                this.RaisePropertyChanged("Operand");
-            }
-        }
-    }
-
     /// <summary>
     /// GarritixCloudOutputType
     /// </summary>
@@ -8494,84 +8390,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117 {
             System.ComponentModel.PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
             if ((propertyChanged != null)) {
                 propertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
-            }
-        }
-    }
-
-    /// <remarks/>
-    [GeneratedCode("System.Xml", "4.8.4084.0")]
-    [Serializable]
-    [DebuggerStepThrough()]
-    [DesignerCategory("code")]
-    [XmlType(Namespace = "http://monitoring-vendor.example/2022/11/17/synergia/")]
-    public class Int16SearchCriteria : SearchCriteria
-    {
-        private short[] operandField;
-
-        /// <remarks/>
-        [XmlElement("Operand", Order = 0)]
-        public short[] Operand
-        {
-            get
-            {
-                return this.operandField;
-            }
-            set
-            {
-                this.operandField = value;
-                this.RaisePropertyChanged("Operand");
-            }
-        }
-    }
-
-    /// <remarks/>
-    [GeneratedCode("System.Xml", "4.8.4084.0")]
-    [Serializable]
-    [DebuggerStepThrough()]
-    [DesignerCategory("code")]
-    [XmlType(Namespace = "http://monitoring-vendor.example/2022/11/17/synergia/")]
-    public class Int32SearchCriteria : SearchCriteria
-    {
-        private int[] operandField;
-
-        /// <remarks/>
-        [XmlElement("Operand", Order = 0)]
-        public int[] Operand
-        {
-            get
-            {
-                return this.operandField;
-            }
-            set
-            {
-                this.operandField = value;
-                this.RaisePropertyChanged("Operand");
-            }
-        }
-    }
-
-    /// <remarks/>
-    [GeneratedCode("System.Xml", "4.8.4084.0")]
-    [Serializable]
-    [DebuggerStepThrough()]
-    [DesignerCategory("code")]
-    [XmlType(Namespace = "http://monitoring-vendor.example/2022/11/17/synergia/")]
-    public class Int64SearchCriteria : SearchCriteria
-    {
-        private long[] operandField;
-
-        /// <remarks/>
-        [XmlElement("Operand", Order = 0)]
-        public long[] Operand
-        {
-            get
-            {
-                return this.operandField;
-            }
-            set
-            {
-                this.operandField = value;
-                this.RaisePropertyChanged("Operand");
             }
         }
     }
@@ -9163,46 +8981,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117 {
 
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
-    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://monitoring-vendor.example/2022/11/17/synergia/")]
-    [System.Serializable()]
-    public enum SearchCriteriaOperator {
-        
-        /// <remarks/>
-        UNDEF,
-        
-        /// <remarks/>
-        MIN,
-        
-        /// <remarks/>
-        MAX,
-        
-        /// <remarks/>
-        EQUAL,
-        
-        /// <remarks/>
-        LESS,
-        
-        /// <remarks/>
-        LESS_EQUAL,
-        
-        /// <remarks/>
-        GREATER,
-        
-        /// <remarks/>
-        GREATER_EQUAL,
-        
-        /// <remarks/>
-        BETWEEN_INCLUSIVE,
-        
-        /// <remarks/>
-        BETWEEN_EXCLUSIVE,
-        
-        /// <remarks/>
-        IN,
-    }
-
-    /// <remarks/>
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://monitoring-vendor.example/2022/11/17/synergia/")]
     [System.Serializable()]
     public enum SystemStatusType {
@@ -9283,32 +9061,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117 {
         
         /// <remarks/>
         calculation_type_signed_peak,
-    }
-
-    /// <remarks/>
-    [GeneratedCode("System.Xml", "4.8.4084.0")]
-    [Serializable]
-    [DebuggerStepThrough()]
-    [DesignerCategory("code")]
-    [XmlType(Namespace = "http://monitoring-vendor.example/2022/11/17/synergia/")]
-    public class Uint64SearchCriteria : SearchCriteria
-    {
-        private ulong[] operandField;
-
-        /// <remarks/>
-        [XmlElement("Operand", Order = 0)]
-        public ulong[] Operand
-        {
-            get
-            {
-                return this.operandField;
-            }
-            set
-            {
-                this.operandField = value;
-                this.RaisePropertyChanged("Operand");
-            }
-        }
     }
 
     [System.SerializableAttribute()]
