@@ -6,7 +6,7 @@ namespace ElsaFen.LibInternal.Communication.SmartCheckV100 {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/synergia/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://sensor-portal.example/synergia/")]
     public class ExternalOutputSortOrderType : object, System.ComponentModel.INotifyPropertyChanged {
         
         private SortOrderType currentUuidField;

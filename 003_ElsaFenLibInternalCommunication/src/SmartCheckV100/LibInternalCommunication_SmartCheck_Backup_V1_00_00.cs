@@ -2,7 +2,7 @@ namespace ElsaFen.LibInternal.Communication.SmartCheckV100
 {
 [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.0.30319.33440")]
 [System.SerializableAttribute()]
-[System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/synergia/")]
+[System.Xml.Serialization.XmlTypeAttribute(Namespace="http://sensor-portal.example/synergia/")]
 [System.ComponentModel.DesignerCategoryAttribute("code")]
 [System.Diagnostics.DebuggerStepThroughAttribute()]
 public class LogBookType : object, System.ComponentModel.INotifyPropertyChanged {
@@ -149,7 +149,7 @@ public class LogBookType : object, System.ComponentModel.INotifyPropertyChanged 
 
 [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.0.30319.33440")]
 [System.SerializableAttribute()]
-[System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/synergia/")]
+[System.Xml.Serialization.XmlTypeAttribute(Namespace="http://sensor-portal.example/synergia/")]
 [System.ComponentModel.DesignerCategoryAttribute("code")]
 [System.Diagnostics.DebuggerStepThroughAttribute()]
 public class LogBookSortOrderType : object, System.ComponentModel.INotifyPropertyChanged {
@@ -270,7 +270,7 @@ public class LogBookSortOrderType : object, System.ComponentModel.INotifyPropert
 
 [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.0.30319.33440")]
 [System.SerializableAttribute()]
-[System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/synergia/")]
+[System.Xml.Serialization.XmlTypeAttribute(Namespace="http://sensor-portal.example/synergia/")]
 [System.ComponentModel.DesignerCategoryAttribute("code")]
 [System.Diagnostics.DebuggerStepThroughAttribute()]
 public class LogBookSearchCriteriaType : object, System.ComponentModel.INotifyPropertyChanged {
@@ -313,7 +313,7 @@ public class LogBookSearchCriteriaType : object, System.ComponentModel.INotifyPr
 
 [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.0.30319.33440")]
 [System.SerializableAttribute()]
-[System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/synergia/")]
+[System.Xml.Serialization.XmlTypeAttribute(Namespace="http://sensor-portal.example/synergia/")]
 [System.ComponentModel.DesignerCategoryAttribute("code")]
 [System.Diagnostics.DebuggerStepThroughAttribute()]
 public class AlarmMapType : object, System.ComponentModel.INotifyPropertyChanged {
@@ -486,7 +486,7 @@ public class AlarmMapType : object, System.ComponentModel.INotifyPropertyChanged
 
 [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.0.30319.33440")]
 [System.SerializableAttribute()]
-[System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/synergia/")]
+[System.Xml.Serialization.XmlTypeAttribute(Namespace="http://sensor-portal.example/synergia/")]
 [System.ComponentModel.DesignerCategoryAttribute("code")]
 [System.Diagnostics.DebuggerStepThroughAttribute()]
 public class AlarmMapSortOrderType : object, System.ComponentModel.INotifyPropertyChanged {
@@ -607,7 +607,7 @@ public class AlarmMapSortOrderType : object, System.ComponentModel.INotifyProper
 
 [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.0.30319.33440")]
 [System.SerializableAttribute()]
-[System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/synergia/")]
+[System.Xml.Serialization.XmlTypeAttribute(Namespace="http://sensor-portal.example/synergia/")]
 [System.ComponentModel.DesignerCategoryAttribute("code")]
 [System.Diagnostics.DebuggerStepThroughAttribute()]
 public class AlarmMapSearchCriteriaType : object, System.ComponentModel.INotifyPropertyChanged {
@@ -676,7 +676,7 @@ public class AlarmMapSearchCriteriaType : object, System.ComponentModel.INotifyP
 
 [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.0.30319.33440")]
 [System.SerializableAttribute()]
-[System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/synergia/")]
+[System.Xml.Serialization.XmlTypeAttribute(Namespace="http://sensor-portal.example/synergia/")]
 [System.ComponentModel.DesignerCategoryAttribute("code")]
 [System.Diagnostics.DebuggerStepThroughAttribute()]
 public class AlarmDataType : object, System.ComponentModel.INotifyPropertyChanged {
@@ -836,7 +836,7 @@ public class AlarmDataType : object, System.ComponentModel.INotifyPropertyChange
 
 [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.0.30319.33440")]
 [System.SerializableAttribute()]
-[System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/synergia/")]
+[System.Xml.Serialization.XmlTypeAttribute(Namespace="http://sensor-portal.example/synergia/")]
 [System.ComponentModel.DesignerCategoryAttribute("code")]
 [System.Diagnostics.DebuggerStepThroughAttribute()]
 public class AlarmDataSortOrderType : object, System.ComponentModel.INotifyPropertyChanged {
@@ -970,7 +970,7 @@ public class AlarmDataSortOrderType : object, System.ComponentModel.INotifyPrope
 
 [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.0.30319.33440")]
 [System.SerializableAttribute()]
-[System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/synergia/")]
+[System.Xml.Serialization.XmlTypeAttribute(Namespace="http://sensor-portal.example/synergia/")]
 [System.ComponentModel.DesignerCategoryAttribute("code")]
 [System.Diagnostics.DebuggerStepThroughAttribute()]
 public class AlarmDataSearchCriteriaType : object, System.ComponentModel.INotifyPropertyChanged {
@@ -1013,7 +1013,7 @@ public class AlarmDataSearchCriteriaType : object, System.ComponentModel.INotify
 
 [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.0.30319.33440")]
 [System.SerializableAttribute()]
-[System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/synergia/")]
+[System.Xml.Serialization.XmlTypeAttribute(Namespace="http://sensor-portal.example/synergia/")]
 [System.ComponentModel.DesignerCategoryAttribute("code")]
 [System.Diagnostics.DebuggerStepThroughAttribute()]
 public class CharacteristicValueDataMeasurementDataMapType : object, System.ComponentModel.INotifyPropertyChanged {
@@ -1056,7 +1056,7 @@ public class CharacteristicValueDataMeasurementDataMapType : object, System.Comp
 
 [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.0.30319.33440")]
 [System.SerializableAttribute()]
-[System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/synergia/")]
+[System.Xml.Serialization.XmlTypeAttribute(Namespace="http://sensor-portal.example/synergia/")]
 [System.ComponentModel.DesignerCategoryAttribute("code")]
 [System.Diagnostics.DebuggerStepThroughAttribute()]
 public class CharacteristicValueDataMeasurementDataMapSortOrderType : object, System.ComponentModel.INotifyPropertyChanged {
@@ -1099,7 +1099,7 @@ public class CharacteristicValueDataMeasurementDataMapSortOrderType : object, Sy
 
 [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.0.30319.33440")]
 [System.SerializableAttribute()]
-[System.Xml.Serialization.XmlTypeAttribute(Namespace="http://welsavo-services.de/synergia/")]
+[System.Xml.Serialization.XmlTypeAttribute(Namespace="http://sensor-portal.example/synergia/")]
 [System.ComponentModel.DesignerCategoryAttribute("code")]
 [System.Diagnostics.DebuggerStepThroughAttribute()]
 public class CharacteristicValueDataMeasurementDataMapSearchCriteriaType : object, System.ComponentModel.INotifyPropertyChanged {

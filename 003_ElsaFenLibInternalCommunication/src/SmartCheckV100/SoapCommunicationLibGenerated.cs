@@ -4,7 +4,7 @@ namespace ElsaFen.LibInternal.Communication.SmartCheckV100 {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/synergia/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://sensor-portal.example/synergia/")]
     public class ConfigurationSearchCriteriaType : object, System.ComponentModel.INotifyPropertyChanged {
         
         private CharacteristicValueConfigSearchCriteriaType[] characteristicValueConfigField;
@@ -302,7 +302,7 @@ namespace ElsaFen.LibInternal.Communication.SmartCheckV100 {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/synergia/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://sensor-portal.example/synergia/")]
     public class VersionInfoType : object, System.ComponentModel.INotifyPropertyChanged {
         
         private string nameField;
@@ -362,7 +362,7 @@ namespace ElsaFen.LibInternal.Communication.SmartCheckV100 {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/synergia/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://sensor-portal.example/synergia/")]
     public class VersionInfoSortOrderType : object, System.ComponentModel.INotifyPropertyChanged {
         
         private SortOrderType nameField;
@@ -422,7 +422,7 @@ namespace ElsaFen.LibInternal.Communication.SmartCheckV100 {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/synergia/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://sensor-portal.example/synergia/")]
     public class TrendDataHeaderInfoType : object, System.ComponentModel.INotifyPropertyChanged {
         
         private ushort binaryHeaderVersionField;
@@ -566,7 +566,7 @@ namespace ElsaFen.LibInternal.Communication.SmartCheckV100 {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/synergia/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://sensor-portal.example/synergia/")]
     public class TrendDataDetailsXmlType : object, System.ComponentModel.INotifyPropertyChanged {
         
         private string fileVersionXmlField;
@@ -612,7 +612,7 @@ namespace ElsaFen.LibInternal.Communication.SmartCheckV100 {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://vendor.example/synergia/")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://sensor-portal.example/synergia/")]
     public class TrendDataDetailsXmlTypeSignal : object, System.ComponentModel.INotifyPropertyChanged {
         
         private TrendDataHeaderInfoType headerInfoField;
@@ -714,7 +714,7 @@ namespace ElsaFen.LibInternal.Communication.SmartCheckV100 {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/synergia/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://sensor-portal.example/synergia/")]
     public class TrendDataType : object, System.ComponentModel.INotifyPropertyChanged {
         
         private string currentUuidField;
@@ -844,7 +844,7 @@ namespace ElsaFen.LibInternal.Communication.SmartCheckV100 {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/synergia/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://sensor-portal.example/synergia/")]
     public class TrendDataSortOrderType : object, System.ComponentModel.INotifyPropertyChanged {
         
         private SortOrderType currentUuidField;
@@ -946,7 +946,7 @@ namespace ElsaFen.LibInternal.Communication.SmartCheckV100 {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/synergia/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://sensor-portal.example/synergia/")]
     public class TrendDataSearchCriteriaType : object, System.ComponentModel.INotifyPropertyChanged {
         
         private bool closedField;

@@ -5,7 +5,7 @@ namespace ElsaFen.LibInternal.Communication.SmartCheckV100
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType = true, Namespace = "http://welsavo-services.de/synergia/")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType = true, Namespace = "http://sensor-portal.example/synergia/")]
     public class storeUsersRequest : BaseRequest
     {
 
