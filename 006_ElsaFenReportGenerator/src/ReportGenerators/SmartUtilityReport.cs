@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Text;
 using System.Text.RegularExpressions;
 using System.Threading;
@@ -277,7 +278,8 @@ namespace ElsaFen.ReportGenerator.ReportGenerators
         /// </summary>
         private static bool IsOfType(SmartUtilityReportTags tag, ReportTagType type)
         {
-            return (AttributeReader.Get<ReportTagAttribute>(tag)?.TagType & type) == type;
+            var attribute = typeof(SmartUtilityReportTags).GetField(tag.ToString()).GetCustomAttribute<ReportTagAttribute>();
+            return (attribute?.TagType & type) == type;
         }
 
         /// <summary>

@@ -6,7 +6,7 @@ using ElsaFen.LibInternal.Basics.Communication;
 using ElsaFen.LibInternal.Basics.Enumerations;
 using ElsaFen.LibInternal.Basics.Enumerations.Report;
 using ElsaFen.LibInternal.Globalization;
-using ElsaFen.LibInternal.Tools.Persistence.Helpers;
+using ElsaFen.LibInternal.Tools.Persistence.Helpers.VhfDeviceInfo;
 using ElsaFen.LibInternal.Tools.Report.Engine.BusinessEntities;
 using ElsaFen.LibInternal.Tools.Report.Interfaces;
 using Matrix = ElsaFen.LibInternal.Tools.Report.Engine.BusinessEntities.Matrix;
@@ -94,7 +94,7 @@ namespace ElsaFen.ReportGenerator.ReportGenerators
         {
             // Only current values that the base list returns are drawn; their alarm state and end
             // text are then looked up in Cache.BaseCharacValues by their current uuid.
-            List<VhfDeviceInfo.VhfCharacteristicValueInfo> list = GetCharacValueList(false);
+            List<VhfCharacteristicValueInfo> list = GetCharacValueList(false);
 
             // An empty list or a missing cache yields a warning for this device and no table at
             // all, so a caller never gets a header without rows.

@@ -152,7 +152,7 @@ namespace ElsaFen.ReportGenerator.ReportGenerators
             matrix.Cell(HeaderRowIdx, ImageColIdx).Image(Cache.AlarmState, false);
             matrix.Cell(HeaderRowIdx, ImageColIdx).Keep(true);
             matrix.Cell(HeaderRowIdx, TextColIdx).VerticalAlignment = CellVerticalAlignment.Center;
-            matrix.Cell(HeaderRowIdx, TextColIdx).Text(caption, true);
+            matrix.Cell(HeaderRowIdx, TextColIdx).Text(caption, true, false, false);
             matrix.Cell(HeaderRowIdx, TextColIdx).Keep(true);
             matrix.Cell(HeaderRowIdx, ImageColIdx).Borders = CellBorder.Bottom | CellBorder.Top | CellBorder.Left;
             matrix.Cell(HeaderRowIdx, TextColIdx).Borders= CellBorder.Bottom | CellBorder.Top | CellBorder.Right;

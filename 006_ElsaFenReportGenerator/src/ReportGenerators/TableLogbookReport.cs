@@ -194,7 +194,7 @@ namespace ElsaFen.ReportGenerator.ReportGenerators
             matrix.Cell(TitleRowIdx, ColIdxMessage).MergeHorizontally = CellMerge.Merge;
             // The title is written into the first cell and spreads across all five through the
             // merge flags set above.
-            matrix.Cell(TitleRowIdx, ColIdxIcon).Text((ShowCounter ? Counter.ToString(CultInfo) + ". " : string.Empty) + DeviceInformation.Name, true);
+            matrix.Cell(TitleRowIdx, ColIdxIcon).Text((ShowCounter ? Counter.ToString(CultInfo) + ". " : string.Empty) + DeviceInformation.Name, true, false, false);
             // headerBackgroundColor is Color.Empty, so the column header rows get no fill, unlike
             // the gray title row.
             matrix.Cell(HeaderRowIdx, ColIdxIcon).Background = headerBackgroundColor;
@@ -204,10 +204,10 @@ namespace ElsaFen.ReportGenerator.ReportGenerators
             matrix.Cell(HeaderRowIdx, ColIdxChangeDate).Background = headerBackgroundColor;
             matrix.Cell(HeaderRowIdx, ColIdxUser).Background = headerBackgroundColor;
             matrix.Cell(HeaderRowIdx, ColIdxMessage).Background = headerBackgroundColor;
-            matrix.Cell(HeaderRowIdx, ColIdxCreateDate).Text( Strings.CaptionCreateDate, true);
-            matrix.Cell(HeaderRowIdx, ColIdxChangeDate).Text( Strings.CaptionChangeDate, true);
-            matrix.Cell(HeaderRowIdx, ColIdxUser).Text( Strings.User, true);
-            matrix.Cell(HeaderRowIdx, ColIdxMessage).Text( Strings.CaptionLogbookMessage, true);
+            matrix.Cell(HeaderRowIdx, ColIdxCreateDate).Text( Strings.CaptionCreateDate, true, false, false);
+            matrix.Cell(HeaderRowIdx, ColIdxChangeDate).Text( Strings.CaptionChangeDate, true, false, false);
+            matrix.Cell(HeaderRowIdx, ColIdxUser).Text( Strings.User, true, false, false);
+            matrix.Cell(HeaderRowIdx, ColIdxMessage).Text( Strings.CaptionLogbookMessage, true, false, false);
             matrix.Cell(HeaderRowIdx, ColIdxCreateDate).VerticalAlignment = CellVerticalAlignment.Center;
 
             int visibleLogCount = 0;
@@ -358,7 +358,7 @@ namespace ElsaFen.ReportGenerator.ReportGenerators
                 case LogbookIcon.Info:
                     return new CompressedImage(ImageResourceHelper.GetLogbookInfoResourceImage());
 
-                case LogbookIcon.Warn:
+                case LogbookIcon.Warning:
                     return new CompressedImage(ImageResourceHelper.GetLogbookWarnResourceImage());
 
                 case LogbookIcon.Error:
