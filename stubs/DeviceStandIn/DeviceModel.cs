@@ -1,9 +1,12 @@
 // Stand-in for the sensor device: its identity, clock, credentials and what has been stored on it.
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Security.Cryptography;
 using System.Text;
+using ElsaFen.LibInternal.Basics.Communication;
 using ElsaFen.LibInternal.Basics.Constants;
+using ElsaFen.LibInternal.Basics.Enumerations;
 
 namespace ElsaFen.Stubs.DeviceStandIn
 {
@@ -27,6 +30,11 @@ namespace ElsaFen.Stubs.DeviceStandIn
             Udp = Option("udp", "1.2.2");
             ProductId = options.TryGetValue("product", out var product) ? new Guid(product) : ProductGuids.SmartCheckProductId;
             MacAddress = Option("mac", "02:00:00:00:00:01");
+            Port = Option("port", "80");
+            Hostname = Name;
+            Netmask = "255.0.0.0";
+            Gateway = Host;
+            UpdateDirectory = Option("update-dir", null);
             DeviceUuid = Guid.NewGuid();
             StartTime = DateTime.UtcNow;
         }
@@ -47,11 +55,26 @@ namespace ElsaFen.Stubs.DeviceStandIn
 
         public string Udp { get; }
 
+        public string Port { get; }
+
+        public string Hostname { get; private set; }
+
+        public DhcpMode DhcpMode { get; private set; }
+
+        public string Netmask { get; private set; }
+
+        public string Gateway { get; private set; }
+
         public Guid ProductId { get; }
 
         public string MacAddress { get; }
 
         public Guid DeviceUuid { get; }
+
+        /// <summary>
+        /// Where a firmware copied onto the device lands (the SSH copy's target directory).
+        /// </summary>
+        public string UpdateDirectory { get; }
 
         /// <summary>
         /// 0 no alarm, 1 pre alarm, 2 main alarm.
@@ -120,6 +143,69 @@ namespace ElsaFen.Stubs.DeviceStandIn
             }
 
             throw new DeviceFault("authentication_failed");
+        }
+
+        /// <summary>
+        /// A restart installs the newest firmware file in the update directory: a file whose text
+        /// starts with "firmware " followed by its version.
+        /// </summary>
+        public void Restart()
+        {
+            if (string.IsNullOrEmpty(UpdateDirectory) || !System.IO.Directory.Exists(UpdateDirectory))
+            {
+                return;
+            }
+
+            var newest = new System.IO.DirectoryInfo(UpdateDirectory).GetFiles().OrderBy(f => f.LastWriteTimeUtc).LastOrDefault();
+            var text = newest == null ? string.Empty : System.IO.File.ReadAllText(newest.FullName);
+            if (text.StartsWith("firmware ") && Version.TryParse(text.Substring(9).Trim(), out var version))
+            {
+                Firmware = version.ToString();
+                newest.Delete();
+            }
+        }
+
+        /// <summary>
+        /// Network settings received over UDP. The device keeps its address on this machine.
+        /// </summary>
+        public void SetNetwork(string name, string hostname, DhcpMode dhcpMode, string netmask, string gateway)
+        {
+            lock (sync)
+            {
+                Name = name;
+                Hostname = hostname;
+                DhcpMode = dhcpMode;
+                Netmask = netmask;
+                Gateway = gateway;
+            }
+        }
+
+        /// <summary>
+        /// What the status telegram tells: identity, versions, network settings and alarm state.
+        /// </summary>
+        public DeviceInformation UdpStatus(string udpVersion)
+        {
+            lock (sync)
+            {
+                return new DeviceInformation
+                {
+                    UdpVersionString = udpVersion,
+                    FirmwareVersionString = Firmware,
+                    DeviceType = SmartProductId.ProductSmartCheck,
+                    SerialNumber = SerialNumber,
+                    TcpPort = Port,
+                    Name = Name,
+                    Hostname = Hostname,
+                    DhcpMode = DhcpMode,
+                    Netmask = Netmask,
+                    Gateway = Gateway,
+                    NameServer = Host,
+                    Address = Host,
+                    MacAdress = MacAddress,
+                    Alarmstate = (AlarmStatus)AlarmStatus,
+                    UserManagmentActive = true
+                };
+            }
         }
 
         /// <summary>

@@ -5,7 +5,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
     using System.Diagnostics;
     using System.Xml.Serialization;
 
-    // from V20230919
     /// <summary>
     /// Common part of every request body: the caller's user id, user name and time dependent
     /// password, and the device the request is meant for.
@@ -33,7 +32,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class BaseTemplateConfigType : object, System.ComponentModel.INotifyPropertyChanged {
@@ -51,7 +49,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         public MachineType Machine { get; set; }
     }
 
-    // from V20200825
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
@@ -121,7 +118,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class CharacteristicValueConfigCharacteristicValueConfigMapType {
@@ -135,7 +131,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         public string VariableName { get; set; }
     }
 
-    // from V20200825
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
     [System.SerializableAttribute()]
@@ -184,7 +179,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class CharacteristicValueConfigMeasurementConfigMapType {
@@ -196,7 +190,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         public string MeasurementConfig { get; set; }
     }
 
-    // from V20200825
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
@@ -435,7 +428,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class CharacteristicValueConfigType {
@@ -483,7 +475,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         public string AlarmMapSecondDimension { get; set; }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class ClassificationDataType {
@@ -509,7 +500,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         public byte[] Data { get; set; }
     }
 
-    // from V20200825
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
@@ -529,7 +519,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         gzip,
     }
 
-    // from V20200825
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
@@ -664,7 +653,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class ExternalDeviceType {
@@ -694,7 +682,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         public string Name { get; set; }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class ExternalOutputType {
@@ -728,7 +715,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         public string Name { get; set; }
     }
 
-    // from V20200825
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
     [System.SerializableAttribute()]
@@ -847,7 +833,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         }
     }
 
-    // from V20230919
     [GeneratedCodeAttribute("System.Xml", "4.7.2612.0")]
     [SerializableAttribute()]
     [DebuggerStepThroughAttribute()]
@@ -1029,7 +1014,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         }
     }
 
-    // from V20200825
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
     [System.SerializableAttribute()]
@@ -1178,7 +1162,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         }
     }
 
-    // from V20230919
     [GeneratedCodeAttribute("System.Xml", "4.7.2612.0")]
     [SerializableAttribute()]
     [DebuggerStepThroughAttribute()]
@@ -1394,7 +1377,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         }
     }
 
-    // from V20200825
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
@@ -1568,7 +1550,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         }
     }
 
-    // from V20200825
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -1625,7 +1606,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class JobConfigTriggerMapType {
@@ -1637,7 +1617,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         public string Trigger { get; set; }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class JobConfigType {
@@ -1669,7 +1648,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         public string ParentCharacteristicValue { get; set; }
     }
 
-    // from V20200825
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -1726,7 +1704,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class JobConfigValidatorMapType {
@@ -1738,7 +1715,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         public string Validator { get; set; }
     }
 
-    // from V20250623
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
     [System.SerializableAttribute()]
@@ -1811,19 +1787,16 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         }
     }
 
-    // from V20250623
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class LiveOutputValueDataType {
     }
 
-    // from V20250623
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class LiveViewDataType {
     }
 
-    // from V20200825
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
     [System.SerializableAttribute()]
@@ -1982,7 +1955,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class LogicalInputChannelType {
@@ -2020,7 +1992,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         public string DisplayUnit { get; set; }
     }
 
-    // from V20200825
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
     [System.SerializableAttribute()]
@@ -2129,7 +2100,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class LogicalInputChannelTypeType {
@@ -2157,7 +2127,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         public bool ReadOnly { get; set; }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class MachineBearingCacheMapSearchCriteriaType {
@@ -2167,13 +2136,11 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         public bool ActiveOnlySpecified { get; set; }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class MachineBearingCacheMapSortOrderType {
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class MachineBearingCacheMapType {
@@ -2185,7 +2152,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         public string Machine { get; set; }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class MachineSearchCriteriaType {
@@ -2195,13 +2161,11 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         public bool ActiveOnlySpecified { get; set; }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class MachineSortOrderType {
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class MachineType {
@@ -2237,7 +2201,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         public bool ReadOnly { get; set; }
     }
 
-    // from V20200825
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
     [System.SerializableAttribute()]
@@ -2406,7 +2369,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class MeasurementConfigType {
@@ -2450,7 +2412,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         public string Unit { get; set; }
     }
 
-    // from V20200825
     /// <remarks/>
     [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://vendor.example/2021/01/28/synergia/")]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
@@ -2553,7 +2514,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         }
     }
 
-    // from V20200825
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -2623,7 +2583,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         }
     }
 
-    // from V20200825
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
     [System.SerializableAttribute()]
@@ -2722,7 +2681,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class MeasuringPointType {
@@ -2950,7 +2908,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         }
     }
 
-    // from V20200825
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
@@ -3036,7 +2993,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         }
     }
 
-    // from V20200825
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
     [System.SerializableAttribute()]
@@ -3135,7 +3091,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         }
     }
 
-    // from V20230919
     [GeneratedCodeAttribute("System.Xml", "4.7.2612.0")]
     [SerializableAttribute()]
     [DebuggerStepThroughAttribute()]
@@ -3290,7 +3245,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         }
     }
 
-    // from V20200825
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
@@ -3313,7 +3267,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         order_analysis,
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public enum SortOrderType {
@@ -3321,7 +3274,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         Descending,
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class StructureSearchCriteriaType {
@@ -3331,13 +3283,11 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         public bool ActiveOnlySpecified { get; set; }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class StructureSortOrderType {
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class StructureType {
@@ -3369,7 +3319,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         public bool ReadOnly { get; set; }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class TemplateCharacteristicValueConfigMapType {
@@ -3411,7 +3360,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         }
     }
 
-    // from V20200825
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
     [System.SerializableAttribute()]
@@ -3520,7 +3468,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class TriggerType {
@@ -3628,7 +3575,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         }
     }
 
-    // from V20200825
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -3776,7 +3722,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class ValidatorType {
@@ -3808,151 +3753,126 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         public uint ValidatorType1 { get; set; }
     }
 
-    // from V20250623
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class addLicenses {
     }
 
-    // from V20250623
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class authenticate {
     }
 
-    // from V20250623
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class authenticateResponse {
     }
 
-    // from V20250623
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class changeDeviceName {
     }
 
-    // from V20250623
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class changeDeviceNameResponse {
     }
 
-    // from V20250623
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class changeDeviceSecurity {
     }
 
-    // from V20250623
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class changeDeviceSecurityResponse {
     }
 
-    // from V20250623
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class changeDeviceSettings {
     }
 
-    // from V20250623
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class changeDeviceSettingsResponse {
     }
 
-    // from V20250623
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class changeModuleParameterRequest {
     }
 
-    // from V20250623
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class changeModuleParameterResponse {
     }
 
-    // from V20250623
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class changePassword {
     }
 
-    // from V20250623
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class changePasswordResponse {
     }
 
-    // from V20250623
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class commitOilChangeRequest {
     }
 
-    // from V20250623
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class commitOilChangeResponse {
     }
 
-    // from V20250623
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class deleteData {
     }
 
-    // from V20250623
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class deleteDataResponse {
     }
 
-    // from V20250623
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class deleteLicenses {
     }
 
-    // from V20250623
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class deleteModuleRequest {
     }
 
-    // from V20250623
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class deleteModuleResponse {
     }
 
-    // from V20250623
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class deleteUnusedBearingsRequest {
     }
 
-    // from V20250623
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class deleteUnusedBearingsResponse {
     }
 
-    // from V20250623
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class fileUploadRequest {
     }
 
-    // from V20250623
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class fileUploadResponse {
     }
 
-    // from V20230919
     public partial class interruptMeasurementRequest : BaseRequest {
         [System.Xml.Serialization.XmlElementAttribute(Order=100)]
         public bool InterruptMeasurement { get; set; }
@@ -3962,156 +3882,47 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         public bool PeriodSpecified { get; set; }
     }
 
-    // from V20230919
     public partial class interruptMeasurementResponse {
         public bool Success { get; set; }
     }
 
-    // from V20250623
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class licensesResponse {
     }
 
-    // from V20250623
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class liveCharacteristicValue {
     }
 
-    // from V20230919
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ServiceModel.MessageContractAttribute(IsWrapped=false)]
-    public partial class liveCharacteristicValueRequest {
-        
-        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://vendor.example/2021/01/28/synergia/", Order=0)]
-        public liveCharacteristicValue liveCharacteristicValue;
-        
-        public liveCharacteristicValueRequest() {
-        }
-        
-        public liveCharacteristicValueRequest(liveCharacteristicValue liveCharacteristicValue) {
-            this.liveCharacteristicValue = liveCharacteristicValue;
-        }
-    }
-
-    // from V20230919
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ServiceModel.MessageContractAttribute(IsWrapped=false)]
-    public partial class liveCharacteristicValueResponse {
-        
-        [System.ServiceModel.MessageBodyMemberAttribute(Name="liveCharacteristicValueResponse", Namespace="http://vendor.example/2021/01/28/synergia/", Order=0)]
-        [System.Xml.Serialization.XmlArrayItemAttribute(IsNullable=false)]
-        public LiveCharacteristicValueDataType[] liveCharacteristicValueResponse1;
-        
-        public liveCharacteristicValueResponse() {
-        }
-        
-        public liveCharacteristicValueResponse(LiveCharacteristicValueDataType[] liveCharacteristicValueResponse1) {
-            this.liveCharacteristicValueResponse1 = liveCharacteristicValueResponse1;
-        }
-    }
-
-    // from V20250623
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class liveOutputValue {
     }
 
-    // from V20230919
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ServiceModel.MessageContractAttribute(IsWrapped=false)]
-    public partial class liveOutputValueRequest {
-        
-        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://vendor.example/2021/01/28/synergia/", Order=0)]
-        public liveOutputValue liveOutputValue;
-        
-        public liveOutputValueRequest() {
-        }
-        
-        public liveOutputValueRequest(liveOutputValue liveOutputValue) {
-            this.liveOutputValue = liveOutputValue;
-        }
-    }
-
-    // from V20230919
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ServiceModel.MessageContractAttribute(IsWrapped=false)]
-    public partial class liveOutputValueResponse {
-        
-        [System.ServiceModel.MessageBodyMemberAttribute(Name="liveOutputValueResponse", Namespace="http://vendor.example/2021/01/28/synergia/", Order=0)]
-        [System.Xml.Serialization.XmlArrayItemAttribute(IsNullable=false)]
-        public LiveOutputValueDataType[] liveOutputValueResponse1;
-        
-        public liveOutputValueResponse() {
-        }
-        
-        public liveOutputValueResponse(LiveOutputValueDataType[] liveOutputValueResponse1) {
-            this.liveOutputValueResponse1 = liveOutputValueResponse1;
-        }
-    }
-
-    // from V20250623
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class liveViewData {
     }
 
-    // from V20230919
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ServiceModel.MessageContractAttribute(IsWrapped=false)]
-    public partial class liveViewDataRequest {
-        
-        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://vendor.example/2021/01/28/synergia/", Order=0)]
-        public liveViewData liveViewData;
-        
-        public liveViewDataRequest() {
-        }
-        
-        public liveViewDataRequest(liveViewData liveViewData) {
-            this.liveViewData = liveViewData;
-        }
-    }
-
-    // from V20230919
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ServiceModel.MessageContractAttribute(IsWrapped=false)]
-    public partial class liveViewDataResponse {
-        
-        [System.ServiceModel.MessageBodyMemberAttribute(Name="liveViewDataResponse", Namespace="http://vendor.example/2021/01/28/synergia/", Order=0)]
-        [System.Xml.Serialization.XmlArrayItemAttribute(IsNullable=false)]
-        public LiveViewDataType[] liveViewDataResponse1;
-        
-        public liveViewDataResponse() {
-        }
-        
-        public liveViewDataResponse(LiveViewDataType[] liveViewDataResponse1) {
-            this.liveViewDataResponse1 = liveViewDataResponse1;
-        }
-    }
-
-    // from V20230919
     public partial class loadAlarmDataRequest : BaseRequest {
     }
 
-    // from V20230919
     public partial class loadAlarmDataResponse {
         public AlarmDataType[] AlarmData { get; set; }
     }
 
-    // from V20250623
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class loadAlarmValuesRequest {
     }
 
-    // from V20250623
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class loadAlarmValuesResponse {
     }
 
-    // from V20230919
     public partial class loadBearingCacheRequest : BaseRequest {
         [System.Xml.Serialization.XmlElementAttribute(Order=100)]
         public BearingCacheSearchCriteriaType[] BearingCacheSearchCriteria { get; set; }
@@ -4125,22 +3936,18 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         public bool PageSizeSpecified { get; set; }
     }
 
-    // from V20230919
     public partial class loadBearingCacheResponse {
         public long TotalNumberOfItems { get; set; }
         public BearingCacheType[] BearingCache { get; set; }
     }
 
-    // from V20230919
     public partial class loadBearingManufacturerRequest : BaseRequest {
     }
 
-    // from V20230919
     public partial class loadBearingManufacturerResponse {
         public BearingManufacturerType[] BearingManufacturer { get; set; }
     }
 
-    // from V20230919
     public partial class loadCharacteristicValueDataMeasurementDataMapRequest : BaseRequest {
         [System.Xml.Serialization.XmlElementAttribute(Order=100)]
         public CharacteristicValueDataMeasurementDataMapSearchCriteriaType[] CharacteristicValueDataMeasurementDataMapSearchCriteria { get; set; }
@@ -4154,13 +3961,11 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         public bool PageSizeSpecified { get; set; }
     }
 
-    // from V20230919
     public partial class loadCharacteristicValueDataMeasurementDataMapResponse {
         public long TotalNumberOfItems { get; set; }
         public CharacteristicValueDataMeasurementDataMapType[] CharacteristicValueDataMeasurementDataMap { get; set; }
     }
 
-    // from V20230919
     public partial class loadCharacteristicValueDataRequest : BaseRequest {
         [System.Xml.Serialization.XmlElementAttribute(Order=100)]
         public CharacteristicValueDataSearchCriteriaType[] CharacteristicValueDataSearchCriteria { get; set; }
@@ -4174,13 +3979,11 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         public bool PageSizeSpecified { get; set; }
     }
 
-    // from V20230919
     public partial class loadCharacteristicValueDataResponse {
         public long TotalNumberOfItems { get; set; }
         public CharacteristicValueDataType[] CharacteristicValueData { get; set; }
     }
 
-    // from V20230919
     public partial class loadClassificationDataRequest : BaseRequest {
         [System.Xml.Serialization.XmlElementAttribute(Order=100)]
         public ClassificationDataSearchCriteriaType[] ClassificationDataSearchCriteria { get; set; }
@@ -4194,74 +3997,34 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         public bool PageSizeSpecified { get; set; }
     }
 
-    // from V20230919
     public partial class loadClassificationDataResponse {
         public long TotalNumberOfItems { get; set; }
         public ClassificationDataType[] ClassificationData { get; set; }
     }
 
-    // from V20250623
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class loadClassificationMatricesRequest {
     }
 
-    // from V20230919
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ServiceModel.MessageContractAttribute(IsWrapped=false)]
-    public partial class loadClassificationMatricesRequest1 {
-        
-        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://vendor.example/2021/01/28/synergia/", Order=0)]
-        public loadClassificationMatricesRequest loadClassificationMatricesRequest;
-        
-        public loadClassificationMatricesRequest1() {
-        }
-        
-        public loadClassificationMatricesRequest1(loadClassificationMatricesRequest loadClassificationMatricesRequest) {
-            this.loadClassificationMatricesRequest = loadClassificationMatricesRequest;
-        }
-    }
-
-    // from V20230919
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ServiceModel.MessageContractAttribute(IsWrapped=false)]
-    public partial class loadClassificationMatricesResponse {
-        
-        [System.ServiceModel.MessageBodyMemberAttribute(Name="loadClassificationMatricesResponse", Namespace="http://vendor.example/2021/01/28/synergia/", Order=0)]
-        [System.Xml.Serialization.XmlArrayItemAttribute(IsNullable=false)]
-        public ClassificationDataType[] loadClassificationMatricesResponse1;
-        
-        public loadClassificationMatricesResponse() {
-        }
-        
-        public loadClassificationMatricesResponse(ClassificationDataType[] loadClassificationMatricesResponse1) {
-            this.loadClassificationMatricesResponse1 = loadClassificationMatricesResponse1;
-        }
-    }
-
-    // from V20230919
     public partial class loadConfigurationRequest : BaseRequest {
         [System.Xml.Serialization.XmlElementAttribute(Order=100)]
         public loadConfigurationRequestSearchCriteria SearchCriteria { get; set; }
     }
 
-    // from V20230919
     public partial class loadConfigurationResponse {
         public ConfigurationReadType Configuration { get; set; }
     }
 
-    // from V20230919
     public partial class loadFeaturesRequest : BaseRequest {
         [System.Xml.Serialization.XmlElementAttribute(Order=100)]
         public loadFeaturesRequestSearchCriteria SearchCriteria { get; set; }
     }
 
-    // from V20230919
     public partial class loadFeaturesResponse {
         public FeaturesReadType Features { get; set; }
     }
 
-    // from V20230919
     public partial class loadJobDataRequest : BaseRequest {
         [System.Xml.Serialization.XmlElementAttribute(Order=100)]
         public JobDataSearchCriteriaType[] JobDataSearchCriteria { get; set; }
@@ -4275,13 +4038,11 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         public bool PageSizeSpecified { get; set; }
     }
 
-    // from V20230919
     public partial class loadJobDataResponse {
         public long TotalNumberOfItems { get; set; }
         public JobDataType[] JobData { get; set; }
     }
 
-    // from V20230919
     public partial class loadLogBookRequest : BaseRequest {
         [System.Xml.Serialization.XmlElementAttribute(Order=100)]
         public LogBookSearchCriteriaType[] LogBookSearchCriteria { get; set; }
@@ -4295,13 +4056,11 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         public bool PageSizeSpecified { get; set; }
     }
 
-    // from V20230919
     public partial class loadLogBookResponse {
         public long TotalNumberOfItems { get; set; }
         public LogBookType[] LogBook { get; set; }
     }
 
-    // from V20250623
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.0.30319.33440")]
     [System.SerializableAttribute()]
@@ -4346,13 +4105,11 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         }
     }
 
-    // from V20250623
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class loadMachineStructureResponse {
     }
 
-    // from V20230919
     public partial class loadMeasurementDataRequest : BaseRequest {
         [System.Xml.Serialization.XmlElementAttribute(Order=100)]
         public MeasurementDataSearchCriteriaType[] MeasurementDataSearchCriteria { get; set; }
@@ -4366,48 +4123,40 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         public bool PageSizeSpecified { get; set; }
     }
 
-    // from V20230919
     public partial class loadMeasurementDataResponse {
         public long TotalNumberOfItems { get; set; }
         public MeasurementDataType[] MeasurementData { get; set; }
     }
 
-    // from V20250623
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class loadSignalRequest {
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class loadSignalResponse {
     }
 
-    // from V20230919
     public partial class loadTemplatesRequest : BaseRequest {
         [System.Xml.Serialization.XmlElementAttribute(Order=100)]
         public loadTemplatesRequestSearchCriteria SearchCriteria { get; set; }
     }
 
-    // from V20230919
     public partial class loadTemplatesResponse {
         public TemplatesWriteType Templates { get; set; }
     }
 
-    // from V20250623
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class loadTimeSignalRequest {
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class loadTimeSignalResponse {
     }
 
-    // from V20230919
     public partial class loadTrendDataRequest : BaseRequest {
         [System.Xml.Serialization.XmlElementAttribute(Order=100)]
         public TrendDataSearchCriteriaType[] TrendDataSearchCriteria { get; set; }
@@ -4421,205 +4170,114 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         public bool PageSizeSpecified { get; set; }
     }
 
-    // from V20230919
     public partial class loadTrendDataResponse {
         public long TotalNumberOfItems { get; set; }
         public TrendDataType[] TrendData { get; set; }
     }
 
-    // from V20250623
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class loadTrendRequest {
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class loadTrendResponse {
     }
 
-    // from V20230919
     public partial class loadUnitsRequest : BaseRequest {
     }
 
-    // from V20230919
     public partial class loadUnitsResponse {
         public UnitsReadType Units { get; set; }
     }
 
-    // from V20250623
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class loadUserList {
     }
 
-    // from V20230919
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ServiceModel.MessageContractAttribute(IsWrapped=false)]
-    public partial class loadUserListRequest {
-        
-        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://vendor.example/2021/01/28/synergia/", Order=0)]
-        public loadUserList loadUserList;
-        
-        public loadUserListRequest() {
-        }
-        
-        public loadUserListRequest(loadUserList loadUserList) {
-            this.loadUserList = loadUserList;
-        }
-    }
-
-    // from V20230919
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ServiceModel.MessageContractAttribute(IsWrapped=false)]
-    public partial class loadUserListResponse {
-        
-        [System.ServiceModel.MessageBodyMemberAttribute(Name="loadUserListResponse", Namespace="http://vendor.example/2021/01/28/synergia/", Order=0)]
-        [System.Xml.Serialization.XmlArrayItemAttribute(IsNullable=false)]
-        public string[] loadUserListResponse1;
-        
-        public loadUserListResponse() {
-        }
-        
-        public loadUserListResponse(string[] loadUserListResponse1) {
-            this.loadUserListResponse1 = loadUserListResponse1;
-        }
-    }
-
-    // from V20230919
     public partial class loadUsersRequest : BaseRequest {
     }
 
-    // from V20230919
     public partial class loadUsersResponse {
         public UsersReadType Users { get; set; }
     }
 
-    // from V20230919
     public partial class loadVersionInfoRequest : BaseRequest {
     }
 
-    // from V20230919
     public partial class loadVersionInfoResponse {
         public VersionInfoType[] VersionInfo { get; set; }
     }
 
-    // from V20250623
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class moduleIdentifyRequest {
     }
 
-    // from V20230919
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ServiceModel.MessageContractAttribute(IsWrapped=false)]
-    public partial class moduleIdentifyRequest1 {
-        
-        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://vendor.example/2021/01/28/synergia/", Order=0)]
-        public moduleIdentifyRequest moduleIdentifyRequest;
-        
-        public moduleIdentifyRequest1() {
-        }
-        
-        public moduleIdentifyRequest1(moduleIdentifyRequest moduleIdentifyRequest) {
-            this.moduleIdentifyRequest = moduleIdentifyRequest;
-        }
-    }
-
-    // from V20230919
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ServiceModel.MessageContractAttribute(IsWrapped=false)]
-    public partial class moduleIdentifyResponse {
-        
-        [System.ServiceModel.MessageBodyMemberAttribute(Name="moduleIdentifyResponse", Namespace="http://vendor.example/2021/01/28/synergia/", Order=0)]
-        [System.Xml.Serialization.XmlArrayItemAttribute(IsNullable=false)]
-        public string[] moduleIdentifyResponse1;
-        
-        public moduleIdentifyResponse() {
-        }
-        
-        public moduleIdentifyResponse(string[] moduleIdentifyResponse1) {
-            this.moduleIdentifyResponse1 = moduleIdentifyResponse1;
-        }
-    }
-
-    // from V20250623
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class resetAlarmStatusRequest {
     }
 
-    // from V20250623
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class resetAlarmStatusResponse {
     }
 
-    // from V20230919
     public partial class resetDeviceRequest : BaseRequest {
         [System.Xml.Serialization.XmlElementAttribute(Order=100)]
         public ResetModeType Mode { get; set; }
     }
 
-    // from V20230919
     public partial class resetDeviceResponse {
         public bool Success { get; set; }
     }
 
-    // from V20250623
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class resetHourMeterRequest {
     }
 
-    // from V20250623
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class resetHourMeterResponse {
     }
 
-    // from V20250623
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class showLicenses {
     }
 
-    // from V20250623
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class startLearningModeRequest {
     }
 
-    // from V20250623
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class startLearningModeResponse {
     }
 
-    // from V20230919
     public partial class storeBearingCacheRequest : BaseRequest {
         [System.Xml.Serialization.XmlElementAttribute(Order=100)]
         public BearingCacheType[] BearingCache { get; set; }
     }
 
-    // from V20230919
     public partial class storeBearingCacheResponse {
         public bool success { get; set; }
     }
 
-    // from V20230919
     public partial class storeBearingManufacturerRequest : BaseRequest {
         [System.Xml.Serialization.XmlElementAttribute(Order=100)]
         public BearingManufacturerType[] BearingManufacturer { get; set; }
     }
 
-    // from V20230919
     public partial class storeBearingManufacturerResponse {
         public bool success { get; set; }
     }
 
-    // from V20230919
     public partial class storeConfigurationRequest : BaseRequest {
         [System.Xml.Serialization.XmlElementAttribute(Order=100)]
         public ConfigurationWriteType Configuration { get; set; }
@@ -4629,36 +4287,30 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         public ItemChoiceType5 ItemElementName { get; set; }
     }
 
-    // from V20230919
     public partial class storeConfigurationResponse {
         public bool success { get; set; }
     }
 
-    // from V20250623
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class storeLogBookRequest {
     }
 
-    // from V20250623
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class storeLogBookResponse {
     }
 
-    // from V20250623
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class storeTemplatesRequest {
     }
 
-    // from V20250623
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class storeTemplatesResponse {
     }
 
-    // from V20250623
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.0.30319.33440")]
     [System.SerializableAttribute()]
@@ -4720,108 +4372,62 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         }
     }
 
-    // from V20250623
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class storeUsersResponse {
     }
 
-    // from V20230919
     public partial class systemInfo : BaseRequest {
     }
 
-    // from V20230919
     public partial class systemInfoResponse {
         public SystemInfoType SystemInfo { get; set; }
     }
 
-    // from V20230919
     public partial class systemTime : BaseRequest {
         [System.Xml.Serialization.XmlElementAttribute(Order=100)]
         public System.DateTime Item { get; set; }
     }
 
-    // from V20230919
     public partial class systemTimeResponse {
         public System.DateTime SystemTime { get; set; }
     }
 
-    // from V20250623
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class testExternalDeviceConnectionRequest {
     }
 
-    // from V20250623
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class testExternalDeviceConnectionResponse {
     }
 
-    // from V20250623
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class testOutputRequest {
     }
 
-    // from V20250623
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class testOutputResponse {
     }
 
-    // from V20250623
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class timeZoneInfoRequest {
     }
 
-    // from V20230919
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ServiceModel.MessageContractAttribute(IsWrapped=false)]
-    public partial class timeZoneInfoRequest1 {
-        
-        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://vendor.example/2021/01/28/synergia/", Order=0)]
-        public timeZoneInfoRequest timeZoneInfoRequest;
-        
-        public timeZoneInfoRequest1() {
-        }
-        
-        public timeZoneInfoRequest1(timeZoneInfoRequest timeZoneInfoRequest) {
-            this.timeZoneInfoRequest = timeZoneInfoRequest;
-        }
-    }
-
-    // from V20230919
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ServiceModel.MessageContractAttribute(IsWrapped=false)]
-    public partial class timeZoneInfoResponse {
-        
-        [System.ServiceModel.MessageBodyMemberAttribute(Name="timeZoneInfoResponse", Namespace="http://vendor.example/2021/01/28/synergia/", Order=0)]
-        [System.Xml.Serialization.XmlArrayItemAttribute(IsNullable=false)]
-        public string[] timeZoneInfoResponse1;
-        
-        public timeZoneInfoResponse() {
-        }
-        
-        public timeZoneInfoResponse(string[] timeZoneInfoResponse1) {
-            this.timeZoneInfoResponse1 = timeZoneInfoResponse1;
-        }
-    }
-
-    // from V20250623
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class unitConvertRequest {
     }
 
-    // from V20250623
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class unitConvertResponse {
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class AlarmConfigDetailsXmlType {
@@ -4847,7 +4453,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         public LearningModeType LearningMode { get; set; }
     }
 
-    // from V20220304
     [Serializable()]
     [GeneratedCode("System.Xml", "4.8.4084.0")]
     [DebuggerStepThrough()]
@@ -4986,7 +4591,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class BearingCacheType {
@@ -5026,7 +4630,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         public bool ReadOnly { get; set; }
     }
 
-    // from V20220304
     [Serializable()]
     [GeneratedCode("System.Xml", "4.8.4084.0")]
     [DebuggerStepThrough()]
@@ -5225,7 +4828,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class CharacteristicValueConfigDetailsXmlType {
@@ -5241,7 +4843,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         public bool ConfidentialSpecified { get; set; }
     }
 
-    // from V20220304
     [Serializable()]
     [GeneratedCode("System.Xml", "4.8.4084.0")]
     [DebuggerStepThrough()]
@@ -5346,7 +4947,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         }
     }
 
-    // from V20230919
     [GeneratedCodeAttribute("System.Xml", "4.7.2612.0")]
     [SerializableAttribute()]
     [DebuggerStepThroughAttribute()]
@@ -5494,7 +5094,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class ClassificationDataDetailsXmlType {
@@ -5502,7 +5101,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         public ClassifcationDataHeaderInfoType HeaderInfo { get; set; }
     }
 
-    // from V20230919
     [Serializable]
     [GeneratedCode("System.Xml", "4.7.2612.0")]
     [DebuggerStepThrough]
@@ -5776,7 +5374,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class ExternalDeviceDetailsXmlType {
@@ -5784,7 +5381,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         public object Item { get; set; }
     }
 
-    // from V20230919
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -5841,7 +5437,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         }
     }
 
-    // from V20230919
     public partial class ExternalOutputDetailsXmlType {
         [System.Xml.Serialization.XmlElementAttribute("MitsubishiOutput", typeof(MitsubishiOutputType), Order=100)]
         [System.Xml.Serialization.XmlElementAttribute("EmailOutput", typeof(EmailOutputType), Order=100)]
@@ -5851,7 +5446,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         public object Item { get; set; }
     }
 
-    // from V20230919
     [GeneratedCodeAttribute("System.Xml", "4.7.2612.0")]
     [SerializableAttribute()]
     [DebuggerStepThroughAttribute()]
@@ -5981,7 +5575,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class FeaturesReadType {
@@ -6025,7 +5618,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         }
     }
 
-    // from V20230919
     [GeneratedCodeAttribute("System.Xml", "4.7.2612.0")]
     [SerializableAttribute()]
     [DebuggerStepThroughAttribute()]
@@ -6135,7 +5727,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         }
     }
 
-    // from V20200825
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/", IncludeInSchema=false)]
@@ -6149,7 +5740,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         ReplaceAllExisting,
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class JobConfigDetailsXmlType {
@@ -6171,7 +5761,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         public bool ConfidentialSpecified { get; set; }
     }
 
-    // from V20220304
     [Serializable()]
     [GeneratedCode("System.Xml", "4.8.4084.0")]
     [DebuggerStepThrough()]
@@ -6242,7 +5831,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         }
     }
 
-    // from V20220304
     [Serializable()]
     [GeneratedCode("System.Xml", "4.8.4084.0")]
     [DebuggerStepThrough()]
@@ -6313,7 +5901,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class MachineDetailsXmlType {
@@ -6321,13 +5908,11 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         public string Parameters { get; set; }
     }
 
-    // from V20250623
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class MachineStructureSortOrderType {
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class MeasurementConfigDetailsXmlType {
@@ -6359,7 +5944,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         public string Integration { get; set; }
     }
 
-    // from V20220304
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -6429,7 +6013,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class OutputConfigDetailsXmlType {
@@ -6439,7 +6022,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         public object Item { get; set; }
     }
 
-    // from V20200825
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
@@ -6462,7 +6044,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         REBOOT_TO_MAINTENANCE,
     }
 
-    // from V20200825
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
     [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://vendor.example/2021/01/28/synergia/")]
@@ -6503,7 +6084,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         IN,
     }
 
-    // from V20230919
     [GeneratedCodeAttribute("System.Xml", "4.7.2612.0")]
     [SerializableAttribute()]
     [DebuggerStepThroughAttribute()]
@@ -6534,7 +6114,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class StructureDetailsXmlType {
@@ -6542,7 +6121,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         public string Parameters { get; set; }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class SystemInfoType {
@@ -6580,7 +6158,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         public ModuleInfoType[] ModuleInfo { get; set; }
     }
 
-    // from V20221117
     [GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
     [SerializableAttribute()]
     [XmlTypeAttribute(Namespace = "http://vendor.example/2021/01/28/synergia/")]
@@ -6624,7 +6201,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class TriggerDetailsXmlType {
@@ -6666,7 +6242,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class UnitsReadType {
@@ -6678,7 +6253,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         public UnitTypeType[] UnitType { get; set; }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class UsersReadType {
@@ -6692,7 +6266,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         public UserGroupActionCatalogMapType[] UserGroupActionCatalogMap { get; set; }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class UsersWriteType {
@@ -6704,7 +6277,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         public UserGroupActionCatalogMapType[] UserGroupActionCatalogMap { get; set; }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class ValidatorDetailsXmlType {
@@ -6714,7 +6286,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         public ValidatorRangeType[] ValidatorRange { get; set; }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class loadConfigurationRequestSearchCriteria {
@@ -6722,7 +6293,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         public bool Item { get; set; }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class loadFeaturesRequestSearchCriteria {
@@ -6730,13 +6300,11 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         public object Item { get; set; }
     }
 
-    // from V20250623
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class loadMachineStructureRequestSearchCriteria {
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class loadTemplatesRequestSearchCriteria {
@@ -6744,7 +6312,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         public object Item { get; set; }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class ActionCatalogType {
@@ -6754,7 +6321,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         public string Name { get; set; }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class AlarmMapConfigType {
@@ -6766,7 +6332,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         public AlarmMapDimensionType SecondDimension { get; set; }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class AnalogAlarmOutputType {
@@ -6777,7 +6342,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         public AnalogOutputTypeType OutputType { get; set; }
     }
 
-    // from V20230919
     [GeneratedCodeAttribute("System.Xml", "4.7.2612.0")]
     [SerializableAttribute()]
     [DebuggerStepThroughAttribute()]
@@ -6884,7 +6448,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         }
     }
 
-    // from V20220304
     [GeneratedCode("System.Xml", "4.8.4084.0")]
     [Serializable]
     [DebuggerStepThrough]
@@ -6953,7 +6516,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class CalculationTypeType {
@@ -6963,7 +6525,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         public ItemChoiceType3 ItemElementName { get; set; }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class ChannelType {
@@ -6999,7 +6560,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         public bool IsNew { get; set; }
     }
 
-    // from V20220304
     [GeneratedCode("System.Xml", "4.8.4084.0")]
     [Serializable]
     [DebuggerStepThrough]
@@ -7179,7 +6739,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         }
     }
 
-    // from V20230919
     [GeneratedCodeAttribute("System.Xml", "4.7.2612.0")]
     [SerializableAttribute()]
     [DebuggerStepThroughAttribute()]
@@ -7311,7 +6870,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class ClassifcationDataHeaderInfoType {
@@ -7337,7 +6895,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         public uint HeaderSize { get; set; }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class DayTimeConditionType {
@@ -7361,7 +6918,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         public bool Sunday { get; set; }
     }
 
-    // from V20230919
     [SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -7635,7 +7191,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class DeviceTypeType {
@@ -7647,7 +7202,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         public string Name { get; set; }
     }
 
-    // from V20230919
     [GeneratedCodeAttribute("System.Xml", "4.7.2612.0")]
     [SerializableAttribute()]
     [DebuggerStepThroughAttribute()]
@@ -7752,7 +7306,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         }
     }
 
-    // from V20220304
     [GeneratedCode("System.Xml", "4.8.4084.0")]
     [Serializable]
     [DebuggerStepThrough]
@@ -7804,7 +7357,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         }
     }
 
-    // from V20200825
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
@@ -7818,7 +7370,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         rising,
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class EmailOutputType {
@@ -7842,7 +7393,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         public EventTriggerType EventTrigger { get; set; }
     }
 
-    // from V20230919
     [SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -8028,7 +7578,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class LearningModeType {
@@ -8124,7 +7673,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class MaxDeviationType {
@@ -8232,7 +7780,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         }
     }
 
-    // from V20230919
     [GeneratedCodeAttribute("System.Xml", "4.7.2612.0")]
     [SerializableAttribute()]
     [DebuggerStepThroughAttribute()]
@@ -8410,7 +7957,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class ModuleType {
@@ -8434,7 +7980,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         public string Device { get; set; }
     }
 
-    // from V20200825
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
@@ -8495,7 +8040,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class OrderAnalysisConfigType {
@@ -8511,7 +8055,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         public string DigitalPulseChannel { get; set; }
     }
 
-    // from V20200825
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
@@ -8541,7 +8084,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         MainAlarm,
     }
 
-    // from V20200825
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
@@ -8564,7 +8106,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         immediate,
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class SaveSettings {
@@ -8576,7 +8117,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         public SaveSettingsType PreAlarm { get; set; }
     }
 
-    // from V20200825
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
@@ -8602,7 +8142,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         FIRMWARE_DEFAULTS_RESTORED,
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class TemplateTemplateMapType {
@@ -8618,7 +8157,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         public string VariableName { get; set; }
     }
 
-    // from V20221117
     [GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
     [SerializableAttribute()]
     [XmlTypeAttribute(Namespace = "http://vendor.example/2021/01/28/synergia/")]
@@ -8808,7 +8346,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class TimerMeasurementType {
@@ -8818,7 +8355,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         public System.DateTime StartDate { get; set; }
     }
 
-    // from V20200825
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
@@ -8844,7 +8380,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         calculation_type_signed_peak,
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class UnitGroupType {
@@ -8872,7 +8407,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         public string UnitType { get; set; }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class UnitType {
@@ -8902,7 +8436,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         public string UnitGroup { get; set; }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class UnitTypeType {
@@ -8930,7 +8463,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         public UnitTypeDetailsXmlType UnitTypeDetails { get; set; }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class UserGroupActionCatalogMapType {
@@ -8942,7 +8474,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         public bool Active { get; set; }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class UserGroupType {
@@ -8964,7 +8495,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         public string Name { get; set; }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class UserType {
@@ -8990,7 +8520,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         public string UserId { get; set; }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class ValidatorRangeType {
@@ -9000,7 +8529,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         public double UpperThreshold { get; set; }
     }
 
-    // from V20200825
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
@@ -9017,7 +8545,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         hamming,
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class AlarmMapDimensionType {
@@ -9027,7 +8554,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         public double Low { get; set; }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class AlarmTriggerType {
@@ -9035,7 +8561,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         public LimitType Limit { get; set; }
     }
 
-    // from V20200825
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
@@ -9055,7 +8580,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         preandmainalarm,
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class AveragesType {
@@ -9067,7 +8591,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         public double PreAlarm { get; set; }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class CalculatedCharacteristicValueType {
@@ -9076,7 +8599,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         public object Item { get; set; }
     }
 
-    // from V20220304
     [GeneratedCode("System.Xml", "4.8.4084.0")]
     [Serializable]
     [DebuggerStepThrough]
@@ -9129,7 +8651,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         }
     }
 
-    // from V20230919
     [GeneratedCodeAttribute("System.Xml", "4.7.2612.0")]
     [SerializableAttribute()]
     [DebuggerStepThroughAttribute()]
@@ -9229,7 +8750,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         }
     }
 
-    // from V20230919
     [SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -9455,7 +8975,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class DeviceTypeDetailsXmlType {
@@ -9465,7 +8984,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         public LimitsType Limits { get; set; }
     }
 
-    // from V20200825
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
@@ -9481,7 +8999,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         mainalarm,
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class EventTriggerType {
@@ -9491,7 +9008,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         public EventTriggerTypeEventType[] EventType { get; set; }
     }
 
-    // from V20230919
     [SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -9541,7 +9057,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         }
     }
 
-    // from V20230919
     [GeneratedCodeAttribute("System.Xml", "4.7.2612.0")]
     [SerializableAttribute()]
     [DebuggerStepThroughAttribute()]
@@ -9611,7 +9126,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         }
     }
 
-    // from V20230919
     [GeneratedCodeAttribute("System.Xml", "4.7.2612.0")]
     [SerializableAttribute()]
     [DebuggerStepThroughAttribute()]
@@ -9642,7 +9156,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         }
     }
 
-    // from V20230919
     [GeneratedCodeAttribute("System.Xml", "4.7.2612.0")]
     [SerializableAttribute()]
     [DebuggerStepThroughAttribute()]
@@ -9673,7 +9186,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         }
     }
 
-    // from V20200825
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/", IncludeInSchema=false)]
@@ -9747,7 +9259,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         WellhausenCounts,
     }
 
-    // from V20200825
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
@@ -9776,7 +9287,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         ja_JP,
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class MeasurementJobOutputType {
@@ -9792,7 +9302,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         public bool ClassificationData { get; set; }
     }
 
-    // from V20200825
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
@@ -9815,7 +9324,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         REAL,
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class ModuleDetailsXmlType {
@@ -9829,7 +9337,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         public bool StreamableSpecified { get; set; }
     }
 
-    // from V20220304
     [GeneratedCode("System.Xml", "4.8.4084.0")]
     [Serializable]
     [DebuggerStepThrough]
@@ -9865,7 +9372,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         }
     }
 
-    // from V20220304
     [GeneratedCode("System.Xml", "4.8.4084.0")]
     [Serializable]
     [DebuggerStepThrough]
@@ -9901,7 +9407,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class RepetitionType {
@@ -9911,7 +9416,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         public ItemChoiceType ItemElementName { get; set; }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class SaveSettingsType {
@@ -9921,7 +9425,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         public ItemChoiceType2 ItemElementName { get; set; }
     }
 
-    // from V20200825
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
@@ -9941,7 +9444,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         A_B_ENCODER,
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class StandardDeviationType {
@@ -9951,7 +9453,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         public double PreAlarm { get; set; }
     }
 
-    // from V20221117
     [GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
     [SerializableAttribute()]
     [XmlTypeAttribute(Namespace = "http://vendor.example/2021/01/28/synergia/")]
@@ -10057,7 +9558,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class TemplateTemplateMapDetailsXmlType {
@@ -10071,7 +9571,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         public uint TemplateVersion { get; set; }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class TimerOuputType {
@@ -10085,7 +9584,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         public bool MinimumAlarmLevelSpecified { get; set; }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class UnitDetailsXmlType {
@@ -10097,7 +9595,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         public UnitLocaleType[] Locale { get; set; }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class UnitGroupDetailsXmlType {
@@ -10107,7 +9604,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         public OriginType Origin { get; set; }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class UnitTypeDetailsXmlType {
@@ -10119,7 +9615,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         public string SIUnit { get; set; }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class AlarmFormulaType {
@@ -10129,7 +9624,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         public string PreAlarmFormula { get; set; }
     }
 
-    // from V20221117
     [GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
     [SerializableAttribute()]
     [XmlTypeAttribute(Namespace = "http://vendor.example/2021/01/28/synergia/")]
@@ -10173,7 +9667,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class CommunicationChannelSettingsType {
@@ -10181,7 +9674,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         public GarritixCloudSettingsType GarritixCloudSettings { get; set; }
     }
 
-    // from V20230919
     [SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -10231,7 +9723,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class ComponentTemplateType {
@@ -10241,7 +9732,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         public TemplateOutputType[] TemplateOutput { get; set; }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class DefaultValuesType {
@@ -10251,7 +9741,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         public int NoTriggerValidatorSamples { get; set; }
     }
 
-    // from V20200825
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
     [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://vendor.example/2021/01/28/synergia/")]
@@ -10274,7 +9763,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         EVENT_OIL_TEMPERATURE_GT_THETA_MAX_SHORT,
     }
 
-    // from V20220304
     [GeneratedCode("System.Xml", "4.8.4084.0")]
     [Serializable]
     [DebuggerStepThrough]
@@ -10491,7 +9979,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         }
     }
 
-    // from V20200825
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
@@ -10507,7 +9994,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         Item4_20mA,
     }
 
-    // from V20200825
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
@@ -10535,7 +10021,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         Item10V,
     }
 
-    // from V20200825
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/", IncludeInSchema=false)]
@@ -10552,7 +10037,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         SerialNumber,
     }
 
-    // from V20200825
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/", IncludeInSchema=false)]
@@ -10569,7 +10053,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         Time,
     }
 
-    // from V20230919
     [SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -10779,7 +10262,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class LedSettingsType {
@@ -10791,7 +10273,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         public bool EnableStatusLed { get; set; }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class LimitType {
@@ -10801,7 +10282,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         public ItemChoiceType4 ItemElementName { get; set; }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class LimitsType {
@@ -10817,7 +10297,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         public double MinimalDigitalInputVoltage { get; set; }
     }
 
-    // from V20230919
     [SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -10851,7 +10330,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         }
     }
 
-    // from V20200825
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
@@ -10883,7 +10361,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         PROLINK_DO4_AO4,
     }
 
-    // from V20230919
     [SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -10917,7 +10394,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class NumericFormulaType {
@@ -10925,7 +10401,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         public string Formula { get; set; }
     }
 
-    // from V20200825
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
@@ -10942,7 +10417,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         Uni,
     }
 
-    // from V20220304
     [GeneratedCode("System.Xml", "4.8.4084.0")]
     [Serializable]
     [DebuggerStepThrough]
@@ -11027,7 +10501,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         }
     }
 
-    // from V20200825
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
@@ -11043,7 +10516,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         Item4_20mA,
     }
 
-    // from V20200825
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
@@ -11055,7 +10527,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         Item0_10V,
     }
 
-    // from V20200825
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
@@ -11078,7 +10549,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         ProLink,
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class SecurityType {
@@ -11088,7 +10558,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         public string DataEncSecret { get; set; }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class SmartWebSettingsType {
@@ -11096,7 +10565,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         public uint AutomaticLogoutTime { get; set; }
     }
 
-    // from V20230919
     [SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -11213,7 +10681,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         }
     }
 
-    // from V20230919
     [SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -11247,7 +10714,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         }
     }
 
-    // from V20200825
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
@@ -11269,7 +10735,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         off_DC,
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class TemplateParameterMappingType {
@@ -11279,7 +10744,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         public string Id { get; set; }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class TemplateRepetitionType {
@@ -11290,7 +10754,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         public object Item { get; set; }
     }
 
-    // from V20230919
     [SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -11372,7 +10835,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class UnitIntegrationType {
@@ -11382,7 +10844,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         public string IntegratedUnit { get; set; }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class UnitLocaleType {
@@ -11392,7 +10853,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         public string DisplayName { get; set; }
     }
 
-    // from V20221117
     [GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
     [SerializableAttribute()]
     [XmlTypeAttribute(Namespace = "http://vendor.example/2021/01/28/synergia/")]
@@ -11448,7 +10908,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         }
     }
 
-    // from V20220304
     [GeneratedCode("System.Xml", "4.8.4084.0")]
     [Serializable]
     [DebuggerStepThrough]
@@ -11468,7 +10927,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         }
     }
 
-    // from V20220304
     [GeneratedCode("System.Xml", "4.8.4084.0")]
     [Serializable]
     [DebuggerStepThrough]
@@ -11504,7 +10962,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         }
     }
 
-    // from V20220304
     [GeneratedCode("System.Xml", "4.8.4084.0")]
     [Serializable]
     [DebuggerStepThrough]
@@ -11556,7 +11013,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         }
     }
 
-    // from V20200825
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
@@ -11582,7 +11038,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         ProLinkChannel,
     }
 
-    // from V20221117
     [GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
     [SerializableAttribute()]
     [XmlTypeAttribute(Namespace = "http://vendor.example/2021/01/28/synergia/")]
@@ -11604,7 +11059,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class ComponentTemplateConfigType {
@@ -11616,7 +11070,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         public MachineType Machine { get; set; }
     }
 
-    // from V20200825
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
@@ -11636,7 +11089,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         FLOAT32,
     }
 
-    // from V20220304
     [GeneratedCode("System.Xml", "4.8.4084.0")]
     [Serializable]
     [DebuggerStepThrough]
@@ -11656,7 +11108,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         }
     }
 
-    // from V20220304
     [GeneratedCode("System.Xml", "4.8.4084.0")]
     [Serializable]
     [DebuggerStepThrough]
@@ -11676,7 +11127,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class DigitalOutputChannelType {
@@ -11684,7 +11134,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         public OutputConfigDetailsXmlType DefaultOutputConfig { get; set; }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class GarritixCloudSettingsType {
@@ -11696,7 +11145,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         public GarritixCloudSettingsDefaultsType Defaults { get; set; }
     }
 
-    // from V20220304
     [GeneratedCode("System.Xml", "4.8.4084.0")]
     [Serializable]
     [DebuggerStepThrough]
@@ -11732,7 +11180,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         }
     }
 
-    // from V20220304
     [GeneratedCode("System.Xml", "4.8.4084.0")]
     [Serializable]
     [DebuggerStepThrough]
@@ -11848,7 +11295,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         }
     }
 
-    // from V20200825
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/", IncludeInSchema=false)]
@@ -11865,7 +11311,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         Minutes,
     }
 
-    // from V20220304
     [GeneratedCode("System.Xml", "4.8.4084.0")]
     [Serializable]
     [DebuggerStepThrough]
@@ -11901,7 +11346,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         }
     }
 
-    // from V20230919
     [SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -11919,7 +11363,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         }
     }
 
-    // from V20220304
     [GeneratedCode("System.Xml", "4.8.4084.0")]
     [Serializable]
     [DebuggerStepThrough]
@@ -11939,7 +11382,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         }
     }
 
-    // from V20220304
     [GeneratedCode("System.Xml", "4.8.4084.0")]
     [Serializable]
     [DebuggerStepThrough]
@@ -11959,7 +11401,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         }
     }
 
-    // from V20230919
     [SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -12089,7 +11530,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         }
     }
 
-    // from V20220304
     [GeneratedCode("System.Xml", "4.8.4084.0")]
     [Serializable]
     [DebuggerStepThrough]
@@ -12109,7 +11549,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class TemplateOutputType {
@@ -12123,7 +11562,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         public string ToPath { get; set; }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class TemplateRepetitionRangeType {
@@ -12133,7 +11571,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         public string To { get; set; }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class TemplateRepetitionValuesType {
@@ -12141,7 +11578,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         public string[] Value { get; set; }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class TrendCleanupHourType {
@@ -12149,7 +11585,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         public object Item { get; set; }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class TrendCleanupType {
@@ -12157,7 +11592,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         public object Item { get; set; }
     }
 
-    // from V20200825
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
@@ -12171,7 +11605,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         IIR,
     }
 
-    // from V20220304
     [GeneratedCode("System.Xml", "4.8.4084.0")]
     [Serializable]
     [DebuggerStepThrough]
@@ -12191,7 +11624,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         }
     }
 
-    // from V20221117
     [GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
     [SerializableAttribute()]
     [XmlTypeAttribute(Namespace = "http://vendor.example/2021/01/28/synergia/")]
@@ -12271,7 +11703,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         }
     }
 
-    // from V20200825
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
@@ -12291,7 +11722,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         DHCP_CLIENT_SEND_HOSTNAME,
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class GarritixCloudSettingsDefaultsType {
@@ -12301,7 +11731,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         public RepetitionType Repetition { get; set; }
     }
 
-    // from V20221117
     [GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
     [SerializableAttribute()]
     [XmlTypeAttribute(Namespace = "http://vendor.example/2021/01/28/synergia/")]
@@ -12441,7 +11870,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class GarritixCloudConnectorType {
@@ -12457,7 +11885,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         public bool Enabled { get; set; }
     }
 
-    // from V20221117
     [GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
     [SerializableAttribute()]
     [XmlTypeAttribute(Namespace = "http://vendor.example/2021/01/28/synergia/")]
@@ -12501,7 +11928,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         }
     }
 
-    // from V20200825
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
@@ -12641,7 +12067,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         TEXT_AREA,
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class CloudDataSpecificationType {
@@ -12649,7 +12074,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         public bool VibrationDataOnly { get; set; }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class MQTTDeviceType {
@@ -12657,7 +12081,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         public MQTTTopicsType Topics { get; set; }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class ProxyType {
@@ -12673,7 +12096,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         public string User { get; set; }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class ServerType {
@@ -12687,7 +12109,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         public bool SkipVerificationSpecified { get; set; }
     }
 
-    // from V20200825
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
@@ -12704,7 +12125,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         NTLM,
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class MQTTTopicsType {
@@ -12738,7 +12158,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         public string Will { get; set; }
     }
 
-    // from V20220304
     [Serializable()]
     [GeneratedCode("System.Xml", "4.8.4084.0")]
     [DebuggerStepThrough()]
@@ -12792,7 +12211,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class ChannelMonitorType {
@@ -12804,7 +12222,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         public TriggerValidatorCalculationType CalculationType { get; set; }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class ConditionGuardType {
@@ -12883,7 +12300,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class EmailConnectorType {
@@ -12901,7 +12317,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         public uint MaxNumberOfAttachments { get; set; }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class EthernetType {
@@ -13018,7 +12433,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class HourMeterType {
@@ -13030,7 +12444,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         public bool NoAlarm { get; set; }
     }
 
-    // from V20250623
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class ISO10816Type {
@@ -13038,7 +12451,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         public double Speed { get; set; }
     }
 
-    // from V20200825
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/", IncludeInSchema=false)]
@@ -13061,7 +12473,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         Weeks,
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class LddDimensionType {
@@ -13077,7 +12488,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         public string Unit { get; set; }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class LoadDurationDistributionType {
@@ -13091,7 +12501,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         public TimeRangeType TimeRange { get; set; }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class MQTTConnectorType {
@@ -13103,7 +12512,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         public ServerType Server { get; set; }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class MachineStructureReadType {
@@ -13115,7 +12523,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         public StructureType[] Structure { get; set; }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class MachineStructureSearchCriteriaType {
@@ -13125,7 +12532,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         public MachineBearingCacheMapSearchCriteriaType[] MachineBearingCacheMap { get; set; }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class MitsubishiDeviceType {
@@ -13149,7 +12555,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         public string VersionRegister { get; set; }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class ModuleConnectionType {
@@ -13157,7 +12562,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         public object Item { get; set; }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class ModuleTCPConnectionType {
@@ -13167,7 +12571,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         public ushort Port { get; set; }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class OPCUAConnectorType {
@@ -13179,7 +12582,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         public OPCUAEncryptionType Encryption { get; set; }
     }
 
-    // from V20200825
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
@@ -13193,7 +12595,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         Basic256Sha256,
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class OPCUAType {
@@ -13201,7 +12602,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         public OPCUATypeDataType DataType { get; set; }
     }
 
-    // from V20200825
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
     [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://vendor.example/2021/01/28/synergia/")]
@@ -13215,7 +12615,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         INTEGER,
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class OffsetType {
@@ -13223,7 +12622,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         public bool RemoveOffset { get; set; }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class OilChangeType {
@@ -13239,7 +12637,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         public uint OverlapHours { get; set; }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class OilLifeTimeEstimateType {
@@ -13255,7 +12652,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         public uint RuntimeCorrection { get; set; }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class OilTemperatureMonitorType {
@@ -13269,7 +12665,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         public int Delay { get; set; }
     }
 
-    // from V20200825
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
@@ -13283,7 +12678,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         PERCENT,
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class OilTemperatureOverrunType {
@@ -13293,7 +12687,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         public string OilType { get; set; }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class OilThetaEquivalentType {
@@ -13301,7 +12694,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         public string OilType { get; set; }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class OilTotalUsageTimeType {
@@ -13311,7 +12703,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         public uint RuntimeCorrection { get; set; }
     }
 
-    // from V20200825
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
@@ -13325,13 +12716,11 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         UDP,
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class RS485Type {
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class RainflowCountType {
@@ -13355,7 +12744,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         public string Unit { get; set; }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class RmsBandsType {
@@ -13365,7 +12753,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         public double TopFrequency { get; set; }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class SMTPType {
@@ -13379,7 +12766,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         public string Sender { get; set; }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class SpectralRmsType {
@@ -13387,7 +12773,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         public RmsBandsType[] RmsBands { get; set; }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class TemplateSearchCriteriaType {
@@ -13397,7 +12782,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         public bool ActiveOnlySpecified { get; set; }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class TemplateTemplateMapSearchCriteriaType {
@@ -13407,7 +12791,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         public bool ActiveOnlySpecified { get; set; }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class TemplatesReadType {
@@ -13417,7 +12800,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         public TemplateTemplateMapType[] TemplateTemplateMap { get; set; }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class TemplatesSearchCriteriaType {
@@ -13427,7 +12809,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         public TemplateTemplateMapSearchCriteriaType[] TemplateTemplateMap { get; set; }
     }
 
-    // from V20200825
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
@@ -13501,7 +12882,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         MQTT_SERVER_CONNECTION,
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class TimeRangeType {
@@ -13511,7 +12891,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         public System.DateTime To { get; set; }
     }
 
-    // from V20200825
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
@@ -13528,7 +12907,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         SSL,
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class TorqueCorrectionType {
@@ -13536,7 +12914,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         public LddDimensionType TorqueChannel { get; set; }
     }
 
-    // from V20200825
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
@@ -13550,7 +12927,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         ASCII,
     }
 
-    // from V20200825
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
@@ -13564,7 +12940,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         resilient,
     }
 
-    // from V20200825
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
@@ -13588,7 +12963,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         Group4,
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class VDI3836Type {
@@ -13602,7 +12976,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         public VDI3836MachineGroupType VDI3836MachineGroup { get; set; }
     }
 
-    // from V20230919
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class WellhausenCountsType {
