@@ -26,6 +26,9 @@ namespace ElsaFen.LibInternal.Globalization {
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to The file is not a valid database..
+        /// </summary>
         public static string ErrorDatabaseSqliteNoValidDatabase {
             get {
                 return ResourceManager.GetString("ErrorDatabaseSqliteNoValidDatabase", resourceCulture);
@@ -272,12 +275,18 @@ namespace ElsaFen.LibInternal.Globalization {
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to No data entries available..
+        /// </summary>
         public static string ErrorReportNoDataEntries {
             get {
                 return ResourceManager.GetString("ErrorReportNoDataEntries", resourceCulture);
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to No logbook entries in the period..
+        /// </summary>
         public static string ErrorReportNoLogbookEntries {
             get {
                 return ResourceManager.GetString("ErrorReportNoLogbookEntries", resourceCulture);
@@ -620,6 +629,9 @@ namespace ElsaFen.LibInternal.Globalization {
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Firmware.
+        /// </summary>
         public static string Firmware {
             get {
                 return ResourceManager.GetString("Firmware", resourceCulture);

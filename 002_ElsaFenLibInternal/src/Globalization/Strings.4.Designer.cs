@@ -865,6 +865,9 @@ namespace ElsaFen.LibInternal.Globalization {
             }
         }
 
+        /// <summary>
+        ///   Looks up a localized string similar to IP address.
+        /// </summary>
         public static string IpAdress {
             get {
                 return ResourceManager.GetString("IpAdress", resourceCulture);

@@ -351,5 +351,41 @@ namespace ElsaFen.LibInternal.Globalization {
                 return ResourceManager.GetString("CantPatchChannel", resourceCulture);
             }
         }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Aborting {0}.
+        /// </summary>
+        public static string Aborting {
+            get {
+                return ResourceManager.GetString("Aborting", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Created.
+        /// </summary>
+        public static string CaptionCreateDate {
+            get {
+                return ResourceManager.GetString("CaptionCreateDate", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Changed.
+        /// </summary>
+        public static string CaptionChangeDate {
+            get {
+                return ResourceManager.GetString("CaptionChangeDate", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Message.
+        /// </summary>
+        public static string CaptionLogbookMessage {
+            get {
+                return ResourceManager.GetString("CaptionLogbookMessage", resourceCulture);
+            }
+        }
     }
 }

@@ -25,6 +25,9 @@ namespace ElsaFen.LibInternal.Globalization {
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Invalid parameters. Usage: ReportGenerator SettingsFile=&lt;options file&gt; [PipeId=&lt;pipe id&gt;].
+        /// </summary>
         public static string ReportGeneratorInvalidParams {
             get {
                 return ResourceManager.GetString("ReportGeneratorInvalidParams", resourceCulture);
@@ -37,6 +40,9 @@ namespace ElsaFen.LibInternal.Globalization {
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to confirmed by {0} on {1}.
+        /// </summary>
         public static string ReportLogbookEntryAlreadyConfirmed {
             get {
                 return ResourceManager.GetString("ReportLogbookEntryAlreadyConfirmed", resourceCulture);
@@ -121,6 +127,9 @@ namespace ElsaFen.LibInternal.Globalization {
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to The report could not be created..
+        /// </summary>
         public static string ReportResultError {
             get {
                 return ResourceManager.GetString("ReportResultError", resourceCulture);
@@ -133,6 +142,9 @@ namespace ElsaFen.LibInternal.Globalization {
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to The report was created..
+        /// </summary>
         public static string ReportResultSuccess {
             get {
                 return ResourceManager.GetString("ReportResultSuccess", resourceCulture);
@@ -193,6 +205,9 @@ namespace ElsaFen.LibInternal.Globalization {
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to The report template could not be read..
+        /// </summary>
         public static string ReportTemplateAccessError {
             get {
                 return ResourceManager.GetString("ReportTemplateAccessError", resourceCulture);
@@ -595,6 +610,9 @@ namespace ElsaFen.LibInternal.Globalization {
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to See the log files for details..
+        /// </summary>
         public static string SeeLogForDetailsSuAndRpg {
             get {
                 return ResourceManager.GetString("SeeLogForDetailsSuAndRpg", resourceCulture);
@@ -835,6 +853,9 @@ namespace ElsaFen.LibInternal.Globalization {
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Serial number.
+        /// </summary>
         public static string SerialNumber {
             get {
                 return ResourceManager.GetString("SerialNumber", resourceCulture);

@@ -165,7 +165,7 @@ namespace ElsaFen.LibInternal.Tools.RtfDocuments
             var columnWidth = 0;
             foreach (var cell in row)
             {
-                if (cell.Borders == CellBorder.NoBorder)
+                if (cell.Borders == CellBorder.None)
                 {
                     builder.Append("\\brdrnil");
                 }

@@ -2,7 +2,6 @@ using System.Collections.ObjectModel;
 using System.Diagnostics.CodeAnalysis;
 using System.Collections.Generic;
 using ElsaFen.LibInternal.Basics.Container;
-using ElsaFen.LibInternal.Basics.UserManagement;
 using ElsaFen.LibInternal.Tools.Settings;
 
 namespace ElsaFen.LibInternal.Basics.Interfaces.Helper
