@@ -387,5 +387,446 @@ namespace ElsaFen.LibInternal.Globalization {
                 return ResourceManager.GetString("CaptionLogbookMessage", resourceCulture);
             }
         }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Acknowledge alarm.
+        /// </summary>
+        public static string AcknowledgeAlarm {
+            get {
+                return ResourceManager.GetString("AcknowledgeAlarm", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Add.
+        /// </summary>
+        public static string Add {
+            get {
+                return ResourceManager.GetString("Add", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Alarm.
+        /// </summary>
+        public static string Alarm {
+            get {
+                return ResourceManager.GetString("Alarm", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Alarms.
+        /// </summary>
+        public static string Alarms {
+            get {
+                return ResourceManager.GetString("Alarms", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Alias.
+        /// </summary>
+        public static string Alias {
+            get {
+                return ResourceManager.GetString("Alias", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Assigned devices.
+        /// </summary>
+        public static string AssignedDevices {
+            get {
+                return ResourceManager.GetString("AssignedDevices", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Auto.
+        /// </summary>
+        public static string Auto {
+            get {
+                return ResourceManager.GetString("Auto", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Axis bounds.
+        /// </summary>
+        public static string AxisBounds {
+            get {
+                return ResourceManager.GetString("AxisBounds", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Axis scale.
+        /// </summary>
+        public static string AxisScale {
+            get {
+                return ResourceManager.GetString("AxisScale", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Copy of {0}.
+        /// </summary>
+        public static string BearingCopyOf {
+            get {
+                return ResourceManager.GetString("BearingCopyOf", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Calculate.
+        /// </summary>
+        public static string ButtonCalculate {
+            get {
+                return ResourceManager.GetString("ButtonCalculate", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Integrate once.
+        /// </summary>
+        public static string ButtonIntegrate1x {
+            get {
+                return ResourceManager.GetString("ButtonIntegrate1x", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Integrate twice.
+        /// </summary>
+        public static string ButtonIntegrate2x {
+            get {
+                return ResourceManager.GetString("ButtonIntegrate2x", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Frequency spectrum.
+        /// </summary>
+        public static string CaptionFrequencySpectrum {
+            get {
+                return ResourceManager.GetString("CaptionFrequencySpectrum", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Integration.
+        /// </summary>
+        public static string CaptionIntegration {
+            get {
+                return ResourceManager.GetString("CaptionIntegration", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Order analysis.
+        /// </summary>
+        public static string CaptionOrderTitle {
+            get {
+                return ResourceManager.GetString("CaptionOrderTitle", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Orders.
+        /// </summary>
+        public static string CaptionOrders {
+            get {
+                return ResourceManager.GetString("CaptionOrders", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Cache size.
+        /// </summary>
+        public static string CacheSize {
+            get {
+                return ResourceManager.GetString("CacheSize", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Cache time signals.
+        /// </summary>
+        public static string CacheTimesignals {
+            get {
+                return ResourceManager.GetString("CacheTimesignals", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Caching.
+        /// </summary>
+        public static string CachingOptions {
+            get {
+                return ResourceManager.GetString("CachingOptions", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Add bearing.
+        /// </summary>
+        public static string CaptionAddBearing {
+            get {
+                return ResourceManager.GetString("CaptionAddBearing", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to All bearings.
+        /// </summary>
+        public static string CaptionAllBearings {
+            get {
+                return ResourceManager.GetString("CaptionAllBearings", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Copy bearing.
+        /// </summary>
+        public static string CaptionCopyBearing {
+            get {
+                return ResourceManager.GetString("CaptionCopyBearing", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Edit bearing.
+        /// </summary>
+        public static string CaptionEditBearing {
+            get {
+                return ResourceManager.GetString("CaptionEditBearing", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Favourite bearings.
+        /// </summary>
+        public static string CaptionFavouriteBearings {
+            get {
+                return ResourceManager.GetString("CaptionFavouriteBearings", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Add to favourites.
+        /// </summary>
+        public static string CaptionAddFavouriteBearingFrequency {
+            get {
+                return ResourceManager.GetString("CaptionAddFavouriteBearingFrequency", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Remove from favourites.
+        /// </summary>
+        public static string CaptionRemoveFavouriteBearingFrequency {
+            get {
+                return ResourceManager.GetString("CaptionRemoveFavouriteBearingFrequency", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Add manufacturer.
+        /// </summary>
+        public static string CaptionAddManufacturer {
+            get {
+                return ResourceManager.GetString("CaptionAddManufacturer", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Bearing manufacturer.
+        /// </summary>
+        public static string CaptionBearingManufacturer {
+            get {
+                return ResourceManager.GetString("CaptionBearingManufacturer", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Delete manufacturer.
+        /// </summary>
+        public static string CaptionDeleteManufacturer {
+            get {
+                return ResourceManager.GetString("CaptionDeleteManufacturer", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Edit manufacturer.
+        /// </summary>
+        public static string CaptionEditManufacturer {
+            get {
+                return ResourceManager.GetString("CaptionEditManufacturer", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Manufacturer name.
+        /// </summary>
+        public static string CaptionManufacturerName {
+            get {
+                return ResourceManager.GetString("CaptionManufacturerName", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Additional channel.
+        /// </summary>
+        public static string CaptionAdditionalChannel {
+            get {
+                return ResourceManager.GetString("CaptionAdditionalChannel", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to All manufacturers.
+        /// </summary>
+        public static string CaptionAllManufacturers {
+            get {
+                return ResourceManager.GetString("CaptionAllManufacturers", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Bearing.
+        /// </summary>
+        public static string CaptionBearingName {
+            get {
+                return ResourceManager.GetString("CaptionBearingName", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Normalized frequencies.
+        /// </summary>
+        public static string CaptionNormalizedFrequencies {
+            get {
+                return ResourceManager.GetString("CaptionNormalizedFrequencies", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Frequencies as orders of the turning frequency.
+        /// </summary>
+        public static string CaptionKinematicFrequencyUnit {
+            get {
+                return ResourceManager.GetString("CaptionKinematicFrequencyUnit", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Characteristic value.
+        /// </summary>
+        public static string CaptionCharacValueName {
+            get {
+                return ResourceManager.GetString("CaptionCharacValueName", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Version.
+        /// </summary>
+        public static string CaptionComponentApplicationVersion {
+            get {
+                return ResourceManager.GetString("CaptionComponentApplicationVersion", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Publisher.
+        /// </summary>
+        public static string CaptionComponentPublisherInfoName {
+            get {
+                return ResourceManager.GetString("CaptionComponentPublisherInfoName", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Web site.
+        /// </summary>
+        public static string CaptionComponentPublisherInfoUrl {
+            get {
+                return ResourceManager.GetString("CaptionComponentPublisherInfoUrl", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to .
+        /// </summary>
+        public static string ActionComponentPublisherInfoUrl {
+            get {
+                return ResourceManager.GetString("ActionComponentPublisherInfoUrl", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Contact.
+        /// </summary>
+        public static string CaptionComponentContactInfo {
+            get {
+                return ResourceManager.GetString("CaptionComponentContactInfo", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Phone.
+        /// </summary>
+        public static string CaptionComponentContactInfoPhone {
+            get {
+                return ResourceManager.GetString("CaptionComponentContactInfoPhone", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to .
+        /// </summary>
+        public static string CaptionComponentContactInfoPhoneNumber {
+            get {
+                return ResourceManager.GetString("CaptionComponentContactInfoPhoneNumber", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to E-mail.
+        /// </summary>
+        public static string CaptionComponentContactInfoMail {
+            get {
+                return ResourceManager.GetString("CaptionComponentContactInfoMail", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to .
+        /// </summary>
+        public static string CaptionComponentContactInfoMailAddress {
+            get {
+                return ResourceManager.GetString("CaptionComponentContactInfoMailAddress", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Customer support.
+        /// </summary>
+        public static string CaptionComponentContactCustomerSupport {
+            get {
+                return ResourceManager.GetString("CaptionComponentContactCustomerSupport", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to .
+        /// </summary>
+        public static string CaptionComponentContactCustomerSupportMailAddress {
+            get {
+                return ResourceManager.GetString("CaptionComponentContactCustomerSupportMailAddress", resourceCulture);
+            }
+        }
     }
 }
