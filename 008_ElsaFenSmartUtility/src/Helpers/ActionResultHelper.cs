@@ -109,31 +109,31 @@ namespace ElsaFen.SmartUtility.Helpers
             {
                 case CommunicationResultState.ReceiveSucceeded:
                     messageToWrite = $"{message} succsessfull to Serialnumber: {echo.SerialNumber}";
-                    logLevel = LoggerLevels.LevelInformation;
+                    logLevel = LoggerLevels.Info;
                     actionResultItem = new ActionResultItem(ActionResultIcon.Successful, echo.SerialNumber, echo.Address, sensorName, sensorDescription);
                     break;
                 case CommunicationResultState.ReceiveNoData:
                     messageToWrite = $"{message} no data Serialnumber: {echo.SerialNumber}";
-                    logLevel = LoggerLevels.LevelInformation;
+                    logLevel = LoggerLevels.Info;
                     actionResultItem = new ActionResultItem(ActionResultIcon.NotApplicable, echo.SerialNumber, echo.Address, sensorName, errorMessage);
                     break;
                 case CommunicationResultState.CommunicationCancelled:
                     
                     // sequence has been cancelled, so we print it as not applikable
                     messageToWrite = $"Communication with device {echo.SerialNumber} cancelled";
-                    logLevel = LoggerLevels.LevelInformation;
+                    logLevel = LoggerLevels.Info;
                     // Falls back to the log text so a cancelled row never has an empty
                     // description.
                     actionResultItem = new ActionResultItem(ActionResultIcon.NotApplicable, echo.SerialNumber, echo.Address, sensorName, string.IsNullOrEmpty(errorMessage) ? messageToWrite : errorMessage);
                     break;
                 case CommunicationResultState.ReceiveFailed:
                     messageToWrite = $"{message} NOT succsessfull to Serialnumber: {echo.SerialNumber} error message: {errorMessage}";
-                    logLevel = LoggerLevels.LevelError;
+                    logLevel = LoggerLevels.Error;
                     actionResultItem = new ActionResultItem(ActionResultIcon.Failed, echo.SerialNumber, echo.Address, sensorName, errorMessage);
                     break;
                 default:
                     messageToWrite = $"undefined or unhandled SequenceResult state, device {echo.SerialNumber}";
-                    logLevel = LoggerLevels.LevelCritical;
+                    logLevel = LoggerLevels.Alert;
                     // Unknown states are logged as critical and still recorded, so the device does
                     // not vanish from the result list.
                     actionResultItem = new ActionResultItem(ActionResultIcon.Undefined, echo.SerialNumber, echo.Address, sensorName, string.IsNullOrEmpty(errorMessage) ? messageToWrite : errorMessage);

@@ -241,7 +241,7 @@ namespace ElsaFen.SmartUtility.Helpers
                         var proxy = "http://" + this.ViewModel.Options.ProxyServer + ":" + this.ViewModel.Options.ProxyPort + "/";
                         var webProxy = new WebProxy(proxy, true);
                         client.Proxy = webProxy;
-                        this.Log(LoggerLevels.WriteImportantLogToFile, "Proxy: " + proxy);
+                        this.Log(LoggerLevels.Notice, "Proxy: " + proxy);
                     }
                     else
                     {
@@ -469,7 +469,7 @@ namespace ElsaFen.SmartUtility.Helpers
             this.ViewModel.FirmwareUpdateFound = this.ViewModel.UpdateDevices != null && this.ViewModel.UpdateDevices.Count > 0;
             if (!this.ViewModel.ConnectionEstablish)
             {
-                this.Log(LoggerLevels.LogAlways, Strings.ConnectionVersionPageCouldNotEstablish);
+                this.Log(LoggerLevels.Fatal, Strings.ConnectionVersionPageCouldNotEstablish);
             }
 
             this.Log(LoggerLevels.Debug, "updateApplication = " + this.ViewModel.ApplicationUpdateFound.ToString());

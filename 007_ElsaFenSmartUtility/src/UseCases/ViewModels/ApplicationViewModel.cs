@@ -508,7 +508,7 @@ namespace ElsaFen.SmartUtility.UseCases.ViewModels
 				ProductManager applicationGuid = ProductManager.Instance;
 				ProductManager productVersion = ProductManager.Instance;
 				str = string.Format("{0} {1} {2}", instance.ApplicationName, applicationGuid.ApplicationGuid, productVersion.ProductVersion);
-				ServiceAggregator.Get<IMessageLogger>().Log(LoggerLevels.Basic, str);
+				ServiceAggregator.Get<IMessageLogger>().Log(LoggerLevels.Fatal, str);
 			}
 			// The shutdown line is logged before the aggregator shuts down, while the message
 			// logger can still be reached.

@@ -110,7 +110,7 @@ public class FirmwareUpdateSummaryWizardPageViewModel : WizardPageViewModelBase
         }
 
         var result = messageService.ShowWarning(Strings.CaptionCaution, FirmwareWarningString, OkCancelButtons.OkCancel, null, Visibility.Collapsed);
-        return result == ModalResult.YesOk || result == ModalResult.OkAlwaysYes;
+        return result == ModalResult.Ok || result == ModalResult.Yes;
     }
 
     public override void Save()

@@ -94,7 +94,7 @@ namespace ElsaFen.SmartUtility.UseCases.Communication.ViewModels
                 return true;
             }
 
-            var answer = messageService.ShowWarning(Strings.CaptionCaution,Strings.HintCannotSendKonfigurationToSmallerFirmware, OkCancelButtons.YesCancel);
+            var answer = messageService.ShowWarning(Strings.CaptionCaution,Strings.HintCannotSendKonfigurationToSmallerFirmware, OkCancelButtons.OkCancel);
             return answer == ModalResult.Ok || answer == ModalResult.Yes;
         }
 

@@ -110,10 +110,10 @@ public class SendConfigurationWizardPageViewModel : WizardPageViewModelBase
             return false;
         }
 
-        // Only OK or the "always yes" answer lets the wizard go on; any other answer keeps the
-        // page open.
+        // Only OK (or Yes, the answer of a message hidden for good) lets the wizard go on; any
+        // other answer keeps the page open.
         var result = messageService.ShowWarning(Strings.CaptionCaution, Strings.HintRestartLearningMode, OkCancelButtons.OkCancel, nameof(Strings.HintRestartLearningMode), Visibility.Collapsed);
-        return result == ModalResult.YesOk || result == ModalResult.OkAlwaysYes;
+        return result == ModalResult.Ok || result == ModalResult.Yes;
     }
 
     public override void BeforeShow()
