@@ -48,7 +48,7 @@ namespace ElsaFen.SmartUtility.BusinessEntities
 		{
             // Mode lists the DhcpMode values; the first entry is preselected so SelectedMode is
             // never null after construction.
-            mode = new EnumContentsCollection(DhcpMode.Static);
+            mode = new EnumContentsCollection(DhcpMode.NoDhcp);
             SelectedMode = mode[0];
             ConfigureOneSensor = true;
             ipadress = new SmartProductIpAdress();

@@ -357,12 +357,12 @@ namespace ElsaFen.SmartUtility.UseCases.Communication.Models
             Boolean iOneSensor = ConfigureSensorContainer.ConfigureOneSensor;
             // A single IP address is only editable when exactly one sensor is configured and DHCP
             // is off. Giving several devices the same address is never offered here.
-            IpAddressIsEnabled = (mode != null && (DhcpMode)mode.EnumKind == DhcpMode.OFF) && iOneSensor;
-            NetmaskIsEnabled = mode != null && (DhcpMode)mode.EnumKind == DhcpMode.OFF;
-            GatewayIsEnabled = mode != null && (DhcpMode)mode.EnumKind == DhcpMode.OFF;
+            IpAddressIsEnabled = (mode != null && (DhcpMode)mode.EnumKind == DhcpMode.NoDhcp) && iOneSensor;
+            NetmaskIsEnabled = mode != null && (DhcpMode)mode.EnumKind == DhcpMode.NoDhcp;
+            GatewayIsEnabled = mode != null && (DhcpMode)mode.EnumKind == DhcpMode.NoDhcp;
             // The host name stays locked in the mode that keeps the IP with DHCP option 12, and
             // whenever several sensors are selected.
-            HostnameIsEnabled = iOneSensor && mode != null && (DhcpMode)mode.EnumKind != DhcpMode.On_With_DHCPOption12_KeepIP;
+            HostnameIsEnabled = iOneSensor && mode != null && (DhcpMode)mode.EnumKind != DhcpMode.ClientEnable;
             NameIsEnabled = iOneSensor;
         }
 
@@ -553,7 +553,7 @@ namespace ElsaFen.SmartUtility.UseCases.Communication.Models
         {
             // With any DHCP mode other than OFF, the address is set by the network, so the typed
             // value is not checked.
-            if ((DhcpMode)ConfigureSensorContainer.SelectedMode.EnumKind != DhcpMode.OFF)
+            if ((DhcpMode)ConfigureSensorContainer.SelectedMode.EnumKind != DhcpMode.NoDhcp)
             {
                 return true;
             }
@@ -580,7 +580,7 @@ namespace ElsaFen.SmartUtility.UseCases.Communication.Models
 
         private Boolean IsValidGatewayInput()
         {
-            if ((DhcpMode)ConfigureSensorContainer.SelectedMode.EnumKind != DhcpMode.OFF)
+            if ((DhcpMode)ConfigureSensorContainer.SelectedMode.EnumKind != DhcpMode.NoDhcp)
             {
                 return true;
             }
@@ -620,7 +620,7 @@ namespace ElsaFen.SmartUtility.UseCases.Communication.Models
         {
             // The netmask is checked only for a static configuration. Each octet must be a byte,
             // and the combined mask must pass IsValidNetmask.
-            if ((DhcpMode)ConfigureSensorContainer.SelectedMode.EnumKind != DhcpMode.OFF)
+            if ((DhcpMode)ConfigureSensorContainer.SelectedMode.EnumKind != DhcpMode.NoDhcp)
             {
                 return true;
             }
