@@ -99,7 +99,7 @@ namespace ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities
         /// </summary>
         [XmlElement]
         [XmlName("Enabled")]
-        public virtual bool Enabled { get; set; }
+        public virtual bool? Enabled { get; set; }
 
         [XmlElement]
         [XmlName("FirmwareVersion")]
@@ -147,7 +147,16 @@ namespace ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities
 
         [XmlElement]
         [XmlName("ReadOnly")]
-        public virtual bool ReadOnly { get; set; }
+        public virtual bool? ReadOnly { get; set; }
+
+        /// <summary>
+        /// A job whose ReadOnly is unknown counts as writable.
+        /// </summary>
+        bool INhReadOnlyEntity.ReadOnly
+        {
+            get => ReadOnly ?? false;
+            set => ReadOnly = value;
+        }
 
         [XmlElement]
         [XmlName("SortOrder")]
@@ -408,7 +417,7 @@ namespace ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities
                             nameOfPropertyToSave = "Enabled";
                             typeOfPropertyToSave = typeof(bool);
                             elementValue = reader.ReadElementContentAsString();
-                            Enabled = bool.Parse(elementValue);
+                            Enabled = string.IsNullOrWhiteSpace(elementValue) ? (bool?)null : bool.Parse(elementValue);
                         }
                         else if (nameHelper.IsProperty("FirmwareVersion", elementName))
                         {
@@ -448,7 +457,7 @@ namespace ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities
                             nameOfPropertyToSave = "ReadOnly";
                             typeOfPropertyToSave = typeof(bool);
                             elementValue = reader.ReadElementContentAsString();
-                            ReadOnly = bool.Parse(elementValue);
+                            ReadOnly = string.IsNullOrWhiteSpace(elementValue) ? (bool?)null : bool.Parse(elementValue);
                         }
                         else if (nameHelper.IsProperty("SortOrder", elementName))
                         {
@@ -557,7 +566,10 @@ namespace ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities
                 writer.WriteElementString("CreateUser", CreateUser.Value.ToString());
             }
 
-            writer.WriteElementString("Enabled", Enabled.ToString());
+            if (Enabled != null)
+            {
+                writer.WriteElementString("Enabled", Enabled.Value.ToString());
+            }
 
             if (FirmwareVersion != null)
             {
@@ -586,7 +598,10 @@ namespace ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities
                 writer.WriteElementString("Name", Name);
             }
 
-            writer.WriteElementString("ReadOnly", ReadOnly.ToString());
+            if (ReadOnly != null)
+            {
+                writer.WriteElementString("ReadOnly", ReadOnly.Value.ToString());
+            }
 
             if (SortOrder != null)
             {

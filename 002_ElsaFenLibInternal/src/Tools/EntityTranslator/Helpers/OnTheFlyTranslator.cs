@@ -15,7 +15,7 @@ namespace ElsaFen.LibInternal.Tools.EntityTranslator.Helpers
         /// </summary>
         /// <param name="text">Text-Wert zum Ueberpruefen wo bei evtl. Text-Wert zum uebersetzen</param>
         /// <returns>Uebersetzter Wert wenn gefunden - ansonsten den uebergebenen Text-Wert</returns>
-        public static string CheckAndTranslate(string text)
+        public static string CheckAndTranslate(this string text)
         {
             // Null, empty or marker-free text is returned unchanged as the same reference.
             var result = text;

@@ -33,7 +33,7 @@ namespace ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Details.Device
 
         [XmlElement]
         [XmlName("DataRateIn")]
-        public virtual int? DataRateIn { get; set; }
+        public virtual int DataRateIn { get; set; }
 
         [XmlElement]
         [XmlName("Decimation")]
@@ -128,7 +128,7 @@ namespace ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Details.Device
                             nameOfPropertyToSave = "DataRateIn";
                             typeOfPropertyToSave = typeof(int);
                             elementValue = reader.ReadElementContentAsString();
-                            DataRateIn = string.IsNullOrWhiteSpace(elementValue) ? (int?)null : int.Parse(elementValue, CultureInfo.InvariantCulture);
+                            DataRateIn = string.IsNullOrWhiteSpace(elementValue) ? 0 : int.Parse(elementValue, CultureInfo.InvariantCulture);
                         }
                         else if (nameHelper.IsProperty("Decimation", elementName))
                         {
@@ -226,10 +226,7 @@ namespace ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Details.Device
                 writer.WriteEndElement();
             }
 
-            if (DataRateIn != null)
-            {
-                writer.WriteElementString("DataRateIn", DataRateIn.Value.ToString(CultureInfo.InvariantCulture));
-            }
+            writer.WriteElementString("DataRateIn", DataRateIn.ToString(CultureInfo.InvariantCulture));
 
             writer.WriteElementString("Decimation", Decimation.ToString(CultureInfo.InvariantCulture));
 

@@ -16,7 +16,7 @@ namespace ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Details.Extern
   [Serializable]
   [System.Xml.Serialization.XmlType(Namespace = "http://vendor.example/synergia/")]
   [XmlName("EmailOutput")]
-  public class NhEmailOutput : NhBaseEntity, IEquatable<NhEmailOutput>
+  public class NhEmailOutput : NhBaseEntity, IEquatable<NhEmailOutput>, INhExternalOutputDetails
   {
     /// <summary>
     /// Each recipient is its own Recipient element; an empty list reads back as null, not as an

@@ -20,7 +20,7 @@ namespace ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Details.Extern
     [Serializable]
     [System.Xml.Serialization.XmlType(Namespace = "http://vendor.example/synergia/")]
     [XmlName("GarritixCloudOutput")]
-    public class NhGarritixCloudOutput : NhBaseEntity, IEquatable<NhGarritixCloudOutput>
+    public class NhGarritixCloudOutput : NhBaseEntity, IEquatable<NhGarritixCloudOutput>, INhExternalOutputDetails
     {
         /// <summary>
         /// Timer output that is to be sent.

@@ -20,7 +20,7 @@ namespace ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Details.Extern
     [Serializable]
     [XmlType(Namespace = "http://vendor.example/synergia/")]
     [XmlName("MqttOutput")]
-    public class NhMqttOutput : NhBaseEntity, IEquatable<NhMqttOutput>
+    public class NhMqttOutput : NhBaseEntity, IEquatable<NhMqttOutput>, INhExternalOutputDetails
     {
         /// <summary>
         /// Gets or sets the measurementList.

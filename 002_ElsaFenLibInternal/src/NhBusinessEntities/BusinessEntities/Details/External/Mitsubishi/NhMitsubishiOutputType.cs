@@ -15,7 +15,7 @@ namespace ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Details.Extern
     /// </summary>
     [Serializable]
     [XmlType(Namespace = "http://welsavo-services.de/synergia/")]
-    public class NhMitsubishiOutputType : NhBaseEntity, IEquatable<NhMitsubishiOutputType>
+    public class NhMitsubishiOutputType : NhBaseEntity, IEquatable<NhMitsubishiOutputType>, INhExternalOutputDetails
     {
         #region Properties
 

@@ -20,7 +20,7 @@ namespace ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Details.Extern
     [Serializable]
     [XmlType(Namespace = "http://vendor.example/synergia/")]
     [XmlName("OpcUaOutput")]
-    public class NhOpcUaOutput : NhBaseEntity, IEquatable<NhOpcUaOutput>
+    public class NhOpcUaOutput : NhBaseEntity, IEquatable<NhOpcUaOutput>, INhExternalOutputDetails
     {
         /// <summary>
         /// Tests this instance for equality with the given instance.
