@@ -48,7 +48,7 @@ namespace ElsaFen.LibInternal.Basics.StreamingHelper
         }
 
 
-        public static bool CopyStreamFromBeginning(Stream input, Stream output)
+        public static bool CopyStreamFromBeginning(this Stream input, Stream output)
         {
             var result = input != null && output != null;
             if (result && input.Length > 0)

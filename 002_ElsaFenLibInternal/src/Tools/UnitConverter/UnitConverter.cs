@@ -29,7 +29,7 @@ namespace ElsaFen.LibInternal.Tools.UnitConverter
 
         public const string TurningFrequencyName = "$tf";
 
-        private const string SubFolder = @"Condition Monitoring\";
+        private const string SubFolder = "Condition Monitoring";
 
         // string for formula parser to get progressive part of integrate formula
         private const string SubstToSi = "[ToSI]";
@@ -62,11 +62,21 @@ namespace ElsaFen.LibInternal.Tools.UnitConverter
         /// </summary>
         static UnitConverter()
         {
+            // Outside Windows there is no APPDATA variable; the user's application data folder
+            // (or the temporary folder) stands in for it.
             AppData = Environment.GetEnvironmentVariable("APPDATA");
-            // Path.Combine with SubFolder ending in a backslash yields a folder path, to which the
-            // file name is appended by plain concatenation.
-            FullFileName = Path.Combine(AppData, SubFolder) +
-                           Process.GetCurrentProcess().ProcessName.Replace(".vshost", string.Empty) + "-unitsettings.xml";
+            if (string.IsNullOrEmpty(AppData))
+            {
+                AppData = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
+            }
+
+            if (string.IsNullOrEmpty(AppData))
+            {
+                AppData = Path.GetTempPath();
+            }
+            // The settings file lies in the SubFolder of the application data folder.
+            FullFileName = Path.Combine(AppData, SubFolder,
+                           Process.GetCurrentProcess().ProcessName.Replace(".vshost", string.Empty) + "-unitsettings.xml");
 
             // The single instance is built here, after FullFileName is set, because the private
             // constructor loads the XML and reads FullFileName through LoadXml.
@@ -76,8 +86,12 @@ namespace ElsaFen.LibInternal.Tools.UnitConverter
         private UnitConverter()
         {
             // Unit definitions come from a file beside the assembly; if it is missing, UnitsLoaded
-            // stays false and the lookup maps are never built.
-            this.UnitsLoaded = this.LoadXml(Path.Combine(FilesAndFolders.AssemblyDirectoryS, @"Tools\SmartSensorUnits\SmartSensorUnits.xml"));
+            // stays false and the lookup maps stay empty, so every lookup gives the unknown unit.
+            this.UnitsLoaded = this.LoadXml(Path.Combine(FilesAndFolders.AssemblyDirectoryS, "Tools", "SmartSensorUnits", "SmartSensorUnits.xml"));
+            if (this.units == null)
+            {
+                this.Units = new UnitDefinitions { UnitTypes = new List<UnitType>() };
+            }
         }
 
         /// <summary>
@@ -87,6 +101,12 @@ namespace ElsaFen.LibInternal.Tools.UnitConverter
         /// </summary>
         ~UnitConverter()
         {
+            // Without unit definitions there are no settings to keep.
+            if (!this.UnitsLoaded || this.UnitProfileOptions == null)
+            {
+                return;
+            }
+
             try
             {
                 if (!Directory.Exists(Path.Combine(AppData, SubFolder)))
@@ -110,6 +130,17 @@ namespace ElsaFen.LibInternal.Tools.UnitConverter
         ///     Singleton Property 
         /// </summary>
         public static IUnitConverter Instance { get; }
+
+        /// <summary>
+        /// The unknown unit when the definitions do not hold it: no scaling, shown as "?".
+        /// </summary>
+        private static readonly Unit UnknownStandIn = new Unit
+        {
+            GUID = Guid.Parse(DefaultUnits.UnknownUnit),
+            DisplayName = "?",
+            ToSI = ArgumentName,
+            FromSI = ArgumentName,
+        };
 
         public UnitProfileOptions UnitProfileOptions { get; set; }
 
@@ -342,8 +373,15 @@ namespace ElsaFen.LibInternal.Tools.UnitConverter
         }
         public Unit GetUnitByGuid(Guid guid)
         {
-            // Unknown GUIDs give DefaultUnits.Unknown, never null.
-            return this.guidUnitMap.ContainsKey(guid) ? this.guidUnitMap[guid] : DefaultUnits.Unknown;
+            // Unknown GUIDs give DefaultUnits.Unknown, never null; without definitions of the
+            // unknown unit itself a stand-in for it is given.
+            if (this.guidUnitMap.TryGetValue(guid, out var unit))
+            {
+                return unit;
+            }
+
+            var unknownGuid = Guid.Parse(DefaultUnits.UnknownUnit);
+            return guid == unknownGuid ? UnknownStandIn : this.GetUnitByGuid(unknownGuid);
         }
 
         public Unit GetUnitByName(string name)

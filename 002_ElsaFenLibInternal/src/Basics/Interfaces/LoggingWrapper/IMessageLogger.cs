@@ -35,14 +35,14 @@ namespace ElsaFen.LibInternal.Basics.Interfaces.LoggingWrapper
         /// </summary>
         /// <param name="message">Message to be logged.</param>
         /// <param name="ex">Exception to be logged.</param>
-        /// <param name="handled">True if exception was handeled, false if exception was not handled.</param>
+        /// <param name="handled">True (the default) if exception was handeled, false if exception was not handled.</param>
         /// <param name="forceWarningAnyway">If set to true, output will always be marked as warning.</param>
         /// <param name="lineNumber">The line number in the calling code.</param>
         /// <param name="caller">The method calling this method.</param>
         /// <returns>
         /// True if successful.
         /// </returns>
-        bool LogEx(object message, Exception ex, bool handled, bool forceWarningAnyway = false,
+        bool LogEx(object message, Exception ex, bool handled = true, bool forceWarningAnyway = false,
             [CallerLineNumber] int lineNumber = 0, [CallerMemberName] string caller = null);
 
         /// <summary>

@@ -266,7 +266,7 @@ namespace ElsaFen.LibInternal.Tools.Persistence.BusinessEntities
 
             return new TrendChunkDescriptor
             {
-                CharacteristicValueConfig = trendDataType.CharacteristicValueConfig.CurrentUuid,
+                CharacteristicValueConfig = trendDataType.CharacteristicValueConfigGuid.GetValueOrDefault(),
                 FirstTimeStamp = trendDataType.FirstTimeStamp,
                 LastTimeStamp = trendDataType.LastTimeStamp,
                 LowerPreAlarmLimit = signal.LowerPreAlarmLevel,

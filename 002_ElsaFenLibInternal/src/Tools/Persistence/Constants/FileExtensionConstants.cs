@@ -16,6 +16,12 @@ namespace ElsaFen.LibInternal.Tools.Persistence.Constants
         public const string JsonExtensionFull   = ".json";
         public const string XmlExtensionFull    = ".xml";
 
+        /// <summary>
+        /// The names the container writers use for the binary and the XML file of a container.
+        /// </summary>
+        public const string EXTENSION_BIN = BinaryExtensionFull;
+        public const string EXTENSION_XML = XmlExtensionFull;
+
         public const string SmartConfigurationVersion1ExtensionFull = ".sc1";
         public const string SmartConfigurationVersion2ExtensionFull = ".sc2";
         public const string SmartConfigurationVersion3ExtensionFull = ".sc3";

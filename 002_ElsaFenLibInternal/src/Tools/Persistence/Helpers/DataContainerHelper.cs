@@ -209,7 +209,7 @@ namespace ElsaFen.LibInternal.Tools.Persistence.Helpers
         /// <param name="smartProductTicks">The ticks.</param>
         /// <exception cref="System.ArgumentOutOfRangeException"><c>ArgumentOutOfRangeException</c>.</exception>
         /// <returns>A date time equivalent of the ticks.</returns>
-        public static DateTime ConvertSmartProductTicksToMaToolUtcDateTime(long smartProductTicks)
+        public static DateTime ConvertSmartProductTicksToMaToolUtcDateTime(this long smartProductTicks)
         {
             // This is the inverse of ConvertMaToolUtcDateTimeToSmartProductTicks: microseconds
             // times 10 plus the Unix epoch ticks. For example, 1,000,000 gives 1970-01-01 00:00:01

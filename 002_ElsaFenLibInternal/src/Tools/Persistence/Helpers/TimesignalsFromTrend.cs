@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using ElsaFen.LibInternal.Basics.ConditionAnalyzer;
 using ElsaFen.LibInternal.Basics.Enumerations;
 using ElsaFen.LibInternal.Basics.Enumerations.Viewer;
+using DamageType = ElsaFen.LibInternal.Basics.Enumerations.Viewer.DamageType;
 
 namespace ElsaFen.LibInternal.Tools.Persistence.Helpers
 {

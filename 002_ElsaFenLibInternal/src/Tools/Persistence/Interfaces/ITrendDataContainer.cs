@@ -12,7 +12,7 @@ namespace ElsaFen.LibInternal.Tools.Persistence.Interfaces
     /// payload; it is also streamable as a container.
     /// </summary>
     public interface ITrendDataContainer
-        : IStreamableContainer
+        : IStreamableContainer, IContainer
     {
         NhTrendDataBinaryHeader BinaryHeader { get; }
 

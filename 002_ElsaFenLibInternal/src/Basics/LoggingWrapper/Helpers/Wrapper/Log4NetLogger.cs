@@ -139,7 +139,7 @@ namespace ElsaFen.LibInternal.Basics.LoggingWrapper.Helpers.Wrapper
         /// <returns>
         /// TRUE, if this logging method call logged the exception on a higher level than required
         /// </returns>
-        public bool LogEx(object message, Exception ex, bool handled, bool forceWarningAnyway = false, [CallerLineNumber] int lineNumber = 0, [CallerMemberName]string caller = null)
+        public bool LogEx(object message, Exception ex, bool handled = true, bool forceWarningAnyway = false, [CallerLineNumber] int lineNumber = 0, [CallerMemberName]string caller = null)
         {
             // When message is null or empty, ex must not be null, since its Message replaces the
             // text.
