@@ -197,13 +197,46 @@ namespace ElsaFen.LibInternal.Database.Model.Services
 			return resultCount;
 		}
 
+		/// <summary>
+		/// The given properties of the first matching entity, by property name; empty when none
+		/// matches.
+		/// </summary>
+		public virtual Dictionary<string, object> LoadProperties<T>(IList<NhRelationalObject> criteriaProperties, IList<string> loadProperties, NhSortOrder sortOrder, string orderBy, ISession session) where T : NhCurrentUuidEntity, new()
+		{
+			return LoadPropertiesList<T>(criteriaProperties, loadProperties, sortOrder, orderBy, session).FirstOrDefault() ?? new Dictionary<string, object>();
+		}
+
+		/// <summary>
+		/// The given properties of each matching entity, by property name.
+		/// </summary>
+		public virtual List<Dictionary<string, object>> LoadPropertiesList<T>(IList<NhRelationalObject> criteriaProperties, IList<string> loadProperties, NhSortOrder sortOrder, string orderBy, ISession session) where T : NhCurrentUuidEntity, new()
+		{
+			var query = session.CreateQuery(CreateSelectHql<T>(criteriaProperties, loadProperties, sortOrder, orderBy));
+			SetParameter(query, criteriaProperties);
+			var result = new List<Dictionary<string, object>>();
+			foreach (var row in query.List())
+			{
+				// One selected property comes back as the value itself, several as an array.
+				var values = loadProperties.Count == 1 ? new[] { row } : (object[])row;
+				var properties = new Dictionary<string, object>();
+				for (var i = 0; i < loadProperties.Count; i++)
+				{
+					properties[loadProperties[i]] = values[i];
+				}
+
+				result.Add(properties);
+			}
+
+			return result;
+		}
+
 		public virtual bool SaveEntity<T>(T entity, ISession session, TransactionMode mode) where T : NhCurrentUuidEntity, new()
 		{
 			try
 			{
-				// In SINGLE mode the caller owns the transaction, so nothing is committed or
+				// In UseSessionTransaction mode the caller owns the transaction, so nothing is committed or
 				// rolled back here.
-				if (mode.Equals(TransactionMode.CreateTransaction))
+				if (mode.Equals(TransactionMode.UseSessionTransaction))
 				{
 					session.SaveOrUpdate(EntityTypeFullname(entity), entity);
 					return true;
@@ -239,7 +272,7 @@ namespace ElsaFen.LibInternal.Database.Model.Services
 			T entity = default(T);
 			try
 			{
-				if (mode.Equals(TransactionMode.CreateTransaction))
+				if (mode.Equals(TransactionMode.UseSessionTransaction))
 				{
 					foreach (T item in entities)
 					{
@@ -287,7 +320,7 @@ namespace ElsaFen.LibInternal.Database.Model.Services
 				// key. In the base class it does nothing.
 				var nhCurrentUuidEntity = (NhCurrentUuidEntity)entity;
 
-				if (mode.Equals(TransactionMode.CreateTransaction))
+				if (mode.Equals(TransactionMode.UseSessionTransaction))
 				{
 					PatchPrimaryKey(nhCurrentUuidEntity, session);
 					session.Update(EntityTypeFullname(entity), entity);
@@ -322,7 +355,7 @@ namespace ElsaFen.LibInternal.Database.Model.Services
 		{
 			try
 			{
-				if (mode.Equals(TransactionMode.CreateTransaction))
+				if (mode.Equals(TransactionMode.UseSessionTransaction))
 				{
 					session.Save(EntityTypeFullname(entity), entity);
 					return true;
@@ -365,7 +398,7 @@ namespace ElsaFen.LibInternal.Database.Model.Services
 			T entity = default(T);
 			try
 			{
-				if (mode.Equals(TransactionMode.CreateTransaction))
+				if (mode.Equals(TransactionMode.UseSessionTransaction))
 				{
 					foreach (T item in entities)
 					{
@@ -436,7 +469,7 @@ namespace ElsaFen.LibInternal.Database.Model.Services
 
 			try
 			{
-				if (mode.Equals(TransactionMode.CreateTransaction))
+				if (mode.Equals(TransactionMode.UseSessionTransaction))
 				{
 					foreach (T item in entities)
 					{
@@ -549,7 +582,7 @@ namespace ElsaFen.LibInternal.Database.Model.Services
 
 			try
 			{
-				if (mode == TransactionMode.CreateTransaction)
+				if (mode == TransactionMode.UseSessionTransaction)
 				{
 					IQuery query = currentSession.CreateQuery(hql);
 

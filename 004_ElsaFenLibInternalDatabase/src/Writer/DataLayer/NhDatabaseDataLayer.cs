@@ -181,9 +181,9 @@ namespace ElsaFen.LibInternal.Database.Writer.DataLayer
                 savedData[entity.GetType()].Add(entity.CurrentUuid);
             }
 
-            // The write runs with TransactionMode.CreateTransaction, so it joins the transaction
+            // The write runs with TransactionMode.UseSessionTransaction, so it joins the transaction
             // opened through BeginTransaction rather than committing on its own.
-            if (!DataLayerService.SaveEntity(entity, TransactionMode.CreateTransaction))
+            if (!DataLayerService.SaveEntity(entity, TransactionMode.UseSessionTransaction))
             {
                 throw new DatabaseDataLayerException($"Error while writing {entity.GetType().Name} with CurrentUuid {entity.CurrentUuid} in database!");
             }
@@ -230,7 +230,7 @@ namespace ElsaFen.LibInternal.Database.Writer.DataLayer
                 savedData[entity.GetType()].Add(entity.CurrentUuid);
             }
 
-            if (!DataLayerService.InsertEntity(entity, TransactionMode.CreateTransaction, generateId))
+            if (!DataLayerService.InsertEntity(entity, TransactionMode.UseSessionTransaction, generateId))
             {
                 throw new DatabaseDataLayerException($"Error while writing {entity.GetType().Name} with CurrentUuid {entity.CurrentUuid} in database!");
             }
@@ -269,7 +269,7 @@ namespace ElsaFen.LibInternal.Database.Writer.DataLayer
                 savedData[entity.GetType()].Add(entity.CurrentUuid);
             }
 
-            if (!DataLayerService.UpdateEntity(entity, TransactionMode.CreateTransaction))
+            if (!DataLayerService.UpdateEntity(entity, TransactionMode.UseSessionTransaction))
             {
                 throw new DatabaseDataLayerException($"Error while writing {entity.GetType().Name} with CurrentUuid {entity.CurrentUuid} in database!");
             }
