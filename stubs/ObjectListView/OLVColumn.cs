@@ -10,6 +10,10 @@ namespace BrightIdeasSoftware
 {
     public delegate object AspectGetterDelegate(object rowObject);
 
+    public delegate bool BooleanCheckStateGetterDelegate(object rowObject);
+
+    public delegate bool BooleanCheckStatePutterDelegate(object rowObject, bool newValue);
+
     public delegate void AspectPutterDelegate(object rowObject, object newValue);
 
     public delegate string AspectToStringConverterDelegate(object value);

@@ -13,7 +13,7 @@ using System.Windows.Forms;
 namespace BrightIdeasSoftware
 {
     /// <summary>A ListView that shows model objects.</summary>
-    public class ObjectListView : ListView
+    public class ObjectListView : ListView, ISupportInitialize
     {
         /// <summary>How columns are offered for choice on a right click of the header.</summary>
         public enum ColumnSelectBehaviour
@@ -58,11 +58,11 @@ namespace BrightIdeasSoftware
 
         public event EventHandler<CellClickEventArgs> CellClick;
 
-        public event EventHandler<CellEditEventArgs> CellEditStarting;
+        public event CellEditEventHandler CellEditStarting;
 
-        public event EventHandler<CellEditEventArgs> CellEditFinishing;
+        public event CellEditEventHandler CellEditFinishing;
 
-        public event EventHandler<CellEditEventArgs> CellEditValidating;
+        public event CellEditEventHandler CellEditValidating;
 
         public event EventHandler<ToolTipShowingEventArgs> CellToolTipShowing;
 
@@ -157,6 +157,52 @@ namespace BrightIdeasSoftware
         public bool UseTranslucentSelection { get; set; }
 
         public object HeaderStyle { get; set; }
+
+        /// <summary>Space around the contents of every cell; null for none.</summary>
+        public Rectangle? CellPadding { get; set; }
+
+        /// <summary>Reads the check state of a model; used instead of CheckedAspectName when set.</summary>
+        public BooleanCheckStateGetterDelegate BooleanCheckStateGetter { get; set; }
+
+        /// <summary>Writes a check state the user set into the model and gives the state to show.</summary>
+        public BooleanCheckStatePutterDelegate BooleanCheckStatePutter { get; set; }
+
+        /// <summary>Whether check boxes have an indeterminate third state (kept; two states are drawn).</summary>
+        public bool TriStateCheckBoxes { get; set; }
+
+        /// <summary>The background of selected rows.</summary>
+        public Color HighlightBackgroundColorOrDefault => SystemColors.Highlight;
+
+        /// <summary>The index of the one selected row, -1 when none; setting it selects only that row.</summary>
+        [Browsable(false)]
+        public int SelectedIndex
+        {
+            get => SelectedIndices.Count > 0 ? SelectedIndices[0] : -1;
+            set
+            {
+                SelectedIndices.Clear();
+                if (value >= 0 && value < Items.Count)
+                {
+                    SelectedIndices.Add(value);
+                }
+            }
+        }
+
+        /// <summary>The row of SelectedIndex, or null.</summary>
+        [Browsable(false)]
+        public OLVListItem SelectedItem
+        {
+            get => SelectedIndex >= 0 ? GetItem(SelectedIndex) : null;
+            set => SelectedIndex = value == null ? -1 : value.Index;
+        }
+
+        /// <summary>The models that pass the filter (all of them without filtering).</summary>
+        [Browsable(false)]
+        public virtual IEnumerable FilteredObjects => UseFiltering && ModelFilter != null ? objects.Where(ModelFilter.Filter).ToList() : objects.ToList();
+
+        /// <summary>The hit test of the last mouse move over the list.</summary>
+        [Browsable(false)]
+        public OlvListViewHitTestInfo MouseMoveHitTest { get; private set; }
 
         /// <summary>Kept for the designer; rows are always built as items here.</summary>
         public new bool VirtualMode { get; set; }
@@ -460,6 +506,68 @@ namespace BrightIdeasSoftware
             }
         }
 
+        public virtual void CheckObjects(IEnumerable models)
+        {
+            foreach (object model in models ?? new ArrayList())
+            {
+                CheckObject(model);
+            }
+        }
+
+        public virtual void UncheckObjects(IEnumerable models)
+        {
+            foreach (object model in models ?? new ArrayList())
+            {
+                UncheckObject(model);
+            }
+        }
+
+        public virtual void ToggleCheckObject(object model)
+        {
+            OLVListItem item = ModelToItem(model);
+            if (item != null)
+            {
+                item.Checked = !item.Checked;
+            }
+        }
+
+        /// <summary>The number of rows shown.</summary>
+        public virtual int GetItemCount()
+        {
+            return Items.Count;
+        }
+
+        /// <summary>Fills a row again from its model.</summary>
+        public virtual void RefreshItem(OLVListItem item)
+        {
+            if (item != null)
+            {
+                FillItem(item);
+            }
+        }
+
+        /// <summary>The row and column at a point of the list; null and null when there is none.</summary>
+        public virtual OLVListItem GetItemAt(int x, int y, out OLVColumn column)
+        {
+            OlvListViewHitTestInfo hti = OlvHitTest(x, y);
+            column = hti.Column;
+            return hti.Item;
+        }
+
+        /// <summary>Starts editing a cell, as a click would.</summary>
+        public virtual void StartCellEdit(OLVListItem item, int subItemIndex)
+        {
+            EditSubItem(item, subItemIndex);
+        }
+
+        public void BeginInit()
+        {
+        }
+
+        public void EndInit()
+        {
+        }
+
         #endregion
 
         #region Building the rows
@@ -576,7 +684,11 @@ namespace BrightIdeasSoftware
                 }
             }
 
-            if (CheckBoxes && !string.IsNullOrEmpty(CheckedAspectName))
+            if (CheckBoxes && BooleanCheckStateGetter != null)
+            {
+                item.Checked = BooleanCheckStateGetter(model);
+            }
+            else if (CheckBoxes && !string.IsNullOrEmpty(CheckedAspectName))
             {
                 item.Checked = OLVColumn.GetAspectByName(model, CheckedAspectName) is bool check && check;
             }
@@ -662,12 +774,28 @@ namespace BrightIdeasSoftware
 
         protected override void OnItemChecked(ItemCheckedEventArgs e)
         {
-            if (!updatingChecks && CheckBoxes && !string.IsNullOrEmpty(CheckedAspectName) && e.Item is OLVListItem item)
+            if (!updatingChecks && CheckBoxes && BooleanCheckStatePutter != null && e.Item is OLVListItem putItem)
+            {
+                bool shown = BooleanCheckStatePutter(putItem.RowObject, e.Item.Checked);
+                if (shown != e.Item.Checked)
+                {
+                    updatingChecks = true;
+                    e.Item.Checked = shown;
+                    updatingChecks = false;
+                }
+            }
+            else if (!updatingChecks && CheckBoxes && !string.IsNullOrEmpty(CheckedAspectName) && e.Item is OLVListItem item)
             {
                 OLVColumn.PutAspectByName(item.RowObject, CheckedAspectName, e.Item.Checked);
             }
 
             base.OnItemChecked(e);
+        }
+
+        protected override void OnMouseMove(MouseEventArgs e)
+        {
+            MouseMoveHitTest = OlvHitTest(e.X, e.Y);
+            base.OnMouseMove(e);
         }
 
         protected override void OnMouseClick(MouseEventArgs e)

@@ -125,7 +125,7 @@ namespace ElsaFen.Viewer.Viewer.Classes
             FontHeight = fontHeight > 0 ? fontHeight : 12;
             font?.Dispose();
             boldFont?.Dispose();
-            font = new Font(FontFamily.GenericSansSerif, FontHeight * 0.75f, System.Drawing.FontStyle.Regular, GraphicsUnit.Pixel);
+            font = new Font(System.Drawing.FontFamily.GenericSansSerif, FontHeight * 0.75f, System.Drawing.FontStyle.Regular, GraphicsUnit.Pixel);
             boldFont = new Font(font, System.Drawing.FontStyle.Bold);
             CanRender = true;
             return true;
@@ -275,7 +275,7 @@ namespace ElsaFen.Viewer.Viewer.Classes
             EndScene();
             if (LastDiagram is Control control && backBuffers.TryGetValue(control, out Bitmap bitmap))
             {
-                return bitmap.Clone(new Rectangle(0, 0, Math.Min(width, bitmap.Width), Math.Min(height, bitmap.Height)), bitmap.PixelFormat);
+                return bitmap.Clone(new System.Drawing.Rectangle(0, 0, Math.Min(width, bitmap.Width), Math.Min(height, bitmap.Height)), bitmap.PixelFormat);
             }
 
             return null;
@@ -615,7 +615,7 @@ namespace ElsaFen.Viewer.Viewer.Classes
             RenderPrimitives(primitive, false);
         }
 
-        public void RenderPrimitives(List<PrimitiveBase> primitives, bool grayScale)
+        public void RenderPrimitives(List<PrimitiveBase> primitives, bool grayScale = false)
         {
             foreach (var primitive in primitives)
             {
@@ -887,7 +887,7 @@ namespace ElsaFen.Viewer.Viewer.Classes
         /// <summary>
         /// The size of the text on screen, wrapped at maxWidth.
         /// </summary>
-        public RectangleF MeasureText(string text, TextAlignment alignment, bool bold, float maxWidth)
+        public RectangleF MeasureText(string text, TextAlignment alignment = TextAlignment.Leading, bool bold = false, float maxWidth = 2048)
         {
             if (string.IsNullOrEmpty(text) || font == null)
             {
@@ -925,6 +925,13 @@ namespace ElsaFen.Viewer.Viewer.Classes
         public void DrawLargeIcon(LargeIcons icon, float x, float y)
         {
             DrawIcon(icon, 32, x, y);
+        }
+
+        public void DrawLargeIcon(LargeIcons icon, Vector3 position, float scale)
+        {
+            Vector3 screen = Project(position);
+            float size = 32 * scale;
+            DrawIcon(icon, (int)Math.Round(size), screen.X - size / 2, screen.Y - size / 2);
         }
 
         public void DrawSmallIcon(SmallIcons icon, float x, float y)

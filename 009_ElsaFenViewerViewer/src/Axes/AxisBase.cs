@@ -543,12 +543,12 @@ namespace ElsaFen.Viewer.Viewer.Axes
         {
             // Only the end values and the unit name are measured. The widest of them is taken as
             // the label size.
-            var rectf = DX.Instance.MeasureText(ScaleValueString(Minimum), TextAlignment.Leading, constrained: false, 2048);
-            rectf = rectf.GetBiggerRectangle(DX.Instance.MeasureText(ScaleValueString(Maximum), TextAlignment.Leading, constrained: false, 2048));
+            var rectf = DX.Instance.MeasureText(ScaleValueString(Minimum), TextAlignment.Leading, bold: false, 2048);
+            rectf = ViewerMath.GetBiggerRectangle(rectf, DX.Instance.MeasureText(ScaleValueString(Maximum), TextAlignment.Leading, bold: false, 2048));
 
             if (CurrentUnit != null && !SuppressRenderAxxisLabel)
             {
-                rectf = rectf.GetBiggerRectangle(DX.Instance.MeasureText(CurrentUnit.LocalizedDisplayName(), TextAlignment.Leading, constrained: true, 2048));
+                rectf = ViewerMath.GetBiggerRectangle(rectf, DX.Instance.MeasureText(CurrentUnit.LocalizedDisplayName(), TextAlignment.Leading, bold: true, 2048));
             }
 
             return rectf;

@@ -79,7 +79,7 @@ namespace ElsaFen.Viewer.Viewer.Axes
             SharpDX.RectangleF size = ViewerMath.GetBiggerRectangle(DX.Instance.MeasureText(ScaleValueString(-Maximum)), DX.Instance.MeasureText(ScaleValueString(Maximum)));
             if (CurrentUnit != null && !SuppressRenderAxxisLabel)
             {
-                size = ViewerMath.GetBiggerRectangle(size, DX.Instance.MeasureText(CurrentUnit.LocalizedDisplayName(), TextAlignment.Leading, forced: true));
+                size = ViewerMath.GetBiggerRectangle(size, DX.Instance.MeasureText(CurrentUnit.LocalizedDisplayName(), TextAlignment.Leading, bold: true));
             }
 
             return size;

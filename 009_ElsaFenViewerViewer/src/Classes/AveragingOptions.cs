@@ -25,7 +25,7 @@ namespace ElsaFen.Viewer.Viewer.Classes
         public PeriodType PeriodType { get; set; }
 
         [ProtoMember(3)]
-        public int PeriodDays { get; set; }
+        public double PeriodDays { get; set; }
 
         [ProtoMember(4)]
         public int PeriodValues { get; set; }
@@ -37,7 +37,7 @@ namespace ElsaFen.Viewer.Viewer.Classes
         public double Threshold { get; set; }
 
         [ProtoMember(6)]
-        public bool? RunningOnly { get; set; }
+        public bool RunningOnly { get; set; }
 
         public AveragingOptions Clone()
         {

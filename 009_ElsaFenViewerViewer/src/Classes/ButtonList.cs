@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using ElsaFen.LibInternal.Basics.Interfaces.Helper;
+using System;
 
 namespace ElsaFen.Viewer.Viewer.Classes
 {
@@ -7,7 +8,7 @@ namespace ElsaFen.Viewer.Viewer.Classes
     /// The buttons drawn on a coordinate system: mouse events go to each button, and the hint of
     /// the button under the mouse is shown as tool tip.
     /// </summary>
-    public class ButtonList
+    public class ButtonList : IDisposable
     {
         private readonly List<RenderButton> buttons = new List<RenderButton>();
         private readonly IToolTipWrapper tooltip;
@@ -86,6 +87,15 @@ namespace ElsaFen.Viewer.Viewer.Classes
             {
                 button.Render();
             }
+        }
+
+        /// <summary>
+        /// Forgets the buttons and takes a tool tip this list showed away.
+        /// </summary>
+        public void Dispose()
+        {
+            buttons.Clear();
+            tooltip?.SetToolTip(string.Empty);
         }
     }
 }

@@ -60,5 +60,35 @@ namespace ElsaFen.Viewer.Viewer.Classes
         {
             return new Vector3(left.X * right.X, left.Y * right.Y, left.Z * right.Z);
         }
+
+        /// <summary>
+        /// The vector with Y and Z swapped (views that draw the data's Z upwards).
+        /// </summary>
+        public static Vector3 FlipYz(this Vector3 value)
+        {
+            return new Vector3(value.X, value.Z, value.Y);
+        }
+
+        /// <summary>
+        /// Sets the bar's value at once, without the animated growth the system draws: the value
+        /// is set one step further first and then back (a bar animates growing, not shrinking).
+        /// Values outside the bar's range are clamped.
+        /// </summary>
+        public static void SetProgressNoAnimation(this System.Windows.Forms.ProgressBar bar, int value)
+        {
+            value = System.Math.Max(bar.Minimum, System.Math.Min(bar.Maximum, value));
+            if (value < bar.Maximum)
+            {
+                bar.Value = value + 1;
+                bar.Value = value;
+            }
+            else
+            {
+                bar.Maximum = value + 1;
+                bar.Value = value + 1;
+                bar.Maximum = value;
+                bar.Value = value;
+            }
+        }
     }
 }

@@ -36,7 +36,7 @@ namespace ElsaFen.Viewer.Viewer.Classes
                 double multiplicationFactor = Math.Abs(TurningFrequency != null && Unit == DefaultUnits.SpectrumX ? TurningFrequency.Value : 1);
 
                 var stringBuilder = new StringBuilder();
-                stringBuilder.Append(DescriptionResourceName.GetResourceString());
+                stringBuilder.Append(StringResourceHelper.GetResourceString(DescriptionResourceName));
                 stringBuilder.Append(" ");
                 stringBuilder.Append(Index);
                 stringBuilder.Append(": ");

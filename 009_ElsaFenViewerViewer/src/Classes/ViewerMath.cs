@@ -17,7 +17,7 @@ namespace ElsaFen.Viewer.Viewer.Classes
         /// <param name="point1">The first point.</param>
         /// <param name="point2">The second point.</param>
         /// <returns></returns>
-        public static float CalculateSquaredDistance(Vector3 point1, Vector3 point2)
+        public static float CalculateSquaredDistance(this Vector3 point1, Vector3 point2)
         {
             // Squared length avoids a square root, which is enough for comparing distances.
             return (float)(Math.Pow(point2.X - point1.X, 2) + Math.Pow(point2.Y - point1.Y, 2) +
@@ -333,7 +333,7 @@ namespace ElsaFen.Viewer.Viewer.Classes
         /// </summary>
         /// <param name="angle">The angle.</param>
         /// <returns></returns>
-        public static float NormalizeAngle(float angle)
+        public static float NormalizeAngle(this float angle)
         {
             // Wraps into [0, 2π]; exactly 2π and 0 are kept as they are. Steps one period per
             // iteration, so very large magnitudes loop many times, and NaN passes through

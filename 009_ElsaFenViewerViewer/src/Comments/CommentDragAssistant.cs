@@ -6,6 +6,7 @@ using ElsaFen.Viewer.Viewer.CoordinateSystems;
 using ElsaFen.Viewer.Viewer.Interfaces;
 using ElsaFen.Viewer.Viewer.Structs;
 using SharpDX;
+using ElsaFen.LibInternal.Basics;
 
 namespace ElsaFen.Viewer.Viewer.Comments
 {

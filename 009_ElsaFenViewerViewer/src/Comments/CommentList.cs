@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using ElsaFen.Viewer.Viewer.Classes;
 using ElsaFen.Viewer.Viewer.Interfaces;
 using ElsaFen.Viewer.Viewer.UpdatableClasses;
+using ElsaFen.LibInternal.Basics.Enumerations.Viewer;
 
 namespace ElsaFen.Viewer.Viewer.Comments
 {

@@ -30,7 +30,7 @@ namespace ElsaFen.Viewer.Viewer.Controls {
                 buttonUp = new() {
                     Size = new(25, maskedTextBox.ClientSize.Height / 2),
                     Location = new(maskedTextBox.ClientSize.Width - 25, 0),
-                    Cursor = Cursors.Default,
+                    Cursor = System.Windows.Forms.Cursors.Default,
                     FlatStyle = FlatStyle.Flat,
                     TabStop = false,
                     FlatAppearance = { BorderSize = 0 },
@@ -39,7 +39,7 @@ namespace ElsaFen.Viewer.Viewer.Controls {
                 buttonDown = new() {
                     Size = buttonUp.Size,
                     Location = new(buttonUp.Location.X, buttonUp.Location.Y + buttonUp.Size.Height),
-                    Cursor = Cursors.Default,
+                    Cursor = System.Windows.Forms.Cursors.Default,
                     FlatStyle = FlatStyle.Flat,
                     TabStop = false,
                     FlatAppearance = { BorderSize = 0 },

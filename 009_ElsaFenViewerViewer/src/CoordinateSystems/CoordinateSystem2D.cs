@@ -19,6 +19,7 @@ using ClassExtensions = ElsaFen.Viewer.Viewer.Classes.ClassExtensions;
 using Math = System.Math;
 using RectangleF = System.Drawing.RectangleF;
 using ElsaFen.LibInternal.Basics;
+using Color = System.Drawing.Color;
 
 namespace ElsaFen.Viewer.Viewer.CoordinateSystems
 {

@@ -11,6 +11,7 @@ using System.Windows.Forms;
 using System.Drawing;
 using ElsaFen.Viewer.Viewer.Planes;
 using ElsaFen.LibInternal.Basics;
+using Color = System.Drawing.Color;
 
 namespace ElsaFen.Viewer.Viewer.CoordinateSystems
 {

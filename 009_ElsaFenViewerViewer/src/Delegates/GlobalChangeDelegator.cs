@@ -159,7 +159,7 @@ namespace ElsaFen.Viewer.Viewer.Delegates
         /// The logger name falls back to "Viewer" on first use when unset, and that value then
         /// stays in LoggerName for all later calls.
         /// </summary>
-        public void LogException(Exception exception, string message, bool handeled)
+        public void LogException(Exception exception, string message, bool handeled = true)
         {
             if (LoggingWrapper != null)
             {

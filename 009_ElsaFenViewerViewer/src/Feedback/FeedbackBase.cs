@@ -98,15 +98,15 @@ namespace ElsaFen.Viewer.Viewer.Feedback
         }
 
         /// <summary>
-        /// Data saved before Visibility existed deserializes with Visibility None; the old Internal
-        /// flag then decides between Internal and External.
+        /// Data saved before Visibility existed deserializes with Visibility Unset; the old Internal
+        /// flag then decides between ExpertsOnly and Shared.
         /// </summary>
         [OnDeserialized]
         internal void OnDeserialized(StreamingContext context)
         {
-            if (Visibility == FeedbackVisibility.None)
+            if (Visibility == FeedbackVisibility.Unset)
             {
-                Visibility = Internal ? FeedbackVisibility.Internal : FeedbackVisibility.External;
+                Visibility = Internal ? FeedbackVisibility.ExpertsOnly : FeedbackVisibility.Shared;
             }
         }
     }

@@ -365,7 +365,7 @@ namespace ElsaFen.Viewer.Viewer.Forms
             this.viewerGroupBox.Dock = System.Windows.Forms.DockStyle.Fill;
             this.viewerGroupBox.HeaderImage = null;
             this.viewerGroupBox.Location = new System.Drawing.Point(10, 120);
-            this.viewerGroupBox.Mode = LibInternal.Basics.Enumerations.ContainerMode.RoundCorners;
+            this.viewerGroupBox.Mode = LibInternal.Basics.Enumerations.ContainerMode.Light;
             this.viewerGroupBox.Name = "viewerGroupBox";
             this.viewerGroupBox.Padding = new System.Windows.Forms.Padding(0);
             this.viewerGroupBox.Retract = LibInternal.Basics.Enumerations.Viewer.RetractMode.Vertical;

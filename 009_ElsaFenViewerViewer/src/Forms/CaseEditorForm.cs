@@ -45,7 +45,7 @@ namespace ElsaFen.Viewer.Viewer.Forms
             // The new-case entry is always first and the editor starts on currentCase, or on that
             // entry when currentCase is null, so Case is set before UpdateGui reads it.
             this.FillCaseCombobox(allCases, currentCase);
-            this.viewerComboboxState.FillCombobox<CaseState>();
+            this.viewerComboboxState.FillCombobox(default(CaseState));
             this.UpdateGui();
         }
 

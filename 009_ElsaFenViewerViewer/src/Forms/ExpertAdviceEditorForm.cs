@@ -205,7 +205,7 @@ namespace ElsaFen.Viewer.Viewer.Forms
       this.doubleInputBoxStartDate.DecimalPlaces = 0;
       this.doubleInputBoxStartDate.Location = new System.Drawing.Point(10, 60);
       this.doubleInputBoxStartDate.Margin = new System.Windows.Forms.Padding(0);
-      this.doubleInputBoxStartDate.Mode = ElsaFen.LibInternal.Basics.Enumerations.Viewer.DoubleInputBoxMode.DateUtc;
+      this.doubleInputBoxStartDate.Mode = ElsaFen.LibInternal.Basics.Enumerations.Viewer.DoubleInputBoxMode.DateTime;
       this.doubleInputBoxStartDate.Name = "doubleInputBoxStartDate";
       this.doubleInputBoxStartDate.ReadOnly = false;
       this.doubleInputBoxStartDate.Size = new System.Drawing.Size(160, 21);

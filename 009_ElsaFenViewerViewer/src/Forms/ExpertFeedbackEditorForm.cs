@@ -5,6 +5,7 @@ using ElsaFen.LibInternal.Globalization;
 using ElsaFen.Viewer.Viewer.Feedback;
 using ElsaFen.Viewer.Viewer.UserControls;
 using ElsaFen.Viewer.Viewer.UserControls.Feedback;
+using DamageType = ElsaFen.Viewer.Viewer.Feedback.DamageType;
 
 namespace ElsaFen.Viewer.Viewer.Forms;
 

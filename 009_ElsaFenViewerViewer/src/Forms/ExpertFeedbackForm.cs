@@ -17,6 +17,7 @@ using System.Windows.Forms;
 
 
 using ElsaFen.LibInternal.Basics;
+using DamageType = ElsaFen.Viewer.Viewer.Feedback.DamageType;
 #endregion
 
 namespace ElsaFen.Viewer.Viewer.Forms
@@ -300,8 +301,8 @@ namespace ElsaFen.Viewer.Viewer.Forms
             var end = DateTime.FromOADate(Math.Max(BaseCursorValues.X, MeasureCursorValues.X));
 
             var item = new DamageFeedback() {
-                DamageTypes = new List<DamageType>() {DamageType.Undefined},
-                ExpertConfidence = DamageConfidence.Unknown,
+                DamageTypes = new List<DamageType>() {DamageType.Unset},
+                ExpertConfidence = DamageConfidence.Unset,
                 ExpertSeverity = ExpertDamageSeverity.Unset,
                 MeasuringPointId = this.currentSignal.ConfigurationGuid,
                 RangeEndDate = end,
@@ -433,7 +434,7 @@ namespace ElsaFen.Viewer.Viewer.Forms
 
             var item = new ExpertAdvice() {
                 Advice = new List<AdviceType> {AdviceType.Unset},
-                ExpertConfidence = DamageConfidence.Unknown,
+                ExpertConfidence = DamageConfidence.Unset,
                 MeasuringPointId = this.currentSignal.ConfigurationGuid,
                 RangeEndDate = date,
                 RangeStartDate = date,
@@ -481,7 +482,7 @@ namespace ElsaFen.Viewer.Viewer.Forms
 
             var item = new RpmLabel() {
                 TurningFrequency = this.TurningFrequency,
-                ExpertConfidence = DamageConfidence.Unknown,
+                ExpertConfidence = DamageConfidence.Unset,
                 MeasuringPointId = this.currentSignal.ConfigurationGuid,
                 RangeEndDate = end,
                 RangeStartDate = start,
@@ -536,7 +537,7 @@ namespace ElsaFen.Viewer.Viewer.Forms
 
             var item = new MachineStatusLabel() {
                 Threshold = 0.0,
-                ExpertConfidence = DamageConfidence.Unknown,
+                ExpertConfidence = DamageConfidence.Unset,
                 MeasuringPointId = this.currentSignal.ConfigurationGuid,
                 RangeEndDate = end,
                 RangeStartDate = start,
@@ -709,7 +710,7 @@ namespace ElsaFen.Viewer.Viewer.Forms
             if (value is DamageConfidence damageConfidence)
             {
                 // undefined values are simply left out
-                if (damageConfidence != DamageConfidence.Unknown) { result = ((Enum) damageConfidence).GetResourceString(); }
+                if (damageConfidence != DamageConfidence.Unset) { result = StringResourceHelper.GetResourceString(damageConfidence); }
             }
 
             return result;

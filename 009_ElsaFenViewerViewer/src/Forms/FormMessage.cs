@@ -63,7 +63,7 @@ namespace ElsaFen.Viewer.Viewer.Forms
             foreach (Control button in this.panelButtons.Controls)
                 if (button is CustomButton customButton)
                     if (customButton.Tag is string buttonTextQuery)
-                        customButton.Text = ResourceHelper.StringResourceHelper.GetResourceString(buttonTextQuery);
+                        customButton.Text = LibInternal.Globalization.ResourceHelper.StringResourceHelper.GetResourceString(buttonTextQuery);
         }
 
         /// <summary>

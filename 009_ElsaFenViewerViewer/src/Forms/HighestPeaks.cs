@@ -83,7 +83,7 @@ namespace ElsaFen.Viewer.Viewer.Forms
        protected override void SetResources()
        {
           base.SetResources();
-          this.Text = Strings.ViewerHighestPeaks + " - " + ResourceHelper.StringResourceHelper.GetResourceString(this.TitleResourceName);
+          this.Text = Strings.ViewerHighestPeaks + " - " + LibInternal.Globalization.ResourceHelper.StringResourceHelper.GetResourceString(this.TitleResourceName);
 
           this.LabelHighestPeaks.Text = Strings.ViewerHighestPeaksColon;
           this.CheckBoxShowPeaks.Text = Strings.ViewerMarkPeaks;

@@ -92,7 +92,7 @@ namespace ElsaFen.Viewer.Viewer.Forms
             // The stored threshold is in the default acceleration unit. It is shown in
             // currentUnit, which is also the unit preselected in the combobox, so the shown number
             // and unit agree on open.
-            doubleInputThreshold.Value = Scale(MachineStatusLabel.Threshold, Constants.DefaultUnits.Accelerationms2, currentUnit);
+            doubleInputThreshold.Value = Scale(MachineStatusLabel.Threshold, LibInternal.Basics.Constants.DefaultUnits.Accelerationms2, currentUnit);
 
             certaintyControl.DamageConfidence = MachineStatusLabel.ExpertConfidence;
 
@@ -121,7 +121,7 @@ namespace ElsaFen.Viewer.Viewer.Forms
             // The threshold is typed in the unit chosen in the combobox and stored in the default
             // acceleration unit. Picking a different unit without retyping the number therefore
             // changes the stored value.
-            MachineStatusLabel.Threshold = Scale(doubleInputThreshold.Value, viewerComboboxUnits.SelectedItem.Tag as Unit, Constants.DefaultUnits.Accelerationms2);
+            MachineStatusLabel.Threshold = Scale(doubleInputThreshold.Value, viewerComboboxUnits.SelectedItem.Tag as Unit, LibInternal.Basics.Constants.DefaultUnits.Accelerationms2);
 
             MachineStatusLabel.ExpertConfidence = certaintyControl.DamageConfidence;
             MachineStatusLabel.Text = textBoxComment.Text;

@@ -125,7 +125,7 @@ namespace ElsaFen.Viewer.Viewer.Forms
         {
             // OK stays disabled until a confidence other than None is chosen. The designer starts
             // at None.
-            okCancel.EnableButtonOk = certaintyControl.DamageConfidence != DamageConfidence.None;
+            okCancel.EnableButtonOk = certaintyControl.DamageConfidence != DamageConfidence.Unset;
             // When the speed is marked not determinable, only the input is disabled. Its value is
             // kept and still written to TurningFrequency.
             doubleInputBoxRpm.Enabled = radioButtonHz.Enabled = radioButtonRpm.Enabled = radioButtonRpmDeterminable.Checked;
@@ -303,7 +303,7 @@ namespace ElsaFen.Viewer.Viewer.Forms
             // 
             // certaintyControl
             // 
-            this.certaintyControl.DamageConfidence = ElsaFen.LibInternal.Basics.Enumerations.Viewer.DamageConfidence.None;
+            this.certaintyControl.DamageConfidence = ElsaFen.LibInternal.Basics.Enumerations.Viewer.DamageConfidence.Unset;
             this.certaintyControl.Location = new System.Drawing.Point(10, 180);
             this.certaintyControl.Margin = new System.Windows.Forms.Padding(0);
             this.certaintyControl.Name = "certaintyControl";

@@ -40,7 +40,7 @@ namespace ElsaFen.Viewer.Viewer.Helper
             SavedCursor = Cursor.Current;
             // With no argument the wait cursor is shown, so a plain using block marks a busy
             // section.
-            Cursor.Current = Cursors.WaitCursor;
+            Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
         }
 
         /// <summary>

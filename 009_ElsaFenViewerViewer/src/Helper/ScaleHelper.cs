@@ -15,6 +15,8 @@ namespace ElsaFen.Viewer.Viewer.Helper
     /// </summary>
     public static class ScaleHelper
     {
+        private const int DefaultDecimalPlaces = 3;
+
         /// <summary>
         /// A single shared variable table is reused by every call, so AutoScale is not safe to run
         /// from several threads at once.
@@ -73,6 +75,23 @@ namespace ElsaFen.Viewer.Viewer.Helper
         /// <param name="scaleUnit"></param>
         /// <param name="decimalPlaces"></param>
         /// <returns></returns>
+        /// <summary>
+        /// AutoScale with the value in its own unit and three decimal places (trailing zeros are
+        /// removed).
+        /// </summary>
+        public static string AutoScale(double value, Unit baseUnit)
+        {
+            return AutoScale(value, baseUnit, baseUnit, DefaultDecimalPlaces);
+        }
+
+        /// <summary>
+        /// AutoScale with three decimal places (trailing zeros are removed).
+        /// </summary>
+        public static string AutoScale(double value, Unit baseUnit, Unit scaleUnit)
+        {
+            return AutoScale(value, baseUnit, scaleUnit, DefaultDecimalPlaces);
+        }
+
         public static string AutoScale(double value, Unit baseUnit, Unit scaleUnit, int decimalPlaces)
         {
             if (baseUnit == null)

@@ -39,6 +39,28 @@ namespace ElsaFen.Viewer.Viewer.Interfaces
 
         void SetOrbitMode(bool value);
 
+        /// <summary>
+        /// The RTF text of the values of each cursor function's tab.
+        /// </summary>
+        void FillBasic(string rtfString);
+
+        void FillGearMesh(string rtfString);
+
+        void FillHarmonics(string rtfString);
+
+        void FillHarmonicsWithSidebands(string rtfString);
+
+        void FillSidebands(string rtfString);
+
+        void FillSpeed(string rtfString);
+
+        /// <summary>
+        /// Decimal places of the X and Y values shown for the cursors.
+        /// </summary>
+        void SetXDecimalPlaces(int places);
+
+        void SetYDecimalPlaces(int places);
+
         void SetZMode(bool value);
 
         void SetUnits(Unit xUnit, Unit yUnit);

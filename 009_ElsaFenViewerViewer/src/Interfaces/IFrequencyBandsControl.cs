@@ -17,5 +17,15 @@ namespace ElsaFen.Viewer.Viewer.Interfaces
         void Setup();
 
         void SetSignalContainer(ISpectrumContainer signalContainer, ISpectrum signal);
+
+        /// <summary>
+        /// Shows the bands of another spectrum of the container.
+        /// </summary>
+        void SetCurrentSignal(ISpectrum signal);
+
+        /// <summary>
+        /// Builds the trees of the bands again (after bands were added, removed or changed).
+        /// </summary>
+        void RefreshTree();
     }
 }

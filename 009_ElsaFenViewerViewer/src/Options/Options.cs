@@ -12,6 +12,7 @@ using ElsaFen.Viewer.Viewer.Delegates;
 using ElsaFen.Viewer.Viewer.Interfaces;
 using ElsaFen.LibInternal.Basics.Enumerations;
 using ElsaFen.LibInternal.Basics.Helpers;
+using ElsaFen.LibInternal.Basics.Serializer;
 
 namespace ElsaFen.Viewer.Viewer.Options {
   /// <summary>

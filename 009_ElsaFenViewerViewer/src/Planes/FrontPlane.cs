@@ -3,6 +3,7 @@ using ElsaFen.Viewer.Viewer.Classes;
 using ElsaFen.Viewer.Viewer.Interfaces;
 using SharpDX;
 using System.Drawing;
+using RectangleF = System.Drawing.RectangleF;
 
 namespace ElsaFen.Viewer.Viewer.Planes
 {

@@ -5,6 +5,7 @@ using SharpDX;
 using ElsaFen.Viewer.Viewer.Axes;
 using ElsaFen.Viewer.Viewer.Classes;
 using ElsaFen.Viewer.Viewer.Interfaces;
+using RectangleF = System.Drawing.RectangleF;
 
 namespace ElsaFen.Viewer.Viewer.Planes
 {

@@ -887,12 +887,12 @@ namespace ElsaFen.Viewer.Viewer.Plugins
                 case CommentDragState.DragTip:
                 case CommentDragState.HoverRect:
                 case CommentDragState.HoverTip:
-                    DoPluginChangeCallback( this, new MouseCursorChange( Cursors.Hand ) );
+                    DoPluginChangeCallback( this, new MouseCursorChange( System.Windows.Forms.Cursors.Hand ) );
                     break;
 
                 case CommentDragState.DragSizeGrip:
                 case CommentDragState.HoverSizeGrip:
-                    DoPluginChangeCallback( this, new MouseCursorChange( Cursors.SizeNWSE ) );
+                    DoPluginChangeCallback( this, new MouseCursorChange( System.Windows.Forms.Cursors.SizeNWSE ) );
                     break;
             }
         }

@@ -2320,7 +2320,7 @@ namespace ElsaFen.Viewer.Viewer.Plugins
             try
             {
                 infoAvailable = this.alarmInfo != null;
-                infoAvailable = infoAvailable && this.alarmInfo.Columns > 0;
+                infoAvailable = infoAvailable && this.alarmInfo.Columns.Count > 0;
                 infoAvailable = infoAvailable && this.alarmInfo[0] != null;
                 infoAvailable = infoAvailable && this.alarmInfo[1] != null;
             }

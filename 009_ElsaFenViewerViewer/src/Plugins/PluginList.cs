@@ -9,6 +9,7 @@ using ElsaFen.Viewer.Viewer.Interfaces;
 using ElsaFen.Viewer.Viewer.Plugins.Changes;
 using ElsaFen.Viewer.Viewer.SignalContainers;
 using ElsaFen.Viewer.Viewer.UpdatableClasses;
+using ElsaFen.Viewer.Viewer.Classes;
 
 namespace ElsaFen.Viewer.Viewer.Plugins
 {

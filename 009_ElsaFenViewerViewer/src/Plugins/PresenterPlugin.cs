@@ -287,7 +287,7 @@ namespace ElsaFen.Viewer.Viewer.Plugins
 
 		public override void Render()
 		{
-			signalRenderer.Render(in rotationMatrix);
+			signalRenderer.Render(rotationMatrix);
 			RenderFrequencyBands();
 		}
 
@@ -381,7 +381,7 @@ namespace ElsaFen.Viewer.Viewer.Plugins
 				signalRenderer.CurrentView.NormalizeAutomatically();
 			}
 			DoPluginChangeCallback(this, new SignalContainerChange(SignalContainer));
-			DoPluginChangeCallback(this, new CurrentSignalChange(CurrentSignal, newSignal: true));
+			DoPluginChangeCallback(this, new CurrentSignalChange(CurrentSignal, isNewSignal: true));
 			DoPluginChangeCallback(this, new PresenterChange(signalRenderer.CurrentView));
 			SignalContainerChanged();
 			lastActiveCoordinateSystem = CurrentSignal?.CoordinateSystem;
@@ -443,7 +443,7 @@ namespace ElsaFen.Viewer.Viewer.Plugins
 				signalRenderer.CurrentView.NormalizeAutomatically();
 			}
 			DoPluginChangeCallback(this, new SignalContainerChange(SignalContainer));
-			DoPluginChangeCallback(this, new CurrentSignalChange(CurrentSignal, newSignal: true));
+			DoPluginChangeCallback(this, new CurrentSignalChange(CurrentSignal, isNewSignal: true));
 			DoPluginChangeCallback(this, new PresenterChange(signalRenderer.CurrentView));
 			// Comments are laid out after the change notifications, using the renderer's top
 			// offset and the current control size.
@@ -575,13 +575,13 @@ namespace ElsaFen.Viewer.Viewer.Plugins
 				cancelOtherPlugins = true;
 				// A close button removes every signal of its diagram together with the linked
 				// signals. A pin button toggles the pin state.
-				if (renderButton is CloseButton)
+				if (renderButton is Classes.CloseButton)
 				{
 					CloseDiagram(renderButton.CoordinateSystem);
 				}
 				else if (renderButton is PinButton pinButton)
 				{
-					PinDiagram(pinButton.Pinned == PinState.Unpinned, pinButton.CoordinateSystem);
+					PinDiagram(pinButton.Pinned == DiagramPin.Unpinned, pinButton.CoordinateSystem);
 				}
 			}
 		}
@@ -680,7 +680,7 @@ namespace ElsaFen.Viewer.Viewer.Plugins
 
 		private bool OnCheckDemodCalculationPossible(decimal lowpass, string tabName)
 		{
-			ViewerBase<ITimeSignal> viewer = GetViewer<ITimeSignal>(demodulationForm.TargetTab);
+			ViewerBase<ITimeSignal> viewer = GetViewer<ITimeSignal>(demodulationForm.TargetTab, create: true);
 			// Calculation is refused when the target tab already holds a demodulated copy of the
 			// current signal. That copy's guid is the source guid plus "_demod" plus the high pass
 			// value.
@@ -704,7 +704,7 @@ namespace ElsaFen.Viewer.Viewer.Plugins
 		{
 			if (SignalContainer is TimeSignalContainer timeSignalContainer)
 			{
-				ViewerBase<ITimeSignal> viewer = GetViewer<ITimeSignal>(tabTitle, createIfMissing: true);
+				ViewerBase<ITimeSignal> viewer = GetViewer<ITimeSignal>(tabTitle, create: true);
 				List<ITimeSignal> list = new List<ITimeSignal>();
 				foreach (IBaseData item in timeSignalContainer)
 				{
@@ -853,14 +853,14 @@ namespace ElsaFen.Viewer.Viewer.Plugins
 			{
 				if (signal is Spectrum spectrum)
 				{
-					// Each spectrum yields up to two results, with and without filter. A null
+					// Each spectrum yields up to two results, differentiated once and twice. A null
 					// result means that variant is not possible and is skipped.
-					Spectrum spectrum2 = spectrum.Differentiate(withFilter: true);
+					Spectrum spectrum2 = spectrum.Differentiate(once: true);
 					if (spectrum2 != null)
 					{
 						list.Add(spectrum2);
 					}
-					spectrum2 = spectrum.Differentiate(withFilter: false);
+					spectrum2 = spectrum.Differentiate(once: false);
 					if (spectrum2 != null)
 					{
 						list.Add(spectrum2);
@@ -940,7 +940,7 @@ namespace ElsaFen.Viewer.Viewer.Plugins
 				// A fresh guid keeps the integrated copy apart from its source when both are in
 				// the same viewer.
 				spectrum.Guid = Guid.NewGuid().ToString();
-				ViewerBase<ISpectrum> viewer = GetViewer<ISpectrum>(target, createIfMissing: true);
+				ViewerBase<ISpectrum> viewer = GetViewer<ISpectrum>(target, create: true);
 				if (viewer != null)
 				{
 					viewer.Add(spectrum);
@@ -1606,7 +1606,7 @@ namespace ElsaFen.Viewer.Viewer.Plugins
 				{
 					coordinateSystem2D.XAxis.DecimalPlaces = e.Data;
 				}
-				signalRenderer.CurrentView.UpdateAxisLabels(refresh: true);
+				signalRenderer.CurrentView.UpdateAxisLabels(force: true);
 				PerformAxisChangeNotification(coordinateSystem2D.XAxis, AxisChange.Nothing);
 				DoRedrawCallback();
 			}
@@ -1628,7 +1628,7 @@ namespace ElsaFen.Viewer.Viewer.Plugins
 				{
 					coordinateSystem2D.YAxis.DecimalPlaces = e.Data;
 				}
-				signalRenderer.CurrentView.UpdateAxisLabels(refresh: true);
+				signalRenderer.CurrentView.UpdateAxisLabels(force: true);
 				PerformAxisChangeNotification(coordinateSystem2D.YAxis, AxisChange.Nothing);
 				DoRedrawCallback();
 			}
@@ -1650,7 +1650,7 @@ namespace ElsaFen.Viewer.Viewer.Plugins
 				{
 					coordinateSystem3D.ZAxis.DecimalPlaces = e.Data;
 				}
-				signalRenderer.CurrentView.UpdateAxisLabels(refresh: true);
+				signalRenderer.CurrentView.UpdateAxisLabels(force: true);
 				PerformAxisChangeNotification(coordinateSystem3D.ZAxis, AxisChange.Nothing);
 				DoRedrawCallback();
 			}
@@ -1791,7 +1791,7 @@ namespace ElsaFen.Viewer.Viewer.Plugins
 				}
 				// The coordinate system is set up again so ranges and labels use the new unit.
 				CurrentSignal.CoordinateSystem!.Setup();
-				signalRenderer.CurrentView.UpdateAxisLabels(refresh: true);
+				signalRenderer.CurrentView.UpdateAxisLabels(force: true);
 				PerformAxisChangeNotification(coordinateSystem2D.XAxis, AxisChange.Nothing);
 				axisControlBase.EnableCallbacks = true;
 				DoRedrawCallback();
@@ -1813,7 +1813,7 @@ namespace ElsaFen.Viewer.Viewer.Plugins
 					signalRenderer.CurrentView.SetYUnit(coordinateSystem2D);
 				}
 				CurrentSignal.CoordinateSystem!.Setup();
-				signalRenderer.CurrentView.UpdateAxisLabels(refresh: true);
+				signalRenderer.CurrentView.UpdateAxisLabels(force: true);
 				PerformAxisChangeNotification(coordinateSystem2D.YAxis, AxisChange.Nothing);
 				axisControlBase.EnableCallbacks = true;
 				DoRedrawCallback();
@@ -1838,7 +1838,7 @@ namespace ElsaFen.Viewer.Viewer.Plugins
 				{
 					signalRenderer.CurrentView.SetZUnit(coordinateSystem3D);
 				}
-				signalRenderer.CurrentView.UpdateAxisLabels(refresh: true);
+				signalRenderer.CurrentView.UpdateAxisLabels(force: true);
 				PerformAxisChangeNotification(coordinateSystem3D.ZAxis, AxisChange.Nothing);
 				axisControlBase.EnableCallbacks = true;
 				DoRedrawCallback();
@@ -2248,7 +2248,7 @@ namespace ElsaFen.Viewer.Viewer.Plugins
 						coordinateSystem2D.YAxis.DecimalPlaces = num;
 						coordinateSystem2D.XAxis.DecimalPlaces = num;
 					}
-					signalRenderer.CurrentView.UpdateAxisLabels(refresh: true);
+					signalRenderer.CurrentView.UpdateAxisLabels(force: true);
 					PerformAxisChangeNotification(coordinateSystem2D.YAxis, AxisChange.Nothing);
 				}
 				if (CurrentSignal!.CoordinateSystem is CoordinateSystem3D coordinateSystem3D)
@@ -2344,7 +2344,7 @@ namespace ElsaFen.Viewer.Viewer.Plugins
 			{
 				return;
 			}
-			ViewerBase<ISpectrum> viewer = GetViewer<ISpectrum>(target, createIfMissing: true);
+			ViewerBase<ISpectrum> viewer = GetViewer<ISpectrum>(target, create: true);
 			if (viewer != null)
 			{
 				viewer.Add(spectrum);

@@ -108,7 +108,7 @@ namespace ElsaFen.Viewer.Viewer.Plugins
             topBar.SetDiagram(RenderControl);
             topBar.PinChangedByUser = OnPinChangedByUser;
             topBar.FocusedCallback = OnFocusedCallback;
-            topBar.Cursor = Cursors.Default;
+            topBar.Cursor = System.Windows.Forms.Cursors.Default;
             // IsUp is the inverse of ShowToolbar, so with the option off the bar starts hidden.
             topBar.IsUp = !Options.Options.Instance.ViewerOptions.ShowToolbar;
             GlobalChangeDelegator.Instance.OnOptionsChange += OnOptionsChange;

@@ -623,7 +623,7 @@ namespace ElsaFen.Viewer.Viewer.Plugins
 			mouseAction = ZoomAction.Undefined;
 			zooming = false;
 			NotifyZoomChange();
-			DoPluginChangeCallback(this, new MouseCursorChange(Cursors.Default));
+			DoPluginChangeCallback(this, new MouseCursorChange(System.Windows.Forms.Cursors.Default));
 		}
 
 		private bool ScrollLess(Keys modifierKeys, Keys key)

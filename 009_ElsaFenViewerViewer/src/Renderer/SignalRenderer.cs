@@ -15,6 +15,7 @@ using ElsaFen.Viewer.Viewer.SignalContainers;
 using ElsaFen.Viewer.Viewer.Structs;
 using ElsaFen.Viewer.Viewer.UpdatableClasses;
 using SharpDX;
+using Color = System.Drawing.Color;
 
 namespace ElsaFen.Viewer.Viewer.Renderer
 {
@@ -193,7 +194,7 @@ namespace ElsaFen.Viewer.Viewer.Renderer
             // while that mode is active, and it shares the single allSignals container.
             if (!views.ContainsKey(DisplayType))
             {
-                var view = new View(axisChangedDelegate, DisplayType, tooltip)
+                var view = new Classes.View(axisChangedDelegate, DisplayType, tooltip)
                 {
                     Signals = allSignals,
                     TopOffset = captionBarHeight + toolBarHeight,

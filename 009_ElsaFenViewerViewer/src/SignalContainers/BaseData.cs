@@ -35,7 +35,8 @@ namespace ElsaFen.Viewer.Viewer.SignalContainers
         /// <summary>Number of samples FillWithSampleValues creates.</summary>
         private const int SampleValueCount = 10;
 
-        private ValuesList highestPeaks;
+        /// <summary>The peaks GetHighestPeaks found last; null until they were asked for.</summary>
+        protected ValuesList HighestPeaks { get; set; }
 
         private bool disposed;
 
@@ -116,7 +117,7 @@ namespace ElsaFen.Viewer.Viewer.SignalContainers
 
         protected double[] OriginalXValues => XData.Original;
 
-        protected double[] OriginalYValues => YData.Original;
+        protected internal double[] OriginalYValues => YData.Original;
 
         protected double[] OriginalZValues => ZData.Original;
 
@@ -1076,7 +1077,7 @@ namespace ElsaFen.Viewer.Viewer.SignalContainers
         /// </summary>
         public virtual ValuesList GetHighestPeaks(int count, bool force)
         {
-            if (highestPeaks == null || force)
+            if (HighestPeaks == null || force)
             {
                 var peaks = new List<int>();
                 for (int i = 0; i < Count; i++)
@@ -1089,11 +1090,11 @@ namespace ElsaFen.Viewer.Viewer.SignalContainers
                     }
                 }
 
-                highestPeaks = new ValuesList { Description = Strings.ViewerHighestPeaks };
+                HighestPeaks = new ValuesList { Description = Strings.ViewerHighestPeaks };
                 int number = 1;
                 foreach (int index in peaks.OrderByDescending(YValue))
                 {
-                    highestPeaks.Add(new ValueItemAdditional
+                    HighestPeaks.Add(new ValueItemAdditional
                     {
                         Value = GetTripelFromIndex(index),
                         Name = string.Format(Strings.ViewerPeakFormat, number++),
@@ -1102,7 +1103,7 @@ namespace ElsaFen.Viewer.Viewer.SignalContainers
                 }
             }
 
-            return highestPeaks.Crop(count);
+            return HighestPeaks.Crop(count);
         }
 
         public virtual void GetDeltaValues(Tripel baseCursor, Tripel measureCursor, out string deltaX, out string deltaY)

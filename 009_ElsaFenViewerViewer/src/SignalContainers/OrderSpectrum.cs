@@ -1,5 +1,6 @@
 using System;
 using ElsaFen.LibInternal.Basics;
+using ElsaFen.LibInternal.Basics.Enumerations.Viewer;
 
 namespace ElsaFen.Viewer.Viewer.SignalContainers
 {
@@ -90,7 +91,7 @@ namespace ElsaFen.Viewer.Viewer.SignalContainers
             };
 
             // A new Guid keeps the derived spectrum distinct from its origin.
-            result.Guid = Guid.NewGuid().ToString();
+            result.Guid = System.Guid.NewGuid().ToString();
             result.DeviceGuid = origin.DeviceGuid;
             // Cloned with true for the order view; ToFrequencySpectrum clones with false.
             result.FrequencyRoots = origin.FrequencyRoots.Clone(true);
@@ -99,7 +100,7 @@ namespace ElsaFen.Viewer.Viewer.SignalContainers
             result.PreAlarm = origin.PreAlarm;
             result.SampleRate = origin.SampleRate;
             result.MeasureTime = origin.MeasureTime;
-            result.UnitX = Constants.DefaultUnits.OrderSpectrumX;
+            result.UnitX = LibInternal.Basics.Constants.DefaultUnits.OrderSpectrumX;
             // In phased display Y and Z units are swapped, so the new spectrum receives the units
             // in their displayed order.
             result.UnitY = origin.CurrentDisplayType == DisplayTypes.Spectrogram2D ? origin.UnitZ : origin.UnitY;
@@ -148,7 +149,7 @@ namespace ElsaFen.Viewer.Viewer.SignalContainers
                 DatasetComment = this.DatasetComment
             };
 
-            result.Guid = Guid.NewGuid().ToString();
+            result.Guid = System.Guid.NewGuid().ToString();
             result.DeviceGuid = this.DeviceGuid;
             result.FrequencyRoots = this.FrequencyRoots.Clone(false);
             result.LowerPreAlarm = this.LowerPreAlarm;
@@ -156,7 +157,7 @@ namespace ElsaFen.Viewer.Viewer.SignalContainers
             result.PreAlarm = this.PreAlarm;
             result.SampleRate = this.SampleRate;
             result.MeasureTime = this.MeasureTime;
-            result.UnitX = Constants.DefaultUnits.SpectrumX;
+            result.UnitX = LibInternal.Basics.Constants.DefaultUnits.SpectrumX;
             result.UnitY = this.CurrentDisplayType == DisplayTypes.Spectrogram2D ? this.UnitZ : this.UnitY;
             result.UnitZ = this.CurrentDisplayType == DisplayTypes.Spectrogram2D ? this.UnitY : this.UnitZ;
             result.WindowType = this.WindowType;

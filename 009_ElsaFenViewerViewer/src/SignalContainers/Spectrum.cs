@@ -48,7 +48,7 @@ namespace ElsaFen.Viewer.Viewer.SignalContainers
          AnalysisResultButtons = new List<TextButton>();
          ConditionAnalyzerComments = new List<ElsaFen.LibInternal.Basics.ServicePlatform.CloudComment>();
          WindowType = FftWindowType.Hanning;
-         var empty = Guid.Empty;
+         var empty = System.Guid.Empty;
          TimeSignalGuid = empty.ToString();
          SignalType = SignalType.DemodSpectrum;
       }
@@ -125,7 +125,7 @@ namespace ElsaFen.Viewer.Viewer.SignalContainers
 
       public override Bitmap SmallIcon => SignalType == SignalType.ViewerRawSpectrum ? ImageResourceHelper.GetViewerFftRawSmallResourceBitmap() : ImageResourceHelper.GetViewerFftEnvSmallResourceBitmap();
 
-      public override string TypeAsString => SignalType.GetResourceString();
+      public override string TypeAsString => StringResourceHelper.GetResourceString(SignalType);
 
       /// <summary>
       /// The setter writes to the same base field the getter reads. In Spectrogram2D, setting
@@ -393,7 +393,7 @@ namespace ElsaFen.Viewer.Viewer.SignalContainers
                   ConfigurationAndJobName = Strings.LabelDifferentiated + " " + ConfigurationAndJobName,
                   Delta = Delta,
                   SampleRate = SampleRate,
-                  Guid = Guid.NewGuid().ToString(),
+                  Guid = System.Guid.NewGuid().ToString(),
                   LowerPreAlarm = LowerPreAlarm,
                   MainAlarm = MainAlarm,
                   MeasureTime = MeasureTime,
@@ -468,7 +468,7 @@ namespace ElsaFen.Viewer.Viewer.SignalContainers
                   ConfigurationAndJobName = ConfigurationAndJobName,
                   Delta = Delta,
                   SampleRate = SampleRate,
-                  Guid = Guid.NewGuid().ToString(),
+                  Guid = System.Guid.NewGuid().ToString(),
                   LowerPreAlarm = LowerPreAlarm,
                   MainAlarm = MainAlarm,
                   MeasureTime = MeasureTime,

@@ -132,10 +132,10 @@ namespace ElsaFen.Viewer.Viewer.SignalContainers
             get
             {
                 UnitType unitType = UnitConverter.Instance.GetUnitType(UnitY);
-                return unitType.GUID == Constants.DefaultUnits.TemperatureUnitType ||
-                       unitType.GUID == Constants.DefaultUnits.FrequencyUnitType ||
-                       unitType.GUID == Constants.DefaultUnits.RotationalSpeedUnitType ||
-                       unitType.GUID == Constants.DefaultUnits.LoadUnitType;
+                return unitType.GUID == LibInternal.Basics.Constants.DefaultUnits.TemperatureUnitType ||
+                       unitType.GUID == LibInternal.Basics.Constants.DefaultUnits.FrequencyUnitType ||
+                       unitType.GUID == LibInternal.Basics.Constants.DefaultUnits.RotationalSpeedUnitType ||
+                       unitType.GUID == LibInternal.Basics.Constants.DefaultUnits.LoadUnitType;
             }
         }
 
@@ -322,7 +322,7 @@ namespace ElsaFen.Viewer.Viewer.SignalContainers
                 currentMeasureTime = currentMeasureTime.AddHours(10);
             }
 
-            this.UnitX = Constants.DefaultUnits.TrendX;
+            this.UnitX = LibInternal.Basics.Constants.DefaultUnits.TrendX;
             this.UnitY = UnitConverter.Instance.GetUnitByGuid(new Guid("399D14D3-22DC-461E-9B3C-22FEA92FE784"));
             this.UnitZ = UnitConverter.Instance.GetUnitByGuid(new Guid("F28456BF-BE45-4BC4-AD64-86737622FF26"));
             this.ConfigurationAndJobName = "Trend test configuration";
@@ -349,7 +349,7 @@ namespace ElsaFen.Viewer.Viewer.SignalContainers
                 currentMeasureTime = currentMeasureTime.AddHours(10);
             }
 
-            this.UnitX = Constants.DefaultUnits.TrendX;
+            this.UnitX = LibInternal.Basics.Constants.DefaultUnits.TrendX;
             this.UnitY = UnitConverter.Instance.GetUnitByGuid(new Guid("399D14D3-22DC-461E-9B3C-22FEA92FE784"));
             this.UnitZ = UnitConverter.Instance.GetUnitByGuid(new Guid("F28456BF-BE45-4BC4-AD64-86737622FF26"));
             this.ConfigurationAndJobName = "Trend test configuration";

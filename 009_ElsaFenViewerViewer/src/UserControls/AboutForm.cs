@@ -211,9 +211,8 @@ namespace ElsaFen.Viewer.Viewer.UserControls
 
             if (Directory.Exists(path))
             {
-                var filesAndDirectories = new FilesAndFolders();
 
-                IEnumerable<FileInfo> files = filesAndDirectories.GetFiles(new DirectoryInfo(path), "*.txt");
+                IEnumerable<FileInfo> files = FilesAndFolders.GetFiles(new DirectoryInfo(path), "*.txt");
 
                 var builder = new StringBuilder();
 

@@ -401,7 +401,7 @@ namespace ElsaFen.Viewer.Viewer.UserControls
                     InitAxes(
                         _currentCoordinateSystem,
                         signal is ElsaFen.Viewer.Viewer.SignalContainers.Spectrum,
-                        signal.CurrentDisplayType != Types.ComplexTimeDomain &&
+                        signal.CurrentDisplayType != DisplayTypes.Spectrogram2D &&
                         signal is ElsaFen.Viewer.Viewer.SignalContainers.Spectrum,
                         !(_currentSignal is ElsaFen.Viewer.Viewer.SignalContainers.OrbitSignal));
                 }
@@ -468,7 +468,7 @@ namespace ElsaFen.Viewer.Viewer.UserControls
 
             // The title combines the fixed axes caption with the signal-specific resource given to
             // the constructor.
-            Text = Strings.ViewerAxes + " - " + ResourceHelper.StringResourceHelper.GetResourceString(TitleResourceName);
+            Text = Strings.ViewerAxes + " - " + LibInternal.Globalization.ResourceHelper.StringResourceHelper.GetResourceString(TitleResourceName);
             _checkBoxSync.Text = Strings.ViewerSynchronousAxes;
             _axisControlX.Text = Strings.ViewerXAxis;
             _axisControlY.Text = Strings.ViewerYAxis;

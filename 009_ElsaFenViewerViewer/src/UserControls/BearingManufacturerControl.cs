@@ -659,7 +659,7 @@ namespace ElsaFen.Viewer.Viewer.UserControls
             boxPanel.TabIndex = 0;
 
             // manufacturerNames
-            manufacturerNames.Cursor = Cursors.IBeam;
+            manufacturerNames.Cursor = System.Windows.Forms.Cursors.IBeam;
             manufacturerNames.Dock = DockStyle.Fill;
             manufacturerNames.DropDownStyle = ComboBoxStyle.DropDownList;
             manufacturerNames.FormattingEnabled = true;

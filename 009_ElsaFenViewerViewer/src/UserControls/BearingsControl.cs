@@ -71,7 +71,7 @@ namespace ElsaFen.Viewer.Viewer.UserControls {
             this.controlContainer.Location = new System.Drawing.Point(0, 0);
             this.controlContainer.Name = "controlContainer";
             this.controlContainer.PanelPadding = 0;
-            this.controlContainer.Retract = ElsaFen.LibInternal.Basics.Enumerations.Viewer.RetractMode.Visible;
+            this.controlContainer.Retract = ElsaFen.LibInternal.Basics.Enumerations.Viewer.RetractMode.None;
             this.controlContainer.RetractChange = null;
             this.controlContainer.Retracted = false;
             this.controlContainer.Size = new System.Drawing.Size(586, 227);

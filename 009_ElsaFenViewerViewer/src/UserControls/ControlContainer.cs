@@ -343,8 +343,8 @@ namespace ElsaFen.Viewer.Viewer.UserControls
             {
                 //if the mouse enters the control in the retract button area, set the cursor to hand
                 Cursor = (Retractable && IsMouseInRetractArea())
-                             ? Cursors.Hand
-                             : Cursors.Default;
+                             ? System.Windows.Forms.Cursors.Hand
+                             : System.Windows.Forms.Cursors.Default;
             }
         }
 
@@ -355,7 +355,7 @@ namespace ElsaFen.Viewer.Viewer.UserControls
 
             if (Retractable)
             {
-                Cursor = Cursors.Default;
+                Cursor = System.Windows.Forms.Cursors.Default;
                 Invalidate(this.retractRect);
             }
         }
@@ -369,7 +369,7 @@ namespace ElsaFen.Viewer.Viewer.UserControls
             {
                 // The hand cursor stays while the button is held, even if the pointer moves off
                 // it.
-                Cursor = Retractable && (IsMouseInRetractArea() || retractButtonHit) ? Cursors.Hand : Cursors.Default;
+                Cursor = Retractable && (IsMouseInRetractArea() || retractButtonHit) ? System.Windows.Forms.Cursors.Hand : System.Windows.Forms.Cursors.Default;
                 // Only the button area is repainted to add or remove the hover border.
                 Invalidate(this.retractRect);
             }
@@ -391,7 +391,7 @@ namespace ElsaFen.Viewer.Viewer.UserControls
             base.OnMouseUp(e);
 
             // Cleared on every release so a press that began on the button never sticks.
-            Cursor = Cursors.Default;
+            Cursor = System.Windows.Forms.Cursors.Default;
             this.retractButtonHit = false;
 
             if (Retractable)

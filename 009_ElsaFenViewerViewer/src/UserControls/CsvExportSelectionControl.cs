@@ -175,7 +175,7 @@ namespace ElsaFen.Viewer.Viewer.UserControls
 
             this.currentSignal = activeSignal;
 
-            this.Cursor = Cursors.WaitCursor;
+            this.Cursor = System.Windows.Forms.Cursors.WaitCursor;
             List<CsvExportSignalListViewItem> signalList = new List<CsvExportSignalListViewItem>();
 
             // The checkbox state is kept on the row objects, so the getter and putter must be set
@@ -214,7 +214,7 @@ namespace ElsaFen.Viewer.Viewer.UserControls
             finally
             {
                 // Restores the cursor even when reading a signal or filling the list throws.
-                this.Cursor = Cursors.Default;
+                this.Cursor = System.Windows.Forms.Cursors.Default;
             }
 
             // The buttons show only images; their texts are cleared here and the tooltips set in

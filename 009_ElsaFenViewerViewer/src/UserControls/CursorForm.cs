@@ -761,7 +761,7 @@ namespace ElsaFen.Viewer.Viewer.UserControls
         private void InitializeComponent()
         {
             this.controlContainerFunctions = new ViewerGroupBox();
-            this.tabControl = new TabControl();
+            this.tabControl = new System.Windows.Forms.TabControl();
             this.tabPageBasic = new TabPage();
             this.richTextBoxBasicAnalysis = new RichTextBox();
             this.controlContainerBasicOptions = new ViewerGroupBox();

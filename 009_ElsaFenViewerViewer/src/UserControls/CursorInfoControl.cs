@@ -219,7 +219,7 @@ namespace ElsaFen.Viewer.Viewer.UserControls
 			this.controlContainer.Mode = ElsaFen.LibInternal.Basics.Enumerations.ContainerMode.Light;
 			this.controlContainer.Name = "controlContainer";
 			this.controlContainer.Padding = new System.Windows.Forms.Padding(0);
-			this.controlContainer.Retract = ElsaFen.LibInternal.Basics.Enumerations.Viewer.RetractMode.Undocked;
+			this.controlContainer.Retract = ElsaFen.LibInternal.Basics.Enumerations.Viewer.RetractMode.None;
 			this.controlContainer.Retracted = false;
 			this.controlContainer.Size = new System.Drawing.Size(180, 80);
 			this.controlContainer.TabIndex = 27;

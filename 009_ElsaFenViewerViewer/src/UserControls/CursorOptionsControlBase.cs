@@ -181,7 +181,7 @@ namespace ElsaFen.Viewer.Viewer.UserControls
             this.controlContainer.Mode = ElsaFen.LibInternal.Basics.Enumerations.ContainerMode.Light;
             this.controlContainer.Name = "controlContainer";
             this.controlContainer.Padding = new System.Windows.Forms.Padding(0, 10, 0, 0);
-            this.controlContainer.Retract = ElsaFen.LibInternal.Basics.Enumerations.Viewer.RetractMode.Undefined;
+            this.controlContainer.Retract = ElsaFen.LibInternal.Basics.Enumerations.Viewer.RetractMode.None;
             this.controlContainer.Retracted = false;
             this.controlContainer.Size = new System.Drawing.Size(207, 273);
             this.controlContainer.TabIndex = 2;

@@ -214,7 +214,7 @@ namespace ElsaFen.Viewer.Viewer.UserControls
             // 
             // buttonCalculate
             // 
-            buttonCalculate.ButtonType = Controls.ButtonType.Primary;
+            buttonCalculate.ButtonType = ElsaFen.Viewer.Viewer.Controls.ButtonType.Primary;
             buttonCalculate.DialogResult = System.Windows.Forms.DialogResult.None;
             buttonCalculate.Location = new System.Drawing.Point(250, 195);
             buttonCalculate.Name = "buttonCalculate";

@@ -86,7 +86,7 @@ namespace ElsaFen.Viewer.Viewer.UserControls {
 			controlContainerFile.Mode = ElsaFen.LibInternal.Basics.Enumerations.ContainerMode.Light;
 			controlContainerFile.Name = "controlContainerFile";
 			controlContainerFile.Padding = new Padding(0, 5, 0, 0);
-			controlContainerFile.Retract = ElsaFen.LibInternal.Basics.Enumerations.Viewer.RetractMode.Retractable;
+			controlContainerFile.Retract = ElsaFen.LibInternal.Basics.Enumerations.Viewer.RetractMode.Vertical;
 			controlContainerFile.Retracted = false;
 			controlContainerFile.Size = new System.Drawing.Size(430, 65);
 			controlContainerFile.TabIndex = 12;

@@ -135,7 +135,7 @@ namespace ElsaFen.Viewer.Viewer.UserControls
 			objectListViewFilter.CheckBoxes = true;
 			objectListViewFilter.CheckedAspectName = "Filter";
 			objectListViewFilter.Columns.AddRange(new ColumnHeader[] { olvColumn1 });
-			objectListViewFilter.Cursor = Cursors.Default;
+			objectListViewFilter.Cursor = System.Windows.Forms.Cursors.Default;
 			objectListViewFilter.FullRowSelect = true;
 			objectListViewFilter.HeaderStyle = ColumnHeaderStyle.None;
 			objectListViewFilter.HideSelection = false;
@@ -149,7 +149,7 @@ namespace ElsaFen.Viewer.Viewer.UserControls
 			objectListViewFilter.UseCompatibleStateImageBehavior = false;
 			objectListViewFilter.UseCustomSelectionColors = true;
 			objectListViewFilter.UseTranslucentSelection = true;
-			objectListViewFilter.View = View.Details;
+			objectListViewFilter.View = System.Windows.Forms.View.Details;
 			objectListViewFilter.CellClick += OnObjectListViewFilterCellClick;
 			objectListViewFilter.ItemChecked += OnObjectListViewFilterItemChecked;
 			// 

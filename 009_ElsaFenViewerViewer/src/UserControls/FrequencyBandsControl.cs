@@ -930,7 +930,7 @@ namespace ElsaFen.Viewer.Viewer.UserControls
 
                             // Both bearing pages are rebuilt so changed names and manufacturers
                             // show on each of them.
-                            using (new CursorRestore(Cursors.WaitCursor))
+                            using (new CursorRestore(System.Windows.Forms.Cursors.WaitCursor))
                             {
                                 this.BuildTree(FrequencyBandView.AllBearings, true);
                                 this.BuildTree(FrequencyBandView.Favourites, true);

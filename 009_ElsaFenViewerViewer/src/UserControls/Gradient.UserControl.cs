@@ -542,11 +542,11 @@ namespace ElsaFen.Viewer.Viewer.UserControls
                 IsInRange(y, CalculatePosition(LowLevel)) ||
                 dragMode != GradientDragMode.Nothing)
             {
-                Cursor = Cursors.HSplit;
+                Cursor = System.Windows.Forms.Cursors.HSplit;
             }
             else
             {
-                Cursor = Cursors.Default;
+                Cursor = System.Windows.Forms.Cursors.Default;
             }
         }
 

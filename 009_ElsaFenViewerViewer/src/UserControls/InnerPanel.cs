@@ -5,7 +5,7 @@ namespace ElsaFen.Viewer.Viewer.UserControls
     /// <summary>
     /// The panel that holds a window's content inside its frame.
     /// </summary>
-    public class InnerPanel : Panel
+    public class InnerPanel : ContainerControl
     {
         public InnerPanel()
         {

@@ -35,11 +35,22 @@ namespace ElsaFen.Viewer.Viewer.UserControls
         }
 
         /// <summary>
-        /// Hands the key presses of the text box on as key presses of this control.
+        /// Raised for each key typed into the box before it is taken; a handler that sets Handled
+        /// rejects the key.
+        /// </summary>
+        public event KeyPressEventHandler ValidateKeyOnPress;
+
+        /// <summary>
+        /// Asks ValidateKeyOnPress first and hands keys it did not reject on as key presses of
+        /// this control.
         /// </summary>
         protected virtual void OnTextBoxKeyPress(object sender, KeyPressEventArgs e)
         {
-            OnKeyPress(e);
+            ValidateKeyOnPress?.Invoke(this, e);
+            if (!e.Handled)
+            {
+                OnKeyPress(e);
+            }
         }
     }
 }

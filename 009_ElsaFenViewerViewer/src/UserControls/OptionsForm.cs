@@ -153,7 +153,7 @@ namespace ElsaFen.Viewer.Viewer.UserControls
 
         private void InitializeComponent()
         {
-            this.okCancel1 = new ElsaFen.Viewer.Viewer.OkCancel();
+            this.okCancel1 = new ElsaFen.Viewer.Viewer.UserControls.OkCancel();
             this.listView = new BrightIdeasSoftware.FastObjectListView();
             this.olvColumnTitle = ((BrightIdeasSoftware.OLVColumn)(new BrightIdeasSoftware.OLVColumn()));
             this.resizePanelOptions = new System.Windows.Forms.Panel();

@@ -330,7 +330,7 @@ namespace ElsaFen.Viewer.Viewer.UserControls
         protected override void OnMouseUp(MouseEventArgs e)
         {
             base.OnMouseUp(e);
-            Cursor = Cursors.Default;
+            Cursor = System.Windows.Forms.Cursors.Default;
 
             if (e.Button == MouseButtons.Left && Retractable && retractButtonHit && IsMouseInRetractArea)
             {
@@ -404,12 +404,12 @@ namespace ElsaFen.Viewer.Viewer.UserControls
 
             if (!resizing)
             {
-                Cursor = Cursors.Default;
+                Cursor = System.Windows.Forms.Cursors.Default;
             }
 
             if (Retractable)
             { 
-                Cursor = Cursors.Default;
+                Cursor = System.Windows.Forms.Cursors.Default;
                 Invalidate(retractRect);
             }
         }
@@ -420,7 +420,7 @@ namespace ElsaFen.Viewer.Viewer.UserControls
 
             if (Retractable)
             {
-                Cursor = Retractable && IsMouseInRetractArea ? Cursors.Hand : Cursors.Default;
+                Cursor = Retractable && IsMouseInRetractArea ? System.Windows.Forms.Cursors.Hand : System.Windows.Forms.Cursors.Default;
             }
         }
 
@@ -868,7 +868,7 @@ namespace ElsaFen.Viewer.Viewer.UserControls
             if (resizing)
             {
                 resizing = false;
-                Cursor = Cursors.Default;
+                Cursor = System.Windows.Forms.Cursors.Default;
                 UpdateSplitterAndRetractRect();
                 UpdateAndDrawReversibleSplitter(splitterCoordinates.Location, drawBefore: true, drawAfter: false);
             }
@@ -880,13 +880,13 @@ namespace ElsaFen.Viewer.Viewer.UserControls
             {
                 if (Dock == DockStyle.Left || Dock == DockStyle.Right)
                 {
-                    Cursor = Cursors.VSplit;
+                    Cursor = System.Windows.Forms.Cursors.VSplit;
                     return;
                 }
 
                 if (Dock == DockStyle.Top || Dock == DockStyle.Bottom)
                 {
-                    Cursor = Cursors.HSplit;
+                    Cursor = System.Windows.Forms.Cursors.HSplit;
                 }
             }
             else
@@ -895,12 +895,12 @@ namespace ElsaFen.Viewer.Viewer.UserControls
                 {
                     // Keeps the hand cursor while the button is held down, even after the pointer
                     // leaves the button.
-                    Cursor = IsMouseInRetractArea || retractButtonHit ? Cursors.Hand : Cursors.Default;
+                    Cursor = IsMouseInRetractArea || retractButtonHit ? System.Windows.Forms.Cursors.Hand : System.Windows.Forms.Cursors.Default;
                     Invalidate(retractRect);
                 }
                 else
                 {
-                    Cursor = Cursors.Default;
+                    Cursor = System.Windows.Forms.Cursors.Default;
                 }
             }
         }

@@ -265,7 +265,7 @@ namespace ElsaFen.Viewer.Viewer.UserControls
             this.olvColumnCheckbox = ((BrightIdeasSoftware.OLVColumn)(new BrightIdeasSoftware.OLVColumn()));
             this.olvColumnColor = ((BrightIdeasSoftware.OLVColumn)(new BrightIdeasSoftware.OLVColumn()));
             this.olvColumnName = ((BrightIdeasSoftware.OLVColumn)(new BrightIdeasSoftware.OLVColumn()));
-            this.okCancel = new ElsaFen.Viewer.Viewer.OkCancel();
+            this.okCancel = new ElsaFen.Viewer.Viewer.UserControls.OkCancel();
             ((System.ComponentModel.ISupportInitialize)(this.welsavoObjectListViewSignals)).BeginInit();
             this.SuspendLayout();
             // 

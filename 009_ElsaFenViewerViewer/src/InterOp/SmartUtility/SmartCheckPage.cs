@@ -1372,7 +1372,7 @@ namespace ElsaFen.Viewer.Viewer.InterOp.SmartUtility
                         var valueOperand = new NumericOperand();
                         var vars = new Variables { { "$v", valueOperand } };
 
-                        var toUnit = Constants.DefaultUnits.TurningFrequency;
+                        var toUnit = LibInternal.Basics.Constants.DefaultUnits.TurningFrequency;
 
                         foreach (var trendDataEntry in cachedArray.DataArray)
                         {

@@ -18,6 +18,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
 using ImageResourceHelper = ElsaFen.LibInternal.Globalization.ResourceHelper.ImageResourceHelper;
+using ElsaFen.LibInternal.Tools.Persistence.Helpers.VhfDeviceInfo;
 
 namespace ElsaFen.Viewer.Viewer.InterOp.SmartUtility
 {
@@ -241,7 +242,7 @@ namespace ElsaFen.Viewer.Viewer.InterOp.SmartUtility
             }
 
             // A job dragged from the device tree has no map yet and is compared by its job uuid.
-            if (model.Tag is TaltetraDeviceInfo.TaltetraJobInfo jobInfo)
+            if (model.Tag is VhfJobInfo jobInfo)
             {
                 foreach (NavigationTreeModel child in target.Children)
                 {
@@ -439,7 +440,7 @@ namespace ElsaFen.Viewer.Viewer.InterOp.SmartUtility
 
             // A job info is turned into a new map only on external drops; internal moves of job
             // infos are rejected here.
-            if (isExternal && sourceModel.Tag is TaltetraDeviceInfo.TaltetraJobInfo jobInfo)
+            if (isExternal && sourceModel.Tag is VhfJobInfo jobInfo)
             {
                 var configMap2 = new NhPlanningLevelJobConfigMap
                                 {
@@ -902,7 +903,7 @@ namespace ElsaFen.Viewer.Viewer.InterOp.SmartUtility
 
             // Device tree tags carry no sort order and are skipped; any other type that is not a
             // level or a map throws.
-            if (tag is TaltetraDeviceInfo.TaltetraJobInfo || tag is TaltetraDeviceInfo.ITaltetraDeviceInfo)
+            if (tag is VhfJobInfo || tag is IVhfDeviceInfo)
                 return;
 
             switch (tag)
@@ -977,7 +978,7 @@ namespace ElsaFen.Viewer.Viewer.InterOp.SmartUtility
             this.planningTree.SetFilterButtonsVisiblity(false);
 
             this.planningTree.SetStructureOnly(this.filler.CreatePlanningTree(true, null));
-            this.planningTreePanel.Controls.Add(this.planningTree);
+            this.planningTreePanel.Controls.Add((Control)this.planningTree);
             this.planningTree.OnContextRenameButtonClicked += this.PlanningTree_OnContextRenameButtonClicked;
             this.planningTree.OnContextShowHideButtonClicked += this.PlanningTree_OnContextShowHideButtonClicked;
             this.planningTree.PrepareContextItemsForDesigner();
@@ -1009,7 +1010,7 @@ namespace ElsaFen.Viewer.Viewer.InterOp.SmartUtility
                             this.filler.CreateDeviceTreeDesigner(true)
                         };
             this.deviceTree.SetStructureOnly(list);
-            this.deviceTreePanel.Controls.Add(this.deviceTree);
+            this.deviceTreePanel.Controls.Add((Control)this.deviceTree);
 
             var button = new ToolStripButton(ImageResourceHelper.GetAdd24x24ResourceImage())
                         {
@@ -1140,7 +1141,7 @@ namespace ElsaFen.Viewer.Viewer.InterOp.SmartUtility
                         }
 
                         // Only maps, job infos from the device tree and levels may be dragged.
-                        if (!(sourceModel.Tag is NhPlanningLevelJobConfigMap) && (!(sourceModel.Tag is TaltetraDeviceInfo.TaltetraJobInfo)) && (!(sourceModel.Tag is NhPlanningLevel)))
+                        if (!(sourceModel.Tag is NhPlanningLevelJobConfigMap) && (!(sourceModel.Tag is VhfJobInfo)) && (!(sourceModel.Tag is NhPlanningLevel)))
                         {
                             e.InfoMessage = Strings.InvalidDragElement;
                             e.Effect = DragDropEffects.None;
@@ -1163,7 +1164,7 @@ namespace ElsaFen.Viewer.Viewer.InterOp.SmartUtility
                         }
 
                         // A job must land inside a level, never at root level.
-                        if (sourceModel.Tag is TaltetraDeviceInfo.TaltetraJobInfo && treeModel == null)
+                        if (sourceModel.Tag is VhfJobInfo && treeModel == null)
                         {
                             e.InfoMessage = Strings.InvalidDropTarget;
                             e.Effect = DragDropEffects.None;
@@ -1322,7 +1323,7 @@ namespace ElsaFen.Viewer.Viewer.InterOp.SmartUtility
             {
                 var parent = model;
                 // Characteristic value rows take their colour from the map above them.
-                if (model.Tag is TaltetraDeviceInfo.TaltetraCharacteristicValueInfo)
+                if (model.Tag is VhfCharacteristicValueInfo)
                 {
                     parent = model.Parent;
                 }

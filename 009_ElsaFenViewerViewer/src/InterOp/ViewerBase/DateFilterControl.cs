@@ -246,7 +246,7 @@ namespace ElsaFen.Viewer.Viewer.InterOp.ViewerBase
             this.doubleInputBoxEndDate.DecimalPlaces = 0;
             this.doubleInputBoxEndDate.Location = new System.Drawing.Point(160, 40);
             this.doubleInputBoxEndDate.Margin = new System.Windows.Forms.Padding(0);
-            this.doubleInputBoxEndDate.Mode = ElsaFen.LibInternal.Basics.Enumerations.Viewer.DoubleInputBoxMode.Calendar;
+            this.doubleInputBoxEndDate.Mode = ElsaFen.LibInternal.Basics.Enumerations.Viewer.DoubleInputBoxMode.DateTime;
             this.doubleInputBoxEndDate.Name = "doubleInputBoxEndDate";
             this.doubleInputBoxEndDate.ReadOnly = false;
             this.doubleInputBoxEndDate.Size = new System.Drawing.Size(130, 21);
@@ -272,7 +272,7 @@ namespace ElsaFen.Viewer.Viewer.InterOp.ViewerBase
             this.doubleInputBoxStartDate.DecimalPlaces = 0;
             this.doubleInputBoxStartDate.Location = new System.Drawing.Point(5, 40);
             this.doubleInputBoxStartDate.Margin = new System.Windows.Forms.Padding(0);
-            this.doubleInputBoxStartDate.Mode = ElsaFen.LibInternal.Basics.Enumerations.Viewer.DoubleInputBoxMode.Calendar;
+            this.doubleInputBoxStartDate.Mode = ElsaFen.LibInternal.Basics.Enumerations.Viewer.DoubleInputBoxMode.DateTime;
             this.doubleInputBoxStartDate.Name = "doubleInputBoxStartDate";
             this.doubleInputBoxStartDate.ReadOnly = false;
             this.doubleInputBoxStartDate.Size = new System.Drawing.Size(130, 21);

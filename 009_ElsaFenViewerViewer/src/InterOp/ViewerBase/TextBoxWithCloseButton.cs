@@ -39,7 +39,7 @@ namespace ElsaFen.Viewer.Viewer.InterOp.ViewerBase
 			Controls.Add(labelHintText);
 
 			closeButtonPictureBox.Click           += CloseButtonPictureBoxClick;
-			closeButtonPictureBox.Cursor          =  Cursors.Arrow;
+			closeButtonPictureBox.Cursor          =  System.Windows.Forms.Cursors.Arrow;
 			closeButtonPictureBox.MouseEnter      += CloseButtonPictureBoxMouseEnter;
 			closeButtonPictureBox.MouseLeave      += CloseButtonPictureBoxMouseLeave;
 			MouseClick += (sender, args) =>

@@ -106,16 +106,15 @@ namespace ElsaFen.Viewer.Viewer.UserControls.BaseClasses
                 {
                     if (keyData == (Keys.F12 | Keys.Control))
                     {
-                        var directory = new FilesAndFolders();
                         var culture = System.Globalization.CultureInfo.CurrentCulture;
                         var availableCultures = ElsaFen.LibInternal.Globalization.CultureInfo.CultureInfoTool.GetAvailableCultures( TranslationManager.Instance.TranslationProvider.GetAvailableManagers( ) );
 
                         // One folder per form type under My Pictures, named by the full type name,
                         // so screenshots of different forms stay apart.
                         var folder = Environment.GetFolderPath( Environment.SpecialFolder.MyPictures ) + @"\" + GetType( )?.ToString( );
-                        if (!directory.DirectoryExists( folder ))
+                        if (!FilesAndFolders.DirectoryExists( folder ))
                         {
-                            directory.CreateDirectory( folder );
+                            FilesAndFolders.CreateDirectory( folder );
                         }
 
                         foreach (var otherCulture in availableCultures)
@@ -130,7 +129,7 @@ namespace ElsaFen.Viewer.Viewer.UserControls.BaseClasses
 
                             // The language code and timestamp keep file names apart, for example
                             // SomeForm_de_<stamp>.png.
-                            var path = folder + @"\" + GetType( )?.ToString( ) + "_" + otherCulture.TwoLetterISOLanguageName + "_" + directory.GetFilenameTimeStamp( DateTime.Now ) + ".png";
+                            var path = folder + @"\" + GetType( )?.ToString( ) + "_" + otherCulture.TwoLetterISOLanguageName + "_" + FilesAndFolders.GetFilenameTimeStamp( DateTime.Now ) + ".png";
 
                             ScreenshotHelper.SaveScreenShot( this, path );
                         }

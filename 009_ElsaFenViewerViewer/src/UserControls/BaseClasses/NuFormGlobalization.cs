@@ -7,6 +7,8 @@ using ElsaFen.Viewer.Viewer.Classes;
 using ElsaFen.Viewer.Viewer.Controls;
 using CloseButton = ElsaFen.Viewer.Viewer.Controls.CloseButton;
 using ElsaFen.LibInternal.Tools.Aggregators;
+using ElsaFen.LibInternal.Basics.Interfaces.OSTools;
+using ElsaFen.Viewer.Viewer.InterOp.ViewerBase;
 
 namespace ElsaFen.Viewer.Viewer.UserControls.BaseClasses
 {
@@ -21,6 +23,7 @@ namespace ElsaFen.Viewer.Viewer.UserControls.BaseClasses
         private Point dragStart;
         private Rectangle boundsAtDragStart;
         private HitArea dragArea;
+        private IMessageBox messageBoxContainer;
 
         public NuFormGlobalization()
         {
@@ -63,6 +66,30 @@ namespace ElsaFen.Viewer.Viewer.UserControls.BaseClasses
         /// </summary>
         public FormBorderStyle DefaultBorderStyle { get; set; }
 
+        /// <summary>
+        /// Whether the user can resize the window at its edges (sets DefaultBorderStyle to
+        /// Sizable or FixedSingle).
+        /// </summary>
+        public bool Sizeable
+        {
+            get => Resizable;
+            set => DefaultBorderStyle = value ? FormBorderStyle.Sizable : FormBorderStyle.FixedSingle;
+        }
+
+        /// <summary>
+        /// Whether the close button in the title band is shown.
+        /// </summary>
+        public bool ShowCloseButton
+        {
+            get => buttonClose.Visible;
+            set => buttonClose.Visible = value;
+        }
+
+        /// <summary>
+        /// With false, F1 does not ask for the context help of this window.
+        /// </summary>
+        public bool EnableF1Help { get; set; } = true;
+
         private bool Borderless => FormBorderStyle == FormBorderStyle.None;
 
         private bool Resizable => DefaultBorderStyle == FormBorderStyle.Sizable || DefaultBorderStyle == FormBorderStyle.SizableToolWindow;
@@ -94,9 +121,24 @@ namespace ElsaFen.Viewer.Viewer.UserControls.BaseClasses
         protected int GetSysIconSize() => ScaleX(18);
 
         /// <summary>
+        /// Factors from design (96 dots per inch) to the screen, for controls added after the
+        /// window was scaled.
+        /// </summary>
+        protected SizeF ScaleFactors => new SizeF((float)ScreenScale(CurrentAutoScaleDimensions.Width), (float)ScreenScale(CurrentAutoScaleDimensions.Height));
+
+        /// <summary>
         /// The licence the viewer runs with, as registered with the service aggregator.
         /// </summary>
         protected IViewerLicense ViewerLicense => ServiceAggregator.Get<IViewerLicense>();
+
+        /// <summary>
+        /// Shows the window's messages; the viewer's own message form unless another was set.
+        /// </summary>
+        protected IMessageBox MessageBoxContainer
+        {
+            get => messageBoxContainer ?? (messageBoxContainer = new MessageBoxContainer());
+            set => messageBoxContainer = value;
+        }
 
         protected override void SetResources()
         {
@@ -107,6 +149,32 @@ namespace ElsaFen.Viewer.Viewer.UserControls.BaseClasses
             }
 
             toolTip.SetToolTip(buttonClose, Strings.Close);
+        }
+
+        /// <summary>
+        /// Shows the window (not modal) in the middle of its owner, or of the screen without one.
+        /// </summary>
+        public void ShowCentered()
+        {
+            StartPosition = Owner != null ? FormStartPosition.CenterParent : FormStartPosition.CenterScreen;
+            if (Owner != null)
+            {
+                Location = new Point(Owner.Left + (Owner.Width - Width) / 2, Owner.Top + (Owner.Height - Height) / 2);
+                StartPosition = FormStartPosition.Manual;
+            }
+
+            Show();
+        }
+
+        protected override void OnHelpRequested(HelpEventArgs hevent)
+        {
+            if (!EnableF1Help)
+            {
+                hevent.Handled = true;
+                return;
+            }
+
+            base.OnHelpRequested(hevent);
         }
 
         protected override void OnTextChanged(EventArgs e)
@@ -197,7 +265,7 @@ namespace ElsaFen.Viewer.Viewer.UserControls.BaseClasses
             if (dragArea == HitArea.None)
             {
                 HitArea hover = GetHitArea(e.Location);
-                Cursor = hover == HitArea.Corner ? Cursors.SizeNWSE : hover == HitArea.Right ? Cursors.SizeWE : hover == HitArea.Bottom ? Cursors.SizeNS : Cursors.Default;
+                Cursor = hover == HitArea.Corner ? System.Windows.Forms.Cursors.SizeNWSE : hover == HitArea.Right ? System.Windows.Forms.Cursors.SizeWE : hover == HitArea.Bottom ? System.Windows.Forms.Cursors.SizeNS : System.Windows.Forms.Cursors.Default;
                 return;
             }
 

@@ -31,10 +31,10 @@ namespace ElsaFen.Viewer.Viewer.UserControls.Feedback
       this.InitializeComponent();
       // The click handler reads the level back from Tag. Button index n maps to Confidence(n+1),
       // so Level0 is Confidence1.
-      this.radioButtonLevel0.Tag = (object) DamageConfidence.Confidence1;
-      this.radioButtonLevel1.Tag = (object) DamageConfidence.Confidence2;
-      this.radioButtonLevel2.Tag = (object) DamageConfidence.Confidence3;
-      this.radioButtonLevel3.Tag = (object) DamageConfidence.Confidence4;
+      this.radioButtonLevel0.Tag = (object) DamageConfidence.Level0;
+      this.radioButtonLevel1.Tag = (object) DamageConfidence.Level1;
+      this.radioButtonLevel2.Tag = (object) DamageConfidence.Level2;
+      this.radioButtonLevel3.Tag = (object) DamageConfidence.Level3;
     }
 
     public DamageConfidence DamageConfidence
@@ -48,16 +48,16 @@ namespace ElsaFen.Viewer.Viewer.UserControls.Feedback
         this.damageConfidence = value;
         switch (this.damageConfidence)
         {
-          case DamageConfidence.Confidence1:
+          case DamageConfidence.Level0:
             this.radioButtonLevel0.Checked = true;
             break;
-          case DamageConfidence.Confidence2:
+          case DamageConfidence.Level1:
             this.radioButtonLevel1.Checked = true;
             break;
-          case DamageConfidence.Confidence3:
+          case DamageConfidence.Level2:
             this.radioButtonLevel2.Checked = true;
             break;
-          case DamageConfidence.Confidence4:
+          case DamageConfidence.Level3:
             this.radioButtonLevel3.Checked = true;
             break;
           // Any value outside the four levels leaves no button checked.

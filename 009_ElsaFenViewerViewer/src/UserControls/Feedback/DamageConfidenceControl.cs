@@ -45,10 +45,10 @@ namespace ElsaFen.Viewer.Viewer.UserControls.Feedback
     public DamageConfidenceControl()
     {
       this.InitializeComponent();
-      this.radioButtonLevel0.Tag = (object) DamageConfidence.Confidence1;
-      this.radioButtonLevel1.Tag = (object) DamageConfidence.Confidence2;
-      this.radioButtonLevel2.Tag = (object) DamageConfidence.Confidence3;
-      this.radioButtonLevel3.Tag = (object) DamageConfidence.Confidence4;
+      this.radioButtonLevel0.Tag = (object) DamageConfidence.Level0;
+      this.radioButtonLevel1.Tag = (object) DamageConfidence.Level1;
+      this.radioButtonLevel2.Tag = (object) DamageConfidence.Level2;
+      this.radioButtonLevel3.Tag = (object) DamageConfidence.Level3;
       this.radioButtonSeverity0.Tag = (object) ExpertDamageSeverity.Green;
       this.radioButtonSeverity1.Tag = (object) ExpertDamageSeverity.Yellow;
       this.radioButtonSeverity2.Tag = (object) ExpertDamageSeverity.Orange;
@@ -64,16 +64,16 @@ namespace ElsaFen.Viewer.Viewer.UserControls.Feedback
         this.damageConfidence = value;
         switch (this.damageConfidence)
         {
-          case DamageConfidence.Confidence1:
+          case DamageConfidence.Level0:
             this.radioButtonLevel0.Checked = true;
             break;
-          case DamageConfidence.Confidence2:
+          case DamageConfidence.Level1:
             this.radioButtonLevel1.Checked = true;
             break;
-          case DamageConfidence.Confidence3:
+          case DamageConfidence.Level2:
             this.radioButtonLevel2.Checked = true;
             break;
-          case DamageConfidence.Confidence4:
+          case DamageConfidence.Level3:
             this.radioButtonLevel3.Checked = true;
             break;
           default:

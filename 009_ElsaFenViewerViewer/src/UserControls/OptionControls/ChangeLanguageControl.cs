@@ -106,7 +106,7 @@ namespace ElsaFen.Viewer.Viewer.UserControls.OptionControls
             // controlContainer
             // 
             this.controlContainer.BackColor = System.Drawing.Color.Transparent;
-            this.controlContainer.DisplayMode = LibInternal.Basics.Enumerations.ContainerMode.Visual;
+            this.controlContainer.DisplayMode = LibInternal.Basics.Enumerations.ContainerMode.Heavy;
             this.controlContainer.Dock = System.Windows.Forms.DockStyle.Fill;
             this.controlContainer.HeaderHeight = 20;
             this.controlContainer.HeaderImage = null;

@@ -91,7 +91,7 @@ namespace ElsaFen.Viewer.Viewer.UserControls.OptionControls
         controlContainer.Name = "controlContainer";
         controlContainer.PanelPadding = 0;
         controlContainer.ParentPadding = 0;
-        controlContainer.Retract = ElsaFen.LibInternal.Basics.Enumerations.Viewer.RetractMode.Expanded;
+        controlContainer.Retract = ElsaFen.LibInternal.Basics.Enumerations.Viewer.RetractMode.None;
         controlContainer.RetractChange = null;
         controlContainer.Retracted = false;
         controlContainer.RetractParent = null;
@@ -115,7 +115,7 @@ namespace ElsaFen.Viewer.Viewer.UserControls.OptionControls
         controlContainerCursors.Name = "controlContainerCursors";
         controlContainerCursors.PanelPadding = 0;
         controlContainerCursors.ParentPadding = 0;
-        controlContainerCursors.Retract = ElsaFen.LibInternal.Basics.Enumerations.Viewer.RetractMode.Expanded;
+        controlContainerCursors.Retract = ElsaFen.LibInternal.Basics.Enumerations.Viewer.RetractMode.None;
         controlContainerCursors.RetractChange = null;
         controlContainerCursors.Retracted = false;
         controlContainerCursors.RetractParent = null;
@@ -160,7 +160,7 @@ namespace ElsaFen.Viewer.Viewer.UserControls.OptionControls
         controlContainerDisplayTypes.Name = "controlContainerDisplayTypes";
         controlContainerDisplayTypes.PanelPadding = 0;
         controlContainerDisplayTypes.ParentPadding = 0;
-        controlContainerDisplayTypes.Retract = ElsaFen.LibInternal.Basics.Enumerations.Viewer.RetractMode.Expanded;
+        controlContainerDisplayTypes.Retract = ElsaFen.LibInternal.Basics.Enumerations.Viewer.RetractMode.None;
         controlContainerDisplayTypes.RetractChange = null;
         controlContainerDisplayTypes.Retracted = false;
         controlContainerDisplayTypes.RetractParent = null;
@@ -202,7 +202,7 @@ namespace ElsaFen.Viewer.Viewer.UserControls.OptionControls
         controlContainerTrend.Name = "controlContainerTrend";
         controlContainerTrend.PanelPadding = 0;
         controlContainerTrend.ParentPadding = 0;
-        controlContainerTrend.Retract = ElsaFen.LibInternal.Basics.Enumerations.Viewer.RetractMode.Expanded;
+        controlContainerTrend.Retract = ElsaFen.LibInternal.Basics.Enumerations.Viewer.RetractMode.None;
         controlContainerTrend.RetractChange = null;
         controlContainerTrend.Retracted = false;
         controlContainerTrend.RetractParent = null;
@@ -287,7 +287,7 @@ namespace ElsaFen.Viewer.Viewer.UserControls.OptionControls
         controlContainerTrendPreview.Name = "controlContainerTrendPreview";
         controlContainerTrendPreview.PanelPadding = 0;
         controlContainerTrendPreview.ParentPadding = 0;
-        controlContainerTrendPreview.Retract = ElsaFen.LibInternal.Basics.Enumerations.Viewer.RetractMode.Expanded;
+        controlContainerTrendPreview.Retract = ElsaFen.LibInternal.Basics.Enumerations.Viewer.RetractMode.None;
         controlContainerTrendPreview.RetractChange = null;
         controlContainerTrendPreview.Retracted = false;
         controlContainerTrendPreview.RetractParent = null;

@@ -11,6 +11,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using ElsaFen.LibInternal.Basics.LoggingWrapper.Helpers.Wrapper;
 
 namespace ElsaFen.Viewer.Viewer.InterOp.SmartUtility.Data;
 
@@ -97,7 +98,7 @@ public class DataHelper : IDataHelper, IDisposable
     public string PathToGlobalDb
     {
         // Defaults to su.db under the user configuration path when no path has been set.
-        get { return globalDbPath ?? (globalDbPath = Path.Combine(DefaultPath.GetUserPath(localAppData: true, roamingAppData: true, configuration: true), "su.db")); }
+        get { return globalDbPath ?? (globalDbPath = Path.Combine(DefaultPath.GetUserPath(userSeparated: true, specialDefaultSubPath: true, applicationName: true, versionSeparated: false), "su.db")); }
         set { globalDbPath = value; }
     }
 
@@ -306,7 +307,7 @@ public class DataHelper : IDataHelper, IDisposable
         }
         catch (Exception ex)
         {
-            Wrapper.Log4NetWrapper.LogEx(this, "favourite db", ex, true, true);
+            Log4NetWrapper.LogEx(this, "favourite db", ex, true, true);
             return false;
         }
     }

@@ -64,9 +64,9 @@ namespace ElsaFen.Viewer.Viewer.InterOp.SmartUtility.Data
                 // XValue(0) needs at least one point; with no data this throws and the load
                 // reports failure.
                 MeasureTime = DateTime.FromOADate(XValue(0));
-                UnitX = Constants.DefaultUnits.TrendX;
-                UnitY = Constants.DefaultUnits.AlarmStatus;
-                UnitZ = Constants.DefaultUnits.Unknown;
+                UnitX = LibInternal.Basics.Constants.DefaultUnits.TrendX;
+                UnitY = LibInternal.Basics.Constants.DefaultUnits.AlarmStatus;
+                UnitZ = LibInternal.Basics.Constants.DefaultUnits.Unknown;
             }
             catch (Exception ex)
             {
@@ -126,9 +126,9 @@ namespace ElsaFen.Viewer.Viewer.InterOp.SmartUtility.Data
                     YValues[i] = (-0.5d + (i%2));
                 }
                 MeasureTime = DateTime.FromOADate(XValue(0));
-                UnitX = Constants.DefaultUnits.TrendX;
-                UnitY = Constants.DefaultUnits.AlarmStatus;
-                UnitZ = Constants.DefaultUnits.Unknown;
+                UnitX = LibInternal.Basics.Constants.DefaultUnits.TrendX;
+                UnitY = LibInternal.Basics.Constants.DefaultUnits.AlarmStatus;
+                UnitZ = LibInternal.Basics.Constants.DefaultUnits.Unknown;
             }
             catch (Exception ex)
             {

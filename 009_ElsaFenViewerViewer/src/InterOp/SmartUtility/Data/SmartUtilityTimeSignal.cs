@@ -42,7 +42,7 @@ namespace ElsaFen.Viewer.Viewer.InterOp.SmartUtility.Data
         // signal's Guid. An empty Guids list or a non-GUID string throws here and ends up as a
         // false return via the catch.
         OriginalSignal =
-          containers.GetFirstTimeSignal<NhMeasurementData>(Guid.Parse(identifier.Guids[0]));
+          containers.GetFirstTimeSignal<NhMeasurementData>(System.Guid.Parse(identifier.Guids[0]));
         if (OriginalSignal is null)
         {
           GlobalChangeDelegator.Instance.Log(LibInternal.Basics.Enumerations.LoggerLevels.Debug, "Time signal not found :" + identifier.Guids[0]);
@@ -59,7 +59,7 @@ namespace ElsaFen.Viewer.Viewer.InterOp.SmartUtility.Data
 
         // When several detail entries exist, only the first is attached as XML. No details leaves
         // MeasurementDataDetails unchanged.
-        var details = containers.GetTimesignalDetails(Guid.Parse(identifier.Guids[0]));
+        var details = containers.GetTimesignalDetails(System.Guid.Parse(identifier.Guids[0]));
         if (details != null && details.Count > 0)
         {
           OriginalSignal.MeasurementDataDetails = details[0].ToXml();

@@ -191,7 +191,7 @@ namespace ElsaFen.Viewer.Viewer.InterOp.SmartUtility.Helpers
             var alarm = AlarmStatus.NotDefined;
             if (dataNode.AlarmLevel.HasValue)
                 alarm = (AlarmStatus) dataNode.AlarmLevel.Value;
-            var result = GetNode(dataNode.Name, alarm.ToAlarm(), null, !isMap ? (object) dataNode : sqliteHelper,
+            var result = GetNode(dataNode.Name, AlarmLevelConverter.ToAlarm(alarm), null, !isMap ? (object) dataNode : sqliteHelper,
                 parentNode, dataNode.CurrentUuid.ToString());
             parentNode?.Children.Add(result);
             // Maps are sorted in place on the entity first, so the combined sort sees them in
