@@ -97,6 +97,27 @@ namespace ElsaFen.Viewer.Viewer.Forms
             }
         }
 
+        /// <summary>
+        /// Opens a page that browses the file system for measurement files, the page the new-page
+        /// dialog offers beside the database page. A title of null keeps the engine's page name.
+        /// Nothing is added once the engine's page limit is reached.
+        /// </summary>
+        public void AddFilePage(string title = null)
+        {
+            FileViewerPage page = AddPage<FileViewerPage>();
+            if (page == null)
+            {
+                return;
+            }
+
+            if (title != null)
+            {
+                viewerEngine.CurrentPage.TabPage.Text = title;
+            }
+
+            page.Init();
+        }
+
         protected override void SetResources()
         {
             TitleResource = "SmartUtilityViewer";
@@ -195,8 +216,8 @@ namespace ElsaFen.Viewer.Viewer.Forms
                     switch (dlg.PageType)
                     {
                         case PageType.ServicePlatform:
-                        // Viewer is never offered as a choice, but it is handled the same way as
-                        // SmartUtility.
+                        // ServicePlatform is never offered as a choice, but it is handled the same
+                        // way as the database page.
                         case PageType.SmartUtilityDatabase:
                         {
                             // AddPage can return null at the page limit, and these lines do not
@@ -210,12 +231,8 @@ namespace ElsaFen.Viewer.Viewer.Forms
                         }
                             break;
                         case PageType.FileSystem:
-                            {
-                                FileViewerPage page = AddPage<FileViewerPage>();
-                                viewerEngine.CurrentPage.TabPage.Text = dlg.PageTitle;
-                                page.Init();
-                                break;
-                            }
+                            AddFilePage(dlg.PageTitle);
+                            break;
 
                         default:
                             throw new ArgumentOutOfRangeException();
