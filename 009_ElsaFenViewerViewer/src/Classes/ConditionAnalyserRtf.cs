@@ -41,7 +41,7 @@ namespace ElsaFen.Viewer.Viewer.Classes
             {
                 // Column widths 2000 and 6000 are passed to BeginTable; one table per item,
                 // separated by paragraphs.
-                Document.BeginTable(2000, 6000);
+                Document.BeginTable(new[] { 2000, 6000 });
                 AddRow(Strings.ViewerMeasureTime, characteristicValuesItem.timestampUtc);
                 AddRow(Strings.Unit, characteristicValuesItem.signalUnit);
                 AddRow(Strings.ViewerRms, characteristicValuesItem.rms.ToString("0.000"));
@@ -68,7 +68,7 @@ namespace ElsaFen.Viewer.Viewer.Classes
                 Document.Par(2);
                 foreach (var hsbResultsItem in analysisResult)
                 {
-                    Document.BeginTable(2000, 6000);
+                    Document.BeginTable(new[] { 2000, 6000 });
                     AddRow(Strings.ViewerMessage, hsbResultsItem.message);
                     if (hsbResultsItem.harmonics?.Count > 0)
                     {
@@ -118,7 +118,7 @@ namespace ElsaFen.Viewer.Viewer.Classes
                     Document.Text("No bearing information!");
                     continue;
                 }
-                Document.BeginTable(3000, 7000);
+                Document.BeginTable(new[] { 3000, 7000 });
                 AddRow(Strings.ViewerBearing, bearingResultsItem.name);
                 AddRow(Strings.ViewerMessage, bearingResultsItem.message);
                 AddRow(Strings.ViewerAlarm, bearingResultsItem.alarm);
@@ -162,7 +162,7 @@ namespace ElsaFen.Viewer.Viewer.Classes
             Document.Par(2);
             if (spectrum.ConditonAnalyserResult != null)
             {
-                Document.BeginTable(2000, 6000);
+                Document.BeginTable(new[] { 2000, 6000 });
                 AddRow(Strings.ViewerTicketId, spectrum.ConditonAnalyserResult.analyzedId);
                 AddRow(Strings.ViewerUserId, spectrum.ConditonAnalyserResult.customerRef);
                 AddRow(Strings.ViewerJobGuid, spectrum.ConditonAnalyserResult.measuringPointId);
