@@ -49,9 +49,13 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20230919 {
         [System.Xml.Serialization.XmlElementAttribute(Order=0)]
         public AlarmMapDimensionType FirstDimension { get; set; }
         [System.Xml.Serialization.XmlElementAttribute(Order=1)]
-        public string StandardPreAlarms { get; set; }
+        public string StandardMainAlarms { get; set; }
         [System.Xml.Serialization.XmlElementAttribute(Order=2)]
+        public string StandardPreAlarms { get; set; }
+        [System.Xml.Serialization.XmlElementAttribute(Order=3)]
         public AlarmMapDimensionType SecondDimension { get; set; }
+        [System.Xml.Serialization.XmlElementAttribute(Order=4)]
+        public bool UseLearningModes { get; set; }
     }
 
     [System.SerializableAttribute()]
@@ -78,6 +82,11 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20230919 {
         public object Item { get; set; }
         [System.Xml.Serialization.XmlElementAttribute(Order=1)]
         public AnalogOutputTypeType OutputType { get; set; }
+    }
+
+    public partial class AnalogInputConfigType {
+        [System.Xml.Serialization.XmlElementAttribute(Order=100)]
+        public string DefaultFilter { get; set; }
     }
 
     [System.SerializableAttribute()]
@@ -158,8 +167,23 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20230919 {
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://device-services.example/2023/09/19/synergia/")]
     public partial class CalculationTypeType {
-        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
-        public CalculatedCharacteristicValueType Item { get; set; }
+        [System.Xml.Serialization.XmlElementAttribute("CalculatedCharacteristicValue", typeof(CalculatedCharacteristicValueType), Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute("Offset", typeof(OffsetType), Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute("SpectralRms", typeof(SpectralRmsType), Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute("WellhausenCounts", typeof(WellhausenCountsType), Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute("VDI3836", typeof(VDI3836Type), Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute("ConditionGuard", typeof(ConditionGuardType), Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute("LoadDurationDistribution", typeof(LoadDurationDistributionType), Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute("RainflowCount", typeof(RainflowCountType), Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute("ChannelMonitor", typeof(ChannelMonitorType), Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute("OilLifeTimeEstimate", typeof(OilLifeTimeEstimateType), Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute("OilTemperatureMonitor", typeof(OilTemperatureMonitorType), Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute("OilTemperatureOverrun", typeof(OilTemperatureOverrunType), Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute("OilThetaEquivalent", typeof(OilThetaEquivalentType), Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute("HourMeter", typeof(HourMeterType), Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute("OilTotalUsageTime", typeof(OilTotalUsageTimeType), Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute("Roundness", typeof(RoundnessType), Order=0)]
+        public object Item { get; set; }
         [System.Xml.Serialization.XmlElementAttribute(Order=1)]
         public ItemChoiceType3 ItemElementName { get; set; }
     }
@@ -253,46 +277,48 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20230919 {
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://device-services.example/2023/09/19/synergia/")]
     public partial class CharacteristicValueConfigType {
         [System.Xml.Serialization.XmlElementAttribute(Order=0)]
-        public AlarmConfigDetailsXmlType AlarmConfigDetails { get; set; }
-        [System.Xml.Serialization.XmlIgnoreAttribute()]
-        public bool ChangeDateSpecified { get; set; }
+        public bool Active { get; set; }
         [System.Xml.Serialization.XmlElementAttribute(Order=1)]
-        public CharacteristicValueConfigDetailsXmlType CharacteristicValueConfigDetails { get; set; }
-        [System.Xml.Serialization.XmlIgnoreAttribute()]
-        public bool CreateDateSpecified { get; set; }
-        [System.Xml.Serialization.XmlIgnoreAttribute()]
-        public bool FixedOuterRaceSpecified { get; set; }
+        public AlarmConfigDetailsXmlType AlarmConfigDetails { get; set; }
         [System.Xml.Serialization.XmlElementAttribute(Order=2)]
         public string BaseUuid { get; set; }
         [System.Xml.Serialization.XmlElementAttribute(Order=3)]
         public string Bearing { get; set; }
         [System.Xml.Serialization.XmlElementAttribute(Order=4)]
         public System.DateTime ChangeDate { get; set; }
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool ChangeDateSpecified { get; set; }
         [System.Xml.Serialization.XmlElementAttribute(Order=5)]
         public string ChangeUser { get; set; }
         [System.Xml.Serialization.XmlElementAttribute(Order=6)]
-        public System.DateTime CreateDate { get; set; }
+        public CharacteristicValueConfigDetailsXmlType CharacteristicValueConfigDetails { get; set; }
         [System.Xml.Serialization.XmlElementAttribute(Order=7)]
-        public string CreateUser { get; set; }
+        public System.DateTime CreateDate { get; set; }
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool CreateDateSpecified { get; set; }
         [System.Xml.Serialization.XmlElementAttribute(Order=8)]
-        public string CurrentUuid { get; set; }
+        public string CreateUser { get; set; }
         [System.Xml.Serialization.XmlElementAttribute(Order=9)]
-        public string Device { get; set; }
+        public string CurrentUuid { get; set; }
         [System.Xml.Serialization.XmlElementAttribute(Order=10)]
-        public bool FixedOuterRace { get; set; }
+        public string Device { get; set; }
         [System.Xml.Serialization.XmlElementAttribute(Order=11)]
-        public string Machine { get; set; }
+        public bool FixedOuterRace { get; set; }
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool FixedOuterRaceSpecified { get; set; }
         [System.Xml.Serialization.XmlElementAttribute(Order=12)]
-        public string Name { get; set; }
+        public string Machine { get; set; }
         [System.Xml.Serialization.XmlElementAttribute(Order=13)]
-        public string Template { get; set; }
+        public string Name { get; set; }
         [System.Xml.Serialization.XmlElementAttribute(Order=14)]
-        public string Unit { get; set; }
+        public string Template { get; set; }
         [System.Xml.Serialization.XmlElementAttribute(Order=15)]
-        public string SpeedSource { get; set; }
+        public string Unit { get; set; }
         [System.Xml.Serialization.XmlElementAttribute(Order=16)]
-        public string AlarmMapFirstDimension { get; set; }
+        public string SpeedSource { get; set; }
         [System.Xml.Serialization.XmlElementAttribute(Order=17)]
+        public string AlarmMapFirstDimension { get; set; }
+        [System.Xml.Serialization.XmlElementAttribute(Order=18)]
         public string AlarmMapSecondDimension { get; set; }
     }
 
@@ -647,7 +673,11 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20230919 {
         [System.Xml.Serialization.XmlElementAttribute(Order=3)]
         public CloudDataSpecificationType DataSpecification { get; set; }
         [System.Xml.Serialization.XmlElementAttribute(Order=4)]
+        public string ClientCertificate { get; set; }
+        [System.Xml.Serialization.XmlElementAttribute(Order=5)]
         public bool Enabled { get; set; }
+        [System.Xml.Serialization.XmlElementAttribute(Order=6)]
+        public string Version { get; set; }
     }
 
     [System.SerializableAttribute()]
@@ -717,30 +747,36 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20230919 {
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://device-services.example/2023/09/19/synergia/")]
     public partial class JobConfigType {
         [System.Xml.Serialization.XmlElementAttribute(Order=0)]
-        public bool ChangeDateSpecified { get; set; }
+        public bool Active { get; set; }
         [System.Xml.Serialization.XmlElementAttribute(Order=1)]
-        public bool CreateDateSpecified { get; set; }
-        [System.Xml.Serialization.XmlElementAttribute(Order=2)]
-        public JobConfigDetailsXmlType JobConfigDetails { get; set; }
-        [System.Xml.Serialization.XmlElementAttribute(Order=3)]
-        public ushort JobType { get; set; }
-        [System.Xml.Serialization.XmlElementAttribute(Order=4)]
-        public bool ReadOnly { get; set; }
-        [System.Xml.Serialization.XmlElementAttribute(Order=5)]
-        public bool Enabled { get; set; }
-        [System.Xml.Serialization.XmlElementAttribute(Order=6)]
         public string BaseUuid { get; set; }
-        [System.Xml.Serialization.XmlElementAttribute(Order=7)]
+        [System.Xml.Serialization.XmlElementAttribute(Order=2)]
+        public System.DateTime ChangeDate { get; set; }
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool ChangeDateSpecified { get; set; }
+        [System.Xml.Serialization.XmlElementAttribute(Order=3)]
         public string ChangeUser { get; set; }
-        [System.Xml.Serialization.XmlElementAttribute(Order=8)]
+        [System.Xml.Serialization.XmlElementAttribute(Order=4)]
+        public System.DateTime CreateDate { get; set; }
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool CreateDateSpecified { get; set; }
+        [System.Xml.Serialization.XmlElementAttribute(Order=5)]
         public string CreateUser { get; set; }
-        [System.Xml.Serialization.XmlElementAttribute(Order=9)]
+        [System.Xml.Serialization.XmlElementAttribute(Order=6)]
         public string CurrentUuid { get; set; }
-        [System.Xml.Serialization.XmlElementAttribute(Order=10)]
+        [System.Xml.Serialization.XmlElementAttribute(Order=7)]
         public string Device { get; set; }
-        [System.Xml.Serialization.XmlElementAttribute(Order=11)]
+        [System.Xml.Serialization.XmlElementAttribute(Order=8)]
+        public JobConfigDetailsXmlType JobConfigDetails { get; set; }
+        [System.Xml.Serialization.XmlElementAttribute(Order=9)]
         public string Name { get; set; }
+        [System.Xml.Serialization.XmlElementAttribute(Order=10)]
+        public ushort JobType { get; set; }
+        [System.Xml.Serialization.XmlElementAttribute(Order=11)]
+        public bool ReadOnly { get; set; }
         [System.Xml.Serialization.XmlElementAttribute(Order=12)]
+        public bool Enabled { get; set; }
+        [System.Xml.Serialization.XmlElementAttribute(Order=13)]
         public string ParentCharacteristicValue { get; set; }
     }
 
@@ -907,6 +943,14 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20230919 {
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://device-services.example/2023/09/19/synergia/")]
     public partial class MQTTDeviceType {
         [System.Xml.Serialization.XmlElementAttribute(Order=0)]
+        public string ClientId { get; set; }
+        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
+        public string Password { get; set; }
+        [System.Xml.Serialization.XmlElementAttribute(Order=2)]
+        public string TenantId { get; set; }
+        [System.Xml.Serialization.XmlElementAttribute(Order=3)]
+        public string UserName { get; set; }
+        [System.Xml.Serialization.XmlElementAttribute(Order=4)]
         public MQTTTopicsType Topics { get; set; }
     }
 
@@ -1057,31 +1101,31 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20230919 {
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://device-services.example/2023/09/19/synergia/")]
     public partial class MeasurementConfigDetailsXmlType {
         [System.Xml.Serialization.XmlElementAttribute(Order=0)]
+        public string Integration { get; set; }
+        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
         public int LeadTime { get; set; }
         [System.Xml.Serialization.XmlIgnoreAttribute()]
         public bool LeadTimeSpecified { get; set; }
-        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
-        public NoSpectralLinesType Item { get; set; }
-        [System.Xml.Serialization.XmlElementAttribute(Order=2)]
-        public SaveSettings TimeSignalSaveSettings { get; set; }
+        [System.Xml.Serialization.XmlElementAttribute("NoSpectralLines", typeof(NoSpectralLinesType), Order=2)]
+        public object Item { get; set; }
         [System.Xml.Serialization.XmlElementAttribute(Order=3)]
+        public SaveSettings TimeSignalSaveSettings { get; set; }
+        [System.Xml.Serialization.XmlElementAttribute(Order=4)]
         public WindowTypeType WindowType { get; set; }
         [System.Xml.Serialization.XmlIgnoreAttribute()]
         public bool WindowTypeSpecified { get; set; }
-        [System.Xml.Serialization.XmlElementAttribute(Order=4)]
+        [System.Xml.Serialization.XmlElementAttribute(Order=5)]
         public bool FitMeasurementTime { get; set; }
         [System.Xml.Serialization.XmlIgnoreAttribute()]
         public bool FitMeasurementTimeSpecified { get; set; }
-        [System.Xml.Serialization.XmlElementAttribute(Order=5)]
+        [System.Xml.Serialization.XmlElementAttribute(Order=6)]
         public bool Confidential { get; set; }
         [System.Xml.Serialization.XmlIgnoreAttribute()]
         public bool ConfidentialSpecified { get; set; }
-        [System.Xml.Serialization.XmlElementAttribute(Order=6)]
-        public OrderAnalysisConfigType OrderAnalysis { get; set; }
         [System.Xml.Serialization.XmlElementAttribute(Order=7)]
-        public MaxDeviationType MaxDeviation { get; set; }
+        public OrderAnalysisConfigType OrderAnalysis { get; set; }
         [System.Xml.Serialization.XmlElementAttribute(Order=8)]
-        public string Integration { get; set; }
+        public MaxDeviationType MaxDeviation { get; set; }
     }
 
     [System.SerializableAttribute()]
@@ -1223,23 +1267,33 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20230919 {
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://device-services.example/2023/09/19/synergia/")]
     public partial class ModuleType {
         [System.Xml.Serialization.XmlElementAttribute(Order=0)]
+        public bool Attached { get; set; }
+        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
         public System.DateTime ChangeDate { get; set; }
         [System.Xml.Serialization.XmlIgnoreAttribute()]
         public bool ChangeDateSpecified { get; set; }
-        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
+        [System.Xml.Serialization.XmlElementAttribute(Order=2)]
+        public string ChangeUser { get; set; }
+        [System.Xml.Serialization.XmlElementAttribute(Order=3)]
         public System.DateTime CreateDate { get; set; }
         [System.Xml.Serialization.XmlIgnoreAttribute()]
         public bool CreateDateSpecified { get; set; }
-        [System.Xml.Serialization.XmlElementAttribute(Order=2)]
-        public ModuleDetailsXmlType ModuleDetails { get; set; }
-        [System.Xml.Serialization.XmlElementAttribute(Order=3)]
-        public string ChangeUser { get; set; }
         [System.Xml.Serialization.XmlElementAttribute(Order=4)]
         public string CreateUser { get; set; }
         [System.Xml.Serialization.XmlElementAttribute(Order=5)]
         public string CurrentUuid { get; set; }
         [System.Xml.Serialization.XmlElementAttribute(Order=6)]
         public string Device { get; set; }
+        [System.Xml.Serialization.XmlElementAttribute(Order=7)]
+        public ModuleDetailsXmlType ModuleDetails { get; set; }
+        [System.Xml.Serialization.XmlElementAttribute(Order=8)]
+        public string Name { get; set; }
+        [System.Xml.Serialization.XmlElementAttribute(Order=9)]
+        public bool Removable { get; set; }
+        [System.Xml.Serialization.XmlElementAttribute(Order=10)]
+        public bool IsNew { get; set; }
+        [System.Xml.Serialization.XmlElementAttribute(Order=11)]
+        public bool ReadOnly { get; set; }
     }
 
     [System.SerializableAttribute()]
@@ -1253,10 +1307,16 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20230919 {
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://device-services.example/2023/09/19/synergia/")]
     public partial class OPCUAConnectorType {
         [System.Xml.Serialization.XmlElementAttribute(Order=0)]
+        public string Password { get; set; }
+        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
+        public ushort Port { get; set; }
+        [System.Xml.Serialization.XmlElementAttribute(Order=2)]
+        public string User { get; set; }
+        [System.Xml.Serialization.XmlElementAttribute(Order=3)]
         public bool LimitNodePelrimexTo31bit { get; set; }
         [System.Xml.Serialization.XmlIgnoreAttribute()]
         public bool LimitNodePelrimexTo31bitSpecified { get; set; }
-        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
+        [System.Xml.Serialization.XmlElementAttribute(Order=4)]
         public OPCUAEncryptionType Encryption { get; set; }
     }
 
@@ -1346,15 +1406,23 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20230919 {
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://device-services.example/2023/09/19/synergia/")]
     public partial class OrderAnalysisConfigType {
         [System.Xml.Serialization.XmlElementAttribute(Order=0)]
+        public double MinimumRotationalSpeed { get; set; }
+        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
+        public double PulsesPerRevolution { get; set; }
+        [System.Xml.Serialization.XmlElementAttribute(Order=2)]
+        public uint MaximumOrders { get; set; }
+        [System.Xml.Serialization.XmlElementAttribute(Order=3)]
         public uint MinimumOrders { get; set; }
         [System.Xml.Serialization.XmlIgnoreAttribute()]
         public bool MinimumOrdersSpecified { get; set; }
-        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
+        [System.Xml.Serialization.XmlElementAttribute(Order=4)]
+        public double MaximumRotationalSpeed { get; set; }
+        [System.Xml.Serialization.XmlElementAttribute(Order=5)]
+        public string DigitalPulseChannel { get; set; }
+        [System.Xml.Serialization.XmlElementAttribute(Order=6)]
         public uint Averages { get; set; }
         [System.Xml.Serialization.XmlIgnoreAttribute()]
         public bool AveragesSpecified { get; set; }
-        [System.Xml.Serialization.XmlElementAttribute(Order=2)]
-        public string DigitalPulseChannel { get; set; }
     }
 
     [System.SerializableAttribute()]
@@ -1496,10 +1564,14 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20230919 {
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://device-services.example/2023/09/19/synergia/")]
     public partial class ServerType {
         [System.Xml.Serialization.XmlElementAttribute(Order=0)]
+        public string Name { get; set; }
+        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
+        public ushort Port { get; set; }
+        [System.Xml.Serialization.XmlElementAttribute(Order=2)]
         public bool UseSSL { get; set; }
         [System.Xml.Serialization.XmlIgnoreAttribute()]
         public bool UseSSLSpecified { get; set; }
-        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
+        [System.Xml.Serialization.XmlElementAttribute(Order=3)]
         public bool SkipVerification { get; set; }
         [System.Xml.Serialization.XmlIgnoreAttribute()]
         public bool SkipVerificationSpecified { get; set; }
@@ -1791,6 +1863,12 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20230919 {
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://device-services.example/2023/09/19/synergia/")]
     public partial class TorqueCorrectionType {
         [System.Xml.Serialization.XmlElementAttribute(Order=0)]
+        public double NominalTorque { get; set; }
+        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
+        public double Offset { get; set; }
+        [System.Xml.Serialization.XmlElementAttribute(Order=2)]
+        public double Slope { get; set; }
+        [System.Xml.Serialization.XmlElementAttribute(Order=3)]
         public LddDimensionType TorqueChannel { get; set; }
     }
 

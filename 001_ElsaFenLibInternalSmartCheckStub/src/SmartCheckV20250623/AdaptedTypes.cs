@@ -4459,7 +4459,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20250623 {
         private double maxValueField;
         private TriggerValidatorCalculationType defaultCalculationTypeField;
         private bool defaultCalculationTypeFieldSpecified;
-        private MitsubishiSourceType itemField;
+        private object itemField;
         
         [XmlElement(Order=0)]
         public double MinRegisterValue {
@@ -4549,8 +4549,10 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20250623 {
             }
         }
         
-        [XmlElement("Mitsubishi", Order=6)]
-        public MitsubishiSourceType Item {
+        [XmlElement("Mitsubishi", typeof(MitsubishiSourceType), Order=6)]
+        [XmlElement("OPCUA", typeof(OPCUAType), Order=6)]
+        [XmlElement("PROFINET", typeof(PROFINETType), Order=6)]
+        public object Item {
             get {
                 return this.itemField;
             }

@@ -40,8 +40,8 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
           // service type; the object is not converted, so it must already be something the service
           // side accepts.
           case Basics.Enumerations.CharacteristicValueCalcChoice.CarpetLevel:
-          case Basics.Enumerations.CharacteristicValueCalcChoice.DC:
-          case Basics.Enumerations.CharacteristicValueCalcChoice.Peak2peak:
+          case Basics.Enumerations.CharacteristicValueCalcChoice.Dc:
+          case Basics.Enumerations.CharacteristicValueCalcChoice.Peak2Peak:
           case Basics.Enumerations.CharacteristicValueCalcChoice.Trigger:
           case Basics.Enumerations.CharacteristicValueCalcChoice.Validator:
           {
@@ -93,7 +93,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
               ItemElementName = service.Translate<ItemChoiceType3>(value.ItemElementName)
             };
           }
-          case Basics.Enumerations.CharacteristicValueCalcChoice.ISO10816:
+          case Basics.Enumerations.CharacteristicValueCalcChoice.Iso10816:
           {
             return new CalculationTypeType
             {
@@ -101,7 +101,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
               ItemElementName = service.Translate<ItemChoiceType3>(value.ItemElementName)
             };
           }
-          case Basics.Enumerations.CharacteristicValueCalcChoice.VDI3836:
+          case Basics.Enumerations.CharacteristicValueCalcChoice.Vdi3836:
           {
             return new CalculationTypeType
             {

@@ -1,3 +1,5 @@
+using ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Details.Trend;
+using System;
 using ElsaFen.LibInternal.Basics.EntityTranslator.Helpers;
 using ElsaFen.LibInternal.Basics.Interfaces.EntityTranslator;
 using ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities;

@@ -159,14 +159,14 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
                     return V20250623.ItemChoiceType3.Crestfactor;
                 case CharacteristicValueCalcChoice.SignedPeak:
                     return V20250623.ItemChoiceType3.SignedPeak;
-                case CharacteristicValueCalcChoice.DC:
+                case CharacteristicValueCalcChoice.Dc:
                     return V20250623.ItemChoiceType3.DC;
-                case CharacteristicValueCalcChoice.ISO10816:
+                case CharacteristicValueCalcChoice.Iso10816:
                     return V20250623.ItemChoiceType3.ISO10816;
                 case CharacteristicValueCalcChoice.Peak:
                     return V20250623.ItemChoiceType3.Peak;
                 // Business PeakToPeak corresponds to the service member Peak2peak.
-                case CharacteristicValueCalcChoice.PeakToPeak:
+                case CharacteristicValueCalcChoice.Peak2Peak:
                     return V20250623.ItemChoiceType3.Peak2peak;
                 case CharacteristicValueCalcChoice.PeriodicValue:
                     return V20250623.ItemChoiceType3.PeriodicValue;
@@ -234,15 +234,15 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
                 case V20250623.ItemChoiceType3.SignedPeak:
                     return CharacteristicValueCalcChoice.SignedPeak;
                 case V20250623.ItemChoiceType3.DC:
-                    return CharacteristicValueCalcChoice.DC;
+                    return CharacteristicValueCalcChoice.Dc;
                 case V20250623.ItemChoiceType3.ISO10816:
-                    return CharacteristicValueCalcChoice.ISO10816;
+                    return CharacteristicValueCalcChoice.Iso10816;
                 case V20250623.ItemChoiceType3.Peak:
                     return CharacteristicValueCalcChoice.Peak;
                 // Peak2peak maps back to PeakToPeak, keeping the round trip consistent with the
                 // outgoing direction.
                 case V20250623.ItemChoiceType3.Peak2peak:
-                    return CharacteristicValueCalcChoice.PeakToPeak;
+                    return CharacteristicValueCalcChoice.Peak2Peak;
                 case V20250623.ItemChoiceType3.PeriodicValue:
                     return CharacteristicValueCalcChoice.PeriodicValue;
                 case V20250623.ItemChoiceType3.SpectralRms:

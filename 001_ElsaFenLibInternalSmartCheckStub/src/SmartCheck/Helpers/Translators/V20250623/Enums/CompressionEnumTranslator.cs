@@ -18,15 +18,15 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
         {
             switch (value)
             {
-                case Compression.Gzip:
+                case Compression.GZip:
                     return CompressionType.gzip;
-                case Compression.Inherit:
+                case Compression.Int24:
                     // Inherit pairs with the service member int24 in both directions; renaming
                     // either side means changing both switches together.
                     return CompressionType.int24;
-                case Compression.None:
+                case Compression.NoCompression:
                     return CompressionType.no_compression;
-                case Compression.Zlib:
+                case Compression.ZLib:
                     return CompressionType.zlib;
                 default:
                     // Any Compression member added later is rejected here until a case is added,
@@ -40,13 +40,13 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
             switch (value)
             {
                 case CompressionType.gzip:
-                    return Compression.Gzip;
+                    return Compression.GZip;
                 case CompressionType.int24:
-                    return Compression.Inherit;
+                    return Compression.Int24;
                 case CompressionType.no_compression:
-                    return Compression.None;
+                    return Compression.NoCompression;
                 case CompressionType.zlib:
-                    return Compression.Zlib;
+                    return Compression.ZLib;
                 default:
                     // Service values outside the four known members, such as a raw integer cast to
                     // the enum, end here instead of being silently mapped.

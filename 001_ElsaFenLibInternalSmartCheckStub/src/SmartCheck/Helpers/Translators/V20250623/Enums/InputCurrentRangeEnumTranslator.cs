@@ -18,11 +18,11 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
         {
             switch (value)
             {
-                case InputCurrentRange.Current0To20mA:
+                case InputCurrentRange.InputCurrentRange0To20mA:
                     return InputCurrentRangeType.Item0_20mA;
                 // The application member is spelled Current4to20ma and the service member
                 // Item4_20mA; the pairing depends on these names, not on their numeric values.
-                case InputCurrentRange.Current4to20ma:
+                case InputCurrentRange.InputCurrentRange4To20mA:
                     return InputCurrentRangeType.Item4_20mA;
                 default:
                     throw new CommunicationTranslatorException(NotDefined);
@@ -34,9 +34,9 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
             switch (value)
             {
                 case InputCurrentRangeType.Item0_20mA:
-                    return InputCurrentRange.Current0To20mA;
+                    return InputCurrentRange.InputCurrentRange0To20mA;
                 case InputCurrentRangeType.Item4_20mA:
-                    return InputCurrentRange.Current4to20ma;
+                    return InputCurrentRange.InputCurrentRange4To20mA;
                 default:
                     // Reached for a service value outside the two ranges, for example an integer
                     // cast to the enum.

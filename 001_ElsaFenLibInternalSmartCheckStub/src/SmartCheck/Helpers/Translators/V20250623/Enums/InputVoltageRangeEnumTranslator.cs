@@ -18,19 +18,19 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
         {
             switch (value)
             {
-                case InputVoltageRange.Voltage0To10V:
+                case InputVoltageRange.InputVoltage0To10V:
                     return InputVoltageRangeType.Item0_10V;
-                case InputVoltageRange.Voltage0To24V:
+                case InputVoltageRange.InputVoltage0To24V:
                     return InputVoltageRangeType.Item0_24V;
                 // Voltage1_5V pairs with the service member Item1V5; these names are kept exactly
                 // as they stand.
-                case InputVoltageRange.Voltage1_5V:
+                case InputVoltageRange.InputVoltage1V5:
                     return InputVoltageRangeType.Item1V5;
-                case InputVoltageRange.Voltage5V:
+                case InputVoltageRange.InputVoltageV5:
                     return InputVoltageRangeType.Item5V;
                 // Voltage10VBij pairs with Item10V; this is the only pair whose names differ by
                 // more than spelling.
-                case InputVoltageRange.Voltage10VBij:
+                case InputVoltageRange.InputVoltageV10:
                     return InputVoltageRangeType.Item10V;
                 default:
                     // An unmapped InputVoltageRange throws instead of choosing a nearby range.
@@ -43,15 +43,15 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
             switch (value)
             {
                 case InputVoltageRangeType.Item0_10V:
-                    return InputVoltageRange.Voltage0To10V;
+                    return InputVoltageRange.InputVoltage0To10V;
                 case InputVoltageRangeType.Item0_24V:
-                    return InputVoltageRange.Voltage0To24V;
+                    return InputVoltageRange.InputVoltage0To24V;
                 case InputVoltageRangeType.Item1V5:
-                    return InputVoltageRange.Voltage1_5V;
+                    return InputVoltageRange.InputVoltage1V5;
                 case InputVoltageRangeType.Item5V:
-                    return InputVoltageRange.Voltage5V;
+                    return InputVoltageRange.InputVoltageV5;
                 case InputVoltageRangeType.Item10V:
-                    return InputVoltageRange.Voltage10VBij;
+                    return InputVoltageRange.InputVoltageV10;
                 default:
                     // A service value outside the five ranges throws here.
                     throw new CommunicationTranslatorException(NotDefined);

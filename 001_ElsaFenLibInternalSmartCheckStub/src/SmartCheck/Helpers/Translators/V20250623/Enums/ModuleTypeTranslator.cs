@@ -1,6 +1,6 @@
 using ElsaFen.LibInternal.Basics.Attributes;
 using ElsaFen.LibInternal.Basics.EntityTranslator.Helpers;
-using ElsaFen.LibInternal.Basics.Enumerations;
+using ModuleType = ElsaFen.LibInternal.Basics.Enumerations.ModuleType;
 using ElsaFen.LibInternal.Basics.Interfaces.EntityTranslator;
 using ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20250623;
 
@@ -24,15 +24,15 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
                     return ModuleTypeType.CMR_TEMPERATURE;
                 case ModuleType.SmcTemperature:
                     return ModuleTypeType.SMC_TEMPERATURE;
-                case ModuleType.SmcXmegaIn:
+                case ModuleType.SmcXMegaIn:
                     return ModuleTypeType.SMC_XMEGA_IN;
-                case ModuleType.SmcXmegaOut:
+                case ModuleType.SmcXMegaOut:
                     return ModuleTypeType.SMC_XMEGA_OUT;
                 // ProlinkV4DI2DO4 pairs with PROLINK_V4_DI2_DO4; the mapping is by explicit case,
                 // not by name conversion, so spelling differences do not matter.
-                case ModuleType.ProlinkV4DI2DO4:
+                case ModuleType.ProLinkV4Di2Do4:
                     return ModuleTypeType.PROLINK_V4_DI2_DO4;
-                case ModuleType.ProlinkIO8:
+                case ModuleType.ProLinkIo8:
                     return ModuleTypeType.PROLINK_IO8;
                 default:
                     // An unmapped ModuleType throws instead of being reported as some other
@@ -52,13 +52,13 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
                 case ModuleTypeType.SMC_TEMPERATURE:
                     return ModuleType.SmcTemperature;
                 case ModuleTypeType.SMC_XMEGA_IN:
-                    return ModuleType.SmcXmegaIn;
+                    return ModuleType.SmcXMegaIn;
                 case ModuleTypeType.SMC_XMEGA_OUT:
-                    return ModuleType.SmcXmegaOut;
+                    return ModuleType.SmcXMegaOut;
                 case ModuleTypeType.PROLINK_V4_DI2_DO4:
-                    return ModuleType.ProlinkV4DI2DO4;
+                    return ModuleType.ProLinkV4Di2Do4;
                 case ModuleTypeType.PROLINK_IO8:
-                    return ModuleType.ProlinkIO8;
+                    return ModuleType.ProLinkIo8;
                 default:
                     // A ModuleTypeType the application does not model throws here, so reading a
                     // configuration that contains an unknown module fails the whole translation.

@@ -17,11 +17,11 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
         {
             switch (value)
             {
-                case NhEventTriggerEvent.SYSTEM_FAULT:
+                case NhEventTriggerEvent.SystemFault:
                     return EventTriggerTypeEventType.SYSTEM_FAULT;
-                case NhEventTriggerEvent.SENSOR_FAULT:
+                case NhEventTriggerEvent.SensorFault:
                     return EventTriggerTypeEventType.SENSOR_FAULT;
-                case NhEventTriggerEvent.SYSTEM_TEMPERATURE_OUT_OF_RANGE:
+                case NhEventTriggerEvent.SystemTemperatureOutOfRange:
                     return EventTriggerTypeEventType.SYSTEM_TEMPERATURE_OUT_OF_RANGE;
                 // An out-of-range cast value, or a member added to the business enum, ends up here
                 // and is rejected.
@@ -36,11 +36,11 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
             switch (value)
             {
                 case EventTriggerTypeEventType.SYSTEM_FAULT:
-                    return NhEventTriggerEvent.SYSTEM_FAULT;
+                    return NhEventTriggerEvent.SystemFault;
                 case EventTriggerTypeEventType.SENSOR_FAULT:
-                    return NhEventTriggerEvent.SENSOR_FAULT;
+                    return NhEventTriggerEvent.SensorFault;
                 case EventTriggerTypeEventType.SYSTEM_TEMPERATURE_OUT_OF_RANGE:
-                    return NhEventTriggerEvent.SYSTEM_TEMPERATURE_OUT_OF_RANGE;
+                    return NhEventTriggerEvent.SystemTemperatureOutOfRange;
                 // A contract member added without a matching case here throws rather than turning
                 // into a wrong trigger.
                 default:

@@ -17,7 +17,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
         {
             switch (value)
             {
-                case NhEmailOutputLocalization.Default:
+                case NhEmailOutputLocalization.@default:
                     // The contract member is named default, a C# keyword, so the @ prefix is
                     // needed for it to compile. Default is a mapped value in its own right, not a
                     // fallback.
@@ -47,7 +47,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
             switch (value)
             {
                 case LocalizationType.@default:
-                    return NhEmailOutputLocalization.Default;
+                    return NhEmailOutputLocalization.@default;
                 case LocalizationType.de_DE:
                     return NhEmailOutputLocalization.de_DE;
                 case LocalizationType.es_ES:

@@ -17,17 +17,17 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
         {
             switch (value)
             {
-                case ElsaFen.LibInternal.Basics.Enumerations.NoSpectralLines.Lines1600:
+                case ElsaFen.LibInternal.Basics.Enumerations.NoSpectralLines.LinesInSpectrum1600:
                     // The contract prefixes numeric members with Item, so Item1600 stands for 1600
                     // lines, just as Lines1600 does.
                     return NoSpectralLinesType.Item1600;
-                case ElsaFen.LibInternal.Basics.Enumerations.NoSpectralLines.Lines3200:
+                case ElsaFen.LibInternal.Basics.Enumerations.NoSpectralLines.LinesInSpectrum3200:
                     return NoSpectralLinesType.Item3200;
-                case ElsaFen.LibInternal.Basics.Enumerations.NoSpectralLines.Lines6400:
+                case ElsaFen.LibInternal.Basics.Enumerations.NoSpectralLines.LinesInSpectrum6400:
                     return NoSpectralLinesType.Item6400;
-                case ElsaFen.LibInternal.Basics.Enumerations.NoSpectralLines.Lines12800:
+                case ElsaFen.LibInternal.Basics.Enumerations.NoSpectralLines.LinesInSpectrum12800:
                     return NoSpectralLinesType.Item12800;
-                case ElsaFen.LibInternal.Basics.Enumerations.NoSpectralLines.Lines25600:
+                case ElsaFen.LibInternal.Basics.Enumerations.NoSpectralLines.LinesInSpectrum25600:
                     return NoSpectralLinesType.Item25600;
                 // Only 1600, 3200, 6400, 12800 and 25600 lines are supported. Any other count,
                 // including a raw cast value, throws.
@@ -41,15 +41,15 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
             switch (value)
             {
                 case NoSpectralLinesType.Item1600:
-                    return ElsaFen.LibInternal.Basics.Enumerations.NoSpectralLines.Lines1600;
+                    return ElsaFen.LibInternal.Basics.Enumerations.NoSpectralLines.LinesInSpectrum1600;
                 case NoSpectralLinesType.Item3200:
-                    return ElsaFen.LibInternal.Basics.Enumerations.NoSpectralLines.Lines3200;
+                    return ElsaFen.LibInternal.Basics.Enumerations.NoSpectralLines.LinesInSpectrum3200;
                 case NoSpectralLinesType.Item6400:
-                    return ElsaFen.LibInternal.Basics.Enumerations.NoSpectralLines.Lines6400;
+                    return ElsaFen.LibInternal.Basics.Enumerations.NoSpectralLines.LinesInSpectrum6400;
                 case NoSpectralLinesType.Item12800:
-                    return ElsaFen.LibInternal.Basics.Enumerations.NoSpectralLines.Lines12800;
+                    return ElsaFen.LibInternal.Basics.Enumerations.NoSpectralLines.LinesInSpectrum12800;
                 case NoSpectralLinesType.Item25600:
-                    return ElsaFen.LibInternal.Basics.Enumerations.NoSpectralLines.Lines25600;
+                    return ElsaFen.LibInternal.Basics.Enumerations.NoSpectralLines.LinesInSpectrum25600;
                 // Both switches must list the same five counts to keep the translation symmetric.
                 default:
                     throw new CommunicationTranslatorException(NotDefined);

@@ -16,7 +16,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
         {
             switch (value)
             {
-                case ElsaFen.LibInternal.Basics.Enumerations.OpcuaEncryption.NONE:
+                case ElsaFen.LibInternal.Basics.Enumerations.OpcuaEncryption.None:
                     return OPCUAEncryptionType.NONE;
                 case ElsaFen.LibInternal.Basics.Enumerations.OpcuaEncryption.Basic256Sha256:
                     return OPCUAEncryptionType.Basic256Sha256;
@@ -31,7 +31,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
             switch (value)
             {
                 case OPCUAEncryptionType.NONE:
-                    return ElsaFen.LibInternal.Basics.Enumerations.OpcuaEncryption.NONE;
+                    return ElsaFen.LibInternal.Basics.Enumerations.OpcuaEncryption.None;
                 case OPCUAEncryptionType.Basic256Sha256:
                     return ElsaFen.LibInternal.Basics.Enumerations.OpcuaEncryption.Basic256Sha256;
                 // A contract encryption mode without a business counterpart is rejected here.

@@ -16,9 +16,9 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
         {
             switch (value)
             {
-                case ElsaFen.LibInternal.Basics.Enumerations.OutputCurrentRange.From0to20mA:
+                case ElsaFen.LibInternal.Basics.Enumerations.OutputCurrentRange.OutputCurrent0To20mA:
                     return OutputCurrentRangeType.Item0_20mA;
-                case ElsaFen.LibInternal.Basics.Enumerations.OutputCurrentRange.From4to20mA:
+                case ElsaFen.LibInternal.Basics.Enumerations.OutputCurrentRange.OutputCurrent4To20mA:
                     return OutputCurrentRangeType.Item4_20mA;
                 // Any range other than these two throws.
                 default:
@@ -31,9 +31,9 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
             switch (value)
             {
                 case OutputCurrentRangeType.Item0_20mA:
-                    return ElsaFen.LibInternal.Basics.Enumerations.OutputCurrentRange.From0to20mA;
+                    return ElsaFen.LibInternal.Basics.Enumerations.OutputCurrentRange.OutputCurrent0To20mA;
                 case OutputCurrentRangeType.Item4_20mA:
-                    return ElsaFen.LibInternal.Basics.Enumerations.OutputCurrentRange.From4to20mA;
+                    return ElsaFen.LibInternal.Basics.Enumerations.OutputCurrentRange.OutputCurrent4To20mA;
                 // Unknown service ranges are rejected instead of defaulting.
                 default:
                     throw new CommunicationTranslatorException(NotDefined);

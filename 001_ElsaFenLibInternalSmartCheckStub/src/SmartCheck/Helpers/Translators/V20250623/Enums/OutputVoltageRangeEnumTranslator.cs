@@ -16,7 +16,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
         {
             switch (value)
             {
-                case ElsaFen.LibInternal.Basics.Enumerations.OutputVoltageRange.From0to10V:
+                case ElsaFen.LibInternal.Basics.Enumerations.OutputVoltageRange.OutputVoltage0To10V:
                     return OutputVoltageRangeType.Item0_10V;
 
                 // Any other voltage range, including one added to the business enum later, throws.
@@ -30,7 +30,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
             switch (value)
             {
                 case OutputVoltageRangeType.Item0_10V:
-                    return ElsaFen.LibInternal.Basics.Enumerations.OutputVoltageRange.From0to10V;
+                    return ElsaFen.LibInternal.Basics.Enumerations.OutputVoltageRange.OutputVoltage0To10V;
                 
                 // Service values other than Item0_10V are rejected.
                 default:

@@ -45,7 +45,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
                     return Service.SearchCriteriaOperator.MAX;
                 case Business.SearchCriteriaOperator.Min:
                     return Service.SearchCriteriaOperator.MIN;
-                case Business.SearchCriteriaOperator.Undefined:
+                case Business.SearchCriteriaOperator.NotDefined:
                     return Service.SearchCriteriaOperator.UNDEF;
                 default:
                     throw new CommunicationTranslatorException(NotDefined);
@@ -81,7 +81,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
                 case Service.SearchCriteriaOperator.MIN:
                     return Business.SearchCriteriaOperator.Min;
                 case Service.SearchCriteriaOperator.UNDEF:
-                    return Business.SearchCriteriaOperator.Undefined;
+                    return Business.SearchCriteriaOperator.NotDefined;
                 default:
                     throw new CommunicationTranslatorException(NotDefined);
             }

@@ -21,9 +21,9 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
         {
             switch (value)
             {
-                case Business.SignalType.DemodulationSpectrum:
+                case Business.SignalType.DemodulatedSpectrum:
                     return Service.SignalType.demodulation_spectrum;
-                case Business.SignalType.DemodulationTimeSignal:
+                case Business.SignalType.DemodulatedTimeSignal:
                     return Service.SignalType.demodulation_time_signal;
                 case Business.SignalType.OrderAnalysis:
                     return Service.SignalType.order_analysis;
@@ -53,9 +53,9 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
             switch (value)
             {
                 case Service.SignalType.demodulation_spectrum:
-                    return Business.SignalType.DemodulationSpectrum;
+                    return Business.SignalType.DemodulatedSpectrum;
                 case Service.SignalType.demodulation_time_signal:
-                    return Business.SignalType.DemodulationTimeSignal;
+                    return Business.SignalType.DemodulatedTimeSignal;
                 case Service.SignalType.order_analysis:
                     return Business.SignalType.OrderAnalysis;
                 case Service.SignalType.raw_spectrum:

@@ -18,11 +18,11 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
             // enumeration, throws rather than picking a default filter type.
             switch (value)
             {
-                case Specification.FIR_FILTER:
+                case Specification.Fir:
                 {
                     return TypeType.FIR;
                 }
-                case Specification.IIR_FILTER:
+                case Specification.Iir:
                 {
                     return TypeType.IIR;
                 }
@@ -37,11 +37,11 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
             {
                 case TypeType.FIR:
                 {
-                    return Specification.FIR_FILTER;
+                    return Specification.Fir;
                 }
                 case TypeType.IIR:
                 {
-                    return Specification.IIR_FILTER;
+                    return Specification.Iir;
                 }
                 // A TypeType value outside FIR and IIR, for example an out-of-range integer cast
                 // to the enum, throws CommunicationTranslatorException with the same message.

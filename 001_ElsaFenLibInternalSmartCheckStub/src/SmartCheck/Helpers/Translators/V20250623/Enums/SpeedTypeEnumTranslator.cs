@@ -30,7 +30,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
                 {
                     return SpeedTypeType.DISABLED;
                 }
-                case SpeedTypeEnum.Pulse:
+                case SpeedTypeEnum.PulseSignal:
                 {
                     return SpeedTypeType.PULSE;
                 }
@@ -63,7 +63,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
                 }
                 case SpeedTypeType.PULSE:
                 {
-                    return SpeedTypeEnum.Pulse;
+                    return SpeedTypeEnum.PulseSignal;
                 }
                 default:
                     throw new CommunicationTranslatorException(NotDefined);

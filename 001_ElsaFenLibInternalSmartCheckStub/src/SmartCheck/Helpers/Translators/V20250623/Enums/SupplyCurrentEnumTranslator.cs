@@ -18,11 +18,11 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
             {
                 // The service-side names Item2mA and Item47mA carry the current as text, so the
                 // order of cases says nothing about the numeric value of either enum.
-                case SupplyCurrent.Current_2_mA:
+                case SupplyCurrent.Current2mA:
                 {
                     return SupplyCurrentType.Item2mA;
                 }
-                case SupplyCurrent.Current_47_mA:
+                case SupplyCurrent.Current47mA:
                 {
                     return SupplyCurrentType.Item47mA;
                 }
@@ -52,11 +52,11 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
             {
                 case SupplyCurrentType.Item2mA:
                 {
-                    return SupplyCurrent.Current_2_mA;
+                    return SupplyCurrent.Current2mA;
                 }
                 case SupplyCurrentType.Item47mA:
                 {
-                    return SupplyCurrent.Current_47_mA;
+                    return SupplyCurrent.Current47mA;
                 }
                 case SupplyCurrentType.off_AC:
                 {

@@ -19,19 +19,19 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
             {
                 // The two client modes differ only in hostname handling, so each must keep its own
                 // case; swapping them would flip how the device treats its hostname.
-                case TcpSettingsDhcpMode.DHCPClientQueryHostname:
+                case TcpSettingsDhcpMode.DhcpClientQueryHostname:
                 {
                     return DhcpModeType.DHCP_CLIENT_QUERY_HOSTNAME;
                 }
-                case TcpSettingsDhcpMode.DHCPClientSendHostname:
+                case TcpSettingsDhcpMode.DhcpClientSendHostname:
                 {
                     return DhcpModeType.DHCP_CLIENT_SEND_HOSTNAME;
                 }
-                case TcpSettingsDhcpMode.DHCPServer:
+                case TcpSettingsDhcpMode.DhcpServer:
                 {
                     return DhcpModeType.DHCP_SERVER;
                 }
-                case TcpSettingsDhcpMode.NoDHCP:
+                case TcpSettingsDhcpMode.NoDhcp:
                 {
                     return DhcpModeType.NO_DHCP;
                 }
@@ -52,19 +52,19 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
             {
                 case DhcpModeType.DHCP_CLIENT_QUERY_HOSTNAME:
                 {
-                    return TcpSettingsDhcpMode.DHCPClientQueryHostname;
+                    return TcpSettingsDhcpMode.DhcpClientQueryHostname;
                 }
                 case DhcpModeType.DHCP_CLIENT_SEND_HOSTNAME:
                 {
-                    return TcpSettingsDhcpMode.DHCPClientSendHostname;
+                    return TcpSettingsDhcpMode.DhcpClientSendHostname;
                 }
                 case DhcpModeType.DHCP_SERVER:
                 {
-                    return TcpSettingsDhcpMode.DHCPServer;
+                    return TcpSettingsDhcpMode.DhcpServer;
                 }
                 case DhcpModeType.NO_DHCP:
                 {
-                    return TcpSettingsDhcpMode.NoDHCP;
+                    return TcpSettingsDhcpMode.NoDhcp;
                 }
                 default:
                     throw new CommunicationTranslatorException(NotDefined);

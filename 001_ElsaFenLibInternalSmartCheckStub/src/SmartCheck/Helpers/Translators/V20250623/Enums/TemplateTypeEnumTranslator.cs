@@ -19,24 +19,24 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
         {
             switch (value)
             {
-                case TemplateType.General_Channel_Configuration:
+                case TemplateType.CharacteristicValue:
                 {
                     return 1;
                 }
-                case TemplateType.FFT_Configuration:
+                case TemplateType.Component:
                 {
                     return 2;
                 }
-                case TemplateType.Anomaly_Detection_Configuration:
+                case TemplateType.Aggregate:
                 {
                     return 3;
                 }
-                case TemplateType.SoftMount_Configuration:
+                case TemplateType.Machine:
                 {
                     return 4;
                 }
                 // Default uses 10, not 5, so codes 5 to 9 are not accepted in either direction.
-                case TemplateType.Default:
+                case TemplateType.Special:
                 {
                     return 10;
                 }
@@ -56,23 +56,23 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
             {
                 case 1:
                 {
-                    return TemplateType.General_Channel_Configuration;
+                    return TemplateType.CharacteristicValue;
                 }
                 case 2:
                 {
-                    return TemplateType.FFT_Configuration;
+                    return TemplateType.Component;
                 }
                 case 3:
                 {
-                    return TemplateType.Anomaly_Detection_Configuration;
+                    return TemplateType.Aggregate;
                 }
                 case 4:
                 {
-                    return TemplateType.SoftMount_Configuration;
+                    return TemplateType.Machine;
                 }
                 case 10:
                 {
-                    return TemplateType.Default;
+                    return TemplateType.Special;
                 }
                 default:
                     throw new CommunicationTranslatorException(NotDefined);

@@ -30,109 +30,109 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
             // means adding a case in both methods, or that value will fail in one direction only.
             switch (value)
             {
-                case TemplateVariableType.ADDITIONAL_CHANNEL:
+                case TemplateVariableType.AdditionalChannel:
                     return TemplateVariableTypeType.ADDITIONAL_CHANNEL;
-                case TemplateVariableType.ALARM_MAP_SETTINGS:
+                case TemplateVariableType.AlarmMapSettings:
                     return TemplateVariableTypeType.ALARM_MAP_SETTINGS;
-                case TemplateVariableType.ALARM_VALUE_SETTINGS:
+                case TemplateVariableType.AlarmValueSettings:
                     return TemplateVariableTypeType.ALARM_VALUE_SETTINGS;
-                case TemplateVariableType.BANDPASS_FILTER:
+                case TemplateVariableType.BandPassFilter:
                     return TemplateVariableTypeType.BANDPASS_FILTER;
-                case TemplateVariableType.BEARING:
+                case TemplateVariableType.Bearing:
                     return TemplateVariableTypeType.BEARING;
-                case TemplateVariableType.BELT_LENGTH:
+                case TemplateVariableType.BeltLength:
                     return TemplateVariableTypeType.BELT_LENGTH;
-                case TemplateVariableType.BOOLEAN:
+                case TemplateVariableType.Boolean:
                     return TemplateVariableTypeType.BOOLEAN;
-                case TemplateVariableType.COMPRESSOR_FOOT:
+                case TemplateVariableType.CompressorFoot:
                     return TemplateVariableTypeType.COMPRESSOR_FOOT;
-                case TemplateVariableType.FIXED_FREQUENCY:
+                case TemplateVariableType.FixedFrequency:
                     return TemplateVariableTypeType.FIXED_FREQUENCY;
-                case TemplateVariableType.FLOAT:
+                case TemplateVariableType.Float:
                     return TemplateVariableTypeType.FLOAT;
-                case TemplateVariableType.FREQUENCY_WINDOW:
+                case TemplateVariableType.FrequencyWindow:
                     return TemplateVariableTypeType.FREQUENCY_WINDOW;
-                case TemplateVariableType.HIGHPASS_FILTER:
+                case TemplateVariableType.HighPassFilter:
                     return TemplateVariableTypeType.HIGHPASS_FILTER;
-                case TemplateVariableType.INTEGER:
+                case TemplateVariableType.Integer:
                     return TemplateVariableTypeType.INTEGER;
-                case TemplateVariableType.LOGICAL_INPUT_CHANNEL:
+                case TemplateVariableType.LogicalInputChannel:
                     return TemplateVariableTypeType.LOGICAL_INPUT_CHANNEL;
-                case TemplateVariableType.LOWPASS_FILTER:
+                case TemplateVariableType.LowPassFilter:
                     return TemplateVariableTypeType.LOWPASS_FILTER;
-                case TemplateVariableType.MULTIPLE_SELECTION:
+                case TemplateVariableType.MultipleSelection:
                     return TemplateVariableTypeType.MULTIPLE_SELECTION;
-                case TemplateVariableType.NUMBER_OF_COUPLING_BOLTS:
+                case TemplateVariableType.NumberOfCouplingBolts:
                     return TemplateVariableTypeType.NUMBER_OF_COUPLING_BOLTS;
-                case TemplateVariableType.NUMBER_OF_FAN_BLADES:
+                case TemplateVariableType.NumberOfFanBlades:
                     return TemplateVariableTypeType.NUMBER_OF_FAN_BLADES;
-                case TemplateVariableType.NUMBER_OF_PUMP_BLADES:
+                case TemplateVariableType.NumberOfPumpBlades:
                     return TemplateVariableTypeType.NUMBER_OF_PUMP_BLADES;
-                case TemplateVariableType.NUMBER_OF_TEETH:
+                case TemplateVariableType.NumberOfTeeth:
                     return TemplateVariableTypeType.NUMBER_OF_TEETH;
-                case TemplateVariableType.OUTPUT_CHANNEL:
+                case TemplateVariableType.OutputChannel:
                     return TemplateVariableTypeType.OUTPUT_CHANNEL;
-                case TemplateVariableType.PULLEY_DIAMETER:
+                case TemplateVariableType.PulleyDiameter:
                     return TemplateVariableTypeType.PULLEY_DIAMETER;
-                case TemplateVariableType.SAVE_SETTINGS:
+                case TemplateVariableType.SaveSettings:
                     return TemplateVariableTypeType.SAVE_SETTINGS;
-                case TemplateVariableType.SHEEVE_DIAMETER:
+                case TemplateVariableType.SheeveDiameter:
                     return TemplateVariableTypeType.SHEEVE_DIAMETER;
-                case TemplateVariableType.SIGNAL_TYPE:
+                case TemplateVariableType.SignalType:
                     return TemplateVariableTypeType.SIGNAL_TYPE;
-                case TemplateVariableType.SINGLE_SELECTION:
+                case TemplateVariableType.SingleSelection:
                     return TemplateVariableTypeType.SINGLE_SELECTION;
-                case TemplateVariableType.SINGLE_SELECTION_RADIO:
+                case TemplateVariableType.SingleSelectionRadio:
                     return TemplateVariableTypeType.SINGLE_SELECTION_RADIO;
-                case TemplateVariableType.SPEED_SOURCE:
+                case TemplateVariableType.SpeedSource:
                     return TemplateVariableTypeType.SPEED_SOURCE;
-                case TemplateVariableType.STANDARDIZED_FIXED_FREQUENCY:
+                case TemplateVariableType.StandarizedFixedFrequency:
                     return TemplateVariableTypeType.STANDARDIZED_FIXED_FREQUENCY;
-                case TemplateVariableType.STANDARDIZED_HARMONIC_FREQUENCY:
+                case TemplateVariableType.StandarizedHarmonicFrequency:
                     return TemplateVariableTypeType.STANDARDIZED_HARMONIC_FREQUENCY;
-                case TemplateVariableType.STANDARDIZED_SIDEBAND_FREQUENCY:
+                case TemplateVariableType.StandarizedSidebandFrequency:
                     return TemplateVariableTypeType.STANDARDIZED_SIDEBAND_FREQUENCY;
                 // The process-signal-monitor settings sit between the standardized frequencies and
                 // STRING rather than in alphabetical order. Position in this switch has no effect,
                 // because each case is an exact match.
-                case TemplateVariableType.PROCESS_SIGNAL_MONITOR_CHARAC_VALUE_SETTINGS:
+                case TemplateVariableType.ProcessSignalMonitorChacValueSettings:
                     return TemplateVariableTypeType.PROCESS_SIGNAL_MONITOR_CHARAC_VALUE_SETTINGS;
-                case TemplateVariableType.PROCESS_SIGNAL_MONITOR_ALARM_SETTINGS:
+                case TemplateVariableType.ProcessSignalMonitorAlarmSettings:
                     return TemplateVariableTypeType.PROCESS_SIGNAL_MONITOR_ALARM_SETTINGS;
-                case TemplateVariableType.STRING:
+                case TemplateVariableType.String:
                     return TemplateVariableTypeType.STRING;
-                case TemplateVariableType.TEMPERATURE_SOURCE:
+                case TemplateVariableType.TemperatureSource:
                     return TemplateVariableTypeType.TEMPERATURE_SOURCE;
-                case TemplateVariableType.TRIGGER_VALIDATOR:
+                case TemplateVariableType.TriggerValidator:
                     return TemplateVariableTypeType.TRIGGER_VALIDATOR;
-                case TemplateVariableType.UNIT:
+                case TemplateVariableType.Unit:
                     return TemplateVariableTypeType.UNIT;
-                case TemplateVariableType.VIBRATION_SOURCE:
+                case TemplateVariableType.VibrationSource:
                     return TemplateVariableTypeType.VIBRATION_SOURCE;
-                case TemplateVariableType.VIBRATION_TYPE:
+                case TemplateVariableType.VibrationType:
                     return TemplateVariableTypeType.VIBRATION_TYPE;
-                case TemplateVariableType.TIME_RANGE:
+                case TemplateVariableType.TimeRange:
                     return TemplateVariableTypeType.TIME_RANGE;
                 // The members from TIME_RANGE down to DIGITAL_SPEED_SOURCE are not in alphabetical
                 // order. They must have matching members of the same name in the service contract,
                 // or this file does not compile.
-                case TemplateVariableType.LDD_SETTINGS:
+                case TemplateVariableType.LddSettings:
                     return TemplateVariableTypeType.LDD_SETTINGS;
-                case TemplateVariableType.RFC_SETTINGS:
+                case TemplateVariableType.RfcSettings:
                     return TemplateVariableTypeType.RFC_SETTINGS;
-                case TemplateVariableType.OIL_SETTINGS:
+                case TemplateVariableType.OilSettings:
                     return TemplateVariableTypeType.OIL_SETTINGS;
-                case TemplateVariableType.TEXT_AREA:
+                case TemplateVariableType.TextArea:
                     return TemplateVariableTypeType.TEXT_AREA;
-                case TemplateVariableType.CHANNEL_MONITOR_CHARAC_VALUE_SETTINGS:
+                case TemplateVariableType.ChannelMonitorCharacValueSettings:
                     return TemplateVariableTypeType.CHANNEL_MONITOR_CHARAC_VALUE_SETTINGS;
-                case TemplateVariableType.CHANNEL_MONITOR_ALARM_SETTINGS:
+                case TemplateVariableType.ChannelMonitorAlarmSettings:
                     return TemplateVariableTypeType.CHANNEL_MONITOR_ALARM_SETTINGS;
-                case TemplateVariableType.ORDER_ANALYSIS:
+                case TemplateVariableType.OrderAnalysis:
                     return TemplateVariableTypeType.ORDER_ANALYSIS;
-                case TemplateVariableType.TSA_MAX_MIN_ORDERS:
+                case TemplateVariableType.TSAMaxMinOrders:
                     return TemplateVariableTypeType.TSA_MAX_MIN_ORDERS;
-                case TemplateVariableType.DIGITAL_SPEED_SOURCE:
+                case TemplateVariableType.DigitalSpeedSource:
                     return TemplateVariableTypeType.DIGITAL_SPEED_SOURCE;
                 // Reached by any value with no case above, including an undefined integer cast to
                 // the enum. That input throws instead of returning a default.
@@ -151,103 +151,103 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
             switch (value)
             {
                 case TemplateVariableTypeType.ADDITIONAL_CHANNEL:
-                    return TemplateVariableType.ADDITIONAL_CHANNEL;
+                    return TemplateVariableType.AdditionalChannel;
                 case TemplateVariableTypeType.ALARM_MAP_SETTINGS:
-                    return TemplateVariableType.ALARM_MAP_SETTINGS;
+                    return TemplateVariableType.AlarmMapSettings;
                 case TemplateVariableTypeType.ALARM_VALUE_SETTINGS:
-                    return TemplateVariableType.ALARM_VALUE_SETTINGS;
+                    return TemplateVariableType.AlarmValueSettings;
                 case TemplateVariableTypeType.BANDPASS_FILTER:
-                    return TemplateVariableType.BANDPASS_FILTER;
+                    return TemplateVariableType.BandPassFilter;
                 case TemplateVariableTypeType.BEARING:
-                    return TemplateVariableType.BEARING;
+                    return TemplateVariableType.Bearing;
                 case TemplateVariableTypeType.BELT_LENGTH:
-                    return TemplateVariableType.BELT_LENGTH;
+                    return TemplateVariableType.BeltLength;
                 case TemplateVariableTypeType.BOOLEAN:
-                    return TemplateVariableType.BOOLEAN;
+                    return TemplateVariableType.Boolean;
                 case TemplateVariableTypeType.COMPRESSOR_FOOT:
-                    return TemplateVariableType.COMPRESSOR_FOOT;
+                    return TemplateVariableType.CompressorFoot;
                 case TemplateVariableTypeType.FIXED_FREQUENCY:
-                    return TemplateVariableType.FIXED_FREQUENCY;
+                    return TemplateVariableType.FixedFrequency;
                 case TemplateVariableTypeType.FLOAT:
-                    return TemplateVariableType.FLOAT;
+                    return TemplateVariableType.Float;
                 case TemplateVariableTypeType.FREQUENCY_WINDOW:
-                    return TemplateVariableType.FREQUENCY_WINDOW;
+                    return TemplateVariableType.FrequencyWindow;
                 case TemplateVariableTypeType.HIGHPASS_FILTER:
-                    return TemplateVariableType.HIGHPASS_FILTER;
+                    return TemplateVariableType.HighPassFilter;
                 case TemplateVariableTypeType.INTEGER:
-                    return TemplateVariableType.INTEGER;                
+                    return TemplateVariableType.Integer;                
                 case TemplateVariableTypeType.LOGICAL_INPUT_CHANNEL:
-                    return TemplateVariableType.LOGICAL_INPUT_CHANNEL;
+                    return TemplateVariableType.LogicalInputChannel;
                 case TemplateVariableTypeType.LOWPASS_FILTER:
-                    return TemplateVariableType.LOWPASS_FILTER;
+                    return TemplateVariableType.LowPassFilter;
                 case TemplateVariableTypeType.MULTIPLE_SELECTION:
-                    return TemplateVariableType.MULTIPLE_SELECTION;              
+                    return TemplateVariableType.MultipleSelection;              
                 case TemplateVariableTypeType.NUMBER_OF_COUPLING_BOLTS:
-                    return TemplateVariableType.NUMBER_OF_COUPLING_BOLTS;
+                    return TemplateVariableType.NumberOfCouplingBolts;
                 case TemplateVariableTypeType.NUMBER_OF_FAN_BLADES:
-                    return TemplateVariableType.NUMBER_OF_FAN_BLADES;
+                    return TemplateVariableType.NumberOfFanBlades;
                 case TemplateVariableTypeType.NUMBER_OF_PUMP_BLADES:
-                    return TemplateVariableType.NUMBER_OF_PUMP_BLADES;
+                    return TemplateVariableType.NumberOfPumpBlades;
                 case TemplateVariableTypeType.NUMBER_OF_TEETH:
-                    return TemplateVariableType.NUMBER_OF_TEETH;
+                    return TemplateVariableType.NumberOfTeeth;
                 case TemplateVariableTypeType.OUTPUT_CHANNEL:
-                    return TemplateVariableType.OUTPUT_CHANNEL;                
+                    return TemplateVariableType.OutputChannel;                
                 case TemplateVariableTypeType.PULLEY_DIAMETER:
-                    return TemplateVariableType.PULLEY_DIAMETER;
+                    return TemplateVariableType.PulleyDiameter;
                 case TemplateVariableTypeType.SAVE_SETTINGS:
-                    return TemplateVariableType.SAVE_SETTINGS;
+                    return TemplateVariableType.SaveSettings;
                 case TemplateVariableTypeType.SHEEVE_DIAMETER:
-                    return TemplateVariableType.SHEEVE_DIAMETER;
+                    return TemplateVariableType.SheeveDiameter;
                 case TemplateVariableTypeType.SIGNAL_TYPE:
-                    return TemplateVariableType.SIGNAL_TYPE;
+                    return TemplateVariableType.SignalType;
                 case TemplateVariableTypeType.SINGLE_SELECTION:
-                    return TemplateVariableType.SINGLE_SELECTION;
+                    return TemplateVariableType.SingleSelection;
                 case TemplateVariableTypeType.SINGLE_SELECTION_RADIO:
-                    return TemplateVariableType.SINGLE_SELECTION_RADIO;                
+                    return TemplateVariableType.SingleSelectionRadio;                
                 case TemplateVariableTypeType.SPEED_SOURCE:
-                    return TemplateVariableType.SPEED_SOURCE;                
+                    return TemplateVariableType.SpeedSource;                
                 case TemplateVariableTypeType.STANDARDIZED_FIXED_FREQUENCY:
-                    return TemplateVariableType.STANDARDIZED_FIXED_FREQUENCY;
+                    return TemplateVariableType.StandarizedFixedFrequency;
                 case TemplateVariableTypeType.STANDARDIZED_HARMONIC_FREQUENCY:
-                    return TemplateVariableType.STANDARDIZED_HARMONIC_FREQUENCY;
+                    return TemplateVariableType.StandarizedHarmonicFrequency;
                 case TemplateVariableTypeType.STANDARDIZED_SIDEBAND_FREQUENCY:
-                    return TemplateVariableType.STANDARDIZED_SIDEBAND_FREQUENCY;
+                    return TemplateVariableType.StandarizedSidebandFrequency;
                 case TemplateVariableTypeType.PROCESS_SIGNAL_MONITOR_CHARAC_VALUE_SETTINGS:
-                    return TemplateVariableType.PROCESS_SIGNAL_MONITOR_CHARAC_VALUE_SETTINGS;
+                    return TemplateVariableType.ProcessSignalMonitorChacValueSettings;
                 case TemplateVariableTypeType.PROCESS_SIGNAL_MONITOR_ALARM_SETTINGS:
-                    return TemplateVariableType.PROCESS_SIGNAL_MONITOR_ALARM_SETTINGS;
+                    return TemplateVariableType.ProcessSignalMonitorAlarmSettings;
                 case TemplateVariableTypeType.STRING:
-                    return TemplateVariableType.STRING;                
+                    return TemplateVariableType.String;                
                 case TemplateVariableTypeType.TEMPERATURE_SOURCE:
-                    return TemplateVariableType.TEMPERATURE_SOURCE;
+                    return TemplateVariableType.TemperatureSource;
                 case TemplateVariableTypeType.TRIGGER_VALIDATOR:
-                    return TemplateVariableType.TRIGGER_VALIDATOR;
+                    return TemplateVariableType.TriggerValidator;
                 case TemplateVariableTypeType.UNIT:
-                    return TemplateVariableType.UNIT;                
+                    return TemplateVariableType.Unit;                
                 case TemplateVariableTypeType.VIBRATION_SOURCE:
-                    return TemplateVariableType.VIBRATION_SOURCE;
+                    return TemplateVariableType.VibrationSource;
                 case TemplateVariableTypeType.VIBRATION_TYPE:
-                    return TemplateVariableType.VIBRATION_TYPE;
+                    return TemplateVariableType.VibrationType;
                 case TemplateVariableTypeType.TIME_RANGE:
-                    return TemplateVariableType.TIME_RANGE;
+                    return TemplateVariableType.TimeRange;
                 case TemplateVariableTypeType.LDD_SETTINGS:
-                    return TemplateVariableType.LDD_SETTINGS;
+                    return TemplateVariableType.LddSettings;
                 case TemplateVariableTypeType.RFC_SETTINGS:
-                    return TemplateVariableType.RFC_SETTINGS;
+                    return TemplateVariableType.RfcSettings;
                 case TemplateVariableTypeType.OIL_SETTINGS:
-                    return TemplateVariableType.OIL_SETTINGS;
+                    return TemplateVariableType.OilSettings;
                 case TemplateVariableTypeType.TEXT_AREA:
-                    return TemplateVariableType.TEXT_AREA;
+                    return TemplateVariableType.TextArea;
                 case TemplateVariableTypeType.CHANNEL_MONITOR_CHARAC_VALUE_SETTINGS:
-                    return TemplateVariableType.CHANNEL_MONITOR_CHARAC_VALUE_SETTINGS;
+                    return TemplateVariableType.ChannelMonitorCharacValueSettings;
                 case TemplateVariableTypeType.CHANNEL_MONITOR_ALARM_SETTINGS:
-                    return TemplateVariableType.CHANNEL_MONITOR_ALARM_SETTINGS;
+                    return TemplateVariableType.ChannelMonitorAlarmSettings;
                 case TemplateVariableTypeType.ORDER_ANALYSIS:
-                    return TemplateVariableType.ORDER_ANALYSIS;
+                    return TemplateVariableType.OrderAnalysis;
                 case TemplateVariableTypeType.TSA_MAX_MIN_ORDERS:
-                    return TemplateVariableType.TSA_MAX_MIN_ORDERS;
+                    return TemplateVariableType.TSAMaxMinOrders;
                 case TemplateVariableTypeType.DIGITAL_SPEED_SOURCE:
-                    return TemplateVariableType.DIGITAL_SPEED_SOURCE;
+                    return TemplateVariableType.DigitalSpeedSource;
                 // Unmapped service values raise the same exception and message as unmapped
                 // internal values.
                 default:

@@ -4,7 +4,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
 
     using ElsaFen.LibInternal.Basics.EntityTranslator.Helpers;
     using ElsaFen.LibInternal.Basics.Interfaces.EntityTranslator;
-    using ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Details.External.Email;
+    using ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Details.External;
 
     /// <summary>
     /// Maps the business email encryption setting to and from the TLS type of the newer service
@@ -22,7 +22,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
             // integer, throws instead of falling back to a default.
             switch (value)
             {
-                case TlsSettings.NoTls:
+                case TlsSettings.None:
                     return TlsType.NONE;
                 case TlsSettings.Ssl:
                     return TlsType.SSL;
@@ -42,7 +42,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
             switch (value)
             {
                 case TlsType.NONE:
-                    return TlsSettings.NoTls;
+                    return TlsSettings.None;
                 case TlsType.SSL:
                     return TlsSettings.Ssl;
                 case TlsType.STARTTLS:

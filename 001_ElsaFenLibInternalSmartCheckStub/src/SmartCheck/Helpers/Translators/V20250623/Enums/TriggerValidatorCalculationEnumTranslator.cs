@@ -34,19 +34,19 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
             // peak to signed peak.
             switch (value)
             {
-                case TriggerValidatorCalculation.CrestFactor:
+                case TriggerValidatorCalculation.CalculationTypeCrest:
                     return TriggerValidatorCalculationType.calculation_type_crest;
-                case TriggerValidatorCalculation.DirectCurrent:
+                case TriggerValidatorCalculation.CalculationTypeDc:
                     return TriggerValidatorCalculationType.calculation_type_dc;
                 // Maximum absolute value corresponds to the service's plain peak type and not to
                 // signed peak, which has its own member.
-                case TriggerValidatorCalculation.MaximumAbsoluteValue:
+                case TriggerValidatorCalculation.CalculationTypePeak:
                     return TriggerValidatorCalculationType.calculation_type_peak;
-                case TriggerValidatorCalculation.PeakToPeak:
+                case TriggerValidatorCalculation.CalculationTypePeak2Peak:
                     return TriggerValidatorCalculationType.calculation_type_peak2peak;
-                case TriggerValidatorCalculation.RootMeanSquare:
+                case TriggerValidatorCalculation.CalculationTypeRms:
                     return TriggerValidatorCalculationType.calculation_type_rms;
-                case TriggerValidatorCalculation.SignedPeak:
+                case TriggerValidatorCalculation.CalculationTypeSignedPeak:
                     return TriggerValidatorCalculationType.calculation_type_signed_peak;
                 // Any value outside the six known methods throws instead of choosing a substitute
                 // calculation.
@@ -71,19 +71,19 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
             switch (value)
             {
                 case TriggerValidatorCalculationType.calculation_type_crest:
-                    return TriggerValidatorCalculation.CrestFactor;
+                    return TriggerValidatorCalculation.CalculationTypeCrest;
                 case TriggerValidatorCalculationType.calculation_type_dc:
-                    return TriggerValidatorCalculation.DirectCurrent;
+                    return TriggerValidatorCalculation.CalculationTypeDc;
                 // Plain peak maps back to maximum absolute value, which keeps the round trip
                 // symmetric with the business-to-service direction.
                 case TriggerValidatorCalculationType.calculation_type_peak:
-                    return TriggerValidatorCalculation.MaximumAbsoluteValue;
+                    return TriggerValidatorCalculation.CalculationTypePeak;
                 case TriggerValidatorCalculationType.calculation_type_peak2peak:
-                    return TriggerValidatorCalculation.PeakToPeak;
+                    return TriggerValidatorCalculation.CalculationTypePeak2Peak;
                 case TriggerValidatorCalculationType.calculation_type_rms:
-                    return TriggerValidatorCalculation.RootMeanSquare;
+                    return TriggerValidatorCalculation.CalculationTypeRms;
                 case TriggerValidatorCalculationType.calculation_type_signed_peak:
-                    return TriggerValidatorCalculation.SignedPeak;
+                    return TriggerValidatorCalculation.CalculationTypeSignedPeak;
                 default:
                     throw new CommunicationTranslatorException(NotDefined);
             }
