@@ -8,8 +8,6 @@ using System.Windows;
 using System.Net.Http;
 using System.ServiceModel;
 using Renci.SshNet;
-using NhTranslate = ElsaFen.LibInternal.NhTranslation.Translate;
-using LibInternal.SmartCheckStub;
 using System.Security.Cryptography;
 using System.Security.Cryptography.X509Certificates;
 using System.Net.Security;
