@@ -18,7 +18,7 @@ namespace ElsaFen.SmartUtility.Helpers
     using ElsaFen.Viewer.Viewer.Forms;
     using ElsaFen.Viewer.Viewer.InterOp.SmartUtility.Data;
     using ElsaFen.Viewer.Viewer.Interfaces;
-    using Lorlevo.Sse.SmartUtility.Properties;
+    using ElsaFen.SmartUtility.Resources;
 
     /// <summary>
     /// This class is the helper class to show the data in the viewer. 

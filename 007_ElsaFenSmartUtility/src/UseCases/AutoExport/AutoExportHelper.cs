@@ -46,7 +46,7 @@ namespace ElsaFen.SmartUtility.UseCases.AutoExport
                 : exportDestinationPath;
 
             string databaseFullName = string.IsNullOrWhiteSpace(exportSourceDatabase)
-                ? Path.Combine(ConfigurationHelper.DataDirectory, LibInternal.Database.Resources.GlobalConstants.DatabaseName)
+                ? Path.Combine(ConfigurationHelper.DataDirectory, Resources.GlobalConstants.DatabaseName)
                 : exportSourceDatabase;
 
             var sqliteHelper = new SqliteHelper();

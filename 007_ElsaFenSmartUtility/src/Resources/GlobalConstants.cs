@@ -1,0 +1,29 @@
+namespace ElsaFen.SmartUtility.Resources
+{
+    /// <summary>
+    /// Constants the program's use cases share.
+    /// </summary>
+    public static class GlobalConstants
+    {
+        /// <summary>
+        /// The start of the MAC address of the sensors, which the name of an e-mail attachment with
+        /// sensor data holds.
+        /// </summary>
+        public const string MACFilter = "f43d80";
+
+        /// <summary>
+        /// The file name of the program's database in the data directory.
+        /// </summary>
+        public const string DatabaseName = "SmartUtility.sqlite";
+
+        /// <summary>
+        /// The message when a mailbox repository cannot be reached.
+        /// </summary>
+        public const string ExceptionRepositoryNotAvailable = "The mailbox repository is not available.";
+
+        /// <summary>
+        /// The message when no mail import rule names a known mailbox repository.
+        /// </summary>
+        public const string NoValidRepositoryType = "No mail import rule names a valid mailbox repository.";
+    }
+}
