@@ -1,3 +1,5 @@
+using ElsaFen.LibInternal.Globalization;
+using ElsaFen.LibVisual.Wpf.Interfaces;
 using ElsaFen.SmartUtility.Interfaces;
 using ElsaFen.SmartUtility.UseCases.Common.ViewModels;
 
@@ -16,5 +18,23 @@ namespace ElsaFen.SmartUtility.UseCases.ImportExport.ViewModel
         private readonly IMailExportWizardMainModel mailExportWizardMainModel;
 
         #endregion
+
+        /// <summary>
+        /// Initializes a new instance of the <see cref="MailExportSelectSensorWizardPageViewModel" /> class.
+        /// Leaving the page exports the data of the selected sensors.
+        /// </summary>
+        /// <param name="wizardViewModel">The mail export wizard; its model is an IMailExportWizardMainModel.</param>
+        public MailExportSelectSensorWizardPageViewModel(IWizardViewModelBase wizardViewModel)
+            : base(wizardViewModel, (wizardViewModel?.WizardModel as IMailExportWizardMainModel)?.MailExportDataModel, Strings.CaptionExportMeasurementData, Strings.HintExportMeasurementData, "MailExportSelectSensorWizardPage")
+        {
+            this.mailExportWizardMainModel = wizardViewModel?.WizardModel as IMailExportWizardMainModel;
+            this.Action = () => this.mailExportWizardMainModel?.MailExportDataModel.ExportData();
+        }
+
+        /// <inheritdoc />
+        public override bool IsValid()
+        {
+            return this.mailExportWizardMainModel != null && this.mailExportWizardMainModel.MailExportDataModel.IsValid();
+        }
     }
 }
