@@ -308,7 +308,7 @@ public class ReportController : IController
                 {
                     DeviceName = device.Name,
                     IpAdress = device.Address,
-                    ResultState = ActionResultIcon.Error,
+                    ResultState = ActionResultIcon.IconRed,
                     SerialNumber = device.SerialNumber,
                     Message = text,
                     ResultStateImageName = ImageResourceHelper.RedPoint16x16ResourceName()
@@ -404,9 +404,9 @@ public class ReportController : IController
     {
         bool reportDatenExist = false;
         foreach (UiResult ss in InternalReportResultHelper.ReportResult) {
-            // Only Information and Warning results count as a produced report. The first such
+            // Only green and yellow results count as a produced report. The first such
             // result decides which file is opened, then the loop stops.
-            if (ss.ResultState == ActionResultIcon.Information || ss.ResultState == ActionResultIcon.Warning) {
+            if (ss.ResultState == ActionResultIcon.IconGreen || ss.ResultState == ActionResultIcon.IconYellow) {
                 reportDatenExist = true;
                 GlobalSettings.ReportTimeStamp = ss.ReportTimeStamp;
                 // Without zipping, the document itself is opened and its directory becomes the
@@ -480,7 +480,7 @@ public class ReportController : IController
     {
         // A result message replaces the whole shared result list with the results sent by the
         // process.
-        if (pmessage.Header.ControllerMessageCode == ControllerPipeMessageCode.ResultMessage) {
+        if (pmessage.Header.ControllerMessageCode == ControllerPipeMessageCode.SendResult) {
             ReportResultHelper reportResult = new SendResulHelper().ConvertToResultHelper(pmessage.Message);
 
             InternalReportResultHelper.ReportResult.Clear();
@@ -489,15 +489,15 @@ public class ReportController : IController
             }
         }
 
-        if (pmessage.Header.ControllerMessageCode == ControllerPipeMessageCode.ProgressMessage) {
+        if (pmessage.Header.ControllerMessageCode == ControllerPipeMessageCode.SendProgress) {
             ReportProgressItem reportProgressItem = new ReportProgressItem();
             reportProgressItem.InitFromByteArray(pmessage.Message);
         }
-        // Every reply tells the sender to stop listening, and adds an abort when the user canceled
-        // a progress that allows canceling.
-        pmessage.Header.ProcessMessageCode |= ProcessPipeMessageCode.StopListening;
+        // Every reply accepts the message, and adds a cancel when the user canceled a progress that
+        // allows canceling.
+        pmessage.Header.ProcessMessageCode |= ProcessPipeMessageCode.CommandAccepted;
         if (progressService != null && progressService.CancelEnabled && progressService.ProgressCanceled) {
-            pmessage.Header.ProcessMessageCode |= ProcessPipeMessageCode.AbortProcess;
+            pmessage.Header.ProcessMessageCode |= ProcessPipeMessageCode.CancelCurrentAction;
         }
         // The reply payload is always a single fixed byte with caller id 0.
         pmessage.Header.MessageLength = 1;

@@ -57,7 +57,7 @@ namespace ElsaFen.SmartUtility.UseCases.Report.Models
             nameof(TimeRangeMethod),
             typeof(SetTimeRangeMethod),
             typeof(ReportPageOutputFolderModel),
-            new PropertyMetadata(SetTimeRangeMethod.All, OnTimeRangeMethodChanged));
+            new PropertyMetadata(SetTimeRangeMethod.AllTime, OnTimeRangeMethodChanged));
 
         /// <summary>
         ///     The time range size property
@@ -360,7 +360,7 @@ namespace ElsaFen.SmartUtility.UseCases.Report.Models
             // These defaults give a relative range of the last three months. LoadData overwrites
             // them.
             TimeSpawnType = TimeRangeType.Month;
-            TimeRangeMethod = SetTimeRangeMethod.Last;
+            TimeRangeMethod = SetTimeRangeMethod.SetTimeRange;
             TimeRangeSize = 3;
             JoinDevicesToCommonReport = true;
             // This value limits how many history entries are persisted when the output folder
@@ -538,9 +538,9 @@ namespace ElsaFen.SmartUtility.UseCases.Report.Models
             bool isStartDateValid = true;
             bool isEndDateValid = true;
             bool isStartEndValid = true;
-            if (TimeRangeMethod == SetTimeRangeMethod.Range)
+            if (TimeRangeMethod == SetTimeRangeMethod.SetManual)
             {
-                // The start date and end date are checked only when TimeRangeMethod is Range. For
+                // The start date and end date are checked only when TimeRangeMethod is SetManual. For
                 // the other methods the date flags stay true. A missing start date, or one earlier
                 // than the parsed cutoff, is invalid.
                 isStartDateValid = StartDate.HasValue && !(StartDate.Value.Ticks < DateTime.Parse("02.05.1986 00:00:00").Ticks);
@@ -684,10 +684,10 @@ namespace ElsaFen.SmartUtility.UseCases.Report.Models
         private static void OnTimeRangeMethodChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
         {
             ReportPageOutputFolderModel model = (ReportPageOutputFolderModel)d;
-            // When the method leaves Range, the date errors are cleared, because the dates are no
-            // longer validated. Switching back to Range shows errors again only after the next
+            // When the method leaves SetManual, the date errors are cleared, because the dates are no
+            // longer validated. Switching back to SetManual shows errors again only after the next
             // validation.
-            if (model.TimeRangeMethod != SetTimeRangeMethod.Range)
+            if (model.TimeRangeMethod != SetTimeRangeMethod.SetManual)
             {
                 model.StartDateError = null;
                 model.EndDateError = null;
