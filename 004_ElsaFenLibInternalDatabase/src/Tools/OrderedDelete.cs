@@ -117,10 +117,10 @@ namespace ElsaFen.LibInternal.Database.Tools
 			foreach (var directoryInfo in binaryFilesDirectoryInfos)
 			{
 				var destination = new DirectoryInfo(Path.Combine(databaseInstance.DataLayerService.GetDataPath(), "deleted", directoryInfo.Name));
-				// The moved folder keeps its GUID name under "deleted", and Overwrite replaces an
+				// The moved folder keeps its GUID name under "deleted", and Always replaces an
 				// earlier folder with the same name. mvResult records whether any move failed, but
 				// the loop still tries all of them.
-				mvResult &= FilesAndFolders.MoveDir(directoryInfo.FullName, destination.FullName, ReplaceMode.Overwrite).State == ResultState.Ok;
+				mvResult &= FilesAndFolders.MoveDir(directoryInfo.FullName, destination.FullName, ReplaceMode.Always).State == ResultState.Ok;
 			}
 
 			// Rows are deleted only if every trend directory was moved. Otherwise the database
@@ -282,7 +282,7 @@ namespace ElsaFen.LibInternal.Database.Tools
 								{
 									// Statements for one type run in reverse of the order they
 									// were added, so the most recently added statement runs first.
-									foreach (var statement in statements.Split(';').Reverse())
+									foreach (var statement in Enumerable.Reverse(statements.Split(';')))
 									{
 										var query = session.CreateSQLQuery(statement);
 										query.SetParameter("JobConfigBaseUuid", id);
@@ -412,7 +412,7 @@ namespace ElsaFen.LibInternal.Database.Tools
 						{
 							if (deleteStatements.TryGetValue(userType, out var statements))
 							{
-								foreach (var statement in statements.Split(';').Reverse())
+								foreach (var statement in Enumerable.Reverse(statements.Split(';')))
 								{
 									var query = session.CreateSQLQuery(statement);
 									query.SetParameter("BaseUuid", id);
@@ -628,7 +628,7 @@ namespace ElsaFen.LibInternal.Database.Tools
 				var source = new FileInfo(Path.Combine(directory, characteristicValue.CharacteristicValueBaseUuid.ToString(), guid.ToString()) + ".cmtr.bin");
 
 
-				FilesAndFolders.MoveFile(source, destination, ReplaceMode.Overwrite);
+				FilesAndFolders.MoveFile(source, destination, ReplaceMode.Always);
 				if (FilesAndFolders.GetFiles(source.Directory).Length == 0)
 				{
 					FilesAndFolders.DeleteDirectory(source.Directory?.FullName);

@@ -309,7 +309,7 @@ namespace ElsaFen.LibInternal.Database.Tools
 
             // Subscribers get the serial number and the step count, so progress can be shown as
             // one tick per step.
-            onDeviceInformationLoaded?.Invoke(this, new DeviceArgs(nhDevice.SerialNumber, importFuncs.Count));
+            onDeviceInformationLoaded?.Invoke(this, new DeviceArgs(nhDevice.SerialNumber, importFuncs.Count, 2, 2));
 
             var customResult = Persist(onBinaryFileWritten, importFuncs, nhDevice);
             return customResult;
@@ -369,6 +369,12 @@ namespace ElsaFen.LibInternal.Database.Tools
         /// </summary>
         private List<T> RemoveDuplicates<T>(List<T> nhEntities) where T : NhCurrentUuidEntity, new()
         {
+            // A configuration without such a list, passed on with ?., has nothing to import.
+            if (nhEntities == null)
+            {
+                return null;
+            }
+
             var result = new Dictionary<Guid, T>();
             foreach (var item in nhEntities)
             {

@@ -340,12 +340,12 @@ namespace ElsaFen.LibInternal.Database.Model.DatabaseManagement
                 new NhRelationalObject("CurrentUuid", measurementConfigCurrentUuid)
             };
             NhMeasurementConfig measurementConfig = this.LoadEntity<NhMeasurementConfig>(criteria);
-            // Falls back to Frequency when the config is not found or has no window type.
+            // Falls back to NotDefined when the config is not found or has no window type.
             if (measurementConfig != null && measurementConfig.MeasurementConfigDetailsObject?.WindowType != null)
             {
                 return measurementConfig.MeasurementConfigDetailsObject.WindowType.GetValueOrDefault();
             }
-            return MeasurementConfigWindowType.Frequency;
+            return MeasurementConfigWindowType.NotDefined;
         }
 
         /// <summary>

@@ -73,12 +73,12 @@ namespace ElsaFen.LibInternal.Database.SqLite.Helper
 
                 // Two passes remove entries whose Application contains MaTool, then entries
                 // written by the named logger.
-                DbInstance.DataLayerService.DeletePermanent<NhLogbook>(filter);
+                DbInstance.DataLayerService.DeletePermanent<NhLogbook>(filter, TransactionMode.CreateTransaction);
                 filter = new List<NhRelationalObject>
                 {
                     new NhRelationalObject("Logger", "itsy bitsy", SqlRelationalOperator.Eq)
                 };
-                DbInstance.DataLayerService.DeletePermanent<NhLogbook>(filter);
+                DbInstance.DataLayerService.DeletePermanent<NhLogbook>(filter, TransactionMode.CreateTransaction);
             }
             // Set even when the deletion was skipped; a failed load clears the flag, so a later
             // call tries again.

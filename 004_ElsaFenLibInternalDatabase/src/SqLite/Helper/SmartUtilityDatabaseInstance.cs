@@ -183,7 +183,7 @@ namespace ElsaFen.LibInternal.Database.SqLite.Helper
 
                 (DataLayerService.CurrentSession as JalviFenLiteSession)?.RefreshGuidIpMappings(false);
                 // Ordered by name, so jobs are added to the tree in that order.
-                jobConfigs = DataLayerService.LoadEntities<NhJobConfig>(criterias, NhSortOrder.Ascending, criteriaPropertyName: "Name");
+                jobConfigs = DataLayerService.LoadEntities<NhJobConfig>(criterias, NhSortOrder.Ascending, orderBy: "Name");
 
                 foreach (var nhJobConfig in jobConfigs)
                 {
@@ -198,7 +198,7 @@ namespace ElsaFen.LibInternal.Database.SqLite.Helper
                 {
                     new NhRelationalObject("Device", device.CurrentUuid),
                 };
-                characValueConfigs = DataLayerService.LoadEntities<NhCharacteristicValueConfig>(criterias, NhSortOrder.Descending, criteriaPropertyName: null);
+                characValueConfigs = DataLayerService.LoadEntities<NhCharacteristicValueConfig>(criterias, NhSortOrder.Descending, orderBy: null);
                 characValueConfigMeasurementConfigs = new List<NhCharacteristicValueConfigMeasurementConfigMap>();
 
                 // Row pelrimex, not Guids, are used as the Contains filter for both map queries.
@@ -220,7 +220,7 @@ namespace ElsaFen.LibInternal.Database.SqLite.Helper
                             )
                         },
                         NhSortOrder.Descending,
-                        criteriaPropertyName: null
+                        orderBy: null
                     );
 
                 characValueConfigCharacValueConfigs =
@@ -233,7 +233,7 @@ namespace ElsaFen.LibInternal.Database.SqLite.Helper
                                 SqlRelationalOperator.In)
                         },
                         NhSortOrder.Descending,
-                        criteriaPropertyName: null
+                        orderBy: null
                     );
 
                 // An inactive value with no active value sharing its BaseUuid has no replacement,

@@ -354,7 +354,7 @@ namespace ElsaFen.LibInternal.Database.Writer.DataLayer
         {
             // This bulk update does not touch savedData, so entities changed here are not marked
             // as buffered.
-            DataLayerService.UpdateEntities<T>(updateProperties, whereProperties);
+            DataLayerService.UpdateEntities<T>(updateProperties, whereProperties, false);
         }
 
         /// <summary>
