@@ -11,6 +11,7 @@ using ElsaFen.LibInternal.Database.Extensions;
 using ElsaFen.LibInternal.Database.SqLite.Container;
 using ElsaFen.LibInternal.Database.SqLite.Exceptions;
 using ElsaFen.LibInternal.Database.SqLite.Helper;
+using ElsaFen.LibInternal.Database.SqLite.V160.Const;
 using ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities;
 using ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Details.External;
 using ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Details.CharacteristicValue;
@@ -1731,6 +1732,55 @@ namespace ElsaFen.LibInternal.Database.SqLite.V160
 				((Component)sQLiteCommand).Dispose();
 				StopTime("ReadExternalDevices", num);
 			}
+		}
+
+		/// <summary>
+		/// Reads the input configurations with their channel, sensor and signal unit; a channel
+		/// or sensor id without its row throws SqLiteReaderException.
+		/// </summary>
+		private void ReadInputConfig()
+		{
+			int num = 0;
+			StartTime("ReadInputConfig");
+			using (SQLiteCommand command = SqlHelper.GetSimpleSelectCommand(connection, InputConfigV160Const.TableName))
+			using (SQLiteDataReader reader = command.ExecuteReader())
+			{
+				while (reader.Read())
+				{
+					NhInputConfig inputConfig = new NhInputConfig
+					{
+						CurrentUuid = guids[(long)reader[InputConfigV160Const.CurrentUuid]],
+						BaseUuid = guids[(long)reader[InputConfigV160Const.BaseUuid]],
+						Active = (long)reader[InputConfigV160Const.Active] == 1,
+						CreateDate = UtcTime((long)reader[InputConfigV160Const.CreateDate]),
+						ChangeDate = UtcTime((long)reader[InputConfigV160Const.ChangeDate]),
+						CreateUser = Uuid(reader[InputConfigV160Const.CreateUser]),
+						ChangeUser = Uuid(reader[InputConfigV160Const.ChangeUser]),
+						ReadOnly = (long)reader[InputConfigV160Const.ReadOnly] == 1,
+						IsConstantInput = (long)reader[InputConfigV160Const.IsConstantInput] == 1,
+						SampleRate = (int)(long)reader[InputConfigV160Const.SampleRate],
+						InputConfigDetailsObject = new NhInputConfigDetails()
+					};
+					inputConfig.InputConfigDetailsObject.FromXml((string)reader[InputConfigV160Const.Details]);
+					if (!(reader[InputConfigV160Const.Channel] is DBNull))
+					{
+						inputConfig.Channel = container.Get<NhChannel>(reader[InputConfigV160Const.Channel])
+							?? throw new SqLiteReaderException("TBL_CHANNEL", (long)reader[InputConfigV160Const.Channel]);
+					}
+					if (!(reader[InputConfigV160Const.Sensor] is DBNull))
+					{
+						inputConfig.Sensor = container.Get<NhSensor>(reader[InputConfigV160Const.Sensor])
+							?? throw new SqLiteReaderException("TBL_SENSOR", (long)reader[InputConfigV160Const.Sensor]);
+					}
+					if (!(reader[InputConfigV160Const.SignalUnit] is DBNull))
+					{
+						inputConfig.Unit = new NhUnit { CurrentUuid = guids[(long)reader[InputConfigV160Const.SignalUnit]] };
+					}
+					container.Add((long)reader[InputConfigV160Const.CurrentUuid], inputConfig);
+					num++;
+				}
+			}
+			StopTime("ReadInputConfig", num);
 		}
 
 		private void ReadOutputConfig()

@@ -514,8 +514,7 @@ namespace ElsaFen.LibInternal.Database.SqLite.V160
                 {
                     var folder = Path.Combine(configFolder, cd.CharacteristicValueConfigBaseUuid.ToString());
 
-                    var filesAndFolders = new FilesAndFolders();
-                    filesAndFolders.CreateDirectory(folder);
+                    FilesAndFolders.CreateDirectory(folder);
 
                     var path = Path.Combine(folder, cd.CurrentUuid + ".cmcd.bin");
 
@@ -752,7 +751,7 @@ namespace ElsaFen.LibInternal.Database.SqLite.V160
                 }
                 catch (Exception e)
                 {
-                    throw new SqLiteImportException(SqLiteImportExceptionEnum.FileNotFound, e);
+                    throw new SqLiteImportException(SqLiteImportExceptionEnum.NoBinaryDataFound, e);
                 }
             }
         }
@@ -1054,7 +1053,7 @@ namespace ElsaFen.LibInternal.Database.SqLite.V160
             // There are no binary files found for this sdd-file.
             // Abort import.
             if (!trendDataPelrimexFound.Any() && !measurentDataPelrimexFound.Any() && !measurementDataDetailsPelrimexFound.Any() && !characValueDataDetailsPelrimexFound.Any())
-                throw new SqLiteImportException(SqLiteImportExceptionEnum.FileNotFound);
+                throw new SqLiteImportException(SqLiteImportExceptionEnum.NoBinaryDataFound);
 
             // Each list is replaced by the subset of its pelrimex that have a blob, and order is lost.
             // Classification pelrimex are not narrowed here. ReadClassificationData checks
