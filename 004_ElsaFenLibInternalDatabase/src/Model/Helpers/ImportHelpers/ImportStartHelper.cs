@@ -104,7 +104,7 @@ namespace ElsaFen.LibInternal.Database.Model.Helpers.ImportHelpers
                             DeviceInformationLoaded,
                             OnBinaryFileWritten,
                             ImportDataType.All,
-                            DirectoryDeleteCriteria.ScdcAndLogsAndTraces,
+                            DirectoryDeleteCriteria.SmartUtilitySelective,
                             dataManagementService,
                             out var _,
                             Guid.Parse("08133EB6-2A16-4E8D-84EA-953033964B26"),
