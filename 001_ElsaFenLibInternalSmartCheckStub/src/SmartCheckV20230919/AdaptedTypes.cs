@@ -2344,7 +2344,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20230919 {
         private double maxValueField;
         private TriggerValidatorCalculationType defaultCalculationTypeField;
         private bool defaultCalculationTypeFieldSpecified;
-        private MitsubishiSourceType itemField;
+        private object itemField;
         
         [XmlElement(Order=0)]
         public double MinRegisterValue {
@@ -2434,8 +2434,10 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20230919 {
             }
         }
         
-        [XmlElement("Mitsubishi", Order=6)]
-        public MitsubishiSourceType Item {
+        [XmlElement("Mitsubishi", typeof(MitsubishiSourceType), Order=6)]
+        [XmlElement("OPCUA", typeof(OPCUAType), Order=6)]
+        [XmlElement("PROFINET", typeof(PROFINETType), Order=6)]
+        public object Item {
             get {
                 return this.itemField;
             }
