@@ -14,7 +14,6 @@ using ElsaFen.LibInternal.Basics.MVVM.Common;
 using ElsaFen.LibInternal.Globalization;
 using ElsaFen.LibInternal.Globalization.ResourceHelper;
 using ElsaFen.LibInternal.Tools.Aggregators;
-using ElsaFen.LibInternal.Tools.Logging;
 using ElsaFen.LibInternal.Tools.Settings;
 using ElsaFen.SmartUtility.Interfaces;
 using ElsaFen.SmartUtility.Interfaces.UseCases.Common;
@@ -504,7 +503,7 @@ namespace ElsaFen.SmartUtility.UseCases.Common.Models
             {
                 foreach (DeviceInformation deviceInformation in Devices)
                 {
-                    lock (deviceInformation.SyncRoot)
+                    lock (deviceInformation)
                     {
                         deviceInformation.Selected = !deviceInformation.Selected && !deviceInformation.SystemFailure;
                     }
@@ -619,8 +618,8 @@ namespace ElsaFen.SmartUtility.UseCases.Common.Models
             foreach (DeviceInformation deviceInformation in Devices)
             {
                 AlarmStatus state = deviceInformation.Alarmstate;
-                // Both alarm states count, while SelectMainAlarm accepts Main only.
-                if (state is AlarmStatus.Alarm or AlarmStatus.Main)
+                // Both alarm states count, while SelectMainAlarm accepts MainAlarm only.
+                if (state is AlarmStatus.PreAlarm or AlarmStatus.MainAlarm)
                 {
                     deviceInformation.Selected = !deviceInformation.SystemFailure;
                 }
@@ -637,7 +636,7 @@ namespace ElsaFen.SmartUtility.UseCases.Common.Models
             SelectNoneSensors();
             foreach (DeviceInformation deviceInformation in Devices)
             {
-                if (deviceInformation.Alarmstate == AlarmStatus.Main)
+                if (deviceInformation.Alarmstate == AlarmStatus.MainAlarm)
                 {
                     deviceInformation.Selected = !deviceInformation.SystemFailure;
                 }
@@ -681,7 +680,7 @@ namespace ElsaFen.SmartUtility.UseCases.Common.Models
                 SerialNumber = device.SerialNumber,
                 DeviceName = device.Name,
                 Message    = message,
-                ResultState = success ? ActionResultIcon.Info : ActionResultIcon.Error,
+                ResultState = success ? ActionResultIcon.IconGreen : ActionResultIcon.IconRed,
                 ResultStateImage = ImageResourceHelper.GetImageAsSource(success ? ImageResourceHelper.GreenPoint16x16ResourceName() : ImageResourceHelper.RedPoint16x16ResourceName()),
                 ToolTipText = message
             };

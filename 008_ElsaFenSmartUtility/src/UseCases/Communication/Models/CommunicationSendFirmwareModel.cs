@@ -10,7 +10,6 @@ using ElsaFen.LibInternal.Globalization;
 using ElsaFen.LibInternal.Globalization.ResourceHelper;
 using ElsaFen.LibInternal.Tools.Aggregators;
 using ElsaFen.LibInternal.Tools.FirmwareContainer;
-using ElsaFen.LibInternal.Tools.Logging;
 using ElsaFen.LibInternal.Tools.Persistence.Interfaces;
 using ElsaFen.LibInternal.Tools.Report.Interfaces;
 using ElsaFen.LibInternal.Tools.Settings;

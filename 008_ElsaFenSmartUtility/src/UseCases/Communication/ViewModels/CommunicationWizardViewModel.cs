@@ -5,7 +5,6 @@ namespace ElsaFen.SmartUtility.UseCases.Communication.ViewModels {
   using ElsaFen.LibVisual.Wpf.Wizard;
   using ElsaFen.SmartUtility.Interfaces;
   using ElsaFen.SmartUtility.Properties;
-  using ElsaFen.SmartUtility.Services;
   using System;
 
   /// <summary>
