@@ -42,7 +42,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
           // This is the only case whose target type carries a different name on the service side
           // (CalculatedCharacteristicValueType), so it is kept separate from the generic groups
           // below.
-          case CharacteristicValueCalcChoice.CalculatedCharacValue:
+          case CharacteristicValueCalcChoice.CalculatedCharacteristicValue:
             return new CalculationTypeType
             {
               Item = service.Translate<CalculatedCharacteristicValueType>(value.Item),
@@ -53,8 +53,8 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
           // the business entity holds is placed directly into the service entity, so both sides
           // refer to the same instance.
           case CharacteristicValueCalcChoice.CarpetLevel:
-          case CharacteristicValueCalcChoice.DC:
-          case CharacteristicValueCalcChoice.Peak2peak:
+          case CharacteristicValueCalcChoice.Dc:
+          case CharacteristicValueCalcChoice.Peak2Peak:
           case CharacteristicValueCalcChoice.Trigger:
           case CharacteristicValueCalcChoice.Validator:
             return new CalculationTypeType
@@ -95,14 +95,14 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
 
           // Each remaining kind has its own settings type and a nested translator that must be
           // registered with the service; a missing one surfaces through the catch below.
-          case CharacteristicValueCalcChoice.ISO10816:
+          case CharacteristicValueCalcChoice.Iso10816:
             return new CalculationTypeType
             {
               Item = service.Translate<ISO10816Type>(value.Item),
               ItemElementName = service.Translate<ItemChoiceType3>((Bs.Enumerations.CharacteristicValueCalcChoice)value.ItemElementName)
             };
 
-          case CharacteristicValueCalcChoice.VDI3836:
+          case CharacteristicValueCalcChoice.Vdi3836:
             return new CalculationTypeType
             {
               Item = service.Translate<VDI3836Type>(value.Item),

@@ -26,8 +26,8 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
           PulsesPerRevolution = value.PulsesPerRevolution ?? 0,
           PulsesPerRevolutionSpecified = value.PulsesPerRevolution.HasValue,
           SignalThreshold = value.SignalThreshold,
-          SpeedType = value.SpeedType == SpeedTypeEnum.DISABLED ? SpeedTypeType.DISABLED : service.Translate<SpeedTypeType>((object) value.SpeedType),
-          SpeedTypeSpecified = value.SpeedType != SpeedTypeEnum.DISABLED
+          SpeedType = value.SpeedType == SpeedTypeEnum.Disabled ? SpeedTypeType.DISABLED : service.Translate<SpeedTypeType>((object) value.SpeedType),
+          SpeedTypeSpecified = value.SpeedType != SpeedTypeEnum.Disabled
         };
       }
       catch (Exception ex)
@@ -48,7 +48,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
           Logic = value.Logic,
           PulsesPerRevolution = value.PulsesPerRevolutionSpecified ? new int?(value.PulsesPerRevolution) : new int?(),
           SignalThreshold = value.SignalThreshold,
-          SpeedType = value.SpeedTypeSpecified ? service.Translate<SpeedTypeEnum>((object) value.SpeedType) : SpeedTypeEnum.DISABLED
+          SpeedType = value.SpeedTypeSpecified ? service.Translate<SpeedTypeEnum>((object) value.SpeedType) : SpeedTypeEnum.Disabled
         };
       }
       catch (Exception ex)

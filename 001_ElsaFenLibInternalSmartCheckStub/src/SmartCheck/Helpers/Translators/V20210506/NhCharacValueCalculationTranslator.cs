@@ -37,8 +37,8 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
 					// These choices pass Item through unchanged, with no conversion, so the
 					// business and service sides share the same object for them.
 					case CharacteristicValueCalcChoice.CarpetLevel:
-					case CharacteristicValueCalcChoice.DC:
-					case CharacteristicValueCalcChoice.Peak2peak:
+					case CharacteristicValueCalcChoice.Dc:
+					case CharacteristicValueCalcChoice.Peak2Peak:
 					case CharacteristicValueCalcChoice.Trigger:
 					case CharacteristicValueCalcChoice.Validator:
 						return new CalculationTypeType
@@ -71,13 +71,13 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
 							Item = service.Translate<WellhausenCountsType>(value.Item),
 							ItemElementName = service.Translate<ItemChoiceType3>(value.ItemElementName)
 						};
-					case CharacteristicValueCalcChoice.ISO10816:
+					case CharacteristicValueCalcChoice.Iso10816:
 						return new CalculationTypeType
 						{
 							Item = service.Translate<ISO10816Type>(value.Item),
 							ItemElementName = service.Translate<ItemChoiceType3>(value.ItemElementName)
 						};
-					case CharacteristicValueCalcChoice.VDI3836:
+					case CharacteristicValueCalcChoice.Vdi3836:
 						return new CalculationTypeType
 						{
 							Item = service.Translate<VDI3836Type>(value.Item),

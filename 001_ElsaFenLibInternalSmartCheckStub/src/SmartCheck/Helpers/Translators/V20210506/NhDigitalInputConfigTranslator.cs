@@ -32,10 +32,10 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
                     PulsesPerRevolutionSpecified = value.PulsesPerRevolution != null,
                     SignalThreshold = value.SignalThreshold,
                     SpeedType =
-                        value.SpeedType == Basics.Enumerations.SpeedTypeEnum.None ?
+                        value.SpeedType == Basics.Enumerations.SpeedTypeEnum.Disabled ?
                             SmartCheckStub.SmartCheckV20210506.SpeedTypeType.DISABLED :
                             service.Translate<SmartCheckStub.SmartCheckV20210506.SpeedTypeType>(value.SpeedType),
-                    SpeedTypeSpecified = value.SpeedType != Basics.Enumerations.SpeedTypeEnum.None
+                    SpeedTypeSpecified = value.SpeedType != Basics.Enumerations.SpeedTypeEnum.Disabled
                 };
 
                 return serviceValue;
@@ -68,7 +68,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
                     SpeedType =
                         value.SpeedTypeSpecified ?
                             service.Translate<Basics.Enumerations.SpeedTypeEnum>(value.SpeedType) :
-                            Basics.Enumerations.SpeedTypeEnum.None
+                            Basics.Enumerations.SpeedTypeEnum.Disabled
                 };
 
                 return businessEntity;

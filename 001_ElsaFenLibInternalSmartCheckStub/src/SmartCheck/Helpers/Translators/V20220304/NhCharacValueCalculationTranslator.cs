@@ -36,8 +36,8 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
           case CharacteristicValueCalcChoice.CarpetLevel:
           // These kinds carry an Item that is the same object on both sides, so it is passed
           // through by reference without translation.
-          case CharacteristicValueCalcChoice.DC:
-          case CharacteristicValueCalcChoice.Peak2peak:
+          case CharacteristicValueCalcChoice.Dc:
+          case CharacteristicValueCalcChoice.Peak2Peak:
           case CharacteristicValueCalcChoice.Trigger:
           case CharacteristicValueCalcChoice.Validator:
             return new CalculationTypeType
@@ -88,7 +88,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
 
 
           // Update ISO10816 entity mapper translations
-          case CharacteristicValueCalcChoice.ISO10816:
+          case CharacteristicValueCalcChoice.Iso10816:
             return new CalculationTypeType
             {
               ItemElementName = service.Translate<ItemChoiceType3>(value.ItemElementName),
@@ -97,7 +97,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
 
 
           // Update VDI3836 entity mapper translations
-          case CharacteristicValueCalcChoice.VDI3836:
+          case CharacteristicValueCalcChoice.Vdi3836:
             return new CalculationTypeType
             {
               ItemElementName = service.Translate<ItemChoiceType3>(value.ItemElementName),

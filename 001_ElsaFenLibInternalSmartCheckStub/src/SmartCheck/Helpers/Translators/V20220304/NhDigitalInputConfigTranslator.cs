@@ -24,8 +24,8 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
                     PulsesPerRevolution = value.PulsesPerRevolution.GetValueOrDefault(),
                     PulsesPerRevolutionSpecified = value.PulsesPerRevolution.HasValue,
                     SignalThreshold = value.SignalThreshold,
-                    SpeedType = value.SpeedType == Basics.Enumerations.SpeedTypeEnum.DISABLED ? SmartCheckStub.SmartCheckV20220304.SpeedTypeType.DISABLED : service.Translate<SmartCheckStub.SmartCheckV20220304.SpeedTypeType>(value.SpeedType),
-                    SpeedTypeSpecified = value.SpeedType != Basics.Enumerations.SpeedTypeEnum.DISABLED,
+                    SpeedType = value.SpeedType == Basics.Enumerations.SpeedTypeEnum.Disabled ? SmartCheckStub.SmartCheckV20220304.SpeedTypeType.DISABLED : service.Translate<SmartCheckStub.SmartCheckV20220304.SpeedTypeType>(value.SpeedType),
+                    SpeedTypeSpecified = value.SpeedType != Basics.Enumerations.SpeedTypeEnum.Disabled,
                 };
             }
             catch (Exception ex)
@@ -48,7 +48,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
                     Logic = value.Logic,
                     PulsesPerRevolution = value.PulsesPerRevolutionSpecified ? value.PulsesPerRevolution : (int?)null,
                     SignalThreshold = value.SignalThreshold,
-                    SpeedType = value.SpeedTypeSpecified ? service.Translate<Basics.Enumerations.SpeedTypeEnum>(value.SpeedType) : Basics.Enumerations.SpeedTypeEnum.DISABLED,
+                    SpeedType = value.SpeedTypeSpecified ? service.Translate<Basics.Enumerations.SpeedTypeEnum>(value.SpeedType) : Basics.Enumerations.SpeedTypeEnum.Disabled,
                 };
             }
             catch (Exception ex)

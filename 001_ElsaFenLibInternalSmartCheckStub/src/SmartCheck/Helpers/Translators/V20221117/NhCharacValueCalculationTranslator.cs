@@ -38,9 +38,9 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
                     // Whatever type it holds must already be valid on the service side. Moving a
                     // kind out of this group changes what the device receives.
                     case Basics.Enumerations.CharacteristicValueCalcChoice.CarpetLevel:
-                    case Basics.Enumerations.CharacteristicValueCalcChoice.DC:
+                    case Basics.Enumerations.CharacteristicValueCalcChoice.Dc:
                     case Basics.Enumerations.CharacteristicValueCalcChoice.Kurtosis:
-                    case Basics.Enumerations.CharacteristicValueCalcChoice.Peak2peak:
+                    case Basics.Enumerations.CharacteristicValueCalcChoice.Peak2Peak:
                     case Basics.Enumerations.CharacteristicValueCalcChoice.Trigger:
                     case Basics.Enumerations.CharacteristicValueCalcChoice.Validator:
                         return new SmartCheckV20221117.CalculationTypeType
@@ -78,13 +78,13 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
                     // Each of the remaining kinds has its own payload type and its own nested
                     // translator. A mismatched payload shows up as a failure inside
                     // service.Translate and is wrapped by the catch below.
-                    case Basics.Enumerations.CharacteristicValueCalcChoice.ISO10816:
+                    case Basics.Enumerations.CharacteristicValueCalcChoice.Iso10816:
                         return new SmartCheckV20221117.CalculationTypeType
                         {
                             Item = service.Translate<SmartCheckV20221117.ISO10816Type>(value.Item),
                             ItemElementName = service.Translate<SmartCheckV20221117.ItemChoiceType3>(value.ItemElementName)
                         };
-                    case Basics.Enumerations.CharacteristicValueCalcChoice.VDI3836:
+                    case Basics.Enumerations.CharacteristicValueCalcChoice.Vdi3836:
                         return new SmartCheckV20221117.CalculationTypeType
                         {
                             Item = service.Translate<SmartCheckV20221117.VDI3836Type>(value.Item),

@@ -28,8 +28,8 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
                                PulsesPerRevolution = value.PulsesPerRevolution ?? default(int),
                                PulsesPerRevolutionSpecified = value.PulsesPerRevolution.HasValue,
                                SignalThreshold = value.SignalThreshold,
-                               SpeedType = value.SpeedType == ServiceSpeedTypeEnum.DISABLED ? ServiceSpeedType.DISABLED : service.Translate<ServiceSpeedType>(value.SpeedType),
-                               SpeedTypeSpecified = value.SpeedType != ServiceSpeedTypeEnum.DISABLED
+                               SpeedType = value.SpeedType == ServiceSpeedTypeEnum.Disabled ? ServiceSpeedType.DISABLED : service.Translate<ServiceSpeedType>(value.SpeedType),
+                               SpeedTypeSpecified = value.SpeedType != ServiceSpeedTypeEnum.Disabled
                            };
             }
             catch (Exception e)
@@ -52,7 +52,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
                                                    Logic = value.Logic,
                                                    PulsesPerRevolution = value.PulsesPerRevolutionSpecified ? (int?)value.PulsesPerRevolution : null,
                                                    SignalThreshold = value.SignalThreshold,
-                                                   SpeedType = value.SpeedTypeSpecified ? service.Translate<ServiceSpeedTypeEnum>(value.SpeedType) : ServiceSpeedTypeEnum.DISABLED,
+                                                   SpeedType = value.SpeedTypeSpecified ? service.Translate<ServiceSpeedTypeEnum>(value.SpeedType) : ServiceSpeedTypeEnum.Disabled,
                                                };
                 return nhDigitalInputConfig;
             }

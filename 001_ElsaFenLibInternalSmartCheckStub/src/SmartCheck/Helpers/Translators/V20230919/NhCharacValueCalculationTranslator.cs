@@ -38,8 +38,8 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
                     // These kinds carry Item across unchanged, with no nested translation, so
                     // business and service must hold an object the other side can read as is.
                     case CharacteristicValueCalcChoice.CarpetLevel:
-                    case CharacteristicValueCalcChoice.DC:
-                    case CharacteristicValueCalcChoice.Peak2peak:
+                    case CharacteristicValueCalcChoice.Dc:
+                    case CharacteristicValueCalcChoice.Peak2Peak:
                     case CharacteristicValueCalcChoice.Trigger:
                     case CharacteristicValueCalcChoice.Validator:
                         {
@@ -91,7 +91,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
                                 ItemElementName = service.Translate<ItemChoiceType3>(value.ItemElementName)
                             };
                         }
-                    case CharacteristicValueCalcChoice.ISO10816:
+                    case CharacteristicValueCalcChoice.Iso10816:
                         {
                             return new CalculationTypeType()
                             {
@@ -101,7 +101,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
                         }
                     // The VDI3836 settings go through NhCharacValueCalculationVdi3836Translator,
                     // which translates each field and its enums.
-                    case CharacteristicValueCalcChoice.VDI3836:
+                    case CharacteristicValueCalcChoice.Vdi3836:
                         {
                             return new CalculationTypeType()
                             {

@@ -27,8 +27,8 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
                     PulsesPerRevolution = value.PulsesPerRevolution.GetValueOrDefault(),
                     PulsesPerRevolutionSpecified = value.PulsesPerRevolution.HasValue,
                     SignalThreshold = value.SignalThreshold,
-                    SpeedType = value.SpeedType == SpeedTypeEnum.None ? SpeedTypeType.DISABLED : service.Translate<SpeedTypeType>(value.SpeedType),
-                    SpeedTypeSpecified = value.SpeedType != SpeedTypeEnum.None,
+                    SpeedType = value.SpeedType == SpeedTypeEnum.Disabled ? SpeedTypeType.DISABLED : service.Translate<SpeedTypeType>(value.SpeedType),
+                    SpeedTypeSpecified = value.SpeedType != SpeedTypeEnum.Disabled,
                 };
             }
             catch (Exception ex)
@@ -50,7 +50,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
                     Logic = value.Logic,
                     PulsesPerRevolution = value.PulsesPerRevolutionSpecified ? value.PulsesPerRevolution : default(int?),
                     SignalThreshold = value.SignalThreshold,
-                    SpeedType = value.SpeedTypeSpecified ? service.Translate<SpeedTypeEnum>(value.SpeedType) : SpeedTypeEnum.None
+                    SpeedType = value.SpeedTypeSpecified ? service.Translate<SpeedTypeEnum>(value.SpeedType) : SpeedTypeEnum.Disabled
                 };
             }
             catch (Exception ex)

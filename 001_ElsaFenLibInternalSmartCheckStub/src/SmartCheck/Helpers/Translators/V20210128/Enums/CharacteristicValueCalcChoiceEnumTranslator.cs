@@ -35,16 +35,16 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
                 case CharacteristicValueCalcChoice.Crestfactor:
                     return ItemChoiceType3.Crestfactor;
 
-                case CharacteristicValueCalcChoice.DC:
+                case CharacteristicValueCalcChoice.Dc:
                     return ItemChoiceType3.DC;
 
-                case CharacteristicValueCalcChoice.ISO10816:
+                case CharacteristicValueCalcChoice.Iso10816:
                     return ItemChoiceType3.ISO10816;
 
                 case CharacteristicValueCalcChoice.Peak:
                     return ItemChoiceType3.Peak;
 
-                case CharacteristicValueCalcChoice.Peak2peak:
+                case CharacteristicValueCalcChoice.Peak2Peak:
                     return ItemChoiceType3.Peak2peak;
 
                 case CharacteristicValueCalcChoice.PeriodicValue:
@@ -59,7 +59,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
                 case CharacteristicValueCalcChoice.Trigger:
                     return ItemChoiceType3.Trigger;
 
-                case CharacteristicValueCalcChoice.VDI3836:
+                case CharacteristicValueCalcChoice.Vdi3836:
                     return ItemChoiceType3.VDI3836;
 
                 case CharacteristicValueCalcChoice.Validator:
@@ -124,16 +124,16 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
                     return CharacteristicValueCalcChoice.Crestfactor;
 
                 case ItemChoiceType3.DC:
-                    return CharacteristicValueCalcChoice.DC;
+                    return CharacteristicValueCalcChoice.Dc;
 
                 case ItemChoiceType3.ISO10816:
-                    return CharacteristicValueCalcChoice.ISO10816;
+                    return CharacteristicValueCalcChoice.Iso10816;
 
                 case ItemChoiceType3.Peak:
                     return CharacteristicValueCalcChoice.Peak;
 
                 case ItemChoiceType3.Peak2peak:
-                    return CharacteristicValueCalcChoice.Peak2peak;
+                    return CharacteristicValueCalcChoice.Peak2Peak;
 
                 case ItemChoiceType3.PeriodicValue:
                     return CharacteristicValueCalcChoice.PeriodicValue;
@@ -148,7 +148,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
                     return CharacteristicValueCalcChoice.Trigger;
 
                 case ItemChoiceType3.VDI3836:
-                    return CharacteristicValueCalcChoice.VDI3836;
+                    return CharacteristicValueCalcChoice.Vdi3836;
 
                 case ItemChoiceType3.Validator:
                     return CharacteristicValueCalcChoice.Validator;

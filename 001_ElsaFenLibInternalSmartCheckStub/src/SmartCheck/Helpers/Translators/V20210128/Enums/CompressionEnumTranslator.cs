@@ -24,13 +24,13 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
             // CommunicationTranslatorException.
             switch (value)
             {
-                case Basics.Enumerations.Compression.Gzip:
+                case Basics.Enumerations.Compression.GZip:
                     return CompressionType.gzip;
                 case Basics.Enumerations.Compression.Int24:
                     return CompressionType.int24;
                 case Basics.Enumerations.Compression.NoCompression:
                     return CompressionType.no_compression;
-                case Basics.Enumerations.Compression.Zlib:
+                case Basics.Enumerations.Compression.ZLib:
                     return CompressionType.zlib;
                 default:
                     throw new CommunicationTranslatorException(NotDefined);
@@ -45,13 +45,13 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
             switch (value)
             {
                 case CompressionType.gzip:
-                    return Basics.Enumerations.Compression.Gzip;
+                    return Basics.Enumerations.Compression.GZip;
                 case CompressionType.int24:
                     return Basics.Enumerations.Compression.Int24;
                 case CompressionType.no_compression:
                     return Basics.Enumerations.Compression.NoCompression;
                 case CompressionType.zlib:
-                    return Basics.Enumerations.Compression.Zlib;
+                    return Basics.Enumerations.Compression.ZLib;
                 default:
                     throw new CommunicationTranslatorException(NotDefined);
             }

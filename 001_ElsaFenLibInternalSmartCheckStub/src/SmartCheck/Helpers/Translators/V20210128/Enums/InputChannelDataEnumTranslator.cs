@@ -20,13 +20,13 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
         {
             switch (value)
             {
-                case Basics.Enumerations.InputChannelData.INT8:
+                case Basics.Enumerations.InputChannelData.Int8:
                     return DataTypeType.INT8;
-                case Basics.Enumerations.InputChannelData.INT16:
+                case Basics.Enumerations.InputChannelData.Int16:
                     return DataTypeType.INT16;
-                case Basics.Enumerations.InputChannelData.INT32:
+                case Basics.Enumerations.InputChannelData.Int32:
                     return DataTypeType.INT32;
-                case Basics.Enumerations.InputChannelData.FLOAT32:
+                case Basics.Enumerations.InputChannelData.Float32:
                     return DataTypeType.FLOAT32;
                 default:
                     throw new CommunicationTranslatorException(NotDefined);
@@ -42,13 +42,13 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
             switch (value)
             {
                 case DataTypeType.INT8:
-                    return Basics.Enumerations.InputChannelData.INT8;
+                    return Basics.Enumerations.InputChannelData.Int8;
                 case DataTypeType.INT16:
-                    return Basics.Enumerations.InputChannelData.INT16;
+                    return Basics.Enumerations.InputChannelData.Int16;
                 case DataTypeType.INT32:
-                    return Basics.Enumerations.InputChannelData.INT32;
+                    return Basics.Enumerations.InputChannelData.Int32;
                 case DataTypeType.FLOAT32:
-                    return Basics.Enumerations.InputChannelData.FLOAT32;
+                    return Basics.Enumerations.InputChannelData.Float32;
                 default:
                     throw new CommunicationTranslatorException(NotDefined);
             }

@@ -20,9 +20,9 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
         {
             switch (value)
             {
-                case Basics.Enumerations.InputCurrentRange.Item0_20mA:
+                case Basics.Enumerations.InputCurrentRange.InputCurrentRange0To20mA:
                     return InputCurrentRangeType.Item0_20mA;
-                case Basics.Enumerations.InputCurrentRange.Item4_20mA:
+                case Basics.Enumerations.InputCurrentRange.InputCurrentRange4To20mA:
                     return InputCurrentRangeType.Item4_20mA;
                 default:
                     throw new CommunicationTranslatorException(NotDefined);
@@ -38,9 +38,9 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
             switch (value)
             {
                 case InputCurrentRangeType.Item0_20mA:
-                    return Basics.Enumerations.InputCurrentRange.Item0_20mA;
+                    return Basics.Enumerations.InputCurrentRange.InputCurrentRange0To20mA;
                 case InputCurrentRangeType.Item4_20mA:
-                    return Basics.Enumerations.InputCurrentRange.Item4_20mA;
+                    return Basics.Enumerations.InputCurrentRange.InputCurrentRange4To20mA;
                 default:
                     throw new CommunicationTranslatorException(NotDefined);
             }

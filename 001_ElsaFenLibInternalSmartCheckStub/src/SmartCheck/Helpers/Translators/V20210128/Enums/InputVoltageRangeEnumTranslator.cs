@@ -21,15 +21,15 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
         {
             switch (value)
             {
-                case Basics.Enumerations.InputVoltageRange.Item0_10V:
+                case Basics.Enumerations.InputVoltageRange.InputVoltage0To10V:
                     return InputVoltageRangeType.Item0_10V;
-                case Basics.Enumerations.InputVoltageRange.Item0_24V:
+                case Basics.Enumerations.InputVoltageRange.InputVoltage0To24V:
                     return InputVoltageRangeType.Item0_24V;
-                case Basics.Enumerations.InputVoltageRange.Item1V5:
+                case Basics.Enumerations.InputVoltageRange.InputVoltage1V5:
                     return InputVoltageRangeType.Item1V5;
-                case Basics.Enumerations.InputVoltageRange.Item5V:
+                case Basics.Enumerations.InputVoltageRange.InputVoltageV5:
                     return InputVoltageRangeType.Item5V;
-                case Basics.Enumerations.InputVoltageRange.Item10V:
+                case Basics.Enumerations.InputVoltageRange.InputVoltageV10:
                     return InputVoltageRangeType.Item10V;
                 default:
                     throw new CommunicationTranslatorException(NotDefined);
@@ -45,15 +45,15 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
             switch (value)
             {
                 case InputVoltageRangeType.Item0_10V:
-                    return Basics.Enumerations.InputVoltageRange.Item0_10V;
+                    return Basics.Enumerations.InputVoltageRange.InputVoltage0To10V;
                 case InputVoltageRangeType.Item0_24V:
-                    return Basics.Enumerations.InputVoltageRange.Item0_24V;
+                    return Basics.Enumerations.InputVoltageRange.InputVoltage0To24V;
                 case InputVoltageRangeType.Item1V5:
-                    return Basics.Enumerations.InputVoltageRange.Item1V5;
+                    return Basics.Enumerations.InputVoltageRange.InputVoltage1V5;
                 case InputVoltageRangeType.Item5V:
-                    return Basics.Enumerations.InputVoltageRange.Item5V;
+                    return Basics.Enumerations.InputVoltageRange.InputVoltageV5;
                 case InputVoltageRangeType.Item10V:
-                    return Basics.Enumerations.InputVoltageRange.Item10V;
+                    return Basics.Enumerations.InputVoltageRange.InputVoltageV10;
                 default:
                     throw new CommunicationTranslatorException(NotDefined);
             }

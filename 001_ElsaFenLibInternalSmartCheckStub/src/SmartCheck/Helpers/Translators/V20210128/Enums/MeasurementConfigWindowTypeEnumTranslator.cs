@@ -21,7 +21,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
             {
                 case Basics.Enumerations.MeasurementConfigWindowType.Rectangular:
                     return WindowTypeType.rectangular;
-                case Basics.Enumerations.MeasurementConfigWindowType.Hann:
+                case Basics.Enumerations.MeasurementConfigWindowType.Hanning:
                     return WindowTypeType.hann;
                 case Basics.Enumerations.MeasurementConfigWindowType.Hamming:
                     return WindowTypeType.hamming;
@@ -40,7 +40,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
                 case WindowTypeType.rectangular:
                     return Basics.Enumerations.MeasurementConfigWindowType.Rectangular;
                 case WindowTypeType.hann:
-                    return Basics.Enumerations.MeasurementConfigWindowType.Hann;
+                    return Basics.Enumerations.MeasurementConfigWindowType.Hanning;
                 case WindowTypeType.hamming:
                     return Basics.Enumerations.MeasurementConfigWindowType.Hamming;
                 default:

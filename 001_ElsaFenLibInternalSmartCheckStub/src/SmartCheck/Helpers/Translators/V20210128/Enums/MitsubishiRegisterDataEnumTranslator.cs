@@ -22,15 +22,15 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
         {
             switch (value)
             {
-                case Basics.Enumerations.MitsubishiRegisterData.DINT:
+                case Basics.Enumerations.MitsubishiRegisterData.Dint:
                     return MitsubishiRegisterDataType.DINT;
-                case Basics.Enumerations.MitsubishiRegisterData.DWORD:
+                case Basics.Enumerations.MitsubishiRegisterData.Dword:
                     return MitsubishiRegisterDataType.DWORD;
-                case Basics.Enumerations.MitsubishiRegisterData.INT:
+                case Basics.Enumerations.MitsubishiRegisterData.Int:
                     return MitsubishiRegisterDataType.INT;
-                case Basics.Enumerations.MitsubishiRegisterData.REAL:
+                case Basics.Enumerations.MitsubishiRegisterData.Real:
                     return MitsubishiRegisterDataType.REAL;
-                case Basics.Enumerations.MitsubishiRegisterData.WORD:
+                case Basics.Enumerations.MitsubishiRegisterData.Word:
                     return MitsubishiRegisterDataType.WORD;
                 default:
                     throw new CommunicationTranslatorException(NotDefined);
@@ -47,15 +47,15 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
             switch (value)
             {
                 case MitsubishiRegisterDataType.DINT:
-                    return Basics.Enumerations.MitsubishiRegisterData.DINT;
+                    return Basics.Enumerations.MitsubishiRegisterData.Dint;
                 case MitsubishiRegisterDataType.DWORD:
-                    return Basics.Enumerations.MitsubishiRegisterData.DWORD;
+                    return Basics.Enumerations.MitsubishiRegisterData.Dword;
                 case MitsubishiRegisterDataType.INT:
-                    return Basics.Enumerations.MitsubishiRegisterData.INT;
+                    return Basics.Enumerations.MitsubishiRegisterData.Int;
                 case MitsubishiRegisterDataType.REAL:
-                    return Basics.Enumerations.MitsubishiRegisterData.REAL;
+                    return Basics.Enumerations.MitsubishiRegisterData.Real;
                 case MitsubishiRegisterDataType.WORD:
-                    return Basics.Enumerations.MitsubishiRegisterData.WORD;
+                    return Basics.Enumerations.MitsubishiRegisterData.Word;
                 default:
                     throw new CommunicationTranslatorException(NotDefined);
             }

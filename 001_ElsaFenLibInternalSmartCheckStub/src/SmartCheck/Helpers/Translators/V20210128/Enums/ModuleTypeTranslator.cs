@@ -21,14 +21,14 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
         {
             switch (value)
             {
-                case ModuleType.XMEGA_INPUT: return SmartCheckV20210128.ModuleTypeType.SMC_XMEGA_IN;
-                case ModuleType.XMEGA_OUTPUT: return SmartCheckV20210128.ModuleTypeType.SMC_XMEGA_OUT;
-                case ModuleType.TEMPERATURE: return SmartCheckV20210128.ModuleTypeType.SMC_TEMPERATURE;
-                case ModuleType.CMR_HIGH_SPEED: return SmartCheckV20210128.ModuleTypeType.CMR_HIGH_SPEED;
-                case ModuleType.CMR_TEMPERATURE: return SmartCheckV20210128.ModuleTypeType.CMR_TEMPERATURE;
-                case ModuleType.PROLINK_V4_DI2_DO4: return SmartCheckV20210128.ModuleTypeType.PROLINK_V4_DI2_DO4;
-                case ModuleType.PROLINK_DI4_AI4: return SmartCheckV20210128.ModuleTypeType.PROLINK_DI4_AI4;
-                case ModuleType.PROLINK_DO4_AO4: return SmartCheckV20210128.ModuleTypeType.PROLINK_DO4_AO4;
+                case ModuleType.SmcXMegaIn: return SmartCheckV20210128.ModuleTypeType.SMC_XMEGA_IN;
+                case ModuleType.SmcXMegaOut: return SmartCheckV20210128.ModuleTypeType.SMC_XMEGA_OUT;
+                case ModuleType.SmcTemperature: return SmartCheckV20210128.ModuleTypeType.SMC_TEMPERATURE;
+                case ModuleType.CmrHighSpeed: return SmartCheckV20210128.ModuleTypeType.CMR_HIGH_SPEED;
+                case ModuleType.CmrTemperature: return SmartCheckV20210128.ModuleTypeType.CMR_TEMPERATURE;
+                case ModuleType.ProLinkV4Di2Do4: return SmartCheckV20210128.ModuleTypeType.PROLINK_V4_DI2_DO4;
+                case ModuleType.ProLinkDi4Ai4: return SmartCheckV20210128.ModuleTypeType.PROLINK_DI4_AI4;
+                case ModuleType.ProLinkDo4Ao4: return SmartCheckV20210128.ModuleTypeType.PROLINK_DO4_AO4;
             }
 
             // Any value without a case, including a numeric cast outside the enum, ends here
@@ -40,14 +40,14 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
         {
             switch (value)
             {
-                case SmartCheckV20210128.ModuleTypeType.SMC_XMEGA_IN: return ModuleType.XMEGA_INPUT;
-                case SmartCheckV20210128.ModuleTypeType.SMC_XMEGA_OUT: return ModuleType.XMEGA_OUTPUT;
-                case SmartCheckV20210128.ModuleTypeType.SMC_TEMPERATURE: return ModuleType.TEMPERATURE;
-                case SmartCheckV20210128.ModuleTypeType.CMR_HIGH_SPEED: return ModuleType.CMR_HIGH_SPEED;
-                case SmartCheckV20210128.ModuleTypeType.CMR_TEMPERATURE: return ModuleType.CMR_TEMPERATURE;
-                case SmartCheckV20210128.ModuleTypeType.PROLINK_V4_DI2_DO4: return ModuleType.PROLINK_V4_DI2_DO4;
-                case SmartCheckV20210128.ModuleTypeType.PROLINK_DI4_AI4: return ModuleType.PROLINK_DI4_AI4;
-                case SmartCheckV20210128.ModuleTypeType.PROLINK_DO4_AO4: return ModuleType.PROLINK_DO4_AO4;
+                case SmartCheckV20210128.ModuleTypeType.SMC_XMEGA_IN: return ModuleType.SmcXMegaIn;
+                case SmartCheckV20210128.ModuleTypeType.SMC_XMEGA_OUT: return ModuleType.SmcXMegaOut;
+                case SmartCheckV20210128.ModuleTypeType.SMC_TEMPERATURE: return ModuleType.SmcTemperature;
+                case SmartCheckV20210128.ModuleTypeType.CMR_HIGH_SPEED: return ModuleType.CmrHighSpeed;
+                case SmartCheckV20210128.ModuleTypeType.CMR_TEMPERATURE: return ModuleType.CmrTemperature;
+                case SmartCheckV20210128.ModuleTypeType.PROLINK_V4_DI2_DO4: return ModuleType.ProLinkV4Di2Do4;
+                case SmartCheckV20210128.ModuleTypeType.PROLINK_DI4_AI4: return ModuleType.ProLinkDi4Ai4;
+                case SmartCheckV20210128.ModuleTypeType.PROLINK_DO4_AO4: return ModuleType.ProLinkDo4Ao4;
             }
 
             // Same message as the outgoing direction, so the exception alone does not tell which

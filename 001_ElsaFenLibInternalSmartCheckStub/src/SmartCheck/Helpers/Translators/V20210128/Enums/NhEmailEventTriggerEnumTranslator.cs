@@ -16,9 +16,9 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
         {
             switch (value)
             {
-            case NhEventTriggerEvent.SYSTEM_FAULT: return SmartCheckV20210128.EventTriggerTypeEventType.SYSTEM_FAULT;
-            case NhEventTriggerEvent.SENSOR_FAULT: return SmartCheckV20210128.EventTriggerTypeEventType.SENSOR_FAULT;
-            case NhEventTriggerEvent.SYSTEM_TEMPERATURE_OUT_OF_RANGE: return SmartCheckV20210128.EventTriggerTypeEventType.SYSTEM_TEMPERATURE_OUT_OF_RANGE;
+            case NhEventTriggerEvent.SystemFault: return SmartCheckV20210128.EventTriggerTypeEventType.SYSTEM_FAULT;
+            case NhEventTriggerEvent.SensorFault: return SmartCheckV20210128.EventTriggerTypeEventType.SENSOR_FAULT;
+            case NhEventTriggerEvent.SystemTemperatureOutOfRange: return SmartCheckV20210128.EventTriggerTypeEventType.SYSTEM_TEMPERATURE_OUT_OF_RANGE;
             }
 
             // Raised for any event outside the three listed, so a new business event cannot reach
@@ -30,9 +30,9 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
         {
             switch (value)
             {
-            case SmartCheckV20210128.EventTriggerTypeEventType.SYSTEM_FAULT: return NhEventTriggerEvent.SYSTEM_FAULT;
-            case SmartCheckV20210128.EventTriggerTypeEventType.SENSOR_FAULT: return NhEventTriggerEvent.SENSOR_FAULT;
-            case SmartCheckV20210128.EventTriggerTypeEventType.SYSTEM_TEMPERATURE_OUT_OF_RANGE: return NhEventTriggerEvent.SYSTEM_TEMPERATURE_OUT_OF_RANGE;
+            case SmartCheckV20210128.EventTriggerTypeEventType.SYSTEM_FAULT: return NhEventTriggerEvent.SystemFault;
+            case SmartCheckV20210128.EventTriggerTypeEventType.SENSOR_FAULT: return NhEventTriggerEvent.SensorFault;
+            case SmartCheckV20210128.EventTriggerTypeEventType.SYSTEM_TEMPERATURE_OUT_OF_RANGE: return NhEventTriggerEvent.SystemTemperatureOutOfRange;
             }
 
             throw new CommunicationTranslatorException(NotDefined);

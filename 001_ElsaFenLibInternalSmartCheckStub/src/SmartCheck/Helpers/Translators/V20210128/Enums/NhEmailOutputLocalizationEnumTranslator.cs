@@ -20,14 +20,14 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
         {
             switch (value)
             {
-                case NhEmailOutputLocalization.DEFAULT: return SmartCheckV20210128.LocalizationType.@default;
-                case NhEmailOutputLocalization.DE_DE: return SmartCheckV20210128.LocalizationType.de_DE;
-                case NhEmailOutputLocalization.ES_ES: return SmartCheckV20210128.LocalizationType.es_ES;
-                case NhEmailOutputLocalization.FR_FR: return SmartCheckV20210128.LocalizationType.fr_FR;
-                case NhEmailOutputLocalization.JA_JP: return SmartCheckV20210128.LocalizationType.ja_JP;
-                case NhEmailOutputLocalization.ZH_CN: return SmartCheckV20210128.LocalizationType.zh_CN;
-                case NhEmailOutputLocalization.EN_GB: return SmartCheckV20210128.LocalizationType.en_GB;
-                case NhEmailOutputLocalization.RU_RU: return SmartCheckV20210128.LocalizationType.ru_RU;
+                case NhEmailOutputLocalization.@default: return SmartCheckV20210128.LocalizationType.@default;
+                case NhEmailOutputLocalization.de_DE: return SmartCheckV20210128.LocalizationType.de_DE;
+                case NhEmailOutputLocalization.es_ES: return SmartCheckV20210128.LocalizationType.es_ES;
+                case NhEmailOutputLocalization.fr_FR: return SmartCheckV20210128.LocalizationType.fr_FR;
+                case NhEmailOutputLocalization.ja_JP: return SmartCheckV20210128.LocalizationType.ja_JP;
+                case NhEmailOutputLocalization.zh_CN: return SmartCheckV20210128.LocalizationType.zh_CN;
+                case NhEmailOutputLocalization.en_GB: return SmartCheckV20210128.LocalizationType.en_GB;
+                case NhEmailOutputLocalization.ru_RU: return SmartCheckV20210128.LocalizationType.ru_RU;
             }
 
             // Unlisted languages are rejected rather than sent as the default language.
@@ -38,14 +38,14 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
         {
             switch (value)
             {
-                case SmartCheckV20210128.LocalizationType.@default: return NhEmailOutputLocalization.DEFAULT;
-                case SmartCheckV20210128.LocalizationType.de_DE: return NhEmailOutputLocalization.DE_DE;
-                case SmartCheckV20210128.LocalizationType.es_ES: return NhEmailOutputLocalization.ES_ES;
-                case SmartCheckV20210128.LocalizationType.fr_FR: return NhEmailOutputLocalization.FR_FR;
-                case SmartCheckV20210128.LocalizationType.ja_JP: return NhEmailOutputLocalization.JA_JP;
-                case SmartCheckV20210128.LocalizationType.zh_CN: return NhEmailOutputLocalization.ZH_CN;
-                case SmartCheckV20210128.LocalizationType.en_GB: return NhEmailOutputLocalization.EN_GB;
-                case SmartCheckV20210128.LocalizationType.ru_RU: return NhEmailOutputLocalization.RU_RU;
+                case SmartCheckV20210128.LocalizationType.@default: return NhEmailOutputLocalization.@default;
+                case SmartCheckV20210128.LocalizationType.de_DE: return NhEmailOutputLocalization.de_DE;
+                case SmartCheckV20210128.LocalizationType.es_ES: return NhEmailOutputLocalization.es_ES;
+                case SmartCheckV20210128.LocalizationType.fr_FR: return NhEmailOutputLocalization.fr_FR;
+                case SmartCheckV20210128.LocalizationType.ja_JP: return NhEmailOutputLocalization.ja_JP;
+                case SmartCheckV20210128.LocalizationType.zh_CN: return NhEmailOutputLocalization.zh_CN;
+                case SmartCheckV20210128.LocalizationType.en_GB: return NhEmailOutputLocalization.en_GB;
+                case SmartCheckV20210128.LocalizationType.ru_RU: return NhEmailOutputLocalization.ru_RU;
             }
 
             // An unlisted language arriving from the device also fails instead of falling back to

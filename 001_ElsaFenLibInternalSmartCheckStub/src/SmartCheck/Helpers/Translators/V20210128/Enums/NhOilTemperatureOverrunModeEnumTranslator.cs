@@ -16,8 +16,8 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
         {
             switch (value)
             {
-                case NhOilTemperatureOverrunMode.TIME: return SmartCheckV20210128.OilTemperatureOverrunModeType.TIME;
-                case NhOilTemperatureOverrunMode.PERCENT: return SmartCheckV20210128.OilTemperatureOverrunModeType.PERCENT;
+                case NhOilTemperatureOverrunMode.Time: return SmartCheckV20210128.OilTemperatureOverrunModeType.TIME;
+                case NhOilTemperatureOverrunMode.Percent: return SmartCheckV20210128.OilTemperatureOverrunModeType.PERCENT;
             }
 
             // Any value other than TIME or PERCENT, such as an unset numeric value, is rejected
@@ -29,8 +29,8 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
         {
             switch (value)
             {
-                case SmartCheckV20210128.OilTemperatureOverrunModeType.TIME: return NhOilTemperatureOverrunMode.TIME;
-                case SmartCheckV20210128.OilTemperatureOverrunModeType.PERCENT: return NhOilTemperatureOverrunMode.PERCENT;
+                case SmartCheckV20210128.OilTemperatureOverrunModeType.TIME: return NhOilTemperatureOverrunMode.Time;
+                case SmartCheckV20210128.OilTemperatureOverrunModeType.PERCENT: return NhOilTemperatureOverrunMode.Percent;
             }
 
             throw new CommunicationTranslatorException(NotDefined);

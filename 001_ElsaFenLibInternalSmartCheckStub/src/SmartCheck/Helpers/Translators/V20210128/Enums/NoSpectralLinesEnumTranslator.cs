@@ -20,11 +20,11 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
         {
             switch (value)
             {
-                case NoSpectralLines.NO_1600: return SmartCheckV20210128.NoSpectralLinesType.Item1600;
-                case NoSpectralLines.NO_3200: return SmartCheckV20210128.NoSpectralLinesType.Item3200;
-                case NoSpectralLines.NO_6400: return SmartCheckV20210128.NoSpectralLinesType.Item6400;
-                case NoSpectralLines.NO_12800: return SmartCheckV20210128.NoSpectralLinesType.Item12800;
-                case NoSpectralLines.NO_25600: return SmartCheckV20210128.NoSpectralLinesType.Item25600;
+                case NoSpectralLines.LinesInSpectrum1600: return SmartCheckV20210128.NoSpectralLinesType.Item1600;
+                case NoSpectralLines.LinesInSpectrum3200: return SmartCheckV20210128.NoSpectralLinesType.Item3200;
+                case NoSpectralLines.LinesInSpectrum6400: return SmartCheckV20210128.NoSpectralLinesType.Item6400;
+                case NoSpectralLines.LinesInSpectrum12800: return SmartCheckV20210128.NoSpectralLinesType.Item12800;
+                case NoSpectralLines.LinesInSpectrum25600: return SmartCheckV20210128.NoSpectralLinesType.Item25600;
             }
 
             throw new CommunicationTranslatorException(NotDefined);
@@ -34,11 +34,11 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
         {
             switch (value)
             {
-                case SmartCheckV20210128.NoSpectralLinesType.Item1600: return NoSpectralLines.NO_1600;
-                case SmartCheckV20210128.NoSpectralLinesType.Item3200: return NoSpectralLines.NO_3200;
-                case SmartCheckV20210128.NoSpectralLinesType.Item6400: return NoSpectralLines.NO_6400;
-                case SmartCheckV20210128.NoSpectralLinesType.Item12800: return NoSpectralLines.NO_12800;
-                case SmartCheckV20210128.NoSpectralLinesType.Item25600: return NoSpectralLines.NO_25600;
+                case SmartCheckV20210128.NoSpectralLinesType.Item1600: return NoSpectralLines.LinesInSpectrum1600;
+                case SmartCheckV20210128.NoSpectralLinesType.Item3200: return NoSpectralLines.LinesInSpectrum3200;
+                case SmartCheckV20210128.NoSpectralLinesType.Item6400: return NoSpectralLines.LinesInSpectrum6400;
+                case SmartCheckV20210128.NoSpectralLinesType.Item12800: return NoSpectralLines.LinesInSpectrum12800;
+                case SmartCheckV20210128.NoSpectralLinesType.Item25600: return NoSpectralLines.LinesInSpectrum25600;
             }
 
             // A count from the device outside the five listed fails the translation instead of

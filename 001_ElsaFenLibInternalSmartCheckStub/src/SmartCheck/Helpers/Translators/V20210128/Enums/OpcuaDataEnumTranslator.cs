@@ -16,8 +16,8 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
         {
             switch (value)
             {
-                case OpcuaData.FLOAT: return SmartCheckV20210128.OPCUATypeDataType.FLOAT;
-                case OpcuaData.INTEGER: return SmartCheckV20210128.OPCUATypeDataType.INTEGER;
+                case OpcuaData.Float: return SmartCheckV20210128.OPCUATypeDataType.FLOAT;
+                case OpcuaData.Integer: return SmartCheckV20210128.OPCUATypeDataType.INTEGER;
             }
 
             // Unlisted data types are rejected, so the device never receives an undefined enum
@@ -29,8 +29,8 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
         {
             switch (value)
             {
-                case SmartCheckV20210128.OPCUATypeDataType.FLOAT: return OpcuaData.FLOAT;
-                case SmartCheckV20210128.OPCUATypeDataType.INTEGER: return OpcuaData.INTEGER;
+                case SmartCheckV20210128.OPCUATypeDataType.FLOAT: return OpcuaData.Float;
+                case SmartCheckV20210128.OPCUATypeDataType.INTEGER: return OpcuaData.Integer;
             }
 
             throw new CommunicationTranslatorException(NotDefined);

@@ -16,7 +16,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
         {
             switch (value)
             {
-                case OpcuaEncryption.NONE: return SmartCheckV20210128.OPCUAEncryptionType.NONE;
+                case OpcuaEncryption.None: return SmartCheckV20210128.OPCUAEncryptionType.NONE;
                 case OpcuaEncryption.Basic256Sha256: return SmartCheckV20210128.OPCUAEncryptionType.Basic256Sha256;
             }
 
@@ -28,7 +28,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
         {
             switch (value)
             {
-                case SmartCheckV20210128.OPCUAEncryptionType.NONE: return OpcuaEncryption.NONE;
+                case SmartCheckV20210128.OPCUAEncryptionType.NONE: return OpcuaEncryption.None;
                 case SmartCheckV20210128.OPCUAEncryptionType.Basic256Sha256: return OpcuaEncryption.Basic256Sha256;
             }
 

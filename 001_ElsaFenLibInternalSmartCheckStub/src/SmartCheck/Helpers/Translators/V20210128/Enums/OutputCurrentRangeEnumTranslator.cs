@@ -16,8 +16,8 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
         {
             switch (value)
             {
-                case OutputCurrentRange.RANGE_0_20mA: return SmartCheckV20210128.OutputCurrentRangeType.Item0_20mA;
-                case OutputCurrentRange.RANGE_4_20mA: return SmartCheckV20210128.OutputCurrentRangeType.Item4_20mA;
+                case OutputCurrentRange.OutputCurrent0To20mA: return SmartCheckV20210128.OutputCurrentRangeType.Item0_20mA;
+                case OutputCurrentRange.OutputCurrent4To20mA: return SmartCheckV20210128.OutputCurrentRangeType.Item4_20mA;
             }
 
             // Only the 0 to 20 mA and 4 to 20 mA ranges exist here; anything else throws.
@@ -28,8 +28,8 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
         {
             switch (value)
             {
-                case SmartCheckV20210128.OutputCurrentRangeType.Item0_20mA: return OutputCurrentRange.RANGE_0_20mA;
-                case SmartCheckV20210128.OutputCurrentRangeType.Item4_20mA: return OutputCurrentRange.RANGE_4_20mA;
+                case SmartCheckV20210128.OutputCurrentRangeType.Item0_20mA: return OutputCurrentRange.OutputCurrent0To20mA;
+                case SmartCheckV20210128.OutputCurrentRangeType.Item4_20mA: return OutputCurrentRange.OutputCurrent4To20mA;
             }
 
             throw new CommunicationTranslatorException(NotDefined);

@@ -19,14 +19,14 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
         {
             switch (value)
             {
-                case OutputType.ALARM: return SmartCheckV20210128.OutputTypeType.Alarm;
-                case OutputType.VALUE: return SmartCheckV20210128.OutputTypeType.Value;
+                case OutputType.Alarm: return SmartCheckV20210128.OutputTypeType.Alarm;
+                case OutputType.Value: return SmartCheckV20210128.OutputTypeType.Value;
                 // UPPER_PRE_ALARM and UPPER_MAIN_ALARM map to names without Upper; changing this
                 // pairing in one method only breaks the round trip.
-                case OutputType.UPPER_PRE_ALARM: return SmartCheckV20210128.OutputTypeType.PreAlarm;
-                case OutputType.UPPER_MAIN_ALARM: return SmartCheckV20210128.OutputTypeType.MainAlarm;
-                case OutputType.LOWER_PRE_ALARM: return SmartCheckV20210128.OutputTypeType.LowerPreAlarm;
-                case OutputType.LOWER_MAIN_ALARM: return SmartCheckV20210128.OutputTypeType.LowerMainAlarm;
+                case OutputType.PreAlarm: return SmartCheckV20210128.OutputTypeType.PreAlarm;
+                case OutputType.MainAlarm: return SmartCheckV20210128.OutputTypeType.MainAlarm;
+                case OutputType.LowerPreAlarm: return SmartCheckV20210128.OutputTypeType.LowerPreAlarm;
+                case OutputType.LowerMainAlarm: return SmartCheckV20210128.OutputTypeType.LowerMainAlarm;
             }
             
             throw new CommunicationTranslatorException(NotDefined);
@@ -36,12 +36,12 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
         {
             switch (value)
             {
-                case SmartCheckV20210128.OutputTypeType.Alarm: return OutputType.ALARM;
-                case SmartCheckV20210128.OutputTypeType.Value: return OutputType.VALUE;
-                case SmartCheckV20210128.OutputTypeType.PreAlarm: return OutputType.UPPER_PRE_ALARM;
-                case SmartCheckV20210128.OutputTypeType.MainAlarm: return OutputType.UPPER_MAIN_ALARM;
-                case SmartCheckV20210128.OutputTypeType.LowerPreAlarm: return OutputType.LOWER_PRE_ALARM;
-                case SmartCheckV20210128.OutputTypeType.LowerMainAlarm: return OutputType.LOWER_MAIN_ALARM;
+                case SmartCheckV20210128.OutputTypeType.Alarm: return OutputType.Alarm;
+                case SmartCheckV20210128.OutputTypeType.Value: return OutputType.Value;
+                case SmartCheckV20210128.OutputTypeType.PreAlarm: return OutputType.PreAlarm;
+                case SmartCheckV20210128.OutputTypeType.MainAlarm: return OutputType.MainAlarm;
+                case SmartCheckV20210128.OutputTypeType.LowerPreAlarm: return OutputType.LowerPreAlarm;
+                case SmartCheckV20210128.OutputTypeType.LowerMainAlarm: return OutputType.LowerMainAlarm;
             }
 
             // Output types from the device without a case here fail the translation.

@@ -17,7 +17,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
 		{
 			switch (value)
 			{
-				case OutputVoltageRange.Item_0_10_V: return OutputVoltageRangeType.Item0_10V;
+				case OutputVoltageRange.OutputVoltage0To10V: return OutputVoltageRangeType.Item0_10V;
 			}
 
 			// Any other business value has no service counterpart and is rejected rather than
@@ -29,7 +29,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
 		{
 			switch (value)
 			{
-				case OutputVoltageRangeType.Item0_10V: return OutputVoltageRange.Item_0_10_V;
+				case OutputVoltageRangeType.Item0_10V: return OutputVoltageRange.OutputVoltage0To10V;
 			}
 
 			throw new CommunicationTranslatorException(NotDefined);

@@ -20,12 +20,12 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
 		{
 			switch (value)
 			{
-				case Sample.F32: return SampleType.data_float32_t;
-				case Sample.F64: return SampleType.data_float64_t;
-				case Sample.I16: return SampleType.data_int16_t;
-				case Sample.I32: return SampleType.data_int32_t;
-				case Sample.I64: return SampleType.data_int64_t;
-				case Sample.I8: return SampleType.data_int8_t;
+				case Sample.DataFloat32: return SampleType.data_float32_t;
+				case Sample.DataFloat64: return SampleType.data_float64_t;
+				case Sample.DataInt16: return SampleType.data_int16_t;
+				case Sample.DataInt32: return SampleType.data_int32_t;
+				case Sample.DataInt64: return SampleType.data_int64_t;
+				case Sample.DataInt8: return SampleType.data_int8_t;
 			}
 
 			// Formats without a service counterpart fail here rather than falling back to another
@@ -37,12 +37,12 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
 		{
 			switch (value)
 			{
-				case SampleType.data_float32_t: return Sample.F32;
-				case SampleType.data_float64_t: return Sample.F64;
-				case SampleType.data_int16_t: return Sample.I16;
-				case SampleType.data_int32_t: return Sample.I32;
-				case SampleType.data_int64_t: return Sample.I64;
-				case SampleType.data_int8_t: return Sample.I8;
+				case SampleType.data_float32_t: return Sample.DataFloat32;
+				case SampleType.data_float64_t: return Sample.DataFloat64;
+				case SampleType.data_int16_t: return Sample.DataInt16;
+				case SampleType.data_int32_t: return Sample.DataInt32;
+				case SampleType.data_int64_t: return Sample.DataInt64;
+				case SampleType.data_int8_t: return Sample.DataInt8;
 			}
 
 			throw new CommunicationTranslatorException(NotDefined);

@@ -35,7 +35,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
 				case SearchCriteriaOperator.LessEqual: return SmartCheckV20210128.SearchCriteriaOperator.LESS_EQUAL;
 				case SearchCriteriaOperator.Max: return SmartCheckV20210128.SearchCriteriaOperator.MAX;
 				case SearchCriteriaOperator.Min: return SmartCheckV20210128.SearchCriteriaOperator.MIN;
-				case SearchCriteriaOperator.UnDef: return SmartCheckV20210128.SearchCriteriaOperator.UNDEF;
+				case SearchCriteriaOperator.NotDefined: return SmartCheckV20210128.SearchCriteriaOperator.UNDEF;
 			}
 
 			// Reached only by values outside the eleven listed operators.
@@ -60,7 +60,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
 				case SmartCheckV20210128.SearchCriteriaOperator.LESS_EQUAL: return SearchCriteriaOperator.LessEqual;
 				case SmartCheckV20210128.SearchCriteriaOperator.MAX: return SearchCriteriaOperator.Max;
 				case SmartCheckV20210128.SearchCriteriaOperator.MIN: return SearchCriteriaOperator.Min;
-				case SmartCheckV20210128.SearchCriteriaOperator.UNDEF: return SearchCriteriaOperator.UnDef;
+				case SmartCheckV20210128.SearchCriteriaOperator.UNDEF: return SearchCriteriaOperator.NotDefined;
 			}
 
 			// Service operators without a business counterpart are rejected instead of being read

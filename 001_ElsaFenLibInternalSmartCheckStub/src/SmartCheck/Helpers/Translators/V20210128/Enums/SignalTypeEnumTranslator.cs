@@ -22,8 +22,8 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
 		{
 			switch (value)
 			{
-				case SignalType.DemodulationSpectrum: return SmartCheckV20210128.SignalType.demodulation_spectrum;
-				case SignalType.DemodulationTimeSignal: return SmartCheckV20210128.SignalType.demodulation_time_signal;
+				case SignalType.DemodulatedSpectrum: return SmartCheckV20210128.SignalType.demodulation_spectrum;
+				case SignalType.DemodulatedTimeSignal: return SmartCheckV20210128.SignalType.demodulation_time_signal;
 				case SignalType.OrderAnalysis: return SmartCheckV20210128.SignalType.order_analysis;
 				case SignalType.RawSpectrum: return SmartCheckV20210128.SignalType.raw_spectrum;
 				case SignalType.RawTimeSignal: return SmartCheckV20210128.SignalType.raw_time_signal;
@@ -41,8 +41,8 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
 		{
 			switch (value)
 			{
-				case SmartCheckV20210128.SignalType.demodulation_spectrum: return SignalType.DemodulationSpectrum;
-				case SmartCheckV20210128.SignalType.demodulation_time_signal: return SignalType.DemodulationTimeSignal;
+				case SmartCheckV20210128.SignalType.demodulation_spectrum: return SignalType.DemodulatedSpectrum;
+				case SmartCheckV20210128.SignalType.demodulation_time_signal: return SignalType.DemodulatedTimeSignal;
 				case SmartCheckV20210128.SignalType.order_analysis: return SignalType.OrderAnalysis;
 				case SmartCheckV20210128.SignalType.raw_spectrum: return SignalType.RawSpectrum;
 				case SmartCheckV20210128.SignalType.raw_time_signal: return SignalType.RawTimeSignal;

@@ -16,8 +16,8 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
         {
             switch (value)
             {
-                case Basics.Enumerations.Specification.FIR: return TypeType.FIR;
-                case Basics.Enumerations.Specification.IIR: return TypeType.IIR;
+                case Basics.Enumerations.Specification.Fir: return TypeType.FIR;
+                case Basics.Enumerations.Specification.Iir: return TypeType.IIR;
                 // Throwing here keeps an unknown filter type from being sent to the device as some
                 // guessed value.
                 default: throw new CommunicationTranslatorException(NotDefined);
@@ -29,8 +29,8 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
         {
             switch (value)
             {
-                case TypeType.FIR: return Basics.Enumerations.Specification.FIR;
-                case TypeType.IIR: return Basics.Enumerations.Specification.IIR;
+                case TypeType.FIR: return Basics.Enumerations.Specification.Fir;
+                case TypeType.IIR: return Basics.Enumerations.Specification.Iir;
                 // The same message serves both directions, so it alone does not tell which side
                 // held the unknown value.
                 default: throw new CommunicationTranslatorException(NotDefined);

@@ -17,10 +17,10 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
         {
             switch (value)
             {
-                case ElsaFen.LibInternal.Basics.Enumerations.SpeedTypeEnum.DISABLED: return SpeedTypeType.DISABLED;
-                case ElsaFen.LibInternal.Basics.Enumerations.SpeedTypeEnum.A_B_ENCODER: return SpeedTypeType.A_B_ENCODER;
-                case ElsaFen.LibInternal.Basics.Enumerations.SpeedTypeEnum.SPEED: return SpeedTypeType.SPEED;
-                case ElsaFen.LibInternal.Basics.Enumerations.SpeedTypeEnum.PULSE: return SpeedTypeType.PULSE;
+                case ElsaFen.LibInternal.Basics.Enumerations.SpeedTypeEnum.Disabled: return SpeedTypeType.DISABLED;
+                case ElsaFen.LibInternal.Basics.Enumerations.SpeedTypeEnum.ABEncoder: return SpeedTypeType.A_B_ENCODER;
+                case ElsaFen.LibInternal.Basics.Enumerations.SpeedTypeEnum.AsymetricDutyCycle: return SpeedTypeType.SPEED;
+                case ElsaFen.LibInternal.Basics.Enumerations.SpeedTypeEnum.PulseSignal: return SpeedTypeType.PULSE;
                 // A business value added without a case here throws at send time rather than
                 // reaching the device.
                 default: throw new CommunicationTranslatorException(NotDefined);
@@ -34,10 +34,10 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
             // four values, so a round trip returns the input unchanged.
             switch (value)
             {
-                case SpeedTypeType.A_B_ENCODER: return ElsaFen.LibInternal.Basics.Enumerations.SpeedTypeEnum.A_B_ENCODER;
-                case SpeedTypeType.SPEED: return ElsaFen.LibInternal.Basics.Enumerations.SpeedTypeEnum.SPEED;
-                case SpeedTypeType.DISABLED: return ElsaFen.LibInternal.Basics.Enumerations.SpeedTypeEnum.DISABLED;
-                case SpeedTypeType.PULSE: return ElsaFen.LibInternal.Basics.Enumerations.SpeedTypeEnum.PULSE;
+                case SpeedTypeType.A_B_ENCODER: return ElsaFen.LibInternal.Basics.Enumerations.SpeedTypeEnum.ABEncoder;
+                case SpeedTypeType.SPEED: return ElsaFen.LibInternal.Basics.Enumerations.SpeedTypeEnum.AsymetricDutyCycle;
+                case SpeedTypeType.DISABLED: return ElsaFen.LibInternal.Basics.Enumerations.SpeedTypeEnum.Disabled;
+                case SpeedTypeType.PULSE: return ElsaFen.LibInternal.Basics.Enumerations.SpeedTypeEnum.PulseSignal;
                 // Catches contract values outside the four known ones, including numeric values
                 // cast into the enum, so they never become a business speed type.
                 default: throw new CommunicationTranslatorException(NotDefined);

@@ -18,12 +18,12 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
             {
                 // Business and contract names differ, so the pairing must be kept by hand: mA_2
                 // goes to Item2mA and mA_4_7 to Item47mA.
-                case ElsaFen.LibInternal.Basics.Enumerations.SupplyCurrent.mA_2: return SupplyCurrentType.Item2mA;
-                case ElsaFen.LibInternal.Basics.Enumerations.SupplyCurrent.mA_4_7: return SupplyCurrentType.Item47mA;
+                case ElsaFen.LibInternal.Basics.Enumerations.SupplyCurrent.Current2mA: return SupplyCurrentType.Item2mA;
+                case ElsaFen.LibInternal.Basics.Enumerations.SupplyCurrent.Current47mA: return SupplyCurrentType.Item47mA;
                 // OFF_AC and OFF_DC stay distinct on both sides and must not be merged into a
                 // single off value.
-                case ElsaFen.LibInternal.Basics.Enumerations.SupplyCurrent.OFF_AC: return SupplyCurrentType.off_AC;
-                case ElsaFen.LibInternal.Basics.Enumerations.SupplyCurrent.OFF_DC: return SupplyCurrentType.off_DC;
+                case ElsaFen.LibInternal.Basics.Enumerations.SupplyCurrent.Off_AC: return SupplyCurrentType.off_AC;
+                case ElsaFen.LibInternal.Basics.Enumerations.SupplyCurrent.Off_DC: return SupplyCurrentType.off_DC;
                 default: throw new CommunicationTranslatorException(NotDefined);
             }
         }
@@ -33,10 +33,10 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
         {
             switch (value)
             {
-                case SupplyCurrentType.Item2mA: return ElsaFen.LibInternal.Basics.Enumerations.SupplyCurrent.mA_2;
-                case SupplyCurrentType.Item47mA: return ElsaFen.LibInternal.Basics.Enumerations.SupplyCurrent.mA_4_7;
-                case SupplyCurrentType.off_AC: return ElsaFen.LibInternal.Basics.Enumerations.SupplyCurrent.OFF_AC;
-                case SupplyCurrentType.off_DC: return ElsaFen.LibInternal.Basics.Enumerations.SupplyCurrent.OFF_DC;
+                case SupplyCurrentType.Item2mA: return ElsaFen.LibInternal.Basics.Enumerations.SupplyCurrent.Current2mA;
+                case SupplyCurrentType.Item47mA: return ElsaFen.LibInternal.Basics.Enumerations.SupplyCurrent.Current47mA;
+                case SupplyCurrentType.off_AC: return ElsaFen.LibInternal.Basics.Enumerations.SupplyCurrent.Off_AC;
+                case SupplyCurrentType.off_DC: return ElsaFen.LibInternal.Basics.Enumerations.SupplyCurrent.Off_DC;
                 // Any contract value beyond these four throws, so a supply current the business
                 // model cannot show is never passed on.
                 default: throw new CommunicationTranslatorException(NotDefined);

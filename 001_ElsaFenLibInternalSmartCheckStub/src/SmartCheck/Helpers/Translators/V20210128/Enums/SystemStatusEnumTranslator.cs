@@ -19,14 +19,14 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
             {
                 // UNKNOWN passes through as a value of its own; it is not the fallback for
                 // unmapped input, which throws in the default branch.
-                case ElsaFen.LibInternal.Basics.Enumerations.SystemStatus.UNKNOWN: return SystemStatusType.UNKNOWN;
-                case ElsaFen.LibInternal.Basics.Enumerations.SystemStatus.REGULAR: return SystemStatusType.REGULAR;
+                case ElsaFen.LibInternal.Basics.Enumerations.SystemStatus.Unknown: return SystemStatusType.UNKNOWN;
+                case ElsaFen.LibInternal.Basics.Enumerations.SystemStatus.Regular: return SystemStatusType.REGULAR;
                 // Reset requests and their restored results are separate members, so each pair
                 // must stay distinct in both directions or a status round trip changes meaning.
-                case ElsaFen.LibInternal.Basics.Enumerations.SystemStatus.RESET_TO_FIRMWARE_DEFAULTS: return SystemStatusType.RESET_TO_FIRMWARE_DEFAULTS;
-                case ElsaFen.LibInternal.Basics.Enumerations.SystemStatus.FIRMWARE_DEFAULTS_RESTORED: return SystemStatusType.FIRMWARE_DEFAULTS_RESTORED;
-                case ElsaFen.LibInternal.Basics.Enumerations.SystemStatus.RESET_DATA_PARTITION: return SystemStatusType.RESET_DATA_PARTITION;
-                case ElsaFen.LibInternal.Basics.Enumerations.SystemStatus.DATA_PARTITION_RESTORED: return SystemStatusType.DATA_PARTITION_RESTORED;
+                case ElsaFen.LibInternal.Basics.Enumerations.SystemStatus.ResetToFirmwareDefaults: return SystemStatusType.RESET_TO_FIRMWARE_DEFAULTS;
+                case ElsaFen.LibInternal.Basics.Enumerations.SystemStatus.FirmwareDefaultsRestored: return SystemStatusType.FIRMWARE_DEFAULTS_RESTORED;
+                case ElsaFen.LibInternal.Basics.Enumerations.SystemStatus.ResetDataPartition: return SystemStatusType.RESET_DATA_PARTITION;
+                case ElsaFen.LibInternal.Basics.Enumerations.SystemStatus.DataPartitionRestored: return SystemStatusType.DATA_PARTITION_RESTORED;
                 default:
                     throw new CommunicationTranslatorException(NotDefined);
             }
@@ -41,12 +41,12 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
         {
             switch (value)
             {
-                case SystemStatusType.UNKNOWN: return ElsaFen.LibInternal.Basics.Enumerations.SystemStatus.UNKNOWN;
-                case SystemStatusType.REGULAR: return ElsaFen.LibInternal.Basics.Enumerations.SystemStatus.REGULAR;
-                case SystemStatusType.RESET_DATA_PARTITION: return ElsaFen.LibInternal.Basics.Enumerations.SystemStatus.RESET_DATA_PARTITION;
-                case SystemStatusType.DATA_PARTITION_RESTORED: return ElsaFen.LibInternal.Basics.Enumerations.SystemStatus.DATA_PARTITION_RESTORED;
-                case SystemStatusType.RESET_TO_FIRMWARE_DEFAULTS: return ElsaFen.LibInternal.Basics.Enumerations.SystemStatus.RESET_TO_FIRMWARE_DEFAULTS;
-                case SystemStatusType.FIRMWARE_DEFAULTS_RESTORED: return ElsaFen.LibInternal.Basics.Enumerations.SystemStatus.FIRMWARE_DEFAULTS_RESTORED;
+                case SystemStatusType.UNKNOWN: return ElsaFen.LibInternal.Basics.Enumerations.SystemStatus.Unknown;
+                case SystemStatusType.REGULAR: return ElsaFen.LibInternal.Basics.Enumerations.SystemStatus.Regular;
+                case SystemStatusType.RESET_DATA_PARTITION: return ElsaFen.LibInternal.Basics.Enumerations.SystemStatus.ResetDataPartition;
+                case SystemStatusType.DATA_PARTITION_RESTORED: return ElsaFen.LibInternal.Basics.Enumerations.SystemStatus.DataPartitionRestored;
+                case SystemStatusType.RESET_TO_FIRMWARE_DEFAULTS: return ElsaFen.LibInternal.Basics.Enumerations.SystemStatus.ResetToFirmwareDefaults;
+                case SystemStatusType.FIRMWARE_DEFAULTS_RESTORED: return ElsaFen.LibInternal.Basics.Enumerations.SystemStatus.FirmwareDefaultsRestored;
                 default:
                     // A status the device reports that is not among the six throws, so a caller
                     // reading status has to handle the exception instead of getting a default.

@@ -18,11 +18,11 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
             {
                 // The two client modes differ only in whether the hostname is queried or sent;
                 // swapping them would give the device the wrong client behaviour.
-                case Basics.Enumerations.TcpSettingsDhcpMode.QueryHostName: return DhcpModeType.DHCP_CLIENT_QUERY_HOSTNAME;
-                case Basics.Enumerations.TcpSettingsDhcpMode.SendHostName: return DhcpModeType.DHCP_CLIENT_SEND_HOSTNAME;
-                case Basics.Enumerations.TcpSettingsDhcpMode.Server: return DhcpModeType.DHCP_SERVER;
+                case Basics.Enumerations.TcpSettingsDhcpMode.DhcpClientQueryHostname: return DhcpModeType.DHCP_CLIENT_QUERY_HOSTNAME;
+                case Basics.Enumerations.TcpSettingsDhcpMode.DhcpClientSendHostname: return DhcpModeType.DHCP_CLIENT_SEND_HOSTNAME;
+                case Basics.Enumerations.TcpSettingsDhcpMode.DhcpServer: return DhcpModeType.DHCP_SERVER;
                 // No maps to NO_DHCP, which is a real contract value and not an error case.
-                case Basics.Enumerations.TcpSettingsDhcpMode.No: return DhcpModeType.NO_DHCP;
+                case Basics.Enumerations.TcpSettingsDhcpMode.NoDhcp: return DhcpModeType.NO_DHCP;
                 default: throw new CommunicationTranslatorException(NotDefined);
             }
         }
@@ -31,10 +31,10 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
         {
             switch (value)
             {
-                case DhcpModeType.DHCP_CLIENT_QUERY_HOSTNAME: return ElsaFen.LibInternal.Basics.Enumerations.TcpSettingsDhcpMode.QueryHostName;
-                case DhcpModeType.DHCP_CLIENT_SEND_HOSTNAME: return ElsaFen.LibInternal.Basics.Enumerations.TcpSettingsDhcpMode.SendHostName;
-                case DhcpModeType.DHCP_SERVER: return ElsaFen.LibInternal.Basics.Enumerations.TcpSettingsDhcpMode.Server;
-                case DhcpModeType.NO_DHCP: return ElsaFen.LibInternal.Basics.Enumerations.TcpSettingsDhcpMode.No;
+                case DhcpModeType.DHCP_CLIENT_QUERY_HOSTNAME: return ElsaFen.LibInternal.Basics.Enumerations.TcpSettingsDhcpMode.DhcpClientQueryHostname;
+                case DhcpModeType.DHCP_CLIENT_SEND_HOSTNAME: return ElsaFen.LibInternal.Basics.Enumerations.TcpSettingsDhcpMode.DhcpClientSendHostname;
+                case DhcpModeType.DHCP_SERVER: return ElsaFen.LibInternal.Basics.Enumerations.TcpSettingsDhcpMode.DhcpServer;
+                case DhcpModeType.NO_DHCP: return ElsaFen.LibInternal.Basics.Enumerations.TcpSettingsDhcpMode.NoDhcp;
                 // Unrecognised DHCP modes from the device throw rather than falling back to
                 // NO_DHCP.
                 default: throw new CommunicationTranslatorException(NotDefined);

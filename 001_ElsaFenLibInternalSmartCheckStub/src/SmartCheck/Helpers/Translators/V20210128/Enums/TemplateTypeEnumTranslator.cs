@@ -15,13 +15,13 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
         {
             switch (value)
             {
-                case ElsaFen.LibInternal.Basics.Enumerations.TemplateType.CLASSIC: return 1;
-                case ElsaFen.LibInternal.Basics.Enumerations.TemplateType.SINGLE_SCREEN: return 2;
-                case ElsaFen.LibInternal.Basics.Enumerations.TemplateType.SPECTRUM: return 3;
-                case ElsaFen.LibInternal.Basics.Enumerations.TemplateType.UPLOAD_WAVEFORM: return 4;
+                case ElsaFen.LibInternal.Basics.Enumerations.TemplateType.CharacteristicValue: return 1;
+                case ElsaFen.LibInternal.Basics.Enumerations.TemplateType.Component: return 2;
+                case ElsaFen.LibInternal.Basics.Enumerations.TemplateType.Aggregate: return 3;
+                case ElsaFen.LibInternal.Basics.Enumerations.TemplateType.Machine: return 4;
                 // ENVELOPE is 10, not 5; the codes are not consecutive, so they cannot be computed
                 // from enum order.
-                case ElsaFen.LibInternal.Basics.Enumerations.TemplateType.ENVELOPE: return 10;
+                case ElsaFen.LibInternal.Basics.Enumerations.TemplateType.Special: return 10;
                 default: throw new CommunicationTranslatorException(NotDefined);
             }
         }
@@ -31,11 +31,11 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
         {
             switch (value)
             {
-                case 1: return ElsaFen.LibInternal.Basics.Enumerations.TemplateType.CLASSIC;
-                case 2: return ElsaFen.LibInternal.Basics.Enumerations.TemplateType.SINGLE_SCREEN;
-                case 3: return ElsaFen.LibInternal.Basics.Enumerations.TemplateType.SPECTRUM;
-                case 4: return ElsaFen.LibInternal.Basics.Enumerations.TemplateType.UPLOAD_WAVEFORM;
-                case 10: return ElsaFen.LibInternal.Basics.Enumerations.TemplateType.ENVELOPE;
+                case 1: return ElsaFen.LibInternal.Basics.Enumerations.TemplateType.CharacteristicValue;
+                case 2: return ElsaFen.LibInternal.Basics.Enumerations.TemplateType.Component;
+                case 3: return ElsaFen.LibInternal.Basics.Enumerations.TemplateType.Aggregate;
+                case 4: return ElsaFen.LibInternal.Basics.Enumerations.TemplateType.Machine;
+                case 10: return ElsaFen.LibInternal.Basics.Enumerations.TemplateType.Special;
                 // Any number other than 1, 2, 3, 4 or 10, including 0, throws instead of yielding
                 // a template type.
                 default: throw new CommunicationTranslatorException(NotDefined);

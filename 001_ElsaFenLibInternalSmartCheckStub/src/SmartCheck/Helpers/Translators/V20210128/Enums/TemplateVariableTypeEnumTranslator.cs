@@ -37,7 +37,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
                 case TemplateVariableType.AlarmValueSettings:
                     return ServiceType.ALARM_VALUE_SETTINGS;
 
-                case TemplateVariableType.BandpassFilter:
+                case TemplateVariableType.BandPassFilter:
                     return ServiceType.BANDPASS_FILTER;
 
                 case TemplateVariableType.Bearing:
@@ -61,7 +61,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
                 case TemplateVariableType.FrequencyWindow:
                     return ServiceType.FREQUENCY_WINDOW;
 
-                case TemplateVariableType.HighpassFilter:
+                case TemplateVariableType.HighPassFilter:
                     return ServiceType.HIGHPASS_FILTER;
 
                 case TemplateVariableType.Integer:
@@ -70,7 +70,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
                 case TemplateVariableType.LogicalInputChannel:
                     return ServiceType.LOGICAL_INPUT_CHANNEL;
 
-                case TemplateVariableType.LowpassFilter:
+                case TemplateVariableType.LowPassFilter:
                     return ServiceType.LOWPASS_FILTER;
 
                 case TemplateVariableType.MultipleSelection:
@@ -78,7 +78,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
 
                 // The business name is singular and the service name plural; both name the same
                 // type, so renaming either side must keep this pair together.
-                case TemplateVariableType.NumberOfCouplingBolt:
+                case TemplateVariableType.NumberOfCouplingBolts:
                     return ServiceType.NUMBER_OF_COUPLING_BOLTS;
 
                 case TemplateVariableType.NumberOfFanBlades:
@@ -116,13 +116,13 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
                 case TemplateVariableType.SpeedSource:
                     return ServiceType.SPEED_SOURCE;
 
-                case TemplateVariableType.StandardizedFixedFrequency:
+                case TemplateVariableType.StandarizedFixedFrequency:
                     return ServiceType.STANDARDIZED_FIXED_FREQUENCY;
 
-                case TemplateVariableType.StandardizedHarmonicFrequency:
+                case TemplateVariableType.StandarizedHarmonicFrequency:
                     return ServiceType.STANDARDIZED_HARMONIC_FREQUENCY;
 
-                case TemplateVariableType.StandardizedSidebandFrequency:
+                case TemplateVariableType.StandarizedSidebandFrequency:
                     return ServiceType.STANDARDIZED_SIDEBAND_FREQUENCY;
 
                 case TemplateVariableType.String:
@@ -192,7 +192,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
                     return TemplateVariableType.AlarmValueSettings;
 
                 case ServiceType.BANDPASS_FILTER:
-                    return TemplateVariableType.BandpassFilter;
+                    return TemplateVariableType.BandPassFilter;
 
                 case ServiceType.BEARING:
                     return TemplateVariableType.Bearing;
@@ -216,7 +216,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
                     return TemplateVariableType.FrequencyWindow;
 
                 case ServiceType.HIGHPASS_FILTER:
-                    return TemplateVariableType.HighpassFilter;
+                    return TemplateVariableType.HighPassFilter;
 
                 case ServiceType.INTEGER:
                     return TemplateVariableType.Integer;
@@ -225,14 +225,14 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
                     return TemplateVariableType.LogicalInputChannel;
 
                 case ServiceType.LOWPASS_FILTER:
-                    return TemplateVariableType.LowpassFilter;
+                    return TemplateVariableType.LowPassFilter;
 
                 case ServiceType.MULTIPLE_SELECTION:
                     return TemplateVariableType.MultipleSelection;
 
                 // The reverse of the singular and plural pair in the other direction.
                 case ServiceType.NUMBER_OF_COUPLING_BOLTS:
-                    return TemplateVariableType.NumberOfCouplingBolt;
+                    return TemplateVariableType.NumberOfCouplingBolts;
 
                 case ServiceType.NUMBER_OF_FAN_BLADES:
                     return TemplateVariableType.NumberOfFanBlades;
@@ -268,13 +268,13 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
                     return TemplateVariableType.SpeedSource;
 
                 case ServiceType.STANDARDIZED_FIXED_FREQUENCY:
-                    return TemplateVariableType.StandardizedFixedFrequency;
+                    return TemplateVariableType.StandarizedFixedFrequency;
 
                 case ServiceType.STANDARDIZED_HARMONIC_FREQUENCY:
-                    return TemplateVariableType.StandardizedHarmonicFrequency;
+                    return TemplateVariableType.StandarizedHarmonicFrequency;
 
                 case ServiceType.STANDARDIZED_SIDEBAND_FREQUENCY:
-                    return TemplateVariableType.StandardizedSidebandFrequency;
+                    return TemplateVariableType.StandarizedSidebandFrequency;
 
                 case ServiceType.STRING:
                     return TemplateVariableType.String;

@@ -25,22 +25,22 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
             {
                 // UNKNOWN_ERROR is an ordinary result value mapped like the others. It is not a
                 // fallback for values without a case, which throw instead.
-                case TestExternalDeviceConnectionResult.UNKNOWN_ERROR:
+                case TestExternalDeviceConnectionResult.UnkownError:
                     return ServiceType.UNKNOWN_ERROR;
 
-                case TestExternalDeviceConnectionResult.NO_ERROR:
+                case TestExternalDeviceConnectionResult.NoError:
                     return ServiceType.NO_ERROR;
 
-                case TestExternalDeviceConnectionResult.CONNECTION_REFUSED:
+                case TestExternalDeviceConnectionResult.ConnectionRefused:
                     return ServiceType.CONNECTION_REFUSED;
 
-                case TestExternalDeviceConnectionResult.NETWORK_UNREACHABLE:
+                case TestExternalDeviceConnectionResult.NetworkUnreachable:
                     return ServiceType.NETWORK_UNREACHABLE;
 
-                case TestExternalDeviceConnectionResult.TIMEOUT:
+                case TestExternalDeviceConnectionResult.Timeout:
                     return ServiceType.TIMEOUT;
 
-                case TestExternalDeviceConnectionResult.DEVICE_ERROR:
+                case TestExternalDeviceConnectionResult.DeviceError:
                     return ServiceType.DEVICE_ERROR;
 
                 default:
@@ -57,22 +57,22 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
             switch (value)
             {
                 case ServiceType.UNKNOWN_ERROR:
-                    return TestExternalDeviceConnectionResult.UNKNOWN_ERROR;
+                    return TestExternalDeviceConnectionResult.UnkownError;
 
                 case ServiceType.NO_ERROR:
-                    return TestExternalDeviceConnectionResult.NO_ERROR;
+                    return TestExternalDeviceConnectionResult.NoError;
 
                 case ServiceType.CONNECTION_REFUSED:
-                    return TestExternalDeviceConnectionResult.CONNECTION_REFUSED;
+                    return TestExternalDeviceConnectionResult.ConnectionRefused;
 
                 case ServiceType.NETWORK_UNREACHABLE:
-                    return TestExternalDeviceConnectionResult.NETWORK_UNREACHABLE;
+                    return TestExternalDeviceConnectionResult.NetworkUnreachable;
 
                 case ServiceType.TIMEOUT:
-                    return TestExternalDeviceConnectionResult.TIMEOUT;
+                    return TestExternalDeviceConnectionResult.Timeout;
 
                 case ServiceType.DEVICE_ERROR:
-                    return TestExternalDeviceConnectionResult.DEVICE_ERROR;
+                    return TestExternalDeviceConnectionResult.DeviceError;
 
                 // The exception message is the same for both directions.
                 default:

@@ -25,10 +25,10 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
                 case TlsSettings.None:
                     return ServiceType.NONE;
 
-                case TlsSettings.SSL:
+                case TlsSettings.Ssl:
                     return ServiceType.SSL;
 
-                case TlsSettings.STARTTLS:
+                case TlsSettings.StartTls:
                     return ServiceType.STARTTLS;
 
                 default:
@@ -48,10 +48,10 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
                     return TlsSettings.None;
 
                 case ServiceType.SSL:
-                    return TlsSettings.SSL;
+                    return TlsSettings.Ssl;
 
                 case ServiceType.STARTTLS:
-                    return TlsSettings.STARTTLS;
+                    return TlsSettings.StartTls;
 
                 default:
                     throw new CommunicationTranslatorException(NotDefined);

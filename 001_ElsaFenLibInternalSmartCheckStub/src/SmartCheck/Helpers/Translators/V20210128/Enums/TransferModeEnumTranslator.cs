@@ -29,7 +29,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
             {
                 case TransferMode.Binary:
                     return TransferModeType.Binary;
-                case TransferMode.ASCII:
+                case TransferMode.Ascii:
                     return TransferModeType.ASCII;
                 default:
                     // An undefined value, such as an integer cast to TransferMode, throws here
@@ -52,7 +52,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
                 case TransferModeType.Binary:
                     return TransferMode.Binary;
                 case TransferModeType.ASCII:
-                    return TransferMode.ASCII;
+                    return TransferMode.Ascii;
                 default:
                     // A service value not listed above, for example one from a newer contract,
                     // ends up here and raises the translation error.

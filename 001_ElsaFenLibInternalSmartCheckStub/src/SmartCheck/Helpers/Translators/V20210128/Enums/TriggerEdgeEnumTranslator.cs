@@ -26,9 +26,9 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
             // one in ServiceToBusiness in step with each other.
             switch (value)
             {
-                case TriggerEdge.falling:
+                case TriggerEdge.Falling:
                     return EdgeType.falling;
-                case TriggerEdge.rising:
+                case TriggerEdge.Rising:
                     return EdgeType.rising;
                 default:
                     // Any TriggerEdge outside falling and rising, including an out-of-range cast
@@ -49,9 +49,9 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
             switch (value)
             {
                 case EdgeType.falling:
-                    return TriggerEdge.falling;
+                    return TriggerEdge.Falling;
                 case EdgeType.rising:
-                    return TriggerEdge.rising;
+                    return TriggerEdge.Rising;
                 default:
                     // An unknown EdgeType received from the service is rejected here. It is not
                     // mapped to some default edge.

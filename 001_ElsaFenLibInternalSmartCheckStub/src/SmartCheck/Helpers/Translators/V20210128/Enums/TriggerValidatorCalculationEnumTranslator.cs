@@ -27,17 +27,17 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
             // TriggerValidatorCalculation.rms is sent as calculation_type_rms.
             switch (value)
             {
-                case TriggerValidatorCalculation.DC:
+                case TriggerValidatorCalculation.CalculationTypeDc:
                     return TriggerValidatorCalculationType.calculation_type_dc;
-                case TriggerValidatorCalculation.rms:
+                case TriggerValidatorCalculation.CalculationTypeRms:
                     return TriggerValidatorCalculationType.calculation_type_rms;
-                case TriggerValidatorCalculation.crest:
+                case TriggerValidatorCalculation.CalculationTypeCrest:
                     return TriggerValidatorCalculationType.calculation_type_crest;
-                case TriggerValidatorCalculation.peak:
+                case TriggerValidatorCalculation.CalculationTypePeak:
                     return TriggerValidatorCalculationType.calculation_type_peak;
-                case TriggerValidatorCalculation.peak2peak:
+                case TriggerValidatorCalculation.CalculationTypePeak2Peak:
                     return TriggerValidatorCalculationType.calculation_type_peak2peak;
-                case TriggerValidatorCalculation.signpeak:
+                case TriggerValidatorCalculation.CalculationTypeSignedPeak:
                     return TriggerValidatorCalculationType.calculation_type_signed_peak;
                 // An undefined calculation value throws, so no unlisted type ever reaches the
                 // service.
@@ -58,17 +58,17 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
             switch (value)
             {
                 case TriggerValidatorCalculationType.calculation_type_dc:
-                    return TriggerValidatorCalculation.DC;
+                    return TriggerValidatorCalculation.CalculationTypeDc;
                 case TriggerValidatorCalculationType.calculation_type_rms:
-                    return TriggerValidatorCalculation.rms;
+                    return TriggerValidatorCalculation.CalculationTypeRms;
                 case TriggerValidatorCalculationType.calculation_type_crest:
-                    return TriggerValidatorCalculation.crest;
+                    return TriggerValidatorCalculation.CalculationTypeCrest;
                 case TriggerValidatorCalculationType.calculation_type_peak:
-                    return TriggerValidatorCalculation.peak;
+                    return TriggerValidatorCalculation.CalculationTypePeak;
                 case TriggerValidatorCalculationType.calculation_type_peak2peak:
-                    return TriggerValidatorCalculation.peak2peak;
+                    return TriggerValidatorCalculation.CalculationTypePeak2Peak;
                 case TriggerValidatorCalculationType.calculation_type_signed_peak:
-                    return TriggerValidatorCalculation.signpeak;
+                    return TriggerValidatorCalculation.CalculationTypeSignedPeak;
                 // A calculation type that the contract defines but this list omits still throws.
                 // Extending the contract therefore needs a matching case here.
                 default:

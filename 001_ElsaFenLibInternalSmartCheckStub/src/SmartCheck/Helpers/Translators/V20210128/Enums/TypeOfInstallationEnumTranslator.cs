@@ -26,9 +26,9 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
             // in step.
             switch (value)
             {
-                case TypeOfInstallation.rigid:
+                case TypeOfInstallation.Rigid:
                     return TypeOfInstallationType.rigid;
-                case TypeOfInstallation.resilient:
+                case TypeOfInstallation.Resilient:
                     return TypeOfInstallationType.resilient;
                 // An out-of-range TypeOfInstallation value throws instead of being sent as rigid
                 // or resilient.
@@ -49,9 +49,9 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
             switch (value)
             {
                 case TypeOfInstallationType.rigid:
-                    return TypeOfInstallation.rigid;
+                    return TypeOfInstallation.Rigid;
                 case TypeOfInstallationType.resilient:
-                    return TypeOfInstallation.resilient;
+                    return TypeOfInstallation.Resilient;
                 default:
                     throw new CommunicationTranslatorException(NotDefined);
             }

@@ -37,10 +37,10 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
                 case CharacteristicValueCalcChoice.Crestfactor:
                     return SmartCheckV20210506.ItemChoiceType3.Crestfactor;
 
-                case CharacteristicValueCalcChoice.DC:
+                case CharacteristicValueCalcChoice.Dc:
                     return SmartCheckV20210506.ItemChoiceType3.DC;
 
-                case CharacteristicValueCalcChoice.ISO10816:
+                case CharacteristicValueCalcChoice.Iso10816:
                     return SmartCheckV20210506.ItemChoiceType3.ISO10816;
 
                 case CharacteristicValueCalcChoice.Peak:
@@ -61,7 +61,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
                 case CharacteristicValueCalcChoice.Trigger:
                     return SmartCheckV20210506.ItemChoiceType3.Trigger;
 
-                case CharacteristicValueCalcChoice.VDI3836:
+                case CharacteristicValueCalcChoice.Vdi3836:
                     return SmartCheckV20210506.ItemChoiceType3.VDI3836;
 
                 case CharacteristicValueCalcChoice.Validator:
@@ -72,7 +72,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
 
                 // The names differ here: the internal Logic kind is sent as ChannelMonitor, and
                 // the reverse method maps ChannelMonitor back to Logic.
-                case CharacteristicValueCalcChoice.Logic:
+                case CharacteristicValueCalcChoice.ChannelMonitor:
                     return SmartCheckV20210506.ItemChoiceType3.ChannelMonitor;
 
                 case CharacteristicValueCalcChoice.LoadDurationDistribution:
@@ -80,7 +80,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
 
                 // The names differ here too: RainflowCounts becomes RainflowCount, and Peak2Peak
                 // above becomes Peak2peak.
-                case CharacteristicValueCalcChoice.RainflowCounts:
+                case CharacteristicValueCalcChoice.RainflowCount:
                     return SmartCheckV20210506.ItemChoiceType3.RainflowCount;
 
                 case CharacteristicValueCalcChoice.OilLifeTimeEstimate:
@@ -127,10 +127,10 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
                     return CharacteristicValueCalcChoice.Crestfactor;
 
                 case SmartCheckV20210506.ItemChoiceType3.DC:
-                    return CharacteristicValueCalcChoice.DC;
+                    return CharacteristicValueCalcChoice.Dc;
 
                 case SmartCheckV20210506.ItemChoiceType3.ISO10816:
-                    return CharacteristicValueCalcChoice.ISO10816;
+                    return CharacteristicValueCalcChoice.Iso10816;
 
                 case SmartCheckV20210506.ItemChoiceType3.Peak:
                     return CharacteristicValueCalcChoice.Peak;
@@ -151,7 +151,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
                     return CharacteristicValueCalcChoice.Trigger;
 
                 case SmartCheckV20210506.ItemChoiceType3.VDI3836:
-                    return CharacteristicValueCalcChoice.VDI3836;
+                    return CharacteristicValueCalcChoice.Vdi3836;
 
                 case SmartCheckV20210506.ItemChoiceType3.Validator:
                     return CharacteristicValueCalcChoice.Validator;
@@ -162,13 +162,13 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
                 // Must stay the inverse of the Logic case above, or a round trip would change the
                 // kind.
                 case SmartCheckV20210506.ItemChoiceType3.ChannelMonitor:
-                    return CharacteristicValueCalcChoice.Logic;
+                    return CharacteristicValueCalcChoice.ChannelMonitor;
 
                 case SmartCheckV20210506.ItemChoiceType3.LoadDurationDistribution:
                     return CharacteristicValueCalcChoice.LoadDurationDistribution;
 
                 case SmartCheckV20210506.ItemChoiceType3.RainflowCount:
-                    return CharacteristicValueCalcChoice.RainflowCounts;
+                    return CharacteristicValueCalcChoice.RainflowCount;
 
                 case SmartCheckV20210506.ItemChoiceType3.OilLifeTimeEstimate:
                     return CharacteristicValueCalcChoice.OilLifeTimeEstimate;

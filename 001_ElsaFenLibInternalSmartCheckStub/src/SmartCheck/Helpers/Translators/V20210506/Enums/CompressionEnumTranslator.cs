@@ -20,7 +20,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
         {
             switch (value)
             {
-                case Compression.Gzip:
+                case Compression.GZip:
                     return SmartCheckV20210506.CompressionType.gzip;
 
                 case Compression.Int24:
@@ -29,7 +29,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
                 case Compression.NoCompression:
                     return SmartCheckV20210506.CompressionType.no_compression;
 
-                case Compression.Zlib:
+                case Compression.ZLib:
                     return SmartCheckV20210506.CompressionType.zlib;
 
                 default:
@@ -45,7 +45,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
             switch (value)
             {
                 case SmartCheckV20210506.CompressionType.gzip:
-                    return Compression.Gzip;
+                    return Compression.GZip;
 
                 case SmartCheckV20210506.CompressionType.int24:
                     return Compression.Int24;
@@ -54,7 +54,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
                     return Compression.NoCompression;
 
                 case SmartCheckV20210506.CompressionType.zlib:
-                    return Compression.Zlib;
+                    return Compression.ZLib;
 
                 default:
                     throw new CommunicationTranslatorException(NotDefined);

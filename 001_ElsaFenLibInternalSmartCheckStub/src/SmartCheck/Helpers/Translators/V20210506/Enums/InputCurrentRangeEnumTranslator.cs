@@ -19,10 +19,10 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
         {
             switch (value)
             {
-                case InputCurrentRange.Current0_20mA:
+                case InputCurrentRange.InputCurrentRange0To20mA:
                     return SmartCheckV20210506.InputCurrentRangeType.Item0_20mA;
 
-                case InputCurrentRange.Current4_20mA:
+                case InputCurrentRange.InputCurrentRange4To20mA:
                     return SmartCheckV20210506.InputCurrentRangeType.Item4_20mA;
 
                 default:
@@ -38,10 +38,10 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
             switch (value)
             {
                 case SmartCheckV20210506.InputCurrentRangeType.Item0_20mA:
-                    return InputCurrentRange.Current0_20mA;
+                    return InputCurrentRange.InputCurrentRange0To20mA;
 
                 case SmartCheckV20210506.InputCurrentRangeType.Item4_20mA:
-                    return InputCurrentRange.Current4_20mA;
+                    return InputCurrentRange.InputCurrentRange4To20mA;
 
                 default:
                     throw new CommunicationTranslatorException(NotDefined);

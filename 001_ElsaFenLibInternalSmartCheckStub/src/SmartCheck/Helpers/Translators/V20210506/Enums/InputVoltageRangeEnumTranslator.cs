@@ -19,21 +19,21 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
         {
             switch (value)
             {
-                case InputVoltageRange.Voltage0_10V:
+                case InputVoltageRange.InputVoltage0To10V:
                     return SmartCheckV20210506.InputVoltageRangeType.Item0_10V;
 
-                case InputVoltageRange.Voltage0_24V:
+                case InputVoltageRange.InputVoltage0To24V:
                     return SmartCheckV20210506.InputVoltageRangeType.Item0_24V;
 
                 // Voltage1_5V is sent as Item1V5, and the reverse case maps it back, so the two
                 // spellings must be kept paired.
-                case InputVoltageRange.Voltage1_5V:
+                case InputVoltageRange.InputVoltage1V5:
                     return SmartCheckV20210506.InputVoltageRangeType.Item1V5;
 
-                case InputVoltageRange.Voltage5V:
+                case InputVoltageRange.InputVoltageV5:
                     return SmartCheckV20210506.InputVoltageRangeType.Item5V;
 
-                case InputVoltageRange.Voltage10V:
+                case InputVoltageRange.InputVoltageV10:
                     return SmartCheckV20210506.InputVoltageRangeType.Item10V;
 
                 default:
@@ -49,19 +49,19 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
             switch (value)
             {
                 case SmartCheckV20210506.InputVoltageRangeType.Item0_10V:
-                    return InputVoltageRange.Voltage0_10V;
+                    return InputVoltageRange.InputVoltage0To10V;
 
                 case SmartCheckV20210506.InputVoltageRangeType.Item0_24V:
-                    return InputVoltageRange.Voltage0_24V;
+                    return InputVoltageRange.InputVoltage0To24V;
 
                 case SmartCheckV20210506.InputVoltageRangeType.Item1V5:
-                    return InputVoltageRange.Voltage1_5V;
+                    return InputVoltageRange.InputVoltage1V5;
 
                 case SmartCheckV20210506.InputVoltageRangeType.Item5V:
-                    return InputVoltageRange.Voltage5V;
+                    return InputVoltageRange.InputVoltageV5;
 
                 case SmartCheckV20210506.InputVoltageRangeType.Item10V:
-                    return InputVoltageRange.Voltage10V;
+                    return InputVoltageRange.InputVoltageV10;
 
                 default:
                     throw new CommunicationTranslatorException(NotDefined);

@@ -25,11 +25,11 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
         {
             switch (value)
             {
-                case LimitChoice.Day:
+                case LimitChoice.Days:
                     return ItemChoiceType4.Days;
-                case LimitChoice.Hour:
+                case LimitChoice.Hours:
                     return ItemChoiceType4.Hours;
-                case LimitChoice.Minute:
+                case LimitChoice.Minutes:
                     return ItemChoiceType4.Minutes;
                 default:
                     throw new CommunicationTranslatorException(NotDefined);
@@ -45,11 +45,11 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
             switch (value)
             {
                 case ItemChoiceType4.Days:
-                    return LimitChoice.Day;
+                    return LimitChoice.Days;
                 case ItemChoiceType4.Hours:
-                    return LimitChoice.Hour;
+                    return LimitChoice.Hours;
                 case ItemChoiceType4.Minutes:
-                    return LimitChoice.Minute;
+                    return LimitChoice.Minutes;
                 default:
                     throw new CommunicationTranslatorException(NotDefined);
             }

@@ -23,7 +23,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
             {
                 case MeasurementConfigWindowType.Hamming:
                     return WindowTypeType.hamming;
-                case MeasurementConfigWindowType.Hann:
+                case MeasurementConfigWindowType.Hanning:
                     return WindowTypeType.hann;
                 case MeasurementConfigWindowType.Rectangular:
                     return WindowTypeType.rectangular;
@@ -43,7 +43,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
                 case WindowTypeType.hamming:
                     return MeasurementConfigWindowType.Hamming;
                 case WindowTypeType.hann:
-                    return MeasurementConfigWindowType.Hann;
+                    return MeasurementConfigWindowType.Hanning;
                 case WindowTypeType.rectangular:
                     return MeasurementConfigWindowType.Rectangular;
                 default:

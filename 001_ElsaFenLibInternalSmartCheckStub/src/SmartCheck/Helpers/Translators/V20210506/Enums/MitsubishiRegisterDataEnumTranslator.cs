@@ -22,9 +22,9 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
         {
             switch (value)
             {
-                case DL.MitsubishiRegisterData.DInt:
+                case DL.MitsubishiRegisterData.Dint:
                     return SC.MitsubishiRegisterDataType.DINT;
-                case DL.MitsubishiRegisterData.DWord:
+                case DL.MitsubishiRegisterData.Dword:
                     return SC.MitsubishiRegisterDataType.DWORD;
                 case DL.MitsubishiRegisterData.Int:
                     return SC.MitsubishiRegisterDataType.INT;
@@ -47,9 +47,9 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
             switch (value)
             {
                 case SC.MitsubishiRegisterDataType.DINT:
-                    return DL.MitsubishiRegisterData.DInt;
+                    return DL.MitsubishiRegisterData.Dint;
                 case SC.MitsubishiRegisterDataType.DWORD:
-                    return DL.MitsubishiRegisterData.DWord;
+                    return DL.MitsubishiRegisterData.Dword;
                 case SC.MitsubishiRegisterDataType.INT:
                     return DL.MitsubishiRegisterData.Int;
                 case SC.MitsubishiRegisterDataType.REAL:

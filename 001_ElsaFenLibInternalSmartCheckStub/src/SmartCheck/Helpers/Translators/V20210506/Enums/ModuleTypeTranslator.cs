@@ -28,17 +28,17 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
                     return SC.ModuleTypeType.CMR_TEMPERATURE;
                 case ModuleType.SmcTemperature:
                     return SC.ModuleTypeType.SMC_TEMPERATURE;
-                case ModuleType.SmcXmegaIn:
+                case ModuleType.SmcXMegaIn:
                     return SC.ModuleTypeType.SMC_XMEGA_IN;
-                case ModuleType.SmcXmegaOut:
+                case ModuleType.SmcXMegaOut:
                     return SC.ModuleTypeType.SMC_XMEGA_OUT;
-                case ModuleType.ProlinkV4Di2Do4:
+                case ModuleType.ProLinkV4Di2Do4:
                     return SC.ModuleTypeType.PROLINK_V4_DI2_DO4;
-                case ModuleType.ProlinkDi4Ai4:
+                case ModuleType.ProLinkDi4Ai4:
                     return SC.ModuleTypeType.PROLINK_DI4_AI4;
-                case ModuleType.ProlinkDo4Ao4:
+                case ModuleType.ProLinkDo4Ao4:
                     return SC.ModuleTypeType.PROLINK_DO4_AO4;
-                case ModuleType.ProlinkIo8:
+                case ModuleType.ProLinkIo8:
                     return SC.ModuleTypeType.PROLINK_IO8;
                 default:
                     throw new CommunicationTranslatorException(NotDefined);
@@ -61,17 +61,17 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
                 case SC.ModuleTypeType.SMC_TEMPERATURE:
                     return ModuleType.SmcTemperature;
                 case SC.ModuleTypeType.SMC_XMEGA_IN:
-                    return ModuleType.SmcXmegaIn;
+                    return ModuleType.SmcXMegaIn;
                 case SC.ModuleTypeType.SMC_XMEGA_OUT:
-                    return ModuleType.SmcXmegaOut;
+                    return ModuleType.SmcXMegaOut;
                 case SC.ModuleTypeType.PROLINK_V4_DI2_DO4:
-                    return ModuleType.ProlinkV4Di2Do4;
+                    return ModuleType.ProLinkV4Di2Do4;
                 case SC.ModuleTypeType.PROLINK_DI4_AI4:
-                    return ModuleType.ProlinkDi4Ai4;
+                    return ModuleType.ProLinkDi4Ai4;
                 case SC.ModuleTypeType.PROLINK_DO4_AO4:
-                    return ModuleType.ProlinkDo4Ao4;
+                    return ModuleType.ProLinkDo4Ao4;
                 case SC.ModuleTypeType.PROLINK_IO8:
-                    return ModuleType.ProlinkIo8;
+                    return ModuleType.ProLinkIo8;
                 default:
                     throw new CommunicationTranslatorException(NotDefined);
             }

@@ -22,21 +22,21 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
         {
             switch (value)
             {
-                case NHBE.NhEmailOutputLocalization.Default:
+                case NHBE.NhEmailOutputLocalization.@default:
                     return SC.LocalizationType.@default;
-                case NHBE.NhEmailOutputLocalization.DeDe:
+                case NHBE.NhEmailOutputLocalization.de_DE:
                     return SC.LocalizationType.de_DE;
-                case NHBE.NhEmailOutputLocalization.EsEs:
+                case NHBE.NhEmailOutputLocalization.es_ES:
                     return SC.LocalizationType.es_ES;
-                case NHBE.NhEmailOutputLocalization.FrFr:
+                case NHBE.NhEmailOutputLocalization.fr_FR:
                     return SC.LocalizationType.fr_FR;
-                case NHBE.NhEmailOutputLocalization.JaJp:
+                case NHBE.NhEmailOutputLocalization.ja_JP:
                     return SC.LocalizationType.ja_JP;
-                case NHBE.NhEmailOutputLocalization.ZhCn:
+                case NHBE.NhEmailOutputLocalization.zh_CN:
                     return SC.LocalizationType.zh_CN;
-                case NHBE.NhEmailOutputLocalization.EnGb:
+                case NHBE.NhEmailOutputLocalization.en_GB:
                     return SC.LocalizationType.en_GB;
-                case NHBE.NhEmailOutputLocalization.RuRu:
+                case NHBE.NhEmailOutputLocalization.ru_RU:
                     return SC.LocalizationType.ru_RU;
                 default:
                     throw new CommunicationTranslatorException(NotDefined);
@@ -52,21 +52,21 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
             switch (value)
             {
                 case SC.LocalizationType.@default:
-                    return NHBE.NhEmailOutputLocalization.Default;
+                    return NHBE.NhEmailOutputLocalization.@default;
                 case SC.LocalizationType.de_DE:
-                    return NHBE.NhEmailOutputLocalization.DeDe;
+                    return NHBE.NhEmailOutputLocalization.de_DE;
                 case SC.LocalizationType.es_ES:
-                    return NHBE.NhEmailOutputLocalization.EsEs;
+                    return NHBE.NhEmailOutputLocalization.es_ES;
                 case SC.LocalizationType.fr_FR:
-                    return NHBE.NhEmailOutputLocalization.FrFr;
+                    return NHBE.NhEmailOutputLocalization.fr_FR;
                 case SC.LocalizationType.ja_JP:
-                    return NHBE.NhEmailOutputLocalization.JaJp;
+                    return NHBE.NhEmailOutputLocalization.ja_JP;
                 case SC.LocalizationType.zh_CN:
-                    return NHBE.NhEmailOutputLocalization.ZhCn;
+                    return NHBE.NhEmailOutputLocalization.zh_CN;
                 case SC.LocalizationType.en_GB:
-                    return NHBE.NhEmailOutputLocalization.EnGb;
+                    return NHBE.NhEmailOutputLocalization.en_GB;
                 case SC.LocalizationType.ru_RU:
-                    return NHBE.NhEmailOutputLocalization.RuRu;
+                    return NHBE.NhEmailOutputLocalization.ru_RU;
                 default:
                     throw new CommunicationTranslatorException(NotDefined);
             }

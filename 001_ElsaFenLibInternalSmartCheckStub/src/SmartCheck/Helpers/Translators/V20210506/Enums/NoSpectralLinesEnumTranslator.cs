@@ -22,15 +22,15 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
         {
             switch (value)
             {
-                case NoSpectralLines.Item1600:
+                case NoSpectralLines.LinesInSpectrum1600:
                     return SC.NoSpectralLinesType.Item1600;
-                case NoSpectralLines.Item3200:
+                case NoSpectralLines.LinesInSpectrum3200:
                     return SC.NoSpectralLinesType.Item3200;
-                case NoSpectralLines.Item6400:
+                case NoSpectralLines.LinesInSpectrum6400:
                     return SC.NoSpectralLinesType.Item6400;
-                case NoSpectralLines.Item12800:
+                case NoSpectralLines.LinesInSpectrum12800:
                     return SC.NoSpectralLinesType.Item12800;
-                case NoSpectralLines.Item25600:
+                case NoSpectralLines.LinesInSpectrum25600:
                     return SC.NoSpectralLinesType.Item25600;
                 default:
                     throw new CommunicationTranslatorException(NotDefined);
@@ -46,15 +46,15 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
             switch (value)
             {
                 case SC.NoSpectralLinesType.Item1600:
-                    return NoSpectralLines.Item1600;
+                    return NoSpectralLines.LinesInSpectrum1600;
                 case SC.NoSpectralLinesType.Item3200:
-                    return NoSpectralLines.Item3200;
+                    return NoSpectralLines.LinesInSpectrum3200;
                 case SC.NoSpectralLinesType.Item6400:
-                    return NoSpectralLines.Item6400;
+                    return NoSpectralLines.LinesInSpectrum6400;
                 case SC.NoSpectralLinesType.Item12800:
-                    return NoSpectralLines.Item12800;
+                    return NoSpectralLines.LinesInSpectrum12800;
                 case SC.NoSpectralLinesType.Item25600:
-                    return NoSpectralLines.Item25600;
+                    return NoSpectralLines.LinesInSpectrum25600;
                 default:
                     throw new CommunicationTranslatorException(NotDefined);
             }

@@ -25,7 +25,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
             {
                 case OpcuaData.Float:
                     return OPCUATypeDataType.FLOAT;
-                case OpcuaData.Int:
+                case OpcuaData.Integer:
                     return OPCUATypeDataType.INTEGER;
                 default:
                     // Throwing rather than returning a default keeps an unknown type from reaching
@@ -44,7 +44,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
                 case OPCUATypeDataType.FLOAT:
                     return OpcuaData.Float;
                 case OPCUATypeDataType.INTEGER:
-                    return OpcuaData.Int;
+                    return OpcuaData.Integer;
                 default:
                     // A service value outside FLOAT and INTEGER, for example one from a newer
                     // interface version, ends here.

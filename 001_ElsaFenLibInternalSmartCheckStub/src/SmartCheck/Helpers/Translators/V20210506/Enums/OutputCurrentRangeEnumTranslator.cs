@@ -22,9 +22,9 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
             // MilliAmp0To20 pairs with Item0_20mA and MilliAmp4To20 with Item4_20mA.
             switch (value)
             {
-                case OutputCurrentRange.MilliAmp0To20:
+                case OutputCurrentRange.OutputCurrent0To20mA:
                     return OutputCurrentRangeType.Item0_20mA;
-                case OutputCurrentRange.MilliAmp4To20:
+                case OutputCurrentRange.OutputCurrent4To20mA:
                     return OutputCurrentRangeType.Item4_20mA;
                 default:
                     // Any other range throws, so a device is never sent a current range it does
@@ -41,9 +41,9 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
             switch (value)
             {
                 case OutputCurrentRangeType.Item0_20mA:
-                    return OutputCurrentRange.MilliAmp0To20;
+                    return OutputCurrentRange.OutputCurrent0To20mA;
                 case OutputCurrentRangeType.Item4_20mA:
-                    return OutputCurrentRange.MilliAmp4To20;
+                    return OutputCurrentRange.OutputCurrent4To20mA;
                 default:
                     // Unknown service values, such as one from a later interface version, throw
                     // here.

@@ -24,10 +24,10 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
                 case OutputType.Value:
                     return OutputTypeType.Value;
                 // Upper pre-alarm maps to the plain PreAlarm service value.
-                case OutputType.UpperPreAlarm:
+                case OutputType.PreAlarm:
                     return OutputTypeType.PreAlarm;
                 // Upper main alarm maps to the plain MainAlarm service value.
-                case OutputType.UpperMainAlarm:
+                case OutputType.MainAlarm:
                     return OutputTypeType.MainAlarm;
 
                 // Lower alarms keep explicit names on both sides.
@@ -54,9 +54,9 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
                     return OutputType.Value;
                 // PreAlarm becomes UpperPreAlarm, mirroring the mapping above.
                 case OutputTypeType.PreAlarm:
-                    return OutputType.UpperPreAlarm;
+                    return OutputType.PreAlarm;
                 case OutputTypeType.MainAlarm:
-                    return OutputType.UpperMainAlarm;
+                    return OutputType.MainAlarm;
 
                 case OutputTypeType.LowerPreAlarm:
                     return OutputType.LowerPreAlarm;

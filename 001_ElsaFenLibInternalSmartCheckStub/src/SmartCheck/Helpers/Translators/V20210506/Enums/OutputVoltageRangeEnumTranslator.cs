@@ -20,7 +20,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
         {
             // This interface version knows only the 0–10 V DC range, so every other business value
             // throws.
-            if (value == OutputVoltageRange.DC0To10)
+            if (value == OutputVoltageRange.OutputVoltage0To10V)
             {
                 return OutputVoltageRangeType.Item0_10V;
             }
@@ -37,7 +37,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
             // The only service value accepted is Item0_10V; anything else throws.
             if (value == OutputVoltageRangeType.Item0_10V)
             {
-                return OutputVoltageRange.DC0To10;
+                return OutputVoltageRange.OutputVoltage0To10V;
             }
             else
             {

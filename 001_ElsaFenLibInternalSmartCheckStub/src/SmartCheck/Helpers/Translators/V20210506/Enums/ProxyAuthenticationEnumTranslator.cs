@@ -23,11 +23,11 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
             // it.
             switch (value)
             {
-                case ProxyAuthentication.BASIC:
+                case ProxyAuthentication.Basic:
                     return AuthTypeType.BASIC;
-                case ProxyAuthentication.NONE:
+                case ProxyAuthentication.None:
                     return AuthTypeType.NONE;
-                case ProxyAuthentication.NTLM:
+                case ProxyAuthentication.Ntlm:
                     return AuthTypeType.NTLM;
                 default:
                     // An unknown login type throws instead of being sent as NONE, so a device is
@@ -44,11 +44,11 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
             switch (value)
             {
                 case AuthTypeType.BASIC:
-                    return ProxyAuthentication.BASIC;
+                    return ProxyAuthentication.Basic;
                 case AuthTypeType.NONE:
-                    return ProxyAuthentication.NONE;
+                    return ProxyAuthentication.None;
                 case AuthTypeType.NTLM:
-                    return ProxyAuthentication.NTLM;
+                    return ProxyAuthentication.Ntlm;
                 default:
                     // Unknown service login types throw here.
                     throw new CommunicationTranslatorException(NotDefined);

@@ -17,8 +17,8 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
         {
             switch(value)
             {
-                case NhBusinessEntities.BusinessEntities.Details.InOutput.NhPt.PT100: return ServiceEntities.PtType.PT100;
-                case NhBusinessEntities.BusinessEntities.Details.InOutput.NhPt.PT1000: return ServiceEntities.PtType.PT1000;
+                case NhBusinessEntities.BusinessEntities.Details.InOutput.NhPt.Pt100: return ServiceEntities.PtType.PT100;
+                case NhBusinessEntities.BusinessEntities.Details.InOutput.NhPt.Pt1000: return ServiceEntities.PtType.PT1000;
 
                 // A value outside the two known sensor types, such as an unnamed cast integer,
                 // raises a translation error instead of guessing a default.
@@ -31,8 +31,8 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
         {
             switch (value)
             {
-                case ServiceEntities.PtType.PT100: return NhBusinessEntities.BusinessEntities.Details.InOutput.NhPt.PT100;
-                case ServiceEntities.PtType.PT1000: return NhBusinessEntities.BusinessEntities.Details.InOutput.NhPt.PT1000;
+                case ServiceEntities.PtType.PT100: return NhBusinessEntities.BusinessEntities.Details.InOutput.NhPt.Pt100;
+                case ServiceEntities.PtType.PT1000: return NhBusinessEntities.BusinessEntities.Details.InOutput.NhPt.Pt1000;
 
                 // Any service value other than the two listed fails the same way, so a newly added
                 // service member must be handled here.

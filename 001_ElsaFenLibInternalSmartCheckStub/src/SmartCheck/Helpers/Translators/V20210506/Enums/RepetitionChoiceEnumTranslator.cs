@@ -22,15 +22,15 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
             // is by meaning. The order of cases has no effect.
             switch (value)
             {
-                case RepetitionChoice.Day:
+                case RepetitionChoice.Days:
                     return ItemChoiceType1.Days;
-                case RepetitionChoice.Hour:
+                case RepetitionChoice.Hours:
                     return ItemChoiceType1.Hours;
-                case RepetitionChoice.Minute:
+                case RepetitionChoice.Minutes:
                     return ItemChoiceType1.Minutes;
-                case RepetitionChoice.Week:
+                case RepetitionChoice.Weeks:
                     return ItemChoiceType1.Weeks;
-                case RepetitionChoice.Month:
+                case RepetitionChoice.Months:
                     return ItemChoiceType1.Months;
                 default:
                     // Any other repetition unit throws rather than defaulting to a unit such as
@@ -46,15 +46,15 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
             switch (value)
             {
                 case ItemChoiceType1.Days:
-                    return RepetitionChoice.Day;
+                    return RepetitionChoice.Days;
                 case ItemChoiceType1.Hours:
-                    return RepetitionChoice.Hour;
+                    return RepetitionChoice.Hours;
                 case ItemChoiceType1.Minutes:
-                    return RepetitionChoice.Minute;
+                    return RepetitionChoice.Minutes;
                 case ItemChoiceType1.Weeks:
-                    return RepetitionChoice.Week;
+                    return RepetitionChoice.Weeks;
                 case ItemChoiceType1.Months:
-                    return RepetitionChoice.Month;
+                    return RepetitionChoice.Months;
                 default:
                     // Unknown service repetition units throw here.
                     throw new CommunicationTranslatorException(NotDefined);

@@ -23,17 +23,17 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
             // device use the wrong sample width.
             switch (value)
             {
-                case Sample.float32_t:
+                case Sample.DataFloat32:
                     return SampleType.data_float32_t;
-                case Sample.float64_t:
+                case Sample.DataFloat64:
                     return SampleType.data_float64_t;
-                case Sample.int16_t:
+                case Sample.DataInt16:
                     return SampleType.data_int16_t;
-                case Sample.int32_t:
+                case Sample.DataInt32:
                     return SampleType.data_int32_t;
-                case Sample.int64_t:
+                case Sample.DataInt64:
                     return SampleType.data_int64_t;
-                case Sample.int8_t:
+                case Sample.DataInt8:
                     return SampleType.data_int8_t;
                 // Any other sample type throws instead of picking a default width.
                 default:
@@ -48,17 +48,17 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
             switch (value)
             {
                 case SampleType.data_float32_t:
-                    return Sample.float32_t;
+                    return Sample.DataFloat32;
                 case SampleType.data_float64_t:
-                    return Sample.float64_t;
+                    return Sample.DataFloat64;
                 case SampleType.data_int16_t:
-                    return Sample.int16_t;
+                    return Sample.DataInt16;
                 case SampleType.data_int32_t:
-                    return Sample.int32_t;
+                    return Sample.DataInt32;
                 case SampleType.data_int64_t:
-                    return Sample.int64_t;
+                    return Sample.DataInt64;
                 case SampleType.data_int8_t:
-                    return Sample.int8_t;
+                    return Sample.DataInt8;
                 default:
                     // Unknown service sample types throw here.
                     throw new CommunicationTranslatorException(NotDefined);

@@ -28,29 +28,29 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
             // inverses and a value survives a round trip unchanged.
             switch (value)
             {
-                case SearchCriteriaOperator.BETWEEN_EXCLUSIVE:
+                case SearchCriteriaOperator.BetweenExclusive:
                     return SmartCheckV20210506.SearchCriteriaOperator.BETWEEN_EXCLUSIVE;
-                case SearchCriteriaOperator.BETWEEN_INCLUSIVE:
+                case SearchCriteriaOperator.BetweenInclusive:
                     return SmartCheckV20210506.SearchCriteriaOperator.BETWEEN_INCLUSIVE;
-                case SearchCriteriaOperator.EQUAL:
+                case SearchCriteriaOperator.Equal:
                     return SmartCheckV20210506.SearchCriteriaOperator.EQUAL;
-                case SearchCriteriaOperator.GREATER:
+                case SearchCriteriaOperator.Greater:
                     return SmartCheckV20210506.SearchCriteriaOperator.GREATER;
-                case SearchCriteriaOperator.GREATER_EQUAL:
+                case SearchCriteriaOperator.GreaterEqual:
                     return SmartCheckV20210506.SearchCriteriaOperator.GREATER_EQUAL;
-                case SearchCriteriaOperator.IN:
+                case SearchCriteriaOperator.In:
                     return SmartCheckV20210506.SearchCriteriaOperator.IN;
-                case SearchCriteriaOperator.LESS:
+                case SearchCriteriaOperator.Less:
                     return SmartCheckV20210506.SearchCriteriaOperator.LESS;
-                case SearchCriteriaOperator.LESS_EQUAL:
+                case SearchCriteriaOperator.LessEqual:
                     return SmartCheckV20210506.SearchCriteriaOperator.LESS_EQUAL;
-                case SearchCriteriaOperator.MAX:
+                case SearchCriteriaOperator.Max:
                     return SmartCheckV20210506.SearchCriteriaOperator.MAX;
-                case SearchCriteriaOperator.MIN:
+                case SearchCriteriaOperator.Min:
                     return SmartCheckV20210506.SearchCriteriaOperator.MIN;
                 // UNDEF is passed through as an ordinary value rather than rejected, so an
                 // undefined operator still reaches the service.
-                case SearchCriteriaOperator.UNDEF:
+                case SearchCriteriaOperator.NotDefined:
                     return SmartCheckV20210506.SearchCriteriaOperator.UNDEF;
                 // A business operator added later without a case here fails at translation time
                 // instead of being sent with a guessed meaning.
@@ -71,27 +71,27 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
             switch (value)
             {
                 case SmartCheckV20210506.SearchCriteriaOperator.BETWEEN_EXCLUSIVE:
-                    return SearchCriteriaOperator.BETWEEN_EXCLUSIVE;
+                    return SearchCriteriaOperator.BetweenExclusive;
                 case SmartCheckV20210506.SearchCriteriaOperator.BETWEEN_INCLUSIVE:
-                    return SearchCriteriaOperator.BETWEEN_INCLUSIVE;
+                    return SearchCriteriaOperator.BetweenInclusive;
                 case SmartCheckV20210506.SearchCriteriaOperator.EQUAL:
-                    return SearchCriteriaOperator.EQUAL;
+                    return SearchCriteriaOperator.Equal;
                 case SmartCheckV20210506.SearchCriteriaOperator.GREATER:
-                    return SearchCriteriaOperator.GREATER;
+                    return SearchCriteriaOperator.Greater;
                 case SmartCheckV20210506.SearchCriteriaOperator.GREATER_EQUAL:
-                    return SearchCriteriaOperator.GREATER_EQUAL;
+                    return SearchCriteriaOperator.GreaterEqual;
                 case SmartCheckV20210506.SearchCriteriaOperator.IN:
-                    return SearchCriteriaOperator.IN;
+                    return SearchCriteriaOperator.In;
                 case SmartCheckV20210506.SearchCriteriaOperator.LESS:
-                    return SearchCriteriaOperator.LESS;
+                    return SearchCriteriaOperator.Less;
                 case SmartCheckV20210506.SearchCriteriaOperator.LESS_EQUAL:
-                    return SearchCriteriaOperator.LESS_EQUAL;
+                    return SearchCriteriaOperator.LessEqual;
                 case SmartCheckV20210506.SearchCriteriaOperator.MAX:
-                    return SearchCriteriaOperator.MAX;
+                    return SearchCriteriaOperator.Max;
                 case SmartCheckV20210506.SearchCriteriaOperator.MIN:
-                    return SearchCriteriaOperator.MIN;
+                    return SearchCriteriaOperator.Min;
                 case SmartCheckV20210506.SearchCriteriaOperator.UNDEF:
-                    return SearchCriteriaOperator.UNDEF;
+                    return SearchCriteriaOperator.NotDefined;
                 // Also catches integer values cast to the service enum that match no named member.
                 default:
                     {

@@ -28,9 +28,9 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
             // name or numeric value.
             switch (value)
             {
-                case Basics.Enumerations.SignalType.DemodulationSpectrum:
+                case Basics.Enumerations.SignalType.DemodulatedSpectrum:
                     return SmartCheckV20210506.SignalType.demodulation_spectrum;
-                case Basics.Enumerations.SignalType.DemodulationTimeSignal:
+                case Basics.Enumerations.SignalType.DemodulatedTimeSignal:
                     return SmartCheckV20210506.SignalType.demodulation_time_signal;
                 case Basics.Enumerations.SignalType.OrderAnalysis:
                     return SmartCheckV20210506.SignalType.order_analysis;
@@ -61,9 +61,9 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
             switch (value)
             {
                 case SmartCheckV20210506.SignalType.demodulation_spectrum:
-                    return Basics.Enumerations.SignalType.DemodulationSpectrum;
+                    return Basics.Enumerations.SignalType.DemodulatedSpectrum;
                 case SmartCheckV20210506.SignalType.demodulation_time_signal:
-                    return Basics.Enumerations.SignalType.DemodulationTimeSignal;
+                    return Basics.Enumerations.SignalType.DemodulatedTimeSignal;
                 case SmartCheckV20210506.SignalType.order_analysis:
                     return Basics.Enumerations.SignalType.OrderAnalysis;
                 case SmartCheckV20210506.SignalType.raw_spectrum:

@@ -29,9 +29,9 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
             // Only FIR and IIR are mapped; any other value throws.
             switch (value)
             {
-                case Specification.FIR:
+                case Specification.Fir:
                     return TypeType.FIR;
-                case Specification.IIR:
+                case Specification.Iir:
                     return TypeType.IIR;
                 default:
                     throw new CommunicationTranslatorException(NotDefined);
@@ -49,10 +49,10 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
             switch (value)
             {
                 case TypeType.FIR:
-                    return Specification.FIR;
+                    return Specification.Fir;
 
                 case TypeType.IIR:
-                    return Specification.IIR;
+                    return Specification.Iir;
 
                 // Covers integer values cast to TypeType that match neither member.
                 default:

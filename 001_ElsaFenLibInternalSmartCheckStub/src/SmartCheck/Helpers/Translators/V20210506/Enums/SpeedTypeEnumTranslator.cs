@@ -31,11 +31,11 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
             {
                 case SpeedTypeEnum.Disabled:
                     return SmartCheckV20210506.SpeedTypeType.DISABLED;
-                case SpeedTypeEnum.AbEncoder:
+                case SpeedTypeEnum.ABEncoder:
                     return SmartCheckV20210506.SpeedTypeType.A_B_ENCODER;
-                case SpeedTypeEnum.Speed:
+                case SpeedTypeEnum.AsymetricDutyCycle:
                     return SmartCheckV20210506.SpeedTypeType.SPEED;
-                case SpeedTypeEnum.Pulse:
+                case SpeedTypeEnum.PulseSignal:
                     return SmartCheckV20210506.SpeedTypeType.PULSE;
                 // A business speed type without a case throws rather than being sent as DISABLED.
                 default:
@@ -55,13 +55,13 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
             switch (value)
             {
                 case SmartCheckV20210506.SpeedTypeType.A_B_ENCODER:
-                    return SpeedTypeEnum.AbEncoder;
+                    return SpeedTypeEnum.ABEncoder;
                 case SmartCheckV20210506.SpeedTypeType.SPEED:
-                    return SpeedTypeEnum.Speed;
+                    return SpeedTypeEnum.AsymetricDutyCycle;
                 case SmartCheckV20210506.SpeedTypeType.DISABLED:
                     return SpeedTypeEnum.Disabled;
                 case SmartCheckV20210506.SpeedTypeType.PULSE:
-                    return SpeedTypeEnum.Pulse;
+                    return SpeedTypeEnum.PulseSignal;
                 // A service speed type added without a case here makes reading that configuration
                 // fail.
                 default:

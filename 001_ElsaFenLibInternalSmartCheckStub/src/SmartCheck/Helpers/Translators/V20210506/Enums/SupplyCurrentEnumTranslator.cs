@@ -29,15 +29,15 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
             // to one.
             switch (value)
             {
-                case SupplyCurrent.Item2mA:
+                case SupplyCurrent.Current2mA:
                     return SmartCheckV20210506.SupplyCurrentType.Item2mA;
-                case SupplyCurrent.Item47mA:
+                case SupplyCurrent.Current47mA:
                     return SmartCheckV20210506.SupplyCurrentType.Item47mA;
                 // OffAc and off_AC differ only in spelling, so the pairing is written out member
                 // by member.
-                case SupplyCurrent.OffAc:
+                case SupplyCurrent.Off_AC:
                     return SmartCheckV20210506.SupplyCurrentType.off_AC;
-                case SupplyCurrent.OffDc:
+                case SupplyCurrent.Off_DC:
                     return SmartCheckV20210506.SupplyCurrentType.off_DC;
                 // A business supply current without a case throws instead of picking a current.
                 default:
@@ -57,13 +57,13 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
             switch (value)
             {
                 case SmartCheckV20210506.SupplyCurrentType.Item2mA:
-                    return SupplyCurrent.Item2mA;
+                    return SupplyCurrent.Current2mA;
                 case SmartCheckV20210506.SupplyCurrentType.Item47mA:
-                    return SupplyCurrent.Item47mA;
+                    return SupplyCurrent.Current47mA;
                 case SmartCheckV20210506.SupplyCurrentType.off_AC:
-                    return SupplyCurrent.OffAc;
+                    return SupplyCurrent.Off_AC;
                 case SmartCheckV20210506.SupplyCurrentType.off_DC:
-                    return SupplyCurrent.OffDc;
+                    return SupplyCurrent.Off_DC;
                 // Also catches integer values cast to the service enum that match no named member.
                 default:
                     {

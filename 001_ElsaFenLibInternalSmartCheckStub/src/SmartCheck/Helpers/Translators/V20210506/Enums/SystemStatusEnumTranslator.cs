@@ -29,19 +29,19 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
             // default and throw.
             switch (value)
             {
-                case SystemStatus.UNKNOWN:
+                case SystemStatus.Unknown:
                     return SmartCheckV20210506.SystemStatusType.UNKNOWN;
-                case SystemStatus.REGULAR:
+                case SystemStatus.Regular:
                     return SmartCheckV20210506.SystemStatusType.REGULAR;
                 // Reset states and restored states are separate members and are never merged in
                 // either direction.
-                case SystemStatus.RESET_DATA_PARTITION:
+                case SystemStatus.ResetDataPartition:
                     return SmartCheckV20210506.SystemStatusType.RESET_DATA_PARTITION;
-                case SystemStatus.DATA_PARTITION_RESTORED:
+                case SystemStatus.DataPartitionRestored:
                     return SmartCheckV20210506.SystemStatusType.DATA_PARTITION_RESTORED;
-                case SystemStatus.RESET_TO_FIRMWARE_DEFAULTS:
+                case SystemStatus.ResetToFirmwareDefaults:
                     return SmartCheckV20210506.SystemStatusType.RESET_TO_FIRMWARE_DEFAULTS;
-                case SystemStatus.FIRMWARE_DEFAULTS_RESTORED:
+                case SystemStatus.FirmwareDefaultsRestored:
                     return SmartCheckV20210506.SystemStatusType.FIRMWARE_DEFAULTS_RESTORED;
                 // A business status without a case throws instead of being sent as UNKNOWN.
                 default:
@@ -61,17 +61,17 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
             switch (value)
             {
                 case SmartCheckV20210506.SystemStatusType.UNKNOWN:
-                    return SystemStatus.UNKNOWN;
+                    return SystemStatus.Unknown;
                 case SmartCheckV20210506.SystemStatusType.REGULAR:
-                    return SystemStatus.REGULAR;
+                    return SystemStatus.Regular;
                 case SmartCheckV20210506.SystemStatusType.RESET_DATA_PARTITION:
-                    return SystemStatus.RESET_DATA_PARTITION;
+                    return SystemStatus.ResetDataPartition;
                 case SmartCheckV20210506.SystemStatusType.DATA_PARTITION_RESTORED:
-                    return SystemStatus.DATA_PARTITION_RESTORED;
+                    return SystemStatus.DataPartitionRestored;
                 case SmartCheckV20210506.SystemStatusType.RESET_TO_FIRMWARE_DEFAULTS:
-                    return SystemStatus.RESET_TO_FIRMWARE_DEFAULTS;
+                    return SystemStatus.ResetToFirmwareDefaults;
                 case SmartCheckV20210506.SystemStatusType.FIRMWARE_DEFAULTS_RESTORED:
-                    return SystemStatus.FIRMWARE_DEFAULTS_RESTORED;
+                    return SystemStatus.FirmwareDefaultsRestored;
                 // A device status with no case raises a translation error and is not turned into
                 // UNKNOWN.
                 default:

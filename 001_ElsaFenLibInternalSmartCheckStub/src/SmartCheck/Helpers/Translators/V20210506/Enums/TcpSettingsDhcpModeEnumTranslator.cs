@@ -29,15 +29,15 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
             // the two models.
             switch (value)
             {
-                case TcpSettingsDhcpMode.ClientDirectQuery:
+                case TcpSettingsDhcpMode.DhcpClientQueryHostname:
                     return SmartCheckV20210506.DhcpModeType.DHCP_CLIENT_QUERY_HOSTNAME;
-                case TcpSettingsDhcpMode.ClientUsesSmartCheckHostname:
+                case TcpSettingsDhcpMode.DhcpClientSendHostname:
                     return SmartCheckV20210506.DhcpModeType.DHCP_CLIENT_SEND_HOSTNAME;
                 // McGetEnabled means the device acts as DHCP server; McGetDisabled means no DHCP
                 // at all.
-                case TcpSettingsDhcpMode.McGetEnabled:
+                case TcpSettingsDhcpMode.DhcpServer:
                     return SmartCheckV20210506.DhcpModeType.DHCP_SERVER;
-                case TcpSettingsDhcpMode.McGetDisabled:
+                case TcpSettingsDhcpMode.NoDhcp:
                     return SmartCheckV20210506.DhcpModeType.NO_DHCP;
                 // A business DHCP mode without a case throws rather than switching DHCP off.
                 default:
@@ -56,13 +56,13 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
             switch (value)
             {
                 case SmartCheckV20210506.DhcpModeType.DHCP_CLIENT_QUERY_HOSTNAME:
-                    return TcpSettingsDhcpMode.ClientDirectQuery;
+                    return TcpSettingsDhcpMode.DhcpClientQueryHostname;
                 case SmartCheckV20210506.DhcpModeType.DHCP_CLIENT_SEND_HOSTNAME:
-                    return TcpSettingsDhcpMode.ClientUsesSmartCheckHostname;
+                    return TcpSettingsDhcpMode.DhcpClientSendHostname;
                 case SmartCheckV20210506.DhcpModeType.DHCP_SERVER:
-                    return TcpSettingsDhcpMode.McGetEnabled;
+                    return TcpSettingsDhcpMode.DhcpServer;
                 case SmartCheckV20210506.DhcpModeType.NO_DHCP:
-                    return TcpSettingsDhcpMode.McGetDisabled;
+                    return TcpSettingsDhcpMode.NoDhcp;
                 // Also catches integer values cast to the service enum that match no named member.
                 default:
                     {

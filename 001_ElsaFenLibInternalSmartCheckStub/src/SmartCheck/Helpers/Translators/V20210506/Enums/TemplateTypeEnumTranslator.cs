@@ -28,16 +28,16 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
             // contract and must match the ServiceToBusiness cases exactly.
             switch (value)
             {
-                case TemplateType.Revolution:
+                case TemplateType.CharacteristicValue:
                     return 1u;
-                case TemplateType.Tpm:
+                case TemplateType.Component:
                     return 2u;
-                case TemplateType.Enm:
+                case TemplateType.Aggregate:
                     return 3u;
-                case TemplateType.RshLm:
+                case TemplateType.Machine:
                     return 4u;
                 // The codes are not contiguous: 5 to 9 are skipped and KwsZm is 10.
-                case TemplateType.KwsZm:
+                case TemplateType.Special:
                     return 10u;
 
                 default:
@@ -57,19 +57,19 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
             switch (value)
             {
                 case 1:
-                    return TemplateType.Revolution;
+                    return TemplateType.CharacteristicValue;
 
                 case 2:
-                    return TemplateType.Tpm;
+                    return TemplateType.Component;
 
                 case 3:
-                    return TemplateType.Enm;
+                    return TemplateType.Aggregate;
 
                 case 4:
-                    return TemplateType.RshLm;
+                    return TemplateType.Machine;
 
                 case 10:
-                    return TemplateType.KwsZm;
+                    return TemplateType.Special;
 
                 default:
                     {

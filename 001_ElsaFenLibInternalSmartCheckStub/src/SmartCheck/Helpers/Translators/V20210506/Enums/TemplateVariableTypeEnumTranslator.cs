@@ -30,98 +30,98 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
             // unchanged.
             switch (value)
             {
-                case TemplateVariableType.ADDITIONAL_CHANNEL:
+                case TemplateVariableType.AdditionalChannel:
                     return SmartCheckV20210506.TemplateVariableType.ADDITIONAL_CHANNEL;
-                case TemplateVariableType.ALARM_MAP_SETTINGS:
+                case TemplateVariableType.AlarmMapSettings:
                     return SmartCheckV20210506.TemplateVariableType.ALARM_MAP_SETTINGS;
-                case TemplateVariableType.ALARM_VALUE_SETTINGS:
+                case TemplateVariableType.AlarmValueSettings:
                     return SmartCheckV20210506.TemplateVariableType.ALARM_VALUE_SETTINGS;
-                case TemplateVariableType.BANDPASS_FILTER:
+                case TemplateVariableType.BandPassFilter:
                     return SmartCheckV20210506.TemplateVariableType.BANDPASS_FILTER;
-                case TemplateVariableType.BEARING:
+                case TemplateVariableType.Bearing:
                     return SmartCheckV20210506.TemplateVariableType.BEARING;
-                case TemplateVariableType.BELT_LENGTH:
+                case TemplateVariableType.BeltLength:
                     return SmartCheckV20210506.TemplateVariableType.BELT_LENGTH;
-                case TemplateVariableType.BOOLEAN:
+                case TemplateVariableType.Boolean:
                     return SmartCheckV20210506.TemplateVariableType.BOOLEAN;
-                case TemplateVariableType.COMPRESSOR_FOOT:
+                case TemplateVariableType.CompressorFoot:
                     return SmartCheckV20210506.TemplateVariableType.COMPRESSOR_FOOT;
-                case TemplateVariableType.FIXED_FREQUENCY:
+                case TemplateVariableType.FixedFrequency:
                     return SmartCheckV20210506.TemplateVariableType.FIXED_FREQUENCY;
-                case TemplateVariableType.FLOAT:
+                case TemplateVariableType.Float:
                     return SmartCheckV20210506.TemplateVariableType.FLOAT;
-                case TemplateVariableType.FREQUENCY_WINDOW:
+                case TemplateVariableType.FrequencyWindow:
                     return SmartCheckV20210506.TemplateVariableType.FREQUENCY_WINDOW;
-                case TemplateVariableType.HIGHPASS_FILTER:
+                case TemplateVariableType.HighPassFilter:
                     return SmartCheckV20210506.TemplateVariableType.HIGHPASS_FILTER;
-                case TemplateVariableType.INTEGER:
+                case TemplateVariableType.Integer:
                     return SmartCheckV20210506.TemplateVariableType.INTEGER;
-                case TemplateVariableType.LOGICAL_INPUT_CHANNEL:
+                case TemplateVariableType.LogicalInputChannel:
                     return SmartCheckV20210506.TemplateVariableType.LOGICAL_INPUT_CHANNEL;
-                case TemplateVariableType.LOWPASS_FILTER:
+                case TemplateVariableType.LowPassFilter:
                     return SmartCheckV20210506.TemplateVariableType.LOWPASS_FILTER;
-                case TemplateVariableType.MULTIPLE_SELECTION:
+                case TemplateVariableType.MultipleSelection:
                     return SmartCheckV20210506.TemplateVariableType.MULTIPLE_SELECTION;
-                case TemplateVariableType.NUMBER_OF_COUPLING_BOLTS:
+                case TemplateVariableType.NumberOfCouplingBolts:
                     return SmartCheckV20210506.TemplateVariableType.NUMBER_OF_COUPLING_BOLTS;
-                case TemplateVariableType.NUMBER_OF_FAN_BLADES:
+                case TemplateVariableType.NumberOfFanBlades:
                     return SmartCheckV20210506.TemplateVariableType.NUMBER_OF_FAN_BLADES;
-                case TemplateVariableType.NUMBER_OF_PUMP_BLADES:
+                case TemplateVariableType.NumberOfPumpBlades:
                     return SmartCheckV20210506.TemplateVariableType.NUMBER_OF_PUMP_BLADES;
-                case TemplateVariableType.NUMBER_OF_TEETH:
+                case TemplateVariableType.NumberOfTeeth:
                     return SmartCheckV20210506.TemplateVariableType.NUMBER_OF_TEETH;
-                case TemplateVariableType.OUTPUT_CHANNEL:
+                case TemplateVariableType.OutputChannel:
                     return SmartCheckV20210506.TemplateVariableType.OUTPUT_CHANNEL;
-                case TemplateVariableType.PULLEY_DIAMETER:
+                case TemplateVariableType.PulleyDiameter:
                     return SmartCheckV20210506.TemplateVariableType.PULLEY_DIAMETER;
-                case TemplateVariableType.SAVE_SETTINGS:
+                case TemplateVariableType.SaveSettings:
                     return SmartCheckV20210506.TemplateVariableType.SAVE_SETTINGS;
-                case TemplateVariableType.SHEEVE_DIAMETER:
+                case TemplateVariableType.SheeveDiameter:
                     return SmartCheckV20210506.TemplateVariableType.SHEEVE_DIAMETER;
-                case TemplateVariableType.SIGNAL_TYPE:
+                case TemplateVariableType.SignalType:
                     return SmartCheckV20210506.TemplateVariableType.SIGNAL_TYPE;
-                case TemplateVariableType.SINGLE_SELECTION:
+                case TemplateVariableType.SingleSelection:
                     return SmartCheckV20210506.TemplateVariableType.SINGLE_SELECTION;
-                case TemplateVariableType.SINGLE_SELECTION_RADIO:
+                case TemplateVariableType.SingleSelectionRadio:
                     return SmartCheckV20210506.TemplateVariableType.SINGLE_SELECTION_RADIO;
-                case TemplateVariableType.SPEED_SOURCE:
+                case TemplateVariableType.SpeedSource:
                     return SmartCheckV20210506.TemplateVariableType.SPEED_SOURCE;
-                case TemplateVariableType.STANDARDIZED_FIXED_FREQUENCY:
+                case TemplateVariableType.StandarizedFixedFrequency:
                     return SmartCheckV20210506.TemplateVariableType.STANDARDIZED_FIXED_FREQUENCY;
-                case TemplateVariableType.STANDARDIZED_HARMONIC_FREQUENCY:
+                case TemplateVariableType.StandarizedHarmonicFrequency:
                     return SmartCheckV20210506.TemplateVariableType.STANDARDIZED_HARMONIC_FREQUENCY;
-                case TemplateVariableType.STANDARDIZED_SIDEBAND_FREQUENCY:
+                case TemplateVariableType.StandarizedSidebandFrequency:
                     return SmartCheckV20210506.TemplateVariableType.STANDARDIZED_SIDEBAND_FREQUENCY;
-                case TemplateVariableType.STRING:
+                case TemplateVariableType.String:
                     return SmartCheckV20210506.TemplateVariableType.STRING;
-                case TemplateVariableType.TEMPERATURE_SOURCE:
+                case TemplateVariableType.TemperatureSource:
                     return SmartCheckV20210506.TemplateVariableType.TEMPERATURE_SOURCE;
-                case TemplateVariableType.TRIGGER_VALIDATOR:
+                case TemplateVariableType.TriggerValidator:
                     return SmartCheckV20210506.TemplateVariableType.TRIGGER_VALIDATOR;
-                case TemplateVariableType.UNIT:
+                case TemplateVariableType.Unit:
                     return SmartCheckV20210506.TemplateVariableType.UNIT;
-                case TemplateVariableType.VIBRATION_SOURCE:
+                case TemplateVariableType.VibrationSource:
                     return SmartCheckV20210506.TemplateVariableType.VIBRATION_SOURCE;
-                case TemplateVariableType.VIBRATION_TYPE:
+                case TemplateVariableType.VibrationType:
                     return SmartCheckV20210506.TemplateVariableType.VIBRATION_TYPE;
-                case TemplateVariableType.TIME_RANGE:
+                case TemplateVariableType.TimeRange:
                     return SmartCheckV20210506.TemplateVariableType.TIME_RANGE;
 				// This case and the next pair happen to be indented with tabs where the rest use
 				// spaces. The mapping itself follows the same name-for-name rule as every other
 				// case.
-				case TemplateVariableType.LDD_SETTINGS:
+				case TemplateVariableType.LddSettings:
 					return SmartCheckV20210506.TemplateVariableType.LDD_SETTINGS;
-                case TemplateVariableType.RFC_SETTINGS:
+                case TemplateVariableType.RfcSettings:
                     return SmartCheckV20210506.TemplateVariableType.RFC_SETTINGS;
-                case TemplateVariableType.OIL_SETTINGS:
+                case TemplateVariableType.OilSettings:
                     return SmartCheckV20210506.TemplateVariableType.OIL_SETTINGS;
-                case TemplateVariableType.TEXT_AREA:
+                case TemplateVariableType.TextArea:
                     return SmartCheckV20210506.TemplateVariableType.TEXT_AREA;
-                case TemplateVariableType.CHANNEL_MONITOR_CHARAC_VALUE_SETTINGS:
+                case TemplateVariableType.ChannelMonitorCharacValueSettings:
                     return SmartCheckV20210506.TemplateVariableType.CHANNEL_MONITOR_CHARAC_VALUE_SETTINGS;
-                case TemplateVariableType.CHANNEL_MONITOR_ALARM_SETTINGS:
+                case TemplateVariableType.ChannelMonitorAlarmSettings:
                     return SmartCheckV20210506.TemplateVariableType.CHANNEL_MONITOR_ALARM_SETTINGS;
-                case TemplateVariableType.ORDER_ANALYSIS:
+                case TemplateVariableType.OrderAnalysis:
                     return SmartCheckV20210506.TemplateVariableType.ORDER_ANALYSIS;
                 // Throwing here, rather than returning a fallback member, stops an unmapped kind
                 // from being sent to the device as some other kind.
@@ -143,97 +143,97 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
             switch (value)
             {
                 case SmartCheckV20210506.TemplateVariableType.ADDITIONAL_CHANNEL:
-                    return TemplateVariableType.ADDITIONAL_CHANNEL;
+                    return TemplateVariableType.AdditionalChannel;
                 case SmartCheckV20210506.TemplateVariableType.ALARM_MAP_SETTINGS:
-                    return TemplateVariableType.ALARM_MAP_SETTINGS;
+                    return TemplateVariableType.AlarmMapSettings;
                 case SmartCheckV20210506.TemplateVariableType.ALARM_VALUE_SETTINGS:
-                    return TemplateVariableType.ALARM_VALUE_SETTINGS;
+                    return TemplateVariableType.AlarmValueSettings;
                 case SmartCheckV20210506.TemplateVariableType.BANDPASS_FILTER:
-                    return TemplateVariableType.BANDPASS_FILTER;
+                    return TemplateVariableType.BandPassFilter;
                 case SmartCheckV20210506.TemplateVariableType.BEARING:
-                    return TemplateVariableType.BEARING;
+                    return TemplateVariableType.Bearing;
                 case SmartCheckV20210506.TemplateVariableType.BELT_LENGTH:
-                    return TemplateVariableType.BELT_LENGTH;
+                    return TemplateVariableType.BeltLength;
                 case SmartCheckV20210506.TemplateVariableType.BOOLEAN:
-                    return TemplateVariableType.BOOLEAN;
+                    return TemplateVariableType.Boolean;
                 case SmartCheckV20210506.TemplateVariableType.COMPRESSOR_FOOT:
-                    return TemplateVariableType.COMPRESSOR_FOOT;
+                    return TemplateVariableType.CompressorFoot;
                 case SmartCheckV20210506.TemplateVariableType.FIXED_FREQUENCY:
-                    return TemplateVariableType.FIXED_FREQUENCY;
+                    return TemplateVariableType.FixedFrequency;
                 case SmartCheckV20210506.TemplateVariableType.FLOAT:
-                    return TemplateVariableType.FLOAT;
+                    return TemplateVariableType.Float;
                 case SmartCheckV20210506.TemplateVariableType.FREQUENCY_WINDOW:
-                    return TemplateVariableType.FREQUENCY_WINDOW;
+                    return TemplateVariableType.FrequencyWindow;
                 case SmartCheckV20210506.TemplateVariableType.HIGHPASS_FILTER:
-                    return TemplateVariableType.HIGHPASS_FILTER;
+                    return TemplateVariableType.HighPassFilter;
                 case SmartCheckV20210506.TemplateVariableType.INTEGER:
-                    return TemplateVariableType.INTEGER;
+                    return TemplateVariableType.Integer;
                 case SmartCheckV20210506.TemplateVariableType.LOGICAL_INPUT_CHANNEL:
-                    return TemplateVariableType.LOGICAL_INPUT_CHANNEL;
+                    return TemplateVariableType.LogicalInputChannel;
                 case SmartCheckV20210506.TemplateVariableType.LOWPASS_FILTER:
-                    return TemplateVariableType.LOWPASS_FILTER;
+                    return TemplateVariableType.LowPassFilter;
                 case SmartCheckV20210506.TemplateVariableType.MULTIPLE_SELECTION:
-                    return TemplateVariableType.MULTIPLE_SELECTION;
+                    return TemplateVariableType.MultipleSelection;
                 case SmartCheckV20210506.TemplateVariableType.NUMBER_OF_COUPLING_BOLTS:
-                    return TemplateVariableType.NUMBER_OF_COUPLING_BOLTS;
+                    return TemplateVariableType.NumberOfCouplingBolts;
                 case SmartCheckV20210506.TemplateVariableType.NUMBER_OF_FAN_BLADES:
-                    return TemplateVariableType.NUMBER_OF_FAN_BLADES;
+                    return TemplateVariableType.NumberOfFanBlades;
                 case SmartCheckV20210506.TemplateVariableType.NUMBER_OF_PUMP_BLADES:
-                    return TemplateVariableType.NUMBER_OF_PUMP_BLADES;
+                    return TemplateVariableType.NumberOfPumpBlades;
                 case SmartCheckV20210506.TemplateVariableType.NUMBER_OF_TEETH:
-                    return TemplateVariableType.NUMBER_OF_TEETH;
+                    return TemplateVariableType.NumberOfTeeth;
                 case SmartCheckV20210506.TemplateVariableType.OUTPUT_CHANNEL:
-                    return TemplateVariableType.OUTPUT_CHANNEL;
+                    return TemplateVariableType.OutputChannel;
                 case SmartCheckV20210506.TemplateVariableType.PULLEY_DIAMETER:
-                    return TemplateVariableType.PULLEY_DIAMETER;
+                    return TemplateVariableType.PulleyDiameter;
                 case SmartCheckV20210506.TemplateVariableType.SAVE_SETTINGS:
-                    return TemplateVariableType.SAVE_SETTINGS;
+                    return TemplateVariableType.SaveSettings;
                 case SmartCheckV20210506.TemplateVariableType.SHEEVE_DIAMETER:
-                    return TemplateVariableType.SHEEVE_DIAMETER;
+                    return TemplateVariableType.SheeveDiameter;
                 case SmartCheckV20210506.TemplateVariableType.SIGNAL_TYPE:
-                    return TemplateVariableType.SIGNAL_TYPE;
+                    return TemplateVariableType.SignalType;
                 case SmartCheckV20210506.TemplateVariableType.SINGLE_SELECTION:
-                    return TemplateVariableType.SINGLE_SELECTION;
+                    return TemplateVariableType.SingleSelection;
                 case SmartCheckV20210506.TemplateVariableType.SINGLE_SELECTION_RADIO:
-                    return TemplateVariableType.SINGLE_SELECTION_RADIO;
+                    return TemplateVariableType.SingleSelectionRadio;
                 case SmartCheckV20210506.TemplateVariableType.SPEED_SOURCE:
-                    return TemplateVariableType.SPEED_SOURCE;
+                    return TemplateVariableType.SpeedSource;
                 case SmartCheckV20210506.TemplateVariableType.STANDARDIZED_FIXED_FREQUENCY:
-                    return TemplateVariableType.STANDARDIZED_FIXED_FREQUENCY;
+                    return TemplateVariableType.StandarizedFixedFrequency;
                 case SmartCheckV20210506.TemplateVariableType.STANDARDIZED_HARMONIC_FREQUENCY:
-                    return TemplateVariableType.STANDARDIZED_HARMONIC_FREQUENCY;
+                    return TemplateVariableType.StandarizedHarmonicFrequency;
                 case SmartCheckV20210506.TemplateVariableType.STANDARDIZED_SIDEBAND_FREQUENCY:
-                    return TemplateVariableType.STANDARDIZED_SIDEBAND_FREQUENCY;
+                    return TemplateVariableType.StandarizedSidebandFrequency;
                 case SmartCheckV20210506.TemplateVariableType.STRING:
-                    return TemplateVariableType.STRING;
+                    return TemplateVariableType.String;
                 case SmartCheckV20210506.TemplateVariableType.TEMPERATURE_SOURCE:
-                    return TemplateVariableType.TEMPERATURE_SOURCE;
+                    return TemplateVariableType.TemperatureSource;
                 case SmartCheckV20210506.TemplateVariableType.TRIGGER_VALIDATOR:
-                    return TemplateVariableType.TRIGGER_VALIDATOR;
+                    return TemplateVariableType.TriggerValidator;
                 case SmartCheckV20210506.TemplateVariableType.UNIT:
-                    return TemplateVariableType.UNIT;
+                    return TemplateVariableType.Unit;
                 case SmartCheckV20210506.TemplateVariableType.VIBRATION_SOURCE:
-                    return TemplateVariableType.VIBRATION_SOURCE;
+                    return TemplateVariableType.VibrationSource;
                 case SmartCheckV20210506.TemplateVariableType.VIBRATION_TYPE:
-                    return TemplateVariableType.VIBRATION_TYPE;
+                    return TemplateVariableType.VibrationType;
                 case SmartCheckV20210506.TemplateVariableType.TIME_RANGE:
-                    return TemplateVariableType.TIME_RANGE;
+                    return TemplateVariableType.TimeRange;
 				// Same tab indentation as the matching pair in the other direction. The mapping is
 				// unaffected.
 				case SmartCheckV20210506.TemplateVariableType.LDD_SETTINGS:
-					return TemplateVariableType.LDD_SETTINGS;
+					return TemplateVariableType.LddSettings;
                 case SmartCheckV20210506.TemplateVariableType.RFC_SETTINGS:
-                    return TemplateVariableType.RFC_SETTINGS;
+                    return TemplateVariableType.RfcSettings;
                 case SmartCheckV20210506.TemplateVariableType.OIL_SETTINGS:
-                    return TemplateVariableType.OIL_SETTINGS;
+                    return TemplateVariableType.OilSettings;
                 case SmartCheckV20210506.TemplateVariableType.TEXT_AREA:
-                    return TemplateVariableType.TEXT_AREA;
+                    return TemplateVariableType.TextArea;
                 case SmartCheckV20210506.TemplateVariableType.CHANNEL_MONITOR_CHARAC_VALUE_SETTINGS:
-                    return TemplateVariableType.CHANNEL_MONITOR_CHARAC_VALUE_SETTINGS;
+                    return TemplateVariableType.ChannelMonitorCharacValueSettings;
                 case SmartCheckV20210506.TemplateVariableType.CHANNEL_MONITOR_ALARM_SETTINGS:
-                    return TemplateVariableType.CHANNEL_MONITOR_ALARM_SETTINGS;
+                    return TemplateVariableType.ChannelMonitorAlarmSettings;
                 case SmartCheckV20210506.TemplateVariableType.ORDER_ANALYSIS:
-                    return TemplateVariableType.ORDER_ANALYSIS;
+                    return TemplateVariableType.OrderAnalysis;
                 // Throwing keeps unknown kinds from the device from being stored under a wrong
                 // business kind.
                 default:

@@ -25,17 +25,17 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
         {
             switch (value)
             {
-                case TestExternalDeviceConnectionResult.UNKNOWN_ERROR:
+                case TestExternalDeviceConnectionResult.UnkownError:
                     return TestExternalDeviceConnectionResultType.UNKNOWN_ERROR;
-                case TestExternalDeviceConnectionResult.NO_ERROR:
+                case TestExternalDeviceConnectionResult.NoError:
                     return TestExternalDeviceConnectionResultType.NO_ERROR;
-                case TestExternalDeviceConnectionResult.CONNECTION_REFUSED:
+                case TestExternalDeviceConnectionResult.ConnectionRefused:
                     return TestExternalDeviceConnectionResultType.CONNECTION_REFUSED;
-                case TestExternalDeviceConnectionResult.NETWORK_UNREACHABLE:
+                case TestExternalDeviceConnectionResult.NetworkUnreachable:
                     return TestExternalDeviceConnectionResultType.NETWORK_UNREACHABLE;
-                case TestExternalDeviceConnectionResult.TIMEOUT:
+                case TestExternalDeviceConnectionResult.Timeout:
                     return TestExternalDeviceConnectionResultType.TIMEOUT;
-                case TestExternalDeviceConnectionResult.DEVICE_ERROR:
+                case TestExternalDeviceConnectionResult.DeviceError:
                     return TestExternalDeviceConnectionResultType.DEVICE_ERROR;
                 // An unlisted result throws instead of becoming UNKNOWN_ERROR, so callers can tell
                 // a mapping gap from a real unknown error the device reported.
@@ -53,17 +53,17 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
             switch (value)
             {
                 case TestExternalDeviceConnectionResultType.UNKNOWN_ERROR:
-                    return TestExternalDeviceConnectionResult.UNKNOWN_ERROR;
+                    return TestExternalDeviceConnectionResult.UnkownError;
                 case TestExternalDeviceConnectionResultType.NO_ERROR:
-                    return TestExternalDeviceConnectionResult.NO_ERROR;
+                    return TestExternalDeviceConnectionResult.NoError;
                 case TestExternalDeviceConnectionResultType.CONNECTION_REFUSED:
-                    return TestExternalDeviceConnectionResult.CONNECTION_REFUSED;
+                    return TestExternalDeviceConnectionResult.ConnectionRefused;
                 case TestExternalDeviceConnectionResultType.NETWORK_UNREACHABLE:
-                    return TestExternalDeviceConnectionResult.NETWORK_UNREACHABLE;
+                    return TestExternalDeviceConnectionResult.NetworkUnreachable;
                 case TestExternalDeviceConnectionResultType.TIMEOUT:
-                    return TestExternalDeviceConnectionResult.TIMEOUT;
+                    return TestExternalDeviceConnectionResult.Timeout;
                 case TestExternalDeviceConnectionResultType.DEVICE_ERROR:
-                    return TestExternalDeviceConnectionResult.DEVICE_ERROR;
+                    return TestExternalDeviceConnectionResult.DeviceError;
                 // A result code the device sends that is not listed here throws rather than being
                 // reported as any of the six results.
                 default:

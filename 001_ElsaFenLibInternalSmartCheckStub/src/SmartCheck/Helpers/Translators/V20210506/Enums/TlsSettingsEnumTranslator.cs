@@ -21,11 +21,11 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
         {
             switch (value)
             {
-                case TlsSettings.NONE:
+                case TlsSettings.None:
                     return TlsType.NONE;
-                case TlsSettings.SSL:
+                case TlsSettings.Ssl:
                     return TlsType.SSL;
-                case TlsSettings.STARTTLS:
+                case TlsSettings.StartTls:
                     return TlsType.STARTTLS;
                 default:
                     throw new CommunicationTranslatorException(NotDefined);
@@ -41,11 +41,11 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
             switch (value)
             {
                 case TlsType.NONE:
-                    return TlsSettings.NONE;
+                    return TlsSettings.None;
                 case TlsType.SSL:
-                    return TlsSettings.SSL;
+                    return TlsSettings.Ssl;
                 case TlsType.STARTTLS:
-                    return TlsSettings.STARTTLS;
+                    return TlsSettings.StartTls;
                 default:
                     throw new CommunicationTranslatorException(NotDefined);
             }

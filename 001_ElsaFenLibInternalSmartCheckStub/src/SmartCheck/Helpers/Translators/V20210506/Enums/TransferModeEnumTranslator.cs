@@ -24,7 +24,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
             {
                 case TransferMode.Binary:
                     return TransferModeType.Binary;
-                case TransferMode.ASCII:
+                case TransferMode.Ascii:
                     return TransferModeType.ASCII;
                 default:
                     // An unknown business value, including an undefined integer cast to the enum,
@@ -40,7 +40,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
                 case TransferModeType.Binary:
                     return TransferMode.Binary;
                 case TransferModeType.ASCII:
-                    return TransferMode.ASCII;
+                    return TransferMode.Ascii;
                 default:
                     throw new CommunicationTranslatorException(NotDefined);
             }

@@ -17,9 +17,9 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
         {
             switch (value)
             {
-                case TriggerEdge.FALLING:
+                case TriggerEdge.Falling:
                     return EdgeType.falling;
-                case TriggerEdge.RISING:
+                case TriggerEdge.Rising:
                     return EdgeType.rising;
                 default:
                     // Any other value, including an undefined integer cast to the enum, throws
@@ -33,9 +33,9 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
             switch (value)
             {
                 case EdgeType.falling:
-                    return TriggerEdge.FALLING;
+                    return TriggerEdge.Falling;
                 case EdgeType.rising:
-                    return TriggerEdge.RISING;
+                    return TriggerEdge.Rising;
                 default:
                     throw new CommunicationTranslatorException(NotDefined);
             }

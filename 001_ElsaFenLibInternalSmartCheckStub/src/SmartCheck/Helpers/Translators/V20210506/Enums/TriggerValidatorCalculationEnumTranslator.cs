@@ -21,19 +21,19 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
         {
             switch (value)
             {
-                case TriggerValidatorCalculation.CREST:
+                case TriggerValidatorCalculation.CalculationTypeCrest:
                     // The switch is keyed by value, not by ordinal, so reordering members in
                     // either enum does not change the mapping.
                     return TriggerValidatorCalculationType.calculation_type_crest;
-                case TriggerValidatorCalculation.DC:
+                case TriggerValidatorCalculation.CalculationTypeDc:
                     return TriggerValidatorCalculationType.calculation_type_dc;
-                case TriggerValidatorCalculation.PEAK:
+                case TriggerValidatorCalculation.CalculationTypePeak:
                     return TriggerValidatorCalculationType.calculation_type_peak;
-                case TriggerValidatorCalculation.PEAK2PEAK:
+                case TriggerValidatorCalculation.CalculationTypePeak2Peak:
                     return TriggerValidatorCalculationType.calculation_type_peak2peak;
-                case TriggerValidatorCalculation.RMS:
+                case TriggerValidatorCalculation.CalculationTypeRms:
                     return TriggerValidatorCalculationType.calculation_type_rms;
-                case TriggerValidatorCalculation.SIGNEDPEAK:
+                case TriggerValidatorCalculation.CalculationTypeRms:
                     // The business name SIGNEDPEAK has no separator, while the service name
                     // calculation_type_signed_peak uses one, so the names cannot be matched by a
                     // simple string conversion.
@@ -51,17 +51,17 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
             switch (value)
             {
                 case TriggerValidatorCalculationType.calculation_type_crest:
-                    return TriggerValidatorCalculation.CREST;
+                    return TriggerValidatorCalculation.CalculationTypeCrest;
                 case TriggerValidatorCalculationType.calculation_type_dc:
-                    return TriggerValidatorCalculation.DC;
+                    return TriggerValidatorCalculation.CalculationTypeDc;
                 case TriggerValidatorCalculationType.calculation_type_peak:
-                    return TriggerValidatorCalculation.PEAK;
+                    return TriggerValidatorCalculation.CalculationTypePeak;
                 case TriggerValidatorCalculationType.calculation_type_peak2peak:
-                    return TriggerValidatorCalculation.PEAK2PEAK;
+                    return TriggerValidatorCalculation.CalculationTypePeak2Peak;
                 case TriggerValidatorCalculationType.calculation_type_rms:
-                    return TriggerValidatorCalculation.RMS;
+                    return TriggerValidatorCalculation.CalculationTypeRms;
                 case TriggerValidatorCalculationType.calculation_type_signed_peak:
-                    return TriggerValidatorCalculation.SIGNEDPEAK;
+                    return TriggerValidatorCalculation.CalculationTypeSignedPeak;
                 default:
                     throw new CommunicationTranslatorException(NotDefined);
             }

@@ -18,9 +18,9 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
 
             switch (value)
             {
-                case TypeOfInstallation.RIGID:
+                case TypeOfInstallation.Rigid:
                     return TypeOfInstallationType.rigid;
-                case TypeOfInstallation.RESILIENT:
+                case TypeOfInstallation.Resilient:
                     return TypeOfInstallationType.resilient;
                 default:
                     // This catches undefined business values, so nothing outside the two members
@@ -34,9 +34,9 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
             switch (value)
             {
                 case TypeOfInstallationType.rigid:
-                    return TypeOfInstallation.RIGID;
+                    return TypeOfInstallation.Rigid;
                 case TypeOfInstallationType.resilient:
-                    return TypeOfInstallation.RESILIENT;
+                    return TypeOfInstallation.Resilient;
                 default:
                     // A service value added in a later contract and not known here is rejected
                     // rather than being mapped to a default.

@@ -18,11 +18,11 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
 
             switch (value)
             {
-                case UnitGroupOrigin.ISO:
+                case UnitGroupOrigin.Iso:
                     return OriginType.Iso;
-                case UnitGroupOrigin.US:
+                case UnitGroupOrigin.Us:
                     return OriginType.US;
-                case UnitGroupOrigin.UNI:
+                case UnitGroupOrigin.Uni:
                     return OriginType.Uni;
                 default:
                     // Undefined origins throw. The message names the enum being translated so the
@@ -36,11 +36,11 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
             switch (value)
             {
                 case OriginType.Iso:
-                    return UnitGroupOrigin.ISO;
+                    return UnitGroupOrigin.Iso;
                 case OriginType.US:
-                    return UnitGroupOrigin.US;
+                    return UnitGroupOrigin.Us;
                 case OriginType.Uni:
-                    return UnitGroupOrigin.UNI;
+                    return UnitGroupOrigin.Uni;
                 default:
                     // Incoming service values outside the three known origins are rejected instead
                     // of falling back to a default origin.

@@ -20,13 +20,13 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
         {
             switch (value)
             {
-                case Vdi3836MachineGroup.GROUP1:
+                case Vdi3836MachineGroup.Group1:
                     return VDI3836MachineGroupType.Group1;
-                case Vdi3836MachineGroup.GROUP2:
+                case Vdi3836MachineGroup.Group2:
                     return VDI3836MachineGroupType.Group2;
-                case Vdi3836MachineGroup.GROUP3:
+                case Vdi3836MachineGroup.Group3:
                     return VDI3836MachineGroupType.Group3;
-                case Vdi3836MachineGroup.GROUP4:
+                case Vdi3836MachineGroup.Group4:
                     return VDI3836MachineGroupType.Group4;
                 default:
                     // Only groups 1 to 4 are known. Any other value, including zero when the field
@@ -41,13 +41,13 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
             switch (value)
             {
                 case VDI3836MachineGroupType.Group1:
-                    return Vdi3836MachineGroup.GROUP1;
+                    return Vdi3836MachineGroup.Group1;
                 case VDI3836MachineGroupType.Group2:
-                    return Vdi3836MachineGroup.GROUP2;
+                    return Vdi3836MachineGroup.Group2;
                 case VDI3836MachineGroupType.Group3:
-                    return Vdi3836MachineGroup.GROUP3;
+                    return Vdi3836MachineGroup.Group3;
                 case VDI3836MachineGroupType.Group4:
-                    return Vdi3836MachineGroup.GROUP4;
+                    return Vdi3836MachineGroup.Group4;
                 default:
                     // A group number from the device that is not known here fails translation
                     // instead of being clamped to the nearest group.

@@ -17,11 +17,11 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
         {
             switch (value)
             {
-                case T2BE.AnalogAlarmOutput.Main: 
+                case T2BE.AnalogAlarmOutput.MainAlarm: 
                     return T2Wcf.AnalogOutputTypeType.mainalarm;
-                case T2BE.AnalogAlarmOutput.Pre: 
+                case T2BE.AnalogAlarmOutput.PreAlarm: 
                     return T2Wcf.AnalogOutputTypeType.prealarm;
-                case T2BE.AnalogAlarmOutput.PreAndMain: 
+                case T2BE.AnalogAlarmOutput.PreAndMainAlarm: 
                     return T2Wcf.AnalogOutputTypeType.preandmainalarm;
                 default:
                     // Unknown or out-of-range values, such as an integer cast to the enum, are
@@ -39,11 +39,11 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
             switch (value)
             {
                 case T2Wcf.AnalogOutputTypeType.mainalarm:
-                    return T2BE.AnalogAlarmOutput.Main;
+                    return T2BE.AnalogAlarmOutput.MainAlarm;
                 case T2Wcf.AnalogOutputTypeType.prealarm:
-                    return T2BE.AnalogAlarmOutput.Pre;
+                    return T2BE.AnalogAlarmOutput.PreAlarm;
                 case T2Wcf.AnalogOutputTypeType.preandmainalarm:
-                    return T2BE.AnalogAlarmOutput.PreAndMain;
+                    return T2BE.AnalogAlarmOutput.PreAndMainAlarm;
                 default:
                     throw new CommunicationTranslatorException(NotDefined);
             }

@@ -31,13 +31,13 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
                     return T2Wcf.ItemChoiceType3.ConditionGuard;
                 case T2BE.CharacteristicValueCalcChoice.Crestfactor:
                     return T2Wcf.ItemChoiceType3.Crestfactor;
-                case T2BE.CharacteristicValueCalcChoice.DC:
+                case T2BE.CharacteristicValueCalcChoice.Dc:
                     return T2Wcf.ItemChoiceType3.DC;
-                case T2BE.CharacteristicValueCalcChoice.ISO10816:
+                case T2BE.CharacteristicValueCalcChoice.Iso10816:
                     return T2Wcf.ItemChoiceType3.ISO10816;
                 case T2BE.CharacteristicValueCalcChoice.Peak:
                     return T2Wcf.ItemChoiceType3.Peak;
-                case T2BE.CharacteristicValueCalcChoice.Peak2peak:
+                case T2BE.CharacteristicValueCalcChoice.Peak2Peak:
                     return T2Wcf.ItemChoiceType3.Peak2peak;
                 case T2BE.CharacteristicValueCalcChoice.PeriodicValue:
                     return T2Wcf.ItemChoiceType3.PeriodicValue;
@@ -47,7 +47,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
                     return T2Wcf.ItemChoiceType3.TimeSignalRms;
                 case T2BE.CharacteristicValueCalcChoice.Trigger:
                     return T2Wcf.ItemChoiceType3.Trigger;
-                case T2BE.CharacteristicValueCalcChoice.VDI3836:
+                case T2BE.CharacteristicValueCalcChoice.Vdi3836:
                     return T2Wcf.ItemChoiceType3.VDI3836;
                 case T2BE.CharacteristicValueCalcChoice.Validator:
                     return T2Wcf.ItemChoiceType3.Validator;
@@ -97,13 +97,13 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
                 case T2Wcf.ItemChoiceType3.Crestfactor:
                     return T2BE.CharacteristicValueCalcChoice.Crestfactor;
                 case T2Wcf.ItemChoiceType3.DC:
-                    return T2BE.CharacteristicValueCalcChoice.DC;
+                    return T2BE.CharacteristicValueCalcChoice.Dc;
                 case T2Wcf.ItemChoiceType3.ISO10816:
-                    return T2BE.CharacteristicValueCalcChoice.ISO10816;
+                    return T2BE.CharacteristicValueCalcChoice.Iso10816;
                 case T2Wcf.ItemChoiceType3.Peak:
                     return T2BE.CharacteristicValueCalcChoice.Peak;
                 case T2Wcf.ItemChoiceType3.Peak2peak:
-                    return T2BE.CharacteristicValueCalcChoice.Peak2peak;
+                    return T2BE.CharacteristicValueCalcChoice.Peak2Peak;
                 case T2Wcf.ItemChoiceType3.PeriodicValue:
                     return T2BE.CharacteristicValueCalcChoice.PeriodicValue;
                 case T2Wcf.ItemChoiceType3.SpectralRms:
@@ -113,7 +113,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
                 case T2Wcf.ItemChoiceType3.Trigger:
                     return T2BE.CharacteristicValueCalcChoice.Trigger;
                 case T2Wcf.ItemChoiceType3.VDI3836:
-                    return T2BE.CharacteristicValueCalcChoice.VDI3836;
+                    return T2BE.CharacteristicValueCalcChoice.Vdi3836;
                 case T2Wcf.ItemChoiceType3.Validator:
                     return T2BE.CharacteristicValueCalcChoice.Validator;
                 case T2Wcf.ItemChoiceType3.WellhausenCounts:

@@ -17,15 +17,15 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
         {
             switch (value)
             {
-                case T2BE.Compression.Gzip: 
+                case T2BE.Compression.GZip: 
                     return T2Wcf.CompressionType.gzip;
                 case T2BE.Compression.Int24: 
                     return T2Wcf.CompressionType.int24;
-                case T2BE.Compression.None: 
+                case T2BE.Compression.Int24: 
                     // The business value None stands for uncompressed data and is sent as the
                     // explicit no_compression member, not left out.
                     return T2Wcf.CompressionType.no_compression;
-                case T2BE.Compression.Zlib: 
+                case T2BE.Compression.ZLib: 
                     return T2Wcf.CompressionType.zlib;
                 default:
                     // Any value outside the four listed kinds throws, so an unknown compression is
@@ -39,13 +39,13 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
             switch (value)
             {
                 case T2Wcf.CompressionType.gzip: 
-                    return T2BE.Compression.Gzip;
+                    return T2BE.Compression.GZip;
                 case T2Wcf.CompressionType.int24:
                     return T2BE.Compression.Int24;
                 case T2Wcf.CompressionType.no_compression:
-                    return T2BE.Compression.None;
+                    return T2BE.Compression.NoCompression;
                 case T2Wcf.CompressionType.zlib:
-                    return T2BE.Compression.Zlib;
+                    return T2BE.Compression.ZLib;
                 default:
                     // An incoming kind the business enum lacks stops the translation here instead
                     // of being read as uncompressed data.

@@ -24,10 +24,10 @@ public class DigitalOutputEnumTranslator : EntityMapperTranslator<DigitalOutput,
     {
         switch (value)
         {
-            case DigitalOutput.Prealarm: return DigitalOutputTypeType.prealarm;
+            case DigitalOutput.PreAlarm: return DigitalOutputTypeType.prealarm;
             // The internal name Alarm pairs with the contract's mainalarm, so the names differ
             // here and must be kept in step.
-            case DigitalOutput.Alarm: return DigitalOutputTypeType.mainalarm;
+            case DigitalOutput.MainAlarm: return DigitalOutputTypeType.mainalarm;
             // Any value with no case, such as a cast integer, fails with a translation error
             // instead of sending a guess.
             default: throw new CommunicationTranslatorException(NotDefined);
@@ -38,8 +38,8 @@ public class DigitalOutputEnumTranslator : EntityMapperTranslator<DigitalOutput,
     {
         switch (value)
         {
-            case DigitalOutputTypeType.prealarm: return DigitalOutput.Prealarm;
-            case DigitalOutputTypeType.mainalarm: return DigitalOutput.Alarm;
+            case DigitalOutputTypeType.prealarm: return DigitalOutput.PreAlarm;
+            case DigitalOutputTypeType.mainalarm: return DigitalOutput.MainAlarm;
             default: throw new CommunicationTranslatorException(NotDefined);
         }
     }

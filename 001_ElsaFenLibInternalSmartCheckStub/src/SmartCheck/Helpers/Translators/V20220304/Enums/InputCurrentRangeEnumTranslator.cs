@@ -25,8 +25,8 @@ public class InputCurrentRangeEnumTranslator : EntityMapperTranslator<InputCurre
         {
             // Range0_20 pairs with Item0_20mA. The unit is carried only in the contract's name,
             // not in the internal one.
-            case InputCurrentRange.Range0_20:   return InputCurrentRangeType.Item0_20mA;
-            case InputCurrentRange.Range4_20:   return InputCurrentRangeType.Item4_20mA;
+            case InputCurrentRange.InputCurrentRange0To20mA:   return InputCurrentRangeType.Item0_20mA;
+            case InputCurrentRange.InputCurrentRange4To20mA:   return InputCurrentRangeType.Item4_20mA;
             // An unlisted range raises a translation error and is never rounded to one of the two
             // known ranges.
             default:                            throw new CommunicationTranslatorException(NotDefined);
@@ -37,8 +37,8 @@ public class InputCurrentRangeEnumTranslator : EntityMapperTranslator<InputCurre
     {
         switch (value)
         {
-            case InputCurrentRangeType.Item0_20mA:  return InputCurrentRange.Range0_20;
-            case InputCurrentRangeType.Item4_20mA:  return InputCurrentRange.Range4_20;
+            case InputCurrentRangeType.Item0_20mA:  return InputCurrentRange.InputCurrentRange0To20mA;
+            case InputCurrentRangeType.Item4_20mA:  return InputCurrentRange.InputCurrentRange4To20mA;
             default:                                throw new CommunicationTranslatorException(NotDefined);
         }
     }

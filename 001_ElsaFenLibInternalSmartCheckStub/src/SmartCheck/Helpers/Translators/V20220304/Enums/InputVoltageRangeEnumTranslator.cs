@@ -24,15 +24,15 @@ public class InputVoltageRangeEnumTranslator : EntityMapperTranslator<InputVolta
     {
         switch (value)
         {
-            case InputVoltageRange.Range0_10:   return InputVoltageRangeType.Item0_10V;
-            case InputVoltageRange.Range0_24:   return InputVoltageRangeType.Item0_24V;
+            case InputVoltageRange.InputVoltage0To10V:   return InputVoltageRangeType.Item0_10V;
+            case InputVoltageRange.InputVoltage0To24V:   return InputVoltageRangeType.Item0_24V;
             // Range1_5 pairs with Item1V5. The contract spells this range differently from its
             // other ranges.
-            case InputVoltageRange.Range1_5:    return InputVoltageRangeType.Item1V5;
+            case InputVoltageRange.InputVoltage1V5:    return InputVoltageRangeType.Item1V5;
             // Range5 and Range10 are kept apart from Range0_10. Merging them would send a
             // different range to the device.
-            case InputVoltageRange.Range5:      return InputVoltageRangeType.Item5V;
-            case InputVoltageRange.Range10:     return InputVoltageRangeType.Item10V;
+            case InputVoltageRange.InputVoltageV5:      return InputVoltageRangeType.Item5V;
+            case InputVoltageRange.InputVoltageV10:     return InputVoltageRangeType.Item10V;
             default:                            throw new CommunicationTranslatorException(NotDefined);
         }
     }
@@ -41,11 +41,11 @@ public class InputVoltageRangeEnumTranslator : EntityMapperTranslator<InputVolta
     {
         switch (value)
         {
-            case InputVoltageRangeType.Item0_10V:   return InputVoltageRange.Range0_10;
-            case InputVoltageRangeType.Item0_24V:   return InputVoltageRange.Range0_24;
-            case InputVoltageRangeType.Item1V5:     return InputVoltageRange.Range1_5;
-            case InputVoltageRangeType.Item5V:      return InputVoltageRange.Range5;
-            case InputVoltageRangeType.Item10V:     return InputVoltageRange.Range10;
+            case InputVoltageRangeType.Item0_10V:   return InputVoltageRange.InputVoltage0To10V;
+            case InputVoltageRangeType.Item0_24V:   return InputVoltageRange.InputVoltage0To24V;
+            case InputVoltageRangeType.Item1V5:     return InputVoltageRange.InputVoltage1V5;
+            case InputVoltageRangeType.Item5V:      return InputVoltageRange.InputVoltageV5;
+            case InputVoltageRangeType.Item10V:     return InputVoltageRange.InputVoltageV10;
             // Unknown contract values throw, so a newer contract range must be added here before
             // devices report it.
             default:                                throw new CommunicationTranslatorException(NotDefined);

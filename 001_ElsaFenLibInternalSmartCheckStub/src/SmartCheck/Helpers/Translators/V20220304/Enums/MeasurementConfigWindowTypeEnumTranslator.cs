@@ -27,7 +27,7 @@ public class MeasurementConfigWindowTypeEnumTranslator : EntityMapperTranslator<
         switch (value)
         {
             case MeasurementConfigWindowType.Hamming: return WindowTypeType.hamming;
-            case MeasurementConfigWindowType.Hann: return WindowTypeType.hann;
+            case MeasurementConfigWindowType.Hanning: return WindowTypeType.hann;
             case MeasurementConfigWindowType.Rectangular: return WindowTypeType.rectangular;
             // Writing is lenient: any unlisted window type is sent as rectangular instead of
             // raising an error. Reading back then gives Rectangular, not the original value.
@@ -42,7 +42,7 @@ public class MeasurementConfigWindowTypeEnumTranslator : EntityMapperTranslator<
             case WindowTypeType.hamming:
                 return MeasurementConfigWindowType.Hamming;
             case WindowTypeType.hann:
-                return MeasurementConfigWindowType.Hann;
+                return MeasurementConfigWindowType.Hanning;
             case WindowTypeType.rectangular:
                 return MeasurementConfigWindowType.Rectangular;
             // Reading is strict: an unknown window type from the service throws.

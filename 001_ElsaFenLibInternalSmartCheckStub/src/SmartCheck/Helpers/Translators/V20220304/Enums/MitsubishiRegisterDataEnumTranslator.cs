@@ -32,8 +32,8 @@ public class MitsubishiRegisterDataEnumTranslator : EntityMapperTranslator<Mitsu
         {
             case MitsubishiRegisterData.Int: return MitsubishiRegisterDataType.INT;
             case MitsubishiRegisterData.Word: return MitsubishiRegisterDataType.WORD;
-            case MitsubishiRegisterData.DInt: return MitsubishiRegisterDataType.DINT;
-            case MitsubishiRegisterData.DWord: return MitsubishiRegisterDataType.DWORD;
+            case MitsubishiRegisterData.Dint: return MitsubishiRegisterDataType.DINT;
+            case MitsubishiRegisterData.Dword: return MitsubishiRegisterDataType.DWORD;
             case MitsubishiRegisterData.Real: return MitsubishiRegisterDataType.REAL;
             // An unlisted internal type throws, so every member used in configuration needs a case
             // here.
@@ -47,8 +47,8 @@ public class MitsubishiRegisterDataEnumTranslator : EntityMapperTranslator<Mitsu
         {
             case MitsubishiRegisterDataType.INT: return MitsubishiRegisterData.Int;
             case MitsubishiRegisterDataType.WORD: return MitsubishiRegisterData.Word;
-            case MitsubishiRegisterDataType.DINT: return MitsubishiRegisterData.DInt;
-            case MitsubishiRegisterDataType.DWORD: return MitsubishiRegisterData.DWord;
+            case MitsubishiRegisterDataType.DINT: return MitsubishiRegisterData.Dint;
+            case MitsubishiRegisterDataType.DWORD: return MitsubishiRegisterData.Dword;
             case MitsubishiRegisterDataType.REAL: return MitsubishiRegisterData.Real;
             // Contract values without an internal match are refused with the same message.
             default: throw new CommunicationTranslatorException(NotDefined);

@@ -25,18 +25,18 @@ public class ModuleTypeTranslator : EntityMapperTranslator<ModuleType, ModuleTyp
         switch (value)
         {
             case ModuleType.CmrHighSpeed: return ModuleTypeType.CMR_HIGH_SPEED;
-            case ModuleType.CMRTemperature: return ModuleTypeType.CMR_TEMPERATURE;
-            case ModuleType.SMCTemperature: return ModuleTypeType.SMC_TEMPERATURE;
-            case ModuleType.SMCXmegaIn: return ModuleTypeType.SMC_XMEGA_IN;
-            case ModuleType.SMCXmegaOut: return ModuleTypeType.SMC_XMEGA_OUT;
+            case ModuleType.CmrTemperature: return ModuleTypeType.CMR_TEMPERATURE;
+            case ModuleType.SmcTemperature: return ModuleTypeType.SMC_TEMPERATURE;
+            case ModuleType.SmcXMegaIn: return ModuleTypeType.SMC_XMEGA_IN;
+            case ModuleType.SmcXMegaOut: return ModuleTypeType.SMC_XMEGA_OUT;
             // ProlinkV3AndV4Di2Do4 is sent as PROLINK_V4_DI2_DO4. Reading that value always
             // returns the combined V3 and V4 member.
-            case ModuleType.ProlinkV3AndV4Di2Do4: return ModuleTypeType.PROLINK_V4_DI2_DO4;
+            case ModuleType.ProLinkV4Di2Do4: return ModuleTypeType.PROLINK_V4_DI2_DO4;
             // The remaining Prolink members pair with contract names that carry no version, so the
             // version is not kept on the service side.
-            case ModuleType.ProlinkV3AndV4Di4Ai4: return ModuleTypeType.PROLINK_DI4_AI4;
-            case ModuleType.ProlinkV3AndV4Do4Ao4: return ModuleTypeType.PROLINK_DO4_AO4;
-            case ModuleType.ProlinkV3AndV4Io8: return ModuleTypeType.PROLINK_IO8;
+            case ModuleType.ProLinkDi4Ai4: return ModuleTypeType.PROLINK_DI4_AI4;
+            case ModuleType.ProLinkDo4Ao4: return ModuleTypeType.PROLINK_DO4_AO4;
+            case ModuleType.ProLinkIo8: return ModuleTypeType.PROLINK_IO8;
             // Any module type without a case throws, so newly supported modules need entries in
             // both switches.
             default: throw new CommunicationTranslatorException(NotDefined);
@@ -48,14 +48,14 @@ public class ModuleTypeTranslator : EntityMapperTranslator<ModuleType, ModuleTyp
         switch (value)
         {
             case ModuleTypeType.CMR_HIGH_SPEED: return ModuleType.CmrHighSpeed;
-            case ModuleTypeType.CMR_TEMPERATURE: return ModuleType.CMRTemperature;
-            case ModuleTypeType.SMC_TEMPERATURE: return ModuleType.SMCTemperature;
-            case ModuleTypeType.SMC_XMEGA_IN: return ModuleType.SMCXmegaIn;
-            case ModuleTypeType.SMC_XMEGA_OUT: return ModuleType.SMCXmegaOut;
-            case ModuleTypeType.PROLINK_V4_DI2_DO4: return ModuleType.ProlinkV3AndV4Di2Do4;
-            case ModuleTypeType.PROLINK_DI4_AI4: return ModuleType.ProlinkV3AndV4Di4Ai4;
-            case ModuleTypeType.PROLINK_DO4_AO4: return ModuleType.ProlinkV3AndV4Do4Ao4;
-            case ModuleTypeType.PROLINK_IO8: return ModuleType.ProlinkV3AndV4Io8;
+            case ModuleTypeType.CMR_TEMPERATURE: return ModuleType.CmrTemperature;
+            case ModuleTypeType.SMC_TEMPERATURE: return ModuleType.SmcTemperature;
+            case ModuleTypeType.SMC_XMEGA_IN: return ModuleType.SmcXMegaIn;
+            case ModuleTypeType.SMC_XMEGA_OUT: return ModuleType.SmcXMegaOut;
+            case ModuleTypeType.PROLINK_V4_DI2_DO4: return ModuleType.ProLinkV4Di2Do4;
+            case ModuleTypeType.PROLINK_DI4_AI4: return ModuleType.ProLinkDi4Ai4;
+            case ModuleTypeType.PROLINK_DO4_AO4: return ModuleType.ProLinkDo4Ao4;
+            case ModuleTypeType.PROLINK_IO8: return ModuleType.ProLinkIo8;
             // Unknown module types reported by the service fail translation instead of being
             // mapped to a general type.
             default: throw new CommunicationTranslatorException(NotDefined);

@@ -30,14 +30,14 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
         protected override LocalizationType BusinessToService(
             IEntityTranslatorService service, NhEmailOutputLocalization value) => value switch
             {
-                NhEmailOutputLocalization.Default => LocalizationType.@default,
-                NhEmailOutputLocalization.German => LocalizationType.de_DE,
-                NhEmailOutputLocalization.Spanish => LocalizationType.es_ES,
-                NhEmailOutputLocalization.French => LocalizationType.fr_FR,
-                NhEmailOutputLocalization.Japanese => LocalizationType.ja_JP,
-                NhEmailOutputLocalization.Chinese => LocalizationType.zh_CN,
-                NhEmailOutputLocalization.English => LocalizationType.en_GB,
-                NhEmailOutputLocalization.Russian => LocalizationType.ru_RU,
+                NhEmailOutputLocalization.@default => LocalizationType.@default,
+                NhEmailOutputLocalization.de_DE => LocalizationType.de_DE,
+                NhEmailOutputLocalization.es_ES => LocalizationType.es_ES,
+                NhEmailOutputLocalization.fr_FR => LocalizationType.fr_FR,
+                NhEmailOutputLocalization.ja_JP => LocalizationType.ja_JP,
+                NhEmailOutputLocalization.zh_CN => LocalizationType.zh_CN,
+                NhEmailOutputLocalization.en_GB => LocalizationType.en_GB,
+                NhEmailOutputLocalization.ru_RU => LocalizationType.ru_RU,
                 _ => throw new CommunicationTranslatorException(NotDefined)
             };
 
@@ -49,14 +49,14 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
         protected override NhEmailOutputLocalization ServiceToBusiness(
             IEntityTranslatorService service, LocalizationType value) => value switch
             {
-                LocalizationType.@default => NhEmailOutputLocalization.Default,
-                LocalizationType.de_DE => NhEmailOutputLocalization.German,
-                LocalizationType.es_ES => NhEmailOutputLocalization.Spanish,
-                LocalizationType.fr_FR => NhEmailOutputLocalization.French,
-                LocalizationType.ja_JP => NhEmailOutputLocalization.Japanese,
-                LocalizationType.zh_CN => NhEmailOutputLocalization.Chinese,
-                LocalizationType.en_GB => NhEmailOutputLocalization.English,
-                LocalizationType.ru_RU => NhEmailOutputLocalization.Russian,
+                LocalizationType.@default => NhEmailOutputLocalization.@default,
+                LocalizationType.de_DE => NhEmailOutputLocalization.de_DE,
+                LocalizationType.es_ES => NhEmailOutputLocalization.es_ES,
+                LocalizationType.fr_FR => NhEmailOutputLocalization.fr_FR,
+                LocalizationType.ja_JP => NhEmailOutputLocalization.ja_JP,
+                LocalizationType.zh_CN => NhEmailOutputLocalization.zh_CN,
+                LocalizationType.en_GB => NhEmailOutputLocalization.en_GB,
+                LocalizationType.ru_RU => NhEmailOutputLocalization.ru_RU,
                 _ => throw new CommunicationTranslatorException(NotDefined)
             };
 

@@ -30,11 +30,11 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
         protected override NoSpectralLinesType BusinessToService(
             IEntityTranslatorService service, NoSpectralLines value) => value switch
             {
-                NoSpectralLines.Lines1600 => NoSpectralLinesType.Item1600,
-                NoSpectralLines.Lines3200 => NoSpectralLinesType.Item3200,
-                NoSpectralLines.Lines6400 => NoSpectralLinesType.Item6400,
-                NoSpectralLines.Lines12800 => NoSpectralLinesType.Item12800,
-                NoSpectralLines.Lines25600 => NoSpectralLinesType.Item25600,
+                NoSpectralLines.LinesInSpectrum1600 => NoSpectralLinesType.Item1600,
+                NoSpectralLines.LinesInSpectrum3200 => NoSpectralLinesType.Item3200,
+                NoSpectralLines.LinesInSpectrum6400 => NoSpectralLinesType.Item6400,
+                NoSpectralLines.LinesInSpectrum12800 => NoSpectralLinesType.Item12800,
+                NoSpectralLines.LinesInSpectrum25600 => NoSpectralLinesType.Item25600,
                 _ => throw new CommunicationTranslatorException(NotDefined)
             };
 
@@ -46,11 +46,11 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
         protected override NoSpectralLines ServiceToBusiness(
             IEntityTranslatorService service, NoSpectralLinesType value) => value switch
             {
-                NoSpectralLinesType.Item1600 => NoSpectralLines.Lines1600,
-                NoSpectralLinesType.Item3200 => NoSpectralLines.Lines3200,
-                NoSpectralLinesType.Item6400 => NoSpectralLines.Lines6400,
-                NoSpectralLinesType.Item12800 => NoSpectralLines.Lines12800,
-                NoSpectralLinesType.Item25600 => NoSpectralLines.Lines25600,
+                NoSpectralLinesType.Item1600 => NoSpectralLines.LinesInSpectrum1600,
+                NoSpectralLinesType.Item3200 => NoSpectralLines.LinesInSpectrum3200,
+                NoSpectralLinesType.Item6400 => NoSpectralLines.LinesInSpectrum6400,
+                NoSpectralLinesType.Item12800 => NoSpectralLines.LinesInSpectrum12800,
+                NoSpectralLinesType.Item25600 => NoSpectralLines.LinesInSpectrum25600,
                 _ => throw new CommunicationTranslatorException(NotDefined)
             };
 

@@ -30,7 +30,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
         protected override OPCUAEncryptionType BusinessToService(
             IEntityTranslatorService service, OpcuaEncryption value) => value switch
             {
-                OpcuaEncryption.NoEncryption => OPCUAEncryptionType.NONE,
+                OpcuaEncryption.None => OPCUAEncryptionType.NONE,
                 OpcuaEncryption.Basic256Sha256 => OPCUAEncryptionType.Basic256Sha256,
                 _ => throw new CommunicationTranslatorException(NotDefined)
             };
@@ -43,7 +43,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
         protected override OpcuaEncryption ServiceToBusiness(
             IEntityTranslatorService service, OPCUAEncryptionType value) => value switch
             {
-                OPCUAEncryptionType.NONE => OpcuaEncryption.NoEncryption,
+                OPCUAEncryptionType.NONE => OpcuaEncryption.None,
                 OPCUAEncryptionType.Basic256Sha256 => OpcuaEncryption.Basic256Sha256,
                 _ => throw new CommunicationTranslatorException(NotDefined)
             };

@@ -30,8 +30,8 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
         protected override OutputCurrentRangeType BusinessToService(
             IEntityTranslatorService service, OutputCurrentRange value) => value switch
             {
-                OutputCurrentRange.Zero_to_Twenty_mA => OutputCurrentRangeType.Item0_20mA,
-                OutputCurrentRange.Four_to_Twenty_mA => OutputCurrentRangeType.Item4_20mA,
+                OutputCurrentRange.OutputCurrent0To20mA => OutputCurrentRangeType.Item0_20mA,
+                OutputCurrentRange.OutputCurrent4To20mA => OutputCurrentRangeType.Item4_20mA,
                 _ => throw new CommunicationTranslatorException(NotDefined)
             };
 
@@ -43,8 +43,8 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
         protected override OutputCurrentRange ServiceToBusiness(
             IEntityTranslatorService service, OutputCurrentRangeType value) => value switch
             {
-                OutputCurrentRangeType.Item0_20mA => OutputCurrentRange.Zero_to_Twenty_mA,
-                OutputCurrentRangeType.Item4_20mA => OutputCurrentRange.Four_to_Twenty_mA,
+                OutputCurrentRangeType.Item0_20mA => OutputCurrentRange.OutputCurrent0To20mA,
+                OutputCurrentRangeType.Item4_20mA => OutputCurrentRange.OutputCurrent4To20mA,
                 _ => throw new CommunicationTranslatorException(NotDefined)
             };
 

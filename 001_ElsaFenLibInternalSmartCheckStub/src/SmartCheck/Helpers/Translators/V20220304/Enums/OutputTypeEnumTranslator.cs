@@ -31,7 +31,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
             IEntityTranslatorService service, OutputType value) => value switch
             {
                 OutputType.Alarm => OutputTypeType.Alarm,
-                OutputType.AmplitudeMeasure => OutputTypeType.Value,
+                OutputType.Value => OutputTypeType.Value,
                 OutputType.PreAlarm => OutputTypeType.PreAlarm,
                 OutputType.MainAlarm => OutputTypeType.MainAlarm,
                 OutputType.LowerPreAlarm => OutputTypeType.LowerPreAlarm,
@@ -48,7 +48,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
             IEntityTranslatorService service, OutputTypeType value) => value switch
             {
                 OutputTypeType.Alarm => OutputType.Alarm,
-                OutputTypeType.Value => OutputType.AmplitudeMeasure,
+                OutputTypeType.Value => OutputType.Value,
                 OutputTypeType.PreAlarm => OutputType.PreAlarm,
                 OutputTypeType.MainAlarm => OutputType.MainAlarm,
                 OutputTypeType.LowerPreAlarm => OutputType.LowerPreAlarm,

@@ -30,7 +30,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
         protected override OutputVoltageRangeType BusinessToService(
             IEntityTranslatorService service, OutputVoltageRange value) => value switch
             {
-                OutputVoltageRange.ZeroToTenVolts => OutputVoltageRangeType.Item0_10V,
+                OutputVoltageRange.OutputVoltage0To10V => OutputVoltageRangeType.Item0_10V,
                 _ => throw new CommunicationTranslatorException(NotDefined)
             };
 
@@ -42,7 +42,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
         protected override OutputVoltageRange ServiceToBusiness(
             IEntityTranslatorService service, OutputVoltageRangeType value) => value switch
             {
-                OutputVoltageRangeType.Item0_10V => OutputVoltageRange.ZeroToTenVolts,
+                OutputVoltageRangeType.Item0_10V => OutputVoltageRange.OutputVoltage0To10V,
                 _ => throw new CommunicationTranslatorException(NotDefined)
             };
 

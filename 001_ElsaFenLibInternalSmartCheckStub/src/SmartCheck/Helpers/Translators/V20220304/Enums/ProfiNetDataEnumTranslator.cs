@@ -20,7 +20,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
         {
             switch (value)
             {
-                case ProfiNetData.ProfiNetFloat:
+                case ProfiNetData.Float:
                     return PROFINETTypeDataType.FLOAT;
             }
             // Any business value other than ProfiNetFloat, including an undefined cast integer,
@@ -33,7 +33,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
             switch (value)
             {
                 case PROFINETTypeDataType.FLOAT:
-                    return ProfiNetData.ProfiNetFloat;
+                    return ProfiNetData.Float;
             }
             throw new CommunicationTranslatorException(NotDefined);
         }

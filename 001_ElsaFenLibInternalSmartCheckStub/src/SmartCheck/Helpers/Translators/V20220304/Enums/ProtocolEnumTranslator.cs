@@ -23,9 +23,9 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
         {
             switch (value)
             {
-                case Protocol.TCP:
+                case Protocol.Tcp:
                     return ProtocolType.TCP;
-                case Protocol.UDP:
+                case Protocol.Udp:
                     return ProtocolType.UDP;
             }
             // Reached for any value not listed above, for example an integer cast to Protocol
@@ -38,9 +38,9 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
             switch (value)
             {
                 case ProtocolType.TCP:
-                    return Protocol.TCP;
+                    return Protocol.Tcp;
                 case ProtocolType.UDP:
-                    return Protocol.UDP;
+                    return Protocol.Udp;
             }
             throw new CommunicationTranslatorException(NotDefined);
         }

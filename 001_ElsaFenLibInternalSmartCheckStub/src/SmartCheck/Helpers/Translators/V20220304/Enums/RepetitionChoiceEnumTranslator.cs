@@ -19,15 +19,15 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
         {
             switch (value)
             {
-                case RepetitionChoice.Day:
+                case RepetitionChoice.Days:
                     return ItemChoiceType1.Days;
-                case RepetitionChoice.Hour:
+                case RepetitionChoice.Hours:
                     return ItemChoiceType1.Hours;
-                case RepetitionChoice.Minute:
+                case RepetitionChoice.Minutes:
                     return ItemChoiceType1.Minutes;
-                case RepetitionChoice.Week:
+                case RepetitionChoice.Weeks:
                     return ItemChoiceType1.Weeks;
-                case RepetitionChoice.Month:
+                case RepetitionChoice.Months:
                     return ItemChoiceType1.Months;
             }
             // All five units are covered, so this is reached only by a value outside the named
@@ -40,15 +40,15 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
             switch (value)
             {
                 case ItemChoiceType1.Days:
-                    return RepetitionChoice.Day;
+                    return RepetitionChoice.Days;
                 case ItemChoiceType1.Hours:
-                    return RepetitionChoice.Hour;
+                    return RepetitionChoice.Hours;
                 case ItemChoiceType1.Minutes:
-                    return RepetitionChoice.Minute;
+                    return RepetitionChoice.Minutes;
                 case ItemChoiceType1.Weeks:
-                    return RepetitionChoice.Week;
+                    return RepetitionChoice.Weeks;
                 case ItemChoiceType1.Months:
-                    return RepetitionChoice.Month;
+                    return RepetitionChoice.Months;
             }
             // A unit added to the contract but not listed above ends here instead of mapping to a
             // nearby interval.

@@ -45,7 +45,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
                     return SmartCheckV20220304.SearchCriteriaOperator.MIN;
                 // Undef is a named operator passed through as UNDEF, not a fallback for unknown
                 // values; unknown values still throw below.
-                case SearchCriteriaOperator.Undef:
+                case SearchCriteriaOperator.NotDefined:
                     return SmartCheckV20220304.SearchCriteriaOperator.UNDEF;
             }
             // Reached only by a value outside the eleven named members, for example an integer
@@ -82,7 +82,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
                 case SmartCheckV20220304.SearchCriteriaOperator.MIN:
                     return SearchCriteriaOperator.Min;
                 case SmartCheckV20220304.SearchCriteriaOperator.UNDEF:
-                    return SearchCriteriaOperator.Undef;
+                    return SearchCriteriaOperator.NotDefined;
             }
             // A contract operator with no business counterpart fails here rather than being
             // treated as Undef.

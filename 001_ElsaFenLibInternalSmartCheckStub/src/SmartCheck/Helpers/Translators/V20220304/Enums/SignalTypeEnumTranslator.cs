@@ -18,9 +18,9 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
         {
             switch (value)
             {
-                case SignalType.DemodulationSpectrum:
+                case SignalType.DemodulatedSpectrum:
                     return SmartCheckV20220304.SignalType.demodulation_spectrum;
-                case SignalType.DemodulationTimeSignal:
+                case SignalType.DemodulatedTimeSignal:
                     return SmartCheckV20220304.SignalType.demodulation_time_signal;
                 case SignalType.OrderAnalysis:
                     return SmartCheckV20220304.SignalType.order_analysis;
@@ -44,9 +44,9 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
             switch (value)
             {
                 case SmartCheckV20220304.SignalType.demodulation_spectrum:
-                    return SignalType.DemodulationSpectrum;
+                    return SignalType.DemodulatedSpectrum;
                 case SmartCheckV20220304.SignalType.demodulation_time_signal:
-                    return SignalType.DemodulationTimeSignal;
+                    return SignalType.DemodulatedTimeSignal;
                 case SmartCheckV20220304.SignalType.order_analysis:
                     return SignalType.OrderAnalysis;
                 case SmartCheckV20220304.SignalType.raw_spectrum:

@@ -21,8 +21,8 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
         {
             switch (value)
             {
-                case Specification.FIR : return S.TypeType.FIR;
-                case Specification.IIR : return S.TypeType.IIR;
+                case Specification.Fir : return S.TypeType.FIR;
+                case Specification.Iir : return S.TypeType.IIR;
                 default: throw new CommunicationTranslatorException(NotDefined);
             }
         }
@@ -31,8 +31,8 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
         {
             switch (value)
             {
-                case S.TypeType.FIR : return Specification.FIR;
-                case S.TypeType.IIR : return Specification.IIR;
+                case S.TypeType.FIR : return Specification.Fir;
+                case S.TypeType.IIR : return Specification.Iir;
                 // An unexpected filter type from the device throws rather than falling back to a
                 // default, so a newer schema value fails the whole translation.
                 default: throw new CommunicationTranslatorException(NotDefined);

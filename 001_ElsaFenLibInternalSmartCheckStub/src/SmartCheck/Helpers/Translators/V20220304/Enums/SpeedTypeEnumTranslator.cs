@@ -18,9 +18,9 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
             switch (value)
             {
                 case SpeedTypeEnum.Disabled : return S.SpeedTypeType.DISABLED;
-                case SpeedTypeEnum.AbEncoder : return S.SpeedTypeType.A_B_ENCODER;
-                case SpeedTypeEnum.Speed : return S.SpeedTypeType.SPEED;
-                case SpeedTypeEnum.Pulse : return S.SpeedTypeType.PULSE;
+                case SpeedTypeEnum.ABEncoder : return S.SpeedTypeType.A_B_ENCODER;
+                case SpeedTypeEnum.AsymetricDutyCycle : return S.SpeedTypeType.SPEED;
+                case SpeedTypeEnum.PulseSignal : return S.SpeedTypeType.PULSE;
 
                 default: throw new CommunicationTranslatorException(NotDefined);
             }
@@ -34,10 +34,10 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
         {
             switch (value)
             {
-                case S.SpeedTypeType.A_B_ENCODER : return SpeedTypeEnum.AbEncoder;
-                case S.SpeedTypeType.SPEED : return SpeedTypeEnum.Speed;
+                case S.SpeedTypeType.A_B_ENCODER : return SpeedTypeEnum.ABEncoder;
+                case S.SpeedTypeType.SPEED : return SpeedTypeEnum.AsymetricDutyCycle;
                 case S.SpeedTypeType.DISABLED : return SpeedTypeEnum.Disabled;
-                case S.SpeedTypeType.PULSE : return SpeedTypeEnum.Pulse;
+                case S.SpeedTypeType.PULSE : return SpeedTypeEnum.PulseSignal;
                 // Any service value outside the four known speed types throws, so the two switches
                 // must be extended together.
                 default: throw new CommunicationTranslatorException(NotDefined);

@@ -17,10 +17,10 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
         {
             switch (value)
             {
-                case SupplyCurrent.mA2 : return S.SupplyCurrentType.Item2mA;
-                case SupplyCurrent.mA47 : return S.SupplyCurrentType.Item47mA;
-                case SupplyCurrent.offAC : return S.SupplyCurrentType.off_AC;
-                case SupplyCurrent.offDC : return S.SupplyCurrentType.off_DC;
+                case SupplyCurrent.Current2mA : return S.SupplyCurrentType.Item2mA;
+                case SupplyCurrent.Current47mA : return S.SupplyCurrentType.Item47mA;
+                case SupplyCurrent.Off_AC : return S.SupplyCurrentType.off_AC;
+                case SupplyCurrent.Off_DC : return S.SupplyCurrentType.off_DC;
                 // A SupplyCurrent value with no service counterpart throws here before anything
                 // reaches the device.
                 default: throw new CommunicationTranslatorException(NotDefined);
@@ -33,10 +33,10 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
             {
                 // Must stay the exact inverse of BusinessToService so that reading a setting and
                 // writing it back leaves it unchanged.
-                case S.SupplyCurrentType.Item2mA : return SupplyCurrent.mA2;
-                case S.SupplyCurrentType.Item47mA : return SupplyCurrent.mA47;
-                case S.SupplyCurrentType.off_AC: return SupplyCurrent.offAC;
-                case S.SupplyCurrentType.off_DC: return SupplyCurrent.offDC;
+                case S.SupplyCurrentType.Item2mA : return SupplyCurrent.Current2mA;
+                case S.SupplyCurrentType.Item47mA : return SupplyCurrent.Current47mA;
+                case S.SupplyCurrentType.off_AC: return SupplyCurrent.Off_AC;
+                case S.SupplyCurrentType.off_DC: return SupplyCurrent.Off_DC;
 
                 default: throw new CommunicationTranslatorException(NotDefined);
             }            

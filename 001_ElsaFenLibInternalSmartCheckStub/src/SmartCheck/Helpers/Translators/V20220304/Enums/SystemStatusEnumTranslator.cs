@@ -17,12 +17,12 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
         {
             switch (value)
             {
-                case SystemStatus.UNKNOWN : return S.SystemStatusType.UNKNOWN;
-                case SystemStatus.REGULAR : return S.SystemStatusType.REGULAR;
-                case SystemStatus.RESET_DATA_PARTITION : return S.SystemStatusType.RESET_DATA_PARTITION;
-                case SystemStatus.DATA_PARTITION_RESTORED : return S.SystemStatusType.DATA_PARTITION_RESTORED;
-                case SystemStatus.RESET_TO_FIRMWARE_DEFAULTS : return S.SystemStatusType.RESET_TO_FIRMWARE_DEFAULTS;
-                case SystemStatus.FIRMWARE_DEFAULTS_RESTORED : return S.SystemStatusType.FIRMWARE_DEFAULTS_RESTORED;
+                case SystemStatus.Unknown : return S.SystemStatusType.UNKNOWN;
+                case SystemStatus.Regular : return S.SystemStatusType.REGULAR;
+                case SystemStatus.ResetDataPartition : return S.SystemStatusType.RESET_DATA_PARTITION;
+                case SystemStatus.DataPartitionRestored : return S.SystemStatusType.DATA_PARTITION_RESTORED;
+                case SystemStatus.ResetToFirmwareDefaults : return S.SystemStatusType.RESET_TO_FIRMWARE_DEFAULTS;
+                case SystemStatus.FirmwareDefaultsRestored : return S.SystemStatusType.FIRMWARE_DEFAULTS_RESTORED;
                 // Values outside the six listed states throw rather than being reported as
                 // UNKNOWN.
                 default: throw new CommunicationTranslatorException(NotDefined);
@@ -37,12 +37,12 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
         {
             switch (value)
             {
-                case S.SystemStatusType.UNKNOWN : return SystemStatus.UNKNOWN;
-                case S.SystemStatusType.REGULAR : return SystemStatus.REGULAR;
-                case S.SystemStatusType.RESET_DATA_PARTITION : return SystemStatus.RESET_DATA_PARTITION;
-                case S.SystemStatusType.DATA_PARTITION_RESTORED : return SystemStatus.DATA_PARTITION_RESTORED;
-                case S.SystemStatusType.RESET_TO_FIRMWARE_DEFAULTS : return SystemStatus.RESET_TO_FIRMWARE_DEFAULTS;
-                case S.SystemStatusType.FIRMWARE_DEFAULTS_RESTORED : return SystemStatus.FIRMWARE_DEFAULTS_RESTORED;
+                case S.SystemStatusType.UNKNOWN : return SystemStatus.Unknown;
+                case S.SystemStatusType.REGULAR : return SystemStatus.Regular;
+                case S.SystemStatusType.RESET_DATA_PARTITION : return SystemStatus.ResetDataPartition;
+                case S.SystemStatusType.DATA_PARTITION_RESTORED : return SystemStatus.DataPartitionRestored;
+                case S.SystemStatusType.RESET_TO_FIRMWARE_DEFAULTS : return SystemStatus.ResetToFirmwareDefaults;
+                case S.SystemStatusType.FIRMWARE_DEFAULTS_RESTORED : return SystemStatus.FirmwareDefaultsRestored;
                 // Same message as the outbound direction, so callers cannot tell from the text
                 // which way the translation failed.
                 default: throw new CommunicationTranslatorException(NotDefined);

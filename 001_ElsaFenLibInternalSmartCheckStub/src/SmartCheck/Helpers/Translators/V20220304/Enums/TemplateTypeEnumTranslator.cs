@@ -16,11 +16,11 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
         {
             switch (value)
             {
-                case TemplateType.Mode1: return 1;
-                case TemplateType.Mode2: return 2;
-                case TemplateType.Mode3: return 3;
-                case TemplateType.Mode4: return 4;
-                case TemplateType.AutoLearn: return 10;
+                case TemplateType.CharacteristicValue: return 1;
+                case TemplateType.Component: return 2;
+                case TemplateType.Aggregate: return 3;
+                case TemplateType.Machine: return 4;
+                case TemplateType.Special: return 10;
                 // A TemplateType without a listed number throws here.
                 default: throw new CommunicationTranslatorException(NotDefined);
             }
@@ -34,11 +34,11 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
         {
             switch (value)
             {
-                case 1: return TemplateType.Mode1;
-                case 2: return TemplateType.Mode2;
-                case 3: return TemplateType.Mode3;
-                case 4: return TemplateType.Mode4;
-                case 10: return TemplateType.AutoLearn;
+                case 1: return TemplateType.CharacteristicValue;
+                case 2: return TemplateType.Component;
+                case 3: return TemplateType.Aggregate;
+                case 4: return TemplateType.Machine;
+                case 10: return TemplateType.Special;
                 default: throw new CommunicationTranslatorException(NotDefined);
             }            
         }

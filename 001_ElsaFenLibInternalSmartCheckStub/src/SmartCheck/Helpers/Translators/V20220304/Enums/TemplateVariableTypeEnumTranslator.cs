@@ -32,99 +32,99 @@ public class TemplateVariableTypeEnumTranslator : EntityMapperTranslator<Busines
         // switch below so a missing pairing is easy to spot.
         switch (value)
         {
-            case BusinessModel.ADDITIONAL_CHANNEL:
+            case BusinessModel.AdditionalChannel:
                 return ServiceModel.ADDITIONAL_CHANNEL;
-            case BusinessModel.ALARM_MAP_SETTINGS:
+            case BusinessModel.AlarmMapSettings:
                 return ServiceModel.ALARM_MAP_SETTINGS;
-            case BusinessModel.ALARM_VALUE_SETTINGS:
+            case BusinessModel.AlarmValueSettings:
                 return ServiceModel.ALARM_VALUE_SETTINGS;
-            case BusinessModel.BANDPASS_FILTER:
+            case BusinessModel.BandPassFilter:
                 return ServiceModel.BANDPASS_FILTER;
-            case BusinessModel.BEARING:
+            case BusinessModel.Bearing:
                 return ServiceModel.BEARING;
-            case BusinessModel.BELT_LENGTH:
+            case BusinessModel.BeltLength:
                 return ServiceModel.BELT_LENGTH;
-            case BusinessModel.BOOLEAN:
+            case BusinessModel.Boolean:
                 return ServiceModel.BOOLEAN;
-            case BusinessModel.COMPRESSOR_FOOT:
+            case BusinessModel.CompressorFoot:
                 return ServiceModel.COMPRESSOR_FOOT;
-            case BusinessModel.FIXED_FREQUENCY:
+            case BusinessModel.FixedFrequency:
                 return ServiceModel.FIXED_FREQUENCY;
-            case BusinessModel.FLOAT:
+            case BusinessModel.Float:
                 return ServiceModel.FLOAT;
-            case BusinessModel.FREQUENCY_WINDOW:
+            case BusinessModel.FrequencyWindow:
                 return ServiceModel.FREQUENCY_WINDOW;
-            case BusinessModel.HIGHPASS_FILTER:
+            case BusinessModel.HighPassFilter:
                 return ServiceModel.HIGHPASS_FILTER;
-            case BusinessModel.INTEGER:
+            case BusinessModel.Integer:
                 return ServiceModel.INTEGER;
-            case BusinessModel.LOGICAL_INPUT_CHANNEL:
+            case BusinessModel.LogicalInputChannel:
                 return ServiceModel.LOGICAL_INPUT_CHANNEL;
-            case BusinessModel.LOWPASS_FILTER:
+            case BusinessModel.LowPassFilter:
                 return ServiceModel.LOWPASS_FILTER;
-            case BusinessModel.MULTIPLE_SELECTION:
+            case BusinessModel.MultipleSelection:
                 return ServiceModel.MULTIPLE_SELECTION;
-            case BusinessModel.NUMBER_OF_COUPLING_BOLTS:
+            case BusinessModel.NumberOfCouplingBolts:
                 return ServiceModel.NUMBER_OF_COUPLING_BOLTS;
-            case BusinessModel.NUMBER_OF_FAN_BLADES:
+            case BusinessModel.NumberOfFanBlades:
                 return ServiceModel.NUMBER_OF_FAN_BLADES;
-            case BusinessModel.NUMBER_OF_PUMP_BLADES:
+            case BusinessModel.NumberOfPumpBlades:
                 return ServiceModel.NUMBER_OF_PUMP_BLADES;
-            case BusinessModel.NUMBER_OF_TEETH:
+            case BusinessModel.NumberOfTeeth:
                 return ServiceModel.NUMBER_OF_TEETH;
-            case BusinessModel.OUTPUT_CHANNEL:
+            case BusinessModel.OutputChannel:
                 return ServiceModel.OUTPUT_CHANNEL;
-            case BusinessModel.PULLEY_DIAMETER:
+            case BusinessModel.PulleyDiameter:
                 return ServiceModel.PULLEY_DIAMETER;
-            case BusinessModel.SAVE_SETTINGS:
+            case BusinessModel.SaveSettings:
                 return ServiceModel.SAVE_SETTINGS;
             // The spelling SHEEVE is used on both sides and must stay identical to the generated
             // service member for this mapping to compile.
-            case BusinessModel.SHEEVE_DIAMETER:
+            case BusinessModel.SheeveDiameter:
                 return ServiceModel.SHEEVE_DIAMETER;
-            case BusinessModel.SIGNAL_TYPE:
+            case BusinessModel.SignalType:
                 return ServiceModel.SIGNAL_TYPE;
-            case BusinessModel.SINGLE_SELECTION:
+            case BusinessModel.SingleSelection:
                 return ServiceModel.SINGLE_SELECTION;
-            case BusinessModel.SINGLE_SELECTION_RADIO:
+            case BusinessModel.SingleSelectionRadio:
                 return ServiceModel.SINGLE_SELECTION_RADIO;
-            case BusinessModel.SPEED_SOURCE:
+            case BusinessModel.SpeedSource:
                 return ServiceModel.SPEED_SOURCE;
-            case BusinessModel.STANDARDIZED_FIXED_FREQUENCY:
+            case BusinessModel.StandarizedFixedFrequency:
                 return ServiceModel.STANDARDIZED_FIXED_FREQUENCY;
-            case BusinessModel.STANDARDIZED_HARMONIC_FREQUENCY:
+            case BusinessModel.StandarizedHarmonicFrequency:
                 return ServiceModel.STANDARDIZED_HARMONIC_FREQUENCY;
-            case BusinessModel.STANDARDIZED_SIDEBAND_FREQUENCY:
+            case BusinessModel.StandarizedSidebandFrequency:
                 return ServiceModel.STANDARDIZED_SIDEBAND_FREQUENCY;
-            case BusinessModel.STRING:
+            case BusinessModel.String:
                 return ServiceModel.STRING;
-            case BusinessModel.TEMPERATURE_SOURCE:
+            case BusinessModel.TemperatureSource:
                 return ServiceModel.TEMPERATURE_SOURCE;
-            case BusinessModel.TRIGGER_VALIDATOR:
+            case BusinessModel.TriggerValidator:
                 return ServiceModel.TRIGGER_VALIDATOR;
-            case BusinessModel.UNIT:
+            case BusinessModel.Unit:
                 return ServiceModel.UNIT;
-            case BusinessModel.VIBRATION_SOURCE:
+            case BusinessModel.VibrationSource:
                 return ServiceModel.VIBRATION_SOURCE;
-            case BusinessModel.VIBRATION_TYPE:
+            case BusinessModel.VibrationType:
                 return ServiceModel.VIBRATION_TYPE;
             // The cases from here on follow no alphabetical order, so check the whole list when
             // looking for an existing kind before adding one.
-            case BusinessModel.TIME_RANGE:
+            case BusinessModel.TimeRange:
                 return ServiceModel.TIME_RANGE;
-            case BusinessModel.LDD_SETTINGS:
+            case BusinessModel.LddSettings:
                 return ServiceModel.LDD_SETTINGS;
-            case BusinessModel.RFC_SETTINGS:
+            case BusinessModel.RfcSettings:
                 return ServiceModel.RFC_SETTINGS;
-            case BusinessModel.OIL_SETTINGS:
+            case BusinessModel.OilSettings:
                 return ServiceModel.OIL_SETTINGS;
-            case BusinessModel.TEXT_AREA:
+            case BusinessModel.TextArea:
                 return ServiceModel.TEXT_AREA;
-            case BusinessModel.CHANNEL_MONITOR_CHARAC_VALUE_SETTINGS:
+            case BusinessModel.ChannelMonitorCharacValueSettings:
                 return ServiceModel.CHANNEL_MONITOR_CHARAC_VALUE_SETTINGS;
-            case BusinessModel.CHANNEL_MONITOR_ALARM_SETTINGS:
+            case BusinessModel.ChannelMonitorAlarmSettings:
                 return ServiceModel.CHANNEL_MONITOR_ALARM_SETTINGS;
-            case BusinessModel.ORDER_ANALYSIS:
+            case BusinessModel.OrderAnalysis:
                 return ServiceModel.ORDER_ANALYSIS;
             // Reached by any value with no case, including an integer cast to the enumeration that
             // matches no member. It throws rather than falling back to a default kind, so an
@@ -143,95 +143,95 @@ public class TemplateVariableTypeEnumTranslator : EntityMapperTranslator<Busines
         switch (value)
         {
             case ServiceModel.ADDITIONAL_CHANNEL:
-                return BusinessModel.ADDITIONAL_CHANNEL;
+                return BusinessModel.AdditionalChannel;
             case ServiceModel.ALARM_MAP_SETTINGS:
-                return BusinessModel.ALARM_MAP_SETTINGS;
+                return BusinessModel.AlarmMapSettings;
             case ServiceModel.ALARM_VALUE_SETTINGS:
-                return BusinessModel.ALARM_VALUE_SETTINGS;
+                return BusinessModel.AlarmValueSettings;
             case ServiceModel.BANDPASS_FILTER:
-                return BusinessModel.BANDPASS_FILTER;
+                return BusinessModel.BandPassFilter;
             case ServiceModel.BEARING:
-                return BusinessModel.BEARING;
+                return BusinessModel.Bearing;
             case ServiceModel.BELT_LENGTH:
-                return BusinessModel.BELT_LENGTH;
+                return BusinessModel.BeltLength;
             case ServiceModel.BOOLEAN:
-                return BusinessModel.BOOLEAN;
+                return BusinessModel.Boolean;
             case ServiceModel.COMPRESSOR_FOOT:
-                return BusinessModel.COMPRESSOR_FOOT;
+                return BusinessModel.CompressorFoot;
             case ServiceModel.FIXED_FREQUENCY:
-                return BusinessModel.FIXED_FREQUENCY;
+                return BusinessModel.FixedFrequency;
             case ServiceModel.FLOAT:
-                return BusinessModel.FLOAT;
+                return BusinessModel.Float;
             case ServiceModel.FREQUENCY_WINDOW:
-                return BusinessModel.FREQUENCY_WINDOW;
+                return BusinessModel.FrequencyWindow;
             case ServiceModel.HIGHPASS_FILTER:
-                return BusinessModel.HIGHPASS_FILTER;
+                return BusinessModel.HighPassFilter;
             case ServiceModel.INTEGER:
-                return BusinessModel.INTEGER;
+                return BusinessModel.Integer;
             case ServiceModel.LOGICAL_INPUT_CHANNEL:
-                return BusinessModel.LOGICAL_INPUT_CHANNEL;
+                return BusinessModel.LogicalInputChannel;
             case ServiceModel.LOWPASS_FILTER:
-                return BusinessModel.LOWPASS_FILTER;
+                return BusinessModel.LowPassFilter;
             case ServiceModel.MULTIPLE_SELECTION:
-                return BusinessModel.MULTIPLE_SELECTION;
+                return BusinessModel.MultipleSelection;
             case ServiceModel.NUMBER_OF_COUPLING_BOLTS:
-                return BusinessModel.NUMBER_OF_COUPLING_BOLTS;
+                return BusinessModel.NumberOfCouplingBolts;
             case ServiceModel.NUMBER_OF_FAN_BLADES:
-                return BusinessModel.NUMBER_OF_FAN_BLADES;
+                return BusinessModel.NumberOfFanBlades;
             case ServiceModel.NUMBER_OF_PUMP_BLADES:
-                return BusinessModel.NUMBER_OF_PUMP_BLADES;
+                return BusinessModel.NumberOfPumpBlades;
             case ServiceModel.NUMBER_OF_TEETH:
-                return BusinessModel.NUMBER_OF_TEETH;
+                return BusinessModel.NumberOfTeeth;
             case ServiceModel.OUTPUT_CHANNEL:
-                return BusinessModel.OUTPUT_CHANNEL;
+                return BusinessModel.OutputChannel;
             case ServiceModel.PULLEY_DIAMETER:
-                return BusinessModel.PULLEY_DIAMETER;
+                return BusinessModel.PulleyDiameter;
             case ServiceModel.SAVE_SETTINGS:
-                return BusinessModel.SAVE_SETTINGS;
+                return BusinessModel.SaveSettings;
             case ServiceModel.SHEEVE_DIAMETER:
-                return BusinessModel.SHEEVE_DIAMETER;
+                return BusinessModel.SheeveDiameter;
             case ServiceModel.SIGNAL_TYPE:
-                return BusinessModel.SIGNAL_TYPE;
+                return BusinessModel.SignalType;
             case ServiceModel.SINGLE_SELECTION:
-                return BusinessModel.SINGLE_SELECTION;
+                return BusinessModel.SingleSelection;
             case ServiceModel.SINGLE_SELECTION_RADIO:
-                return BusinessModel.SINGLE_SELECTION_RADIO;
+                return BusinessModel.SingleSelectionRadio;
             case ServiceModel.SPEED_SOURCE:
-                return BusinessModel.SPEED_SOURCE;
+                return BusinessModel.SpeedSource;
             case ServiceModel.STANDARDIZED_FIXED_FREQUENCY:
-                return BusinessModel.STANDARDIZED_FIXED_FREQUENCY;
+                return BusinessModel.StandarizedFixedFrequency;
             case ServiceModel.STANDARDIZED_HARMONIC_FREQUENCY:
-                return BusinessModel.STANDARDIZED_HARMONIC_FREQUENCY;
+                return BusinessModel.StandarizedHarmonicFrequency;
             case ServiceModel.STANDARDIZED_SIDEBAND_FREQUENCY:
-                return BusinessModel.STANDARDIZED_SIDEBAND_FREQUENCY;
+                return BusinessModel.StandarizedSidebandFrequency;
             case ServiceModel.STRING:
-                return BusinessModel.STRING;
+                return BusinessModel.String;
             case ServiceModel.TEMPERATURE_SOURCE:
-                return BusinessModel.TEMPERATURE_SOURCE;
+                return BusinessModel.TemperatureSource;
             case ServiceModel.TRIGGER_VALIDATOR:
-                return BusinessModel.TRIGGER_VALIDATOR;
+                return BusinessModel.TriggerValidator;
             case ServiceModel.UNIT:
-                return BusinessModel.UNIT;
+                return BusinessModel.Unit;
             case ServiceModel.VIBRATION_SOURCE:
-                return BusinessModel.VIBRATION_SOURCE;
+                return BusinessModel.VibrationSource;
             case ServiceModel.VIBRATION_TYPE:
-                return BusinessModel.VIBRATION_TYPE;
+                return BusinessModel.VibrationType;
             case ServiceModel.TIME_RANGE:
-                return BusinessModel.TIME_RANGE;
+                return BusinessModel.TimeRange;
             case ServiceModel.LDD_SETTINGS:
-                return BusinessModel.LDD_SETTINGS;
+                return BusinessModel.LddSettings;
             case ServiceModel.RFC_SETTINGS:
-                return BusinessModel.RFC_SETTINGS;
+                return BusinessModel.RfcSettings;
             case ServiceModel.OIL_SETTINGS:
-                return BusinessModel.OIL_SETTINGS;
+                return BusinessModel.OilSettings;
             case ServiceModel.TEXT_AREA:
-                return BusinessModel.TEXT_AREA;
+                return BusinessModel.TextArea;
             case ServiceModel.CHANNEL_MONITOR_CHARAC_VALUE_SETTINGS:
-                return BusinessModel.CHANNEL_MONITOR_CHARAC_VALUE_SETTINGS;
+                return BusinessModel.ChannelMonitorCharacValueSettings;
             case ServiceModel.CHANNEL_MONITOR_ALARM_SETTINGS:
-                return BusinessModel.CHANNEL_MONITOR_ALARM_SETTINGS;
+                return BusinessModel.ChannelMonitorAlarmSettings;
             case ServiceModel.ORDER_ANALYSIS:
-                return BusinessModel.ORDER_ANALYSIS;
+                return BusinessModel.OrderAnalysis;
             // Unmapped service values are rejected rather than coerced, which stops a template
             // variable from being read as the wrong kind.
             default:

@@ -26,7 +26,7 @@ public class TestExternalDeviceConnectionResultEnumTranslator :
         {
             // UnknownError is an ordinary mapped value, not a fallback. Values with no case still
             // throw in the default branch and are not turned into UnknownError.
-            case BusinessModel.UnknownError:
+            case BusinessModel.UnkownError:
                 return ServiceModel.UNKNOWN_ERROR;
             case BusinessModel.NoError:
                 return ServiceModel.NO_ERROR;
@@ -50,7 +50,7 @@ public class TestExternalDeviceConnectionResultEnumTranslator :
             // Same six pairings as above, in reverse. A new result added by the service throws
             // until it is listed here as well.
             case ServiceModel.UNKNOWN_ERROR:
-                return BusinessModel.UnknownError;
+                return BusinessModel.UnkownError;
             case ServiceModel.NO_ERROR:
                 return BusinessModel.NoError;
             case ServiceModel.CONNECTION_REFUSED:

@@ -27,11 +27,11 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
             // Uni. Matching is by case label, never by name or value.
             switch (value)
             {
-                case UnitGroupOrigin.ISO:
+                case UnitGroupOrigin.Iso:
                     return OriginType.Iso;
-                case UnitGroupOrigin.US:
+                case UnitGroupOrigin.Us:
                     return OriginType.US;
-                case UnitGroupOrigin.UNI:
+                case UnitGroupOrigin.Uni:
                     return OriginType.Uni;
                 default:
                     throw new CommunicationTranslatorException(NotDefined);
@@ -49,11 +49,11 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
             switch (value)
             {
                 case OriginType.Iso:
-                    return UnitGroupOrigin.ISO;
+                    return UnitGroupOrigin.Iso;
                 case OriginType.US:
-                    return UnitGroupOrigin.US;
+                    return UnitGroupOrigin.Us;
                 case OriginType.Uni:
-                    return UnitGroupOrigin.UNI;
+                    return UnitGroupOrigin.Uni;
                 default:
                     throw new CommunicationTranslatorException(NotDefined);
             }

@@ -17,12 +17,12 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
         {
             switch (value)
             {
-                case Compression.Gzip: return CompressionType.gzip;
+                case Compression.GZip: return CompressionType.gzip;
                 case Compression.Int24: return CompressionType.int24;
                 // The service name no_compression keeps its underscore. The business name
                 // NoCompression does not.
                 case Compression.NoCompression: return CompressionType.no_compression;
-                case Compression.Zlib: return CompressionType.zlib;
+                case Compression.ZLib: return CompressionType.zlib;
                 default: throw new CommunicationTranslatorException(NotDefined);
             }
         }
@@ -31,10 +31,10 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
         {
             switch (value)
             {
-                case CompressionType.gzip: return Compression.Gzip;
+                case CompressionType.gzip: return Compression.GZip;
                 case CompressionType.int24: return Compression.Int24;
                 case CompressionType.no_compression: return Compression.NoCompression;
-                case CompressionType.zlib: return Compression.Zlib;
+                case CompressionType.zlib: return Compression.ZLib;
                 // A compression type the service adds later is refused until a case is added here.
                 default: throw new CommunicationTranslatorException(NotDefined);
             }

@@ -19,7 +19,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
         {
             switch (value)
             {
-                case Basics.Enumerations.InputCurrentRange._0to20mA:
+                case Basics.Enumerations.InputCurrentRange.InputCurrentRange0To20mA:
                     return InputCurrentRangeType.Item0_20mA;
                 case InputCurrentRange._4to20mA:
                     return InputCurrentRangeType.Item4_20mA;
@@ -38,7 +38,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
             switch (value)
             {
                 case InputCurrentRangeType.Item0_20mA:
-                    return Basics.Enumerations.InputCurrentRange._0to20mA;
+                    return Basics.Enumerations.InputCurrentRange.InputCurrentRange0To20mA;
                 case InputCurrentRangeType.Item4_20mA:
                     return InputCurrentRange._4to20mA;
                 default:

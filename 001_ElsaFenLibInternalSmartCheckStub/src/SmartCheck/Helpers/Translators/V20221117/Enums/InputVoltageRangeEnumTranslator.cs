@@ -20,7 +20,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
         {
             switch (value)
             {
-                case Basics.Enumerations.InputVoltageRange._0to10V:
+                case Basics.Enumerations.InputVoltageRange.InputVoltage0To10V:
                     return InputVoltageRangeType.Item0_10V;
                 case InputVoltageRange._0to24V:
                     return InputVoltageRangeType.Item0_24V;
@@ -46,7 +46,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
             switch (value)
             {
                 case InputVoltageRangeType.Item0_10V:
-                    return Basics.Enumerations.InputVoltageRange._0to10V;
+                    return Basics.Enumerations.InputVoltageRange.InputVoltage0To10V;
                 case InputVoltageRangeType.Item0_24V:
                     return InputVoltageRange._0to24V;
                 case InputVoltageRangeType.Item1V5:

@@ -24,13 +24,13 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
         {
             switch (value)
             {
-                case Basics.Enumerations.MitsubishiRegisterData.Integer:
+                case Basics.Enumerations.MitsubishiRegisterData.Int:
                     return MitsubishiRegisterDataType.INT;
                 case Basics.Enumerations.MitsubishiRegisterData.Word:
                     return MitsubishiRegisterDataType.WORD;
-                case Basics.Enumerations.MitsubishiRegisterData.DoubleInteger:
+                case Basics.Enumerations.MitsubishiRegisterData.Dint:
                     return MitsubishiRegisterDataType.DINT;
-                case Basics.Enumerations.MitsubishiRegisterData.DoubleWord:
+                case Basics.Enumerations.MitsubishiRegisterData.Dword:
                     return MitsubishiRegisterDataType.DWORD;
                 case Basics.Enumerations.MitsubishiRegisterData.Real:
                     return MitsubishiRegisterDataType.REAL;
@@ -48,13 +48,13 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
             switch (value)
             {
                 case MitsubishiRegisterDataType.INT:
-                    return Basics.Enumerations.MitsubishiRegisterData.Integer;
+                    return Basics.Enumerations.MitsubishiRegisterData.Int;
                 case MitsubishiRegisterDataType.WORD:
                     return Basics.Enumerations.MitsubishiRegisterData.Word;
                 case MitsubishiRegisterDataType.DINT:
-                    return Basics.Enumerations.MitsubishiRegisterData.DoubleInteger;
+                    return Basics.Enumerations.MitsubishiRegisterData.Dint;
                 case MitsubishiRegisterDataType.DWORD:
-                    return Basics.Enumerations.MitsubishiRegisterData.DoubleWord;
+                    return Basics.Enumerations.MitsubishiRegisterData.Dword;
                 case MitsubishiRegisterDataType.REAL:
                     return Basics.Enumerations.MitsubishiRegisterData.Real;
                 default:

@@ -20,23 +20,23 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
         {
             switch (value)
             {
-                case Basics.Enumerations.ModuleType.CmrHs:
+                case Basics.Enumerations.ModuleType.CmrHighSpeed:
                     return ModuleTypeType.CMR_HIGH_SPEED;
-                case Basics.Enumerations.ModuleType.CmrTemp:
+                case Basics.Enumerations.ModuleType.CmrTemperature:
                     return ModuleTypeType.CMR_TEMPERATURE;
-                case Basics.Enumerations.ModuleType.SmcTemp:
+                case Basics.Enumerations.ModuleType.SmcTemperature:
                     return ModuleTypeType.SMC_TEMPERATURE;
                 // SmcDI and SmcDO correspond to the contract's SMC_XMEGA_IN and SMC_XMEGA_OUT.
-                case Basics.Enumerations.ModuleType.SmcDI:
+                case Basics.Enumerations.ModuleType.SmcXMegaIn:
                     return ModuleTypeType.SMC_XMEGA_IN;
-                case Basics.Enumerations.ModuleType.SmcDO:
+                case Basics.Enumerations.ModuleType.SmcXMegaOut:
                     return ModuleTypeType.SMC_XMEGA_OUT;
                 // ProLinkDiDo and ProlinkDiDo8 differ in casing and map to different contract
                 // modules, PROLINK_V4_DI2_DO4 and PROLINK_IO8; mixing them up selects the wrong
                 // hardware.
-                case Basics.Enumerations.ModuleType.ProLinkDiDo:
+                case Basics.Enumerations.ModuleType.ProLinkV4Di2Do4:
                     return ModuleTypeType.PROLINK_V4_DI2_DO4;
-                case Basics.Enumerations.ModuleType.ProlinkDiDo8:
+                case Basics.Enumerations.ModuleType.ProLinkIo8:
                     return ModuleTypeType.PROLINK_IO8;
                 default:
                     throw new CommunicationTranslatorException(NotDefined);
@@ -52,19 +52,19 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
             switch (value)
             {
                 case ModuleTypeType.CMR_HIGH_SPEED:
-                    return Basics.Enumerations.ModuleType.CmrHs;
+                    return Basics.Enumerations.ModuleType.CmrHighSpeed;
                 case ModuleTypeType.CMR_TEMPERATURE:
-                    return Basics.Enumerations.ModuleType.CmrTemp;
+                    return Basics.Enumerations.ModuleType.CmrTemperature;
                 case ModuleTypeType.SMC_TEMPERATURE:
-                    return Basics.Enumerations.ModuleType.SmcTemp;
+                    return Basics.Enumerations.ModuleType.SmcTemperature;
                 case ModuleTypeType.SMC_XMEGA_IN:
-                    return Basics.Enumerations.ModuleType.SmcDI;
+                    return Basics.Enumerations.ModuleType.SmcXMegaIn;
                 case ModuleTypeType.SMC_XMEGA_OUT:
-                    return Basics.Enumerations.ModuleType.SmcDO;
+                    return Basics.Enumerations.ModuleType.SmcXMegaOut;
                 case ModuleTypeType.PROLINK_V4_DI2_DO4:
-                    return Basics.Enumerations.ModuleType.ProLinkDiDo;
+                    return Basics.Enumerations.ModuleType.ProLinkV4Di2Do4;
                 case ModuleTypeType.PROLINK_IO8:
-                    return Basics.Enumerations.ModuleType.ProlinkDiDo8;
+                    return Basics.Enumerations.ModuleType.ProLinkIo8;
                 default:
                     throw new CommunicationTranslatorException(NotDefined);
             }

@@ -21,28 +21,28 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
             {
                 // The contract member is named "default", a C# keyword, so it needs the @ prefix;
                 // it stays a distinct language choice and is not a fallback for unknown input.
-                case NhEmailOutputLocalization.Default:
+                case NhEmailOutputLocalization.@default:
                     return LocalizationType.@default;
 
-                case NhEmailOutputLocalization.German:
+                case NhEmailOutputLocalization.de_DE:
                     return LocalizationType.de_DE;
 
-                case NhEmailOutputLocalization.Spanish:
+                case NhEmailOutputLocalization.es_ES:
                     return LocalizationType.es_ES;
 
-                case NhEmailOutputLocalization.French:
+                case NhEmailOutputLocalization.fr_FR:
                     return LocalizationType.fr_FR;
 
-                case NhEmailOutputLocalization.Japanese:
+                case NhEmailOutputLocalization.ja_JP:
                     return LocalizationType.ja_JP;
 
-                case NhEmailOutputLocalization.Chinese:
+                case NhEmailOutputLocalization.zh_CN:
                     return LocalizationType.zh_CN;
 
-                case NhEmailOutputLocalization.UkEnglish:
+                case NhEmailOutputLocalization.en_GB:
                     return LocalizationType.en_GB;
 
-                case NhEmailOutputLocalization.Russian:
+                case NhEmailOutputLocalization.ru_RU:
                     return LocalizationType.ru_RU;
 
                 // A business language without a case here throws; it is never sent as the default
@@ -58,28 +58,28 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
             switch (value)
             {
                 case LocalizationType.@default:
-                    return NhEmailOutputLocalization.Default;
+                    return NhEmailOutputLocalization.@default;
 
                 case LocalizationType.de_DE:
-                    return NhEmailOutputLocalization.German;
+                    return NhEmailOutputLocalization.de_DE;
 
                 case LocalizationType.es_ES:
-                    return NhEmailOutputLocalization.Spanish;
+                    return NhEmailOutputLocalization.es_ES;
 
                 case LocalizationType.fr_FR:
-                    return NhEmailOutputLocalization.French;
+                    return NhEmailOutputLocalization.fr_FR;
 
                 case LocalizationType.ja_JP:
-                    return NhEmailOutputLocalization.Japanese;
+                    return NhEmailOutputLocalization.ja_JP;
 
                 case LocalizationType.zh_CN:
-                    return NhEmailOutputLocalization.Chinese;
+                    return NhEmailOutputLocalization.zh_CN;
 
                 case LocalizationType.en_GB:
-                    return NhEmailOutputLocalization.UkEnglish;
+                    return NhEmailOutputLocalization.en_GB;
 
                 case LocalizationType.ru_RU:
-                    return NhEmailOutputLocalization.Russian;
+                    return NhEmailOutputLocalization.ru_RU;
 
                 // A locale the contract carries but this switch lacks throws, so adding a language
                 // means adding a case on both sides.

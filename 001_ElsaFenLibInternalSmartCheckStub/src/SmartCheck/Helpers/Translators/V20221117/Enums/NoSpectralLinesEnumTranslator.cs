@@ -20,19 +20,19 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
 		{
 			switch(value)
 			{
-				case NoSpectralLines.X1600:
+				case NoSpectralLines.LinesInSpectrum1600:
 					return NoSpectralLinesType.Item1600;
 
-				case NoSpectralLines.X3200:
+				case NoSpectralLines.LinesInSpectrum3200:
 					return NoSpectralLinesType.Item3200;
 
-				case NoSpectralLines.X6400:
+				case NoSpectralLines.LinesInSpectrum6400:
 					return NoSpectralLinesType.Item6400;
 
-				case NoSpectralLines.X12800:
+				case NoSpectralLines.LinesInSpectrum12800:
 					return NoSpectralLinesType.Item12800;
 
-				case NoSpectralLines.X25600:
+				case NoSpectralLines.LinesInSpectrum25600:
 					return NoSpectralLinesType.Item25600;
 
 				// Only the five counts from 1600 to 25600 are accepted; any other count throws
@@ -47,19 +47,19 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
 			switch (value)
 			{
 				case NoSpectralLinesType.Item1600:
-					return NoSpectralLines.X1600;
+					return NoSpectralLines.LinesInSpectrum1600;
 
 				case NoSpectralLinesType.Item3200:
-					return NoSpectralLines.X3200;
+					return NoSpectralLines.LinesInSpectrum3200;
 
 				case NoSpectralLinesType.Item6400:
-					return NoSpectralLines.X6400;
+					return NoSpectralLines.LinesInSpectrum6400;
 
 				case NoSpectralLinesType.Item12800:
-					return NoSpectralLines.X12800;
+					return NoSpectralLines.LinesInSpectrum12800;
 
 				case NoSpectralLinesType.Item25600:
-					return NoSpectralLines.X25600;
+					return NoSpectralLines.LinesInSpectrum25600;
 
 				// A contract count without a matching business member throws.
 				default:

@@ -17,10 +17,10 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
 		{
 			switch(value)
 			{
-				case OutputCurrentRange.X0_20ma:
+				case OutputCurrentRange.OutputCurrent0To20mA:
 					return OutputCurrentRangeType.Item0_20mA;
 
-				case OutputCurrentRange.X4_20ma:
+				case OutputCurrentRange.OutputCurrent4To20mA:
 					return OutputCurrentRangeType.Item4_20mA;
 
 				// Any other range throws instead of being coerced to one of the two.
@@ -34,10 +34,10 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
 			switch(value)
 			{
 				case OutputCurrentRangeType.Item0_20mA:
-					return OutputCurrentRange.X0_20ma;
+					return OutputCurrentRange.OutputCurrent0To20mA;
 
 				case OutputCurrentRangeType.Item4_20mA:
-					return OutputCurrentRange.X4_20ma;
+					return OutputCurrentRange.OutputCurrent4To20mA;
 
 				// A contract range without a case here throws.
 				default:

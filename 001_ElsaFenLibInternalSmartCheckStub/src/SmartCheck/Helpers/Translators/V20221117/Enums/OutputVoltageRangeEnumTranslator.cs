@@ -17,7 +17,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
 		{
 			switch(value)
 			{
-				case OutputVoltageRange.X0_10v:
+				case OutputVoltageRange.OutputVoltage0To10V:
 					return OutputVoltageRangeType.Item0_10V;
 
 				// Any business voltage range other than X0_10v ends here.
@@ -31,7 +31,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
 			switch(value)
 			{
 				case OutputVoltageRangeType.Item0_10V:
-					return OutputVoltageRange.X0_10v;
+					return OutputVoltageRange.OutputVoltage0To10V;
 
 				default:
 					throw new CommunicationTranslatorException(NotDefined);

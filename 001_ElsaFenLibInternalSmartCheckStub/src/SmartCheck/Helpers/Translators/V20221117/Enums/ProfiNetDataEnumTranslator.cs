@@ -32,7 +32,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
             {
                 // Each case must have its mirror in ServiceToBusiness; adding a member on one side
                 // only makes round trips fail with a translation error.
-                case Basics.Enumerations.ProfiNetData.FLOAT:
+                case Basics.Enumerations.ProfiNetData.Float:
                     return PROFINETTypeDataType.FLOAT;
                 default:
                     // Unmapped values, including out-of-range integers cast to the enum, end up
@@ -54,7 +54,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
             switch (value)
             {
                 case PROFINETTypeDataType.FLOAT:
-                    return Basics.Enumerations.ProfiNetData.FLOAT;
+                    return Basics.Enumerations.ProfiNetData.Float;
                 default:
                     throw new CommunicationTranslatorException(NotDefined);
             }

@@ -29,9 +29,9 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
             // members differently without breaking this.
             switch (value)
             {
-                case Basics.Enumerations.Protocol.TCP:
+                case Basics.Enumerations.Protocol.Tcp:
                     return ProtocolType.TCP;
-                case Basics.Enumerations.Protocol.UDP:
+                case Basics.Enumerations.Protocol.Udp:
                     return ProtocolType.UDP;
                 // The error text names an output current range, not the protocol, so it cannot be
                 // used to tell which translator failed.
@@ -53,9 +53,9 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
             switch (value)
             {
                 case ProtocolType.TCP:
-                    return Basics.Enumerations.Protocol.TCP;
+                    return Basics.Enumerations.Protocol.Tcp;
                 case ProtocolType.UDP:
-                    return Basics.Enumerations.Protocol.UDP;
+                    return Basics.Enumerations.Protocol.Udp;
                 default:
                     throw new CommunicationTranslatorException(NotDefined);
             }

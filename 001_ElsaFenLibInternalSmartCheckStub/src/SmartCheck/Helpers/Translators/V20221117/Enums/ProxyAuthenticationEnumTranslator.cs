@@ -32,7 +32,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
             {
                 case ProxyAuthentication.Basic:
                     return AuthTypeType.BASIC;
-                case ProxyAuthentication.NoAuthentication:
+                case ProxyAuthentication.None:
                     return AuthTypeType.NONE;
                 case ProxyAuthentication.Ntlm:
                     return AuthTypeType.NTLM;
@@ -58,7 +58,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
                 case AuthTypeType.BASIC:
                     return ProxyAuthentication.Basic;
                 case AuthTypeType.NONE:
-                    return ProxyAuthentication.NoAuthentication;
+                    return ProxyAuthentication.None;
                 case AuthTypeType.NTLM:
                     return ProxyAuthentication.Ntlm;
                 default:

@@ -30,9 +30,9 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
             // both directions.
             switch (value)
             {
-                case NhPt.PT100:
+                case NhPt.Pt100:
                     return PtType.PT100;
-                case NhPt.PT1000:
+                case NhPt.Pt1000:
                     return PtType.PT1000;
                 default:
                     // Out-of-range values cast to NhPt land here and throw rather than being
@@ -54,9 +54,9 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
             switch (value)
             {
                 case PtType.PT100:
-                    return NhPt.PT100;
+                    return NhPt.Pt100;
                 case PtType.PT1000:
-                    return NhPt.PT1000;
+                    return NhPt.Pt1000;
                 default:
                     throw new CommunicationTranslatorException(NotDefined);
             }

@@ -31,17 +31,17 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
             // data_float32_t), so the pairs must be kept by hand.
             switch (value)
             {
-                case Sample.int32:
+                case Sample.DataInt32:
                     return SampleType.data_int32_t;
-                case Sample.double64:
+                case Sample.DataFloat64:
                     return SampleType.data_float64_t;
-                case Sample.single32:
+                case Sample.DataFloat32:
                     return SampleType.data_float32_t;
-                case Sample.int8:
+                case Sample.DataInt8:
                     return SampleType.data_int8_t;
-                case Sample.int16:
+                case Sample.DataInt16:
                     return SampleType.data_int16_t;
-                case Sample.int64:
+                case Sample.DataInt64:
                     return SampleType.data_int64_t;
                 // Only these six sample formats are supported; any other format, signed or not, is
                 // rejected.
@@ -63,17 +63,17 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
             switch (value)
             {
                 case SampleType.data_int32_t:
-                    return Sample.int32;
+                    return Sample.DataInt32;
                 case SampleType.data_float64_t:
-                    return Sample.double64;
+                    return Sample.DataFloat64;
                 case SampleType.data_float32_t:
-                    return Sample.single32;
+                    return Sample.DataFloat32;
                 case SampleType.data_int8_t:
-                    return Sample.int8;
+                    return Sample.DataInt8;
                 case SampleType.data_int16_t:
-                    return Sample.int16;
+                    return Sample.DataInt16;
                 case SampleType.data_int64_t:
-                    return Sample.int64;
+                    return Sample.DataInt64;
                 // A sample format from the device without a business counterpart throws rather
                 // than being read with a wrong width.
                 default:

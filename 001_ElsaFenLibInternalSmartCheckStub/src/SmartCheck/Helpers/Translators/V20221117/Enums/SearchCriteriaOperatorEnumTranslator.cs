@@ -31,7 +31,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
             // bounds; only BetweenInclusive includes the end points.
             switch (value)
             {
-                case ScOperator.Between:
+                case ScOperator.BetweenExclusive:
                     return SearchCriteriaOperator.BETWEEN_EXCLUSIVE;
                 case ScOperator.BetweenInclusive:
                     return SearchCriteriaOperator.BETWEEN_INCLUSIVE;
@@ -39,13 +39,13 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
                     return SearchCriteriaOperator.EQUAL;
                 case ScOperator.Greater:
                     return SearchCriteriaOperator.GREATER;
-                case ScOperator.GreaterOrEqual:
+                case ScOperator.GreaterEqual:
                     return SearchCriteriaOperator.GREATER_EQUAL;
                 case ScOperator.In:
                     return SearchCriteriaOperator.IN;
                 case ScOperator.Less:
                     return SearchCriteriaOperator.LESS;
-                case ScOperator.LessOrEqual:
+                case ScOperator.LessEqual:
                     return SearchCriteriaOperator.LESS_EQUAL;
                 case ScOperator.Max:
                     return SearchCriteriaOperator.MAX;
@@ -53,7 +53,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
                     return SearchCriteriaOperator.MIN;
                 // Undef is a regular mapped value, not an error; only values outside these eleven
                 // cases throw.
-                case ScOperator.Undef:
+                case ScOperator.NotDefined:
                     return SearchCriteriaOperator.UNDEF;
                 default:
                     // An operator added to the business enum without a contract counterpart fails
@@ -75,7 +75,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
             switch (value)
             {
                 case SearchCriteriaOperator.BETWEEN_EXCLUSIVE:
-                    return ScOperator.Between;
+                    return ScOperator.BetweenExclusive;
                 case SearchCriteriaOperator.BETWEEN_INCLUSIVE:
                     return ScOperator.BetweenInclusive;
                 case SearchCriteriaOperator.EQUAL:
@@ -83,13 +83,13 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
                 case SearchCriteriaOperator.GREATER:
                     return ScOperator.Greater;
                 case SearchCriteriaOperator.GREATER_EQUAL:
-                    return ScOperator.GreaterOrEqual;
+                    return ScOperator.GreaterEqual;
                 case SearchCriteriaOperator.IN:
                     return ScOperator.In;
                 case SearchCriteriaOperator.LESS:
                     return ScOperator.Less;
                 case SearchCriteriaOperator.LESS_EQUAL:
-                    return ScOperator.LessOrEqual;
+                    return ScOperator.LessEqual;
                 case SearchCriteriaOperator.MAX:
                     return ScOperator.Max;
                 case SearchCriteriaOperator.MIN:
@@ -97,7 +97,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
                 // UNDEF from the device converts to Undef instead of throwing, matching the
                 // outbound direction.
                 case SearchCriteriaOperator.UNDEF:
-                    return ScOperator.Undef;
+                    return ScOperator.NotDefined;
                 default:
                     throw new CommunicationTranslatorException(NotDefined);
             }

@@ -34,19 +34,19 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
             {
                 // Business names end in Channel while contract names describe the signal; the
                 // pairing exists only in these cases and in their mirror below.
-                case SignalType.DemodulationSpectrumChannel:
+                case SignalType.DemodulatedSpectrum:
                     return ServiceSignalType.demodulation_spectrum;
-                case SignalType.DemodulationTimeSignalChannel:
+                case SignalType.DemodulatedTimeSignal:
                     return ServiceSignalType.demodulation_time_signal;
-                case SignalType.OrderAnalysisChannel:
+                case SignalType.OrderAnalysis:
                     return ServiceSignalType.order_analysis;
-                case SignalType.SpectrumChannel:
+                case SignalType.RawSpectrum:
                     return ServiceSignalType.raw_spectrum;
-                case SignalType.TimeSignalChannel:
+                case SignalType.RawTimeSignal:
                     return ServiceSignalType.raw_time_signal;
                 // DemoduledOrderAnalysisChannel is the business member name as it stands and pairs
                 // with demodulated_order_analysis.
-                case SignalType.DemoduledOrderAnalysisChannel:
+                case SignalType.DemodulatedOrderAnalysis:
                     return ServiceSignalType.demodulated_order_analysis;
                 default:
                     // Any signal kind without a pair in this list is rejected before it reaches
@@ -68,17 +68,17 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
             switch (value)
             {
                 case ServiceSignalType.demodulation_spectrum:
-                    return SignalType.DemodulationSpectrumChannel;
+                    return SignalType.DemodulatedSpectrum;
                 case ServiceSignalType.demodulation_time_signal:
-                    return SignalType.DemodulationTimeSignalChannel;
+                    return SignalType.DemodulatedTimeSignal;
                 case ServiceSignalType.order_analysis:
-                    return SignalType.OrderAnalysisChannel;
+                    return SignalType.OrderAnalysis;
                 case ServiceSignalType.raw_spectrum:
-                    return SignalType.SpectrumChannel;
+                    return SignalType.RawSpectrum;
                 case ServiceSignalType.raw_time_signal:
-                    return SignalType.TimeSignalChannel;
+                    return SignalType.RawTimeSignal;
                 case ServiceSignalType.demodulated_order_analysis:
-                    return SignalType.DemoduledOrderAnalysisChannel;
+                    return SignalType.DemodulatedOrderAnalysis;
                 // A signal kind reported by the device that is not listed here throws rather than
                 // being read as a different channel.
                 default:

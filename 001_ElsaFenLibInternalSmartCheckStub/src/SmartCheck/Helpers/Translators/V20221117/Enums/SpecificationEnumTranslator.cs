@@ -19,8 +19,8 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
             // back to a default filter type.
             return value switch
             {
-                Specification.FIR => TypeType.FIR,
-                Specification.IIR => TypeType.IIR,
+                Specification.Fir => TypeType.FIR,
+                Specification.Iir => TypeType.IIR,
                 _ => throw new CommunicationTranslatorException(NotDefined),
             };
         }
@@ -31,8 +31,8 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
             // or it throws.
             return value switch
             {
-                TypeType.FIR => Specification.FIR,
-                TypeType.IIR => Specification.IIR,
+                TypeType.FIR => Specification.Fir,
+                TypeType.IIR => Specification.Iir,
                 _ => throw new CommunicationTranslatorException(NotDefined),
             };
         }

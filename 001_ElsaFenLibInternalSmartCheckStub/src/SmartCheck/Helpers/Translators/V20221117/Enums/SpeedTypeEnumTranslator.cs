@@ -20,9 +20,9 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
             return value switch
             {
                 SpeedTypeEnum.Disabled => SpeedTypeType.DISABLED,
-                SpeedTypeEnum.AB_ENCODER => SpeedTypeType.A_B_ENCODER,
-                SpeedTypeEnum.SPEED => SpeedTypeType.SPEED,
-                SpeedTypeEnum.PULSE => SpeedTypeType.PULSE,
+                SpeedTypeEnum.ABEncoder => SpeedTypeType.A_B_ENCODER,
+                SpeedTypeEnum.AsymetricDutyCycle => SpeedTypeType.SPEED,
+                SpeedTypeEnum.PulseSignal => SpeedTypeType.PULSE,
                 _ => throw new CommunicationTranslatorException(NotDefined),
             };
         }
@@ -33,10 +33,10 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
             // the result because each arm matches one exact value.
             return value switch
             {
-                SpeedTypeType.A_B_ENCODER => SpeedTypeEnum.AB_ENCODER,
-                SpeedTypeType.SPEED => SpeedTypeEnum.SPEED,
+                SpeedTypeType.A_B_ENCODER => SpeedTypeEnum.ABEncoder,
+                SpeedTypeType.SPEED => SpeedTypeEnum.AsymetricDutyCycle,
                 SpeedTypeType.DISABLED => SpeedTypeEnum.Disabled,
-                SpeedTypeType.PULSE => SpeedTypeEnum.PULSE,
+                SpeedTypeType.PULSE => SpeedTypeEnum.PulseSignal,
                 _ => throw new CommunicationTranslatorException(NotDefined),
             };
         }

@@ -19,10 +19,10 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
             // server mode and NO_DHCP are separate cases as well.
             return value switch
             {
-                TcpSettingsDhcpMode.DHCP_CLIENT_QUERY_HOSTNAME => DhcpModeType.DHCP_CLIENT_QUERY_HOSTNAME,
-                TcpSettingsDhcpMode.DHCP_CLIENT_SEND_HOSTNAME => DhcpModeType.DHCP_CLIENT_SEND_HOSTNAME,
-                TcpSettingsDhcpMode.DHCP_SERVER => DhcpModeType.DHCP_SERVER,
-                TcpSettingsDhcpMode.NO_DHCP => DhcpModeType.NO_DHCP,
+                TcpSettingsDhcpMode.DhcpClientQueryHostname => DhcpModeType.DHCP_CLIENT_QUERY_HOSTNAME,
+                TcpSettingsDhcpMode.DhcpClientSendHostname => DhcpModeType.DHCP_CLIENT_SEND_HOSTNAME,
+                TcpSettingsDhcpMode.DhcpServer => DhcpModeType.DHCP_SERVER,
+                TcpSettingsDhcpMode.NoDhcp => DhcpModeType.NO_DHCP,
                 _ => throw new CommunicationTranslatorException(NotDefined),
             };
         }
@@ -33,10 +33,10 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
             // chosen silently.
             return value switch
             {
-                DhcpModeType.DHCP_CLIENT_QUERY_HOSTNAME => TcpSettingsDhcpMode.DHCP_CLIENT_QUERY_HOSTNAME,
-                DhcpModeType.DHCP_CLIENT_SEND_HOSTNAME => TcpSettingsDhcpMode.DHCP_CLIENT_SEND_HOSTNAME,
-                DhcpModeType.DHCP_SERVER => TcpSettingsDhcpMode.DHCP_SERVER,
-                DhcpModeType.NO_DHCP => TcpSettingsDhcpMode.NO_DHCP,
+                DhcpModeType.DHCP_CLIENT_QUERY_HOSTNAME => TcpSettingsDhcpMode.DhcpClientQueryHostname,
+                DhcpModeType.DHCP_CLIENT_SEND_HOSTNAME => TcpSettingsDhcpMode.DhcpClientSendHostname,
+                DhcpModeType.DHCP_SERVER => TcpSettingsDhcpMode.DhcpServer,
+                DhcpModeType.NO_DHCP => TcpSettingsDhcpMode.NoDhcp,
                 _ => throw new CommunicationTranslatorException(NotDefined),
             };
         }

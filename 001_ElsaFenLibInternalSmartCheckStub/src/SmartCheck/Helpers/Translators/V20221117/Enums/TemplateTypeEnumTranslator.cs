@@ -17,11 +17,11 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
             // The numbers are not contiguous: 1 to 4, then 10. An unlisted member throws.
             return value switch
             {
-                TemplateType.ResistanceTemperatureTemplateType => 1,
-                TemplateType.KeTemplateType => 2,
-                TemplateType.KevTemplateType => 3,
-                TemplateType.IscTemplateType => 4,
-                TemplateType.SinglePhaseTemplateType => 10,
+                TemplateType.CharacteristicValue => 1,
+                TemplateType.Component => 2,
+                TemplateType.Aggregate => 3,
+                TemplateType.Machine => 4,
+                TemplateType.Special => 10,
                 _ => throw new CommunicationTranslatorException(NotDefined),
             };
         }
@@ -32,11 +32,11 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
             // translation error.
             return value switch
             {
-                1 => TemplateType.ResistanceTemperatureTemplateType,
-                2 => TemplateType.KeTemplateType,
-                3 => TemplateType.KevTemplateType,
-                4 => TemplateType.IscTemplateType,
-                10 => TemplateType.SinglePhaseTemplateType,
+                1 => TemplateType.CharacteristicValue,
+                2 => TemplateType.Component,
+                3 => TemplateType.Aggregate,
+                4 => TemplateType.Machine,
+                10 => TemplateType.Special,
                 _ => throw new CommunicationTranslatorException(NotDefined),
             };
         }

@@ -26,12 +26,12 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
             // values, which throw instead.
             switch (value)
             {
-                case TestExternalDeviceConnectionResult.UNKNOWN_ERROR: return S.TestExternalDeviceConnectionResultType.UNKNOWN_ERROR;
-                case TestExternalDeviceConnectionResult.NO_ERROR: return S.TestExternalDeviceConnectionResultType.NO_ERROR;
-                case TestExternalDeviceConnectionResult.CONNECTION_REFUSED: return S.TestExternalDeviceConnectionResultType.CONNECTION_REFUSED;
-                case TestExternalDeviceConnectionResult.NETWORK_UNREACHABLE: return S.TestExternalDeviceConnectionResultType.NETWORK_UNREACHABLE;
-                case TestExternalDeviceConnectionResult.TIMEOUT: return S.TestExternalDeviceConnectionResultType.TIMEOUT;
-                case TestExternalDeviceConnectionResult.DEVICE_ERROR: return S.TestExternalDeviceConnectionResultType.DEVICE_ERROR;
+                case TestExternalDeviceConnectionResult.UnkownError: return S.TestExternalDeviceConnectionResultType.UNKNOWN_ERROR;
+                case TestExternalDeviceConnectionResult.NoError: return S.TestExternalDeviceConnectionResultType.NO_ERROR;
+                case TestExternalDeviceConnectionResult.ConnectionRefused: return S.TestExternalDeviceConnectionResultType.CONNECTION_REFUSED;
+                case TestExternalDeviceConnectionResult.NetworkUnreachable: return S.TestExternalDeviceConnectionResultType.NETWORK_UNREACHABLE;
+                case TestExternalDeviceConnectionResult.Timeout: return S.TestExternalDeviceConnectionResultType.TIMEOUT;
+                case TestExternalDeviceConnectionResult.DeviceError: return S.TestExternalDeviceConnectionResultType.DEVICE_ERROR;
                 default: throw new CommunicationTranslatorException(NotDefined);
             }
         }
@@ -43,12 +43,12 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
             // reports a real outcome. The call then fails rather than returning UNKNOWN_ERROR.
             switch (value)
             {
-                case S.TestExternalDeviceConnectionResultType.UNKNOWN_ERROR: return TestExternalDeviceConnectionResult.UNKNOWN_ERROR;
-                case S.TestExternalDeviceConnectionResultType.NO_ERROR: return TestExternalDeviceConnectionResult.NO_ERROR;
-                case S.TestExternalDeviceConnectionResultType.CONNECTION_REFUSED: return TestExternalDeviceConnectionResult.CONNECTION_REFUSED;
-                case S.TestExternalDeviceConnectionResultType.NETWORK_UNREACHABLE: return TestExternalDeviceConnectionResult.NETWORK_UNREACHABLE;
-                case S.TestExternalDeviceConnectionResultType.TIMEOUT: return TestExternalDeviceConnectionResult.TIMEOUT;
-                case S.TestExternalDeviceConnectionResultType.DEVICE_ERROR: return TestExternalDeviceConnectionResult.DEVICE_ERROR;
+                case S.TestExternalDeviceConnectionResultType.UNKNOWN_ERROR: return TestExternalDeviceConnectionResult.UnkownError;
+                case S.TestExternalDeviceConnectionResultType.NO_ERROR: return TestExternalDeviceConnectionResult.NoError;
+                case S.TestExternalDeviceConnectionResultType.CONNECTION_REFUSED: return TestExternalDeviceConnectionResult.ConnectionRefused;
+                case S.TestExternalDeviceConnectionResultType.NETWORK_UNREACHABLE: return TestExternalDeviceConnectionResult.NetworkUnreachable;
+                case S.TestExternalDeviceConnectionResultType.TIMEOUT: return TestExternalDeviceConnectionResult.Timeout;
+                case S.TestExternalDeviceConnectionResultType.DEVICE_ERROR: return TestExternalDeviceConnectionResult.DeviceError;
                 default: throw new CommunicationTranslatorException(NotDefined);
             }
         }

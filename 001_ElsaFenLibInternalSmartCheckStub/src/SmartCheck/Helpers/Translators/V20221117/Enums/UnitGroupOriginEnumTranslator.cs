@@ -20,7 +20,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
                 case UnitGroupOrigin.Iso:
                     return OriginType.Iso;
 
-                case UnitGroupOrigin.US:
+                case UnitGroupOrigin.Us:
                     return OriginType.US;
 
                 case UnitGroupOrigin.Uni:
@@ -41,7 +41,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
                     return UnitGroupOrigin.Iso;
 
                 case OriginType.US:
-                    return UnitGroupOrigin.US;
+                    return UnitGroupOrigin.Us;
 
                 case OriginType.Uni:
                     return UnitGroupOrigin.Uni;

@@ -27,13 +27,13 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
 					return SmartCheckStub.SmartCheckV20230919.ItemChoiceType3.Crestfactor;
                 case CharacteristicValueCalcChoice.SignedPeak:
                     return SmartCheckStub.SmartCheckV20230919.ItemChoiceType3.SignedPeak;
-                case CharacteristicValueCalcChoice.DC:
+                case CharacteristicValueCalcChoice.Dc:
 					return SmartCheckStub.SmartCheckV20230919.ItemChoiceType3.DC;
-				case CharacteristicValueCalcChoice.ISO10816:
+				case CharacteristicValueCalcChoice.Iso10816:
 					return SmartCheckStub.SmartCheckV20230919.ItemChoiceType3.ISO10816;
 				case CharacteristicValueCalcChoice.Peak:
 					return SmartCheckStub.SmartCheckV20230919.ItemChoiceType3.Peak;
-				case CharacteristicValueCalcChoice.Peak2peak:
+				case CharacteristicValueCalcChoice.Peak2Peak:
 					return SmartCheckStub.SmartCheckV20230919.ItemChoiceType3.Peak2peak;
 				case CharacteristicValueCalcChoice.PeriodicValue:
 					return SmartCheckStub.SmartCheckV20230919.ItemChoiceType3.PeriodicValue;
@@ -43,7 +43,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
 					return SmartCheckStub.SmartCheckV20230919.ItemChoiceType3.TimeSignalRms;
 				case CharacteristicValueCalcChoice.Trigger:
 					return SmartCheckStub.SmartCheckV20230919.ItemChoiceType3.Trigger;
-				case CharacteristicValueCalcChoice.VDI3836:
+				case CharacteristicValueCalcChoice.Vdi3836:
 					return SmartCheckStub.SmartCheckV20230919.ItemChoiceType3.VDI3836;
 				case CharacteristicValueCalcChoice.Validator:
 					return SmartCheckStub.SmartCheckV20230919.ItemChoiceType3.Validator;
@@ -97,13 +97,13 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
 				case SmartCheckStub.SmartCheckV20230919.ItemChoiceType3.SignedPeak:
 					return CharacteristicValueCalcChoice.SignedPeak;
 				case SmartCheckStub.SmartCheckV20230919.ItemChoiceType3.DC:
-					return CharacteristicValueCalcChoice.DC;
+					return CharacteristicValueCalcChoice.Dc;
 				case SmartCheckStub.SmartCheckV20230919.ItemChoiceType3.ISO10816:
-					return CharacteristicValueCalcChoice.ISO10816;
+					return CharacteristicValueCalcChoice.Iso10816;
 				case SmartCheckStub.SmartCheckV20230919.ItemChoiceType3.Peak:
 					return CharacteristicValueCalcChoice.Peak;
 				case SmartCheckStub.SmartCheckV20230919.ItemChoiceType3.Peak2peak:
-					return CharacteristicValueCalcChoice.Peak2peak;
+					return CharacteristicValueCalcChoice.Peak2Peak;
 				case SmartCheckStub.SmartCheckV20230919.ItemChoiceType3.PeriodicValue:
 					return CharacteristicValueCalcChoice.PeriodicValue;
 				case SmartCheckStub.SmartCheckV20230919.ItemChoiceType3.SpectralRms:
@@ -113,7 +113,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
 				case SmartCheckStub.SmartCheckV20230919.ItemChoiceType3.Trigger:
 					return CharacteristicValueCalcChoice.Trigger;
 				case SmartCheckStub.SmartCheckV20230919.ItemChoiceType3.VDI3836:
-					return CharacteristicValueCalcChoice.VDI3836;
+					return CharacteristicValueCalcChoice.Vdi3836;
 				case SmartCheckStub.SmartCheckV20230919.ItemChoiceType3.Validator:
 					return CharacteristicValueCalcChoice.Validator;
 				case SmartCheckStub.SmartCheckV20230919.ItemChoiceType3.WellhausenCounts:

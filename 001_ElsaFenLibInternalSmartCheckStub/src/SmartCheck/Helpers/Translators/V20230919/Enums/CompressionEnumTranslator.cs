@@ -15,13 +15,13 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
 		{
 			switch (value)
 			{
-				case Compression.Gzip:
+				case Compression.GZip:
 					return SmartCheckStub.SmartCheckV20230919.CompressionType.gzip;
 				case Compression.Int24:
 					return SmartCheckStub.SmartCheckV20230919.CompressionType.int24;
 				case Compression.NoCompression:
 					return SmartCheckStub.SmartCheckV20230919.CompressionType.no_compression;
-				case Compression.Zlib:
+				case Compression.ZLib:
 					return SmartCheckStub.SmartCheckV20230919.CompressionType.zlib;
 				// An unknown value is rejected rather than falling back to no compression, so data
 				// is never read with the wrong encoding.
@@ -36,13 +36,13 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
 			switch (value)
 			{
 				case SmartCheckStub.SmartCheckV20230919.CompressionType.gzip:
-					return Compression.Gzip;
+					return Compression.GZip;
 				case SmartCheckStub.SmartCheckV20230919.CompressionType.int24:
 					return Compression.Int24;
 				case SmartCheckStub.SmartCheckV20230919.CompressionType.no_compression:
 					return Compression.NoCompression;
 				case SmartCheckStub.SmartCheckV20230919.CompressionType.zlib:
-					return Compression.Zlib;
+					return Compression.ZLib;
 				default:
 					throw new CommunicationTranslatorException(NotDefined);
 			}

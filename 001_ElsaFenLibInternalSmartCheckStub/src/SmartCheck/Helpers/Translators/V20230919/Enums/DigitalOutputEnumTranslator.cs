@@ -23,10 +23,10 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
             switch (value)
             {
                 case SmartCheckStub.SmartCheckV20230919.DigitalOutputTypeType.prealarm:
-                    return Basics.Enumerations.DigitalOutput.Prealarm;
+                    return Basics.Enumerations.DigitalOutput.PreAlarm;
 
                 case SmartCheckStub.SmartCheckV20230919.DigitalOutputTypeType.mainalarm:
-                    return Basics.Enumerations.DigitalOutput.Mainalarm;
+                    return Basics.Enumerations.DigitalOutput.MainAlarm;
 
                 // Rejecting rather than defaulting keeps an unknown output type from being written
                 // to the device as the wrong alarm.
@@ -41,10 +41,10 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
         {
             switch (value)
             {
-                case Basics.Enumerations.DigitalOutput.Prealarm:
+                case Basics.Enumerations.DigitalOutput.PreAlarm:
                     return SmartCheckStub.SmartCheckV20230919.DigitalOutputTypeType.prealarm;
 
-                case Basics.Enumerations.DigitalOutput.Mainalarm:
+                case Basics.Enumerations.DigitalOutput.MainAlarm:
                     return SmartCheckStub.SmartCheckV20230919.DigitalOutputTypeType.mainalarm;
 
                 default:

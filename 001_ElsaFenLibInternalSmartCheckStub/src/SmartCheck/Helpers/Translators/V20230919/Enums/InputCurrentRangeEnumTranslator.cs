@@ -22,10 +22,10 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
         {
             switch (value)
             {
-                case Basics.Enumerations.InputCurrentRange.Range0_20mA:
+                case Basics.Enumerations.InputCurrentRange.InputCurrentRange0To20mA:
                     return SmartCheckStub.SmartCheckV20230919.InputCurrentRangeType.Item0_20mA;
 
-                case Basics.Enumerations.InputCurrentRange.Range4_20mA:
+                case Basics.Enumerations.InputCurrentRange.InputCurrentRange4To20mA:
                     return SmartCheckStub.SmartCheckV20230919.InputCurrentRangeType.Item4_20mA;
                 default:
                     throw new CommunicationTranslatorException(NotDefined);
@@ -39,10 +39,10 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
             switch (value)
             {
                 case SmartCheckStub.SmartCheckV20230919.InputCurrentRangeType.Item0_20mA:
-                    return Basics.Enumerations.InputCurrentRange.Range0_20mA;
+                    return Basics.Enumerations.InputCurrentRange.InputCurrentRange0To20mA;
 
                 case SmartCheckStub.SmartCheckV20230919.InputCurrentRangeType.Item4_20mA:
-                    return Basics.Enumerations.InputCurrentRange.Range4_20mA;
+                    return Basics.Enumerations.InputCurrentRange.InputCurrentRange4To20mA;
                 default:
                     throw new CommunicationTranslatorException(NotDefined);
             }

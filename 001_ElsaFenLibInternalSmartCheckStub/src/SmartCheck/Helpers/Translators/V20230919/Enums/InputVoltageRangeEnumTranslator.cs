@@ -22,19 +22,19 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
             // silently for a channel.
             switch (value)
             {
-                case Basics.Enumerations.InputVoltageRange.Range0_10V:
+                case Basics.Enumerations.InputVoltageRange.InputVoltage0To10V:
                     return SmartCheckStub.SmartCheckV20230919.InputVoltageRangeType.Item0_10V;
 
-                case Basics.Enumerations.InputVoltageRange.Range0_24V:
+                case Basics.Enumerations.InputVoltageRange.InputVoltage0To24V:
                     return SmartCheckStub.SmartCheckV20230919.InputVoltageRangeType.Item0_24V;
 
-                case Basics.Enumerations.InputVoltageRange.Range1_5V:
+                case Basics.Enumerations.InputVoltageRange.InputVoltage1V5:
                     return SmartCheckStub.SmartCheckV20230919.InputVoltageRangeType.Item1V5;
 
-                case Basics.Enumerations.InputVoltageRange.Range5V:
+                case Basics.Enumerations.InputVoltageRange.InputVoltageV5:
                     return SmartCheckStub.SmartCheckV20230919.InputVoltageRangeType.Item5V;
 
-                case Basics.Enumerations.InputVoltageRange.Range10V:
+                case Basics.Enumerations.InputVoltageRange.InputVoltageV10:
                     return SmartCheckStub.SmartCheckV20230919.InputVoltageRangeType.Item10V;
                 default:
                     throw new CommunicationTranslatorException(NotDefined);
@@ -50,19 +50,19 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
             switch (value)
             {
                 case SmartCheckStub.SmartCheckV20230919.InputVoltageRangeType.Item0_10V:
-                    return Basics.Enumerations.InputVoltageRange.Range0_10V;
+                    return Basics.Enumerations.InputVoltageRange.InputVoltage0To10V;
 
                 case SmartCheckStub.SmartCheckV20230919.InputVoltageRangeType.Item0_24V:
-                    return Basics.Enumerations.InputVoltageRange.Range0_24V;
+                    return Basics.Enumerations.InputVoltageRange.InputVoltage0To24V;
 
                 case SmartCheckStub.SmartCheckV20230919.InputVoltageRangeType.Item1V5:
-                    return Basics.Enumerations.InputVoltageRange.Range1_5V;
+                    return Basics.Enumerations.InputVoltageRange.InputVoltage1V5;
 
                 case SmartCheckStub.SmartCheckV20230919.InputVoltageRangeType.Item5V:
-                    return Basics.Enumerations.InputVoltageRange.Range5V;
+                    return Basics.Enumerations.InputVoltageRange.InputVoltageV5;
 
                 case SmartCheckStub.SmartCheckV20230919.InputVoltageRangeType.Item10V:
-                    return Basics.Enumerations.InputVoltageRange.Range10V;
+                    return Basics.Enumerations.InputVoltageRange.InputVoltageV10;
                 default:
                     throw new CommunicationTranslatorException(NotDefined);
             }

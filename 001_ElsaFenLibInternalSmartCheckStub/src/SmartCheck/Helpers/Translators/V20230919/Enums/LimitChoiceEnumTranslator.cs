@@ -21,13 +21,13 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
             // with Days and Hours.
             switch (value)
             {
-                case Basics.Enumerations.LimitChoice.DaysLimit:
+                case Basics.Enumerations.LimitChoice.Days:
                     return SmartCheckStub.SmartCheckV20230919.ItemChoiceType4.Days;
 
-                case Basics.Enumerations.LimitChoice.HoursLimit:
+                case Basics.Enumerations.LimitChoice.Hours:
                     return SmartCheckStub.SmartCheckV20230919.ItemChoiceType4.Hours;
 
-                case Basics.Enumerations.LimitChoice.MinLimit:
+                case Basics.Enumerations.LimitChoice.Minutes:
                     return SmartCheckStub.SmartCheckV20230919.ItemChoiceType4.Minutes;
 
                 // Any unit other than these three throws CommunicationTranslatorException, so a
@@ -43,13 +43,13 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
             switch (value)
             {
                 case SmartCheckStub.SmartCheckV20230919.ItemChoiceType4.Days:
-                    return ElsaFen.LibInternal.Basics.Enumerations.LimitChoice.DaysLimit;
+                    return ElsaFen.LibInternal.Basics.Enumerations.LimitChoice.Days;
 
                 case SmartCheckStub.SmartCheckV20230919.ItemChoiceType4.Hours:
-                    return ElsaFen.LibInternal.Basics.Enumerations.LimitChoice.HoursLimit;
+                    return ElsaFen.LibInternal.Basics.Enumerations.LimitChoice.Hours;
 
                 case SmartCheckStub.SmartCheckV20230919.ItemChoiceType4.Minutes:
-                    return ElsaFen.LibInternal.Basics.Enumerations.LimitChoice.MinLimit;
+                    return ElsaFen.LibInternal.Basics.Enumerations.LimitChoice.Minutes;
 
                 default:
                     throw new CommunicationTranslatorException(NotDefined);

@@ -20,13 +20,13 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
         {
             switch (value)
             {
-                case Basics.Enumerations.MeasurementConfigWindowType.hamming:
+                case Basics.Enumerations.MeasurementConfigWindowType.Hamming:
                     return SmartCheckStub.SmartCheckV20230919.WindowTypeType.hamming;
 
-                case Basics.Enumerations.MeasurementConfigWindowType.hann:
+                case Basics.Enumerations.MeasurementConfigWindowType.Hanning:
                     return SmartCheckStub.SmartCheckV20230919.WindowTypeType.hann;
 
-                case Basics.Enumerations.MeasurementConfigWindowType.rectangular:
+                case Basics.Enumerations.MeasurementConfigWindowType.Rectangular:
                     return SmartCheckStub.SmartCheckV20230919.WindowTypeType.rectangular;
 
                 // Any other program value, including an unset or cast one, is sent as rectangular
@@ -43,13 +43,13 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
             switch (value)
             {
                 case SmartCheckStub.SmartCheckV20230919.WindowTypeType.hamming:
-                    return ElsaFen.LibInternal.Basics.Enumerations.MeasurementConfigWindowType.hamming;
+                    return ElsaFen.LibInternal.Basics.Enumerations.MeasurementConfigWindowType.Hamming;
 
                 case SmartCheckStub.SmartCheckV20230919.WindowTypeType.hann:
-                    return ElsaFen.LibInternal.Basics.Enumerations.MeasurementConfigWindowType.hann;
+                    return ElsaFen.LibInternal.Basics.Enumerations.MeasurementConfigWindowType.Hanning;
 
                 case SmartCheckStub.SmartCheckV20230919.WindowTypeType.rectangular:
-                    return ElsaFen.LibInternal.Basics.Enumerations.MeasurementConfigWindowType.rectangular;
+                    return ElsaFen.LibInternal.Basics.Enumerations.MeasurementConfigWindowType.Rectangular;
 
                 // Reading from the service still throws on an unknown window type, so only the
                 // outgoing direction falls back.

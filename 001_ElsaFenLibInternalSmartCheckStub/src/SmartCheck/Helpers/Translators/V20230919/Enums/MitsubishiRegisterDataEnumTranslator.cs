@@ -27,10 +27,10 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
             switch (value)
             {
                 case SmartCheckStub.SmartCheckV20230919.MitsubishiRegisterDataType.DINT:
-                    return ElsaFen.LibInternal.Basics.Enumerations.MitsubishiRegisterData.DInt;
+                    return ElsaFen.LibInternal.Basics.Enumerations.MitsubishiRegisterData.Dint;
 
                 case SmartCheckStub.SmartCheckV20230919.MitsubishiRegisterDataType.DWORD:
-                    return ElsaFen.LibInternal.Basics.Enumerations.MitsubishiRegisterData.DWord;
+                    return ElsaFen.LibInternal.Basics.Enumerations.MitsubishiRegisterData.Dword;
 
                 case SmartCheckStub.SmartCheckV20230919.MitsubishiRegisterDataType.INT:
                     return ElsaFen.LibInternal.Basics.Enumerations.MitsubishiRegisterData.Int;
@@ -54,10 +54,10 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
             // and written back is unchanged.
             switch (value)
             {
-                case Basics.Enumerations.MitsubishiRegisterData.DInt:
+                case Basics.Enumerations.MitsubishiRegisterData.Dint:
                     return SmartCheckStub.SmartCheckV20230919.MitsubishiRegisterDataType.DINT;
 
-                case Basics.Enumerations.MitsubishiRegisterData.DWord:
+                case Basics.Enumerations.MitsubishiRegisterData.Dword:
                     return SmartCheckStub.SmartCheckV20230919.MitsubishiRegisterDataType.DWORD;
 
                 case Basics.Enumerations.MitsubishiRegisterData.Int:

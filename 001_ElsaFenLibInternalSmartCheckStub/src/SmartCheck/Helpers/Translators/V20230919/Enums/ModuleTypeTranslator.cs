@@ -33,16 +33,16 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
                 case Basics.Enumerations.ModuleType.SmcTemperature:
                     return SmartCheckStub.SmartCheckV20230919.ModuleTypeType.SMC_TEMPERATURE;
 
-                case Basics.Enumerations.ModuleType.SmcXmegaIn:
+                case Basics.Enumerations.ModuleType.SmcXMegaIn:
                     return SmartCheckStub.SmartCheckV20230919.ModuleTypeType.SMC_XMEGA_IN;
 
-                case Basics.Enumerations.ModuleType.SmcXmegaOut:
+                case Basics.Enumerations.ModuleType.SmcXMegaOut:
                     return SmartCheckStub.SmartCheckV20230919.ModuleTypeType.SMC_XMEGA_OUT;
 
                 case Basics.Enumerations.ModuleType.ProLinkV4Di2Do4:
                     return SmartCheckStub.SmartCheckV20230919.ModuleTypeType.PROLINK_V4_DI2_DO4;
 
-                case Basics.Enumerations.ModuleType.ProLinkIO8:
+                case Basics.Enumerations.ModuleType.ProLinkIo8:
                     return SmartCheckStub.SmartCheckV20230919.ModuleTypeType.PROLINK_IO8;
 
                 // Rejecting an unknown module keeps the device from being configured with the
@@ -69,16 +69,16 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
                     return ElsaFen.LibInternal.Basics.Enumerations.ModuleType.SmcTemperature;
 
                 case SmartCheckStub.SmartCheckV20230919.ModuleTypeType.SMC_XMEGA_IN:
-                    return ElsaFen.LibInternal.Basics.Enumerations.ModuleType.SmcXmegaIn;
+                    return ElsaFen.LibInternal.Basics.Enumerations.ModuleType.SmcXMegaIn;
 
                 case SmartCheckStub.SmartCheckV20230919.ModuleTypeType.SMC_XMEGA_OUT:
-                    return ElsaFen.LibInternal.Basics.Enumerations.ModuleType.SmcXmegaOut;
+                    return ElsaFen.LibInternal.Basics.Enumerations.ModuleType.SmcXMegaOut;
 
                 case SmartCheckStub.SmartCheckV20230919.ModuleTypeType.PROLINK_V4_DI2_DO4:
                     return ElsaFen.LibInternal.Basics.Enumerations.ModuleType.ProLinkV4Di2Do4;
 
                 case SmartCheckStub.SmartCheckV20230919.ModuleTypeType.PROLINK_IO8:
-                    return ElsaFen.LibInternal.Basics.Enumerations.ModuleType.ProLinkIO8;
+                    return ElsaFen.LibInternal.Basics.Enumerations.ModuleType.ProLinkIo8;
 
                 default:
                     throw new CommunicationTranslatorException(NotDefined);

@@ -23,9 +23,9 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
         /// </summary>
         protected override ScEmailEventTrigger BusinessToService(ElsaFen.LibInternal.Basics.Interfaces.EntityTranslator.IEntityTranslatorService service, NhEmailEventTrigger value) {
             switch (value) {
-                case NhEmailEventTrigger.SysFault: return ScEmailEventTrigger.SYSTEM_FAULT;
+                case NhEmailEventTrigger.SystemFault: return ScEmailEventTrigger.SYSTEM_FAULT;
                 case NhEmailEventTrigger.SensorFault: return ScEmailEventTrigger.SENSOR_FAULT;
-                case NhEmailEventTrigger.TemperatureOutOfRange: return ScEmailEventTrigger.SYSTEM_TEMPERATURE_OUT_OF_RANGE;
+                case NhEmailEventTrigger.SystemTemperatureOutOfRange: return ScEmailEventTrigger.SYSTEM_TEMPERATURE_OUT_OF_RANGE;
                 default: throw new CommunicationTranslatorException(NotDefined);
             }
         }
@@ -35,9 +35,9 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
         /// </summary>
         protected override NhEmailEventTrigger ServiceToBusiness(ElsaFen.LibInternal.Basics.Interfaces.EntityTranslator.IEntityTranslatorService service, ScEmailEventTrigger value) {
             switch (value) {
-                case ScEmailEventTrigger.SYSTEM_FAULT: return NhEmailEventTrigger.SysFault;
+                case ScEmailEventTrigger.SYSTEM_FAULT: return NhEmailEventTrigger.SystemFault;
                 case ScEmailEventTrigger.SENSOR_FAULT: return NhEmailEventTrigger.SensorFault;
-                case ScEmailEventTrigger.SYSTEM_TEMPERATURE_OUT_OF_RANGE: return NhEmailEventTrigger.TemperatureOutOfRange;
+                case ScEmailEventTrigger.SYSTEM_TEMPERATURE_OUT_OF_RANGE: return NhEmailEventTrigger.SystemTemperatureOutOfRange;
                 default: throw new CommunicationTranslatorException(NotDefined);
             }
         }

@@ -17,14 +17,14 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
         private const string NotDefined = "Not defined localisation type";
         protected override ScEmailOutputLocalization BusinessToService(ElsaFen.LibInternal.Basics.Interfaces.EntityTranslator.IEntityTranslatorService service, NhEmailOutputLocalization value) {
             switch (value) {
-                case NhEmailOutputLocalization.Default: return ScEmailOutputLocalization.@default;
-                case NhEmailOutputLocalization.De_De: return ScEmailOutputLocalization.de_DE;
-                case NhEmailOutputLocalization.Es_Es: return ScEmailOutputLocalization.es_ES;
-                case NhEmailOutputLocalization.Fr_Fr: return ScEmailOutputLocalization.fr_FR;
-                case NhEmailOutputLocalization.Ja_Jp: return ScEmailOutputLocalization.ja_JP;
-                case NhEmailOutputLocalization.Zh_Cn: return ScEmailOutputLocalization.zh_CN;
-                case NhEmailOutputLocalization.En_Gb: return ScEmailOutputLocalization.en_GB;
-                case NhEmailOutputLocalization.Ru_Ru: return ScEmailOutputLocalization.ru_RU;
+                case NhEmailOutputLocalization.@default: return ScEmailOutputLocalization.@default;
+                case NhEmailOutputLocalization.de_DE: return ScEmailOutputLocalization.de_DE;
+                case NhEmailOutputLocalization.es_ES: return ScEmailOutputLocalization.es_ES;
+                case NhEmailOutputLocalization.fr_FR: return ScEmailOutputLocalization.fr_FR;
+                case NhEmailOutputLocalization.ja_JP: return ScEmailOutputLocalization.ja_JP;
+                case NhEmailOutputLocalization.zh_CN: return ScEmailOutputLocalization.zh_CN;
+                case NhEmailOutputLocalization.en_GB: return ScEmailOutputLocalization.en_GB;
+                case NhEmailOutputLocalization.ru_RU: return ScEmailOutputLocalization.ru_RU;
                 default: throw new CommunicationTranslatorException(NotDefined);
             }
         }
@@ -34,14 +34,14 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
         /// </summary>
         protected override NhEmailOutputLocalization ServiceToBusiness(ElsaFen.LibInternal.Basics.Interfaces.EntityTranslator.IEntityTranslatorService service, ScEmailOutputLocalization value) {
             switch (value) {
-                case ScEmailOutputLocalization.@default: return NhEmailOutputLocalization.Default;
-                case ScEmailOutputLocalization.de_DE: return NhEmailOutputLocalization.De_De;
-                case ScEmailOutputLocalization.es_ES: return NhEmailOutputLocalization.Es_Es;
-                case ScEmailOutputLocalization.fr_FR: return NhEmailOutputLocalization.Fr_Fr;
-                case ScEmailOutputLocalization.ja_JP: return NhEmailOutputLocalization.Ja_Jp;
-                case ScEmailOutputLocalization.zh_CN: return NhEmailOutputLocalization.Zh_Cn;
-                case ScEmailOutputLocalization.en_GB: return NhEmailOutputLocalization.En_Gb;
-                case ScEmailOutputLocalization.ru_RU: return NhEmailOutputLocalization.Ru_Ru;
+                case ScEmailOutputLocalization.@default: return NhEmailOutputLocalization.@default;
+                case ScEmailOutputLocalization.de_DE: return NhEmailOutputLocalization.de_DE;
+                case ScEmailOutputLocalization.es_ES: return NhEmailOutputLocalization.es_ES;
+                case ScEmailOutputLocalization.fr_FR: return NhEmailOutputLocalization.fr_FR;
+                case ScEmailOutputLocalization.ja_JP: return NhEmailOutputLocalization.ja_JP;
+                case ScEmailOutputLocalization.zh_CN: return NhEmailOutputLocalization.zh_CN;
+                case ScEmailOutputLocalization.en_GB: return NhEmailOutputLocalization.en_GB;
+                case ScEmailOutputLocalization.ru_RU: return NhEmailOutputLocalization.ru_RU;
                 default: throw new CommunicationTranslatorException(NotDefined);
             }
         }

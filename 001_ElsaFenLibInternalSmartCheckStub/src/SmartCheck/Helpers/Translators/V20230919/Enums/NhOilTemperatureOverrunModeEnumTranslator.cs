@@ -16,8 +16,8 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
         /// </summary>
         protected override SCOilTM.OilTemperatureOverrunModeType BusinessToService(ElsaFen.LibInternal.Basics.Interfaces.EntityTranslator.IEntityTranslatorService service, NHOilTM value) {
             switch (value) {
-                case NHOilTM.OilTemperatureOutOfRangeTime: return SCOilTM.OilTemperatureOverrunModeType.TIME;
-                case NHOilTM.OilTemperatureOutOfRangePercent: return SCOilTM.OilTemperatureOverrunModeType.PERCENT;
+                case NHOilTM.Time: return SCOilTM.OilTemperatureOverrunModeType.TIME;
+                case NHOilTM.Percent: return SCOilTM.OilTemperatureOverrunModeType.PERCENT;
                 default: throw new CommunicationTranslatorException(NotDefined);
             }
         }
@@ -26,8 +26,8 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
         /// </summary>
         protected override NHOilTM ServiceToBusiness(ElsaFen.LibInternal.Basics.Interfaces.EntityTranslator.IEntityTranslatorService service, SCOilTM.OilTemperatureOverrunModeType value) {
             switch (value) {
-                case SCOilTM.OilTemperatureOverrunModeType.TIME: return NHOilTM.OilTemperatureOutOfRangeTime;
-                case SCOilTM.OilTemperatureOverrunModeType.PERCENT: return NHOilTM.OilTemperatureOutOfRangePercent;
+                case SCOilTM.OilTemperatureOverrunModeType.TIME: return NHOilTM.Time;
+                case SCOilTM.OilTemperatureOverrunModeType.PERCENT: return NHOilTM.Percent;
                 default: throw new CommunicationTranslatorException(NotDefined);
             }
         }

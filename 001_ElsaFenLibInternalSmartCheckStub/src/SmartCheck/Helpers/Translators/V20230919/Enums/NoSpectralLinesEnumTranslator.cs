@@ -19,11 +19,11 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
         /// </summary>
         protected override ScSpectralLines BusinessToService(ElsaFen.LibInternal.Basics.Interfaces.EntityTranslator.IEntityTranslatorService service, NhNoSpectralLines value) {
             switch (value) {
-                case NhNoSpectralLines._1600: return ScSpectralLines.Item1600;
-                case NhNoSpectralLines._3200: return ScSpectralLines.Item3200;
-                case NhNoSpectralLines._6400: return ScSpectralLines.Item6400;
-                case NhNoSpectralLines._12800: return ScSpectralLines.Item12800;
-                case NhNoSpectralLines._25600: return ScSpectralLines.Item25600;
+                case NhNoSpectralLines.LinesInSpectrum1600: return ScSpectralLines.Item1600;
+                case NhNoSpectralLines.LinesInSpectrum3200: return ScSpectralLines.Item3200;
+                case NhNoSpectralLines.LinesInSpectrum6400: return ScSpectralLines.Item6400;
+                case NhNoSpectralLines.LinesInSpectrum12800: return ScSpectralLines.Item12800;
+                case NhNoSpectralLines.LinesInSpectrum25600: return ScSpectralLines.Item25600;
                 default: throw new CommunicationTranslatorException(NotDefined);
             }
         }
@@ -33,11 +33,11 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
         /// </summary>
         protected override NhNoSpectralLines ServiceToBusiness(ElsaFen.LibInternal.Basics.Interfaces.EntityTranslator.IEntityTranslatorService service, ScSpectralLines value) {
             switch (value) {
-                case ScSpectralLines.Item1600: return NhNoSpectralLines._1600;
-                case ScSpectralLines.Item3200: return NhNoSpectralLines._3200;
-                case ScSpectralLines.Item6400: return NhNoSpectralLines._6400;
-                case ScSpectralLines.Item12800: return NhNoSpectralLines._12800;
-                case ScSpectralLines.Item25600: return NhNoSpectralLines._25600;
+                case ScSpectralLines.Item1600: return NhNoSpectralLines.LinesInSpectrum1600;
+                case ScSpectralLines.Item3200: return NhNoSpectralLines.LinesInSpectrum3200;
+                case ScSpectralLines.Item6400: return NhNoSpectralLines.LinesInSpectrum6400;
+                case ScSpectralLines.Item12800: return NhNoSpectralLines.LinesInSpectrum12800;
+                case ScSpectralLines.Item25600: return NhNoSpectralLines.LinesInSpectrum25600;
                 default: throw new CommunicationTranslatorException(NotDefined);
             }
         }

@@ -18,7 +18,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
         /// </summary>
         protected override ScEncryptionType BusinessToService(ElsaFen.LibInternal.Basics.Interfaces.EntityTranslator.IEntityTranslatorService service, NhEncryptionType value) {
             switch (value) {
-                case NhEncryptionType.NONE: return ScEncryptionType.NONE;
+                case NhEncryptionType.None: return ScEncryptionType.NONE;
                 case NhEncryptionType.Basic256Sha256: return ScEncryptionType.Basic256Sha256;
                 default: throw new CommunicationTranslatorException(NotDefined);
             }
@@ -29,7 +29,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
         /// </summary>
         protected override NhEncryptionType ServiceToBusiness(ElsaFen.LibInternal.Basics.Interfaces.EntityTranslator.IEntityTranslatorService service, ScEncryptionType value) {
             switch (value) {
-                case ScEncryptionType.NONE: return NhEncryptionType.NONE;
+                case ScEncryptionType.NONE: return NhEncryptionType.None;
                 case ScEncryptionType.Basic256Sha256: return NhEncryptionType.Basic256Sha256;
                 default: throw new CommunicationTranslatorException(NotDefined);
             }

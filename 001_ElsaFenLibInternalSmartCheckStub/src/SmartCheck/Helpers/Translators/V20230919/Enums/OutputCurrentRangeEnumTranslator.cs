@@ -18,8 +18,8 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
         /// </summary>
         protected override ScEnumType BusinessToService(ElsaFen.LibInternal.Basics.Interfaces.EntityTranslator.IEntityTranslatorService service, NhEnumType value) {
             switch (value) {
-                case NhEnumType._0_20mA: return ScEnumType.Item0_20mA;
-                case NhEnumType._4_20mA: return ScEnumType.Item4_20mA;
+                case NhEnumType.OutputCurrent0To20mA: return ScEnumType.Item0_20mA;
+                case NhEnumType.OutputCurrent4To20mA: return ScEnumType.Item4_20mA;
                 default: throw new CommunicationTranslatorException(NotDefined);
             }
         }
@@ -28,8 +28,8 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
         /// </summary>
         protected override NhEnumType ServiceToBusiness(ElsaFen.LibInternal.Basics.Interfaces.EntityTranslator.IEntityTranslatorService service, ScEnumType value) {
             switch (value) {
-                case ScEnumType.Item0_20mA: return NhEnumType._0_20mA;
-                case ScEnumType.Item4_20mA: return NhEnumType._4_20mA;
+                case ScEnumType.Item0_20mA: return NhEnumType.OutputCurrent0To20mA;
+                case ScEnumType.Item4_20mA: return NhEnumType.OutputCurrent4To20mA;
                 default: throw new CommunicationTranslatorException(NotDefined);
             }
         }

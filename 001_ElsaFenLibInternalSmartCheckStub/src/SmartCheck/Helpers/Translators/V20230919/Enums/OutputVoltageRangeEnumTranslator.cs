@@ -17,7 +17,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
         /// </summary>
         protected override ScEnumType BusinessToService(ElsaFen.LibInternal.Basics.Interfaces.EntityTranslator.IEntityTranslatorService service, NhEnumType value) {
             switch (value) {
-                case NhEnumType._0_10V: return ScEnumType.Item0_10V;
+                case NhEnumType.OutputVoltage0To10V: return ScEnumType.Item0_10V;
                 default: throw new CommunicationTranslatorException(NotDefined);
             }
         }
@@ -26,7 +26,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
         /// </summary>
         protected override NhEnumType ServiceToBusiness(ElsaFen.LibInternal.Basics.Interfaces.EntityTranslator.IEntityTranslatorService service, ScEnumType value) {
             switch (value) {
-                case ScEnumType.Item0_10V: return NhEnumType._0_10V;
+                case ScEnumType.Item0_10V: return NhEnumType.OutputVoltage0To10V;
                 default: throw new CommunicationTranslatorException(NotDefined);
             }
         }

@@ -34,7 +34,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
                 case SearchCriteriaOperator.LessEqual:return SmartCheckV20230919.SearchCriteriaOperator.LESS_EQUAL;
                 case SearchCriteriaOperator.Max: return SmartCheckV20230919.SearchCriteriaOperator.MAX;
                 case SearchCriteriaOperator.Min: return SmartCheckV20230919.SearchCriteriaOperator.MIN;
-                case SearchCriteriaOperator.Undef: return SmartCheckV20230919.SearchCriteriaOperator.UNDEF;
+                case SearchCriteriaOperator.NotDefined: return SmartCheckV20230919.SearchCriteriaOperator.UNDEF;
                 default: throw new CommunicationTranslatorException(NotDefined);
             }
 
@@ -59,7 +59,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
                 case SmartCheckV20230919.SearchCriteriaOperator.LESS_EQUAL: return SearchCriteriaOperator.LessEqual;
                 case SmartCheckV20230919.SearchCriteriaOperator.MAX: return SearchCriteriaOperator.Max;
                 case SmartCheckV20230919.SearchCriteriaOperator.MIN: return SearchCriteriaOperator.Min;
-                case SmartCheckV20230919.SearchCriteriaOperator.UNDEF: return SearchCriteriaOperator.Undef;
+                case SmartCheckV20230919.SearchCriteriaOperator.UNDEF: return SearchCriteriaOperator.NotDefined;
                 default: throw new CommunicationTranslatorException(NotDefined);
             }
         }

@@ -27,13 +27,13 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
 				case SpeedTypeEnum.ABEncoder:
 					return ServiceEnum.A_B_ENCODER;
 
-				case SpeedTypeEnum.Speed:
+				case SpeedTypeEnum.AsymetricDutyCycle:
 					return ServiceEnum.SPEED;
 
 				case SpeedTypeEnum.Disabled:
 					return ServiceEnum.DISABLED;
 
-				case SpeedTypeEnum.Pulse:
+				case SpeedTypeEnum.PulseSignal:
 					return ServiceEnum.PULSE;
 
 				// Reached by a business value added later or an undefined cast; a new member needs
@@ -54,13 +54,13 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
 					return SpeedTypeEnum.ABEncoder;
 
 				case ServiceEnum.SPEED:
-					return SpeedTypeEnum.Speed;
+					return SpeedTypeEnum.AsymetricDutyCycle;
 
 				case ServiceEnum.DISABLED:
 					return SpeedTypeEnum.Disabled;
 
 				case ServiceEnum.PULSE:
-					return SpeedTypeEnum.Pulse;
+					return SpeedTypeEnum.PulseSignal;
 
 				default:
 					throw new CommunicationTranslatorException(NotDefined);

@@ -27,16 +27,16 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
 			{
 				// The service names carry an "Item" prefix because an identifier cannot start with
 				// a digit; the 2 mA and 4.7 mA settings still map one to one.
-				case SupplyCurrent.SupplyCurrent2mA:
+				case SupplyCurrent.Current2mA:
 					return ServiceEnum.Item2mA;
 
-				case SupplyCurrent.SupplyCurrent47mA:
+				case SupplyCurrent.Current47mA:
 					return ServiceEnum.Item47mA;
 
-				case SupplyCurrent.Disabled_AC:
+				case SupplyCurrent.Off_AC:
 					return ServiceEnum.off_AC;
 
-				case SupplyCurrent.Disabled_DC:
+				case SupplyCurrent.Off_DC:
 					return ServiceEnum.off_DC;
 
 				default:
@@ -52,16 +52,16 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
 			switch (value)
 			{
 				case ServiceEnum.Item2mA:
-					return SupplyCurrent.SupplyCurrent2mA;
+					return SupplyCurrent.Current2mA;
 
 				case ServiceEnum.Item47mA:
-					return SupplyCurrent.SupplyCurrent47mA;
+					return SupplyCurrent.Current47mA;
 
 				case ServiceEnum.off_AC:
-					return SupplyCurrent.Disabled_AC;
+					return SupplyCurrent.Off_AC;
 
 				case ServiceEnum.off_DC:
-					return SupplyCurrent.Disabled_DC;
+					return SupplyCurrent.Off_DC;
 
 				default:
 					throw new CommunicationTranslatorException(NotDefined);

@@ -25,16 +25,16 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
 			// values outside these six cases throw.
 			switch (value)
 			{
-                case SystemStatus.StatusUnknown:
+                case SystemStatus.Unknown:
                     return ServiceEnum.UNKNOWN;
 
-                case SystemStatus.StatusRegular:
+                case SystemStatus.Regular:
                     return ServiceEnum.REGULAR;
 
                 // The business names and service names differ in wording, so each pair below must
                 // be kept matched by hand: DataPartitionReset goes to RESET_DATA_PARTITION and
                 // FirmwareDefaultsReset to FIRMWARE_DEFAULTS_RESTORED.
-                case SystemStatus.DataPartitionReset:
+                case SystemStatus.ResetDataPartition:
                     return ServiceEnum.RESET_DATA_PARTITION;
 
                 case SystemStatus.DataPartitionRestored:
@@ -43,7 +43,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
                 case SystemStatus.ResetToFirmwareDefaults:
                     return ServiceEnum.RESET_TO_FIRMWARE_DEFAULTS;
 
-                case SystemStatus.FirmwareDefaultsReset:
+                case SystemStatus.FirmwareDefaultsRestored:
                     return ServiceEnum.FIRMWARE_DEFAULTS_RESTORED;
 
                 default:
@@ -60,13 +60,13 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
 			switch (value)
 			{
                 case ServiceEnum.UNKNOWN:
-                    return SystemStatus.StatusUnknown;
+                    return SystemStatus.Unknown;
 
                 case ServiceEnum.REGULAR:
-                    return SystemStatus.StatusRegular;
+                    return SystemStatus.Regular;
 
                 case ServiceEnum.RESET_DATA_PARTITION:
-                    return SystemStatus.DataPartitionReset;
+                    return SystemStatus.ResetDataPartition;
 
                 case ServiceEnum.DATA_PARTITION_RESTORED:
                     return SystemStatus.DataPartitionRestored;
@@ -77,7 +77,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
                 case ServiceEnum.FIRMWARE_DEFAULTS_RESTORED:
                     // FIRMWARE_DEFAULTS_RESTORED and RESET_TO_FIRMWARE_DEFAULTS are two separate
                     // states; swapping these pairs would still compile but report the wrong one.
-                    return SystemStatus.FirmwareDefaultsReset;
+                    return SystemStatus.ResetToFirmwareDefaults;
 
                 default:
 					throw new CommunicationTranslatorException(NotDefined);

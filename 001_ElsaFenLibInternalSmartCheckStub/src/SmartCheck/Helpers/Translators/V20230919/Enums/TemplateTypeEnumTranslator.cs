@@ -25,20 +25,20 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
 			// whole contract and must match the device exactly.
 			switch (value)
 			{
-				case TemplateType.Load:
+				case TemplateType.CharacteristicValue:
 					return 1;
 
-				case TemplateType.MonitorPlusLoad:
+				case TemplateType.Component:
 					return 2;
 
-				case TemplateType.TwoChannelsForceOrTorque:
+				case TemplateType.Aggregate:
 					return 3;
 
-				case TemplateType.OneChannelForceOrTorque:
+				case TemplateType.Machine:
 					return 4;
 
 				// Custom is 10, not 5; codes 5 to 9 are not produced here.
-				case TemplateType.Custom:
+				case TemplateType.Special:
 					return 10;
 
 				default:
@@ -54,19 +54,19 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
 			switch (value)
 			{
 				case 1:
-					return TemplateType.Load;
+					return TemplateType.CharacteristicValue;
 
 				case 2:
-					return TemplateType.MonitorPlusLoad;
+					return TemplateType.Component;
 
 				case 3:
-					return TemplateType.TwoChannelsForceOrTorque;
+					return TemplateType.Aggregate;
 
 				case 4:
-					return TemplateType.OneChannelForceOrTorque;
+					return TemplateType.Machine;
 
 				case 10:
-					return TemplateType.Custom;
+					return TemplateType.Special;
 
 				default:
 					throw new CommunicationTranslatorException( NotDefined );

@@ -24,22 +24,22 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
         {
             switch (value)
             {
-                case TestExternalDeviceConnectionResult.UNKNOWN_ERROR:
+                case TestExternalDeviceConnectionResult.UnkownError:
                     return SmartCheckV20230919.TestExternalDeviceConnectionResultType.UNKNOWN_ERROR;
 
-                case TestExternalDeviceConnectionResult.NO_ERROR:
+                case TestExternalDeviceConnectionResult.NoError:
                     return SmartCheckV20230919.TestExternalDeviceConnectionResultType.NO_ERROR;
 
-                case TestExternalDeviceConnectionResult.CONNECTION_REFUSED:
+                case TestExternalDeviceConnectionResult.ConnectionRefused:
                     return SmartCheckV20230919.TestExternalDeviceConnectionResultType.CONNECTION_REFUSED;
 
-                case TestExternalDeviceConnectionResult.NETWORK_UNREACHABLE:
+                case TestExternalDeviceConnectionResult.NetworkUnreachable:
                     return SmartCheckV20230919.TestExternalDeviceConnectionResultType.NETWORK_UNREACHABLE;
 
-                case TestExternalDeviceConnectionResult.TIMEOUT:
+                case TestExternalDeviceConnectionResult.Timeout:
                     return SmartCheckV20230919.TestExternalDeviceConnectionResultType.TIMEOUT;
 
-                case TestExternalDeviceConnectionResult.DEVICE_ERROR:
+                case TestExternalDeviceConnectionResult.DeviceError:
                     return SmartCheckV20230919.TestExternalDeviceConnectionResultType.DEVICE_ERROR;
 
                 // A cast integer outside the named members also lands here, so the device never
@@ -58,22 +58,22 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
             switch (value)
             {
                 case SmartCheckV20230919.TestExternalDeviceConnectionResultType.UNKNOWN_ERROR:
-                    return TestExternalDeviceConnectionResult.UNKNOWN_ERROR;
+                    return TestExternalDeviceConnectionResult.UnkownError;
 
                 case SmartCheckV20230919.TestExternalDeviceConnectionResultType.NO_ERROR:
-                    return TestExternalDeviceConnectionResult.NO_ERROR;
+                    return TestExternalDeviceConnectionResult.NoError;
 
                 case SmartCheckV20230919.TestExternalDeviceConnectionResultType.CONNECTION_REFUSED:
-                    return TestExternalDeviceConnectionResult.CONNECTION_REFUSED;
+                    return TestExternalDeviceConnectionResult.ConnectionRefused;
 
                 case SmartCheckV20230919.TestExternalDeviceConnectionResultType.NETWORK_UNREACHABLE:
-                    return TestExternalDeviceConnectionResult.NETWORK_UNREACHABLE;
+                    return TestExternalDeviceConnectionResult.NetworkUnreachable;
 
                 case SmartCheckV20230919.TestExternalDeviceConnectionResultType.TIMEOUT:
-                    return TestExternalDeviceConnectionResult.TIMEOUT;
+                    return TestExternalDeviceConnectionResult.Timeout;
 
                 case SmartCheckV20230919.TestExternalDeviceConnectionResultType.DEVICE_ERROR:
-                    return TestExternalDeviceConnectionResult.DEVICE_ERROR;
+                    return TestExternalDeviceConnectionResult.DeviceError;
 
                 default:
                     throw new CommunicationTranslatorException(NotDefined);

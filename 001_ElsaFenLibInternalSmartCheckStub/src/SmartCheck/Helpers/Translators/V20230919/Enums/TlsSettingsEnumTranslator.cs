@@ -25,7 +25,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
                     return TlsType.NONE;
                 case TlsSettings.Ssl:
                     return TlsType.SSL;
-                case TlsSettings.Starttls:
+                case TlsSettings.StartTls:
                     return TlsType.STARTTLS;
                 default:
                     throw new CommunicationTranslatorException(NotDefined);
@@ -45,7 +45,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
                 case TlsType.SSL:
                     return TlsSettings.Ssl;
                 case TlsType.STARTTLS:
-                    return TlsSettings.Starttls;
+                    return TlsSettings.StartTls;
                 default:
                     throw new CommunicationTranslatorException(NotDefined);
             }

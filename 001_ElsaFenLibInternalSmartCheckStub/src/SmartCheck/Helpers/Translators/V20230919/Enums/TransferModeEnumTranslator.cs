@@ -23,7 +23,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
             {
                 case TransferMode.Binary:
                     return TransferModeType.Binary;
-                case TransferMode.ASCII:
+                case TransferMode.Ascii:
                     return TransferModeType.ASCII;
                 default:
                     throw new CommunicationTranslatorException(NotDefined);
@@ -41,7 +41,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
                 case TransferModeType.Binary:
                     return TransferMode.Binary;
                 case TransferModeType.ASCII:
-                    return TransferMode.ASCII;
+                    return TransferMode.Ascii;
                 default:
                     throw new CommunicationTranslatorException(NotDefined);
             }

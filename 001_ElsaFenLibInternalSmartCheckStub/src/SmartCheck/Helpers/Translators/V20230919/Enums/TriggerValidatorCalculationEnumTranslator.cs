@@ -22,17 +22,17 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
         {
             switch (value)
             {
-                case TriggerValidatorCalculation.Crest:
+                case TriggerValidatorCalculation.CalculationTypeCrest:
                     return TriggerValidatorCalculationType.calculation_type_crest;
-                case TriggerValidatorCalculation.Dc:
+                case TriggerValidatorCalculation.CalculationTypeDc:
                     return TriggerValidatorCalculationType.calculation_type_dc;
-                case TriggerValidatorCalculation.Peak:
+                case TriggerValidatorCalculation.CalculationTypePeak:
                     return TriggerValidatorCalculationType.calculation_type_peak;
-                case TriggerValidatorCalculation.Peak2peak:
+                case TriggerValidatorCalculation.CalculationTypePeak2Peak:
                     return TriggerValidatorCalculationType.calculation_type_peak2peak;
-                case TriggerValidatorCalculation.Rms:
+                case TriggerValidatorCalculation.CalculationTypeRms:
                     return TriggerValidatorCalculationType.calculation_type_rms;
-                case TriggerValidatorCalculation.SignedPeak:
+                case TriggerValidatorCalculation.CalculationTypeSignedPeak:
                     return TriggerValidatorCalculationType.calculation_type_signed_peak;
                 default:
                     throw new CommunicationTranslatorException(NotDefined);
@@ -48,17 +48,17 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
             switch (value)
             {
                 case TriggerValidatorCalculationType.calculation_type_crest:
-                    return TriggerValidatorCalculation.Crest;
+                    return TriggerValidatorCalculation.CalculationTypeCrest;
                 case TriggerValidatorCalculationType.calculation_type_dc:
-                    return TriggerValidatorCalculation.Dc;
+                    return TriggerValidatorCalculation.CalculationTypeDc;
                 case TriggerValidatorCalculationType.calculation_type_peak:
-                    return TriggerValidatorCalculation.Peak;
+                    return TriggerValidatorCalculation.CalculationTypePeak;
                 case TriggerValidatorCalculationType.calculation_type_peak2peak:
-                    return TriggerValidatorCalculation.Peak2peak;
+                    return TriggerValidatorCalculation.CalculationTypePeak2Peak;
                 case TriggerValidatorCalculationType.calculation_type_rms:
-                    return TriggerValidatorCalculation.Rms;
+                    return TriggerValidatorCalculation.CalculationTypeRms;
                 case TriggerValidatorCalculationType.calculation_type_signed_peak:
-                    return TriggerValidatorCalculation.SignedPeak;
+                    return TriggerValidatorCalculation.CalculationTypeSignedPeak;
                 default:
                     throw new CommunicationTranslatorException(NotDefined);
             }

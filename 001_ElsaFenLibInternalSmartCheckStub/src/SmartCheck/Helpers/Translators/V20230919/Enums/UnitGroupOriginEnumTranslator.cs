@@ -22,7 +22,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
             {
                 case UnitGroupOrigin.Iso:
                     return OriginType.Iso;
-                case UnitGroupOrigin.US:
+                case UnitGroupOrigin.Us:
                     return OriginType.US;
                 case UnitGroupOrigin.Uni:
                     return OriginType.Uni;
@@ -42,7 +42,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
                 case OriginType.Iso:
                     return UnitGroupOrigin.Iso;
                 case OriginType.US:
-                    return UnitGroupOrigin.US;
+                    return UnitGroupOrigin.Us;
                 case OriginType.Uni:
                     return UnitGroupOrigin.Uni;
                 default:
