@@ -473,6 +473,8 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         public string AlarmMapFirstDimension { get; set; }
         [System.Xml.Serialization.XmlElementAttribute(Order=17)]
         public string AlarmMapSecondDimension { get; set; }
+        [System.Xml.Serialization.XmlElementAttribute(Order=18)]
+        public bool Active { get; set; }
     }
 
     [System.SerializableAttribute()]
@@ -1646,6 +1648,12 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         public string Name { get; set; }
         [System.Xml.Serialization.XmlElementAttribute(Order=12)]
         public string ParentCharacteristicValue { get; set; }
+        [System.Xml.Serialization.XmlElementAttribute(Order=13)]
+        public bool Active { get; set; }
+        [System.Xml.Serialization.XmlElementAttribute(Order=14)]
+        public System.DateTime ChangeDate { get; set; }
+        [System.Xml.Serialization.XmlElementAttribute(Order=15)]
+        public System.DateTime CreateDate { get; set; }
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
@@ -5464,7 +5472,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         private double maxValueField;
         private TriggerValidatorCalculationType defaultCalculationTypeField;
         private bool defaultCalculationTypeFieldSpecified;
-        private MitsubishiSourceType itemField;
+        private object itemField;
         
         [XmlElement(Order=0)]
         public double MinRegisterValue {
@@ -5554,8 +5562,9 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
             }
         }
         
-        [XmlElement("Mitsubishi", Order=6)]
-        public MitsubishiSourceType Item {
+        [System.Xml.Serialization.XmlElementAttribute("Mitsubishi", typeof(MitsubishiSourceType), Order=6)]
+        [System.Xml.Serialization.XmlElementAttribute("OPCUA", typeof(OPCUAType), Order=6)]
+        public object Item {
             get {
                 return this.itemField;
             }
@@ -5920,8 +5929,9 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         public int LeadTime { get; set; }
         [System.Xml.Serialization.XmlIgnoreAttribute()]
         public bool LeadTimeSpecified { get; set; }
-        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
-        public NoSpectralLinesType Item { get; set; }
+        [System.Xml.Serialization.XmlElementAttribute("NoSpectralLines", typeof(NoSpectralLinesType), Order=1)]
+        [System.Xml.Serialization.XmlElementAttribute("SpectralLines", typeof(int), Order=1)]
+        public object Item { get; set; }
         [System.Xml.Serialization.XmlElementAttribute(Order=2)]
         public SaveSettings TimeSignalSaveSettings { get; set; }
         [System.Xml.Serialization.XmlElementAttribute(Order=3)]
@@ -6330,6 +6340,10 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         public string StandardPreAlarms { get; set; }
         [System.Xml.Serialization.XmlElementAttribute(Order=2)]
         public AlarmMapDimensionType SecondDimension { get; set; }
+        [System.Xml.Serialization.XmlElementAttribute(Order=3)]
+        public string StandardMainAlarms { get; set; }
+        [System.Xml.Serialization.XmlElementAttribute(Order=4)]
+        public bool UseLearningModes { get; set; }
     }
 
     [System.SerializableAttribute()]
@@ -6446,6 +6460,8 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
                 propertyChanged(this, new PropertyChangedEventArgs(propertyName));
             }
         }
+        [System.Xml.Serialization.XmlElementAttribute(Order=5)]
+        public string DefaultFilter { get; set; }
     }
 
     [GeneratedCode("System.Xml", "4.8.4084.0")]
@@ -6519,9 +6535,34 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class CalculationTypeType {
-        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
-        public CalculatedCharacteristicValueType Item { get; set; }
+        [System.Xml.Serialization.XmlElementAttribute("CalculatedCharacteristicValue", typeof(CalculatedCharacteristicValueType), Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute("CarpetLevel", typeof(object), Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute("ChannelMonitor", typeof(ChannelMonitorType), Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute("ConditionGuard", typeof(ConditionGuardType), Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute("Crestfactor", typeof(OffsetType), Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute("DC", typeof(object), Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute("ISO10816", typeof(ISO10816Type), Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute("LoadDurationDistribution", typeof(LoadDurationDistributionType), Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute("OilLifeTimeEstimate", typeof(OilLifeTimeEstimateType), Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute("OilTemperatureMonitor", typeof(OilTemperatureMonitorType), Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute("OilTemperatureOverrun", typeof(OilTemperatureOverrunType), Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute("OilThetaEquivalent", typeof(OilThetaEquivalentType), Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute("Peak", typeof(OffsetType), Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute("Peak2peak", typeof(object), Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute("PeriodicValue", typeof(WellhausenCountsType), Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute("RainflowCount", typeof(RainflowCountType), Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute("SpectralRms", typeof(SpectralRmsType), Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute("TimeSignalRms", typeof(OffsetType), Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute("Trigger", typeof(object), Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute("VDI3836", typeof(VDI3836Type), Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute("Validator", typeof(object), Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute("WellhausenCounts", typeof(WellhausenCountsType), Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute("HourMeter", typeof(HourMeterType), Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute("OilTotalUsageTime", typeof(OilTotalUsageTimeType), Order=0)]
+        [System.Xml.Serialization.XmlChoiceIdentifierAttribute("ItemElementName")]
+        public object Item { get; set; }
         [System.Xml.Serialization.XmlElementAttribute(Order=1)]
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
         public ItemChoiceType3 ItemElementName { get; set; }
     }
 
@@ -7978,6 +8019,16 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         public string CurrentUuid { get; set; }
         [System.Xml.Serialization.XmlElementAttribute(Order=6)]
         public string Device { get; set; }
+        [System.Xml.Serialization.XmlElementAttribute(Order=7)]
+        public bool Attached { get; set; }
+        [System.Xml.Serialization.XmlElementAttribute(Order=8)]
+        public string Name { get; set; }
+        [System.Xml.Serialization.XmlElementAttribute(Order=9)]
+        public bool Removable { get; set; }
+        [System.Xml.Serialization.XmlElementAttribute(Order=10)]
+        public bool IsNew { get; set; }
+        [System.Xml.Serialization.XmlElementAttribute(Order=11)]
+        public bool ReadOnly { get; set; }
     }
 
     /// <remarks/>
@@ -9257,6 +9308,12 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         
         /// <remarks/>
         WellhausenCounts,
+        
+        /// <remarks/>
+        HourMeter,
+        
+        /// <remarks/>
+        OilTotalUsageTime,
     }
 
     /// <remarks/>
@@ -9285,6 +9342,9 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         
         /// <remarks/>
         ja_JP,
+        
+        /// <remarks/>
+        ru_RU,
     }
 
     [System.SerializableAttribute()]
@@ -9410,10 +9470,16 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2021/01/28/synergia/")]
     public partial class RepetitionType {
-        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute("Days", typeof(int), Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute("Hours", typeof(int), Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute("Minutes", typeof(int), Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute("Months", typeof(int), Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute("Weeks", typeof(int), Order=0)]
+        [System.Xml.Serialization.XmlChoiceIdentifierAttribute("ItemElementName")]
         public int Item { get; set; }
         [System.Xml.Serialization.XmlElementAttribute(Order=1)]
-        public ItemChoiceType ItemElementName { get; set; }
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public ItemChoiceType1 ItemElementName { get; set; }
     }
 
     [System.SerializableAttribute()]
@@ -9761,6 +9827,15 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         
         /// <remarks/>
         EVENT_OIL_TEMPERATURE_GT_THETA_MAX_SHORT,
+        
+        /// <remarks/>
+        SYSTEM_FAULT,
+        
+        /// <remarks/>
+        SENSOR_FAULT,
+        
+        /// <remarks/>
+        SYSTEM_TEMPERATURE_OUT_OF_RANGE,
     }
 
     [GeneratedCode("System.Xml", "4.8.4084.0")]
@@ -11883,6 +11958,8 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         public CloudDataSpecificationType DataSpecification { get; set; }
         [System.Xml.Serialization.XmlElementAttribute(Order=4)]
         public bool Enabled { get; set; }
+        [System.Xml.Serialization.XmlElementAttribute(Order=5)]
+        public string ClientCertificate { get; set; }
     }
 
     [GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
@@ -12079,6 +12156,12 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
     public partial class MQTTDeviceType {
         [System.Xml.Serialization.XmlElementAttribute(Order=0)]
         public MQTTTopicsType Topics { get; set; }
+        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
+        public string ClientId { get; set; }
+        [System.Xml.Serialization.XmlElementAttribute(Order=2)]
+        public string UserName { get; set; }
+        [System.Xml.Serialization.XmlElementAttribute(Order=3)]
+        public string Password { get; set; }
     }
 
     [System.SerializableAttribute()]
@@ -12107,6 +12190,10 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         public bool SkipVerification { get; set; }
         [System.Xml.Serialization.XmlIgnoreAttribute()]
         public bool SkipVerificationSpecified { get; set; }
+        [System.Xml.Serialization.XmlElementAttribute(Order=2)]
+        public string Name { get; set; }
+        [System.Xml.Serialization.XmlElementAttribute(Order=3)]
+        public ushort Port { get; set; }
     }
 
     /// <remarks/>
@@ -12580,6 +12667,12 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
         public bool LimitNodePelrimexTo31bitSpecified { get; set; }
         [System.Xml.Serialization.XmlElementAttribute(Order=1)]
         public OPCUAEncryptionType Encryption { get; set; }
+        [System.Xml.Serialization.XmlElementAttribute(Order=2)]
+        public string User { get; set; }
+        [System.Xml.Serialization.XmlElementAttribute(Order=3)]
+        public ushort Port { get; set; }
+        [System.Xml.Serialization.XmlElementAttribute(Order=4)]
+        public string Password { get; set; }
     }
 
     /// <remarks/>
@@ -12912,6 +13005,12 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128 {
     public partial class TorqueCorrectionType {
         [System.Xml.Serialization.XmlElementAttribute(Order=0)]
         public LddDimensionType TorqueChannel { get; set; }
+        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
+        public double NominalTorque { get; set; }
+        [System.Xml.Serialization.XmlElementAttribute(Order=2)]
+        public double Offset { get; set; }
+        [System.Xml.Serialization.XmlElementAttribute(Order=3)]
+        public double Slope { get; set; }
     }
 
     /// <remarks/>

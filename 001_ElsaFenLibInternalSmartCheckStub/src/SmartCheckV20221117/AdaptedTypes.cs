@@ -388,6 +388,8 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117 {
         public string AlarmMapFirstDimension { get; set; }
         [System.Xml.Serialization.XmlElementAttribute(Order=17)]
         public string AlarmMapSecondDimension { get; set; }
+        [System.Xml.Serialization.XmlElementAttribute(Order=18)]
+        public bool Active { get; set; }
     }
 
     [System.SerializableAttribute()]
@@ -494,6 +496,8 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117 {
                 propertyChanged(this, new PropertyChangedEventArgs(propertyName));
             }
         }
+        [System.Xml.Serialization.XmlElementAttribute(Order=2)]
+        public EtherNetIPInfoType EtherNetIPInfo { get; set; }
     }
 
         [System.Serializable]
@@ -1832,6 +1836,12 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117 {
         public string Name { get; set; }
         [System.Xml.Serialization.XmlElementAttribute(Order=12)]
         public string ParentCharacteristicValue { get; set; }
+        [System.Xml.Serialization.XmlElementAttribute(Order=13)]
+        public bool Active { get; set; }
+        [System.Xml.Serialization.XmlElementAttribute(Order=14)]
+        public System.DateTime ChangeDate { get; set; }
+        [System.Xml.Serialization.XmlElementAttribute(Order=15)]
+        public System.DateTime CreateDate { get; set; }
     }
 
     [System.SerializableAttribute()]
@@ -3899,6 +3909,12 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117 {
         
         /// <remarks/>
         ORDER_ANALYSIS,
+        
+        /// <remarks/>
+        PROCESS_SIGNAL_MONITOR_CHARAC_VALUE_SETTINGS,
+        
+        /// <remarks/>
+        PROCESS_SIGNAL_MONITOR_ALARM_SETTINGS,
     }
 
     /// <remarks/>
@@ -6047,7 +6063,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117 {
         private double maxValueField;
         private TriggerValidatorCalculationType defaultCalculationTypeField;
         private bool defaultCalculationTypeFieldSpecified;
-        private MitsubishiSourceType itemField;
+        private object itemField;
         
         [XmlElement(Order=0)]
         public double MinRegisterValue {
@@ -6137,8 +6153,10 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117 {
             }
         }
         
-        [XmlElement("Mitsubishi", Order=6)]
-        public MitsubishiSourceType Item {
+        [System.Xml.Serialization.XmlElementAttribute("Mitsubishi", typeof(MitsubishiSourceType), Order=6)]
+        [System.Xml.Serialization.XmlElementAttribute("OPCUA", typeof(OPCUAType), Order=6)]
+        [System.Xml.Serialization.XmlElementAttribute("PROFINET", typeof(PROFINETType), Order=6)]
+        public object Item {
             get {
                 return this.itemField;
             }
@@ -6503,8 +6521,9 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117 {
         public int LeadTime { get; set; }
         [System.Xml.Serialization.XmlIgnoreAttribute()]
         public bool LeadTimeSpecified { get; set; }
-        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
-        public NoSpectralLinesType Item { get; set; }
+        [System.Xml.Serialization.XmlElementAttribute("NoSpectralLines", typeof(NoSpectralLinesType), Order=1)]
+        [System.Xml.Serialization.XmlElementAttribute("SpectralLines", typeof(int), Order=1)]
+        public object Item { get; set; }
         [System.Xml.Serialization.XmlElementAttribute(Order=2)]
         public SaveSettings TimeSignalSaveSettings { get; set; }
         [System.Xml.Serialization.XmlElementAttribute(Order=3)]
@@ -7146,6 +7165,10 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117 {
         public string StandardPreAlarms { get; set; }
         [System.Xml.Serialization.XmlElementAttribute(Order=2)]
         public AlarmMapDimensionType SecondDimension { get; set; }
+        [System.Xml.Serialization.XmlElementAttribute(Order=3)]
+        public string StandardMainAlarms { get; set; }
+        [System.Xml.Serialization.XmlElementAttribute(Order=4)]
+        public bool UseLearningModes { get; set; }
     }
 
     [System.SerializableAttribute()]
@@ -7262,6 +7285,8 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117 {
                 propertyChanged(this, new PropertyChangedEventArgs(propertyName));
             }
         }
+        [System.Xml.Serialization.XmlElementAttribute(Order=5)]
+        public string DefaultFilter { get; set; }
     }
 
     [GeneratedCode("System.Xml", "4.8.4084.0")]
@@ -7335,9 +7360,36 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117 {
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://monitoring-vendor.example/2022/11/17/synergia/")]
     public partial class CalculationTypeType {
-        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
-        public CalculatedCharacteristicValueType Item { get; set; }
+        [System.Xml.Serialization.XmlElementAttribute("CalculatedCharacteristicValue", typeof(CalculatedCharacteristicValueType), Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute("CarpetLevel", typeof(object), Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute("ChannelMonitor", typeof(ChannelMonitorType), Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute("ConditionGuard", typeof(ConditionGuardType), Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute("Crestfactor", typeof(OffsetType), Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute("DC", typeof(object), Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute("HourMeter", typeof(HourMeterType), Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute("ISO10816", typeof(ISO10816Type), Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute("Kurtosis", typeof(object), Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute("LoadDurationDistribution", typeof(LoadDurationDistributionType), Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute("OilLifeTimeEstimate", typeof(OilLifeTimeEstimateType), Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute("OilTemperatureMonitor", typeof(OilTemperatureMonitorType), Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute("OilTemperatureOverrun", typeof(OilTemperatureOverrunType), Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute("OilThetaEquivalent", typeof(OilThetaEquivalentType), Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute("OilTotalUsageTime", typeof(OilTotalUsageTimeType), Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute("Peak", typeof(OffsetType), Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute("Peak2peak", typeof(object), Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute("PeriodicValue", typeof(WellhausenCountsType), Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute("RainflowCount", typeof(RainflowCountType), Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute("SpectralRms", typeof(SpectralRmsType), Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute("TimeSignalRms", typeof(OffsetType), Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute("Trigger", typeof(object), Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute("VDI3836", typeof(VDI3836Type), Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute("Validator", typeof(object), Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute("WellhausenCounts", typeof(WellhausenCountsType), Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute("SignedPeak", typeof(OffsetType), Order=0)]
+        [System.Xml.Serialization.XmlChoiceIdentifierAttribute("ItemElementName")]
+        public object Item { get; set; }
         [System.Xml.Serialization.XmlElementAttribute(Order=1)]
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
         public ItemChoiceType3 ItemElementName { get; set; }
     }
 
@@ -8840,6 +8892,16 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117 {
         public string CurrentUuid { get; set; }
         [System.Xml.Serialization.XmlElementAttribute(Order=6)]
         public string Device { get; set; }
+        [System.Xml.Serialization.XmlElementAttribute(Order=7)]
+        public bool Attached { get; set; }
+        [System.Xml.Serialization.XmlElementAttribute(Order=8)]
+        public string Name { get; set; }
+        [System.Xml.Serialization.XmlElementAttribute(Order=9)]
+        public bool Removable { get; set; }
+        [System.Xml.Serialization.XmlElementAttribute(Order=10)]
+        public bool IsNew { get; set; }
+        [System.Xml.Serialization.XmlElementAttribute(Order=11)]
+        public bool ReadOnly { get; set; }
     }
 
     /// <remarks/>
@@ -8915,6 +8977,14 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117 {
         public bool AveragesSpecified { get; set; }
         [System.Xml.Serialization.XmlElementAttribute(Order=2)]
         public string DigitalPulseChannel { get; set; }
+        [System.Xml.Serialization.XmlElementAttribute(Order=3)]
+        public double MinimumRotationalSpeed { get; set; }
+        [System.Xml.Serialization.XmlElementAttribute(Order=4)]
+        public double PulsesPerRevolution { get; set; }
+        [System.Xml.Serialization.XmlElementAttribute(Order=5)]
+        public uint MaximumOrders { get; set; }
+        [System.Xml.Serialization.XmlElementAttribute(Order=6)]
+        public double MaximumRotationalSpeed { get; set; }
     }
 
     /// <remarks/>
@@ -9949,6 +10019,9 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117 {
         
         /// <remarks/>
         WellhausenCounts,
+        
+        /// <remarks/>
+        SignedPeak,
     }
 
     /// <remarks/>
@@ -10209,10 +10282,16 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117 {
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://monitoring-vendor.example/2022/11/17/synergia/")]
     public partial class RepetitionType {
-        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute("Days", typeof(int), Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute("Hours", typeof(int), Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute("Minutes", typeof(int), Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute("Months", typeof(int), Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute("Weeks", typeof(int), Order=0)]
+        [System.Xml.Serialization.XmlChoiceIdentifierAttribute("ItemElementName")]
         public int Item { get; set; }
         [System.Xml.Serialization.XmlElementAttribute(Order=1)]
-        public ItemChoiceType ItemElementName { get; set; }
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public ItemChoiceType1 ItemElementName { get; set; }
     }
 
     [System.SerializableAttribute()]
@@ -12156,6 +12235,8 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117 {
         public CloudDataSpecificationType DataSpecification { get; set; }
         [System.Xml.Serialization.XmlElementAttribute(Order=4)]
         public bool Enabled { get; set; }
+        [System.Xml.Serialization.XmlElementAttribute(Order=5)]
+        public string ClientCertificate { get; set; }
     }
 
     [System.SerializableAttribute()]
@@ -12170,6 +12251,14 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117 {
     public partial class MQTTDeviceType {
         [System.Xml.Serialization.XmlElementAttribute(Order=0)]
         public MQTTTopicsType Topics { get; set; }
+        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
+        public string ClientId { get; set; }
+        [System.Xml.Serialization.XmlElementAttribute(Order=2)]
+        public string UserName { get; set; }
+        [System.Xml.Serialization.XmlElementAttribute(Order=3)]
+        public string Password { get; set; }
+        [System.Xml.Serialization.XmlElementAttribute(Order=4)]
+        public string TenantId { get; set; }
     }
 
     [System.SerializableAttribute()]
@@ -12198,6 +12287,10 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117 {
         public bool SkipVerification { get; set; }
         [System.Xml.Serialization.XmlIgnoreAttribute()]
         public bool SkipVerificationSpecified { get; set; }
+        [System.Xml.Serialization.XmlElementAttribute(Order=2)]
+        public string Name { get; set; }
+        [System.Xml.Serialization.XmlElementAttribute(Order=3)]
+        public ushort Port { get; set; }
     }
 
     /// <remarks/>
@@ -12874,6 +12967,12 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117 {
         public bool LimitNodePelrimexTo31bitSpecified { get; set; }
         [System.Xml.Serialization.XmlElementAttribute(Order=1)]
         public OPCUAEncryptionType Encryption { get; set; }
+        [System.Xml.Serialization.XmlElementAttribute(Order=2)]
+        public string User { get; set; }
+        [System.Xml.Serialization.XmlElementAttribute(Order=3)]
+        public ushort Port { get; set; }
+        [System.Xml.Serialization.XmlElementAttribute(Order=4)]
+        public string Password { get; set; }
     }
 
     /// <remarks/>
@@ -13243,6 +13342,12 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117 {
     public partial class TorqueCorrectionType {
         [System.Xml.Serialization.XmlElementAttribute(Order=0)]
         public LddDimensionType TorqueChannel { get; set; }
+        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
+        public double NominalTorque { get; set; }
+        [System.Xml.Serialization.XmlElementAttribute(Order=2)]
+        public double Offset { get; set; }
+        [System.Xml.Serialization.XmlElementAttribute(Order=3)]
+        public double Slope { get; set; }
     }
 
     /// <remarks/>

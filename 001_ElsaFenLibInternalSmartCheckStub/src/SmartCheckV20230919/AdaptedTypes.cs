@@ -129,6 +129,8 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20230919 {
                 propertyChanged(this, new PropertyChangedEventArgs(propertyName));
             }
         }
+        [System.Xml.Serialization.XmlElementAttribute(Order=5)]
+        public string DefaultFilter { get; set; }
     }
 
     [GeneratedCode("System.Xml", "4.8.4084.0")]
@@ -2344,7 +2346,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20230919 {
         private double maxValueField;
         private TriggerValidatorCalculationType defaultCalculationTypeField;
         private bool defaultCalculationTypeFieldSpecified;
-        private MitsubishiSourceType itemField;
+        private object itemField;
         
         [XmlElement(Order=0)]
         public double MinRegisterValue {
@@ -2434,8 +2436,10 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20230919 {
             }
         }
         
-        [XmlElement("Mitsubishi", Order=6)]
-        public MitsubishiSourceType Item {
+        [System.Xml.Serialization.XmlElementAttribute("Mitsubishi", typeof(MitsubishiSourceType), Order=6)]
+        [System.Xml.Serialization.XmlElementAttribute("OPCUA", typeof(OPCUAType), Order=6)]
+        [System.Xml.Serialization.XmlElementAttribute("PROFINET", typeof(PROFINETType), Order=6)]
+        public object Item {
             get {
                 return this.itemField;
             }

@@ -52,6 +52,10 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20230919 {
         public string StandardPreAlarms { get; set; }
         [System.Xml.Serialization.XmlElementAttribute(Order=2)]
         public AlarmMapDimensionType SecondDimension { get; set; }
+        [System.Xml.Serialization.XmlElementAttribute(Order=3)]
+        public string StandardMainAlarms { get; set; }
+        [System.Xml.Serialization.XmlElementAttribute(Order=4)]
+        public bool UseLearningModes { get; set; }
     }
 
     [System.SerializableAttribute()]
@@ -158,9 +162,37 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20230919 {
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://device-services.example/2023/09/19/synergia/")]
     public partial class CalculationTypeType {
-        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
-        public CalculatedCharacteristicValueType Item { get; set; }
+        [System.Xml.Serialization.XmlElementAttribute("CalculatedCharacteristicValue", typeof(CalculatedCharacteristicValueType), Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute("CarpetLevel", typeof(object), Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute("ChannelMonitor", typeof(ChannelMonitorType), Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute("ConditionGuard", typeof(ConditionGuardType), Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute("Crestfactor", typeof(OffsetType), Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute("DC", typeof(object), Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute("HourMeter", typeof(HourMeterType), Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute("ISO10816", typeof(ISO10816Type), Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute("Kurtosis", typeof(object), Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute("LoadDurationDistribution", typeof(LoadDurationDistributionType), Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute("OilLifeTimeEstimate", typeof(OilLifeTimeEstimateType), Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute("OilTemperatureMonitor", typeof(OilTemperatureMonitorType), Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute("OilTemperatureOverrun", typeof(OilTemperatureOverrunType), Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute("OilThetaEquivalent", typeof(OilThetaEquivalentType), Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute("OilTotalUsageTime", typeof(OilTotalUsageTimeType), Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute("Peak", typeof(OffsetType), Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute("Peak2peak", typeof(object), Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute("PeriodicValue", typeof(WellhausenCountsType), Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute("RainflowCount", typeof(RainflowCountType), Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute("SpectralRms", typeof(SpectralRmsType), Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute("TimeSignalRms", typeof(OffsetType), Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute("Trigger", typeof(object), Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute("VDI3836", typeof(VDI3836Type), Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute("Validator", typeof(object), Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute("WellhausenCounts", typeof(WellhausenCountsType), Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute("SignedPeak", typeof(OffsetType), Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute("Roundness", typeof(RoundnessType), Order=0)]
+        [System.Xml.Serialization.XmlChoiceIdentifierAttribute("ItemElementName")]
+        public object Item { get; set; }
         [System.Xml.Serialization.XmlElementAttribute(Order=1)]
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
         public ItemChoiceType3 ItemElementName { get; set; }
     }
 
@@ -294,6 +326,8 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20230919 {
         public string AlarmMapFirstDimension { get; set; }
         [System.Xml.Serialization.XmlElementAttribute(Order=17)]
         public string AlarmMapSecondDimension { get; set; }
+        [System.Xml.Serialization.XmlElementAttribute(Order=18)]
+        public bool Active { get; set; }
     }
 
     public partial class CharacteristicValueTemplateConfigType {
@@ -648,6 +682,10 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20230919 {
         public CloudDataSpecificationType DataSpecification { get; set; }
         [System.Xml.Serialization.XmlElementAttribute(Order=4)]
         public bool Enabled { get; set; }
+        [System.Xml.Serialization.XmlElementAttribute(Order=5)]
+        public string ClientCertificate { get; set; }
+        [System.Xml.Serialization.XmlElementAttribute(Order=6)]
+        public string Version { get; set; }
     }
 
     [System.SerializableAttribute()]
@@ -716,9 +754,9 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20230919 {
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://device-services.example/2023/09/19/synergia/")]
     public partial class JobConfigType {
-        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
         public bool ChangeDateSpecified { get; set; }
-        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
         public bool CreateDateSpecified { get; set; }
         [System.Xml.Serialization.XmlElementAttribute(Order=2)]
         public JobConfigDetailsXmlType JobConfigDetails { get; set; }
@@ -742,6 +780,12 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20230919 {
         public string Name { get; set; }
         [System.Xml.Serialization.XmlElementAttribute(Order=12)]
         public string ParentCharacteristicValue { get; set; }
+        [System.Xml.Serialization.XmlElementAttribute(Order=13)]
+        public bool Active { get; set; }
+        [System.Xml.Serialization.XmlElementAttribute(Order=14)]
+        public System.DateTime ChangeDate { get; set; }
+        [System.Xml.Serialization.XmlElementAttribute(Order=15)]
+        public System.DateTime CreateDate { get; set; }
     }
 
     [System.SerializableAttribute()]
@@ -908,6 +952,14 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20230919 {
     public partial class MQTTDeviceType {
         [System.Xml.Serialization.XmlElementAttribute(Order=0)]
         public MQTTTopicsType Topics { get; set; }
+        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
+        public string ClientId { get; set; }
+        [System.Xml.Serialization.XmlElementAttribute(Order=2)]
+        public string UserName { get; set; }
+        [System.Xml.Serialization.XmlElementAttribute(Order=3)]
+        public string Password { get; set; }
+        [System.Xml.Serialization.XmlElementAttribute(Order=4)]
+        public string TenantId { get; set; }
     }
 
     [System.SerializableAttribute()]
@@ -1060,8 +1112,9 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20230919 {
         public int LeadTime { get; set; }
         [System.Xml.Serialization.XmlIgnoreAttribute()]
         public bool LeadTimeSpecified { get; set; }
-        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
-        public NoSpectralLinesType Item { get; set; }
+        [System.Xml.Serialization.XmlElementAttribute("NoSpectralLines", typeof(NoSpectralLinesType), Order=1)]
+        [System.Xml.Serialization.XmlElementAttribute("SpectralLines", typeof(int), Order=1)]
+        public object Item { get; set; }
         [System.Xml.Serialization.XmlElementAttribute(Order=2)]
         public SaveSettings TimeSignalSaveSettings { get; set; }
         [System.Xml.Serialization.XmlElementAttribute(Order=3)]
@@ -1240,6 +1293,16 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20230919 {
         public string CurrentUuid { get; set; }
         [System.Xml.Serialization.XmlElementAttribute(Order=6)]
         public string Device { get; set; }
+        [System.Xml.Serialization.XmlElementAttribute(Order=7)]
+        public bool Attached { get; set; }
+        [System.Xml.Serialization.XmlElementAttribute(Order=8)]
+        public string Name { get; set; }
+        [System.Xml.Serialization.XmlElementAttribute(Order=9)]
+        public bool Removable { get; set; }
+        [System.Xml.Serialization.XmlElementAttribute(Order=10)]
+        public bool IsNew { get; set; }
+        [System.Xml.Serialization.XmlElementAttribute(Order=11)]
+        public bool ReadOnly { get; set; }
     }
 
     [System.SerializableAttribute()]
@@ -1258,6 +1321,12 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20230919 {
         public bool LimitNodePelrimexTo31bitSpecified { get; set; }
         [System.Xml.Serialization.XmlElementAttribute(Order=1)]
         public OPCUAEncryptionType Encryption { get; set; }
+        [System.Xml.Serialization.XmlElementAttribute(Order=2)]
+        public string User { get; set; }
+        [System.Xml.Serialization.XmlElementAttribute(Order=3)]
+        public ushort Port { get; set; }
+        [System.Xml.Serialization.XmlElementAttribute(Order=4)]
+        public string Password { get; set; }
     }
 
     [System.SerializableAttribute()]
@@ -1355,6 +1424,14 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20230919 {
         public bool AveragesSpecified { get; set; }
         [System.Xml.Serialization.XmlElementAttribute(Order=2)]
         public string DigitalPulseChannel { get; set; }
+        [System.Xml.Serialization.XmlElementAttribute(Order=3)]
+        public double MinimumRotationalSpeed { get; set; }
+        [System.Xml.Serialization.XmlElementAttribute(Order=4)]
+        public double PulsesPerRevolution { get; set; }
+        [System.Xml.Serialization.XmlElementAttribute(Order=5)]
+        public uint MaximumOrders { get; set; }
+        [System.Xml.Serialization.XmlElementAttribute(Order=6)]
+        public double MaximumRotationalSpeed { get; set; }
     }
 
     [System.SerializableAttribute()]
@@ -1503,6 +1580,10 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20230919 {
         public bool SkipVerification { get; set; }
         [System.Xml.Serialization.XmlIgnoreAttribute()]
         public bool SkipVerificationSpecified { get; set; }
+        [System.Xml.Serialization.XmlElementAttribute(Order=2)]
+        public string Name { get; set; }
+        [System.Xml.Serialization.XmlElementAttribute(Order=3)]
+        public ushort Port { get; set; }
     }
 
     [System.SerializableAttribute()]
@@ -1792,6 +1873,12 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20230919 {
     public partial class TorqueCorrectionType {
         [System.Xml.Serialization.XmlElementAttribute(Order=0)]
         public LddDimensionType TorqueChannel { get; set; }
+        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
+        public double NominalTorque { get; set; }
+        [System.Xml.Serialization.XmlElementAttribute(Order=2)]
+        public double Offset { get; set; }
+        [System.Xml.Serialization.XmlElementAttribute(Order=3)]
+        public double Slope { get; set; }
     }
 
     [System.SerializableAttribute()]

@@ -26,7 +26,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
                     MinRegisterValue = value.MinRegisterValue,
                     MaxValue = value.MaxValue,
                     MinValue = value.MinValue,
-                    DefaultCalculationType = value.DefaultCalculationType == null ? TriggerValidatorCalculationType.NONE : service.Translate<TriggerValidatorCalculationType>(value.DefaultCalculationType.GetValueOrDefault()),
+                    DefaultCalculationType = value.DefaultCalculationType == null ? TriggerValidatorCalculationType.calculation_type_dc : service.Translate<TriggerValidatorCalculationType>(value.DefaultCalculationType.GetValueOrDefault()),
                     DefaultCalculationTypeSpecified = value.DefaultCalculationType.HasValue
                 };
 

@@ -7,7 +7,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
     using SaveSettingsChoice = ElsaFen.LibInternal.Basics.Enumerations.SaveSettingsChoice;
     /// <summary>
     /// Maps one save rule whose Item shape depends on its choice: Time carries a repetition,
-    /// DoNotSave and OnAlarm carry a plain item.
+    /// DoNotSave and AlwaysSave carry a plain item.
     /// </summary>
     public class NhSaveSettingsTypeTranslator : EntityMapperTranslator<NhSaveSettingsType, SaveSettingsType>
     {
@@ -19,7 +19,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
                 // copied.
                 if (value.ItemElementName == SaveSettingsChoice.Time)
                     return new SaveSettingsType { Item = service.Translate<RepetitionType>(value.Item), ItemElementName = service.Translate<ItemChoiceType2>(value.ItemElementName) };
-                else if (value.ItemElementName == SaveSettingsChoice.DoNotSave || value.ItemElementName == SaveSettingsChoice.OnAlarm)
+                else if (value.ItemElementName == SaveSettingsChoice.DoNotSave || value.ItemElementName == SaveSettingsChoice.AlwaysSave)
                     return new SaveSettingsType { Item = value.Item, ItemElementName = service.Translate<ItemChoiceType2>(value.ItemElementName) };
                 else
                     throw new CommunicationTranslatorException(string.Format("No choice for translator: {0}", typeof(NhSaveSettingsType)));
@@ -39,7 +39,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
                 // For Time the service Item is turned back into a business repetition.
                 if (value.ItemElementName == ItemChoiceType2.Time)
                     return new NhSaveSettingsType { Item = service.Translate<NhRepetition>(value.Item), ItemElementName = service.Translate<SaveSettingsChoice>(value.ItemElementName) };
-                else if (value.ItemElementName == ItemChoiceType2.DoNotSave || value.ItemElementName == ItemChoiceType2.OnAlarm)
+                else if (value.ItemElementName == ItemChoiceType2.DoNotSave || value.ItemElementName == ItemChoiceType2.AlwaysSave)
                     return new NhSaveSettingsType { Item = value.Item, ItemElementName = service.Translate<SaveSettingsChoice>(value.ItemElementName) };
                 else
                     throw new CommunicationTranslatorException(string.Format("No choice for translator: {0}", typeof(SaveSettingsType)));

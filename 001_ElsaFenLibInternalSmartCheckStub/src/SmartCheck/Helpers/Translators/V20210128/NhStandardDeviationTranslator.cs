@@ -1,3 +1,4 @@
+using ElsaFen.LibInternal.Basics.Attributes.Application;
 using System;
 using ElsaFen.LibInternal.Basics.EntityTranslator.Helpers;
 using ElsaFen.LibInternal.Basics.Interfaces.EntityTranslator;

@@ -1,3 +1,4 @@
+using ElsaFen.LibInternal.Basics.Attributes.Application;
 using System;
 using System.Globalization;
 using ElsaFen.LibInternal.Basics.EntityTranslator.Helpers;

@@ -22,7 +22,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
                     Threshold = value.Threshold,
                     CalculationType = value.CalculationType.HasValue
                         ? service.Translate<TriggerValidatorCalculationType>(value.CalculationType)
-                        : TriggerValidatorCalculationType.Rms,
+                        : TriggerValidatorCalculationType.calculation_type_rms,
                     LeadTime = value.LeadTime ?? default(int),
                     LeadTimeSpecified = value.LeadTime.HasValue
                 };

@@ -1,11 +1,11 @@
 using System;
 using System.Collections.Generic;
 using ElsaFen.LibInternal.Basics.Interfaces.EntityTranslator;
-using NhBusinessEntities = ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities;
 using SmartCheckV20210506 = ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210506;
 
 namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V20210506
 {
+    using NhBusinessEntities = ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities;
     /// <summary>
     /// Maps an external source record; all identifiers travel as strings on the service side and as
     /// Guids in the business entity.

@@ -2,12 +2,12 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using ElsaFen.LibInternal.Basics.Interfaces.EntityTranslator;
-using NhBusinessEntities = ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities;
 using NhReadWriteTypes = ElsaFen.LibInternal.NhBusinessEntities.ReadWriteTypes;
 using SmartCheckV20210506 = ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210506;
 
 namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V20210506
 {
+    using NhBusinessEntities = ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities;
     /// <summary>
     /// Maps the bundle of feature collections read from the device service; each collection is
     /// translated as an array by its own registered translator.

@@ -1,10 +1,10 @@
 using System;
 using ElsaFen.LibInternal.Basics.Interfaces.EntityTranslator;
-using NhBusinessEntities = ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities;
 using SmartCheckV20210506 = ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210506;
 
 namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V20210506
 {
+    using NhBusinessEntities = ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities;
     /// <summary>
     /// Maps filter details; Specification is delegated to its own translator without a null guard
     /// in either direction.

@@ -1,10 +1,10 @@
 using System;
 using ElsaFen.LibInternal.Basics.Interfaces.EntityTranslator;
-using NhBusinessEntities = ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities;
 using SmartCheckV20210506 = ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210506;
 
 namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V20210506
 {
+    using NhBusinessEntities = ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities;
     /// <summary>
     /// Maps the ICP input supply settings; bias limits are copied directly, while range and supply
     /// current go through enum translation.

@@ -27,7 +27,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
                     };
                 }
 
-                if (value.ItemElementName == SaveSettingsChoice.Count || value.ItemElementName == SaveSettingsChoice.DoNotSave)
+                if (value.ItemElementName == SaveSettingsChoice.AlwaysSave || value.ItemElementName == SaveSettingsChoice.DoNotSave)
                 {
                     return new SaveSettingsType
                     {

@@ -8,7 +8,7 @@ using ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210506;
 namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V20210506
 {
     /// <summary>
-    /// Maps trigger details. A missing calculation type is sent as MIN, and the optional lead time
+    /// Maps trigger details. A missing calculation type is sent as calculation_type_dc, and the optional lead time
     /// uses the value-plus-Specified flag pair.
     /// </summary>
     public class NhTriggerDetailsTranslator : EntityMapperTranslator<NhTriggerDetails, TriggerDetailsXmlType>
@@ -21,7 +21,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
                 {
                     Edge = service.Translate<EdgeType>(value.Edge),
                     Threshold = value.Threshold,
-                    CalculationType = value.CalculationType != null ? service.Translate<TriggerValidatorCalculationType>(value.CalculationType) : TriggerValidatorCalculationType.MIN,
+                    CalculationType = value.CalculationType != null ? service.Translate<TriggerValidatorCalculationType>(value.CalculationType) : TriggerValidatorCalculationType.calculation_type_dc,
                     LeadTime = value.LeadTime.GetValueOrDefault(),
                     LeadTimeSpecified = value.LeadTime.HasValue
                 };

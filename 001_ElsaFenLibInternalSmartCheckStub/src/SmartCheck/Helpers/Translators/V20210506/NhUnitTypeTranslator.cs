@@ -3,6 +3,7 @@ using ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities;
 using ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210506;
 using System;
 using ElsaFen.LibInternal.Basics.EntityTranslator.Helpers;
+using ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Details.Unit;
 
 namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V20210506
 {

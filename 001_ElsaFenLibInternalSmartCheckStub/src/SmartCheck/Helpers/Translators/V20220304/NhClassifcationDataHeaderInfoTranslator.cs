@@ -57,7 +57,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
                 return new NhClassifcationDataHeaderInfo
                 {
                     Comment = value.Comment,
-                    Compression = service.Translate<Compression>(value.Compression),
+                    Compression = service.Translate<Basics.Enumerations.Compression>(value.Compression),
                     FirstDimension = value.FirstDimension == null ? null : service.Translate<NhClassificationDataDimension>(value.FirstDimension),
                     SecondDimension = value.SecondDimension == null ? null : service.Translate<NhClassificationDataDimension>(value.SecondDimension),
                     SampleRate = value.SampleRate,

@@ -32,7 +32,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
                     MinValue = value.MinValue,
 
                     DefaultCalculationType = value.DefaultCalculationType == null ?
-                        TriggerValidatorCalculationType.AVERAGE :
+                        TriggerValidatorCalculationType.calculation_type_dc :
                         service.Translate<TriggerValidatorCalculationType>((Basics.Enumerations.TriggerValidatorCalculation)value.DefaultCalculationType),
                     DefaultCalculationTypeSpecified = value.DefaultCalculationType != null,
                 };

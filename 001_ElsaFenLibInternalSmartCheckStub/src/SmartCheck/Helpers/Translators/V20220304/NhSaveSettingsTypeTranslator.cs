@@ -12,7 +12,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
 			try {
 				// Only the timer choice carries a repetition object in Item, so it is the only
 				// case that needs a nested translation.
-				if(value.ItemElementName == E.SaveSettingsChoice.TimerMemorySpecifiedInSeconds)
+				if(value.ItemElementName == E.SaveSettingsChoice.Time)
 				{
 					return new C_SmartCheck.SaveSettingsType
 					{
@@ -21,7 +21,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
 					};
 				}
 				// For the memory choices, Item is passed through as it is, with no conversion.
-				if(((value.ItemElementName == E.SaveSettingsChoice.AdcMemory) || (value.ItemElementName == E.SaveSettingsChoice.Memory)))
+				if(((value.ItemElementName == E.SaveSettingsChoice.AlwaysSave) || (value.ItemElementName == E.SaveSettingsChoice.DoNotSave)))
 				{
 					return new C_SmartCheck.SaveSettingsType
 					{

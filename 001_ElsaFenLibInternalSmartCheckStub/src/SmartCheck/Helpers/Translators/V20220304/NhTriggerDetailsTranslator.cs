@@ -18,7 +18,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
         {
             try
             {
-                // A null calculation type is sent as Value; a null lead time is sent as 0 with
+                // A null calculation type is sent as calculation_type_dc; a null lead time is sent as 0 with
                 // LeadTimeSpecified false, so the XML omits it.
                 return new TriggerDetailsXmlType
                 {
@@ -26,7 +26,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
                     Threshold = value.Threshold,
                     CalculationType = value.CalculationType != null
                         ? service.Translate<TriggerValidatorCalculationType>(value.CalculationType)
-                        : TriggerValidatorCalculationType.Value,
+                        : TriggerValidatorCalculationType.calculation_type_dc,
                     LeadTime = value.LeadTime ?? 0,
                     LeadTimeSpecified = value.LeadTime != null
                 };

@@ -24,7 +24,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
                 {
                     CalculationType = value.CalculationType.HasValue
                         ? service.Translate<TriggerValidatorCalculationType>(value.CalculationType.Value)
-                        : TriggerValidatorCalculationType.avgOfComponents,
+                        : TriggerValidatorCalculationType.calculation_type_dc,
                     ValidatorRange = service.Translate<ValidatorRangeType[]>(value.ValidatorRange),
                 };
 

@@ -7,10 +7,6 @@ using ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities;
 using WELSAVO_LINQ = ElsaFen.LibInternal.Basics.Extensions;
 using ElsaFen.LibInternal.NhBusinessEntities.ReadWriteTypes;
 using ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117;
-using ConnectivityBindingsV20221117 = ElsaFen.LibInternal.Helpers.Bindings.ConnectivityBindingsV20221117;
-using CommonBindingsV20221117 = ElsaFen.LibInternal.Helpers.Bindings.CommonBindingsV20221117;
-using CommonFaultBindingsV20221117 = ElsaFen.LibInternal.Helpers.Bindings.CommonFaultBindingsV20221117;
-using ConfigurationWarning = ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.ConfigurationWarning;
 
 namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V20221117
 {

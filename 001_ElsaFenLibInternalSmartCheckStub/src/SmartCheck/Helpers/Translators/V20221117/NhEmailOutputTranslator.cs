@@ -3,7 +3,6 @@ using ElsaFen.LibInternal.Basics.EntityTranslator.Helpers;
 using ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Details.External.Email;
 using ElsaFen.LibInternal.Basics.Interfaces.EntityTranslator;
 using NhMeasurementJobOutput = ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Details.External.NhMeasurementJobOutput;
-using NhSubOutput = ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Details.External.NhSubOutput;
 
 using ServiceType = ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117.EmailOutputType;
 

@@ -21,12 +21,12 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
         {
             try
             {
-                // When no calculation type is set, RMS fills the field only as a placeholder. The
+                // When no calculation type is set, calculation_type_rms fills the field only as a placeholder. The
                 // Specified flag is false, so it is not serialized and does not read back as a
                 // real value.
                 ExternalSourceDetailsXmlType serviceEntity = new ExternalSourceDetailsXmlType()
                 {
-                    DefaultCalculationType = value.DefaultCalculationType.HasValue ? service.Translate<TriggerValidatorCalculationType>(value.DefaultCalculationType.GetValueOrDefault()) : TriggerValidatorCalculationType.RMS,
+                    DefaultCalculationType = value.DefaultCalculationType.HasValue ? service.Translate<TriggerValidatorCalculationType>(value.DefaultCalculationType.GetValueOrDefault()) : TriggerValidatorCalculationType.calculation_type_rms,
                     DefaultCalculationTypeSpecified = value.DefaultCalculationType.HasValue,
                     MaxRegisterValue = value.MaxRegisterValue,
                     PollingInterval = value.PollingInterval.GetValueOrDefault(),

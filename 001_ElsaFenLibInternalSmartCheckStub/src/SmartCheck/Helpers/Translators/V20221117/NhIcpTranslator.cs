@@ -2,7 +2,6 @@ using ElsaFen.LibInternal.Basics.EntityTranslator;
 using ElsaFen.LibInternal.Basics.EntityTranslator.Helpers;
 using ElsaFen.LibInternal.Basics.Interfaces.EntityTranslator;
 using System;
-using Enums = ElsaFen.LibInternal.Basics.Enumerations;
 using SmartCheckXml = ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117;
 using NhBusiness = ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Details.InOutput;
 
@@ -46,8 +45,8 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
                 {
                     MaxBias = value.maxBias,
                     MinBias = value.minBias,
-                    Range = service.Translate<Enums.InputVoltageRange>(value.Range),
-                    SupplyCurrent = service.Translate<Enums.SupplyCurrent>(value.supplyCurrent)
+                    Range = service.Translate<Basics.Enumerations.InputVoltageRange>(value.Range),
+                    SupplyCurrent = service.Translate<Basics.Enumerations.SupplyCurrent>(value.supplyCurrent)
                 };
 
                 return outputValue;

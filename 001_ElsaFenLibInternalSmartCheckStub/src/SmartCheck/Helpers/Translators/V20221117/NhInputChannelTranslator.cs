@@ -2,7 +2,6 @@ using ElsaFen.LibInternal.Basics.EntityTranslator;
 using ElsaFen.LibInternal.Basics.EntityTranslator.Helpers;
 using ElsaFen.LibInternal.Basics.Interfaces.EntityTranslator;
 using System;
-using Enums = ElsaFen.LibInternal.Basics.Enumerations;
 using SmartCheckXml = ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117;
 using NhBusiness = ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Details.InOutput;
 
@@ -88,10 +87,10 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
                     PhysicalResolution = value.PhysicalResolution,
                     SizeFilterBuffer = value.SizeFilterBuffer,
                     UseForDemodulation = value.UseForDemodulation,
-                    ChannelDeviceType = service.Translate<Enums.ChannelDeviceType>(value.ChannelDeviceType),
-                    DefaultCalculationType = service.Translate<Enums.TriggerValidatorCalculation>(value.DefaultCalculationType),
+                    ChannelDeviceType = service.Translate<Basics.Enumerations.ChannelDeviceType>(value.ChannelDeviceType),
+                    DefaultCalculationType = service.Translate<Basics.Enumerations.TriggerValidatorCalculation>(value.DefaultCalculationType),
                     DownSamplingFactor = value.DownSamplingFactor,
-                    DataType = service.Translate<Enums.InputChannelData>(value.DataType)
+                    DataType = service.Translate<Basics.Enumerations.InputChannelData>(value.DataType)
                 };
 
                 // The reverse direction tests the XML item types in the same order as the forward

@@ -4,7 +4,6 @@ using ElsaFen.LibInternal.Basics.Interfaces.EntityTranslator;
 using ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Details.InOutput;
 using ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117;
 using System;
-using Enums = ElsaFen.LibInternal.Basics.Enumerations;
 
 namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V20221117
 {
@@ -45,7 +44,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
             {
                 var outputValue = new NhInputCurrent
                 {
-                    Range = service.Translate<Enums.InputCurrentRange>(value.Range)
+                    Range = service.Translate<Basics.Enumerations.InputCurrentRange>(value.Range)
                 };
 
                 return outputValue;

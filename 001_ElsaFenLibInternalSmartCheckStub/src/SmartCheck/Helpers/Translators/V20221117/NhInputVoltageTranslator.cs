@@ -2,7 +2,6 @@ using ElsaFen.LibInternal.Basics.EntityTranslator;
 using ElsaFen.LibInternal.Basics.EntityTranslator.Helpers;
 using ElsaFen.LibInternal.Basics.Interfaces.EntityTranslator;
 using System;
-using Enums = ElsaFen.LibInternal.Basics.Enumerations;
 using SmartCheckXml = ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117;
 using NhBusiness = ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Details.InOutput;
 
@@ -45,7 +44,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
             {
                 var outputValue = new NhBusiness.NhInputVoltage 
                 {
-                    Range = service.Translate<Enums.InputVoltageRange>(value.Range)
+                    Range = service.Translate<Basics.Enumerations.InputVoltageRange>(value.Range)
                 };
 
                 return outputValue;

@@ -18,7 +18,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
             {
                 // Only a repetition-time choice carries a nested object that needs its own
                 // translation; the other allowed choices pass Item through unchanged.
-                if (value.ItemElementName == SaveSettingsChoice.RepetitionTime)
+                if (value.ItemElementName == SaveSettingsChoice.Time)
                 {
                     return new SmartCheckV20221117.SaveSettingsType()
                     {
@@ -26,7 +26,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
                         ItemElementName = service.Translate<SmartCheckV20221117.ItemChoiceType2>(value.ItemElementName)
                     };
                 }
-                else if (value.ItemElementName == SaveSettingsChoice.Class5 || value.ItemElementName == SaveSettingsChoice.Time)
+                else if (value.ItemElementName == SaveSettingsChoice.AlwaysSave || value.ItemElementName == SaveSettingsChoice.DoNotSave)
                 {
                     return new SmartCheckV20221117.SaveSettingsType()
                     {
@@ -50,7 +50,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
 
         /// <summary>
         /// On the way back, the service choice Time is the one whose Item gets translated into a
-        /// business repetition object, while DoNotSave and Class5 keep Item as it is.
+        /// business repetition object, while DoNotSave and AlwaysSave keep Item as it is.
         /// </summary>
         protected override NhSaveSettingsType ServiceToBusiness(IEntityTranslatorService service, SmartCheckV20221117.SaveSettingsType value)
         {
@@ -64,7 +64,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
                         ItemElementName = service.Translate<SaveSettingsChoice>(value.ItemElementName)
                     };
                 }
-                else if (value.ItemElementName == SmartCheckV20221117.ItemChoiceType2.DoNotSave || value.ItemElementName == SmartCheckV20221117.ItemChoiceType2.Class5)
+                else if (value.ItemElementName == SmartCheckV20221117.ItemChoiceType2.DoNotSave || value.ItemElementName == SmartCheckV20221117.ItemChoiceType2.AlwaysSave)
                 {
                     return new NhSaveSettingsType()
                     {

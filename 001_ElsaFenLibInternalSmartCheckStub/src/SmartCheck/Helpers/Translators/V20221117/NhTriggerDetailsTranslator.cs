@@ -25,13 +25,13 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
             // Failures are wrapped as translation errors.
             try
             {
-                // A missing calculation type is sent as Raw. Reading such a record back gives Raw,
-                // not null.
+                // A missing calculation type is sent as calculation_type_dc. Reading such a record
+                // back gives that type, not null.
                 return new TriggerDetailsXmlType
                 {
                     Edge = service.Translate<EdgeType>(value.Edge),
                     Threshold = value.Threshold,
-                    CalculationType = value.CalculationType.HasValue ? service.Translate<TriggerValidatorCalculationType>(value.CalculationType) : TriggerValidatorCalculationType.Raw,
+                    CalculationType = value.CalculationType.HasValue ? service.Translate<TriggerValidatorCalculationType>(value.CalculationType) : TriggerValidatorCalculationType.calculation_type_dc,
                     LeadTime = value.LeadTime ?? default,
                     LeadTimeSpecified = value.LeadTime != null
                 };

@@ -9,13 +9,13 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
     /// </summary>
     public class NhValidatorDetailsTranslator : EntityMapperTranslator<NhValidatorDetails, ValidatorDetailsXmlType> {
         /// <summary>
-        /// A missing calculation type is sent as ProcessData, so the contract always carries a
+        /// A missing calculation type is sent as calculation_type_dc, so the contract always carries a
         /// value.
         /// </summary>
         protected override ValidatorDetailsXmlType BusinessToService(IEntityTranslatorService service, NhValidatorDetails value) {
             try {
                 return new ValidatorDetailsXmlType() {
-                    CalculationType = value.CalculationType.HasValue ? service.Translate<TriggerValidatorCalculationType>(value.CalculationType) : TriggerValidatorCalculationType.ProcessData,
+                    CalculationType = value.CalculationType.HasValue ? service.Translate<TriggerValidatorCalculationType>(value.CalculationType) : TriggerValidatorCalculationType.calculation_type_dc,
                     ValidatorRange = service.Translate<ValidatorRangeType[]>(value.ValidatorRange)
                 };
             } catch (Exception innerException) {

@@ -4,6 +4,7 @@ using ElsaFen.LibInternal.Basics.Interfaces.EntityTranslator;
 using ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities;
 using ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20230919;
 using ElsaFen.LibInternal.Tools.EntityTranslator.Helpers;
+using ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Details.InOutput;
 
 namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V20230919
 {

@@ -24,7 +24,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
             {
                 // Item holds a different kind of value for each choice. Only Repetition carries a
                 // nested object that needs its own translator.
-                if (value.ItemElementName == Basics.Enumerations.SaveSettingsChoice.Repetition)
+                if (value.ItemElementName == Basics.Enumerations.SaveSettingsChoice.Time)
                 {
                     return new SaveSettingsType()
                     {
@@ -36,7 +36,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
                 // For these choices Item is passed through unchanged, so it must already be in the
                 // form the service type expects.
                 if (value.ItemElementName == Basics.Enumerations.SaveSettingsChoice.DoNotSave ||
-                    value.ItemElementName == Basics.Enumerations.SaveSettingsChoice.NumberOfSaves)
+                    value.ItemElementName == Basics.Enumerations.SaveSettingsChoice.AlwaysSave)
                 {
                     return new SaveSettingsType()
                     {
@@ -80,7 +80,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
 
                 // Item is copied as is for these two choices.
                 if (value.ItemElementName == ItemChoiceType2.DoNotSave ||
-                    value.ItemElementName == ItemChoiceType2.NumberOfSaves)
+                    value.ItemElementName == ItemChoiceType2.AlwaysSave)
                 {
                     return new NhSaveSettingsType()
                     {

@@ -13,9 +13,9 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
     /// <summary>
     /// Maps network settings. Only the service-to-business direction normalizes addresses.
     /// </summary>
-    public class NhTcpSettingsTranslator : EntityMapperTranslator<Details.Device.NhTcpSettings, TcpSettingsType>
+    public class NhTcpSettingsTranslator : EntityMapperTranslator<NhBusinessEntities.BusinessEntities.Details.Device.NhTcpSettings, TcpSettingsType>
     {
-        protected override TcpSettingsType BusinessToService(IEntityTranslatorService service, Details.Device.NhTcpSettings value)
+        protected override TcpSettingsType BusinessToService(IEntityTranslatorService service, NhBusinessEntities.BusinessEntities.Details.Device.NhTcpSettings value)
         {
             try
             {
@@ -35,16 +35,16 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
             catch (Exception exception)
             {
                 throw new CommunicationTranslatorException(
-                    string.Format("Cannot translate {0}", typeof(Details.Device.NhTcpSettings)), 
+                    string.Format("Cannot translate {0}", typeof(NhBusinessEntities.BusinessEntities.Details.Device.NhTcpSettings)), 
                     exception);
             }
         }
 
-        protected override Details.Device.NhTcpSettings ServiceToBusiness(IEntityTranslatorService service, TcpSettingsType value)
+        protected override NhBusinessEntities.BusinessEntities.Details.Device.NhTcpSettings ServiceToBusiness(IEntityTranslatorService service, TcpSettingsType value)
         {
             try
             {
-                var result = new Details.Device.NhTcpSettings
+                var result = new NhBusinessEntities.BusinessEntities.Details.Device.NhTcpSettings
                 {
                     DhcpMode = service.Translate<TcpSettingsDhcpMode>(value.DhcpMode),
                     Gateway = value.Gateway,

@@ -25,7 +25,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
                            Threshold = value.Threshold,
                            CalculationType = value.CalculationType.HasValue
                                                  ? service.Translate<TriggerValidatorCalculationType>(value.CalculationType)
-                                                 : TriggerValidatorCalculationType.SingleShot,
+                                                 : TriggerValidatorCalculationType.calculation_type_dc,
                            LeadTime = value.LeadTime ?? default(int),
                            LeadTimeSpecified = value.LeadTime.HasValue
                        };

@@ -33,8 +33,8 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
                     return TriggerValidatorCalculationType.calculation_type_peak2peak;
                 case TriggerValidatorCalculation.CalculationTypeRms:
                     return TriggerValidatorCalculationType.calculation_type_rms;
-                case TriggerValidatorCalculation.CalculationTypeRms:
-                    // The business name SIGNEDPEAK has no separator, while the service name
+                case TriggerValidatorCalculation.CalculationTypeSignedPeak:
+                    // The business name CalculationTypeSignedPeak has no separator, while the service name
                     // calculation_type_signed_peak uses one, so the names cannot be matched by a
                     // simple string conversion.
                     return TriggerValidatorCalculationType.calculation_type_signed_peak;

@@ -21,8 +21,8 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
                     return T2Wcf.CompressionType.gzip;
                 case T2BE.Compression.Int24: 
                     return T2Wcf.CompressionType.int24;
-                case T2BE.Compression.Int24: 
-                    // The business value None stands for uncompressed data and is sent as the
+                case T2BE.Compression.NoCompression: 
+                    // The business value NoCompression stands for uncompressed data and is sent as the
                     // explicit no_compression member, not left out.
                     return T2Wcf.CompressionType.no_compression;
                 case T2BE.Compression.ZLib: 

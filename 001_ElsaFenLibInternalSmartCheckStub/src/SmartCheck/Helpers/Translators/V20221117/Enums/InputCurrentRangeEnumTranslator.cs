@@ -21,7 +21,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
             {
                 case Basics.Enumerations.InputCurrentRange.InputCurrentRange0To20mA:
                     return InputCurrentRangeType.Item0_20mA;
-                case InputCurrentRange._4to20mA:
+                case InputCurrentRange.InputCurrentRange4To20mA:
                     return InputCurrentRangeType.Item4_20mA;
                 default:
                     throw new CommunicationTranslatorException(NotDefined);
@@ -40,7 +40,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
                 case InputCurrentRangeType.Item0_20mA:
                     return Basics.Enumerations.InputCurrentRange.InputCurrentRange0To20mA;
                 case InputCurrentRangeType.Item4_20mA:
-                    return InputCurrentRange._4to20mA;
+                    return InputCurrentRange.InputCurrentRange4To20mA;
                 default:
                     throw new CommunicationTranslatorException(NotDefined);
             }

@@ -22,14 +22,14 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
             {
                 case Basics.Enumerations.InputVoltageRange.InputVoltage0To10V:
                     return InputVoltageRangeType.Item0_10V;
-                case InputVoltageRange._0to24V:
+                case InputVoltageRange.InputVoltage0To24V:
                     return InputVoltageRangeType.Item0_24V;
                 // The business name _1_5Vrms corresponds to the contract member Item1V5.
-                case InputVoltageRange._1_5Vrms:
+                case InputVoltageRange.InputVoltage1V5:
                     return InputVoltageRangeType.Item1V5;
-                case InputVoltageRange._5Vrms:
+                case InputVoltageRange.InputVoltageV5:
                     return InputVoltageRangeType.Item5V;
-                case InputVoltageRange._10Vrms:
+                case InputVoltageRange.InputVoltageV10:
                     return InputVoltageRangeType.Item10V;
                 default:
                     throw new CommunicationTranslatorException(NotDefined);
@@ -48,13 +48,13 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
                 case InputVoltageRangeType.Item0_10V:
                     return Basics.Enumerations.InputVoltageRange.InputVoltage0To10V;
                 case InputVoltageRangeType.Item0_24V:
-                    return InputVoltageRange._0to24V;
+                    return InputVoltageRange.InputVoltage0To24V;
                 case InputVoltageRangeType.Item1V5:
-                    return InputVoltageRange._1_5Vrms;
+                    return InputVoltageRange.InputVoltage1V5;
                 case InputVoltageRangeType.Item5V:
-                    return InputVoltageRange._5Vrms;
+                    return InputVoltageRange.InputVoltageV5;
                 case InputVoltageRangeType.Item10V:
-                    return InputVoltageRange._10Vrms;
+                    return InputVoltageRange.InputVoltageV10;
                 default:
                     throw new CommunicationTranslatorException(NotDefined);
             }

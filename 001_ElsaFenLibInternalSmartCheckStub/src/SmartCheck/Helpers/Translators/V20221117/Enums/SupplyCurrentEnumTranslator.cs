@@ -15,14 +15,14 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
 
         protected override SupplyCurrentType BusinessToService(IEntityTranslatorService service, SupplyCurrent value)
         {
-            // OnLow pairs with Item2mA and OnHigh with Item47mA; the two off states stay separate
+            // Current2mA pairs with Item2mA and Current47mA with Item47mA; the two off states stay separate
             // for AC and DC and are not merged into one.
             return value switch
             {
-                SupplyCurrent.OnLow => SupplyCurrentType.Item2mA,
-                SupplyCurrent.OnHigh => SupplyCurrentType.Item47mA,
-                SupplyCurrent.OffForAC => SupplyCurrentType.off_AC,
-                SupplyCurrent.OffForDC => SupplyCurrentType.off_DC,
+                SupplyCurrent.Current2mA => SupplyCurrentType.Item2mA,
+                SupplyCurrent.Current47mA => SupplyCurrentType.Item47mA,
+                SupplyCurrent.Off_AC => SupplyCurrentType.off_AC,
+                SupplyCurrent.Off_DC => SupplyCurrentType.off_DC,
                 _ => throw new CommunicationTranslatorException(NotDefined),
             };
         }
@@ -33,10 +33,10 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
             // defaulting to an off state.
             return value switch
             {
-                SupplyCurrentType.Item2mA => SupplyCurrent.OnLow,
-                SupplyCurrentType.Item47mA => SupplyCurrent.OnHigh,
-                SupplyCurrentType.off_AC => SupplyCurrent.OffForAC,
-                SupplyCurrentType.off_DC => SupplyCurrent.OffForDC,
+                SupplyCurrentType.Item2mA => SupplyCurrent.Current2mA,
+                SupplyCurrentType.Item47mA => SupplyCurrent.Current47mA,
+                SupplyCurrentType.off_AC => SupplyCurrent.Off_AC,
+                SupplyCurrentType.off_DC => SupplyCurrent.Off_DC,
                 _ => throw new CommunicationTranslatorException(NotDefined),
             };
         }

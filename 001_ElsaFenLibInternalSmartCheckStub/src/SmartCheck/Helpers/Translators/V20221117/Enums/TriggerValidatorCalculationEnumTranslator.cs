@@ -18,27 +18,27 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
         {
             switch (value)
             {
-                case TriggerValidatorCalculation.DCValue:
-                    // The business name DCValue pairs with calculation_type_dc. The two names
+                case TriggerValidatorCalculation.CalculationTypeDc:
+                    // The business name CalculationTypeDc pairs with calculation_type_dc. The two names
                     // differ, so the pairing is fixed only by this case.
                     return TriggerValidatorCalculationType.calculation_type_dc;
 
-                case TriggerValidatorCalculation.RMS:
+                case TriggerValidatorCalculation.CalculationTypeRms:
                     return TriggerValidatorCalculationType.calculation_type_rms;
 
-                case TriggerValidatorCalculation.CrestFactor:
-                    // CrestFactor pairs with calculation_type_crest. The shorter service name is a
+                case TriggerValidatorCalculation.CalculationTypeCrest:
+                    // CalculationTypeCrest pairs with calculation_type_crest. The shorter service name is a
                     // separate contract member, not a prefix match.
                     return TriggerValidatorCalculationType.calculation_type_crest;
 
-                case TriggerValidatorCalculation.Peak:
+                case TriggerValidatorCalculation.CalculationTypePeak:
                     return TriggerValidatorCalculationType.calculation_type_peak;
 
-                case TriggerValidatorCalculation.Peak2Peak:
+                case TriggerValidatorCalculation.CalculationTypePeak2Peak:
                     return TriggerValidatorCalculationType.calculation_type_peak2peak;
 
-                case TriggerValidatorCalculation.SignedPeak:
-                    // SignedPeak and Peak are distinct values and must not share a case.
+                case TriggerValidatorCalculation.CalculationTypeSignedPeak:
+                    // CalculationTypeSignedPeak and CalculationTypePeak are distinct values and must not share a case.
                     return TriggerValidatorCalculationType.calculation_type_signed_peak;
 
                 default:
@@ -53,22 +53,22 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
                 // This mirrors BusinessToService exactly, so a value survives a round trip
                 // unchanged.
                 case TriggerValidatorCalculationType.calculation_type_dc:
-                    return TriggerValidatorCalculation.DCValue;
+                    return TriggerValidatorCalculation.CalculationTypeDc;
 
                 case TriggerValidatorCalculationType.calculation_type_rms:
-                    return TriggerValidatorCalculation.RMS;
+                    return TriggerValidatorCalculation.CalculationTypeRms;
 
                 case TriggerValidatorCalculationType.calculation_type_crest:
-                    return TriggerValidatorCalculation.CrestFactor;
+                    return TriggerValidatorCalculation.CalculationTypeCrest;
 
                 case TriggerValidatorCalculationType.calculation_type_peak:
-                    return TriggerValidatorCalculation.Peak;
+                    return TriggerValidatorCalculation.CalculationTypePeak;
 
                 case TriggerValidatorCalculationType.calculation_type_peak2peak:
-                    return TriggerValidatorCalculation.Peak2Peak;
+                    return TriggerValidatorCalculation.CalculationTypePeak2Peak;
 
                 case TriggerValidatorCalculationType.calculation_type_signed_peak:
-                    return TriggerValidatorCalculation.SignedPeak;
+                    return TriggerValidatorCalculation.CalculationTypeSignedPeak;
 
                 default:
                     throw new CommunicationTranslatorException(NotDefined);

@@ -32,8 +32,8 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
                     return ServiceEnum.REGULAR;
 
                 // The business names and service names differ in wording, so each pair below must
-                // be kept matched by hand: DataPartitionReset goes to RESET_DATA_PARTITION and
-                // FirmwareDefaultsReset to FIRMWARE_DEFAULTS_RESTORED.
+                // be kept matched by hand: ResetDataPartition goes to RESET_DATA_PARTITION and
+                // FirmwareDefaultsRestored to FIRMWARE_DEFAULTS_RESTORED.
                 case SystemStatus.ResetDataPartition:
                     return ServiceEnum.RESET_DATA_PARTITION;
 
@@ -54,7 +54,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
 		/// <inheritdoc />
 		protected override SystemStatus ServiceToBusiness(IEntityTranslatorService service, ServiceEnum value)
 		{
-			// A status reported by the device as UNKNOWN becomes StatusUnknown and does not throw;
+			// A status reported by the device as UNKNOWN becomes Unknown and does not throw;
 			// a status missing from this list raises a translation error instead, which stops the
 			// whole status from being read.
 			switch (value)
@@ -77,7 +77,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
                 case ServiceEnum.FIRMWARE_DEFAULTS_RESTORED:
                     // FIRMWARE_DEFAULTS_RESTORED and RESET_TO_FIRMWARE_DEFAULTS are two separate
                     // states; swapping these pairs would still compile but report the wrong one.
-                    return SystemStatus.ResetToFirmwareDefaults;
+                    return SystemStatus.FirmwareDefaultsRestored;
 
                 default:
 					throw new CommunicationTranslatorException(NotDefined);
