@@ -4810,12 +4810,16 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117 {
         public bool success { get; set; }
     }
 
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://monitoring-vendor.example/2022/11/17/synergia/")]
     public partial class storeConfigurationRequest : BaseRequest {
         [System.Xml.Serialization.XmlElementAttribute(Order=100)]
         public ConfigurationWriteType Configuration { get; set; }
-        [System.Xml.Serialization.XmlElementAttribute(Order=101)]
+        [System.Xml.Serialization.XmlElementAttribute("DeleteAllExisting", typeof(bool), Order=101)]
+        [System.Xml.Serialization.XmlElementAttribute("ReplaceAllExisting", typeof(bool), Order=101)]
+        [System.Xml.Serialization.XmlChoiceIdentifierAttribute("ItemElementName")]
         public bool Item { get; set; }
         [System.Xml.Serialization.XmlElementAttribute(Order=102)]
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
         public ItemChoiceType5 ItemElementName { get; set; }
     }
 
@@ -10297,9 +10301,13 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117 {
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://monitoring-vendor.example/2022/11/17/synergia/")]
     public partial class SaveSettingsType {
-        [System.Xml.Serialization.XmlElementAttribute("Repetition", typeof(RepetitionType), Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute("AlwaysSave", typeof(object), Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute("DoNotSave", typeof(object), Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute("Time", typeof(RepetitionType), Order=0)]
+        [System.Xml.Serialization.XmlChoiceIdentifierAttribute("ItemElementName")]
         public object Item { get; set; }
         [System.Xml.Serialization.XmlElementAttribute(Order=1)]
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
         public ItemChoiceType2 ItemElementName { get; set; }
     }
 
@@ -10978,9 +10986,13 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117 {
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://monitoring-vendor.example/2022/11/17/synergia/")]
     public partial class LimitType {
-        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute("Days", typeof(int), Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute("Hours", typeof(int), Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute("Minutes", typeof(int), Order=0)]
+        [System.Xml.Serialization.XmlChoiceIdentifierAttribute("ItemElementName")]
         public int Item { get; set; }
         [System.Xml.Serialization.XmlElementAttribute(Order=1)]
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
         public ItemChoiceType4 ItemElementName { get; set; }
     }
 

@@ -838,9 +838,13 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20230919 {
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://device-services.example/2023/09/19/synergia/")]
     public partial class LimitType {
-        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute("Days", typeof(int), Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute("Hours", typeof(int), Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute("Minutes", typeof(int), Order=0)]
+        [System.Xml.Serialization.XmlChoiceIdentifierAttribute("ItemElementName")]
         public int Item { get; set; }
         [System.Xml.Serialization.XmlElementAttribute(Order=1)]
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
         public ItemChoiceType4 ItemElementName { get; set; }
     }
 
@@ -1503,9 +1507,18 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20230919 {
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://device-services.example/2023/09/19/synergia/")]
     public partial class RepetitionType {
-        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute("GroupId", typeof(int), Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute("ProductId", typeof(int), Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute("SerialNumber", typeof(int), Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute("Days", typeof(int), Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute("Hours", typeof(int), Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute("Minutes", typeof(int), Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute("Weeks", typeof(int), Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute("Months", typeof(int), Order=0)]
+        [System.Xml.Serialization.XmlChoiceIdentifierAttribute("ItemElementName")]
         public int Item { get; set; }
         [System.Xml.Serialization.XmlElementAttribute(Order=1)]
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
         public ItemChoiceType ItemElementName { get; set; }
     }
 
@@ -1554,9 +1567,14 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20230919 {
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://device-services.example/2023/09/19/synergia/")]
     public partial class SaveSettingsType {
-        [System.Xml.Serialization.XmlElementAttribute("Repetition", typeof(RepetitionType), Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute("AlwaysSave", typeof(object), Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute("DoNotSave", typeof(object), Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute("Time", typeof(RepetitionType), Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute("NumberOfSaves", typeof(object), Order=0)]
+        [System.Xml.Serialization.XmlChoiceIdentifierAttribute("ItemElementName")]
         public object Item { get; set; }
         [System.Xml.Serialization.XmlElementAttribute(Order=1)]
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
         public ItemChoiceType2 ItemElementName { get; set; }
     }
 
@@ -2647,9 +2665,13 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20230919 {
     public partial class storeConfigurationRequest : BaseRequest {
         [System.Xml.Serialization.XmlElementAttribute(Order=100)]
         public ConfigurationWriteType Configuration { get; set; }
-        [System.Xml.Serialization.XmlElementAttribute(Order=101)]
+        [System.Xml.Serialization.XmlElementAttribute("DeleteAllExisting", typeof(bool), Order=101)]
+        [System.Xml.Serialization.XmlElementAttribute("ReplaceAllExisting", typeof(bool), Order=101)]
+        [System.Xml.Serialization.XmlElementAttribute("bool_field", typeof(bool), Order=101)]
+        [System.Xml.Serialization.XmlChoiceIdentifierAttribute("ItemElementName")]
         public bool Item { get; set; }
         [System.Xml.Serialization.XmlElementAttribute(Order=102)]
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
         public ItemChoiceType5 ItemElementName { get; set; }
     }
 

@@ -16,6 +16,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.ServiceModel.Channels;
 using System.ServiceModel.Description;
+using ElsaFen.LibInternal.Communication.SmartCheck.Helpers.SshCopy;
 
 namespace ElsaFen.LibInternal.Communication.SmartCheck.Helpers.SmartCheckClientWrappers
 {
@@ -859,7 +860,7 @@ namespace ElsaFen.LibInternal.Communication.SmartCheck.Helpers.SmartCheckClientW
 
                     #region MODE 
 
-                    var mode = toMaintanance ? ResetModeType.Maintenance : ResetModeType.System;
+                    var mode = toMaintanance ? ResetModeType.REBOOT_TO_MAINTENANCE : ResetModeType.REBOOT_DEVICE;
 
                     #endregion
 
@@ -979,7 +980,7 @@ namespace ElsaFen.LibInternal.Communication.SmartCheck.Helpers.SmartCheckClientW
 
                         Configuration = configurationSend,
                         Item = replaceAllExisting,
-                        ItemElementName = ItemChoiceType5.deleteExistingConfiguration
+                        ItemElementName = ItemChoiceType5.ReplaceAllExisting
                     });
 
                     // handle outputs
@@ -1003,7 +1004,7 @@ namespace ElsaFen.LibInternal.Communication.SmartCheck.Helpers.SmartCheckClientW
                             UserName = ConnectionInfo.User,
 
                             Configuration = new ConfigurationWriteType { OutputConfig = outputConfigsToWrite.ToArray(), ExternalOutput = externalOutputsToWrite.ToArray() },
-                            Item = false, ItemElementName = ItemChoiceType5.deleteExistingConfiguration
+                            Item = false, ItemElementName = ItemChoiceType5.ReplaceAllExisting
                         });
                     }
                 }
@@ -1037,7 +1038,7 @@ namespace ElsaFen.LibInternal.Communication.SmartCheck.Helpers.SmartCheckClientW
 
                     Configuration = translatorService.Translate<ConfigurationWriteType>(configurationToStore),
                     Item = replaceExisting,
-                    ItemElementName = ItemChoiceType5.deleteExistingConfiguration
+                    ItemElementName = ItemChoiceType5.ReplaceAllExisting
                 }));
             }
             catch (Exception exc)

@@ -659,7 +659,7 @@ namespace ElsaFen.LibInternal.Communication.SmartCheck.Helpers.SmartCheckClientW
                         UserId = ConnectionInfo.User,
                         Password = GetTimeDependentPasswordInternal(client),
                         UserName = ConnectionInfo.User,
-                        Mode = toMaintanance ? ResetModeType.Item16002 : ResetModeType.Item0
+                        Mode = toMaintanance ? ResetModeType.REBOOT_TO_MAINTENANCE : ResetModeType.REBOOT_DEVICE
                     });
                     return response?.Success ?? false;
                 }
@@ -765,7 +765,7 @@ namespace ElsaFen.LibInternal.Communication.SmartCheck.Helpers.SmartCheckClientW
                         UserName = ConnectionInfo.User,
                         Configuration = convertedConfiguration,
                         Item = replaceAllExisting,
-                        ItemElementName = ItemChoiceType5.ReplaceAll
+                        ItemElementName = ItemChoiceType5.ReplaceAllExisting
                     });
 
                     if (response != null && response.success && outputs.Count > 0)
@@ -794,7 +794,7 @@ namespace ElsaFen.LibInternal.Communication.SmartCheck.Helpers.SmartCheckClientW
                                 ExternalOutput = externalOutputs.ToArray()
                             },
                             Item = false,
-                            ItemElementName = ItemChoiceType5.ReplaceAll
+                            ItemElementName = ItemChoiceType5.ReplaceAllExisting
                         });
                     }
                 }
@@ -825,7 +825,7 @@ namespace ElsaFen.LibInternal.Communication.SmartCheck.Helpers.SmartCheckClientW
                     UserName = ConnectionInfo.User,
                     Configuration = translatorService.Translate<ConfigurationWriteType>(configurationToStore),
                     Item = allExisting,
-                    ItemElementName = ItemChoiceType5.ReplaceAll
+                    ItemElementName = ItemChoiceType5.ReplaceAllExisting
                 }));
             }
             catch (Exception e)

@@ -23,6 +23,7 @@ using ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Container;
 using ElsaFen.LibInternal.NhBusinessEntities.ReadWriteTypes;
 using ElsaFen.LibInternal.NhBusinessEntities.CommunicationSearchCriterias;
 using ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20220304;
+using ElsaFen.LibInternal.Communication.SmartCheck.Helpers.SshCopy;
 
 #endregion
 
@@ -789,7 +790,7 @@ namespace ElsaFen.LibInternal.Communication.SmartCheck.Helpers.SmartCheckClientW
 						UserId = ConnectionInfo.User,
 						Password = GetTimeDependentPasswordInternal(client),
 						UserName = ConnectionInfo.User,
-						Mode = toMaintanance ? ResetModeType.SOFT_RESET_TO_MAINTENANCE_MODE : ResetModeType.SOFT_RESET
+						Mode = toMaintanance ? ResetModeType.REBOOT_TO_MAINTENANCE : ResetModeType.REBOOT_DEVICE
 					});
 					if (response != null)
 					{
@@ -926,7 +927,7 @@ namespace ElsaFen.LibInternal.Communication.SmartCheck.Helpers.SmartCheckClientW
 						UserName = ConnectionInfo.User,
 						Configuration = configuration,
 						Item = replaceAllExisting,
-						ItemElementName = ItemChoiceType5.isCompleteReplacement
+						ItemElementName = ItemChoiceType5.ReplaceAllExisting
 					});
 
 					if (response != null && response.success && outputs.Count > 0)
@@ -952,7 +953,7 @@ namespace ElsaFen.LibInternal.Communication.SmartCheck.Helpers.SmartCheckClientW
 								ExternalOutput = externalOutputs.ToArray()
 							},
 							Item = false,
-							ItemElementName = ItemChoiceType5.isCompleteReplacement
+							ItemElementName = ItemChoiceType5.ReplaceAllExisting
 						});
 					}
 				}
@@ -999,7 +1000,7 @@ namespace ElsaFen.LibInternal.Communication.SmartCheck.Helpers.SmartCheckClientW
 						UserName = ConnectionInfo.User,
 						Configuration = translatorService.Translate<ConfigurationWriteType>(configurationToStore),
 						Item = replaceAllExisting ?? false,
-						ItemElementName = ItemChoiceType5.isCompleteReplacement
+						ItemElementName = ItemChoiceType5.ReplaceAllExisting
 					}
 				});
 			}

@@ -21,6 +21,7 @@ using System.ServiceModel.Description;
 using ElsaFen.LibInternal.Basics.Exceptions;
 using ElsaFen.LibInternal.Globalization;
 using System.IO;
+using ElsaFen.LibInternal.Communication.SmartCheck.Helpers.SshCopy;
 
 namespace ElsaFen.LibInternal.Communication.SmartCheck.Helpers.SmartCheckClientWrappers
 {
@@ -645,7 +646,7 @@ namespace ElsaFen.LibInternal.Communication.SmartCheck.Helpers.SmartCheckClientW
                         UserId = ConnectionInfo.User,
                         Password = GetTimeDependentPasswordInternal(client),
                         UserName = ConnectionInfo.User,
-                        Mode = toMaintanance ? ResetModeType.enterMaintenanceMode : ResetModeType.reboot
+                        Mode = toMaintanance ? ResetModeType.REBOOT_TO_MAINTENANCE : ResetModeType.REBOOT_DEVICE
                     });
 
                     return response?.Success ?? false;
@@ -749,7 +750,7 @@ namespace ElsaFen.LibInternal.Communication.SmartCheck.Helpers.SmartCheckClientW
                         UserName = ConnectionInfo.User,
                         Configuration = configurationToWrite,
                         Item = replaceAllExisting,
-                        ItemElementName = ItemChoiceType5.storeConfigurationReplaceAllExistingItems
+                        ItemElementName = ItemChoiceType5.ReplaceAllExisting
                     });
 
                     if (response != null && response.success && outputs.Count > 0)
@@ -775,7 +776,7 @@ namespace ElsaFen.LibInternal.Communication.SmartCheck.Helpers.SmartCheckClientW
                                 ExternalOutput = externalOutput.ToArray()
                             },
                             Item = false,
-                            ItemElementName = ItemChoiceType5.storeConfigurationReplaceAllExistingItems
+                            ItemElementName = ItemChoiceType5.ReplaceAllExisting
                         });
                     }
                 }
@@ -807,7 +808,7 @@ namespace ElsaFen.LibInternal.Communication.SmartCheck.Helpers.SmartCheckClientW
                     UserName = ConnectionInfo.User,
                     Configuration = translatorService.Translate<ConfigurationWriteType>(configurationToStore),
                     Item = replaceAll,
-                    ItemElementName = ItemChoiceType5.storeConfigurationReplaceAllExistingItems
+                    ItemElementName = ItemChoiceType5.ReplaceAllExisting
                 }));
             }
             catch (Exception exception)
