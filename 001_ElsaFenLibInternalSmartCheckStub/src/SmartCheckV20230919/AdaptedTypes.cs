@@ -129,8 +129,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20230919 {
                 propertyChanged(this, new PropertyChangedEventArgs(propertyName));
             }
         }
-        [System.Xml.Serialization.XmlElementAttribute(Order=5)]
-        public string DefaultFilter { get; set; }
     }
 
     [GeneratedCode("System.Xml", "4.8.4084.0")]

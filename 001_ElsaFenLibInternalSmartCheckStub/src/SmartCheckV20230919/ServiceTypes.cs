@@ -49,11 +49,11 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20230919 {
         [System.Xml.Serialization.XmlElementAttribute(Order=0)]
         public AlarmMapDimensionType FirstDimension { get; set; }
         [System.Xml.Serialization.XmlElementAttribute(Order=1)]
-        public string StandardPreAlarms { get; set; }
-        [System.Xml.Serialization.XmlElementAttribute(Order=2)]
-        public AlarmMapDimensionType SecondDimension { get; set; }
-        [System.Xml.Serialization.XmlElementAttribute(Order=3)]
         public string StandardMainAlarms { get; set; }
+        [System.Xml.Serialization.XmlElementAttribute(Order=2)]
+        public string StandardPreAlarms { get; set; }
+        [System.Xml.Serialization.XmlElementAttribute(Order=3)]
+        public AlarmMapDimensionType SecondDimension { get; set; }
         [System.Xml.Serialization.XmlElementAttribute(Order=4)]
         public bool UseLearningModes { get; set; }
     }
@@ -82,6 +82,11 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20230919 {
         public object Item { get; set; }
         [System.Xml.Serialization.XmlElementAttribute(Order=1)]
         public AnalogOutputTypeType OutputType { get; set; }
+    }
+
+    public partial class AnalogInputConfigType {
+        [System.Xml.Serialization.XmlElementAttribute(Order=100)]
+        public string DefaultFilter { get; set; }
     }
 
     [System.SerializableAttribute()]
@@ -163,36 +168,23 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20230919 {
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://device-services.example/2023/09/19/synergia/")]
     public partial class CalculationTypeType {
         [System.Xml.Serialization.XmlElementAttribute("CalculatedCharacteristicValue", typeof(CalculatedCharacteristicValueType), Order=0)]
-        [System.Xml.Serialization.XmlElementAttribute("CarpetLevel", typeof(object), Order=0)]
-        [System.Xml.Serialization.XmlElementAttribute("ChannelMonitor", typeof(ChannelMonitorType), Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute("Offset", typeof(OffsetType), Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute("SpectralRms", typeof(SpectralRmsType), Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute("WellhausenCounts", typeof(WellhausenCountsType), Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute("VDI3836", typeof(VDI3836Type), Order=0)]
         [System.Xml.Serialization.XmlElementAttribute("ConditionGuard", typeof(ConditionGuardType), Order=0)]
-        [System.Xml.Serialization.XmlElementAttribute("Crestfactor", typeof(OffsetType), Order=0)]
-        [System.Xml.Serialization.XmlElementAttribute("DC", typeof(object), Order=0)]
-        [System.Xml.Serialization.XmlElementAttribute("HourMeter", typeof(HourMeterType), Order=0)]
-        [System.Xml.Serialization.XmlElementAttribute("ISO10816", typeof(ISO10816Type), Order=0)]
-        [System.Xml.Serialization.XmlElementAttribute("Kurtosis", typeof(object), Order=0)]
         [System.Xml.Serialization.XmlElementAttribute("LoadDurationDistribution", typeof(LoadDurationDistributionType), Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute("RainflowCount", typeof(RainflowCountType), Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute("ChannelMonitor", typeof(ChannelMonitorType), Order=0)]
         [System.Xml.Serialization.XmlElementAttribute("OilLifeTimeEstimate", typeof(OilLifeTimeEstimateType), Order=0)]
         [System.Xml.Serialization.XmlElementAttribute("OilTemperatureMonitor", typeof(OilTemperatureMonitorType), Order=0)]
         [System.Xml.Serialization.XmlElementAttribute("OilTemperatureOverrun", typeof(OilTemperatureOverrunType), Order=0)]
         [System.Xml.Serialization.XmlElementAttribute("OilThetaEquivalent", typeof(OilThetaEquivalentType), Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute("HourMeter", typeof(HourMeterType), Order=0)]
         [System.Xml.Serialization.XmlElementAttribute("OilTotalUsageTime", typeof(OilTotalUsageTimeType), Order=0)]
-        [System.Xml.Serialization.XmlElementAttribute("Peak", typeof(OffsetType), Order=0)]
-        [System.Xml.Serialization.XmlElementAttribute("Peak2peak", typeof(object), Order=0)]
-        [System.Xml.Serialization.XmlElementAttribute("PeriodicValue", typeof(WellhausenCountsType), Order=0)]
-        [System.Xml.Serialization.XmlElementAttribute("RainflowCount", typeof(RainflowCountType), Order=0)]
-        [System.Xml.Serialization.XmlElementAttribute("SpectralRms", typeof(SpectralRmsType), Order=0)]
-        [System.Xml.Serialization.XmlElementAttribute("TimeSignalRms", typeof(OffsetType), Order=0)]
-        [System.Xml.Serialization.XmlElementAttribute("Trigger", typeof(object), Order=0)]
-        [System.Xml.Serialization.XmlElementAttribute("VDI3836", typeof(VDI3836Type), Order=0)]
-        [System.Xml.Serialization.XmlElementAttribute("Validator", typeof(object), Order=0)]
-        [System.Xml.Serialization.XmlElementAttribute("WellhausenCounts", typeof(WellhausenCountsType), Order=0)]
-        [System.Xml.Serialization.XmlElementAttribute("SignedPeak", typeof(OffsetType), Order=0)]
         [System.Xml.Serialization.XmlElementAttribute("Roundness", typeof(RoundnessType), Order=0)]
-        [System.Xml.Serialization.XmlChoiceIdentifierAttribute("ItemElementName")]
         public object Item { get; set; }
         [System.Xml.Serialization.XmlElementAttribute(Order=1)]
-        [System.Xml.Serialization.XmlIgnoreAttribute()]
         public ItemChoiceType3 ItemElementName { get; set; }
     }
 
@@ -285,49 +277,49 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20230919 {
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://device-services.example/2023/09/19/synergia/")]
     public partial class CharacteristicValueConfigType {
         [System.Xml.Serialization.XmlElementAttribute(Order=0)]
-        public AlarmConfigDetailsXmlType AlarmConfigDetails { get; set; }
-        [System.Xml.Serialization.XmlIgnoreAttribute()]
-        public bool ChangeDateSpecified { get; set; }
+        public bool Active { get; set; }
         [System.Xml.Serialization.XmlElementAttribute(Order=1)]
-        public CharacteristicValueConfigDetailsXmlType CharacteristicValueConfigDetails { get; set; }
-        [System.Xml.Serialization.XmlIgnoreAttribute()]
-        public bool CreateDateSpecified { get; set; }
-        [System.Xml.Serialization.XmlIgnoreAttribute()]
-        public bool FixedOuterRaceSpecified { get; set; }
+        public AlarmConfigDetailsXmlType AlarmConfigDetails { get; set; }
         [System.Xml.Serialization.XmlElementAttribute(Order=2)]
         public string BaseUuid { get; set; }
         [System.Xml.Serialization.XmlElementAttribute(Order=3)]
         public string Bearing { get; set; }
         [System.Xml.Serialization.XmlElementAttribute(Order=4)]
         public System.DateTime ChangeDate { get; set; }
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool ChangeDateSpecified { get; set; }
         [System.Xml.Serialization.XmlElementAttribute(Order=5)]
         public string ChangeUser { get; set; }
         [System.Xml.Serialization.XmlElementAttribute(Order=6)]
-        public System.DateTime CreateDate { get; set; }
+        public CharacteristicValueConfigDetailsXmlType CharacteristicValueConfigDetails { get; set; }
         [System.Xml.Serialization.XmlElementAttribute(Order=7)]
-        public string CreateUser { get; set; }
+        public System.DateTime CreateDate { get; set; }
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool CreateDateSpecified { get; set; }
         [System.Xml.Serialization.XmlElementAttribute(Order=8)]
-        public string CurrentUuid { get; set; }
+        public string CreateUser { get; set; }
         [System.Xml.Serialization.XmlElementAttribute(Order=9)]
-        public string Device { get; set; }
+        public string CurrentUuid { get; set; }
         [System.Xml.Serialization.XmlElementAttribute(Order=10)]
-        public bool FixedOuterRace { get; set; }
+        public string Device { get; set; }
         [System.Xml.Serialization.XmlElementAttribute(Order=11)]
-        public string Machine { get; set; }
+        public bool FixedOuterRace { get; set; }
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool FixedOuterRaceSpecified { get; set; }
         [System.Xml.Serialization.XmlElementAttribute(Order=12)]
-        public string Name { get; set; }
+        public string Machine { get; set; }
         [System.Xml.Serialization.XmlElementAttribute(Order=13)]
-        public string Template { get; set; }
+        public string Name { get; set; }
         [System.Xml.Serialization.XmlElementAttribute(Order=14)]
-        public string Unit { get; set; }
+        public string Template { get; set; }
         [System.Xml.Serialization.XmlElementAttribute(Order=15)]
-        public string SpeedSource { get; set; }
+        public string Unit { get; set; }
         [System.Xml.Serialization.XmlElementAttribute(Order=16)]
-        public string AlarmMapFirstDimension { get; set; }
+        public string SpeedSource { get; set; }
         [System.Xml.Serialization.XmlElementAttribute(Order=17)]
-        public string AlarmMapSecondDimension { get; set; }
+        public string AlarmMapFirstDimension { get; set; }
         [System.Xml.Serialization.XmlElementAttribute(Order=18)]
-        public bool Active { get; set; }
+        public string AlarmMapSecondDimension { get; set; }
     }
 
     public partial class CharacteristicValueTemplateConfigType {
@@ -681,9 +673,9 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20230919 {
         [System.Xml.Serialization.XmlElementAttribute(Order=3)]
         public CloudDataSpecificationType DataSpecification { get; set; }
         [System.Xml.Serialization.XmlElementAttribute(Order=4)]
-        public bool Enabled { get; set; }
-        [System.Xml.Serialization.XmlElementAttribute(Order=5)]
         public string ClientCertificate { get; set; }
+        [System.Xml.Serialization.XmlElementAttribute(Order=5)]
+        public bool Enabled { get; set; }
         [System.Xml.Serialization.XmlElementAttribute(Order=6)]
         public string Version { get; set; }
     }
@@ -754,38 +746,38 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20230919 {
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://device-services.example/2023/09/19/synergia/")]
     public partial class JobConfigType {
+        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
+        public bool Active { get; set; }
+        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
+        public string BaseUuid { get; set; }
+        [System.Xml.Serialization.XmlElementAttribute(Order=2)]
+        public System.DateTime ChangeDate { get; set; }
         [System.Xml.Serialization.XmlIgnoreAttribute()]
         public bool ChangeDateSpecified { get; set; }
+        [System.Xml.Serialization.XmlElementAttribute(Order=3)]
+        public string ChangeUser { get; set; }
+        [System.Xml.Serialization.XmlElementAttribute(Order=4)]
+        public System.DateTime CreateDate { get; set; }
         [System.Xml.Serialization.XmlIgnoreAttribute()]
         public bool CreateDateSpecified { get; set; }
-        [System.Xml.Serialization.XmlElementAttribute(Order=2)]
-        public JobConfigDetailsXmlType JobConfigDetails { get; set; }
-        [System.Xml.Serialization.XmlElementAttribute(Order=3)]
-        public ushort JobType { get; set; }
-        [System.Xml.Serialization.XmlElementAttribute(Order=4)]
-        public bool ReadOnly { get; set; }
         [System.Xml.Serialization.XmlElementAttribute(Order=5)]
-        public bool Enabled { get; set; }
-        [System.Xml.Serialization.XmlElementAttribute(Order=6)]
-        public string BaseUuid { get; set; }
-        [System.Xml.Serialization.XmlElementAttribute(Order=7)]
-        public string ChangeUser { get; set; }
-        [System.Xml.Serialization.XmlElementAttribute(Order=8)]
         public string CreateUser { get; set; }
-        [System.Xml.Serialization.XmlElementAttribute(Order=9)]
+        [System.Xml.Serialization.XmlElementAttribute(Order=6)]
         public string CurrentUuid { get; set; }
-        [System.Xml.Serialization.XmlElementAttribute(Order=10)]
+        [System.Xml.Serialization.XmlElementAttribute(Order=7)]
         public string Device { get; set; }
-        [System.Xml.Serialization.XmlElementAttribute(Order=11)]
+        [System.Xml.Serialization.XmlElementAttribute(Order=8)]
+        public JobConfigDetailsXmlType JobConfigDetails { get; set; }
+        [System.Xml.Serialization.XmlElementAttribute(Order=9)]
         public string Name { get; set; }
+        [System.Xml.Serialization.XmlElementAttribute(Order=10)]
+        public ushort JobType { get; set; }
+        [System.Xml.Serialization.XmlElementAttribute(Order=11)]
+        public bool ReadOnly { get; set; }
         [System.Xml.Serialization.XmlElementAttribute(Order=12)]
-        public string ParentCharacteristicValue { get; set; }
+        public bool Enabled { get; set; }
         [System.Xml.Serialization.XmlElementAttribute(Order=13)]
-        public bool Active { get; set; }
-        [System.Xml.Serialization.XmlElementAttribute(Order=14)]
-        public System.DateTime ChangeDate { get; set; }
-        [System.Xml.Serialization.XmlElementAttribute(Order=15)]
-        public System.DateTime CreateDate { get; set; }
+        public string ParentCharacteristicValue { get; set; }
     }
 
     [System.SerializableAttribute()]
@@ -838,13 +830,9 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20230919 {
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://device-services.example/2023/09/19/synergia/")]
     public partial class LimitType {
-        [System.Xml.Serialization.XmlElementAttribute("Days", typeof(int), Order=0)]
-        [System.Xml.Serialization.XmlElementAttribute("Hours", typeof(int), Order=0)]
-        [System.Xml.Serialization.XmlElementAttribute("Minutes", typeof(int), Order=0)]
-        [System.Xml.Serialization.XmlChoiceIdentifierAttribute("ItemElementName")]
+        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
         public int Item { get; set; }
         [System.Xml.Serialization.XmlElementAttribute(Order=1)]
-        [System.Xml.Serialization.XmlIgnoreAttribute()]
         public ItemChoiceType4 ItemElementName { get; set; }
     }
 
@@ -955,15 +943,15 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20230919 {
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://device-services.example/2023/09/19/synergia/")]
     public partial class MQTTDeviceType {
         [System.Xml.Serialization.XmlElementAttribute(Order=0)]
-        public MQTTTopicsType Topics { get; set; }
-        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
         public string ClientId { get; set; }
-        [System.Xml.Serialization.XmlElementAttribute(Order=2)]
-        public string UserName { get; set; }
-        [System.Xml.Serialization.XmlElementAttribute(Order=3)]
+        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
         public string Password { get; set; }
-        [System.Xml.Serialization.XmlElementAttribute(Order=4)]
+        [System.Xml.Serialization.XmlElementAttribute(Order=2)]
         public string TenantId { get; set; }
+        [System.Xml.Serialization.XmlElementAttribute(Order=3)]
+        public string UserName { get; set; }
+        [System.Xml.Serialization.XmlElementAttribute(Order=4)]
+        public MQTTTopicsType Topics { get; set; }
     }
 
     [System.SerializableAttribute()]
@@ -1113,32 +1101,31 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20230919 {
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://device-services.example/2023/09/19/synergia/")]
     public partial class MeasurementConfigDetailsXmlType {
         [System.Xml.Serialization.XmlElementAttribute(Order=0)]
+        public string Integration { get; set; }
+        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
         public int LeadTime { get; set; }
         [System.Xml.Serialization.XmlIgnoreAttribute()]
         public bool LeadTimeSpecified { get; set; }
-        [System.Xml.Serialization.XmlElementAttribute("NoSpectralLines", typeof(NoSpectralLinesType), Order=1)]
-        [System.Xml.Serialization.XmlElementAttribute("SpectralLines", typeof(int), Order=1)]
+        [System.Xml.Serialization.XmlElementAttribute("NoSpectralLines", typeof(NoSpectralLinesType), Order=2)]
         public object Item { get; set; }
-        [System.Xml.Serialization.XmlElementAttribute(Order=2)]
-        public SaveSettings TimeSignalSaveSettings { get; set; }
         [System.Xml.Serialization.XmlElementAttribute(Order=3)]
+        public SaveSettings TimeSignalSaveSettings { get; set; }
+        [System.Xml.Serialization.XmlElementAttribute(Order=4)]
         public WindowTypeType WindowType { get; set; }
         [System.Xml.Serialization.XmlIgnoreAttribute()]
         public bool WindowTypeSpecified { get; set; }
-        [System.Xml.Serialization.XmlElementAttribute(Order=4)]
+        [System.Xml.Serialization.XmlElementAttribute(Order=5)]
         public bool FitMeasurementTime { get; set; }
         [System.Xml.Serialization.XmlIgnoreAttribute()]
         public bool FitMeasurementTimeSpecified { get; set; }
-        [System.Xml.Serialization.XmlElementAttribute(Order=5)]
+        [System.Xml.Serialization.XmlElementAttribute(Order=6)]
         public bool Confidential { get; set; }
         [System.Xml.Serialization.XmlIgnoreAttribute()]
         public bool ConfidentialSpecified { get; set; }
-        [System.Xml.Serialization.XmlElementAttribute(Order=6)]
-        public OrderAnalysisConfigType OrderAnalysis { get; set; }
         [System.Xml.Serialization.XmlElementAttribute(Order=7)]
-        public MaxDeviationType MaxDeviation { get; set; }
+        public OrderAnalysisConfigType OrderAnalysis { get; set; }
         [System.Xml.Serialization.XmlElementAttribute(Order=8)]
-        public string Integration { get; set; }
+        public MaxDeviationType MaxDeviation { get; set; }
     }
 
     [System.SerializableAttribute()]
@@ -1280,17 +1267,17 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20230919 {
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://device-services.example/2023/09/19/synergia/")]
     public partial class ModuleType {
         [System.Xml.Serialization.XmlElementAttribute(Order=0)]
+        public bool Attached { get; set; }
+        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
         public System.DateTime ChangeDate { get; set; }
         [System.Xml.Serialization.XmlIgnoreAttribute()]
         public bool ChangeDateSpecified { get; set; }
-        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
+        [System.Xml.Serialization.XmlElementAttribute(Order=2)]
+        public string ChangeUser { get; set; }
+        [System.Xml.Serialization.XmlElementAttribute(Order=3)]
         public System.DateTime CreateDate { get; set; }
         [System.Xml.Serialization.XmlIgnoreAttribute()]
         public bool CreateDateSpecified { get; set; }
-        [System.Xml.Serialization.XmlElementAttribute(Order=2)]
-        public ModuleDetailsXmlType ModuleDetails { get; set; }
-        [System.Xml.Serialization.XmlElementAttribute(Order=3)]
-        public string ChangeUser { get; set; }
         [System.Xml.Serialization.XmlElementAttribute(Order=4)]
         public string CreateUser { get; set; }
         [System.Xml.Serialization.XmlElementAttribute(Order=5)]
@@ -1298,7 +1285,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20230919 {
         [System.Xml.Serialization.XmlElementAttribute(Order=6)]
         public string Device { get; set; }
         [System.Xml.Serialization.XmlElementAttribute(Order=7)]
-        public bool Attached { get; set; }
+        public ModuleDetailsXmlType ModuleDetails { get; set; }
         [System.Xml.Serialization.XmlElementAttribute(Order=8)]
         public string Name { get; set; }
         [System.Xml.Serialization.XmlElementAttribute(Order=9)]
@@ -1320,17 +1307,17 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20230919 {
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://device-services.example/2023/09/19/synergia/")]
     public partial class OPCUAConnectorType {
         [System.Xml.Serialization.XmlElementAttribute(Order=0)]
-        public bool LimitNodePelrimexTo31bit { get; set; }
-        [System.Xml.Serialization.XmlIgnoreAttribute()]
-        public bool LimitNodePelrimexTo31bitSpecified { get; set; }
+        public string Password { get; set; }
         [System.Xml.Serialization.XmlElementAttribute(Order=1)]
-        public OPCUAEncryptionType Encryption { get; set; }
+        public ushort Port { get; set; }
         [System.Xml.Serialization.XmlElementAttribute(Order=2)]
         public string User { get; set; }
         [System.Xml.Serialization.XmlElementAttribute(Order=3)]
-        public ushort Port { get; set; }
+        public bool LimitNodePelrimexTo31bit { get; set; }
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool LimitNodePelrimexTo31bitSpecified { get; set; }
         [System.Xml.Serialization.XmlElementAttribute(Order=4)]
-        public string Password { get; set; }
+        public OPCUAEncryptionType Encryption { get; set; }
     }
 
     [System.SerializableAttribute()]
@@ -1419,23 +1406,23 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20230919 {
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://device-services.example/2023/09/19/synergia/")]
     public partial class OrderAnalysisConfigType {
         [System.Xml.Serialization.XmlElementAttribute(Order=0)]
+        public double MinimumRotationalSpeed { get; set; }
+        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
+        public double PulsesPerRevolution { get; set; }
+        [System.Xml.Serialization.XmlElementAttribute(Order=2)]
+        public uint MaximumOrders { get; set; }
+        [System.Xml.Serialization.XmlElementAttribute(Order=3)]
         public uint MinimumOrders { get; set; }
         [System.Xml.Serialization.XmlIgnoreAttribute()]
         public bool MinimumOrdersSpecified { get; set; }
-        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
+        [System.Xml.Serialization.XmlElementAttribute(Order=4)]
+        public double MaximumRotationalSpeed { get; set; }
+        [System.Xml.Serialization.XmlElementAttribute(Order=5)]
+        public string DigitalPulseChannel { get; set; }
+        [System.Xml.Serialization.XmlElementAttribute(Order=6)]
         public uint Averages { get; set; }
         [System.Xml.Serialization.XmlIgnoreAttribute()]
         public bool AveragesSpecified { get; set; }
-        [System.Xml.Serialization.XmlElementAttribute(Order=2)]
-        public string DigitalPulseChannel { get; set; }
-        [System.Xml.Serialization.XmlElementAttribute(Order=3)]
-        public double MinimumRotationalSpeed { get; set; }
-        [System.Xml.Serialization.XmlElementAttribute(Order=4)]
-        public double PulsesPerRevolution { get; set; }
-        [System.Xml.Serialization.XmlElementAttribute(Order=5)]
-        public uint MaximumOrders { get; set; }
-        [System.Xml.Serialization.XmlElementAttribute(Order=6)]
-        public double MaximumRotationalSpeed { get; set; }
     }
 
     [System.SerializableAttribute()]
@@ -1507,18 +1494,9 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20230919 {
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://device-services.example/2023/09/19/synergia/")]
     public partial class RepetitionType {
-        [System.Xml.Serialization.XmlElementAttribute("GroupId", typeof(int), Order=0)]
-        [System.Xml.Serialization.XmlElementAttribute("ProductId", typeof(int), Order=0)]
-        [System.Xml.Serialization.XmlElementAttribute("SerialNumber", typeof(int), Order=0)]
-        [System.Xml.Serialization.XmlElementAttribute("Days", typeof(int), Order=0)]
-        [System.Xml.Serialization.XmlElementAttribute("Hours", typeof(int), Order=0)]
-        [System.Xml.Serialization.XmlElementAttribute("Minutes", typeof(int), Order=0)]
-        [System.Xml.Serialization.XmlElementAttribute("Weeks", typeof(int), Order=0)]
-        [System.Xml.Serialization.XmlElementAttribute("Months", typeof(int), Order=0)]
-        [System.Xml.Serialization.XmlChoiceIdentifierAttribute("ItemElementName")]
+        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
         public int Item { get; set; }
         [System.Xml.Serialization.XmlElementAttribute(Order=1)]
-        [System.Xml.Serialization.XmlIgnoreAttribute()]
         public ItemChoiceType ItemElementName { get; set; }
     }
 
@@ -1567,14 +1545,9 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20230919 {
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://device-services.example/2023/09/19/synergia/")]
     public partial class SaveSettingsType {
-        [System.Xml.Serialization.XmlElementAttribute("AlwaysSave", typeof(object), Order=0)]
-        [System.Xml.Serialization.XmlElementAttribute("DoNotSave", typeof(object), Order=0)]
-        [System.Xml.Serialization.XmlElementAttribute("Time", typeof(RepetitionType), Order=0)]
-        [System.Xml.Serialization.XmlElementAttribute("NumberOfSaves", typeof(object), Order=0)]
-        [System.Xml.Serialization.XmlChoiceIdentifierAttribute("ItemElementName")]
+        [System.Xml.Serialization.XmlElementAttribute("Repetition", typeof(RepetitionType), Order=0)]
         public object Item { get; set; }
         [System.Xml.Serialization.XmlElementAttribute(Order=1)]
-        [System.Xml.Serialization.XmlIgnoreAttribute()]
         public ItemChoiceType2 ItemElementName { get; set; }
     }
 
@@ -1591,17 +1564,17 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20230919 {
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://device-services.example/2023/09/19/synergia/")]
     public partial class ServerType {
         [System.Xml.Serialization.XmlElementAttribute(Order=0)]
+        public string Name { get; set; }
+        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
+        public ushort Port { get; set; }
+        [System.Xml.Serialization.XmlElementAttribute(Order=2)]
         public bool UseSSL { get; set; }
         [System.Xml.Serialization.XmlIgnoreAttribute()]
         public bool UseSSLSpecified { get; set; }
-        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
+        [System.Xml.Serialization.XmlElementAttribute(Order=3)]
         public bool SkipVerification { get; set; }
         [System.Xml.Serialization.XmlIgnoreAttribute()]
         public bool SkipVerificationSpecified { get; set; }
-        [System.Xml.Serialization.XmlElementAttribute(Order=2)]
-        public string Name { get; set; }
-        [System.Xml.Serialization.XmlElementAttribute(Order=3)]
-        public ushort Port { get; set; }
     }
 
     [System.SerializableAttribute()]
@@ -1890,13 +1863,13 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20230919 {
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://device-services.example/2023/09/19/synergia/")]
     public partial class TorqueCorrectionType {
         [System.Xml.Serialization.XmlElementAttribute(Order=0)]
-        public LddDimensionType TorqueChannel { get; set; }
-        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
         public double NominalTorque { get; set; }
-        [System.Xml.Serialization.XmlElementAttribute(Order=2)]
+        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
         public double Offset { get; set; }
-        [System.Xml.Serialization.XmlElementAttribute(Order=3)]
+        [System.Xml.Serialization.XmlElementAttribute(Order=2)]
         public double Slope { get; set; }
+        [System.Xml.Serialization.XmlElementAttribute(Order=3)]
+        public LddDimensionType TorqueChannel { get; set; }
     }
 
     [System.SerializableAttribute()]
@@ -2665,13 +2638,9 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20230919 {
     public partial class storeConfigurationRequest : BaseRequest {
         [System.Xml.Serialization.XmlElementAttribute(Order=100)]
         public ConfigurationWriteType Configuration { get; set; }
-        [System.Xml.Serialization.XmlElementAttribute("DeleteAllExisting", typeof(bool), Order=101)]
-        [System.Xml.Serialization.XmlElementAttribute("ReplaceAllExisting", typeof(bool), Order=101)]
-        [System.Xml.Serialization.XmlElementAttribute("bool_field", typeof(bool), Order=101)]
-        [System.Xml.Serialization.XmlChoiceIdentifierAttribute("ItemElementName")]
+        [System.Xml.Serialization.XmlElementAttribute(Order=101)]
         public bool Item { get; set; }
         [System.Xml.Serialization.XmlElementAttribute(Order=102)]
-        [System.Xml.Serialization.XmlIgnoreAttribute()]
         public ItemChoiceType5 ItemElementName { get; set; }
     }
 
