@@ -40,7 +40,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
 				{
 					Password = value.Password,
 					User = value.User,
-					TLS = service.Translate<ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Details.External.Email.TlsSettings>(value.TLS),
+					TLS = service.Translate<ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Details.External.TlsSettings>(value.TLS),
 					Sender = value.Sender,
 				};
 			}

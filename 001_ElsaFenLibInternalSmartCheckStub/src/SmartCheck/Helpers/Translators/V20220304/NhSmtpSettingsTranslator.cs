@@ -3,6 +3,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
     using Basics.Interfaces.EntityTranslator;
     using Basics.EntityTranslator.Helpers;
     using NhBusinessEntities.BusinessEntities.Details.External.Email;
+    using ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Details.External;
 
     /// <summary>
     /// Translator of <see cref="NhSmtpSettings"/>.

@@ -1,0 +1,53 @@
+using ElsaFen.LibInternal.Basics.Interfaces.EntityTranslator;
+using ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities;
+using ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128;
+using System;
+using ElsaFen.LibInternal.Basics.EntityTranslator.Helpers;
+
+namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V20210128
+{
+    /// <summary>
+    /// Maps the link between a user group and an action catalog entry, both identified by Guids
+    /// sent as strings.
+    /// </summary>
+    public class NhUserGroupActionCatalogMapTranslator : EntityMapperTranslator<NhUserGroupActionCatalogMap, UserGroupActionCatalogMapType>
+    {
+        protected override UserGroupActionCatalogMapType BusinessToService(IEntityTranslatorService service,
+            NhUserGroupActionCatalogMap value)
+        {
+            try
+            {
+                return new UserGroupActionCatalogMapType()
+                {
+                    ActionCatalog = value.ActionCatalogGuid.ToString(),
+                    UserGroup = value.UserGroupGuid.ToString(),
+                    Active = value.Active
+                };
+            }
+            catch (Exception e)
+            {
+                throw new CommunicationTranslatorException($"Cannot translate {typeof(NhUserGroupActionCatalogMap)}", e);
+            }
+        }
+
+        protected override NhUserGroupActionCatalogMap ServiceToBusiness(IEntityTranslatorService service,
+            UserGroupActionCatalogMapType value)
+        {
+            try
+            {
+                return new NhUserGroupActionCatalogMap()
+                {
+                    ActionCatalogGuid = new Guid(value.ActionCatalog),
+                    UserGroupGuid = new Guid(value.UserGroup),
+                    Active = value.Active
+                };
+            }
+            catch (Exception e)
+            {
+                throw new CommunicationTranslatorException(
+                    $"Cannot translate {typeof(UserGroupActionCatalogMapType)}",
+                    e);
+            }
+        }
+    }
+}
