@@ -74,6 +74,7 @@ namespace ElsaFen.LibInternal.Communication.SmartCheck.Helpers
             service.RegisterEntityTranslator(new SmartCheckStub.SmartCheck.Helpers.Translators.V20230919.NhCharacValueCalculationOilLifeTimeEstimateTranslator());
             service.RegisterEntityTranslator(new SmartCheckStub.SmartCheck.Helpers.Translators.V20230919.NhCharacValueCalculationOilThetaEquivalentTranslator());
             service.RegisterEntityTranslator(new SmartCheckStub.SmartCheck.Helpers.Translators.V20230919.NhCharacValueCalculationRainflowCountTranslator());
+            service.RegisterEntityTranslator(new SmartCheckStub.SmartCheck.Helpers.Translators.V20230919.NhCharacValueCalculationRoundnessTranslator());
             service.RegisterEntityTranslator(new SmartCheckStub.SmartCheck.Helpers.Translators.V20230919.NhClassificationDataTranslator());
             service.RegisterEntityTranslator(new SmartCheckStub.SmartCheck.Helpers.Translators.V20230919.NhClassificationDataDimensionTranslator());
             service.RegisterEntityTranslator(new SmartCheckStub.SmartCheck.Helpers.Translators.V20230919.NhClassifcationDataHeaderInfoTranslator());
