@@ -245,6 +245,8 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20160713 {
         public string AlarmMapFirstDimension { get; set; }
         [System.Xml.Serialization.XmlElementAttribute(Order=17)]
         public string AlarmMapSecondDimension { get; set; }
+        [System.Xml.Serialization.XmlElementAttribute(Order=18)]
+        public bool Active { get; set; }
     }
 
     [System.SerializableAttribute()]
@@ -1296,6 +1298,12 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20160713 {
         public string Name { get; set; }
         [System.Xml.Serialization.XmlElementAttribute(Order=12)]
         public string ParentCharacteristicValue { get; set; }
+        [System.Xml.Serialization.XmlElementAttribute(Order=13)]
+        public bool Active { get; set; }
+        [System.Xml.Serialization.XmlElementAttribute(Order=14)]
+        public System.DateTime ChangeDate { get; set; }
+        [System.Xml.Serialization.XmlElementAttribute(Order=15)]
+        public System.DateTime CreateDate { get; set; }
     }
 
     [System.SerializableAttribute()]
@@ -4568,6 +4576,10 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20160713 {
         public string StandardPreAlarms { get; set; }
         [System.Xml.Serialization.XmlElementAttribute(Order=2)]
         public AlarmMapDimensionType SecondDimension { get; set; }
+        [System.Xml.Serialization.XmlElementAttribute(Order=3)]
+        public string StandardMainAlarms { get; set; }
+        [System.Xml.Serialization.XmlElementAttribute(Order=4)]
+        public bool UseLearningModes { get; set; }
     }
 
     [System.SerializableAttribute()]
@@ -5554,6 +5566,12 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20160713 {
         public string CurrentUuid { get; set; }
         [System.Xml.Serialization.XmlElementAttribute(Order=6)]
         public string Device { get; set; }
+        [System.Xml.Serialization.XmlElementAttribute(Order=7)]
+        public bool Attached { get; set; }
+        [System.Xml.Serialization.XmlElementAttribute(Order=8)]
+        public string Name { get; set; }
+        [System.Xml.Serialization.XmlElementAttribute(Order=9)]
+        public bool Removable { get; set; }
     }
 
     /// <remarks/>
@@ -9174,6 +9192,10 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20160713 {
         public bool SkipVerification { get; set; }
         [System.Xml.Serialization.XmlIgnoreAttribute()]
         public bool SkipVerificationSpecified { get; set; }
+        [System.Xml.Serialization.XmlElementAttribute(Order=2)]
+        public string Name { get; set; }
+        [System.Xml.Serialization.XmlElementAttribute(Order=3)]
+        public ushort Port { get; set; }
     }
 
     /// <remarks/>
@@ -9656,6 +9678,12 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20160713 {
         public bool LimitNodePelrimexTo31bitSpecified { get; set; }
         [System.Xml.Serialization.XmlElementAttribute(Order=1)]
         public OPCUAEncryptionType Encryption { get; set; }
+        [System.Xml.Serialization.XmlElementAttribute(Order=2)]
+        public string User { get; set; }
+        [System.Xml.Serialization.XmlElementAttribute(Order=3)]
+        public ushort Port { get; set; }
+        [System.Xml.Serialization.XmlElementAttribute(Order=4)]
+        public string Password { get; set; }
     }
 
     [System.SerializableAttribute()]

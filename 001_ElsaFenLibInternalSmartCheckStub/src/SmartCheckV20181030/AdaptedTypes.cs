@@ -406,6 +406,8 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20181030 {
         public string AlarmMapFirstDimension { get; set; }
         [System.Xml.Serialization.XmlElementAttribute(Order=17)]
         public string AlarmMapSecondDimension { get; set; }
+        [System.Xml.Serialization.XmlElementAttribute(Order=18)]
+        public bool Active { get; set; }
     }
 
     [System.SerializableAttribute()]
@@ -1545,6 +1547,12 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20181030 {
         public string Name { get; set; }
         [System.Xml.Serialization.XmlElementAttribute(Order=12)]
         public string ParentCharacteristicValue { get; set; }
+        [System.Xml.Serialization.XmlElementAttribute(Order=13)]
+        public bool Active { get; set; }
+        [System.Xml.Serialization.XmlElementAttribute(Order=14)]
+        public System.DateTime ChangeDate { get; set; }
+        [System.Xml.Serialization.XmlElementAttribute(Order=15)]
+        public System.DateTime CreateDate { get; set; }
     }
 
     [System.SerializableAttribute()]
@@ -6809,6 +6817,10 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20181030 {
         public string StandardPreAlarms { get; set; }
         [System.Xml.Serialization.XmlElementAttribute(Order=2)]
         public AlarmMapDimensionType SecondDimension { get; set; }
+        [System.Xml.Serialization.XmlElementAttribute(Order=3)]
+        public string StandardMainAlarms { get; set; }
+        [System.Xml.Serialization.XmlElementAttribute(Order=4)]
+        public bool UseLearningModes { get; set; }
     }
 
     [GeneratedCodeAttribute("System.Xml", "4.7.2612.0")]
@@ -8362,6 +8374,16 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20181030 {
         public string CurrentUuid { get; set; }
         [System.Xml.Serialization.XmlElementAttribute(Order=6)]
         public string Device { get; set; }
+        [System.Xml.Serialization.XmlElementAttribute(Order=7)]
+        public bool Attached { get; set; }
+        [System.Xml.Serialization.XmlElementAttribute(Order=8)]
+        public string Name { get; set; }
+        [System.Xml.Serialization.XmlElementAttribute(Order=9)]
+        public bool Removable { get; set; }
+        [System.Xml.Serialization.XmlElementAttribute(Order=10)]
+        public bool IsNew { get; set; }
+        [System.Xml.Serialization.XmlElementAttribute(Order=11)]
+        public bool ReadOnly { get; set; }
     }
 
     /// <remarks/>
@@ -12233,6 +12255,8 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20181030 {
         public CloudDataSpecificationType DataSpecification { get; set; }
         [System.Xml.Serialization.XmlElementAttribute(Order=4)]
         public bool Enabled { get; set; }
+        [System.Xml.Serialization.XmlElementAttribute(Order=5)]
+        public string ClientCertificate { get; set; }
     }
 
     [GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
@@ -12429,6 +12453,12 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20181030 {
     public partial class MQTTDeviceType {
         [System.Xml.Serialization.XmlElementAttribute(Order=0)]
         public MQTTTopicsType Topics { get; set; }
+        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
+        public string ClientId { get; set; }
+        [System.Xml.Serialization.XmlElementAttribute(Order=2)]
+        public string UserName { get; set; }
+        [System.Xml.Serialization.XmlElementAttribute(Order=3)]
+        public string Password { get; set; }
     }
 
     [System.SerializableAttribute()]
@@ -12457,6 +12487,10 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20181030 {
         public bool SkipVerification { get; set; }
         [System.Xml.Serialization.XmlIgnoreAttribute()]
         public bool SkipVerificationSpecified { get; set; }
+        [System.Xml.Serialization.XmlElementAttribute(Order=2)]
+        public string Name { get; set; }
+        [System.Xml.Serialization.XmlElementAttribute(Order=3)]
+        public ushort Port { get; set; }
     }
 
     /// <remarks/>
@@ -12988,6 +13022,12 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20181030 {
         public bool LimitNodePelrimexTo31bitSpecified { get; set; }
         [System.Xml.Serialization.XmlElementAttribute(Order=1)]
         public OPCUAEncryptionType Encryption { get; set; }
+        [System.Xml.Serialization.XmlElementAttribute(Order=2)]
+        public string User { get; set; }
+        [System.Xml.Serialization.XmlElementAttribute(Order=3)]
+        public ushort Port { get; set; }
+        [System.Xml.Serialization.XmlElementAttribute(Order=4)]
+        public string Password { get; set; }
     }
 
     /// <remarks/>
@@ -13267,6 +13307,12 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20181030 {
     public partial class TorqueCorrectionType {
         [System.Xml.Serialization.XmlElementAttribute(Order=0)]
         public LddDimensionType TorqueChannel { get; set; }
+        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
+        public double NominalTorque { get; set; }
+        [System.Xml.Serialization.XmlElementAttribute(Order=2)]
+        public double Offset { get; set; }
+        [System.Xml.Serialization.XmlElementAttribute(Order=3)]
+        public double Slope { get; set; }
     }
 
     /// <remarks/>

@@ -4,7 +4,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V160
     using System.Diagnostics.CodeAnalysis;
     using Basics.EntityTranslator.Helpers;
     using NhBusinessEntities.BusinessEntities;
-    using SmartCheck.Helpers.Translators.EntityTranslatorHelper;
     using SmartCheckV160;
 
     /// <summary>

@@ -42,7 +42,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
                     // conversion between the two models. Only the tag is mapped to the service
                     // enumeration.
                     case CharacteristicValueCalcChoice.CarpetLevel:
-                    case CharacteristicValueCalcChoice.DC:
+                    case CharacteristicValueCalcChoice.Dc:
                     case CharacteristicValueCalcChoice.Peak2Peak:
                     case CharacteristicValueCalcChoice.Trigger:
                     case CharacteristicValueCalcChoice.Validator:

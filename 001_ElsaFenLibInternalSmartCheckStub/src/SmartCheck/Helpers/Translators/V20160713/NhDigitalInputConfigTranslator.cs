@@ -28,7 +28,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
                     PulsesPerRevolution = value.PulsesPerRevolution ?? default(int),
                     PulsesPerRevolutionSpecified = value.PulsesPerRevolution.HasValue,
                     SignalThreshold = value.SignalThreshold,
-                    SpeedType = (value.SpeedType == Basics.Enumerations.SpeedTypeEnum.Undefined) ? SpeedTypeType.DISABLED : service.Translate<SpeedTypeType>(value.SpeedType),
+                    SpeedType = (value.SpeedType == Basics.Enumerations.SpeedTypeEnum.Disabled) ? SpeedTypeType.DISABLED : service.Translate<SpeedTypeType>(value.SpeedType),
                     SpeedTypeSpecified = (uint)value.SpeedType != 0   
                 };
                 return digitalInputConfigType;

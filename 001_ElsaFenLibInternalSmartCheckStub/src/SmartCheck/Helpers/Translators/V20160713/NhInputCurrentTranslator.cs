@@ -3,7 +3,6 @@ using ElsaFen.LibInternal.Basics.EntityTranslator.Helpers;
 using ElsaFen.LibInternal.Basics.Interfaces.EntityTranslator;
 using ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Details.InOutput;
 using ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20160713;
-using SmartCheckCommon.V20160713;
 
 namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V20160713
 {

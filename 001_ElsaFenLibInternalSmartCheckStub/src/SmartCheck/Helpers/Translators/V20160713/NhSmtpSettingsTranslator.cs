@@ -5,6 +5,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
     using ElsaFen.LibInternal.Basics.Interfaces.EntityTranslator;
     using ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Details.External.Email;
     using ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20160713;
+    using ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Details.External;
 
     /// <summary>
     /// Maps SMTP credentials and sender. The TLS mode is converted by the translator registered for

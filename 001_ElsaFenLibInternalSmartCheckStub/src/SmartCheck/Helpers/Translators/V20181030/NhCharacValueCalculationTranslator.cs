@@ -21,7 +21,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
                         // must agree on every choice listed here or the pair comes out mismatched.
                         return new SmartCheckV20181030.CalculationTypeType { Item = service.Translate<SmartCheckV20181030.CalculatedCharacteristicValueType>(value.Item), ItemElementName = service.Translate<SmartCheckV20181030.ItemChoiceType3>(value.ItemElementName) };
                     case Basics.Enumerations.CharacteristicValueCalcChoice.CarpetLevel:
-                    case Basics.Enumerations.CharacteristicValueCalcChoice.DC:
+                    case Basics.Enumerations.CharacteristicValueCalcChoice.Dc:
                     case Basics.Enumerations.CharacteristicValueCalcChoice.Peak2Peak:
                     case Basics.Enumerations.CharacteristicValueCalcChoice.Trigger:
                     case Basics.Enumerations.CharacteristicValueCalcChoice.Validator:
@@ -43,9 +43,9 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
                         // its ServiceToBusiness case does the same, so the round trip stays
                         // consistent.
                         return new SmartCheckV20181030.CalculationTypeType { Item = service.Translate<SmartCheckV20181030.WellhausenCountsType>(value.Item), ItemElementName = service.Translate<SmartCheckV20181030.ItemChoiceType3>(value.ItemElementName) };
-                    case Basics.Enumerations.CharacteristicValueCalcChoice.ISO10816:
+                    case Basics.Enumerations.CharacteristicValueCalcChoice.Iso10816:
                         return new SmartCheckV20181030.CalculationTypeType { Item = service.Translate<SmartCheckV20181030.ISO10816Type>(value.Item), ItemElementName = service.Translate<SmartCheckV20181030.ItemChoiceType3>(value.ItemElementName) };
-                    case Basics.Enumerations.CharacteristicValueCalcChoice.VDI3836:
+                    case Basics.Enumerations.CharacteristicValueCalcChoice.Vdi3836:
                         return new SmartCheckV20181030.CalculationTypeType { Item = service.Translate<SmartCheckV20181030.VDI3836Type>(value.Item), ItemElementName = service.Translate<SmartCheckV20181030.ItemChoiceType3>(value.ItemElementName) };
                     case Basics.Enumerations.CharacteristicValueCalcChoice.ConditionGuard:
                         return new SmartCheckV20181030.CalculationTypeType { Item = service.Translate<SmartCheckV20181030.ConditionGuardType>(value.Item), ItemElementName = service.Translate<SmartCheckV20181030.ItemChoiceType3>(value.ItemElementName) };

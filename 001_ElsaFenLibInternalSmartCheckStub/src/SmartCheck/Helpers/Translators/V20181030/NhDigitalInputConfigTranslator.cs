@@ -26,9 +26,9 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
                     PulsesPerRevolution = value.PulsesPerRevolution ?? 0,
                     PulsesPerRevolutionSpecified = value.PulsesPerRevolution != null,
                     SignalThreshold = value.SignalThreshold,
-                    SpeedType = value.SpeedType == fagEnums.SpeedTypeEnum.DISABLED ? SpeedTypeType.DISABLED : 
+                    SpeedType = value.SpeedType == fagEnums.SpeedTypeEnum.Disabled ? SpeedTypeType.DISABLED : 
                         service.Translate<SpeedTypeType>(value.SpeedType),
-                    SpeedTypeSpecified = value.SpeedType != fagEnums.SpeedTypeEnum.DISABLED
+                    SpeedTypeSpecified = value.SpeedType != fagEnums.SpeedTypeEnum.Disabled
                 };
 
                 return digitalInputConfigType;
@@ -52,7 +52,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
                     PulsesPerRevolution = value.PulsesPerRevolutionSpecified ? new int?(value.PulsesPerRevolution) : null,
                     SignalThreshold = value.SignalThreshold,
                     SpeedType = value.SpeedTypeSpecified ? service.Translate<fagEnums.SpeedTypeEnum>(value.SpeedType) : 
-                        fagEnums.SpeedTypeEnum.DISABLED
+                        fagEnums.SpeedTypeEnum.Disabled
                 };
 
                 return nhDigitalInputConfig;

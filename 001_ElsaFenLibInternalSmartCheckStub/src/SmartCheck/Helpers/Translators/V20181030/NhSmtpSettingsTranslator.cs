@@ -3,6 +3,7 @@ using ElsaFen.LibInternal.Basics.EntityTranslator.Helpers;
 using ElsaFen.LibInternal.Basics.Interfaces.EntityTranslator;
 using ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Details.External.Email;
 using ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20181030;
+using ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Details.External;
 
 namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V20181030
 {

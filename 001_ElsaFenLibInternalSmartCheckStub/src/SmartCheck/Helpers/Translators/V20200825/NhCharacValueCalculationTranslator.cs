@@ -41,25 +41,25 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
                     case CharacteristicValueCalcChoice.CarpetLevel:
                     case CharacteristicValueCalcChoice.Trigger:
                     case CharacteristicValueCalcChoice.Peak2Peak:
-                    case CharacteristicValueCalcChoice.DC:
+                    case CharacteristicValueCalcChoice.Dc:
                     case CharacteristicValueCalcChoice.Validator:
                         return new CalculationTypeType() { Item = value.Item, ItemElementName = service.Translate<ItemChoiceType3>(value.ItemElementName) };
                     // Three choices share the offset payload type; only the tag tells them apart
                     // after translation.
-                    case CharacteristicValueCalcChoice.CrestFactor:
-                    case CharacteristicValueCalcChoice.VelocityPeak:
-                    case CharacteristicValueCalcChoice.RMS:
+                    case CharacteristicValueCalcChoice.Crestfactor:
+                    case CharacteristicValueCalcChoice.Peak:
+                    case CharacteristicValueCalcChoice.TimeSignalRms:
                         return new CalculationTypeType() { Item = service.Translate<OffsetType>(value.Item), ItemElementName = service.Translate<ItemChoiceType3>(value.ItemElementName) };
-                    case CharacteristicValueCalcChoice.SpectralRMS:
+                    case CharacteristicValueCalcChoice.SpectralRms:
                         return new CalculationTypeType() { Item = service.Translate<SpectralRmsType>(value.Item), ItemElementName = service.Translate<ItemChoiceType3>(value.ItemElementName) };
                     // Periodic values reuse the Wellhausen counts payload, so both carry only a
                     // threshold factor.
                     case CharacteristicValueCalcChoice.WellhausenCounts:
                     case CharacteristicValueCalcChoice.PeriodicValue:
                         return new CalculationTypeType() { Item = service.Translate<WellhausenCountsType>(value.Item), ItemElementName = service.Translate<ItemChoiceType3>(value.ItemElementName) };
-                    case CharacteristicValueCalcChoice.ISO10816:
+                    case CharacteristicValueCalcChoice.Iso10816:
                         return new CalculationTypeType() { Item = service.Translate<ISO10816Type>(value.Item), ItemElementName = service.Translate<ItemChoiceType3>(value.ItemElementName) };
-                    case CharacteristicValueCalcChoice.VDI3836:
+                    case CharacteristicValueCalcChoice.Vdi3836:
                         return new CalculationTypeType() { Item = service.Translate<VDI3836Type>(value.Item), ItemElementName = service.Translate<ItemChoiceType3>(value.ItemElementName) };
                     case CharacteristicValueCalcChoice.ConditionGuard:
                         return new CalculationTypeType() { Item = service.Translate<ConditionGuardType>(value.Item), ItemElementName = service.Translate<ItemChoiceType3>(value.ItemElementName) };

@@ -25,8 +25,8 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
                     PulsesPerRevolution = value.PulsesPerRevolution.GetValueOrDefault(),
                     PulsesPerRevolutionSpecified = value.PulsesPerRevolution.HasValue,
                     SignalThreshold = value.SignalThreshold,
-                    SpeedType = value.SpeedType == SpeedTypeEnum.DISABLED ? ServiceEntities.SpeedTypeType.DISABLED : service.Translate<ServiceEntities.SpeedTypeType>(value.SpeedType),
-                    SpeedTypeSpecified = value.SpeedType != SpeedTypeEnum.DISABLED
+                    SpeedType = value.SpeedType == SpeedTypeEnum.Disabled ? ServiceEntities.SpeedTypeType.DISABLED : service.Translate<ServiceEntities.SpeedTypeType>(value.SpeedType),
+                    SpeedTypeSpecified = value.SpeedType != SpeedTypeEnum.Disabled
                 };
             }
             catch (Exception ex)
@@ -50,7 +50,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
                     Logic = value.Logic,
                     PulsesPerRevolution = value.PulsesPerRevolutionSpecified ? value.PulsesPerRevolution : (int?)null,
                     SignalThreshold = value.SignalThreshold,
-                    SpeedType = value.SpeedTypeSpecified ? service.Translate<SpeedTypeEnum>(value.SpeedType) : SpeedTypeEnum.DISABLED,
+                    SpeedType = value.SpeedTypeSpecified ? service.Translate<SpeedTypeEnum>(value.SpeedType) : SpeedTypeEnum.Disabled,
                 };
             }
             catch (Exception ex)

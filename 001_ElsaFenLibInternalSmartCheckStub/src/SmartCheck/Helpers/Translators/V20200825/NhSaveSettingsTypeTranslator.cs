@@ -27,9 +27,9 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
                     };
                 }
 
-                // Duration and occurrence carry a scalar Item that is copied directly.
-                if (value.ItemElementName == SaveSettingsChoice.Duration
-                    || value.ItemElementName == SaveSettingsChoice.Occurrence)
+                // AlwaysSave and DoNotSave carry a scalar Item that is copied directly.
+                if (value.ItemElementName == SaveSettingsChoice.AlwaysSave
+                    || value.ItemElementName == SaveSettingsChoice.DoNotSave)
                 {
                     return new SaveSettingsType
                     {

@@ -3,6 +3,7 @@ using ElsaFen.LibInternal.Basics.Interfaces.EntityTranslator;
 using ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Details.External.Email;
 using ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20200825;
 using System;
+using ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Details.External;
 
 namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V20200825
 {

@@ -16,7 +16,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
             return new TriggerDetailsXmlType() {
                Edge = service.Translate<EdgeType>(value.Edge),
                Threshold = value.Threshold,
-               CalculationType = value.CalculationType is null ? TriggerValidatorCalculationType.Peak : service.Translate<TriggerValidatorCalculationType>(value.CalculationType),
+               CalculationType = value.CalculationType is null ? TriggerValidatorCalculationType.calculation_type_peak : service.Translate<TriggerValidatorCalculationType>(value.CalculationType),
                LeadTime = value.LeadTime ?? 0,
                LeadTimeSpecified = value.LeadTime.HasValue
             };

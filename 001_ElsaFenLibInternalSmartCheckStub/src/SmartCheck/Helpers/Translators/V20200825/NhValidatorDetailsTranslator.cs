@@ -31,7 +31,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
                 {
                     CalculationType = value.CalculationType.HasValue
                         ? service.Translate<TriggerValidatorCalculationType>(value.CalculationType)
-                        : TriggerValidatorCalculationType.Average,
+                        : TriggerValidatorCalculationType.calculation_type_dc,
                     ValidatorRange = service.Translate<ValidatorRangeType[]>(value.ValidatorRange)
                 };
             }

@@ -41,13 +41,13 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
                     return SmartCheckV20160713.ItemChoiceType2.ConditionGuard;
                 case CharacteristicValueCalcChoice.Crestfactor:
                     return SmartCheckV20160713.ItemChoiceType2.Crestfactor;
-                case CharacteristicValueCalcChoice.DC:
+                case CharacteristicValueCalcChoice.Dc:
                     return SmartCheckV20160713.ItemChoiceType2.DC;
-                case CharacteristicValueCalcChoice.ISO10816:
+                case CharacteristicValueCalcChoice.Iso10816:
                     return SmartCheckV20160713.ItemChoiceType2.ISO10816;
                 case CharacteristicValueCalcChoice.Peak:
                     return SmartCheckV20160713.ItemChoiceType2.Peak;
-                case CharacteristicValueCalcChoice.Peak2peak:
+                case CharacteristicValueCalcChoice.Peak2Peak:
                     return SmartCheckV20160713.ItemChoiceType2.Peak2peak;
                 case CharacteristicValueCalcChoice.PeriodicValue:
                     return SmartCheckV20160713.ItemChoiceType2.PeriodicValue;
@@ -57,7 +57,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
                     return SmartCheckV20160713.ItemChoiceType2.TimeSignalRms;
                 case CharacteristicValueCalcChoice.Trigger:
                     return SmartCheckV20160713.ItemChoiceType2.Trigger;
-                case CharacteristicValueCalcChoice.VDI3836:
+                case CharacteristicValueCalcChoice.Vdi3836:
                     return SmartCheckV20160713.ItemChoiceType2.VDI3836;
                 case CharacteristicValueCalcChoice.Validator:
                     return SmartCheckV20160713.ItemChoiceType2.Validator;
@@ -99,13 +99,13 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
                 case SmartCheckV20160713.ItemChoiceType2.Crestfactor:
                     return CharacteristicValueCalcChoice.Crestfactor;
                 case SmartCheckV20160713.ItemChoiceType2.DC:
-                    return CharacteristicValueCalcChoice.DC;
+                    return CharacteristicValueCalcChoice.Dc;
                 case SmartCheckV20160713.ItemChoiceType2.ISO10816:
-                    return CharacteristicValueCalcChoice.ISO10816;
+                    return CharacteristicValueCalcChoice.Iso10816;
                 case SmartCheckV20160713.ItemChoiceType2.Peak:
                     return CharacteristicValueCalcChoice.Peak;
                 case SmartCheckV20160713.ItemChoiceType2.Peak2peak:
-                    return CharacteristicValueCalcChoice.Peak2peak;
+                    return CharacteristicValueCalcChoice.Peak2Peak;
                 case SmartCheckV20160713.ItemChoiceType2.PeriodicValue:
                     return CharacteristicValueCalcChoice.PeriodicValue;
                 case SmartCheckV20160713.ItemChoiceType2.SpectralRms:
@@ -115,7 +115,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
                 case SmartCheckV20160713.ItemChoiceType2.Trigger:
                     return CharacteristicValueCalcChoice.Trigger;
                 case SmartCheckV20160713.ItemChoiceType2.VDI3836:
-                    return CharacteristicValueCalcChoice.VDI3836;
+                    return CharacteristicValueCalcChoice.Vdi3836;
                 case SmartCheckV20160713.ItemChoiceType2.Validator:
                     return CharacteristicValueCalcChoice.Validator;
                 case SmartCheckV20160713.ItemChoiceType2.WellhausenCounts:

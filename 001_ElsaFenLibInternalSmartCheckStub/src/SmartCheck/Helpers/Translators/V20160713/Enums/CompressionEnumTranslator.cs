@@ -28,13 +28,13 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
             {
                 // The names do not match one to one: ZipGzip goes to gzip, ZipZlib to zlib, and
                 // None24 to int24, not to no_compression.
-                case Compression.ZipGzip:
+                case Compression.GZip:
                     return SmartCheckV20160713.CompressionType.gzip;
-                case Compression.None24:
+                case Compression.Int24:
                     return SmartCheckV20160713.CompressionType.int24;
-                case Compression.None:
+                case Compression.NoCompression:
                     return SmartCheckV20160713.CompressionType.no_compression;
-                case Compression.ZipZlib:
+                case Compression.ZLib:
                     return SmartCheckV20160713.CompressionType.zlib;
                 // Reached by any business value added later, or by an integer cast to the enum
                 // without a named member; it throws instead of sending a default.
@@ -49,13 +49,13 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
             switch (value)
             {
                 case SmartCheckV20160713.CompressionType.gzip:
-                    return Compression.ZipGzip;
+                    return Compression.GZip;
                 case SmartCheckV20160713.CompressionType.int24:
-                    return Compression.None24;
+                    return Compression.Int24;
                 case SmartCheckV20160713.CompressionType.no_compression:
-                    return Compression.None;
+                    return Compression.NoCompression;
                 case SmartCheckV20160713.CompressionType.zlib:
-                    return Compression.ZipZlib;
+                    return Compression.ZLib;
                 // Service values that the device adds later fail here rather than being read as no
                 // compression.
                 default:

@@ -28,13 +28,13 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
             // cast integer, throws.
             switch (value)
             {
-                case InputChannelData.INT8:
+                case InputChannelData.Int8:
                     return SmartCheckV20160713.DataTypeType.INT8;
-                case InputChannelData.INT16:
+                case InputChannelData.Int16:
                     return SmartCheckV20160713.DataTypeType.INT16;
-                case InputChannelData.INT32:
+                case InputChannelData.Int32:
                     return SmartCheckV20160713.DataTypeType.INT32;
-                case InputChannelData.FLOAT32:
+                case InputChannelData.Float32:
                     return SmartCheckV20160713.DataTypeType.FLOAT32;
                 default:
                     throw new CommunicationTranslatorException(NotDefined);
@@ -47,13 +47,13 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
             switch (value)
             {
                 case SmartCheckV20160713.DataTypeType.INT8:
-                    return InputChannelData.INT8;
+                    return InputChannelData.Int8;
                 case SmartCheckV20160713.DataTypeType.INT16:
-                    return InputChannelData.INT16;
+                    return InputChannelData.Int16;
                 case SmartCheckV20160713.DataTypeType.INT32:
-                    return InputChannelData.INT32;
+                    return InputChannelData.Int32;
                 case SmartCheckV20160713.DataTypeType.FLOAT32:
-                    return InputChannelData.FLOAT32;
+                    return InputChannelData.Float32;
                 // Rejects a service data type with no business counterpart instead of guessing a
                 // width.
                 default:

@@ -24,9 +24,9 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
             {
                 // _0_20mA and _4_20mA are separate ranges and must not be merged, since each one
                 // maps to its own service member.
-                case InputCurrentRange._0_20mA:
+                case InputCurrentRange.InputCurrentRange0To20mA:
                     return SmartCheckV20160713.InputCurrentRangeType.Item0_20mA;
-                case InputCurrentRange._4_20mA:
+                case InputCurrentRange.InputCurrentRange4To20mA:
                     return SmartCheckV20160713.InputCurrentRangeType.Item4_20mA;
                 // Any other value, including an undefined cast integer, raises a
                 // CommunicationTranslatorException.
@@ -41,9 +41,9 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
             switch (value)
             {
                 case SmartCheckV20160713.InputCurrentRangeType.Item0_20mA:
-                    return InputCurrentRange._0_20mA;
+                    return InputCurrentRange.InputCurrentRange0To20mA;
                 case SmartCheckV20160713.InputCurrentRangeType.Item4_20mA:
-                    return InputCurrentRange._4_20mA;
+                    return InputCurrentRange.InputCurrentRange4To20mA;
                 // A range the device reports beyond these two is rejected.
                 default:
                     throw new CommunicationTranslatorException(NotDefined);

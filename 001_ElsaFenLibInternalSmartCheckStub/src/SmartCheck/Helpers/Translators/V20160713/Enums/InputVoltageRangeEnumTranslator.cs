@@ -25,15 +25,15 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
         {
             switch (value)
             {
-                case InputVoltageRange._0_10V:
+                case InputVoltageRange.InputVoltage0To10V:
                     return SmartCheckV20160713.InputVoltageRangeType.Item0_10V;
-                case InputVoltageRange._0_24V:
+                case InputVoltageRange.InputVoltage0To24V:
                     return SmartCheckV20160713.InputVoltageRangeType.Item0_24V;
                 // _1V5 and _5V keep the same suffix on both sides; a new range must be added to
                 // both switches so it survives a round trip.
-                case InputVoltageRange._1V5:
+                case InputVoltageRange.InputVoltage1V5:
                     return SmartCheckV20160713.InputVoltageRangeType.Item1V5;
-                case InputVoltageRange._5V:
+                case InputVoltageRange.InputVoltageV5:
                     return SmartCheckV20160713.InputVoltageRangeType.Item5V;
                 // Throws instead of falling back to some range, so an unmapped value is never sent
                 // to the device as a wrong setting.
@@ -48,13 +48,13 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
             switch (value)
             {
                 case SmartCheckV20160713.InputVoltageRangeType.Item0_10V:
-                    return InputVoltageRange._0_10V;
+                    return InputVoltageRange.InputVoltage0To10V;
                 case SmartCheckV20160713.InputVoltageRangeType.Item0_24V:
-                    return InputVoltageRange._0_24V;
+                    return InputVoltageRange.InputVoltage0To24V;
                 case SmartCheckV20160713.InputVoltageRangeType.Item1V5:
-                    return InputVoltageRange._1V5;
+                    return InputVoltageRange.InputVoltage1V5;
                 case SmartCheckV20160713.InputVoltageRangeType.Item5V:
-                    return InputVoltageRange._5V;
+                    return InputVoltageRange.InputVoltageV5;
                 // Rejects a service range with no business member.
                 default:
                     throw new CommunicationTranslatorException(NotDefined);

@@ -23,11 +23,11 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
         {
             switch (value)
             {
-                case BusinessEnums.MeasurementConfigWindowType.hamming:
+                case BusinessEnums.MeasurementConfigWindowType.Hamming:
                     return ServiceEnums.WindowTypeType.hamming;
-                case BusinessEnums.MeasurementConfigWindowType.hann:
+                case BusinessEnums.MeasurementConfigWindowType.Hanning:
                     return ServiceEnums.WindowTypeType.hann;
-                case BusinessEnums.MeasurementConfigWindowType.rectangular:
+                case BusinessEnums.MeasurementConfigWindowType.Rectangular:
                     return ServiceEnums.WindowTypeType.rectangular;
                 // An unlisted business value falls back to rectangular rather than failing, so a
                 // new window type added only on the business side is sent silently as rectangular.
@@ -45,11 +45,11 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
             switch (value)
             {
                 case ServiceEnums.WindowTypeType.hamming:
-                    return BusinessEnums.MeasurementConfigWindowType.hamming;
+                    return BusinessEnums.MeasurementConfigWindowType.Hamming;
                 case ServiceEnums.WindowTypeType.hann:
-                    return BusinessEnums.MeasurementConfigWindowType.hann;
+                    return BusinessEnums.MeasurementConfigWindowType.Hanning;
                 case ServiceEnums.WindowTypeType.rectangular:
-                    return BusinessEnums.MeasurementConfigWindowType.rectangular;
+                    return BusinessEnums.MeasurementConfigWindowType.Rectangular;
                 // Service values without a case are rejected instead of mapped to a default, so
                 // any new service window type needs a case here.
                 default:

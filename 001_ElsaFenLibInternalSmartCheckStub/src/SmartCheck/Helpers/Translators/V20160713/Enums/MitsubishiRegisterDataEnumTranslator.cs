@@ -22,15 +22,15 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
         {
             switch (value)
             {
-                case BusinessEnums.MitsubishiRegisterData.DINT:
+                case BusinessEnums.MitsubishiRegisterData.Dint:
                     return ServiceEnums.MitsubishiRegisterDataType.DINT;
-                case BusinessEnums.MitsubishiRegisterData.DWORD:
+                case BusinessEnums.MitsubishiRegisterData.Dword:
                     return ServiceEnums.MitsubishiRegisterDataType.DWORD;
-                case BusinessEnums.MitsubishiRegisterData.INT:
+                case BusinessEnums.MitsubishiRegisterData.Int:
                     return ServiceEnums.MitsubishiRegisterDataType.INT;
-                case BusinessEnums.MitsubishiRegisterData.REAL:
+                case BusinessEnums.MitsubishiRegisterData.Real:
                     return ServiceEnums.MitsubishiRegisterDataType.REAL;
-                case BusinessEnums.MitsubishiRegisterData.WORD:
+                case BusinessEnums.MitsubishiRegisterData.Word:
                     return ServiceEnums.MitsubishiRegisterDataType.WORD;
                 // Rejecting here keeps an unmapped register type from reaching the device as some
                 // other width or format.
@@ -48,15 +48,15 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
             switch (value)
             {
                 case ServiceEnums.MitsubishiRegisterDataType.DINT:
-                    return BusinessEnums.MitsubishiRegisterData.DINT;
+                    return BusinessEnums.MitsubishiRegisterData.Dint;
                 case ServiceEnums.MitsubishiRegisterDataType.DWORD:
-                    return BusinessEnums.MitsubishiRegisterData.DWORD;
+                    return BusinessEnums.MitsubishiRegisterData.Dword;
                 case ServiceEnums.MitsubishiRegisterDataType.INT:
-                    return BusinessEnums.MitsubishiRegisterData.INT;
+                    return BusinessEnums.MitsubishiRegisterData.Int;
                 case ServiceEnums.MitsubishiRegisterDataType.REAL:
-                    return BusinessEnums.MitsubishiRegisterData.REAL;
+                    return BusinessEnums.MitsubishiRegisterData.Real;
                 case ServiceEnums.MitsubishiRegisterDataType.WORD:
-                    return BusinessEnums.MitsubishiRegisterData.WORD;
+                    return BusinessEnums.MitsubishiRegisterData.Word;
                 // A value the device reports outside the five known types throws
                 // CommunicationTranslatorException rather than returning a business value.
                 default:

@@ -23,15 +23,15 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
         {
             switch (value)
             {
-                case BusinessEnums.ModuleType.CMR_HIGH_SPEED:
+                case BusinessEnums.ModuleType.CmrHighSpeed:
                     return ServiceEnums.ModuleTypeType.CMR_HIGH_SPEED;
-                case BusinessEnums.ModuleType.CMR_TEMPERATURE:
+                case BusinessEnums.ModuleType.CmrTemperature:
                     return ServiceEnums.ModuleTypeType.CMR_TEMPERATURE;
-                case BusinessEnums.ModuleType.SMC_TEMPERATURE:
+                case BusinessEnums.ModuleType.SmcTemperature:
                     return ServiceEnums.ModuleTypeType.SMC_TEMPERATURE;
-                case BusinessEnums.ModuleType.SMC_XMEGA_IN:
+                case BusinessEnums.ModuleType.SmcXMegaIn:
                     return ServiceEnums.ModuleTypeType.SMC_XMEGA_IN;
-                case BusinessEnums.ModuleType.SMC_XMEGA_OUT:
+                case BusinessEnums.ModuleType.SmcXMegaOut:
                     return ServiceEnums.ModuleTypeType.SMC_XMEGA_OUT;
                 // Unknown business module types are rejected, so nothing is sent to the device for
                 // them.
@@ -49,15 +49,15 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
             switch (value)
             {
                 case ServiceEnums.ModuleTypeType.CMR_HIGH_SPEED:
-                    return BusinessEnums.ModuleType.CMR_HIGH_SPEED;
+                    return BusinessEnums.ModuleType.CmrHighSpeed;
                 case ServiceEnums.ModuleTypeType.CMR_TEMPERATURE:
-                    return BusinessEnums.ModuleType.CMR_TEMPERATURE;
+                    return BusinessEnums.ModuleType.CmrTemperature;
                 case ServiceEnums.ModuleTypeType.SMC_TEMPERATURE:
-                    return BusinessEnums.ModuleType.SMC_TEMPERATURE;
+                    return BusinessEnums.ModuleType.SmcTemperature;
                 case ServiceEnums.ModuleTypeType.SMC_XMEGA_IN:
-                    return BusinessEnums.ModuleType.SMC_XMEGA_IN;
+                    return BusinessEnums.ModuleType.SmcXMegaIn;
                 case ServiceEnums.ModuleTypeType.SMC_XMEGA_OUT:
-                    return BusinessEnums.ModuleType.SMC_XMEGA_OUT;
+                    return BusinessEnums.ModuleType.SmcXMegaOut;
                 // A module type reported by the device that has no case here throws, so adding a
                 // service value needs a matching case and business value.
                 default:

@@ -21,7 +21,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
             {
                 // The service member is written @default because default is a C# keyword. It is
                 // the same member the reverse switch maps back to Default.
-                case BusinessEnums.NhEmailOutputLocalization.Default:
+                case BusinessEnums.NhEmailOutputLocalization.@default:
                     return ServiceEnums.LocalizationType.@default;
                 case BusinessEnums.NhEmailOutputLocalization.de_DE:
                     return ServiceEnums.LocalizationType.de_DE;
@@ -51,7 +51,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
             switch (value)
             {
                 case ServiceEnums.LocalizationType.@default:
-                    return BusinessEnums.NhEmailOutputLocalization.Default;
+                    return BusinessEnums.NhEmailOutputLocalization.@default;
                 case ServiceEnums.LocalizationType.de_DE:
                     return BusinessEnums.NhEmailOutputLocalization.de_DE;
                 case ServiceEnums.LocalizationType.es_ES:

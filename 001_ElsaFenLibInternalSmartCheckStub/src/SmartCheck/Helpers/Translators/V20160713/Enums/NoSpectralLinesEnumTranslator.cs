@@ -25,13 +25,13 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
             {
                 // Members are matched by name, not by numeric value, so Item1600 here is Item1600
                 // on the service side whatever integers the two enumerations use.
-                case BusinessEnums.NoSpectralLines.Item1600:
+                case BusinessEnums.NoSpectralLines.LinesInSpectrum1600:
                     return ServiceEnums.NoSpectralLinesType.Item1600;
-                case BusinessEnums.NoSpectralLines.Item3200:
+                case BusinessEnums.NoSpectralLines.LinesInSpectrum3200:
                     return ServiceEnums.NoSpectralLinesType.Item3200;
-                case BusinessEnums.NoSpectralLines.Item6400:
+                case BusinessEnums.NoSpectralLines.LinesInSpectrum6400:
                     return ServiceEnums.NoSpectralLinesType.Item6400;
-                case BusinessEnums.NoSpectralLines.Item12800:
+                case BusinessEnums.NoSpectralLines.LinesInSpectrum12800:
                     return ServiceEnums.NoSpectralLinesType.Item12800;
                 default:
                     throw new CommunicationTranslatorException(NotDefined);
@@ -47,13 +47,13 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
             switch (value)
             {
                 case ServiceEnums.NoSpectralLinesType.Item1600:
-                    return BusinessEnums.NoSpectralLines.Item1600;
+                    return BusinessEnums.NoSpectralLines.LinesInSpectrum1600;
                 case ServiceEnums.NoSpectralLinesType.Item3200:
-                    return BusinessEnums.NoSpectralLines.Item3200;
+                    return BusinessEnums.NoSpectralLines.LinesInSpectrum3200;
                 case ServiceEnums.NoSpectralLinesType.Item6400:
-                    return BusinessEnums.NoSpectralLines.Item6400;
+                    return BusinessEnums.NoSpectralLines.LinesInSpectrum6400;
                 case ServiceEnums.NoSpectralLinesType.Item12800:
-                    return BusinessEnums.NoSpectralLines.Item12800;
+                    return BusinessEnums.NoSpectralLines.LinesInSpectrum12800;
                 default:
                     throw new CommunicationTranslatorException(NotDefined);
             }

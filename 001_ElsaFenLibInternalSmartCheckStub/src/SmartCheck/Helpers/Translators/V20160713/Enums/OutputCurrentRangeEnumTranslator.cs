@@ -24,9 +24,9 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
             {
                 // The pairing depends on the names: 0till20 must go to Item0_20mA and 4till20 to
                 // Item4_20mA. Swapping them would set the wrong range on the device.
-                case BusinessEnums.OutputCurrentRange.MilliAmpere0till20:
+                case BusinessEnums.OutputCurrentRange.OutputCurrent0To20mA:
                     return ServiceEnums.OutputCurrentRangeType.Item0_20mA;
-                case BusinessEnums.OutputCurrentRange.MilliAmpere4till20:
+                case BusinessEnums.OutputCurrentRange.OutputCurrent4To20mA:
                     return ServiceEnums.OutputCurrentRangeType.Item4_20mA;
                 default:
                     throw new CommunicationTranslatorException(NotDefined);
@@ -42,9 +42,9 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
             switch (value)
             {
                 case ServiceEnums.OutputCurrentRangeType.Item0_20mA:
-                    return BusinessEnums.OutputCurrentRange.MilliAmpere0till20;
+                    return BusinessEnums.OutputCurrentRange.OutputCurrent0To20mA;
                 case ServiceEnums.OutputCurrentRangeType.Item4_20mA:
-                    return BusinessEnums.OutputCurrentRange.MilliAmpere4till20;
+                    return BusinessEnums.OutputCurrentRange.OutputCurrent4To20mA;
                 default:
                     throw new CommunicationTranslatorException(NotDefined);
             }

@@ -26,7 +26,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
                     return ServiceEnums.OutputTypeType.Alarm;
                 // Analog has no service member of the same name and is sent as Value. The reverse
                 // switch turns Value back into Analog.
-                case BusinessEnums.OutputType.Analog:
+                case BusinessEnums.OutputType.Value:
                     return ServiceEnums.OutputTypeType.Value;
                 case BusinessEnums.OutputType.PreAlarm:
                     return ServiceEnums.OutputTypeType.PreAlarm;
@@ -54,7 +54,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
                     return BusinessEnums.OutputType.Alarm;
                 // The only case where the names differ. Value from the device becomes Analog.
                 case ServiceEnums.OutputTypeType.Value:
-                    return BusinessEnums.OutputType.Analog;
+                    return BusinessEnums.OutputType.Value;
                 case ServiceEnums.OutputTypeType.PreAlarm:
                     return BusinessEnums.OutputType.PreAlarm;
                 case ServiceEnums.OutputTypeType.MainAlarm:

@@ -15,10 +15,10 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
         {
             switch (value)
             {
-                case Basics.Enumerations.Protocol.TCP:
+                case Basics.Enumerations.Protocol.Tcp:
                     return ProtocolType.TCP;
 
-                case Basics.Enumerations.Protocol.UDP:
+                case Basics.Enumerations.Protocol.Udp:
                     return ProtocolType.UDP;
 
                 default:
@@ -33,10 +33,10 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
             switch (value)
             {
                 case ProtocolType.TCP:
-                    return Basics.Enumerations.Protocol.TCP;
+                    return Basics.Enumerations.Protocol.Tcp;
 
                 case ProtocolType.UDP:
-                    return Basics.Enumerations.Protocol.UDP;
+                    return Basics.Enumerations.Protocol.Udp;
 
                 default:
                     // Rejects service protocol values outside TCP and UDP rather than choosing one

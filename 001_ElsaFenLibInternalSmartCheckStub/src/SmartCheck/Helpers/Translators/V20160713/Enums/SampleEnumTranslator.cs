@@ -19,22 +19,22 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
         {
             switch (value)
             {
-                case Basics.Enumerations.Sample.data_float32_t:
+                case Basics.Enumerations.Sample.DataFloat32:
                     return SampleType.data_float32_t;
 
-                case Basics.Enumerations.Sample.data_float64_t:
+                case Basics.Enumerations.Sample.DataFloat64:
                     return SampleType.data_float64_t;
 
-                case Basics.Enumerations.Sample.data_int16_t:
+                case Basics.Enumerations.Sample.DataInt16:
                     return SampleType.data_int16_t;
 
-                case Basics.Enumerations.Sample.data_int32_t:
+                case Basics.Enumerations.Sample.DataInt32:
                     return SampleType.data_int32_t;
 
-                case Basics.Enumerations.Sample.data_int64_t:
+                case Basics.Enumerations.Sample.DataInt64:
                     return SampleType.data_int64_t;
 
-                case Basics.Enumerations.Sample.data_int8_t:
+                case Basics.Enumerations.Sample.DataInt8:
                     return SampleType.data_int8_t;
 
                 default:
@@ -49,22 +49,22 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
             switch (value)
             {
                 case SampleType.data_float32_t:
-                    return Basics.Enumerations.Sample.data_float32_t;
+                    return Basics.Enumerations.Sample.DataFloat32;
 
                 case SampleType.data_float64_t:
-                    return Basics.Enumerations.Sample.data_float64_t;
+                    return Basics.Enumerations.Sample.DataFloat64;
 
                 case SampleType.data_int16_t:
-                    return Basics.Enumerations.Sample.data_int16_t;
+                    return Basics.Enumerations.Sample.DataInt16;
 
                 case SampleType.data_int32_t:
-                    return Basics.Enumerations.Sample.data_int32_t;
+                    return Basics.Enumerations.Sample.DataInt32;
 
                 case SampleType.data_int64_t:
-                    return Basics.Enumerations.Sample.data_int64_t;
+                    return Basics.Enumerations.Sample.DataInt64;
 
                 case SampleType.data_int8_t:
-                    return Basics.Enumerations.Sample.data_int8_t;
+                    return Basics.Enumerations.Sample.DataInt8;
 
                 default:
                     // A service sample type not listed above is refused, which keeps unknown data

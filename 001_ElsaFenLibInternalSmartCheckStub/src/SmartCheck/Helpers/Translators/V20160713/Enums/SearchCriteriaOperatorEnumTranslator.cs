@@ -51,7 +51,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
                 case Basics.Enumerations.SearchCriteriaOperator.Min:
                     return SearchCriteriaOperator.MIN;
 
-                case Basics.Enumerations.SearchCriteriaOperator.Undef:
+                case Basics.Enumerations.SearchCriteriaOperator.NotDefined:
                     return SearchCriteriaOperator.UNDEF;
 
                 default:
@@ -102,7 +102,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
                 // UNDEF from the service becomes Undef instead of raising an error, so callers
                 // must handle an undefined operator themselves.
                 case SearchCriteriaOperator.UNDEF:
-                    return Basics.Enumerations.SearchCriteriaOperator.Undef;
+                    return Basics.Enumerations.SearchCriteriaOperator.NotDefined;
 
                 default:
                     // A service operator the library does not list is refused here.

@@ -19,10 +19,10 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
         {
             switch (value)
             {
-                case Basics.Enumerations.SignalType.DemodulationSpectrum:
+                case Basics.Enumerations.SignalType.DemodulatedSpectrum:
                     return SignalType.demodulation_spectrum;
 
-                case Basics.Enumerations.SignalType.DemodulationTimeSignal:
+                case Basics.Enumerations.SignalType.DemodulatedTimeSignal:
                     return SignalType.demodulation_time_signal;
 
                 case Basics.Enumerations.SignalType.OrderAnalysis:
@@ -46,10 +46,10 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
             switch (value)
             {
                 case SignalType.demodulation_spectrum:
-                    return Basics.Enumerations.SignalType.DemodulationSpectrum;
+                    return Basics.Enumerations.SignalType.DemodulatedSpectrum;
 
                 case SignalType.demodulation_time_signal:
-                    return Basics.Enumerations.SignalType.DemodulationTimeSignal;
+                    return Basics.Enumerations.SignalType.DemodulatedTimeSignal;
 
                 case SignalType.order_analysis:
                     return Basics.Enumerations.SignalType.OrderAnalysis;

@@ -15,10 +15,10 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
         {
             switch (value)
             {
-                case Basics.Enumerations.Specification.FIR:
+                case Basics.Enumerations.Specification.Fir:
                     return TypeType.FIR;
 
-                case Basics.Enumerations.Specification.IIR:
+                case Basics.Enumerations.Specification.Iir:
                     return TypeType.IIR;
 
                 default:
@@ -32,10 +32,10 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
             switch (value)
             {
                 case TypeType.FIR:
-                    return Basics.Enumerations.Specification.FIR;
+                    return Basics.Enumerations.Specification.Fir;
 
                 case TypeType.IIR:
-                    return Basics.Enumerations.Specification.IIR;
+                    return Basics.Enumerations.Specification.Iir;
 
                 default:
                     // Service values other than FIR and IIR are rejected instead of being mapped

@@ -30,16 +30,16 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
       // pairing is kept by hand and both switches must be edited together.
       switch (value)
       {
-        case SupplyCurrent.mA_2:
+        case SupplyCurrent.Current2mA:
           return SupplyCurrentType.Item2mA;
 
-        case SupplyCurrent.mA_47:
+        case SupplyCurrent.Current47mA:
           return SupplyCurrentType.Item47mA;
 
-        case SupplyCurrent.off_AC:
+        case SupplyCurrent.Off_AC:
           return SupplyCurrentType.off_AC;
 
-        case SupplyCurrent.off_DC:
+        case SupplyCurrent.Off_DC:
           return SupplyCurrentType.off_DC;
 
         // Unlisted or out-of-range values throw, so no supply current is ever sent to the device
@@ -63,16 +63,16 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
       switch (value)
       {
         case SupplyCurrentType.Item2mA:
-          return SupplyCurrent.mA_2;
+          return SupplyCurrent.Current2mA;
 
         case SupplyCurrentType.Item47mA:
-          return SupplyCurrent.mA_47;
+          return SupplyCurrent.Current47mA;
 
         case SupplyCurrentType.off_AC:
-          return SupplyCurrent.off_AC;
+          return SupplyCurrent.Off_AC;
 
         case SupplyCurrentType.off_DC:
-          return SupplyCurrent.off_DC;
+          return SupplyCurrent.Off_DC;
 
         // Any other service value throws instead of being treated as one of the known currents.
         default:

@@ -43,13 +43,13 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
         case SystemStatus.ResetDataPartition:
           return SystemStatusType.RESET_DATA_PARTITION;
 
-        case SystemStatus.RestoreDataPartition:
+        case SystemStatus.DataPartitionRestored:
           return SystemStatusType.DATA_PARTITION_RESTORED;
 
         case SystemStatus.ResetToFirmwareDefaults:
           return SystemStatusType.RESET_TO_FIRMWARE_DEFAULTS;
 
-        case SystemStatus.RestoreFirmwareDefaults:
+        case SystemStatus.FirmwareDefaultsRestored:
           return SystemStatusType.FIRMWARE_DEFAULTS_RESTORED;
 
         // Throws for any value outside the six listed, including out-of-range casts.
@@ -82,13 +82,13 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
           return SystemStatus.ResetDataPartition;
 
         case SystemStatusType.DATA_PARTITION_RESTORED:
-          return SystemStatus.RestoreDataPartition;
+          return SystemStatus.DataPartitionRestored;
 
         case SystemStatusType.RESET_TO_FIRMWARE_DEFAULTS:
           return SystemStatus.ResetToFirmwareDefaults;
 
         case SystemStatusType.FIRMWARE_DEFAULTS_RESTORED:
-          return SystemStatus.RestoreFirmwareDefaults;
+          return SystemStatus.FirmwareDefaultsRestored;
 
         default:
           // A status the device reports that is missing here throws rather than being shown as

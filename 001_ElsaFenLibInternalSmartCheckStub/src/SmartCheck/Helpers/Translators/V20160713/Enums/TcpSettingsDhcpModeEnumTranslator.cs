@@ -32,17 +32,17 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
       // DHCP_SERVER), so this pairing is kept by hand in both directions.
       switch (value)
       {
-        case TcpSettingsDhcpMode.ClientQueryHostname:
+        case TcpSettingsDhcpMode.DhcpClientQueryHostname:
           return DhcpModeType.DHCP_CLIENT_QUERY_HOSTNAME;
 
-        case TcpSettingsDhcpMode.ClientSendHostname:
+        case TcpSettingsDhcpMode.DhcpClientSendHostname:
           return DhcpModeType.DHCP_CLIENT_SEND_HOSTNAME;
 
-        case TcpSettingsDhcpMode.ServerMode:
+        case TcpSettingsDhcpMode.DhcpServer:
           return DhcpModeType.DHCP_SERVER;
 
         // Off is mapped like any other mode; it never falls through to the default.
-        case TcpSettingsDhcpMode.Off:
+        case TcpSettingsDhcpMode.NoDhcp:
           return DhcpModeType.NO_DHCP;
 
         // Unlisted values throw, so no address mode is sent to the device unless it is chosen
@@ -67,16 +67,16 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
       switch (value)
       {
         case DhcpModeType.DHCP_CLIENT_QUERY_HOSTNAME:
-          return TcpSettingsDhcpMode.ClientQueryHostname;
+          return TcpSettingsDhcpMode.DhcpClientQueryHostname;
 
         case DhcpModeType.DHCP_CLIENT_SEND_HOSTNAME:
-          return TcpSettingsDhcpMode.ClientSendHostname;
+          return TcpSettingsDhcpMode.DhcpClientSendHostname;
 
         case DhcpModeType.DHCP_SERVER:
-          return TcpSettingsDhcpMode.ServerMode;
+          return TcpSettingsDhcpMode.DhcpServer;
 
         case DhcpModeType.NO_DHCP:
-          return TcpSettingsDhcpMode.Off;
+          return TcpSettingsDhcpMode.NoDhcp;
 
         // A mode the device reports that is missing here throws rather than being mapped to a
         // nearby mode.

@@ -26,7 +26,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
                     return ServiceEnums.TlsType.NONE;
                 case BusinessEnums.TlsSettings.Ssl:
                     return ServiceEnums.TlsType.SSL;
-                case BusinessEnums.TlsSettings.Starttls:
+                case BusinessEnums.TlsSettings.StartTls:
                     return ServiceEnums.TlsType.STARTTLS;
                 default:
                     throw new CommunicationTranslatorException(NotDefined);
@@ -45,7 +45,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
                 case ServiceEnums.TlsType.SSL:
                     return BusinessEnums.TlsSettings.Ssl;
                 case ServiceEnums.TlsType.STARTTLS:
-                    return BusinessEnums.TlsSettings.Starttls;
+                    return BusinessEnums.TlsSettings.StartTls;
                 default:
                     throw new CommunicationTranslatorException(NotDefined);
             }

@@ -23,19 +23,19 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
         {
             switch ( value)
             {
-                case TriggerValidatorCalculation.Crest:
+                case TriggerValidatorCalculation.CalculationTypeCrest:
                     return TriggerValidatorCalculationType.calculation_type_crest;
-                case TriggerValidatorCalculation.DC:
+                case TriggerValidatorCalculation.CalculationTypeDc:
                     return TriggerValidatorCalculationType.calculation_type_dc;
-                case TriggerValidatorCalculation.Peak:
+                case TriggerValidatorCalculation.CalculationTypePeak:
                     return TriggerValidatorCalculationType.calculation_type_peak;
-                case TriggerValidatorCalculation.PeakToPeak:
+                case TriggerValidatorCalculation.CalculationTypePeak2Peak:
                     // PeakToPeak corresponds to the service member spelled peak2peak; keep both
                     // directions paired when renaming either side.
                     return TriggerValidatorCalculationType.calculation_type_peak2peak;
-                case TriggerValidatorCalculation.RMS:
+                case TriggerValidatorCalculation.CalculationTypeRms:
                     return TriggerValidatorCalculationType.calculation_type_rms;
-                case TriggerValidatorCalculation.SignedPeak:
+                case TriggerValidatorCalculation.CalculationTypeSignedPeak:
                     return TriggerValidatorCalculationType.calculation_type_signed_peak;
                 default:
                     throw new CommunicationTranslatorException( NotDefined);
@@ -51,17 +51,17 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
             switch ( value)
             {
                 case TriggerValidatorCalculationType.calculation_type_crest:
-                    return TriggerValidatorCalculation.Crest;
+                    return TriggerValidatorCalculation.CalculationTypeCrest;
                 case TriggerValidatorCalculationType.calculation_type_dc:
-                    return TriggerValidatorCalculation.DC;
+                    return TriggerValidatorCalculation.CalculationTypeDc;
                 case TriggerValidatorCalculationType.calculation_type_peak:
-                    return TriggerValidatorCalculation.Peak;
+                    return TriggerValidatorCalculation.CalculationTypePeak;
                 case TriggerValidatorCalculationType.calculation_type_peak2peak:
-                    return TriggerValidatorCalculation.PeakToPeak;
+                    return TriggerValidatorCalculation.CalculationTypePeak2Peak;
                 case TriggerValidatorCalculationType.calculation_type_rms:
-                    return TriggerValidatorCalculation.RMS;
+                    return TriggerValidatorCalculation.CalculationTypeRms;
                 case TriggerValidatorCalculationType.calculation_type_signed_peak:
-                    return TriggerValidatorCalculation.SignedPeak;
+                    return TriggerValidatorCalculation.CalculationTypeSignedPeak;
                 default:
                     throw new CommunicationTranslatorException( NotDefined);
             }

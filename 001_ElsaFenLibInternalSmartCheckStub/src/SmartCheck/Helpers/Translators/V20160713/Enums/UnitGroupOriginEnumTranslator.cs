@@ -23,7 +23,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
             {
                 case UnitGroupOrigin.Iso:
                     return OriginType.Iso;
-                case UnitGroupOrigin.US:
+                case UnitGroupOrigin.Us:
                     return OriginType.US;
                 case UnitGroupOrigin.Uni:
                     return OriginType.Uni;
@@ -43,7 +43,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
                 case OriginType.Iso:
                     return UnitGroupOrigin.Iso;
                 case OriginType.US:
-                    return UnitGroupOrigin.US;
+                    return UnitGroupOrigin.Us;
                 case OriginType.Uni:
                     return UnitGroupOrigin.Uni;
                 default:

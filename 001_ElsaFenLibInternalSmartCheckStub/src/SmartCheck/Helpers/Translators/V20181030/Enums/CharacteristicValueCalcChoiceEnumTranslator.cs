@@ -36,23 +36,23 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
                 // The names differ on the two sides, so the mapping cannot rely on matching names:
                 // DirectCurrent becomes DC, PeaktoPeak becomes Peak2peak, and the RMS and rainflow
                 // spellings differ too.
-                case CharacteristicValueCalcChoice.DirectCurrent:
+                case CharacteristicValueCalcChoice.Dc:
                     return ItemChoiceType3.DC;
-                case CharacteristicValueCalcChoice.ISO10816:
+                case CharacteristicValueCalcChoice.Iso10816:
                     return ItemChoiceType3.ISO10816;
                 case CharacteristicValueCalcChoice.Peak:
                     return ItemChoiceType3.Peak;
-                case CharacteristicValueCalcChoice.PeaktoPeak:
+                case CharacteristicValueCalcChoice.Peak2Peak:
                     return ItemChoiceType3.Peak2peak;
                 case CharacteristicValueCalcChoice.PeriodicValue:
                     return ItemChoiceType3.PeriodicValue;
-                case CharacteristicValueCalcChoice.SpectralRMS:
+                case CharacteristicValueCalcChoice.SpectralRms:
                     return ItemChoiceType3.SpectralRms;
-                case CharacteristicValueCalcChoice.TimeSignalRMS:
+                case CharacteristicValueCalcChoice.TimeSignalRms:
                     return ItemChoiceType3.TimeSignalRms;
                 case CharacteristicValueCalcChoice.Trigger:
                     return ItemChoiceType3.Trigger;
-                case CharacteristicValueCalcChoice.VDI3836:
+                case CharacteristicValueCalcChoice.Vdi3836:
                     return ItemChoiceType3.VDI3836;
                 case CharacteristicValueCalcChoice.Validator:
                     return ItemChoiceType3.Validator;
@@ -65,7 +65,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
                 // The application member is spelled RainfowCount and the service member
                 // RainflowCount. Both spellings must stay as they are for the code to compile
                 // against each enumeration.
-                case CharacteristicValueCalcChoice.RainfowCount:
+                case CharacteristicValueCalcChoice.RainflowCount:
                     return ItemChoiceType3.RainflowCount;
                 case CharacteristicValueCalcChoice.OilLifeTimeEstimate:
                     return ItemChoiceType3.OilLifeTimeEstimate;
@@ -94,23 +94,23 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
                 case ItemChoiceType3.Crestfactor:
                     return CharacteristicValueCalcChoice.Crestfactor;
                 case ItemChoiceType3.DC:
-                    return CharacteristicValueCalcChoice.DirectCurrent;
+                    return CharacteristicValueCalcChoice.Dc;
                 case ItemChoiceType3.ISO10816:
-                    return CharacteristicValueCalcChoice.ISO10816;
+                    return CharacteristicValueCalcChoice.Iso10816;
                 case ItemChoiceType3.Peak:
                     return CharacteristicValueCalcChoice.Peak;
                 case ItemChoiceType3.Peak2peak:
-                    return CharacteristicValueCalcChoice.PeaktoPeak;
+                    return CharacteristicValueCalcChoice.Peak2Peak;
                 case ItemChoiceType3.PeriodicValue:
                     return CharacteristicValueCalcChoice.PeriodicValue;
                 case ItemChoiceType3.SpectralRms:
-                    return CharacteristicValueCalcChoice.SpectralRMS;
+                    return CharacteristicValueCalcChoice.SpectralRms;
                 case ItemChoiceType3.TimeSignalRms:
-                    return CharacteristicValueCalcChoice.TimeSignalRMS;
+                    return CharacteristicValueCalcChoice.TimeSignalRms;
                 case ItemChoiceType3.Trigger:
                     return CharacteristicValueCalcChoice.Trigger;
                 case ItemChoiceType3.VDI3836:
-                    return CharacteristicValueCalcChoice.VDI3836;
+                    return CharacteristicValueCalcChoice.Vdi3836;
                 case ItemChoiceType3.Validator:
                     return CharacteristicValueCalcChoice.Validator;
                 case ItemChoiceType3.WellhausenCounts:
@@ -120,7 +120,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
                 case ItemChoiceType3.LoadDurationDistribution:
                     return CharacteristicValueCalcChoice.LoadDurationDistribution;
                 case ItemChoiceType3.RainflowCount:
-                    return CharacteristicValueCalcChoice.RainfowCount;
+                    return CharacteristicValueCalcChoice.RainflowCount;
                 case ItemChoiceType3.OilLifeTimeEstimate:
                     return CharacteristicValueCalcChoice.OilLifeTimeEstimate;
                 case ItemChoiceType3.OilTemperatureMonitor:

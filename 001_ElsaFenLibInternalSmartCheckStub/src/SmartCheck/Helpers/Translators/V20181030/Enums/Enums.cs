@@ -28,9 +28,9 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
 			global::ElsaFen.LibInternal.Basics.Enumerations.TransferMode transferMode2 = transferMode;
 			// Any value other than BINARY or ASCII, including an undefined integer cast to the
 			// enum, falls through to the throw.
-			if (transferMode2 != global::ElsaFen.LibInternal.Basics.Enumerations.TransferMode.BINARY)
+			if (transferMode2 != global::ElsaFen.LibInternal.Basics.Enumerations.TransferMode.Binary)
 			{
-				if (transferMode2 == global::ElsaFen.LibInternal.Basics.Enumerations.TransferMode.ASCII)
+				if (transferMode2 == global::ElsaFen.LibInternal.Basics.Enumerations.TransferMode.Ascii)
 				{
 					return global::ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20181030.TransferModeType.ASCII;
 				}
@@ -62,12 +62,12 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
 			{
 				if (transferModeType2 == global::ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20181030.TransferModeType.ASCII)
 				{
-					return global::ElsaFen.LibInternal.Basics.Enumerations.TransferMode.ASCII;
+					return global::ElsaFen.LibInternal.Basics.Enumerations.TransferMode.Ascii;
 				}
 			}
 			else
 			{
-				return global::ElsaFen.LibInternal.Basics.Enumerations.TransferMode.BINARY;
+				return global::ElsaFen.LibInternal.Basics.Enumerations.TransferMode.Binary;
 			}
 			// An undefined numeric TransferModeType value from the service ends here instead of
 			// being mapped to a guess.
@@ -152,17 +152,17 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
 			// ServiceToBusiness, or values will fail to round-trip.
 			switch (value)
 			{
-			case global::ElsaFen.LibInternal.Basics.Enumerations.TriggerValidatorCalculation.CALCULATION_TYPE_CREST:
+			case global::ElsaFen.LibInternal.Basics.Enumerations.TriggerValidatorCalculation.CalculationTypeCrest:
 				return global::ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20181030.TriggerValidatorCalculationType.calculation_type_crest;
-			case global::ElsaFen.LibInternal.Basics.Enumerations.TriggerValidatorCalculation.CALCULATION_TYPE_DC:
+			case global::ElsaFen.LibInternal.Basics.Enumerations.TriggerValidatorCalculation.CalculationTypeDc:
 				return global::ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20181030.TriggerValidatorCalculationType.calculation_type_dc;
-			case global::ElsaFen.LibInternal.Basics.Enumerations.TriggerValidatorCalculation.CALCULATION_TYPE_PEAK:
+			case global::ElsaFen.LibInternal.Basics.Enumerations.TriggerValidatorCalculation.CalculationTypePeak:
 				return global::ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20181030.TriggerValidatorCalculationType.calculation_type_peak;
-			case global::ElsaFen.LibInternal.Basics.Enumerations.TriggerValidatorCalculation.CALCULATION_TYPE_PEAK2PEAK:
+			case global::ElsaFen.LibInternal.Basics.Enumerations.TriggerValidatorCalculation.CalculationTypePeak2Peak:
 				return global::ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20181030.TriggerValidatorCalculationType.calculation_type_peak2peak;
-			case global::ElsaFen.LibInternal.Basics.Enumerations.TriggerValidatorCalculation.CALCULATION_TYPE_RMS:
+			case global::ElsaFen.LibInternal.Basics.Enumerations.TriggerValidatorCalculation.CalculationTypeRms:
 				return global::ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20181030.TriggerValidatorCalculationType.calculation_type_rms;
-			case global::ElsaFen.LibInternal.Basics.Enumerations.TriggerValidatorCalculation.CALCULATION_TYPE_SIGNED_PEAK:
+			case global::ElsaFen.LibInternal.Basics.Enumerations.TriggerValidatorCalculation.CalculationTypeSignedPeak:
 				return global::ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20181030.TriggerValidatorCalculationType.calculation_type_signed_peak;
 			default:
 				throw new CommunicationTranslatorException("Not defined calculation type");
@@ -182,17 +182,17 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
 			switch (value)
 			{
 			case global::ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20181030.TriggerValidatorCalculationType.calculation_type_crest:
-				return global::ElsaFen.LibInternal.Basics.Enumerations.TriggerValidatorCalculation.CALCULATION_TYPE_CREST;
+				return global::ElsaFen.LibInternal.Basics.Enumerations.TriggerValidatorCalculation.CalculationTypeCrest;
 			case global::ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20181030.TriggerValidatorCalculationType.calculation_type_dc:
-				return global::ElsaFen.LibInternal.Basics.Enumerations.TriggerValidatorCalculation.CALCULATION_TYPE_DC;
+				return global::ElsaFen.LibInternal.Basics.Enumerations.TriggerValidatorCalculation.CalculationTypeDc;
 			case global::ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20181030.TriggerValidatorCalculationType.calculation_type_peak:
-				return global::ElsaFen.LibInternal.Basics.Enumerations.TriggerValidatorCalculation.CALCULATION_TYPE_PEAK;
+				return global::ElsaFen.LibInternal.Basics.Enumerations.TriggerValidatorCalculation.CalculationTypePeak;
 			case global::ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20181030.TriggerValidatorCalculationType.calculation_type_peak2peak:
-				return global::ElsaFen.LibInternal.Basics.Enumerations.TriggerValidatorCalculation.CALCULATION_TYPE_PEAK2PEAK;
+				return global::ElsaFen.LibInternal.Basics.Enumerations.TriggerValidatorCalculation.CalculationTypePeak2Peak;
 			case global::ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20181030.TriggerValidatorCalculationType.calculation_type_rms:
-				return global::ElsaFen.LibInternal.Basics.Enumerations.TriggerValidatorCalculation.CALCULATION_TYPE_RMS;
+				return global::ElsaFen.LibInternal.Basics.Enumerations.TriggerValidatorCalculation.CalculationTypeRms;
 			case global::ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20181030.TriggerValidatorCalculationType.calculation_type_signed_peak:
-				return global::ElsaFen.LibInternal.Basics.Enumerations.TriggerValidatorCalculation.CALCULATION_TYPE_SIGNED_PEAK;
+				return global::ElsaFen.LibInternal.Basics.Enumerations.TriggerValidatorCalculation.CalculationTypeSignedPeak;
 			default:
 				throw new CommunicationTranslatorException("Not defined calculation type");
 			}
@@ -221,9 +221,9 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
 			global::ElsaFen.LibInternal.Basics.Enumerations.TypeOfInstallation typeOfInstallation = value;
 			global::ElsaFen.LibInternal.Basics.Enumerations.TypeOfInstallation typeOfInstallation2 = typeOfInstallation;
 			// Only RIGID and RESILIENT are accepted. Any other value reaches the throw below.
-			if (typeOfInstallation2 != global::ElsaFen.LibInternal.Basics.Enumerations.TypeOfInstallation.RIGID)
+			if (typeOfInstallation2 != global::ElsaFen.LibInternal.Basics.Enumerations.TypeOfInstallation.Rigid)
 			{
-				if (typeOfInstallation2 == global::ElsaFen.LibInternal.Basics.Enumerations.TypeOfInstallation.RESILIENT)
+				if (typeOfInstallation2 == global::ElsaFen.LibInternal.Basics.Enumerations.TypeOfInstallation.Resilient)
 				{
 					return global::ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20181030.TypeOfInstallationType.resilient;
 				}
@@ -251,12 +251,12 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
 			{
 				if (typeOfInstallationType2 == global::ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20181030.TypeOfInstallationType.resilient)
 				{
-					return global::ElsaFen.LibInternal.Basics.Enumerations.TypeOfInstallation.RESILIENT;
+					return global::ElsaFen.LibInternal.Basics.Enumerations.TypeOfInstallation.Resilient;
 				}
 			}
 			else
 			{
-				return global::ElsaFen.LibInternal.Basics.Enumerations.TypeOfInstallation.RIGID;
+				return global::ElsaFen.LibInternal.Basics.Enumerations.TypeOfInstallation.Rigid;
 			}
 			throw new CommunicationTranslatorException("Not defined type of installation");
 		}
@@ -285,11 +285,11 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
 			// while US is unchanged.
 			switch (value)
 			{
-			case global::ElsaFen.LibInternal.Basics.Enumerations.UnitGroupOrigin.ISO:
+			case global::ElsaFen.LibInternal.Basics.Enumerations.UnitGroupOrigin.Iso:
 				return global::ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20181030.OriginType.Iso;
-			case global::ElsaFen.LibInternal.Basics.Enumerations.UnitGroupOrigin.US:
+			case global::ElsaFen.LibInternal.Basics.Enumerations.UnitGroupOrigin.Us:
 				return global::ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20181030.OriginType.US;
-			case global::ElsaFen.LibInternal.Basics.Enumerations.UnitGroupOrigin.UNI:
+			case global::ElsaFen.LibInternal.Basics.Enumerations.UnitGroupOrigin.Uni:
 				return global::ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20181030.OriginType.Uni;
 			default:
 				throw new CommunicationTranslatorException("Not defined origin");
@@ -309,11 +309,11 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
 			switch (value)
 			{
 			case global::ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20181030.OriginType.Iso:
-				return global::ElsaFen.LibInternal.Basics.Enumerations.UnitGroupOrigin.ISO;
+				return global::ElsaFen.LibInternal.Basics.Enumerations.UnitGroupOrigin.Iso;
 			case global::ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20181030.OriginType.US:
-				return global::ElsaFen.LibInternal.Basics.Enumerations.UnitGroupOrigin.US;
+				return global::ElsaFen.LibInternal.Basics.Enumerations.UnitGroupOrigin.Us;
 			case global::ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20181030.OriginType.Uni:
-				return global::ElsaFen.LibInternal.Basics.Enumerations.UnitGroupOrigin.UNI;
+				return global::ElsaFen.LibInternal.Basics.Enumerations.UnitGroupOrigin.Uni;
 			default:
 				throw new CommunicationTranslatorException("Not defined origin");
 			}
@@ -343,13 +343,13 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
 			// throws.
 			switch (value)
 			{
-			case global::ElsaFen.LibInternal.Basics.Enumerations.Vdi3836MachineGroup.GROUP_1:
+			case global::ElsaFen.LibInternal.Basics.Enumerations.Vdi3836MachineGroup.Group1:
 				return global::ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20181030.VDI3836MachineGroupType.Group1;
-			case global::ElsaFen.LibInternal.Basics.Enumerations.Vdi3836MachineGroup.GROUP_2:
+			case global::ElsaFen.LibInternal.Basics.Enumerations.Vdi3836MachineGroup.Group2:
 				return global::ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20181030.VDI3836MachineGroupType.Group2;
-			case global::ElsaFen.LibInternal.Basics.Enumerations.Vdi3836MachineGroup.GROUP_3:
+			case global::ElsaFen.LibInternal.Basics.Enumerations.Vdi3836MachineGroup.Group3:
 				return global::ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20181030.VDI3836MachineGroupType.Group3;
-			case global::ElsaFen.LibInternal.Basics.Enumerations.Vdi3836MachineGroup.GROUP_4:
+			case global::ElsaFen.LibInternal.Basics.Enumerations.Vdi3836MachineGroup.Group4:
 				return global::ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20181030.VDI3836MachineGroupType.Group4;
 			default:
 				throw new CommunicationTranslatorException("Not defined VDI3836 machine group");
@@ -368,13 +368,13 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
 			switch (value)
 			{
 			case global::ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20181030.VDI3836MachineGroupType.Group1:
-				return global::ElsaFen.LibInternal.Basics.Enumerations.Vdi3836MachineGroup.GROUP_1;
+				return global::ElsaFen.LibInternal.Basics.Enumerations.Vdi3836MachineGroup.Group1;
 			case global::ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20181030.VDI3836MachineGroupType.Group2:
-				return global::ElsaFen.LibInternal.Basics.Enumerations.Vdi3836MachineGroup.GROUP_2;
+				return global::ElsaFen.LibInternal.Basics.Enumerations.Vdi3836MachineGroup.Group2;
 			case global::ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20181030.VDI3836MachineGroupType.Group3:
-				return global::ElsaFen.LibInternal.Basics.Enumerations.Vdi3836MachineGroup.GROUP_3;
+				return global::ElsaFen.LibInternal.Basics.Enumerations.Vdi3836MachineGroup.Group3;
 			case global::ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20181030.VDI3836MachineGroupType.Group4:
-				return global::ElsaFen.LibInternal.Basics.Enumerations.Vdi3836MachineGroup.GROUP_4;
+				return global::ElsaFen.LibInternal.Basics.Enumerations.Vdi3836MachineGroup.Group4;
 			default:
 				throw new CommunicationTranslatorException("Not defined VDI3836 machine group");
 			}

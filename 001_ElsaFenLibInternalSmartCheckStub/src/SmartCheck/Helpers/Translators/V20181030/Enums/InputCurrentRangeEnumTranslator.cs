@@ -21,9 +21,9 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
         {
             switch (value)
             {
-                case InputCurrentRange.Range0_20mA:
+                case InputCurrentRange.InputCurrentRange0To20mA:
                     return InputCurrentRangeType.Item0_20mA;
-                case InputCurrentRange.Range4_20mA:
+                case InputCurrentRange.InputCurrentRange4To20mA:
                     return InputCurrentRangeType.Item4_20mA;
             }
             throw new CommunicationTranslatorException(NotDefined);
@@ -37,9 +37,9 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
             switch (value)
             {
                 case InputCurrentRangeType.Item0_20mA:
-                    return InputCurrentRange.Range0_20mA;
+                    return InputCurrentRange.InputCurrentRange0To20mA;
                 case InputCurrentRangeType.Item4_20mA:
-                    return InputCurrentRange.Range4_20mA;
+                    return InputCurrentRange.InputCurrentRange4To20mA;
             }
             throw new CommunicationTranslatorException(NotDefined);
         }

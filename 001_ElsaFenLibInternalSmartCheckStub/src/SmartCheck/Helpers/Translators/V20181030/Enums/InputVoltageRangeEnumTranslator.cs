@@ -21,17 +21,17 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
         {
             switch (value)
             {
-                case InputVoltageRange.Range0_10V:
+                case InputVoltageRange.InputVoltage0To10V:
                     return InputVoltageRangeType.Item0_10V;
-                case InputVoltageRange.Range0_24V:
+                case InputVoltageRange.InputVoltage0To24V:
                     return InputVoltageRangeType.Item0_24V;
                 // Range1_5V maps to Item1V5, not to an Item1_5V name. Keep this exact pairing so
                 // the two directions stay inverses.
-                case InputVoltageRange.Range1_5V:
+                case InputVoltageRange.InputVoltage1V5:
                     return InputVoltageRangeType.Item1V5;
-                case InputVoltageRange.Range5V:
+                case InputVoltageRange.InputVoltageV5:
                     return InputVoltageRangeType.Item5V;
-                case InputVoltageRange.Range10V:
+                case InputVoltageRange.InputVoltageV10:
                     return InputVoltageRangeType.Item10V;
             }
             throw new CommunicationTranslatorException(NotDefined);
@@ -46,15 +46,15 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
             switch (value)
             {
                 case InputVoltageRangeType.Item0_10V:
-                    return InputVoltageRange.Range0_10V;
+                    return InputVoltageRange.InputVoltage0To10V;
                 case InputVoltageRangeType.Item0_24V:
-                    return InputVoltageRange.Range0_24V;
+                    return InputVoltageRange.InputVoltage0To24V;
                 case InputVoltageRangeType.Item1V5:
-                    return InputVoltageRange.Range1_5V;
+                    return InputVoltageRange.InputVoltage1V5;
                 case InputVoltageRangeType.Item5V:
-                    return InputVoltageRange.Range5V;
+                    return InputVoltageRange.InputVoltageV5;
                 case InputVoltageRangeType.Item10V:
-                    return InputVoltageRange.Range10V;
+                    return InputVoltageRange.InputVoltageV10;
             }
             throw new CommunicationTranslatorException(NotDefined);
         }

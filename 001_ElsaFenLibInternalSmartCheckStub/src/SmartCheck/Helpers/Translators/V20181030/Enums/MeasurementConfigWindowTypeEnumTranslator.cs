@@ -22,7 +22,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
                 case MeasurementConfigWindowType.Hamming:
                     return SmartCheckV20181030.WindowTypeType.hamming;
 
-                case MeasurementConfigWindowType.Hann:
+                case MeasurementConfigWindowType.Hanning:
                     return SmartCheckV20181030.WindowTypeType.hann;
 
                 case MeasurementConfigWindowType.Rectangular:
@@ -49,7 +49,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
                     return MeasurementConfigWindowType.Hamming;
 
                 case SmartCheckV20181030.WindowTypeType.hann:
-                    return MeasurementConfigWindowType.Hann;
+                    return MeasurementConfigWindowType.Hanning;
 
                 case SmartCheckV20181030.WindowTypeType.rectangular:
                     return MeasurementConfigWindowType.Rectangular;

@@ -25,19 +25,19 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
                 // The contract uses the names DINT, DWORD, INT, REAL and WORD. The mapping pairs
                 // by width and sign: Int32 to DINT, UInt32 to DWORD, Int16 to INT, UInt16 to WORD,
                 // Float to REAL.
-                case MitsubishiRegisterData.Int32:
+                case MitsubishiRegisterData.Dint:
                     return SmartCheckV20181030.MitsubishiRegisterDataType.DINT;
 
-                case MitsubishiRegisterData.UInt32:
+                case MitsubishiRegisterData.Dword:
                     return SmartCheckV20181030.MitsubishiRegisterDataType.DWORD;
 
-                case MitsubishiRegisterData.Int16:
+                case MitsubishiRegisterData.Int:
                     return SmartCheckV20181030.MitsubishiRegisterDataType.INT;
 
-                case MitsubishiRegisterData.Float:
+                case MitsubishiRegisterData.Real:
                     return SmartCheckV20181030.MitsubishiRegisterDataType.REAL;
 
-                case MitsubishiRegisterData.UInt16:
+                case MitsubishiRegisterData.Word:
                     return SmartCheckV20181030.MitsubishiRegisterDataType.WORD;
 
                 // A business value without a contract name cannot be sent and raises a translation
@@ -53,19 +53,19 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
             switch (value)
             {
                 case SmartCheckV20181030.MitsubishiRegisterDataType.DINT:
-                    return MitsubishiRegisterData.Int32;
+                    return MitsubishiRegisterData.Dint;
 
                 case SmartCheckV20181030.MitsubishiRegisterDataType.DWORD:
-                    return MitsubishiRegisterData.UInt32;
+                    return MitsubishiRegisterData.Dword;
 
                 case SmartCheckV20181030.MitsubishiRegisterDataType.INT:
-                    return MitsubishiRegisterData.Int16;
+                    return MitsubishiRegisterData.Int;
 
                 case SmartCheckV20181030.MitsubishiRegisterDataType.REAL:
-                    return MitsubishiRegisterData.Float;
+                    return MitsubishiRegisterData.Real;
 
                 case SmartCheckV20181030.MitsubishiRegisterDataType.WORD:
-                    return MitsubishiRegisterData.UInt16;
+                    return MitsubishiRegisterData.Word;
 
                 // A contract value added in a later service version will throw here until a case
                 // is added.

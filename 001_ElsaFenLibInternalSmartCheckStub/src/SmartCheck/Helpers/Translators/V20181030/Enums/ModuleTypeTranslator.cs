@@ -29,19 +29,19 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
                 case ModuleType.SmcTemperature:
                     return SmartCheckV20181030.ModuleTypeType.SMC_TEMPERATURE;
 
-                case ModuleType.SmcXmegaIn:
+                case ModuleType.SmcXMegaIn:
                     return SmartCheckV20181030.ModuleTypeType.SMC_XMEGA_IN;
 
-                case ModuleType.SmcXmegaOut:
+                case ModuleType.SmcXMegaOut:
                     return SmartCheckV20181030.ModuleTypeType.SMC_XMEGA_OUT;
 
-                case ModuleType.ProlinkV4DI2DO4:
+                case ModuleType.ProLinkV4Di2Do4:
                     return SmartCheckV20181030.ModuleTypeType.PROLINK_V4_DI2_DO4;
 
-                case ModuleType.ProlinkDI4AI4:
+                case ModuleType.ProLinkDi4Ai4:
                     return SmartCheckV20181030.ModuleTypeType.PROLINK_DI4_AI4;
 
-                case ModuleType.ProlinkDO4AO4:
+                case ModuleType.ProLinkDo4Ao4:
                     return SmartCheckV20181030.ModuleTypeType.PROLINK_DO4_AO4;
 
                 // Any business module kind not in the contract, including ones added later, raises
@@ -66,19 +66,19 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
                     return ModuleType.SmcTemperature;
 
                 case SmartCheckV20181030.ModuleTypeType.SMC_XMEGA_IN:
-                    return ModuleType.SmcXmegaIn;
+                    return ModuleType.SmcXMegaIn;
 
                 case SmartCheckV20181030.ModuleTypeType.SMC_XMEGA_OUT:
-                    return ModuleType.SmcXmegaOut;
+                    return ModuleType.SmcXMegaOut;
 
                 case SmartCheckV20181030.ModuleTypeType.PROLINK_V4_DI2_DO4:
-                    return ModuleType.ProlinkV4DI2DO4;
+                    return ModuleType.ProLinkV4Di2Do4;
 
                 case SmartCheckV20181030.ModuleTypeType.PROLINK_DI4_AI4:
-                    return ModuleType.ProlinkDI4AI4;
+                    return ModuleType.ProLinkDi4Ai4;
 
                 case SmartCheckV20181030.ModuleTypeType.PROLINK_DO4_AO4:
-                    return ModuleType.ProlinkDO4AO4;
+                    return ModuleType.ProLinkDo4Ao4;
 
                 // A module reported by the service that this contract version does not list raises
                 // a translation error, which aborts the surrounding translation.

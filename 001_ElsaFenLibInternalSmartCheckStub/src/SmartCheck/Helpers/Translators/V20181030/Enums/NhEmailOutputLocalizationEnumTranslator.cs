@@ -22,24 +22,24 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
                 case NhEmailOutputLocalization.EN:
                     return SmartCheckV20181030.LocalizationType.@default;
 
-                case NhEmailOutputLocalization.DE:
+                case NhEmailOutputLocalization.de_DE:
                     return SmartCheckV20181030.LocalizationType.de_DE;
 
-                case NhEmailOutputLocalization.ES:
+                case NhEmailOutputLocalization.es_ES:
                     return SmartCheckV20181030.LocalizationType.es_ES;
 
-                case NhEmailOutputLocalization.FR:
+                case NhEmailOutputLocalization.fr_FR:
                     return SmartCheckV20181030.LocalizationType.fr_FR;
 
                 // The business name JP pairs with the contract locale ja_JP, and ZHCN pairs with
                 // zh_CN.
-                case NhEmailOutputLocalization.JP:
+                case NhEmailOutputLocalization.ja_JP:
                     return SmartCheckV20181030.LocalizationType.ja_JP;
 
-                case NhEmailOutputLocalization.ZHCN:
+                case NhEmailOutputLocalization.zh_CN:
                     return SmartCheckV20181030.LocalizationType.zh_CN;
 
-                case NhEmailOutputLocalization.SpecificEN:
+                case NhEmailOutputLocalization.en_GB:
                     return SmartCheckV20181030.LocalizationType.en_GB;
 
                 // A language not supported by this contract raises a translation error rather than
@@ -60,22 +60,22 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
                     return NhEmailOutputLocalization.EN;
 
                 case SmartCheckV20181030.LocalizationType.de_DE:
-                    return NhEmailOutputLocalization.DE;
+                    return NhEmailOutputLocalization.de_DE;
 
                 case SmartCheckV20181030.LocalizationType.es_ES:
-                    return NhEmailOutputLocalization.ES;
+                    return NhEmailOutputLocalization.es_ES;
 
                 case SmartCheckV20181030.LocalizationType.fr_FR:
-                    return NhEmailOutputLocalization.FR;
+                    return NhEmailOutputLocalization.fr_FR;
 
                 case SmartCheckV20181030.LocalizationType.ja_JP:
-                    return NhEmailOutputLocalization.JP;
+                    return NhEmailOutputLocalization.ja_JP;
 
                 case SmartCheckV20181030.LocalizationType.zh_CN:
-                    return NhEmailOutputLocalization.ZHCN;
+                    return NhEmailOutputLocalization.zh_CN;
 
                 case SmartCheckV20181030.LocalizationType.en_GB:
-                    return NhEmailOutputLocalization.SpecificEN;
+                    return NhEmailOutputLocalization.en_GB;
 
                 default:
                     throw new CommunicationTranslatorException(NotDefined);

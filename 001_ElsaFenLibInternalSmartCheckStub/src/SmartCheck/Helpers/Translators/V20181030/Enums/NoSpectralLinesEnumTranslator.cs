@@ -20,16 +20,16 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
             {
                 // The contract members carry the number with an Item prefix because enum member
                 // names cannot start with a digit.
-                case NoSpectralLines.Lines1600:
+                case NoSpectralLines.LinesInSpectrum1600:
                     return SmartCheckV20181030.NoSpectralLinesType.Item1600;
 
-                case NoSpectralLines.Lines3200:
+                case NoSpectralLines.LinesInSpectrum3200:
                     return SmartCheckV20181030.NoSpectralLinesType.Item3200;
 
-                case NoSpectralLines.Lines6400:
+                case NoSpectralLines.LinesInSpectrum6400:
                     return SmartCheckV20181030.NoSpectralLinesType.Item6400;
 
-                case NoSpectralLines.Lines12800:
+                case NoSpectralLines.LinesInSpectrum12800:
                     return SmartCheckV20181030.NoSpectralLinesType.Item12800;
 
                 // Any other line count raises a translation error instead of being rounded to the
@@ -45,16 +45,16 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
             switch (value)
             {
                 case SmartCheckV20181030.NoSpectralLinesType.Item1600:
-                    return NoSpectralLines.Lines1600;
+                    return NoSpectralLines.LinesInSpectrum1600;
 
                 case SmartCheckV20181030.NoSpectralLinesType.Item3200:
-                    return NoSpectralLines.Lines3200;
+                    return NoSpectralLines.LinesInSpectrum3200;
 
                 case SmartCheckV20181030.NoSpectralLinesType.Item6400:
-                    return NoSpectralLines.Lines6400;
+                    return NoSpectralLines.LinesInSpectrum6400;
 
                 case SmartCheckV20181030.NoSpectralLinesType.Item12800:
-                    return NoSpectralLines.Lines12800;
+                    return NoSpectralLines.LinesInSpectrum12800;
 
                 default:
                     throw new CommunicationTranslatorException(NotDefined);

@@ -18,12 +18,12 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
         {
             switch (value)
             {
-                case OutputCurrentRange.OutputCurrentRange0_20mA:
+                case OutputCurrentRange.OutputCurrent0To20mA:
                     return SmartCheckV20181030.OutputCurrentRangeType.Item0_20mA;
 
                 // The business member name carries "Inc" while the contract member Item4_20mA does
                 // not; both sides stand for the 4 to 20 mA range.
-                case OutputCurrentRange.OutputCurrentRange4_20IncMA:
+                case OutputCurrentRange.OutputCurrent4To20mA:
                     return SmartCheckV20181030.OutputCurrentRangeType.Item4_20mA;
 
                 // An unlisted range raises a translation error rather than defaulting to either
@@ -39,10 +39,10 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
             switch (value)
             {
                 case SmartCheckV20181030.OutputCurrentRangeType.Item0_20mA:
-                    return OutputCurrentRange.OutputCurrentRange0_20mA;
+                    return OutputCurrentRange.OutputCurrent0To20mA;
 
                 case SmartCheckV20181030.OutputCurrentRangeType.Item4_20mA:
-                    return OutputCurrentRange.OutputCurrentRange4_20IncMA;
+                    return OutputCurrentRange.OutputCurrent4To20mA;
 
                 default:
                     throw new CommunicationTranslatorException(NotDefined);

@@ -26,7 +26,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
                     return SmartCheckV20181030.OutputTypeType.Alarm;
 
                 // Measurement is named Value in the contract.
-                case OutputType.Measurement:
+                case OutputType.Value:
                     return SmartCheckV20181030.OutputTypeType.Value;
 
                 case OutputType.PreAlarm:
@@ -37,10 +37,10 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
 
                 // The minimum alarms are named Lower in the contract: MinimumPreAlarm maps to
                 // LowerPreAlarm and MinimumMainAlarm maps to LowerMainAlarm.
-                case OutputType.MinimumPreAlarm:
+                case OutputType.LowerPreAlarm:
                     return SmartCheckV20181030.OutputTypeType.LowerPreAlarm;
 
-                case OutputType.MinimumMainAlarm:
+                case OutputType.LowerMainAlarm:
                     return SmartCheckV20181030.OutputTypeType.LowerMainAlarm;
 
                 default:
@@ -57,7 +57,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
                     return OutputType.Alarm;
 
                 case SmartCheckV20181030.OutputTypeType.Value:
-                    return OutputType.Measurement;
+                    return OutputType.Value;
 
                 case SmartCheckV20181030.OutputTypeType.PreAlarm:
                     return OutputType.PreAlarm;
@@ -66,10 +66,10 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
                     return OutputType.MainAlarm;
 
                 case SmartCheckV20181030.OutputTypeType.LowerPreAlarm:
-                    return OutputType.MinimumPreAlarm;
+                    return OutputType.LowerPreAlarm;
 
                 case SmartCheckV20181030.OutputTypeType.LowerMainAlarm:
-                    return OutputType.MinimumMainAlarm;
+                    return OutputType.LowerMainAlarm;
 
                 default:
                     throw new CommunicationTranslatorException(NotDefined);

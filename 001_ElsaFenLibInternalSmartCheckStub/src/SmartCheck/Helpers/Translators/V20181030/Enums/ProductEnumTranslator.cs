@@ -22,15 +22,15 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
         {
             switch (value)
             {
-                case Product.SMART_CHECK:
+                case Product.SmartCheck:
                     return ProductType.SmartCheck;
-                case Product.SMART_MOBILE:
+                case Product.SmartMobile:
                     return ProductType.SmartMobile;
-                case Product.SMART_ONLINE:
+                case Product.SmartOnline:
                     return ProductType.SmartOnline;
-                case Product.SMART_RAIL:
+                case Product.SmartRail:
                     return ProductType.SmartRail;
-                case Product.PRO_LINK:
+                case Product.ProLink:
                     return ProductType.ProLink;
                 default:
                     throw new CommunicationTranslatorException(NotDefined);
@@ -45,15 +45,15 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
             switch (value)
             {
                 case ProductType.SmartCheck:
-                    return Product.SMART_CHECK;
+                    return Product.SmartCheck;
                 case ProductType.SmartMobile:
-                    return Product.SMART_MOBILE;
+                    return Product.SmartMobile;
                 case ProductType.SmartOnline:
-                    return Product.SMART_ONLINE;
+                    return Product.SmartOnline;
                 case ProductType.SmartRail:
-                    return Product.SMART_RAIL;
+                    return Product.SmartRail;
                 case ProductType.ProLink:
-                    return Product.PRO_LINK;
+                    return Product.ProLink;
                 default:
                     throw new CommunicationTranslatorException(NotDefined);
             }

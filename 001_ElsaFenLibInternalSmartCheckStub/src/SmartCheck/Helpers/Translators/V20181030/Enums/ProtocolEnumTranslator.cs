@@ -21,9 +21,9 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
         {
             switch (value)
             {
-                case Protocol.TCP:
+                case Protocol.Tcp:
                     return ProtocolType.TCP;
-                case Protocol.UDP:
+                case Protocol.Udp:
                     return ProtocolType.UDP;
                 default:
                     throw new CommunicationTranslatorException(NotDefined);
@@ -38,9 +38,9 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
             switch (value)
             {
                 case ProtocolType.TCP:
-                    return Protocol.TCP;
+                    return Protocol.Tcp;
                 case ProtocolType.UDP:
-                    return Protocol.UDP;
+                    return Protocol.Udp;
                 default:
                     throw new CommunicationTranslatorException(NotDefined);
             }

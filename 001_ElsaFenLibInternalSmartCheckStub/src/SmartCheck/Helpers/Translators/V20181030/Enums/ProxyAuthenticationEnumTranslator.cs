@@ -25,7 +25,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
                     return AuthTypeType.BASIC;
                 case NHBusinessEntities.ProxyAuthentication.None:
                     return AuthTypeType.NONE;
-                case NHBusinessEntities.ProxyAuthentication.NTLM:
+                case NHBusinessEntities.ProxyAuthentication.Ntlm:
                     return AuthTypeType.NTLM;
                 default:
                     throw new CommunicationTranslatorException(NotDefined);
@@ -45,7 +45,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
                 case AuthTypeType.NONE:
                     return NHBusinessEntities.ProxyAuthentication.None;
                 case AuthTypeType.NTLM:
-                    return NHBusinessEntities.ProxyAuthentication.NTLM;
+                    return NHBusinessEntities.ProxyAuthentication.Ntlm;
                 default:
                     throw new CommunicationTranslatorException(NotDefined);
             }

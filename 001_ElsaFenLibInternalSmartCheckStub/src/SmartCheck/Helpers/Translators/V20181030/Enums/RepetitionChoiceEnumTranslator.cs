@@ -21,15 +21,15 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
         {
             switch (value)
             {
-                case RepetitionChoice.DAY:
+                case RepetitionChoice.Days:
                     return ItemChoiceType1.Days;
-                case RepetitionChoice.HOUR:
+                case RepetitionChoice.Hours:
                     return ItemChoiceType1.Hours;
-                case RepetitionChoice.MINUTE:
+                case RepetitionChoice.Minutes:
                     return ItemChoiceType1.Minutes;
-                case RepetitionChoice.WEEK:
+                case RepetitionChoice.Weeks:
                     return ItemChoiceType1.Weeks;
-                case RepetitionChoice.MONTH:
+                case RepetitionChoice.Months:
                     return ItemChoiceType1.Months;
                 default:
                     throw new CommunicationTranslatorException(NotDefined);
@@ -44,15 +44,15 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
             switch (value)
             {
                 case ItemChoiceType1.Days:
-                    return RepetitionChoice.DAY;
+                    return RepetitionChoice.Days;
                 case ItemChoiceType1.Hours:
-                    return RepetitionChoice.HOUR;
+                    return RepetitionChoice.Hours;
                 case ItemChoiceType1.Minutes:
-                    return RepetitionChoice.MINUTE;
+                    return RepetitionChoice.Minutes;
                 case ItemChoiceType1.Weeks:
-                    return RepetitionChoice.WEEK;
+                    return RepetitionChoice.Weeks;
                 case ItemChoiceType1.Months:
-                    return RepetitionChoice.MONTH;
+                    return RepetitionChoice.Months;
                 default:
                     throw new CommunicationTranslatorException(NotDefined);
             }

@@ -21,17 +21,17 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
         {
             switch (value)
             {
-                case Sample.DATA_FLOAT_32T:
+                case Sample.DataFloat32:
                     return SampleType.data_float32_t;
-                case Sample.DATA_FLOAT_64T:
+                case Sample.DataFloat64:
                     return SampleType.data_float64_t;
-                case Sample.DATA_INT_16T:
+                case Sample.DataInt16:
                     return SampleType.data_int16_t;
-                case Sample.DATA_INT_32T:
+                case Sample.DataInt32:
                     return SampleType.data_int32_t;
-                case Sample.DATA_INT_64T:
+                case Sample.DataInt64:
                     return SampleType.data_int64_t;
-                case Sample.DATA_INT_8T:
+                case Sample.DataInt8:
                     return SampleType.data_int8_t;
                 default:
                     throw new CommunicationTranslatorException(NotDefined);
@@ -47,17 +47,17 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
             switch (value)
             {
                 case SampleType.data_float32_t:
-                    return Sample.DATA_FLOAT_32T;
+                    return Sample.DataFloat32;
                 case SampleType.data_float64_t:
-                    return Sample.DATA_FLOAT_64T;
+                    return Sample.DataFloat64;
                 case SampleType.data_int16_t:
-                    return Sample.DATA_INT_16T;
+                    return Sample.DataInt16;
                 case SampleType.data_int32_t:
-                    return Sample.DATA_INT_32T;
+                    return Sample.DataInt32;
                 case SampleType.data_int64_t:
-                    return Sample.DATA_INT_64T;
+                    return Sample.DataInt64;
                 case SampleType.data_int8_t:
-                    return Sample.DATA_INT_8T;
+                    return Sample.DataInt8;
                 default:
                     throw new CommunicationTranslatorException(NotDefined);
             }

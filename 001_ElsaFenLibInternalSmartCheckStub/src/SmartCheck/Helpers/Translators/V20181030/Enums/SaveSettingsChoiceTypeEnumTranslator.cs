@@ -20,11 +20,11 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
         {
             switch (value)
             {
-                case SaveSettingsChoice.ALWAYS_SAVE:
+                case SaveSettingsChoice.AlwaysSave:
                     return ItemChoiceType2.AlwaysSave;
-                case SaveSettingsChoice.DO_NOT_SAVE:
+                case SaveSettingsChoice.DoNotSave:
                     return ItemChoiceType2.DoNotSave;
-                case SaveSettingsChoice.TIME:
+                case SaveSettingsChoice.Time:
                     return ItemChoiceType2.Time;
                 default:
                     throw new CommunicationTranslatorException(NotDefined);
@@ -39,11 +39,11 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
             switch (value)
             {
                 case ItemChoiceType2.AlwaysSave:
-                    return SaveSettingsChoice.ALWAYS_SAVE;
+                    return SaveSettingsChoice.AlwaysSave;
                 case ItemChoiceType2.DoNotSave:
-                    return SaveSettingsChoice.DO_NOT_SAVE;
+                    return SaveSettingsChoice.DoNotSave;
                 case ItemChoiceType2.Time:
-                    return SaveSettingsChoice.TIME;
+                    return SaveSettingsChoice.Time;
                 default:
                     throw new CommunicationTranslatorException(NotDefined);
             }

@@ -25,27 +25,27 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
         {
             switch (value)
             {
-                case BusinessOperator.BETWEEN_EXCLUSIVE:
+                case BusinessOperator.BetweenExclusive:
                     return ServiceOperator.BETWEEN_EXCLUSIVE;
-                case BusinessOperator.BETWEEN_INCLUSIVE:
+                case BusinessOperator.BetweenInclusive:
                     return ServiceOperator.BETWEEN_INCLUSIVE;
-                case BusinessOperator.EQUAL:
+                case BusinessOperator.Equal:
                     return ServiceOperator.EQUAL;
-                case BusinessOperator.GREATER:
+                case BusinessOperator.Greater:
                     return ServiceOperator.GREATER;
-                case BusinessOperator.GREATER_EQUAL:
+                case BusinessOperator.GreaterEqual:
                     return ServiceOperator.GREATER_EQUAL;
-                case BusinessOperator.IN:
+                case BusinessOperator.In:
                     return ServiceOperator.IN;
-                case BusinessOperator.LESS:
+                case BusinessOperator.Less:
                     return ServiceOperator.LESS;
-                case BusinessOperator.LESS_EQUAL:
+                case BusinessOperator.LessEqual:
                     return ServiceOperator.LESS_EQUAL;
-                case BusinessOperator.MAX:
+                case BusinessOperator.Max:
                     return ServiceOperator.MAX;
-                case BusinessOperator.MIN:
+                case BusinessOperator.Min:
                     return ServiceOperator.MIN;
-                case BusinessOperator.UNDEF:
+                case BusinessOperator.NotDefined:
                     return ServiceOperator.UNDEF;
                 default:
                     throw new CommunicationTranslatorException(NotDefined);
@@ -61,27 +61,27 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
             switch (value)
             {
                 case ServiceOperator.BETWEEN_EXCLUSIVE:
-                    return BusinessOperator.BETWEEN_EXCLUSIVE;
+                    return BusinessOperator.BetweenExclusive;
                 case ServiceOperator.BETWEEN_INCLUSIVE:
-                    return BusinessOperator.BETWEEN_INCLUSIVE;
+                    return BusinessOperator.BetweenInclusive;
                 case ServiceOperator.EQUAL:
-                    return BusinessOperator.EQUAL;
+                    return BusinessOperator.Equal;
                 case ServiceOperator.GREATER:
-                    return BusinessOperator.GREATER;
+                    return BusinessOperator.Greater;
                 case ServiceOperator.GREATER_EQUAL:
-                    return BusinessOperator.GREATER_EQUAL;
+                    return BusinessOperator.GreaterEqual;
                 case ServiceOperator.IN:
-                    return BusinessOperator.IN;
+                    return BusinessOperator.In;
                 case ServiceOperator.LESS:
-                    return BusinessOperator.LESS;
+                    return BusinessOperator.Less;
                 case ServiceOperator.LESS_EQUAL:
-                    return BusinessOperator.LESS_EQUAL;
+                    return BusinessOperator.LessEqual;
                 case ServiceOperator.MAX:
-                    return BusinessOperator.MAX;
+                    return BusinessOperator.Max;
                 case ServiceOperator.MIN:
-                    return BusinessOperator.MIN;
+                    return BusinessOperator.Min;
                 case ServiceOperator.UNDEF:
-                    return BusinessOperator.UNDEF;
+                    return BusinessOperator.NotDefined;
                 default:
                     throw new CommunicationTranslatorException(NotDefined);
             }

@@ -28,9 +28,9 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
                     return ServiceSignalType.demodulation_spectrum;
                 case BusinessSignalType.DEMODULATION_TIME_SIGNAL:
                     return ServiceSignalType.demodulation_time_signal;
-                case BusinessSignalType.ORDER_ANALYSIS:
+                case BusinessSignalType.OrderAnalysis:
                     return ServiceSignalType.order_analysis;
-                case BusinessSignalType.RAW_SPECTRUM:
+                case BusinessSignalType.RawSpectrum:
                     return ServiceSignalType.raw_spectrum;
                 case BusinessSignalType.RAW_TIME_SIGNAL:
                     return ServiceSignalType.raw_time_signal;
@@ -52,9 +52,9 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
                 case ServiceSignalType.demodulation_time_signal:
                     return BusinessSignalType.DEMODULATION_TIME_SIGNAL;
                 case ServiceSignalType.order_analysis:
-                    return BusinessSignalType.ORDER_ANALYSIS;
+                    return BusinessSignalType.OrderAnalysis;
                 case ServiceSignalType.raw_spectrum:
-                    return BusinessSignalType.RAW_SPECTRUM;
+                    return BusinessSignalType.RawSpectrum;
                 case ServiceSignalType.raw_time_signal:
                     return BusinessSignalType.RAW_TIME_SIGNAL;
                 default:

@@ -35,9 +35,9 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
                     return SmartCheckV20181030.SpeedTypeType.DISABLED;
                 case SpeedTypeEnum.ABEncoder:
                     return SmartCheckV20181030.SpeedTypeType.A_B_ENCODER;
-                case SpeedTypeEnum.Speed:
+                case SpeedTypeEnum.AsymetricDutyCycle:
                     return SmartCheckV20181030.SpeedTypeType.SPEED;
-                case SpeedTypeEnum.Pulse:
+                case SpeedTypeEnum.PulseSignal:
                     return SmartCheckV20181030.SpeedTypeType.PULSE;
                 // Also reached by out-of-range integers cast to SpeedTypeEnum, since a C# enum can
                 // hold any value of its underlying type.
@@ -58,11 +58,11 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
                 case SmartCheckV20181030.SpeedTypeType.A_B_ENCODER:
                     return SpeedTypeEnum.ABEncoder;
                 case SmartCheckV20181030.SpeedTypeType.SPEED:
-                    return SpeedTypeEnum.Speed;
+                    return SpeedTypeEnum.AsymetricDutyCycle;
                 case SmartCheckV20181030.SpeedTypeType.DISABLED:
                     return SpeedTypeEnum.Disabled;
                 case SmartCheckV20181030.SpeedTypeType.PULSE:
-                    return SpeedTypeEnum.Pulse;
+                    return SpeedTypeEnum.PulseSignal;
                 // A contract value unknown to this mapping, such as one from a newer contract,
                 // raises a translation error rather than a default.
                 default:

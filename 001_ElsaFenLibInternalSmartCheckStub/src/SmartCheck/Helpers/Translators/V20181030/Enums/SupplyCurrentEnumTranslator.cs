@@ -31,13 +31,13 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
             // lose information on the round trip.
             switch (value)
             {
-                case SupplyCurrent.Item2mA:
+                case SupplyCurrent.Current2mA:
                     return SmartCheckV20181030.SupplyCurrentType.Item2mA;
-                case SupplyCurrent.Item47mA:
+                case SupplyCurrent.Current47mA:
                     return SmartCheckV20181030.SupplyCurrentType.Item47mA;
-                case SupplyCurrent.OFF_AC:
+                case SupplyCurrent.Off_AC:
                     return SmartCheckV20181030.SupplyCurrentType.off_AC;
-                case SupplyCurrent.OFF_DC:
+                case SupplyCurrent.Off_DC:
                     return SmartCheckV20181030.SupplyCurrentType.off_DC;
                 // Any SupplyCurrent value without a case, including an undefined cast integer,
                 // fails here.
@@ -56,13 +56,13 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
             switch (value)
             {
                 case SmartCheckV20181030.SupplyCurrentType.Item2mA:
-                    return SupplyCurrent.Item2mA;
+                    return SupplyCurrent.Current2mA;
                 case SmartCheckV20181030.SupplyCurrentType.Item47mA:
-                    return SupplyCurrent.Item47mA;
+                    return SupplyCurrent.Current47mA;
                 case SmartCheckV20181030.SupplyCurrentType.off_AC:
-                    return SupplyCurrent.OFF_AC;
+                    return SupplyCurrent.Off_AC;
                 case SmartCheckV20181030.SupplyCurrentType.off_DC:
-                    return SupplyCurrent.OFF_DC;
+                    return SupplyCurrent.Off_DC;
                 // Unrecognised contract values fail instead of falling back to a supply setting.
                 default:
                     throw new CommunicationTranslatorException(NotDefined);

@@ -36,7 +36,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
                     return SmartCheckV20181030.DhcpModeType.DHCP_CLIENT_SEND_HOSTNAME;
                 case TcpSettingsDhcpMode.DhcpServer:
                     return SmartCheckV20181030.DhcpModeType.DHCP_SERVER;
-                case TcpSettingsDhcpMode.No_DHCP:
+                case TcpSettingsDhcpMode.NoDhcp:
                     return SmartCheckV20181030.DhcpModeType.NO_DHCP;
                 // Also reached by undefined values cast to TcpSettingsDhcpMode.
                 default:
@@ -60,7 +60,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
                 case SmartCheckV20181030.DhcpModeType.DHCP_SERVER:
                     return TcpSettingsDhcpMode.DhcpServer;
                 case SmartCheckV20181030.DhcpModeType.NO_DHCP:
-                    return TcpSettingsDhcpMode.No_DHCP;
+                    return TcpSettingsDhcpMode.NoDhcp;
                 // Unknown contract modes fail rather than falling back to NO_DHCP.
                 default:
                     throw new CommunicationTranslatorException(NotDefined);

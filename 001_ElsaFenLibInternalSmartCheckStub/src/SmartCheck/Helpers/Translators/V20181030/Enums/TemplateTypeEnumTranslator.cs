@@ -30,16 +30,16 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
             // device's template identifiers exactly.
             switch (value)
             {
-                case TemplateType.DataPartitionDefaults:
+                case TemplateType.CharacteristicValue:
                     return 1;
-                case TemplateType.EmeaBoardDefaults:
+                case TemplateType.Component:
                     return 2;
-                case TemplateType.AmericaBoardDefaults:
+                case TemplateType.Aggregate:
                     return 3;
-                case TemplateType.JpBoardDefaults:
+                case TemplateType.Machine:
                     return 4;
                 // Numbering jumps from 4 to 10; identifiers 5 to 9 and 0 have no template here.
-                case TemplateType.OffAcTorvazoStdCustom1:
+                case TemplateType.Special:
                     return 10;
                 // Reached by any TemplateType value without a case, including undefined cast
                 // integers.
@@ -58,15 +58,15 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
             switch (value)
             {
                 case 1:
-                    return TemplateType.DataPartitionDefaults;
+                    return TemplateType.CharacteristicValue;
                 case 2:
-                    return TemplateType.EmeaBoardDefaults;
+                    return TemplateType.Component;
                 case 3:
-                    return TemplateType.AmericaBoardDefaults;
+                    return TemplateType.Aggregate;
                 case 4:
-                    return TemplateType.JpBoardDefaults;
+                    return TemplateType.Machine;
                 case 10:
-                    return TemplateType.OffAcTorvazoStdCustom1;
+                    return TemplateType.Special;
                 // Numbers 0, 5 to 9 and anything above 10 raise a translation error.
                 default:
                     throw new CommunicationTranslatorException(NotDefined);

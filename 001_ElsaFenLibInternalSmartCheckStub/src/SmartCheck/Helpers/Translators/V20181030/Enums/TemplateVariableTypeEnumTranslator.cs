@@ -30,93 +30,93 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
             // number their members differently without breaking the mapping.
             switch (value)
             {
-                case TemplateVariableType.ADDITIONAL_CHANNEL:
+                case TemplateVariableType.AdditionalChannel:
                     return GeneratedTemplateVariableType.ADDITIONAL_CHANNEL;
-                case TemplateVariableType.ALARM_MAP_SETTINGS:
+                case TemplateVariableType.AlarmMapSettings:
                     return GeneratedTemplateVariableType.ALARM_MAP_SETTINGS;
-                case TemplateVariableType.ALARM_VALUE_SETTINGS:
+                case TemplateVariableType.AlarmValueSettings:
                     return GeneratedTemplateVariableType.ALARM_VALUE_SETTINGS;
-                case TemplateVariableType.BANDPASS_FILTER:
+                case TemplateVariableType.BandPassFilter:
                     return GeneratedTemplateVariableType.BANDPASS_FILTER;
-                case TemplateVariableType.BEARING:
+                case TemplateVariableType.Bearing:
                     return GeneratedTemplateVariableType.BEARING;
-                case TemplateVariableType.BELT_LENGTH:
+                case TemplateVariableType.BeltLength:
                     return GeneratedTemplateVariableType.BELT_LENGTH;
-                case TemplateVariableType.BOOLEAN:
+                case TemplateVariableType.Boolean:
                     return GeneratedTemplateVariableType.BOOLEAN;
-                case TemplateVariableType.COMPRESSOR_FOOT:
+                case TemplateVariableType.CompressorFoot:
                     return GeneratedTemplateVariableType.COMPRESSOR_FOOT;
-                case TemplateVariableType.FIXED_FREQUENCY:
+                case TemplateVariableType.FixedFrequency:
                     return GeneratedTemplateVariableType.FIXED_FREQUENCY;
-                case TemplateVariableType.FLOAT:
+                case TemplateVariableType.Float:
                     return GeneratedTemplateVariableType.FLOAT;
-                case TemplateVariableType.FREQUENCY_WINDOW:
+                case TemplateVariableType.FrequencyWindow:
                     return GeneratedTemplateVariableType.FREQUENCY_WINDOW;
-                case TemplateVariableType.HIGHPASS_FILTER:
+                case TemplateVariableType.HighPassFilter:
                     return GeneratedTemplateVariableType.HIGHPASS_FILTER;
-                case TemplateVariableType.INTEGER:
+                case TemplateVariableType.Integer:
                     return GeneratedTemplateVariableType.INTEGER;
-                case TemplateVariableType.LOGICAL_INPUT_CHANNEL:
+                case TemplateVariableType.LogicalInputChannel:
                     return GeneratedTemplateVariableType.LOGICAL_INPUT_CHANNEL;
-                case TemplateVariableType.LOWPASS_FILTER:
+                case TemplateVariableType.LowPassFilter:
                     return GeneratedTemplateVariableType.LOWPASS_FILTER;
-                case TemplateVariableType.MULTIPLE_SELECTION:
+                case TemplateVariableType.MultipleSelection:
                     return GeneratedTemplateVariableType.MULTIPLE_SELECTION;
-                case TemplateVariableType.NUMBER_OF_COUPLING_BOLTS:
+                case TemplateVariableType.NumberOfCouplingBolts:
                     return GeneratedTemplateVariableType.NUMBER_OF_COUPLING_BOLTS;
-                case TemplateVariableType.NUMBER_OF_FAN_BLADES:
+                case TemplateVariableType.NumberOfFanBlades:
                     return GeneratedTemplateVariableType.NUMBER_OF_FAN_BLADES;
-                case TemplateVariableType.NUMBER_OF_PUMP_BLADES:
+                case TemplateVariableType.NumberOfPumpBlades:
                     return GeneratedTemplateVariableType.NUMBER_OF_PUMP_BLADES;
-                case TemplateVariableType.NUMBER_OF_TEETH:
+                case TemplateVariableType.NumberOfTeeth:
                     return GeneratedTemplateVariableType.NUMBER_OF_TEETH;
-                case TemplateVariableType.OUTPUT_CHANNEL:
+                case TemplateVariableType.OutputChannel:
                     return GeneratedTemplateVariableType.OUTPUT_CHANNEL;
-                case TemplateVariableType.PULLEY_DIAMETER:
+                case TemplateVariableType.PulleyDiameter:
                     return GeneratedTemplateVariableType.PULLEY_DIAMETER;
-                case TemplateVariableType.SAVE_SETTINGS:
+                case TemplateVariableType.SaveSettings:
                     return GeneratedTemplateVariableType.SAVE_SETTINGS;
-                case TemplateVariableType.SHEEVE_DIAMETER:
+                case TemplateVariableType.SheeveDiameter:
                     return GeneratedTemplateVariableType.SHEEVE_DIAMETER;
-                case TemplateVariableType.SIGNAL_TYPE:
+                case TemplateVariableType.SignalType:
                     return GeneratedTemplateVariableType.SIGNAL_TYPE;
-                case TemplateVariableType.SINGLE_SELECTION:
+                case TemplateVariableType.SingleSelection:
                     return GeneratedTemplateVariableType.SINGLE_SELECTION;
-                case TemplateVariableType.SINGLE_SELECTION_RADIO:
+                case TemplateVariableType.SingleSelectionRadio:
                     return GeneratedTemplateVariableType.SINGLE_SELECTION_RADIO;
-                case TemplateVariableType.SPEED_SOURCE:
+                case TemplateVariableType.SpeedSource:
                     return GeneratedTemplateVariableType.SPEED_SOURCE;
-                case TemplateVariableType.STANDARDIZED_FIXED_FREQUENCY:
+                case TemplateVariableType.StandarizedFixedFrequency:
                     return GeneratedTemplateVariableType.STANDARDIZED_FIXED_FREQUENCY;
-                case TemplateVariableType.STANDARDIZED_HARMONIC_FREQUENCY:
+                case TemplateVariableType.StandarizedHarmonicFrequency:
                     return GeneratedTemplateVariableType.STANDARDIZED_HARMONIC_FREQUENCY;
-                case TemplateVariableType.STANDARDIZED_SIDEBAND_FREQUENCY:
+                case TemplateVariableType.StandarizedSidebandFrequency:
                     return GeneratedTemplateVariableType.STANDARDIZED_SIDEBAND_FREQUENCY;
-                case TemplateVariableType.STRING:
+                case TemplateVariableType.String:
                     return GeneratedTemplateVariableType.STRING;
-                case TemplateVariableType.TEMPERATURE_SOURCE:
+                case TemplateVariableType.TemperatureSource:
                     return GeneratedTemplateVariableType.TEMPERATURE_SOURCE;
-                case TemplateVariableType.TRIGGER_VALIDATOR:
+                case TemplateVariableType.TriggerValidator:
                     return GeneratedTemplateVariableType.TRIGGER_VALIDATOR;
-                case TemplateVariableType.UNIT:
+                case TemplateVariableType.Unit:
                     return GeneratedTemplateVariableType.UNIT;
-                case TemplateVariableType.VIBRATION_SOURCE:
+                case TemplateVariableType.VibrationSource:
                     return GeneratedTemplateVariableType.VIBRATION_SOURCE;
-                case TemplateVariableType.VIBRATION_TYPE:
+                case TemplateVariableType.VibrationType:
                     return GeneratedTemplateVariableType.VIBRATION_TYPE;
-                case TemplateVariableType.TIME_RANGE:
+                case TemplateVariableType.TimeRange:
                     return GeneratedTemplateVariableType.TIME_RANGE;
-                case TemplateVariableType.LDD_SETTINGS:
+                case TemplateVariableType.LddSettings:
                     return GeneratedTemplateVariableType.LDD_SETTINGS;
-                case TemplateVariableType.RFC_SETTINGS:
+                case TemplateVariableType.RfcSettings:
                     return GeneratedTemplateVariableType.RFC_SETTINGS;
-                case TemplateVariableType.OIL_SETTINGS:
+                case TemplateVariableType.OilSettings:
                     return GeneratedTemplateVariableType.OIL_SETTINGS;
-                case TemplateVariableType.TEXT_AREA:
+                case TemplateVariableType.TextArea:
                     return GeneratedTemplateVariableType.TEXT_AREA;
-                case TemplateVariableType.CHANNEL_MONITOR_CHARAC_VALUE_SETTINGS:
+                case TemplateVariableType.ChannelMonitorCharacValueSettings:
                     return GeneratedTemplateVariableType.CHANNEL_MONITOR_CHARAC_VALUE_SETTINGS;
-                case TemplateVariableType.CHANNEL_MONITOR_ALARM_SETTINGS:
+                case TemplateVariableType.ChannelMonitorAlarmSettings:
                     return GeneratedTemplateVariableType.CHANNEL_MONITOR_ALARM_SETTINGS;
                 // Reached for any business value with no case, including a number cast into the
                 // enum that names no member.
@@ -136,93 +136,93 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
             switch (value)
             {
                 case GeneratedTemplateVariableType.ADDITIONAL_CHANNEL:
-                    return TemplateVariableType.ADDITIONAL_CHANNEL;
+                    return TemplateVariableType.AdditionalChannel;
                 case GeneratedTemplateVariableType.ALARM_MAP_SETTINGS:
-                    return TemplateVariableType.ALARM_MAP_SETTINGS;
+                    return TemplateVariableType.AlarmMapSettings;
                 case GeneratedTemplateVariableType.ALARM_VALUE_SETTINGS:
-                    return TemplateVariableType.ALARM_VALUE_SETTINGS;
+                    return TemplateVariableType.AlarmValueSettings;
                 case GeneratedTemplateVariableType.BANDPASS_FILTER:
-                    return TemplateVariableType.BANDPASS_FILTER;
+                    return TemplateVariableType.BandPassFilter;
                 case GeneratedTemplateVariableType.BEARING:
-                    return TemplateVariableType.BEARING;
+                    return TemplateVariableType.Bearing;
                 case GeneratedTemplateVariableType.BELT_LENGTH:
-                    return TemplateVariableType.BELT_LENGTH;
+                    return TemplateVariableType.BeltLength;
                 case GeneratedTemplateVariableType.BOOLEAN:
-                    return TemplateVariableType.BOOLEAN;
+                    return TemplateVariableType.Boolean;
                 case GeneratedTemplateVariableType.COMPRESSOR_FOOT:
-                    return TemplateVariableType.COMPRESSOR_FOOT;
+                    return TemplateVariableType.CompressorFoot;
                 case GeneratedTemplateVariableType.FIXED_FREQUENCY:
-                    return TemplateVariableType.FIXED_FREQUENCY;
+                    return TemplateVariableType.FixedFrequency;
                 case GeneratedTemplateVariableType.FLOAT:
-                    return TemplateVariableType.FLOAT;
+                    return TemplateVariableType.Float;
                 case GeneratedTemplateVariableType.FREQUENCY_WINDOW:
-                    return TemplateVariableType.FREQUENCY_WINDOW;
+                    return TemplateVariableType.FrequencyWindow;
                 case GeneratedTemplateVariableType.HIGHPASS_FILTER:
-                    return TemplateVariableType.HIGHPASS_FILTER;
+                    return TemplateVariableType.HighPassFilter;
                 case GeneratedTemplateVariableType.INTEGER:
-                    return TemplateVariableType.INTEGER;
+                    return TemplateVariableType.Integer;
                 case GeneratedTemplateVariableType.LOGICAL_INPUT_CHANNEL:
-                    return TemplateVariableType.LOGICAL_INPUT_CHANNEL;
+                    return TemplateVariableType.LogicalInputChannel;
                 case GeneratedTemplateVariableType.LOWPASS_FILTER:
-                    return TemplateVariableType.LOWPASS_FILTER;
+                    return TemplateVariableType.LowPassFilter;
                 case GeneratedTemplateVariableType.MULTIPLE_SELECTION:
-                    return TemplateVariableType.MULTIPLE_SELECTION;
+                    return TemplateVariableType.MultipleSelection;
                 case GeneratedTemplateVariableType.NUMBER_OF_COUPLING_BOLTS:
-                    return TemplateVariableType.NUMBER_OF_COUPLING_BOLTS;
+                    return TemplateVariableType.NumberOfCouplingBolts;
                 case GeneratedTemplateVariableType.NUMBER_OF_FAN_BLADES:
-                    return TemplateVariableType.NUMBER_OF_FAN_BLADES;
+                    return TemplateVariableType.NumberOfFanBlades;
                 case GeneratedTemplateVariableType.NUMBER_OF_PUMP_BLADES:
-                    return TemplateVariableType.NUMBER_OF_PUMP_BLADES;
+                    return TemplateVariableType.NumberOfPumpBlades;
                 case GeneratedTemplateVariableType.NUMBER_OF_TEETH:
-                    return TemplateVariableType.NUMBER_OF_TEETH;
+                    return TemplateVariableType.NumberOfTeeth;
                 case GeneratedTemplateVariableType.OUTPUT_CHANNEL:
-                    return TemplateVariableType.OUTPUT_CHANNEL;
+                    return TemplateVariableType.OutputChannel;
                 case GeneratedTemplateVariableType.PULLEY_DIAMETER:
-                    return TemplateVariableType.PULLEY_DIAMETER;
+                    return TemplateVariableType.PulleyDiameter;
                 case GeneratedTemplateVariableType.SAVE_SETTINGS:
-                    return TemplateVariableType.SAVE_SETTINGS;
+                    return TemplateVariableType.SaveSettings;
                 case GeneratedTemplateVariableType.SHEEVE_DIAMETER:
-                    return TemplateVariableType.SHEEVE_DIAMETER;
+                    return TemplateVariableType.SheeveDiameter;
                 case GeneratedTemplateVariableType.SIGNAL_TYPE:
-                    return TemplateVariableType.SIGNAL_TYPE;
+                    return TemplateVariableType.SignalType;
                 case GeneratedTemplateVariableType.SINGLE_SELECTION:
-                    return TemplateVariableType.SINGLE_SELECTION;
+                    return TemplateVariableType.SingleSelection;
                 case GeneratedTemplateVariableType.SINGLE_SELECTION_RADIO:
-                    return TemplateVariableType.SINGLE_SELECTION_RADIO;
+                    return TemplateVariableType.SingleSelectionRadio;
                 case GeneratedTemplateVariableType.SPEED_SOURCE:
-                    return TemplateVariableType.SPEED_SOURCE;
+                    return TemplateVariableType.SpeedSource;
                 case GeneratedTemplateVariableType.STANDARDIZED_FIXED_FREQUENCY:
-                    return TemplateVariableType.STANDARDIZED_FIXED_FREQUENCY;
+                    return TemplateVariableType.StandarizedFixedFrequency;
                 case GeneratedTemplateVariableType.STANDARDIZED_HARMONIC_FREQUENCY:
-                    return TemplateVariableType.STANDARDIZED_HARMONIC_FREQUENCY;
+                    return TemplateVariableType.StandarizedHarmonicFrequency;
                 case GeneratedTemplateVariableType.STANDARDIZED_SIDEBAND_FREQUENCY:
-                    return TemplateVariableType.STANDARDIZED_SIDEBAND_FREQUENCY;
+                    return TemplateVariableType.StandarizedSidebandFrequency;
                 case GeneratedTemplateVariableType.STRING:
-                    return TemplateVariableType.STRING;
+                    return TemplateVariableType.String;
                 case GeneratedTemplateVariableType.TEMPERATURE_SOURCE:
-                    return TemplateVariableType.TEMPERATURE_SOURCE;
+                    return TemplateVariableType.TemperatureSource;
                 case GeneratedTemplateVariableType.TRIGGER_VALIDATOR:
-                    return TemplateVariableType.TRIGGER_VALIDATOR;
+                    return TemplateVariableType.TriggerValidator;
                 case GeneratedTemplateVariableType.UNIT:
-                    return TemplateVariableType.UNIT;
+                    return TemplateVariableType.Unit;
                 case GeneratedTemplateVariableType.VIBRATION_SOURCE:
-                    return TemplateVariableType.VIBRATION_SOURCE;
+                    return TemplateVariableType.VibrationSource;
                 case GeneratedTemplateVariableType.VIBRATION_TYPE:
-                    return TemplateVariableType.VIBRATION_TYPE;
+                    return TemplateVariableType.VibrationType;
                 case GeneratedTemplateVariableType.TIME_RANGE:
-                    return TemplateVariableType.TIME_RANGE;
+                    return TemplateVariableType.TimeRange;
                 case GeneratedTemplateVariableType.LDD_SETTINGS:
-                    return TemplateVariableType.LDD_SETTINGS;
+                    return TemplateVariableType.LddSettings;
                 case GeneratedTemplateVariableType.RFC_SETTINGS:
-                    return TemplateVariableType.RFC_SETTINGS;
+                    return TemplateVariableType.RfcSettings;
                 case GeneratedTemplateVariableType.OIL_SETTINGS:
-                    return TemplateVariableType.OIL_SETTINGS;
+                    return TemplateVariableType.OilSettings;
                 case GeneratedTemplateVariableType.TEXT_AREA:
-                    return TemplateVariableType.TEXT_AREA;
+                    return TemplateVariableType.TextArea;
                 case GeneratedTemplateVariableType.CHANNEL_MONITOR_CHARAC_VALUE_SETTINGS:
-                    return TemplateVariableType.CHANNEL_MONITOR_CHARAC_VALUE_SETTINGS;
+                    return TemplateVariableType.ChannelMonitorCharacValueSettings;
                 case GeneratedTemplateVariableType.CHANNEL_MONITOR_ALARM_SETTINGS:
-                    return TemplateVariableType.CHANNEL_MONITOR_ALARM_SETTINGS;
+                    return TemplateVariableType.ChannelMonitorAlarmSettings;
                 // Reached when the generated client holds a value with no business counterpart,
                 // such as a member that exists only on the service side.
                 default:

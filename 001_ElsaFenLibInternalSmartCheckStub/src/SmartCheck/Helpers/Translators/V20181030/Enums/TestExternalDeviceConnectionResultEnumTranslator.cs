@@ -23,17 +23,17 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
             // still throw rather than turning into UNKNOWN_ERROR.
             switch (value)
             {
-                case TestExternalDeviceConnectionResult.UNKNOWN_ERROR:
+                case TestExternalDeviceConnectionResult.UnkownError:
                     return TestExternalDeviceConnectionResultGeneratedType.UNKNOWN_ERROR;
-                case TestExternalDeviceConnectionResult.NO_ERROR:
+                case TestExternalDeviceConnectionResult.NoError:
                     return TestExternalDeviceConnectionResultGeneratedType.NO_ERROR;
-                case TestExternalDeviceConnectionResult.CONNECTION_REFUSED:
+                case TestExternalDeviceConnectionResult.ConnectionRefused:
                     return TestExternalDeviceConnectionResultGeneratedType.CONNECTION_REFUSED;
-                case TestExternalDeviceConnectionResult.NETWORK_UNREACHABLE:
+                case TestExternalDeviceConnectionResult.NetworkUnreachable:
                     return TestExternalDeviceConnectionResultGeneratedType.NETWORK_UNREACHABLE;
-                case TestExternalDeviceConnectionResult.TIMEOUT:
+                case TestExternalDeviceConnectionResult.Timeout:
                     return TestExternalDeviceConnectionResultGeneratedType.TIMEOUT;
-                case TestExternalDeviceConnectionResult.DEVICE_ERROR:
+                case TestExternalDeviceConnectionResult.DeviceError:
                     return TestExternalDeviceConnectionResultGeneratedType.DEVICE_ERROR;
                 // Any unmatched value, including an undefined cast number, stops the translation
                 // with an exception.
@@ -49,17 +49,17 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
             switch (value)
             {
                 case TestExternalDeviceConnectionResultGeneratedType.UNKNOWN_ERROR:
-                    return TestExternalDeviceConnectionResult.UNKNOWN_ERROR;
+                    return TestExternalDeviceConnectionResult.UnkownError;
                 case TestExternalDeviceConnectionResultGeneratedType.NO_ERROR:
-                    return TestExternalDeviceConnectionResult.NO_ERROR;
+                    return TestExternalDeviceConnectionResult.NoError;
                 case TestExternalDeviceConnectionResultGeneratedType.CONNECTION_REFUSED:
-                    return TestExternalDeviceConnectionResult.CONNECTION_REFUSED;
+                    return TestExternalDeviceConnectionResult.ConnectionRefused;
                 case TestExternalDeviceConnectionResultGeneratedType.NETWORK_UNREACHABLE:
-                    return TestExternalDeviceConnectionResult.NETWORK_UNREACHABLE;
+                    return TestExternalDeviceConnectionResult.NetworkUnreachable;
                 case TestExternalDeviceConnectionResultGeneratedType.TIMEOUT:
-                    return TestExternalDeviceConnectionResult.TIMEOUT;
+                    return TestExternalDeviceConnectionResult.Timeout;
                 case TestExternalDeviceConnectionResultGeneratedType.DEVICE_ERROR:
-                    return TestExternalDeviceConnectionResult.DEVICE_ERROR;
+                    return TestExternalDeviceConnectionResult.DeviceError;
                 // A result code on the service side with no business match throws instead of being
                 // reported as an error outcome.
                 default:

@@ -1,7 +1,7 @@
 using ElsaFen.LibInternal.Basics.EntityTranslator.Helpers;
 using ElsaFen.LibInternal.Basics.Interfaces.EntityTranslator;
 using ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20181030;
-using NhIotService = ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Details.External.Email.TlsSettings;
+using NhIotService = ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Details.External.TlsSettings;
 
 namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V20181030.Enums
 {
@@ -27,9 +27,9 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
             // two modes and does not count as unset.
             switch (value)
             {
-                case NhIotService.NONE: return TlsType.NONE;
-                case NhIotService.STARTTLS: return TlsType.STARTTLS;
-                case NhIotService.SSL: return TlsType.SSL;
+                case NhIotService.None: return TlsType.NONE;
+                case NhIotService.StartTls: return TlsType.STARTTLS;
+                case NhIotService.Ssl: return TlsType.SSL;
                 // Any mode other than these three throws, so a new encryption mode needs a case in
                 // both methods.
                 default:
@@ -48,9 +48,9 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
             // survives a round trip.
             switch (value)
             {
-                case TlsType.NONE: return NhIotService.NONE;
-                case TlsType.STARTTLS: return NhIotService.STARTTLS;
-                case TlsType.SSL: return NhIotService.SSL;
+                case TlsType.NONE: return NhIotService.None;
+                case TlsType.STARTTLS: return NhIotService.StartTls;
+                case TlsType.SSL: return NhIotService.Ssl;
                 default:
                     throw new CommunicationTranslatorException(NotDefined);
             }

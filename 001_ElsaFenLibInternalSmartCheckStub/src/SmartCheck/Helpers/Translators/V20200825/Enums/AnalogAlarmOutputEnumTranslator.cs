@@ -25,11 +25,11 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
             {
                 // When a member is added to either enum, it needs a case in both methods, or that
                 // value will throw at run time.
-                case AnalogAlarmOutput.mainalarm:
+                case AnalogAlarmOutput.MainAlarm:
                     return AnalogOutputTypeType.mainalarm;
-                case AnalogAlarmOutput.prealarm:
+                case AnalogAlarmOutput.PreAlarm:
                     return AnalogOutputTypeType.prealarm;
-                case AnalogAlarmOutput.preandmainalarm:
+                case AnalogAlarmOutput.PreAndMainAlarm:
                     return AnalogOutputTypeType.preandmainalarm;
                 default:
                     // Shares one message with the reverse direction, so the text does not tell
@@ -43,11 +43,11 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
             switch (value)
             {
                 case AnalogOutputTypeType.mainalarm:
-                    return AnalogAlarmOutput.mainalarm;
+                    return AnalogAlarmOutput.MainAlarm;
                 case AnalogOutputTypeType.prealarm:
-                    return AnalogAlarmOutput.prealarm;
+                    return AnalogAlarmOutput.PreAlarm;
                 case AnalogOutputTypeType.preandmainalarm:
-                    return AnalogAlarmOutput.preandmainalarm;
+                    return AnalogAlarmOutput.PreAndMainAlarm;
                 default:
                     throw new CommunicationTranslatorException(NotDefined);
             }

@@ -25,7 +25,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
             {
                 // The names do not match, so a rename or a generic by-name mapping would break
                 // this pair. The reverse case must stay symmetric.
-                case ChannelDeviceType.KernelBuffer:
+                case ChannelDeviceType.KernelRingBuffer:
                     return ChannelDeviceTypeType.KernelRingBuffer;
                 case ChannelDeviceType.RegisterDeviceFloat32:
                     return ChannelDeviceTypeType.RegisterDeviceFloat32;
@@ -37,7 +37,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
                     return ChannelDeviceTypeType.RegisterDeviceInt8;
                 // This is also a mismatched name pair. Keep it mirrored in ServiceToBusiness so a
                 // round trip returns the same value.
-                case ChannelDeviceType.ProLinkDevice:
+                case ChannelDeviceType.ProLinkChannel:
                     return ChannelDeviceTypeType.ProLinkChannel;
                 default:
                     // Values without a case, including new members of either enum, throw instead
@@ -51,7 +51,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
             switch (value)
             {
                 case ChannelDeviceTypeType.KernelRingBuffer:
-                    return ChannelDeviceType.KernelBuffer;
+                    return ChannelDeviceType.KernelRingBuffer;
                 case ChannelDeviceTypeType.RegisterDeviceFloat32:
                     return ChannelDeviceType.RegisterDeviceFloat32;
                 case ChannelDeviceTypeType.RegisterDeviceInt16:
@@ -61,7 +61,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
                 case ChannelDeviceTypeType.RegisterDeviceInt8:
                     return ChannelDeviceType.RegisterDeviceInt8;
                 case ChannelDeviceTypeType.ProLinkChannel:
-                    return ChannelDeviceType.ProLinkDevice;
+                    return ChannelDeviceType.ProLinkChannel;
                 default:
                     throw new CommunicationTranslatorException(NotDefined);
             }

@@ -35,9 +35,9 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
                     return ItemChoiceType3.ConditionGuard;
                 case CharacteristicValueCalcChoice.Crestfactor:
                     return ItemChoiceType3.Crestfactor;
-                case CharacteristicValueCalcChoice.DC:
+                case CharacteristicValueCalcChoice.Dc:
                     return ItemChoiceType3.DC;
-                case CharacteristicValueCalcChoice.ISO10816:
+                case CharacteristicValueCalcChoice.Iso10816:
                     return ItemChoiceType3.ISO10816;
                 case CharacteristicValueCalcChoice.Peak:
                     return ItemChoiceType3.Peak;
@@ -53,7 +53,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
                     return ItemChoiceType3.TimeSignalRms;
                 case CharacteristicValueCalcChoice.Trigger:
                     return ItemChoiceType3.Trigger;
-                case CharacteristicValueCalcChoice.VDI3836:
+                case CharacteristicValueCalcChoice.Vdi3836:
                     return ItemChoiceType3.VDI3836;
                 case CharacteristicValueCalcChoice.Validator:
                     return ItemChoiceType3.Validator;
@@ -97,9 +97,9 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
                 case ItemChoiceType3.Crestfactor:
                     return CharacteristicValueCalcChoice.Crestfactor;
                 case ItemChoiceType3.DC:
-                    return CharacteristicValueCalcChoice.DC;
+                    return CharacteristicValueCalcChoice.Dc;
                 case ItemChoiceType3.ISO10816:
-                    return CharacteristicValueCalcChoice.ISO10816;
+                    return CharacteristicValueCalcChoice.Iso10816;
                 case ItemChoiceType3.Peak:
                     return CharacteristicValueCalcChoice.Peak;
                 // This is the reverse of the Peak2Peak name mismatch.
@@ -114,7 +114,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
                 case ItemChoiceType3.Trigger:
                     return CharacteristicValueCalcChoice.Trigger;
                 case ItemChoiceType3.VDI3836:
-                    return CharacteristicValueCalcChoice.VDI3836;
+                    return CharacteristicValueCalcChoice.Vdi3836;
                 case ItemChoiceType3.Validator:
                     return CharacteristicValueCalcChoice.Validator;
                 case ItemChoiceType3.WellhausenCounts:

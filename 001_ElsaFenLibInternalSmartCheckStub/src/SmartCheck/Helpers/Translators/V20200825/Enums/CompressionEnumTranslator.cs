@@ -27,13 +27,13 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
         {
             switch (value)
             {
-                case Compression.gzip:
+                case Compression.GZip:
                     return CompressionType.gzip;
-                case Compression.int24:
+                case Compression.Int24:
                     return CompressionType.int24;
-                case Compression.no_compression:
+                case Compression.NoCompression:
                     return CompressionType.no_compression;
-                case Compression.zlib:
+                case Compression.ZLib:
                     return CompressionType.zlib;
                 default:
                     throw new CommunicationTranslatorException(NotDefined);
@@ -49,13 +49,13 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
             switch (value)
             {
                 case CompressionType.gzip:
-                    return Compression.gzip;
+                    return Compression.GZip;
                 case CompressionType.int24:
-                    return Compression.int24;
+                    return Compression.Int24;
                 case CompressionType.no_compression:
-                    return Compression.no_compression;
+                    return Compression.NoCompression;
                 case CompressionType.zlib:
-                    return Compression.zlib;
+                    return Compression.ZLib;
                 default:
                     throw new CommunicationTranslatorException(NotDefined);
             }

@@ -17,9 +17,9 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
         {
             switch (value)
             {
-                case DigitalOutput.Alert:
+                case DigitalOutput.PreAlarm:
                     return DigitalOutputTypeType.prealarm;
-                case DigitalOutput.Alarm:
+                case DigitalOutput.MainAlarm:
                     return DigitalOutputTypeType.mainalarm;
                 default:
                     // Any other business value, including an undefined cast integer, stops the
@@ -33,9 +33,9 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
             switch (value)
             {
                 case DigitalOutputTypeType.prealarm:
-                    return DigitalOutput.Alert;
+                    return DigitalOutput.PreAlarm;
                 case DigitalOutputTypeType.mainalarm:
-                    return DigitalOutput.Alarm;
+                    return DigitalOutput.MainAlarm;
                 default:
                     throw new CommunicationTranslatorException(NotDefined);
             }

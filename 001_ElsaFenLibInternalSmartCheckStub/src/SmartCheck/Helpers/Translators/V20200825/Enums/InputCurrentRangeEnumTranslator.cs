@@ -17,9 +17,9 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
         {
             switch (value)
             {
-                case InputCurrentRange._0to20:
+                case InputCurrentRange.InputCurrentRange0To20mA:
                     return InputCurrentRangeType.Item0_20mA;
-                case InputCurrentRange._4to20:
+                case InputCurrentRange.InputCurrentRange4To20mA:
                     return InputCurrentRangeType.Item4_20mA;
                 default:
                     // An unmapped range raises instead of picking one of the two ranges.
@@ -32,9 +32,9 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
             switch (value)
             {
                 case InputCurrentRangeType.Item0_20mA:
-                    return InputCurrentRange._0to20;
+                    return InputCurrentRange.InputCurrentRange0To20mA;
                 case InputCurrentRangeType.Item4_20mA:
-                    return InputCurrentRange._4to20;
+                    return InputCurrentRange.InputCurrentRange4To20mA;
                 default:
                     throw new CommunicationTranslatorException(NotDefined);
             }

@@ -17,17 +17,17 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
         {
             switch (value)
             {
-                case InputVoltageRange._0to10:
+                case InputVoltageRange.InputVoltage0To10V:
                     return InputVoltageRangeType.Item0_10V;
-                case InputVoltageRange._0to24:
+                case InputVoltageRange.InputVoltage0To24V:
                     return InputVoltageRangeType.Item0_24V;
                 // The business names start at 0, while the service names for 1.5, 5 and 10 give
                 // only the upper value, for example _0to1dot5 to Item1V5.
-                case InputVoltageRange._0to1dot5:
+                case InputVoltageRange.InputVoltage1V5:
                     return InputVoltageRangeType.Item1V5;
-                case InputVoltageRange._0to5:
+                case InputVoltageRange.InputVoltageV5:
                     return InputVoltageRangeType.Item5V;
-                case InputVoltageRange._0to10_1:
+                case InputVoltageRange.InputVoltageV10:
                     return InputVoltageRangeType.Item10V;
                 default:
                     throw new CommunicationTranslatorException(NotDefined);
@@ -43,15 +43,15 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
             switch (value)
             {
                 case InputVoltageRangeType.Item0_10V:
-                    return InputVoltageRange._0to10;
+                    return InputVoltageRange.InputVoltage0To10V;
                 case InputVoltageRangeType.Item0_24V:
-                    return InputVoltageRange._0to24;
+                    return InputVoltageRange.InputVoltage0To24V;
                 case InputVoltageRangeType.Item1V5:
-                    return InputVoltageRange._0to1dot5;
+                    return InputVoltageRange.InputVoltage1V5;
                 case InputVoltageRangeType.Item5V:
-                    return InputVoltageRange._0to5;
+                    return InputVoltageRange.InputVoltageV5;
                 case InputVoltageRangeType.Item10V:
-                    return InputVoltageRange._0to10_1;
+                    return InputVoltageRange.InputVoltageV10;
                 default:
                     throw new CommunicationTranslatorException(NotDefined);
             }

@@ -1,4 +1,4 @@
-using ElsaFen.LibInternal.Basics.Enumerations;
+using ModuleType = ElsaFen.LibInternal.Basics.Enumerations.ModuleType;
 using ElsaFen.LibInternal.Basics.EntityTranslator.Helpers;
 using ElsaFen.LibInternal.Basics.Interfaces.EntityTranslator;
 using ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20200825;
@@ -19,23 +19,23 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
             {
                 // The SMC-prefixed business members SMCHighspeed and SMCTemperature map to
                 // CMR-prefixed service members.
-                case ModuleType.SMCHighspeed:
+                case ModuleType.CmrHighSpeed:
                     return ModuleTypeType.CMR_HIGH_SPEED;
-                case ModuleType.SMCTemperature:
+                case ModuleType.CmrTemperature:
                     return ModuleTypeType.CMR_TEMPERATURE;
                 // SMCLPC11 maps to SMC_TEMPERATURE, not to CMR_TEMPERATURE, which already belongs
                 // to SMCTemperature.
-                case ModuleType.SMCLPC11:
+                case ModuleType.SmcTemperature:
                     return ModuleTypeType.SMC_TEMPERATURE;
-                case ModuleType.SMCXMEGA_INPUT:
+                case ModuleType.SmcXMegaIn:
                     return ModuleTypeType.SMC_XMEGA_IN;
-                case ModuleType.SMCXMEGA_OUTPUT:
+                case ModuleType.SmcXMegaOut:
                     return ModuleTypeType.SMC_XMEGA_OUT;
-                case ModuleType.PROLINK_V4_DI2_DO4:
+                case ModuleType.ProLinkV4Di2Do4:
                     return ModuleTypeType.PROLINK_V4_DI2_DO4;
-                case ModuleType.PROLINK_DI4_AI4:
+                case ModuleType.ProLinkDi4Ai4:
                     return ModuleTypeType.PROLINK_DI4_AI4;
-                case ModuleType.PROLINK_DO4_AO4:
+                case ModuleType.ProLinkDo4Ao4:
                     return ModuleTypeType.PROLINK_DO4_AO4;
                 default:
                     // An unlisted module type raises. Each service member also has exactly one
@@ -53,21 +53,21 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
             switch (value)
             {
                 case ModuleTypeType.CMR_HIGH_SPEED:
-                    return ModuleType.SMCHighspeed;
+                    return ModuleType.CmrHighSpeed;
                 case ModuleTypeType.CMR_TEMPERATURE:
-                    return ModuleType.SMCTemperature;
+                    return ModuleType.CmrTemperature;
                 case ModuleTypeType.SMC_TEMPERATURE:
-                    return ModuleType.SMCLPC11;
+                    return ModuleType.SmcTemperature;
                 case ModuleTypeType.SMC_XMEGA_IN:
-                    return ModuleType.SMCXMEGA_INPUT;
+                    return ModuleType.SmcXMegaIn;
                 case ModuleTypeType.SMC_XMEGA_OUT:
-                    return ModuleType.SMCXMEGA_OUTPUT;
+                    return ModuleType.SmcXMegaOut;
                 case ModuleTypeType.PROLINK_V4_DI2_DO4:
-                    return ModuleType.PROLINK_V4_DI2_DO4;
+                    return ModuleType.ProLinkV4Di2Do4;
                 case ModuleTypeType.PROLINK_DI4_AI4:
-                    return ModuleType.PROLINK_DI4_AI4;
+                    return ModuleType.ProLinkDi4Ai4;
                 case ModuleTypeType.PROLINK_DO4_AO4:
-                    return ModuleType.PROLINK_DO4_AO4;
+                    return ModuleType.ProLinkDo4Ao4;
                 default:
                     throw new CommunicationTranslatorException(NotDefined);
             }

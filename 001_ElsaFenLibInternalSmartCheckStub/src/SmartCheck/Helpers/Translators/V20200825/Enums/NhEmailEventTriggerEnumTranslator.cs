@@ -32,15 +32,15 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
         {
             switch (value)
             {
-                case NhEventTriggerEvent.OilTemperatureGtThetaMaxShort:
+                case NhEventTriggerEvent.GtThetaMaxShort:
                     return EventTriggerTypeEventType.EVENT_OIL_TEMPERATURE_GT_THETA_MAX_SHORT;
-                case NhEventTriggerEvent.OilTemperatureLongTimeGtThetaMaxLtThetaMaxShort:
+                case NhEventTriggerEvent.LongtimeGtThetaMaxLtThetaMaxShort:
                     return EventTriggerTypeEventType.EVENT_OIL_TEMPERATURE_LONGTIME_GT_THETA_MAX_LT_THETA_MAX_SHORT;
-                case NhEventTriggerEvent.OilTemperatureLtThetaMin:
+                case NhEventTriggerEvent.LtThetaMin:
                     return EventTriggerTypeEventType.EVENT_OIL_TEMPERATURE_LT_THETA_MIN;
-                case NhEventTriggerEvent.OilTemperaturePercentageGtThetaMaxLtThetaMaxShort:
+                case NhEventTriggerEvent.PercentGtThetaMaxLtThetaMaxShort:
                     return EventTriggerTypeEventType.EVENT_OIL_TEMPERATURE_PERCENT_GT_THETA_MAX_LT_THETA_MAX_SHORT;
-                case NhEventTriggerEvent.OilTemperatureShortTimeGtThetaMaxLtThetaMaxShort:
+                case NhEventTriggerEvent.ShorttimeGtThetaMaxLtThetaMaxShort:
                     return EventTriggerTypeEventType.EVENT_OIL_TEMPERATURE_SHORTTIME_GT_THETA_MAX_LT_THETA_MAX_SHORT;
                 // Also reached by an undefined numeric value cast into the enum, since C# enums do
                 // not restrict their range.
@@ -58,15 +58,15 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
             switch (value)
             {
                 case EventTriggerTypeEventType.EVENT_OIL_TEMPERATURE_PERCENT_GT_THETA_MAX_LT_THETA_MAX_SHORT:
-                    return NhEventTriggerEvent.OilTemperaturePercentageGtThetaMaxLtThetaMaxShort;
+                    return NhEventTriggerEvent.PercentGtThetaMaxLtThetaMaxShort;
                 case EventTriggerTypeEventType.EVENT_OIL_TEMPERATURE_GT_THETA_MAX_SHORT:
-                    return NhEventTriggerEvent.OilTemperatureGtThetaMaxShort;
+                    return NhEventTriggerEvent.GtThetaMaxShort;
                 case EventTriggerTypeEventType.EVENT_OIL_TEMPERATURE_LONGTIME_GT_THETA_MAX_LT_THETA_MAX_SHORT:
-                    return NhEventTriggerEvent.OilTemperatureLongTimeGtThetaMaxLtThetaMaxShort;
+                    return NhEventTriggerEvent.LongtimeGtThetaMaxLtThetaMaxShort;
                 case EventTriggerTypeEventType.EVENT_OIL_TEMPERATURE_LT_THETA_MIN:
-                    return NhEventTriggerEvent.OilTemperatureLtThetaMin;
+                    return NhEventTriggerEvent.LtThetaMin;
                 case EventTriggerTypeEventType.EVENT_OIL_TEMPERATURE_SHORTTIME_GT_THETA_MAX_LT_THETA_MAX_SHORT:
-                    return NhEventTriggerEvent.OilTemperatureShortTimeGtThetaMaxLtThetaMaxShort;
+                    return NhEventTriggerEvent.ShorttimeGtThetaMaxLtThetaMaxShort;
                 // A service value added by a newer device interface lands here and throws instead
                 // of guessing a trigger.
                 default:

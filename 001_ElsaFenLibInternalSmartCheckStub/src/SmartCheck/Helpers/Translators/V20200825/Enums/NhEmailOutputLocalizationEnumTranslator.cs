@@ -24,19 +24,19 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
         {
             switch (value)
             {
-                case NhEmailOutputLocalization.Default:
+                case NhEmailOutputLocalization.@default:
                     return LocalizationType.@default;
-                case NhEmailOutputLocalization.DeDe:
+                case NhEmailOutputLocalization.de_DE:
                     return LocalizationType.de_DE;
-                case NhEmailOutputLocalization.EsEs:
+                case NhEmailOutputLocalization.es_ES:
                     return LocalizationType.es_ES;
-                case NhEmailOutputLocalization.FrFr:
+                case NhEmailOutputLocalization.fr_FR:
                     return LocalizationType.fr_FR;
-                case NhEmailOutputLocalization.JaJp:
+                case NhEmailOutputLocalization.ja_JP:
                     return LocalizationType.ja_JP;
-                case NhEmailOutputLocalization.ZhCn:
+                case NhEmailOutputLocalization.zh_CN:
                     return LocalizationType.zh_CN;
-                case NhEmailOutputLocalization.EnGb:
+                case NhEmailOutputLocalization.en_GB:
                     return LocalizationType.en_GB;
                 // Any locale not listed, including an out-of-range cast value, throws. There is no
                 // fallback to Default.
@@ -54,19 +54,19 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
             switch (value)
             {
                 case LocalizationType.@default:
-                    return NhEmailOutputLocalization.Default;
+                    return NhEmailOutputLocalization.@default;
                 case LocalizationType.de_DE:
-                    return NhEmailOutputLocalization.DeDe;
+                    return NhEmailOutputLocalization.de_DE;
                 case LocalizationType.es_ES:
-                    return NhEmailOutputLocalization.EsEs;
+                    return NhEmailOutputLocalization.es_ES;
                 case LocalizationType.fr_FR:
-                    return NhEmailOutputLocalization.FrFr;
+                    return NhEmailOutputLocalization.fr_FR;
                 case LocalizationType.ja_JP:
-                    return NhEmailOutputLocalization.JaJp;
+                    return NhEmailOutputLocalization.ja_JP;
                 case LocalizationType.zh_CN:
-                    return NhEmailOutputLocalization.ZhCn;
+                    return NhEmailOutputLocalization.zh_CN;
                 case LocalizationType.en_GB:
-                    return NhEmailOutputLocalization.EnGb;
+                    return NhEmailOutputLocalization.en_GB;
                 default:
                     throw new CommunicationTranslatorException(NotDefined);
             }   

@@ -27,15 +27,15 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
         {
             switch (value)
             {
-                case NoSpectralLines.Number1600:
+                case NoSpectralLines.LinesInSpectrum1600:
                     return NoSpectralLinesType.Item1600;
-                case NoSpectralLines.Number3200:
+                case NoSpectralLines.LinesInSpectrum3200:
                     return NoSpectralLinesType.Item3200;
-                case NoSpectralLines.Number6400:
+                case NoSpectralLines.LinesInSpectrum6400:
                     return NoSpectralLinesType.Item6400;
-                case NoSpectralLines.Number12800:
+                case NoSpectralLines.LinesInSpectrum12800:
                     return NoSpectralLinesType.Item12800;
-                case NoSpectralLines.Number25600:
+                case NoSpectralLines.LinesInSpectrum25600:
                     return NoSpectralLinesType.Item25600;
                 // This also catches any numeric value cast to NoSpectralLines that is not one of
                 // the five members.
@@ -53,15 +53,15 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
             switch (value)
             {
                 case NoSpectralLinesType.Item1600:
-                    return NoSpectralLines.Number1600;
+                    return NoSpectralLines.LinesInSpectrum1600;
                 case NoSpectralLinesType.Item3200:
-                    return NoSpectralLines.Number3200;
+                    return NoSpectralLines.LinesInSpectrum3200;
                 case NoSpectralLinesType.Item6400:
-                    return NoSpectralLines.Number6400;
+                    return NoSpectralLines.LinesInSpectrum6400;
                 case NoSpectralLinesType.Item12800:
-                    return NoSpectralLines.Number12800;
+                    return NoSpectralLines.LinesInSpectrum12800;
                 case NoSpectralLinesType.Item25600:
-                    return NoSpectralLines.Number25600;
+                    return NoSpectralLines.LinesInSpectrum25600;
                 default:
                     throw new CommunicationTranslatorException(NotDefined);
             }   

@@ -27,9 +27,9 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
         {
             switch (value)
             {
-                case OutputCurrentRange.Mode0To20mA:
+                case OutputCurrentRange.OutputCurrent0To20mA:
                     return OutputCurrentRangeType.Item0_20mA;
-                case OutputCurrentRange.Mode4To20mA:
+                case OutputCurrentRange.OutputCurrent4To20mA:
                     return OutputCurrentRangeType.Item4_20mA;
                 default:
                     throw new CommunicationTranslatorException(NotDefined);
@@ -45,9 +45,9 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
             switch (value)
             {
                 case OutputCurrentRangeType.Item0_20mA:
-                    return OutputCurrentRange.Mode0To20mA;
+                    return OutputCurrentRange.OutputCurrent0To20mA;
                 case OutputCurrentRangeType.Item4_20mA:
-                    return OutputCurrentRange.Mode4To20mA;
+                    return OutputCurrentRange.OutputCurrent4To20mA;
                 default:
                     throw new CommunicationTranslatorException(NotDefined);
             }   

@@ -25,7 +25,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
         {
             switch (value)
             {
-                case OutputVoltageRange.Mode0To10V:
+                case OutputVoltageRange.OutputVoltage0To10V:
                     return OutputVoltageRangeType.Item0_10V;
                 default:
                     throw new CommunicationTranslatorException(NotDefined);
@@ -40,7 +40,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
             switch (value)
             {
                 case OutputVoltageRangeType.Item0_10V:
-                    return OutputVoltageRange.Mode0To10V;
+                    return OutputVoltageRange.OutputVoltage0To10V;
                 default:
                     throw new CommunicationTranslatorException(NotDefined);
             }   

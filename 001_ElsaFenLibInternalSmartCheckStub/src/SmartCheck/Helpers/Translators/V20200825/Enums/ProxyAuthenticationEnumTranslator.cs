@@ -25,9 +25,9 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
         {
             switch (value)
             {
-                case ProxyAuthentication.BASIC : return AuthTypeType.BASIC;
-                case ProxyAuthentication.NONE : return AuthTypeType.NONE;
-                case ProxyAuthentication.NTLM : return AuthTypeType.NTLM;
+                case ProxyAuthentication.Basic : return AuthTypeType.BASIC;
+                case ProxyAuthentication.None : return AuthTypeType.NONE;
+                case ProxyAuthentication.Ntlm : return AuthTypeType.NTLM;
                 default:
                     {
                         throw new CommunicationTranslatorException(NotDefined);
@@ -42,9 +42,9 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
         {
             switch (value)
             {
-                case AuthTypeType.BASIC: return ProxyAuthentication.BASIC;
-                case AuthTypeType.NONE: return ProxyAuthentication.NONE;
-                case AuthTypeType.NTLM: return ProxyAuthentication.NTLM;
+                case AuthTypeType.BASIC: return ProxyAuthentication.Basic;
+                case AuthTypeType.NONE: return ProxyAuthentication.None;
+                case AuthTypeType.NTLM: return ProxyAuthentication.Ntlm;
                 default:
                     {
                         throw new CommunicationTranslatorException(NotDefined);

@@ -27,11 +27,11 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
         {
             switch (value)
             {
-                case RepetitionChoice.Day: return ItemChoiceType1.Days;
+                case RepetitionChoice.Days: return ItemChoiceType1.Days;
                 case RepetitionChoice.Hours: return ItemChoiceType1.Hours;
                 case RepetitionChoice.Minutes: return ItemChoiceType1.Minutes;
-                case RepetitionChoice.Week: return ItemChoiceType1.Weeks;
-                case RepetitionChoice.Month: return ItemChoiceType1.Months;
+                case RepetitionChoice.Weeks: return ItemChoiceType1.Weeks;
+                case RepetitionChoice.Months: return ItemChoiceType1.Months;
                 default:
                     {
                         throw new CommunicationTranslatorException(NotDefined);
@@ -46,11 +46,11 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
         {
             switch (value)
             {
-                case ItemChoiceType1.Days: return RepetitionChoice.Day;
+                case ItemChoiceType1.Days: return RepetitionChoice.Days;
                 case ItemChoiceType1.Hours: return RepetitionChoice.Hours;
                 case ItemChoiceType1.Minutes: return RepetitionChoice.Minutes;
-                case ItemChoiceType1.Weeks: return RepetitionChoice.Week;
-                case ItemChoiceType1.Months: return RepetitionChoice.Month;
+                case ItemChoiceType1.Weeks: return RepetitionChoice.Weeks;
+                case ItemChoiceType1.Months: return RepetitionChoice.Months;
                 default:
                     {
                         throw new CommunicationTranslatorException(NotDefined);

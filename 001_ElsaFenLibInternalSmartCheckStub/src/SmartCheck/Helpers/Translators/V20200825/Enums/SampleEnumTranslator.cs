@@ -26,12 +26,12 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
         {
             switch (value)
             {
-                case Sample.FLOAT32: return SampleType.data_float32_t;
-                case Sample.FLOAT64: return SampleType.data_float64_t;
-                case Sample.INT16: return SampleType.data_int16_t;
-                case Sample.INT32: return SampleType.data_int32_t;
-                case Sample.INT64: return SampleType.data_int64_t;
-                case Sample.INT8: return SampleType.data_int8_t;
+                case Sample.DataFloat32: return SampleType.data_float32_t;
+                case Sample.DataFloat64: return SampleType.data_float64_t;
+                case Sample.DataInt16: return SampleType.data_int16_t;
+                case Sample.DataInt32: return SampleType.data_int32_t;
+                case Sample.DataInt64: return SampleType.data_int64_t;
+                case Sample.DataInt8: return SampleType.data_int8_t;
                 default:
                     {
                         throw new CommunicationTranslatorException(NotDefined);
@@ -47,12 +47,12 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
         {
             switch (value)
             {
-                case SampleType.data_float32_t: return Sample.FLOAT32;
-                case SampleType.data_float64_t: return Sample.FLOAT64;
-                case SampleType.data_int16_t: return Sample.INT16;
-                case SampleType.data_int32_t: return Sample.INT32;
-                case SampleType.data_int64_t: return Sample.INT64;
-                case SampleType.data_int8_t: return Sample.INT8;
+                case SampleType.data_float32_t: return Sample.DataFloat32;
+                case SampleType.data_float64_t: return Sample.DataFloat64;
+                case SampleType.data_int16_t: return Sample.DataInt16;
+                case SampleType.data_int32_t: return Sample.DataInt32;
+                case SampleType.data_int64_t: return Sample.DataInt64;
+                case SampleType.data_int8_t: return Sample.DataInt8;
                 default:
                     {
                         throw new CommunicationTranslatorException(NotDefined);

@@ -28,17 +28,17 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
         {
             switch (value)
             {
-                case SearchCriteriaOperator.BETWEEN_EXCLUSIVE: return ServiceSearchCriteriaOperator.BETWEEN_EXCLUSIVE;
-                case SearchCriteriaOperator.BETWEEN_INCLUSIVE: return ServiceSearchCriteriaOperator.BETWEEN_INCLUSIVE;
-                case SearchCriteriaOperator.EQUAL: return ServiceSearchCriteriaOperator.EQUAL;
-                case SearchCriteriaOperator.GREATER: return ServiceSearchCriteriaOperator.GREATER;
-                case SearchCriteriaOperator.GREATER_EQUAL: return ServiceSearchCriteriaOperator.GREATER_EQUAL;
-                case SearchCriteriaOperator.IN: return ServiceSearchCriteriaOperator.IN;
-                case SearchCriteriaOperator.LESS: return ServiceSearchCriteriaOperator.LESS;
-                case SearchCriteriaOperator.LESS_EQUAL: return ServiceSearchCriteriaOperator.LESS_EQUAL;
-                case SearchCriteriaOperator.MAX: return ServiceSearchCriteriaOperator.MAX;
-                case SearchCriteriaOperator.MIN: return ServiceSearchCriteriaOperator.MIN;
-                case SearchCriteriaOperator.UNDEF: return ServiceSearchCriteriaOperator.UNDEF;
+                case SearchCriteriaOperator.BetweenExclusive: return ServiceSearchCriteriaOperator.BETWEEN_EXCLUSIVE;
+                case SearchCriteriaOperator.BetweenInclusive: return ServiceSearchCriteriaOperator.BETWEEN_INCLUSIVE;
+                case SearchCriteriaOperator.Equal: return ServiceSearchCriteriaOperator.EQUAL;
+                case SearchCriteriaOperator.Greater: return ServiceSearchCriteriaOperator.GREATER;
+                case SearchCriteriaOperator.GreaterEqual: return ServiceSearchCriteriaOperator.GREATER_EQUAL;
+                case SearchCriteriaOperator.In: return ServiceSearchCriteriaOperator.IN;
+                case SearchCriteriaOperator.Less: return ServiceSearchCriteriaOperator.LESS;
+                case SearchCriteriaOperator.LessEqual: return ServiceSearchCriteriaOperator.LESS_EQUAL;
+                case SearchCriteriaOperator.Max: return ServiceSearchCriteriaOperator.MAX;
+                case SearchCriteriaOperator.Min: return ServiceSearchCriteriaOperator.MIN;
+                case SearchCriteriaOperator.NotDefined: return ServiceSearchCriteriaOperator.UNDEF;
                 default:
                     {
                         throw new CommunicationTranslatorException(NotDefined);
@@ -55,17 +55,17 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
         {
             switch (value)
             {
-                case ServiceSearchCriteriaOperator.BETWEEN_EXCLUSIVE: return SearchCriteriaOperator.BETWEEN_EXCLUSIVE;
-                case ServiceSearchCriteriaOperator.BETWEEN_INCLUSIVE: return SearchCriteriaOperator.BETWEEN_INCLUSIVE;
-                case ServiceSearchCriteriaOperator.EQUAL: return SearchCriteriaOperator.EQUAL;
-                case ServiceSearchCriteriaOperator.GREATER: return SearchCriteriaOperator.GREATER;
-                case ServiceSearchCriteriaOperator.GREATER_EQUAL: return SearchCriteriaOperator.GREATER_EQUAL;
-                case ServiceSearchCriteriaOperator.IN: return SearchCriteriaOperator.IN;
-                case ServiceSearchCriteriaOperator.LESS: return SearchCriteriaOperator.LESS;
-                case ServiceSearchCriteriaOperator.LESS_EQUAL: return SearchCriteriaOperator.LESS_EQUAL;
-                case ServiceSearchCriteriaOperator.MAX: return SearchCriteriaOperator.MAX;
-                case ServiceSearchCriteriaOperator.MIN: return SearchCriteriaOperator.MIN;
-                case ServiceSearchCriteriaOperator.UNDEF: return SearchCriteriaOperator.UNDEF;
+                case ServiceSearchCriteriaOperator.BETWEEN_EXCLUSIVE: return SearchCriteriaOperator.BetweenExclusive;
+                case ServiceSearchCriteriaOperator.BETWEEN_INCLUSIVE: return SearchCriteriaOperator.BetweenInclusive;
+                case ServiceSearchCriteriaOperator.EQUAL: return SearchCriteriaOperator.Equal;
+                case ServiceSearchCriteriaOperator.GREATER: return SearchCriteriaOperator.Greater;
+                case ServiceSearchCriteriaOperator.GREATER_EQUAL: return SearchCriteriaOperator.GreaterEqual;
+                case ServiceSearchCriteriaOperator.IN: return SearchCriteriaOperator.In;
+                case ServiceSearchCriteriaOperator.LESS: return SearchCriteriaOperator.Less;
+                case ServiceSearchCriteriaOperator.LESS_EQUAL: return SearchCriteriaOperator.LessEqual;
+                case ServiceSearchCriteriaOperator.MAX: return SearchCriteriaOperator.Max;
+                case ServiceSearchCriteriaOperator.MIN: return SearchCriteriaOperator.Min;
+                case ServiceSearchCriteriaOperator.UNDEF: return SearchCriteriaOperator.NotDefined;
                 default:
                     {
                         throw new CommunicationTranslatorException(NotDefined);

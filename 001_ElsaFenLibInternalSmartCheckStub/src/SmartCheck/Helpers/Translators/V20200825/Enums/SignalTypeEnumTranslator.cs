@@ -27,11 +27,11 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
         {
             switch (value)
             {
-                case SignalType.Demodulation_Spectrum: return ServiceSignalType.demodulation_spectrum;
-                case SignalType.Demodulation_TimeSignal: return ServiceSignalType.demodulation_time_signal;
-                case SignalType.Order_Analysis: return ServiceSignalType.order_analysis;
-                case SignalType.Raw_Spectrum: return ServiceSignalType.raw_spectrum;
-                case SignalType.Raw_TimeSignal: return ServiceSignalType.raw_time_signal;
+                case SignalType.DemodulatedSpectrum: return ServiceSignalType.demodulation_spectrum;
+                case SignalType.DemodulatedTimeSignal: return ServiceSignalType.demodulation_time_signal;
+                case SignalType.OrderAnalysis: return ServiceSignalType.order_analysis;
+                case SignalType.RawSpectrum: return ServiceSignalType.raw_spectrum;
+                case SignalType.RawTimeSignal: return ServiceSignalType.raw_time_signal;
                 default:
                     {
                         throw new CommunicationTranslatorException(NotDefined);
@@ -47,11 +47,11 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
         {
             switch (value)
             {
-                case ServiceSignalType.demodulation_spectrum: return SignalType.Demodulation_Spectrum;
-                case ServiceSignalType.demodulation_time_signal: return SignalType.Demodulation_TimeSignal;
-                case ServiceSignalType.order_analysis: return SignalType.Order_Analysis;
-                case ServiceSignalType.raw_spectrum: return SignalType.Raw_Spectrum;
-                case ServiceSignalType.raw_time_signal: return SignalType.Raw_TimeSignal;
+                case ServiceSignalType.demodulation_spectrum: return SignalType.DemodulatedSpectrum;
+                case ServiceSignalType.demodulation_time_signal: return SignalType.DemodulatedTimeSignal;
+                case ServiceSignalType.order_analysis: return SignalType.OrderAnalysis;
+                case ServiceSignalType.raw_spectrum: return SignalType.RawSpectrum;
+                case ServiceSignalType.raw_time_signal: return SignalType.RawTimeSignal;
                 default:
                     {
                         throw new CommunicationTranslatorException(NotDefined);

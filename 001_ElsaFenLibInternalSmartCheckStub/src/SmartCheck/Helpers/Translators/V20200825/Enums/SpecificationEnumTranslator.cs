@@ -25,8 +25,8 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
         {
             switch (value)
             {
-                case Specification.FIR: return TypeType.FIR;
-                case Specification.IIR: return TypeType.IIR;
+                case Specification.Fir: return TypeType.FIR;
+                case Specification.Iir: return TypeType.IIR;
                 default:
                     {
                         throw new CommunicationTranslatorException(NotDefined);
@@ -41,8 +41,8 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
         {
             switch (value)
             {
-                case TypeType.FIR: return Specification.FIR;
-                case TypeType.IIR: return Specification.IIR;
+                case TypeType.FIR: return Specification.Fir;
+                case TypeType.IIR: return Specification.Iir;
                 default:
                     {
                         throw new CommunicationTranslatorException(NotDefined);

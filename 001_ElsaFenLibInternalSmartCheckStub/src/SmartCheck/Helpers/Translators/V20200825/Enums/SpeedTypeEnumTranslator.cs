@@ -20,9 +20,9 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
             switch (value)
             {
                 case SpeedTypeEnum.Disabled: return SpeedTypeType.DISABLED;
-                case SpeedTypeEnum.AbEncoder: return SpeedTypeType.A_B_ENCODER;
-                case SpeedTypeEnum.Speed: return SpeedTypeType.SPEED;        
-                case SpeedTypeEnum.Pulse: return SpeedTypeType.PULSE;
+                case SpeedTypeEnum.ABEncoder: return SpeedTypeType.A_B_ENCODER;
+                case SpeedTypeEnum.AsymetricDutyCycle: return SpeedTypeType.SPEED;        
+                case SpeedTypeEnum.PulseSignal: return SpeedTypeType.PULSE;
             }
             // Reached for any business value not listed, including an undefined cast integer, so
             // nothing unlisted is sent to the device silently.
@@ -33,10 +33,10 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
         {
             switch (value)
             {
-                case SpeedTypeType.A_B_ENCODER: return SpeedTypeEnum.AbEncoder;
-                case SpeedTypeType.SPEED: return SpeedTypeEnum.Speed;
+                case SpeedTypeType.A_B_ENCODER: return SpeedTypeEnum.ABEncoder;
+                case SpeedTypeType.SPEED: return SpeedTypeEnum.AsymetricDutyCycle;
                 case SpeedTypeType.DISABLED: return SpeedTypeEnum.Disabled; 
-                case SpeedTypeType.PULSE: return SpeedTypeEnum.Pulse;
+                case SpeedTypeType.PULSE: return SpeedTypeEnum.PulseSignal;
                 default:
                     break;
             }

@@ -18,8 +18,8 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
         {
             switch (value)
             {
-                case SupplyCurrent.Item2mA: return SupplyCurrentType.Item2mA;
-                case SupplyCurrent.Item47mA: return SupplyCurrentType.Item47mA;
+                case SupplyCurrent.Current2mA: return SupplyCurrentType.Item2mA;
+                case SupplyCurrent.Current47mA: return SupplyCurrentType.Item47mA;
                 // The service names use a lower-case "off_" prefix while the business names use
                 // "Off_"; the pairing is by meaning, not by spelling.
                 case SupplyCurrent.Off_AC: return SupplyCurrentType.off_AC;
@@ -34,8 +34,8 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
         {
             switch (value)
             {
-                case SupplyCurrentType.Item2mA: return SupplyCurrent.Item2mA;
-                case SupplyCurrentType.Item47mA: return SupplyCurrent.Item47mA;
+                case SupplyCurrentType.Item2mA: return SupplyCurrent.Current2mA;
+                case SupplyCurrentType.Item47mA: return SupplyCurrent.Current47mA;
                 case SupplyCurrentType.off_AC: return SupplyCurrent.Off_AC;
                 case SupplyCurrentType.off_DC: return SupplyCurrent.Off_DC;
                 default:

@@ -22,7 +22,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
                 case SystemStatus.Regular: return SystemStatusType.REGULAR;                
                 // The business member is spelled "ResetDataPartion" while the service member is
                 // RESET_DATA_PARTITION; renaming either side breaks this mapping at compile time.
-                case SystemStatus.ResetDataPartion: return SystemStatusType.RESET_DATA_PARTITION;
+                case SystemStatus.ResetDataPartition: return SystemStatusType.RESET_DATA_PARTITION;
                 case SystemStatus.DataPartitionRestored: return SystemStatusType.DATA_PARTITION_RESTORED;
                 case SystemStatus.ResetToFirmwareDefaults: return SystemStatusType.RESET_TO_FIRMWARE_DEFAULTS;
                 case SystemStatus.FirmwareDefaultsRestored: return SystemStatusType.FIRMWARE_DEFAULTS_RESTORED;
@@ -40,7 +40,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
                 // case still throws below.
                 case SystemStatusType.UNKNOWN: return SystemStatus.Unknown;
                 case SystemStatusType.REGULAR: return SystemStatus.Regular;                
-                case SystemStatusType.RESET_DATA_PARTITION: return SystemStatus.ResetDataPartion;
+                case SystemStatusType.RESET_DATA_PARTITION: return SystemStatus.ResetDataPartition;
                 case SystemStatusType.DATA_PARTITION_RESTORED: return SystemStatus.DataPartitionRestored;
                 case SystemStatusType.RESET_TO_FIRMWARE_DEFAULTS: return SystemStatus.ResetToFirmwareDefaults;
                 case SystemStatusType.FIRMWARE_DEFAULTS_RESTORED: return SystemStatus.FirmwareDefaultsRestored;

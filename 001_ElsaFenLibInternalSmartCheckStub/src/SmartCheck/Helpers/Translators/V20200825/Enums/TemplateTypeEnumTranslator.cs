@@ -18,11 +18,11 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
             switch (value)
             {
                 // The numbers skip 5 to 9: TemplateType10 maps to 10, not 5.
-                case TemplateType.TemplateType1: return 1;
-                case TemplateType.TemplateType2: return 2;
-                case TemplateType.TemplateType3: return 3;
-                case TemplateType.TemplateType4: return 4;
-                case TemplateType.TemplateType10: return 10;
+                case TemplateType.CharacteristicValue: return 1;
+                case TemplateType.Component: return 2;
+                case TemplateType.Aggregate: return 3;
+                case TemplateType.Machine: return 4;
+                case TemplateType.Special: return 10;
                 default:
                     break;
             }
@@ -34,11 +34,11 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
         {
             switch (value)
             {
-                case 1: return TemplateType.TemplateType1;
-                case 2: return TemplateType.TemplateType2;
-                case 3: return TemplateType.TemplateType3;
-                case 4: return TemplateType.TemplateType4;
-                case 10: return TemplateType.TemplateType10;
+                case 1: return TemplateType.CharacteristicValue;
+                case 2: return TemplateType.Component;
+                case 3: return TemplateType.Aggregate;
+                case 4: return TemplateType.Machine;
+                case 10: return TemplateType.Special;
                 default:
                     break;
             }

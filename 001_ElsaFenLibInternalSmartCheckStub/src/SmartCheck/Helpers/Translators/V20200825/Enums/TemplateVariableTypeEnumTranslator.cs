@@ -7,7 +7,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
     using Basics.Interfaces.EntityTranslator;
     using TemplateVariableTypeService = SmartCheckV20200825.TemplateVariableType;
     using Basics.EntityTranslator.Helpers;
-    using Basics.EntityTranslator.Interfaces;
 
     #endregion Includes
 
@@ -113,15 +112,15 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
                 // SingleSelectionRadioButtons maps to the shorter SINGLE_SELECTION_RADIO, which is
                 // one of the few cases where the service name is not a plain upper-case form of
                 // the business name.
-                case TemplateVariableType.SingleSelectionRadioButtons:
+                case TemplateVariableType.SingleSelectionRadio:
                     return TemplateVariableTypeService.SINGLE_SELECTION_RADIO;
                 case TemplateVariableType.SpeedSource:
                     return TemplateVariableTypeService.SPEED_SOURCE;
-                case TemplateVariableType.StandardizedFixedFrequency:
+                case TemplateVariableType.StandarizedFixedFrequency:
                     return TemplateVariableTypeService.STANDARDIZED_FIXED_FREQUENCY;
-                case TemplateVariableType.StandardizedHarmonicFrequency:
+                case TemplateVariableType.StandarizedHarmonicFrequency:
                     return TemplateVariableTypeService.STANDARDIZED_HARMONIC_FREQUENCY;
-                case TemplateVariableType.StandardizedSidebandFrequency:
+                case TemplateVariableType.StandarizedSidebandFrequency:
                     return TemplateVariableTypeService.STANDARDIZED_SIDEBAND_FREQUENCY;
                 case TemplateVariableType.String:
                     return TemplateVariableTypeService.STRING;
@@ -139,9 +138,9 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
                 // reader looking for a member should search the whole switch.
                 case TemplateVariableType.TimeRange:
                     return TemplateVariableTypeService.TIME_RANGE;
-                case TemplateVariableType.LDDSettings:
+                case TemplateVariableType.LddSettings:
                     return TemplateVariableTypeService.LDD_SETTINGS;
-                case TemplateVariableType.RFCSettings:
+                case TemplateVariableType.RfcSettings:
                     return TemplateVariableTypeService.RFC_SETTINGS;
                 case TemplateVariableType.OilSettings:
                     return TemplateVariableTypeService.OIL_SETTINGS;
@@ -149,7 +148,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
                     return TemplateVariableTypeService.TEXT_AREA;
                 // The long business name ChannelMonitorCalculatedCharacteristicsValueSettings is
                 // paired with the abbreviated contract name CHANNEL_MONITOR_CHARAC_VALUE_SETTINGS.
-                case TemplateVariableType.ChannelMonitorCalculatedCharacteristicsValueSettings:
+                case TemplateVariableType.ChannelMonitorCharacValueSettings:
                     return TemplateVariableTypeService.CHANNEL_MONITOR_CHARAC_VALUE_SETTINGS;
                 case TemplateVariableType.ChannelMonitorAlarmSettings:
                     return TemplateVariableTypeService.CHANNEL_MONITOR_ALARM_SETTINGS;
@@ -237,15 +236,15 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
                 case TemplateVariableTypeService.SINGLE_SELECTION:
                     return TemplateVariableType.SingleSelection;
                 case TemplateVariableTypeService.SINGLE_SELECTION_RADIO:
-                    return TemplateVariableType.SingleSelectionRadioButtons;
+                    return TemplateVariableType.SingleSelectionRadio;
                 case TemplateVariableTypeService.SPEED_SOURCE:
                     return TemplateVariableType.SpeedSource;
                 case TemplateVariableTypeService.STANDARDIZED_FIXED_FREQUENCY:
-                    return TemplateVariableType.StandardizedFixedFrequency;
+                    return TemplateVariableType.StandarizedFixedFrequency;
                 case TemplateVariableTypeService.STANDARDIZED_HARMONIC_FREQUENCY:
-                    return TemplateVariableType.StandardizedHarmonicFrequency;
+                    return TemplateVariableType.StandarizedHarmonicFrequency;
                 case TemplateVariableTypeService.STANDARDIZED_SIDEBAND_FREQUENCY:
-                    return TemplateVariableType.StandardizedSidebandFrequency;
+                    return TemplateVariableType.StandarizedSidebandFrequency;
                 case TemplateVariableTypeService.STRING:
                     return TemplateVariableType.String;
                 case TemplateVariableTypeService.TEMPERATURE_SOURCE:
@@ -261,15 +260,15 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
                 case TemplateVariableTypeService.TIME_RANGE:
                     return TemplateVariableType.TimeRange;
                 case TemplateVariableTypeService.LDD_SETTINGS:
-                    return TemplateVariableType.LDDSettings;
+                    return TemplateVariableType.LddSettings;
                 case TemplateVariableTypeService.RFC_SETTINGS:
-                    return TemplateVariableType.RFCSettings;
+                    return TemplateVariableType.RfcSettings;
                 case TemplateVariableTypeService.OIL_SETTINGS:
                     return TemplateVariableType.OilSettings;
                 case TemplateVariableTypeService.TEXT_AREA:
                     return TemplateVariableType.TextArea;
                 case TemplateVariableTypeService.CHANNEL_MONITOR_CHARAC_VALUE_SETTINGS:
-                    return TemplateVariableType.ChannelMonitorCalculatedCharacteristicsValueSettings;
+                    return TemplateVariableType.ChannelMonitorCharacValueSettings;
                 case TemplateVariableTypeService.CHANNEL_MONITOR_ALARM_SETTINGS:
                     return TemplateVariableType.ChannelMonitorAlarmSettings;
                 // Unknown values received from the device are rejected here, so a newer contract

@@ -7,7 +7,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
     using Basics.Interfaces.EntityTranslator;
     using SmartCheckV20200825;
     using Basics.EntityTranslator.Helpers;
-    using Basics.EntityTranslator.Interfaces;
     #endregion Includes
 
     /// <summary>
@@ -52,7 +51,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
                 // BadRequest is paired with UNKNOWN_ERROR, which is the one case whose names
                 // differ in meaning; ServiceToBusiness returns BadRequest for UNKNOWN_ERROR, so
                 // both directions must be changed together.
-                case TestExternalDeviceConnectionResult.BadRequest:
+                case TestExternalDeviceConnectionResult.UnkownError:
                     return TestExternalDeviceConnectionResultType.UNKNOWN_ERROR;
 
                 case TestExternalDeviceConnectionResult.NoError:
@@ -99,7 +98,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
             switch (value)
             {
                 case TestExternalDeviceConnectionResultType.UNKNOWN_ERROR:
-                    return TestExternalDeviceConnectionResult.BadRequest;
+                    return TestExternalDeviceConnectionResult.UnkownError;
 
                 case TestExternalDeviceConnectionResultType.NO_ERROR:
                     return TestExternalDeviceConnectionResult.NoError;

@@ -3,11 +3,10 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
     #region Includes
 
     using System;
-    using NhBusinessEntities.BusinessEntities.Details.External.Email;
+    using NhBusinessEntities.BusinessEntities.Details.External;
     using Basics.Interfaces.EntityTranslator;
     using SmartCheckV20200825;
     using Basics.EntityTranslator.Helpers;
-    using Basics.EntityTranslator.Interfaces;
     #endregion Includes
 
     /// <summary>

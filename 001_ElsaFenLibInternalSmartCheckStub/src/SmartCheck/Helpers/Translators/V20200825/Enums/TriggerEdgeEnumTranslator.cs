@@ -22,9 +22,9 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
             {
                 // The service enum uses lower-case member names, so the mapping is by case and
                 // never by name or numeric value.
-                case TriggerEdge.FallingEdge:
+                case TriggerEdge.Falling:
                     return SmartCheckImpl.EdgeType.falling;
-                case TriggerEdge.RisingEdge:
+                case TriggerEdge.Rising:
                     return SmartCheckImpl.EdgeType.rising;
                 default:
                     throw new CommunicationTranslatorException(NotDefined);
@@ -39,9 +39,9 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
             switch (value)
             {
                 case SmartCheckImpl.EdgeType.falling:
-                    return TriggerEdge.FallingEdge;
+                    return TriggerEdge.Falling;
                 case SmartCheckImpl.EdgeType.rising:
-                    return TriggerEdge.RisingEdge;
+                    return TriggerEdge.Rising;
                 default:
                     throw new CommunicationTranslatorException(NotDefined);
             }

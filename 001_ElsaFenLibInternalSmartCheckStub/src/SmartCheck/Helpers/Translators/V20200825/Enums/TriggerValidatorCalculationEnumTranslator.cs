@@ -21,20 +21,20 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
             // prefix, so the mapping cannot rely on matching names.
             switch (value)
             {
-                case TriggerValidatorCalculation.Crest:
+                case TriggerValidatorCalculation.CalculationTypeCrest:
                     return SmartCheckImpl.TriggerValidatorCalculationType.calculation_type_crest;
-                case TriggerValidatorCalculation.Dc:
+                case TriggerValidatorCalculation.CalculationTypeDc:
                     return SmartCheckImpl.TriggerValidatorCalculationType.calculation_type_dc;
-                case TriggerValidatorCalculation.Peak:
+                case TriggerValidatorCalculation.CalculationTypePeak:
                     return SmartCheckImpl.TriggerValidatorCalculationType.calculation_type_peak;
-                case TriggerValidatorCalculation.PeakToPeak:
-                    // PeakToPeak corresponds to the service member spelled peak2peak.
+                case TriggerValidatorCalculation.CalculationTypePeak2Peak:
+                    // CalculationTypePeak2Peak corresponds to the service member spelled peak2peak.
                     return SmartCheckImpl.TriggerValidatorCalculationType.calculation_type_peak2peak;
-                case TriggerValidatorCalculation.Rms:
+                case TriggerValidatorCalculation.CalculationTypeRms:
                     return SmartCheckImpl.TriggerValidatorCalculationType.calculation_type_rms;
-                case TriggerValidatorCalculation.SignedPeak:
-                    // SignedPeak is distinct from Peak on both sides and must not be merged with
-                    // it.
+                case TriggerValidatorCalculation.CalculationTypeSignedPeak:
+                    // CalculationTypeSignedPeak is distinct from CalculationTypePeak on both sides and must
+                    // not be merged with it.
                     return SmartCheckImpl.TriggerValidatorCalculationType.calculation_type_signed_peak;
                 // Any business value without a case, such as one added to the enumeration later,
                 // throws instead of sending a wrong calculation to the device.
@@ -51,17 +51,17 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
             switch (value)
             {
                 case SmartCheckImpl.TriggerValidatorCalculationType.calculation_type_crest:
-                    return TriggerValidatorCalculation.Crest;
+                    return TriggerValidatorCalculation.CalculationTypeCrest;
                 case SmartCheckImpl.TriggerValidatorCalculationType.calculation_type_dc:
-                    return TriggerValidatorCalculation.Dc;
+                    return TriggerValidatorCalculation.CalculationTypeDc;
                 case SmartCheckImpl.TriggerValidatorCalculationType.calculation_type_peak:
-                    return TriggerValidatorCalculation.Peak;
+                    return TriggerValidatorCalculation.CalculationTypePeak;
                 case SmartCheckImpl.TriggerValidatorCalculationType.calculation_type_peak2peak:
-                    return TriggerValidatorCalculation.PeakToPeak;
+                    return TriggerValidatorCalculation.CalculationTypePeak2Peak;
                 case SmartCheckImpl.TriggerValidatorCalculationType.calculation_type_rms:
-                    return TriggerValidatorCalculation.Rms;
+                    return TriggerValidatorCalculation.CalculationTypeRms;
                 case SmartCheckImpl.TriggerValidatorCalculationType.calculation_type_signed_peak:
-                    return TriggerValidatorCalculation.SignedPeak;
+                    return TriggerValidatorCalculation.CalculationTypeSignedPeak;
                 default:
                     // Unknown service values throw so that a mismatch between contract and model
                     // surfaces immediately.

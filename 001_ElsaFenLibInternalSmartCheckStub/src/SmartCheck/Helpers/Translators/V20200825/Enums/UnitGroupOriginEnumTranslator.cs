@@ -25,7 +25,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
                     return SmartCheckImpl.OriginType.Iso;
                 case UnitGroupOrigin.Us:
                     return SmartCheckImpl.OriginType.US;
-                case UnitGroupOrigin.Unknown:
+                case UnitGroupOrigin.Uni:
                     return SmartCheckImpl.OriginType.Uni;
                 default:
                     throw new CommunicationTranslatorException(NotDefined);
@@ -43,7 +43,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
                 case SmartCheckImpl.OriginType.US:
                     return UnitGroupOrigin.Us;
                 case SmartCheckImpl.OriginType.Uni:
-                    return UnitGroupOrigin.Unknown;
+                    return UnitGroupOrigin.Uni;
                 default:
                     throw new CommunicationTranslatorException(NotDefined);
             }
