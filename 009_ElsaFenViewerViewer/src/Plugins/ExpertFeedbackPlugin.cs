@@ -514,7 +514,7 @@ namespace ElsaFen.Viewer.Viewer.Plugins
                                         // feedback.
                                         tsfromTrend.ExpertDamageSeverity = damageFeedback.ExpertSeverity;
                                         tsfromTrend.ExpertConfidence = damageFeedback.ExpertConfidence;
-                                        tsfromTrend.ExpertDamageType = damageFeedback.DamageTypes;
+                                        tsfromTrend.ExpertDamageType = ToLibDamageTypes(damageFeedback.DamageTypes);
                                     }
                                 }
                             }
@@ -573,6 +573,18 @@ namespace ElsaFen.Viewer.Viewer.Plugins
             // Hands focus back to the window with the charts after the non-modal form closes.
             this.RenderControl.FindForm()?.Select();
             this.DoRedrawCallback();
+        }
+
+        /// <summary>
+        /// The feedback's damage types as the time signal list keeps them: the library's damage
+        /// type of the same name (the two enumerations number their members differently); a name
+        /// the library does not know becomes Unset.
+        /// </summary>
+        private static List<LibInternal.Basics.Enumerations.Viewer.DamageType> ToLibDamageTypes(List<DamageType> damageTypes)
+        {
+            return damageTypes?.Select(type => Enum.TryParse(type.ToString(), out LibInternal.Basics.Enumerations.Viewer.DamageType libType)
+                ? libType
+                : LibInternal.Basics.Enumerations.Viewer.DamageType.Unset).ToList();
         }
 
         private List<Case> GetCases(string id)

@@ -321,7 +321,8 @@ namespace ElsaFen.Viewer.Viewer.InterOp.SmartUtility.Data
 
         public override FftWindowType GetWindowTypeForSpectrum(Guid measurementConfigCurrentUuid)
         {
-            return DataLayer.GetWindowTypeOfMeasurementConfig(measurementConfigCurrentUuid);
+            // The measurement configuration's window types have the same numbers as the FFT's.
+            return (FftWindowType)DataLayer.GetWindowTypeOfMeasurementConfig(measurementConfigCurrentUuid);
         }
 
         public void SetBearings(ISmartUtilityTimeSignal signal)

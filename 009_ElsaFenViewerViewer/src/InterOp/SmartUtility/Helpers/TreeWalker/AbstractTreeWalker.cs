@@ -36,7 +36,7 @@ namespace ElsaFen.Viewer.Viewer.InterOp.SmartUtility.Helpers.TreeWalker
             foreach (var affectedDeviceId in AffectedDevicePelrimex)
             {
                 var nhDevice = DataManagementService.DataLayerService.LoadEntity<NhDevice>(affectedDeviceId, LoadActiveOptions.All, DataManagementService.CurrentSession);
-                var device = smartUtilityDatabaseInstanceFactory.Create(DataManagementService, nhDevice);
+                var device = smartUtilityDatabaseInstanceFactory.Create(DataManagementService, nhDevice, true);
 
                 SetWalkDown(alarmStatus, device);
 
