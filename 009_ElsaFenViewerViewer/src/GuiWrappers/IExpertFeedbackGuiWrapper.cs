@@ -1,5 +1,4 @@
 using ElsaFen.LibInternal.Basics.Helpers;
-using ElsaFen.LibInternal.Tools.Helpers;
 using ElsaFen.Viewer.Viewer.Delegates;
 using ElsaFen.Viewer.Viewer.Feedback;
 using ElsaFen.Viewer.Viewer.Forms;
