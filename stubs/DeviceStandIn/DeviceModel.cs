@@ -37,6 +37,7 @@ namespace ElsaFen.Stubs.DeviceStandIn
             UpdateDirectory = Option("update-dir", null);
             DeviceUuid = Guid.NewGuid();
             StartTime = DateTime.UtcNow;
+            clockOffset = TimeSpan.FromSeconds(double.Parse(Option("clock-offset", "0"), System.Globalization.CultureInfo.InvariantCulture));
         }
 
         public string Host { get; }

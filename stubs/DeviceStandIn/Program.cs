@@ -13,6 +13,8 @@ namespace ElsaFen.Stubs.DeviceStandIn
         /// <summary>
         /// Options: --port N (required), --host ADDRESS (127.0.0.1), --serial, --name, --user,
         /// --password, --firmware, --wsdl (the contract version reported by the version probe),
+        /// --clock-offset SECONDS (how far the device clock is ahead of this machine's),
+        /// --update-dir DIR (where the SSH copy puts a firmware for the next restart),
         /// --udp-port N (port the discovery telegrams come to; none when left out; the answer goes to
         /// the port the telegram names). Runs until its standard input closes.
         /// </summary>
@@ -26,7 +28,7 @@ namespace ElsaFen.Stubs.DeviceStandIn
 
             if (!options.ContainsKey("port"))
             {
-                Console.Error.WriteLine("usage: DeviceStandIn --port N [--host 127.0.0.1] [--serial S] [--name N] [--user U] [--password P] [--firmware V] [--wsdl V] [--udp-port N]");
+                Console.Error.WriteLine("usage: DeviceStandIn --port N [--host 127.0.0.1] [--serial S] [--name N] [--user U] [--password P] [--firmware V] [--wsdl V] [--udp-port N] [--clock-offset S] [--update-dir DIR]");
                 return 2;
             }
 
