@@ -12,6 +12,17 @@ namespace ElsaFen.SmartUtility.Resources
         public const string MACFilter = "f43d80";
 
         /// <summary>
+        /// The user name of a sensor's access as it leaves the factory, used where the options or
+        /// the manual add say to use the default access.
+        /// </summary>
+        public const string DefaultUserName = "admin";
+
+        /// <summary>
+        /// The password of a sensor's access as it leaves the factory.
+        /// </summary>
+        public const string DefaultPassword = "admin";
+
+        /// <summary>
         /// The file name of the program's database in the data directory.
         /// </summary>
         public const string DatabaseName = "SmartUtility.sqlite";

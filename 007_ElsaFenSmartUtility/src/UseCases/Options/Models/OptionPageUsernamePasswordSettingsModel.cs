@@ -258,8 +258,8 @@ namespace ElsaFen.SmartUtility.UseCases.Options.Models
 
 			// The default password is wrapped in a CryptedString, while the default user name is
 			// assigned as a plain string.
-			SelectedSensor.Password = new CryptedString(SmartServer.Tools.UserManagement.Constants.TecumServerCryptedDefaultPassword);
-			SelectedSensor.User = SmartServer.Tools.UserManagement.Constants.TecumServerCryptedDefaultUserName;
+			SelectedSensor.Password = new CryptedString(Resources.GlobalConstants.DefaultPassword);
+			SelectedSensor.User = Resources.GlobalConstants.DefaultUserName;
 
 			// Reloads the fields from the sensor so the defaults are visible. It also sets the
 			// remembered sensor to the selected one, so the next save writes these values back.
