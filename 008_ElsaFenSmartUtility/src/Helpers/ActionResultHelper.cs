@@ -107,36 +107,36 @@ namespace ElsaFen.SmartUtility.Helpers
 
             switch (state)
             {
-                case CommunicationResultState.ReceiveSucceeded:
+                case CommunicationResultState.Ok:
                     messageToWrite = $"{message} succsessfull to Serialnumber: {echo.SerialNumber}";
                     logLevel = LoggerLevels.Info;
-                    actionResultItem = new ActionResultItem(ActionResultIcon.Successful, echo.SerialNumber, echo.Address, sensorName, sensorDescription);
+                    actionResultItem = new ActionResultItem(ActionResultIcon.IconGreen, echo.SerialNumber, echo.Address, sensorName, sensorDescription);
                     break;
-                case CommunicationResultState.ReceiveNoData:
+                case CommunicationResultState.NoData:
                     messageToWrite = $"{message} no data Serialnumber: {echo.SerialNumber}";
                     logLevel = LoggerLevels.Info;
-                    actionResultItem = new ActionResultItem(ActionResultIcon.NotApplicable, echo.SerialNumber, echo.Address, sensorName, errorMessage);
+                    actionResultItem = new ActionResultItem(ActionResultIcon.IconYellow, echo.SerialNumber, echo.Address, sensorName, errorMessage);
                     break;
-                case CommunicationResultState.CommunicationCancelled:
+                case CommunicationResultState.Cancelled:
                     
                     // sequence has been cancelled, so we print it as not applikable
                     messageToWrite = $"Communication with device {echo.SerialNumber} cancelled";
                     logLevel = LoggerLevels.Info;
                     // Falls back to the log text so a cancelled row never has an empty
                     // description.
-                    actionResultItem = new ActionResultItem(ActionResultIcon.NotApplicable, echo.SerialNumber, echo.Address, sensorName, string.IsNullOrEmpty(errorMessage) ? messageToWrite : errorMessage);
+                    actionResultItem = new ActionResultItem(ActionResultIcon.IconYellow, echo.SerialNumber, echo.Address, sensorName, string.IsNullOrEmpty(errorMessage) ? messageToWrite : errorMessage);
                     break;
-                case CommunicationResultState.ReceiveFailed:
+                case CommunicationResultState.Error:
                     messageToWrite = $"{message} NOT succsessfull to Serialnumber: {echo.SerialNumber} error message: {errorMessage}";
                     logLevel = LoggerLevels.Error;
-                    actionResultItem = new ActionResultItem(ActionResultIcon.Failed, echo.SerialNumber, echo.Address, sensorName, errorMessage);
+                    actionResultItem = new ActionResultItem(ActionResultIcon.IconRed, echo.SerialNumber, echo.Address, sensorName, errorMessage);
                     break;
                 default:
                     messageToWrite = $"undefined or unhandled SequenceResult state, device {echo.SerialNumber}";
                     logLevel = LoggerLevels.Alert;
                     // Unknown states are logged as critical and still recorded, so the device does
                     // not vanish from the result list.
-                    actionResultItem = new ActionResultItem(ActionResultIcon.Undefined, echo.SerialNumber, echo.Address, sensorName, string.IsNullOrEmpty(errorMessage) ? messageToWrite : errorMessage);
+                    actionResultItem = new ActionResultItem(ActionResultIcon.NoIcon, echo.SerialNumber, echo.Address, sensorName, string.IsNullOrEmpty(errorMessage) ? messageToWrite : errorMessage);
                     break;
             }
 
@@ -177,7 +177,7 @@ namespace ElsaFen.SmartUtility.Helpers
 
             // A timeout is treated as a failed receive with the localized timeout text as the
             // error.
-            LogCommunicationResult(CommunicationResultState.ReceiveFailed, Strings.TimeOut, resultObject, sensorName, message);
+            LogCommunicationResult(CommunicationResultState.Error, Strings.TimeOut, resultObject, sensorName, message);
         }
 
         /// <summary>
@@ -187,11 +187,11 @@ namespace ElsaFen.SmartUtility.Helpers
         {
             switch (icon)
             {
-                case ActionResultIcon.Successful:
+                case ActionResultIcon.IconGreen:
 
                     return ImageResourceHelper.GetImageAsSource(ImageResourceHelper.GreenPoint16x16ResourceName());
 
-                case ActionResultIcon.NotApplicable:
+                case ActionResultIcon.IconYellow:
 
                     return ImageResourceHelper.GetImageAsSource(ImageResourceHelper.YellowPoint16x16ResourceName());
 
@@ -209,10 +209,10 @@ namespace ElsaFen.SmartUtility.Helpers
         {
             switch (actionResultIcon)
             {
-                case ActionResultIcon.Successful:
+                case ActionResultIcon.IconGreen:
                     return Strings.CaptionCommunicationActionSuccessfully;
 
-                case ActionResultIcon.NotApplicable:
+                case ActionResultIcon.IconYellow:
                     return Strings.CaptionCommunicationActionNotApplicable;
 
                 default:

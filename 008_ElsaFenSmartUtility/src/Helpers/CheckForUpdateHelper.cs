@@ -25,6 +25,7 @@ namespace ElsaFen.SmartUtility.Helpers
     using ElsaFen.LibInternal.Tools.Aggregators;
     using ElsaFen.LibInternal.Tools.Settings;
     using ElsaFen.LibInternal.Tools.UserConfiguration.Helpers;
+    using ElsaFen.LibVisual.Wpf;
     using ElsaFen.LibVisual.Wpf.Views;
     using ElsaFen.LibVisual.Wpf.ViewModels;
     using ElsaFen.LibVisual.Wpf.Windows;

@@ -47,7 +47,7 @@ namespace ElsaFen.SmartUtility.UseCases.FirstStart
         public ApplicationFirstStartMainViewModel()
         {
             this.messageService = ServiceAggregator.Get<IWpfMessageService>();
-            this.state = ApplicationFirstStartState.None;
+            this.state = ApplicationFirstStartState.Undefined;
             this.WizardModel = new BaseModel();
             var mainModel = new ApplicationFirstStartMainModel();
             // Passing false builds the contents without clearing the settings already stored.
@@ -86,7 +86,7 @@ namespace ElsaFen.SmartUtility.UseCases.FirstStart
         {
             // Any close other than through a successful Save, including Default and Cancel, stores
             // the default directories.
-            if (this.state != ApplicationFirstStartState.Save)
+            if (this.state != ApplicationFirstStartState.OkClicked)
             {
                 this.Model.SaveSettings(true);
             }
@@ -102,13 +102,13 @@ namespace ElsaFen.SmartUtility.UseCases.FirstStart
             {
                 window.CloseButtonClicked = false;
                 this.Cancel();
-                e.Cancel = this.state == ApplicationFirstStartState.Cancel;
-                this.state = ApplicationFirstStartState.None;
+                e.Cancel = this.state == ApplicationFirstStartState.MessageDialogCancelClicked;
+                this.state = ApplicationFirstStartState.Undefined;
                 return;
             }
 
             // A Cancel state left by the Cancel command keeps the window open.
-            if (this.state == ApplicationFirstStartState.Cancel)
+            if (this.state == ApplicationFirstStartState.MessageDialogCancelClicked)
             {
                 e.Cancel = true;
                 return;
@@ -141,7 +141,7 @@ namespace ElsaFen.SmartUtility.UseCases.FirstStart
 
             // The state is set before saving, so the window-closed handler will not overwrite the
             // settings with defaults.
-            this.state = ApplicationFirstStartState.Save;
+            this.state = ApplicationFirstStartState.OkClicked;
 
             var result = this.Model.SaveSettings(false);
 
@@ -186,11 +186,11 @@ namespace ElsaFen.SmartUtility.UseCases.FirstStart
             if (dialog == ModalResult.Yes)
             {
                 // Yes only sets the state; the defaults are then saved by OnModalWindowClosed.
-                this.state = ApplicationFirstStartState.Default;
+                this.state = ApplicationFirstStartState.MessageDialogOkClicked;
             }
             else
             {
-                this.state = ApplicationFirstStartState.Cancel;
+                this.state = ApplicationFirstStartState.MessageDialogCancelClicked;
                 // No resets the model to defaults while the wizard stays open.
                 this.Model.Cancel();
             }

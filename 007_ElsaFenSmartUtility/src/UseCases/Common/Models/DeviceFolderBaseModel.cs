@@ -503,7 +503,7 @@ namespace ElsaFen.SmartUtility.UseCases.Common.Models
             {
                 foreach (DeviceInformation deviceInformation in Devices)
                 {
-                    lock (deviceInformation)
+                    lock (deviceInformation.SyncRoot)
                     {
                         deviceInformation.Selected = !deviceInformation.Selected && !deviceInformation.SystemFailure;
                     }

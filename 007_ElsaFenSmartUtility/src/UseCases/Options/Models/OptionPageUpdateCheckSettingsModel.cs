@@ -308,7 +308,7 @@ public class OptionPageUpdateCheckSettingsModel : BaseModel, IOptionPageUpdateCh
             message = Strings.ProxyServerNotCorrect;
             return false;
         }
-        if (!System.Net.IPAddress.TryParse(ProxyAddress, out var _) && !new WindowsTools().IsValidHostName(ProxyAddress))
+        if (!System.Net.IPAddress.TryParse(ProxyAddress, out var _) && !WindowsTools.IsValidHostName(ProxyAddress))
         {
             message = Strings.ProxyServerNotCorrect;
             return false;

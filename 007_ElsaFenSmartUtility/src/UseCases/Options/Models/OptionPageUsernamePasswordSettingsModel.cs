@@ -218,7 +218,7 @@ namespace ElsaFen.SmartUtility.UseCases.Options.Models
 			Sensors = new SortableObservableCollection<DeviceInformation>();
 					
 			//Register the change event for changes in the device information service		
-			DeviceInformationService.RegisterObserver(Sensors, OnCollectionChanged);	
+			DeviceInformationService.RegisterObserver(Sensors, OnCollectionChanged, null);	
 		}
 
 		#endregion
@@ -352,7 +352,7 @@ namespace ElsaFen.SmartUtility.UseCases.Options.Models
 				{
 					// Unregisters the handler so the service no longer calls back into this model
 					// after disposal.
-					DeviceInformationService.UnRegisterObserver(OnCollectionChanged);
+					DeviceInformationService.UnRegisterObserver(OnCollectionChanged, null);
 					DeviceInformationService = null;
 				}
 

@@ -193,7 +193,7 @@ namespace ElsaFen.SmartUtility.UseCases.Options.Models
         {
             this.Intervals = new EnumContentsCollection(RepetitionIntervalUnitEnum.Minutes);
 
-            this.importsettings = Tools.Settings.Settings.Instance.ScheduledEmailImportSettings;
+            this.importsettings = LibInternal.Tools.Settings.Settings.Instance.ScheduledEmailImportSettings;
             // Only the first 20 log entries are shown. OfType drops any entry that is not a
             // ScheduledEmailImportSettingsLog.
             this.Logs = new SortableObservableCollection<ScheduledEmailImportSettingsLog>(this.importsettings.ScheduledEmailImportSettingsLogs.Take(20).OfType<ScheduledEmailImportSettingsLog>());
@@ -345,7 +345,7 @@ namespace ElsaFen.SmartUtility.UseCases.Options.Models
                 this.Save();
             }
 
-            this.importsettings.RunJob(null, ScheduledEmailImportSettingsJobTypeEnum.ScheduledJob, true, null);
+            this.importsettings.RunJob(null, ScheduledEmailImportSettingsJobTypeEnum.Job, true, null);
 
             this.Logs = new SortableObservableCollection<ScheduledEmailImportSettingsLog>(this.importsettings.ScheduledEmailImportSettingsLogs.Take(20).OfType<ScheduledEmailImportSettingsLog>());
             this.NextRunTime = new DateTime?(this.importsettings.ScheduledEmailImportSettingsConfig.NextRunTime.Value);
@@ -405,7 +405,7 @@ namespace ElsaFen.SmartUtility.UseCases.Options.Models
             // A null argument falls back to the shared settings instance.
             if (importsettings == null)
             {
-                importsettings = Tools.Settings.Settings.Instance.ScheduledEmailImportSettings;
+                importsettings = LibInternal.Tools.Settings.Settings.Instance.ScheduledEmailImportSettings;
             }
 
             if (importsettings.ScheduledEmailImportSettingsConfig?.IsActive ?? false)
@@ -413,7 +413,7 @@ namespace ElsaFen.SmartUtility.UseCases.Options.Models
                 this.EnabledStartButton = true;
                 this.EnabledStopButton = false;
 
-                if (importsettings.ScheduledEmailImportSettingsConfig?.LastRunJobResult == ScheduledEmailImportSettingsJobResultEnum.InProgress)
+                if (importsettings.ScheduledEmailImportSettingsConfig?.LastRunJobResult == ScheduledEmailImportSettingsJobResultEnum.Running)
                 {
                     this.EnabledStartButton = false;
                     this.EnabledStopButton = true;

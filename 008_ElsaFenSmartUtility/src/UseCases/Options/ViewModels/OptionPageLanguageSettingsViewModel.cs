@@ -42,7 +42,7 @@ namespace ElsaFen.SmartUtility.UseCases.Options.ViewModels
                 parent,
                 Strings.Language,
                 string.Empty,
-                nameof(OptionPageLanguageSettings))
+                "OptionPageLanguageSettings")
         {
             // The model is created here rather than left to the property's null default, so Cancel
             // and AfterSave can call into it without a null check.

@@ -57,7 +57,7 @@ namespace ElsaFen.SmartUtility.UseCases.Options.ViewModels
                 parent,
                 Strings.ScheduledEmailImportSettingsTitle,
                 Strings.ScheduledEmailImportSettingsDescription,
-                nameof(OptionPageScheduledEmailImportSettings))
+                "OptionPageScheduledEmailImportSettings")
         {
             // This is the only place the model is assigned here, yet the overrides below still
             // treat a null model as a valid state.

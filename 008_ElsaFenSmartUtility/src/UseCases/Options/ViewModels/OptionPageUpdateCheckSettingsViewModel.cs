@@ -51,7 +51,7 @@ namespace ElsaFen.SmartUtility.UseCases.Options.ViewModels
                 parent,
                 Strings.CheckForUpdates,
                 string.Empty,
-                nameof(OptionPageUpdateCheckSettings))
+                "OptionPageUpdateCheckSettings")
         {
             // The interval list is loaded once here so the page has entries before it is first
             // shown.

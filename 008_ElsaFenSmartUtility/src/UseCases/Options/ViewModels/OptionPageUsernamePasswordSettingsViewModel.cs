@@ -144,7 +144,7 @@ namespace ElsaFen.SmartUtility.UseCases.Options.ViewModels
                 parent,
                 Strings.Security,
                 string.Empty,
-                nameof(OptionPageUsernamePasswordSettings))
+                "OptionPageUsernamePasswordSettings")
         {
             // The model must be set before the first command runs; IsValid, Save, Dispose and the
             // command handlers all dereference it without a null check.
