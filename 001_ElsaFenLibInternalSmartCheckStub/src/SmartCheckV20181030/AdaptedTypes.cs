@@ -4007,9 +4007,12 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20181030 {
     public partial class storeConfigurationRequest : BaseRequest {
         [System.Xml.Serialization.XmlElementAttribute(Order=100)]
         public ConfigurationWriteType Configuration { get; set; }
-        [System.Xml.Serialization.XmlElementAttribute(Order=101)]
+        [System.Xml.Serialization.XmlElementAttribute("DeleteAllExisting", typeof(bool), Order=101)]
+        [System.Xml.Serialization.XmlElementAttribute("ReplaceAllExisting", typeof(bool), Order=101)]
+        [System.Xml.Serialization.XmlChoiceIdentifierAttribute("ItemElementName")]
         public bool Item { get; set; }
         [System.Xml.Serialization.XmlElementAttribute(Order=102)]
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
         public ItemChoiceType5 ItemElementName { get; set; }
     }
 
@@ -5663,7 +5666,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20181030 {
         private double maxValueField;
         private TriggerValidatorCalculationType defaultCalculationTypeField;
         private bool defaultCalculationTypeFieldSpecified;
-        private MitsubishiSourceType itemField;
+        private object itemField;
         
         [XmlElement(Order=0)]
         public double MinRegisterValue {
@@ -5753,8 +5756,9 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20181030 {
             }
         }
         
-        [XmlElement("Mitsubishi", Order=6)]
-        public MitsubishiSourceType Item {
+        [System.Xml.Serialization.XmlElementAttribute("Mitsubishi", typeof(MitsubishiSourceType), Order=6)]
+        [System.Xml.Serialization.XmlElementAttribute("OPCUA", typeof(OPCUAType), Order=6)]
+        public object Item {
             get {
                 return this.itemField;
             }
@@ -6351,8 +6355,9 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20181030 {
         public int LeadTime { get; set; }
         [System.Xml.Serialization.XmlIgnoreAttribute()]
         public bool LeadTimeSpecified { get; set; }
-        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
-        public NoSpectralLinesType Item { get; set; }
+        [System.Xml.Serialization.XmlElementAttribute("NoSpectralLines", typeof(NoSpectralLinesType), Order=1)]
+        [System.Xml.Serialization.XmlElementAttribute("SpectralLines", typeof(int), Order=1)]
+        public object Item { get; set; }
         [System.Xml.Serialization.XmlElementAttribute(Order=2)]
         public SaveSettings TimeSignalSaveSettings { get; set; }
         [System.Xml.Serialization.XmlElementAttribute(Order=3)]
@@ -6951,9 +6956,32 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20181030 {
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://device-portal.example/2018/10/30/synergia/")]
     public partial class CalculationTypeType {
-        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
-        public CalculatedCharacteristicValueType Item { get; set; }
+        [System.Xml.Serialization.XmlElementAttribute("CalculatedCharacteristicValue", typeof(CalculatedCharacteristicValueType), Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute("CarpetLevel", typeof(object), Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute("ChannelMonitor", typeof(ChannelMonitorType), Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute("ConditionGuard", typeof(ConditionGuardType), Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute("Crestfactor", typeof(OffsetType), Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute("DC", typeof(object), Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute("ISO10816", typeof(ISO10816Type), Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute("LoadDurationDistribution", typeof(LoadDurationDistributionType), Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute("OilLifeTimeEstimate", typeof(OilLifeTimeEstimateType), Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute("OilTemperatureMonitor", typeof(OilTemperatureMonitorType), Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute("OilTemperatureOverrun", typeof(object), Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute("OilThetaEquivalent", typeof(object), Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute("Peak", typeof(OffsetType), Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute("Peak2peak", typeof(object), Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute("PeriodicValue", typeof(WellhausenCountsType), Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute("RainflowCount", typeof(RainflowCountType), Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute("SpectralRms", typeof(SpectralRmsType), Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute("TimeSignalRms", typeof(OffsetType), Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute("Trigger", typeof(object), Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute("VDI3836", typeof(VDI3836Type), Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute("Validator", typeof(object), Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute("WellhausenCounts", typeof(WellhausenCountsType), Order=0)]
+        [System.Xml.Serialization.XmlChoiceIdentifierAttribute("ItemElementName")]
+        public object Item { get; set; }
         [System.Xml.Serialization.XmlElementAttribute(Order=1)]
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
         public ItemChoiceType3 ItemElementName { get; set; }
     }
 
@@ -9808,18 +9836,28 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20181030 {
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://device-portal.example/2018/10/30/synergia/")]
     public partial class RepetitionType {
-        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute("Days", typeof(int), Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute("Hours", typeof(int), Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute("Minutes", typeof(int), Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute("Months", typeof(int), Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute("Weeks", typeof(int), Order=0)]
+        [System.Xml.Serialization.XmlChoiceIdentifierAttribute("ItemElementName")]
         public int Item { get; set; }
         [System.Xml.Serialization.XmlElementAttribute(Order=1)]
-        public ItemChoiceType ItemElementName { get; set; }
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public ItemChoiceType1 ItemElementName { get; set; }
     }
 
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://device-portal.example/2018/10/30/synergia/")]
     public partial class SaveSettingsType {
-        [System.Xml.Serialization.XmlElementAttribute("Repetition", typeof(RepetitionType), Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute("AlwaysSave", typeof(object), Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute("DoNotSave", typeof(object), Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute("Time", typeof(RepetitionType), Order=0)]
+        [System.Xml.Serialization.XmlChoiceIdentifierAttribute("ItemElementName")]
         public object Item { get; set; }
         [System.Xml.Serialization.XmlElementAttribute(Order=1)]
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
         public ItemChoiceType2 ItemElementName { get; set; }
     }
 
@@ -10674,9 +10712,13 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20181030 {
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://device-portal.example/2018/10/30/synergia/")]
     public partial class LimitType {
-        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute("Days", typeof(int), Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute("Hours", typeof(int), Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute("Minutes", typeof(int), Order=0)]
+        [System.Xml.Serialization.XmlChoiceIdentifierAttribute("ItemElementName")]
         public int Item { get; set; }
         [System.Xml.Serialization.XmlElementAttribute(Order=1)]
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
         public ItemChoiceType4 ItemElementName { get; set; }
     }
 

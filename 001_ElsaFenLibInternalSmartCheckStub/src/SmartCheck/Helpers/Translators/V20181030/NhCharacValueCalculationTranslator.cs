@@ -63,7 +63,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
                         // Reached for any choice not listed above, including values added to the
                         // enum later; it is caught below and rethrown wrapped, so callers see the
                         // outer message with this one as inner exception.
-                        throw new Communication.Basics.Exceptions.CommunicationTranslatorException($"No choice for translator: {typeof(NhBusinessEntities.BusinessEntities.Details.CharacteristicValue.NhCharacValueCalculation)}");
+                        throw new CommunicationTranslatorException($"No choice for translator: {typeof(NhBusinessEntities.BusinessEntities.Details.CharacteristicValue.NhCharacValueCalculation)}");
                 }
             }
             catch (Exception e)
@@ -71,7 +71,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
                 // Every failure, including a null value or a failing nested translation, surfaces
                 // as a translator exception for the business type, keeping the original as inner
                 // exception.
-                throw new Communication.Basics.Exceptions.CommunicationTranslatorException($"Cannot translate {typeof(NhBusinessEntities.BusinessEntities.Details.CharacteristicValue.NhCharacValueCalculation)}", e);
+                throw new CommunicationTranslatorException($"Cannot translate {typeof(NhBusinessEntities.BusinessEntities.Details.CharacteristicValue.NhCharacValueCalculation)}", e);
             }
         }
 
@@ -127,14 +127,14 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
                     default:
                         // Unknown service choices end up here and, via the catch below, are
                         // wrapped again.
-                        throw new Communication.Basics.Exceptions.CommunicationTranslatorException($"No choice for translator: {typeof(SmartCheckV20181030.CalculationTypeType)}");
+                        throw new CommunicationTranslatorException($"No choice for translator: {typeof(SmartCheckV20181030.CalculationTypeType)}");
                 }
             }
             catch (Exception e)
             {
                 // Wraps any failure, including one thrown by a nested Translate call, under the
                 // service type name.
-                throw new Communication.Basics.Exceptions.CommunicationTranslatorException($"Cannot translate {typeof(SmartCheckV20181030.CalculationTypeType)}", e);
+                throw new CommunicationTranslatorException($"Cannot translate {typeof(SmartCheckV20181030.CalculationTypeType)}", e);
             }
         }
     }

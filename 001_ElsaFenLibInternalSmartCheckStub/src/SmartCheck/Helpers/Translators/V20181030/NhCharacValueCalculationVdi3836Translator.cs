@@ -19,7 +19,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
             catch (Exception e)
             {
                 // A failure in either enum translation ends up here as one translator exception.
-                throw new Communication.Basics.Exceptions.CommunicationTranslatorException($"Cannot translate {typeof(NhBusinessEntities.BusinessEntities.Details.CharacteristicValue.NhCharacValueCalculationVdi3836)}", e);
+                throw new CommunicationTranslatorException($"Cannot translate {typeof(NhBusinessEntities.BusinessEntities.Details.CharacteristicValue.NhCharacValueCalculationVdi3836)}", e);
             }
         }
 
@@ -33,7 +33,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
             }
             catch (Exception e)
             {
-                throw new Communication.Basics.Exceptions.CommunicationTranslatorException($"Cannot translate {typeof(SmartCheckV20181030.VDI3836Type)}", e);
+                throw new CommunicationTranslatorException($"Cannot translate {typeof(SmartCheckV20181030.VDI3836Type)}", e);
             }
         }
     }

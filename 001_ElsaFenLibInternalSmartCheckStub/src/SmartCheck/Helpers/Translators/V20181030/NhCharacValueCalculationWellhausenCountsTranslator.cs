@@ -19,7 +19,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
             catch (Exception e)
             {
                 // A null value throws on property access and is reported as a translation error.
-                throw new Communication.Basics.Exceptions.CommunicationTranslatorException($"Cannot translate {typeof(NhBusinessEntities.BusinessEntities.Details.CharacteristicValue.NhCharacValueCalculationWellhausenCounts)}", e);
+                throw new CommunicationTranslatorException($"Cannot translate {typeof(NhBusinessEntities.BusinessEntities.Details.CharacteristicValue.NhCharacValueCalculationWellhausenCounts)}", e);
             }
         }
 
@@ -31,7 +31,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
             }
             catch (Exception e)
             {
-                throw new Communication.Basics.Exceptions.CommunicationTranslatorException($"Cannot translate {typeof(SmartCheckV20181030.WellhausenCountsType)}", e);
+                throw new CommunicationTranslatorException($"Cannot translate {typeof(SmartCheckV20181030.WellhausenCountsType)}", e);
             }
         }
     }

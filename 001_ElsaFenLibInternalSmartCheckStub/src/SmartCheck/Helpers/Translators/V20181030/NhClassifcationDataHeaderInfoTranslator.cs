@@ -21,7 +21,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
             {
                 // Any failing field translation, such as an unmapped compression value, is
                 // reported under the business type.
-                throw new Communication.Basics.Exceptions.CommunicationTranslatorException($"Cannot translate {typeof(NhBusinessEntities.BusinessEntities.Details.ClassificationData.NhClassifcationDataHeaderInfo)}", e);
+                throw new CommunicationTranslatorException($"Cannot translate {typeof(NhBusinessEntities.BusinessEntities.Details.ClassificationData.NhClassifcationDataHeaderInfo)}", e);
             }
         }
 
@@ -36,7 +36,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
             }
             catch (Exception e)
             {
-                throw new Communication.Basics.Exceptions.CommunicationTranslatorException($"Cannot translate {typeof(SmartCheckV20181030.ClassifcationDataHeaderInfoType)}", e);
+                throw new CommunicationTranslatorException($"Cannot translate {typeof(SmartCheckV20181030.ClassifcationDataHeaderInfoType)}", e);
             }
         }
     }

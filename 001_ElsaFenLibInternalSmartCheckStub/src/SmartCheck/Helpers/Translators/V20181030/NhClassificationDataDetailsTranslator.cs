@@ -18,7 +18,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
             {
                 // Errors from the nested header translation arrive here as inner exception and are
                 // wrapped once more.
-                throw new Communication.Basics.Exceptions.CommunicationTranslatorException($"Cannot translate {typeof(NhBusinessEntities.BusinessEntities.Details.ClassificationData.NhClassificationDataDetails)}", e);
+                throw new CommunicationTranslatorException($"Cannot translate {typeof(NhBusinessEntities.BusinessEntities.Details.ClassificationData.NhClassificationDataDetails)}", e);
             }
         }
 
@@ -33,7 +33,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
             {
                 // Wrapped under the service type name, so the exception chain names each level
                 // that failed.
-                throw new Communication.Basics.Exceptions.CommunicationTranslatorException($"Cannot translate {typeof(SmartCheckV20181030.ClassificationDataDetailsXmlType)}", e);
+                throw new CommunicationTranslatorException($"Cannot translate {typeof(SmartCheckV20181030.ClassificationDataDetailsXmlType)}", e);
             }
         }
     }

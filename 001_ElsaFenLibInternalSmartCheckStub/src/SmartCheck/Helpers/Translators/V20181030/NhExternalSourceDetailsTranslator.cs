@@ -29,7 +29,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
           MinRegisterValue = value.MinRegisterValue,
           MaxValue = value.MaxValue,
           MinValue = value.MinValue,
-          DefaultCalculationType = !value.DefaultCalculationType.HasValue ? TriggerValidatorCalculationType.AVERAGE : service.Translate<TriggerValidatorCalculationType>((object) value.DefaultCalculationType.GetValueOrDefault()),
+          DefaultCalculationType = !value.DefaultCalculationType.HasValue ? TriggerValidatorCalculationType.calculation_type_dc : service.Translate<TriggerValidatorCalculationType>((object) value.DefaultCalculationType.GetValueOrDefault()),
           DefaultCalculationTypeSpecified = value.DefaultCalculationType.HasValue
         };
         // The runtime type of Item picks the target type, so any other item type leaves

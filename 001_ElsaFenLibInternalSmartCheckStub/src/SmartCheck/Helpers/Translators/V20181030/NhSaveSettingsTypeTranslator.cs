@@ -9,7 +9,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
 {
     /// <summary>
     /// Item holds a different kind of value per choice: a nested repetition for Time, and a raw
-    /// value for DoNotSave and Count.
+    /// value for DoNotSave and AlwaysSave.
     /// </summary>
     public class NhSaveSettingsTypeTranslator : EntityMapperTranslator<NhSaveSettingsType, SaveSettingsType>
     {
@@ -31,7 +31,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
                     };
                 }
                 else if (value.ItemElementName == SaveSettingsChoice.DoNotSave ||
-                         value.ItemElementName == SaveSettingsChoice.Count)
+                         value.ItemElementName == SaveSettingsChoice.AlwaysSave)
                 {
                     return new SaveSettingsType
                     {
@@ -66,7 +66,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
                     };
                 }
                 else if (value.ItemElementName == ItemChoiceType2.DoNotSave ||
-                         value.ItemElementName == ItemChoiceType2.Count)
+                         value.ItemElementName == ItemChoiceType2.AlwaysSave)
                 {
                     return new NhSaveSettingsType
                     {

@@ -67,7 +67,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
                     CurrentUuid = new Guid(value.CurrentUuid),
                     ParentGuid = value.Parent != null ? (Guid?)new Guid(value.Parent) : null,
                     Name = value.Name,
-                    StructureDetailsObject = value.StructureDetails == null ? null : service.Translate<Details.Machine.NhStructureDetails>(value.StructureDetails),
+                    StructureDetailsObject = value.StructureDetails == null ? null : service.Translate<NhBusinessEntities.BusinessEntities.Details.Machine.NhStructureDetails>(value.StructureDetails),
                     ReadOnly = value.ReadOnly,
                    
                 };

@@ -75,7 +75,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
                     MinTemperature = value.MinTemperature,
                     MaxTemperature = value.MaxTemperature,
                     OperatingMinutes = value.OperatingMinutes,
-                    ModuleInfo = value.ModuleInfo != null ? service.Translate<Details.Device.NhModuleInfoType[]>(value.ModuleInfo) : null
+                    ModuleInfo = value.ModuleInfo != null ? service.Translate<NhBusinessEntities.BusinessEntities.Details.Device.NhModuleInfoType[]>(value.ModuleInfo) : null
                 };
             }
             catch (Exception ex)

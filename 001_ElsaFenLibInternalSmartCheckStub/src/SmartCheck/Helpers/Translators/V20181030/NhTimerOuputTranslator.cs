@@ -44,7 +44,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
             {
                 return new NhTimerOutput
                 {
-                    Repetition = service.Translate<Details.NhRepetition>(value.Repetition),
+                    Repetition = service.Translate<NhBusinessEntities.BusinessEntities.Details.NhRepetition>(value.Repetition),
                     StartTime = value.StartTime,
                     MinimumAlarmLevel = value.MinimumAlarmLevelSpecified ? value.MinimumAlarmLevel : (ushort?)null
                 };

@@ -21,7 +21,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
                 {
                     Edge = service.Translate<EdgeType>(value.Edge),
 
-                    CalculationType = value.CalculationType != null ? service.Translate<TriggerValidatorCalculationType>(value.CalculationType) : TriggerValidatorCalculationType.Absolute,
+                    CalculationType = value.CalculationType != null ? service.Translate<TriggerValidatorCalculationType>(value.CalculationType) : TriggerValidatorCalculationType.calculation_type_dc,
                     
                     LeadTime = value.LeadTime != null ? (int)value.LeadTime : default,
                     LeadTimeSpecified = value.LeadTime != null,

@@ -17,13 +17,13 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
         {
             try
             {
-                // A null calculation type is sent as Default rather than omitted, so the wire
+                // A null calculation type is sent as calculation_type_dc rather than omitted, so the wire
                 // value is always populated.
                 var translatedValue = new ValidatorDetailsXmlType
                 {
                     CalculationType = value.CalculationType != null
                         ? service.Translate<TriggerValidatorCalculationType>(value.CalculationType)
-                        : TriggerValidatorCalculationType.Default,
+                        : TriggerValidatorCalculationType.calculation_type_dc,
                     ValidatorRange = service.Translate<ValidatorRangeType[]>(value.ValidatorRange)
                 };
 
@@ -40,7 +40,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
         {
             try
             {
-                // The reverse direction translates the wire calculation type directly, so Default
+                // The reverse direction translates the wire calculation type directly, so calculation_type_dc
                 // comes back as its business counterpart instead of null.
                 var translatedValue = new NhValidatorDetails
                 {

@@ -98,9 +98,9 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
 			// or later, is rejected by the default branch.
 			switch (value)
 			{
-			case global::ElsaFen.LibInternal.Basics.Enumerations.TriggerEdge.edge_type_falling:
+			case global::ElsaFen.LibInternal.Basics.Enumerations.TriggerEdge.Falling:
 				return global::ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20181030.EdgeType.falling;
-			case global::ElsaFen.LibInternal.Basics.Enumerations.TriggerEdge.edge_type_rising:
+			case global::ElsaFen.LibInternal.Basics.Enumerations.TriggerEdge.Rising:
 				return global::ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20181030.EdgeType.rising;
 			default:
 				throw new CommunicationTranslatorException("Not defined trigger edge");
@@ -120,9 +120,9 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
 			switch (value)
 			{
 			case global::ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20181030.EdgeType.falling:
-				return global::ElsaFen.LibInternal.Basics.Enumerations.TriggerEdge.edge_type_falling;
+				return global::ElsaFen.LibInternal.Basics.Enumerations.TriggerEdge.Falling;
 			case global::ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20181030.EdgeType.rising:
-				return global::ElsaFen.LibInternal.Basics.Enumerations.TriggerEdge.edge_type_rising;
+				return global::ElsaFen.LibInternal.Basics.Enumerations.TriggerEdge.Rising;
 			default:
 				throw new CommunicationTranslatorException("Not defined trigger edge");
 			}

@@ -24,15 +24,15 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
             {
                 // The business names describe the trigger differently from the service names; the
                 // pairings here, not the names, define the correspondence.
-                case NhBusiness.Event12HourThetaMaxShort:
+                case NhBusiness.GtThetaMaxShort:
                     return EventTriggerTypeEventType.EVENT_OIL_TEMPERATURE_GT_THETA_MAX_SHORT;
-                case NhBusiness.Event24HourThetaMaxShortThetaMax:
+                case NhBusiness.LongtimeGtThetaMaxLtThetaMaxShort:
                     return EventTriggerTypeEventType.EVENT_OIL_TEMPERATURE_LONGTIME_GT_THETA_MAX_LT_THETA_MAX_SHORT;
-                case NhBusiness.EventThetaMin:
+                case NhBusiness.LtThetaMin:
                     return EventTriggerTypeEventType.EVENT_OIL_TEMPERATURE_LT_THETA_MIN;
-                case NhBusiness.EventPercentTimeThetaMaxShortThetaMaxShort:
+                case NhBusiness.PercentGtThetaMaxLtThetaMaxShort:
                     return EventTriggerTypeEventType.EVENT_OIL_TEMPERATURE_PERCENT_GT_THETA_MAX_LT_THETA_MAX_SHORT;
-                case NhBusiness.EventThetaMaxShortThetaMaxShort:
+                case NhBusiness.ShorttimeGtThetaMaxLtThetaMaxShort:
                     return EventTriggerTypeEventType.EVENT_OIL_TEMPERATURE_SHORTTIME_GT_THETA_MAX_LT_THETA_MAX_SHORT;
                 default:
                     throw new CommunicationTranslatorException(NotDefined);
@@ -46,15 +46,15 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
             switch (value)
             {
                 case EventTriggerTypeEventType.EVENT_OIL_TEMPERATURE_PERCENT_GT_THETA_MAX_LT_THETA_MAX_SHORT:
-                    return NhBusiness.EventPercentTimeThetaMaxShortThetaMaxShort;
+                    return NhBusiness.PercentGtThetaMaxLtThetaMaxShort;
                 case EventTriggerTypeEventType.EVENT_OIL_TEMPERATURE_GT_THETA_MAX_SHORT:
-                    return NhBusiness.Event12HourThetaMaxShort;
+                    return NhBusiness.GtThetaMaxShort;
                 case EventTriggerTypeEventType.EVENT_OIL_TEMPERATURE_LONGTIME_GT_THETA_MAX_LT_THETA_MAX_SHORT:
-                    return NhBusiness.Event24HourThetaMaxShortThetaMax;
+                    return NhBusiness.LongtimeGtThetaMaxLtThetaMaxShort;
                 case EventTriggerTypeEventType.EVENT_OIL_TEMPERATURE_LT_THETA_MIN:
-                    return NhBusiness.EventThetaMin;
+                    return NhBusiness.LtThetaMin;
                 case EventTriggerTypeEventType.EVENT_OIL_TEMPERATURE_SHORTTIME_GT_THETA_MAX_LT_THETA_MAX_SHORT:
-                    return NhBusiness.EventThetaMaxShortThetaMaxShort;
+                    return NhBusiness.ShorttimeGtThetaMaxLtThetaMaxShort;
                 default:
                     throw new CommunicationTranslatorException(NotDefined);
             }

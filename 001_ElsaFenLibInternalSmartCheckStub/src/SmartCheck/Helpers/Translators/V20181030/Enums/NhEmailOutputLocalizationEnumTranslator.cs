@@ -16,10 +16,10 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
         {
             switch (value)
             {
-                // EN maps to the contract's default member, not to a locale; the explicit en_GB
-                // locale is held by SpecificEN. The two must stay distinct or one of them would
+                // @default maps to the contract's default member, not to a locale; the explicit en_GB
+                // locale is held by en_GB. The two must stay distinct or one of them would
                 // not round-trip.
-                case NhEmailOutputLocalization.EN:
+                case NhEmailOutputLocalization.@default:
                     return SmartCheckV20181030.LocalizationType.@default;
 
                 case NhEmailOutputLocalization.de_DE:
@@ -57,7 +57,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
                 // Incoming default is read as EN, which keeps the pairing symmetric with the
                 // outgoing direction.
                 case SmartCheckV20181030.LocalizationType.@default:
-                    return NhEmailOutputLocalization.EN;
+                    return NhEmailOutputLocalization.@default;
 
                 case SmartCheckV20181030.LocalizationType.de_DE:
                     return NhEmailOutputLocalization.de_DE;

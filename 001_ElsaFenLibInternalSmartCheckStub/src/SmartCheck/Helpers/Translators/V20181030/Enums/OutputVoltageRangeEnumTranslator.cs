@@ -18,7 +18,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
         {
             switch (value)
             {
-                case OutputVoltageRange.OutputVoltageRange0_10V:
+                case OutputVoltageRange.OutputVoltage0To10V:
                     return SmartCheckV20181030.OutputVoltageRangeType.Item0_10V;
 
                 // Every business value other than 0 to 10 V raises a translation error, so any
@@ -34,7 +34,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
             switch (value)
             {
                 case SmartCheckV20181030.OutputVoltageRangeType.Item0_10V:
-                    return OutputVoltageRange.OutputVoltageRange0_10V;
+                    return OutputVoltageRange.OutputVoltage0To10V;
 
                 default:
                     throw new CommunicationTranslatorException(NotDefined);

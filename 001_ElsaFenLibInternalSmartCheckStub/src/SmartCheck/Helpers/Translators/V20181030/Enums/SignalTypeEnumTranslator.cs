@@ -24,15 +24,15 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
         {
             switch (value)
             {
-                case BusinessSignalType.DEMODULATION_SPECTRUM:
+                case BusinessSignalType.DemodulatedSpectrum:
                     return ServiceSignalType.demodulation_spectrum;
-                case BusinessSignalType.DEMODULATION_TIME_SIGNAL:
+                case BusinessSignalType.DemodulatedTimeSignal:
                     return ServiceSignalType.demodulation_time_signal;
                 case BusinessSignalType.OrderAnalysis:
                     return ServiceSignalType.order_analysis;
                 case BusinessSignalType.RawSpectrum:
                     return ServiceSignalType.raw_spectrum;
-                case BusinessSignalType.RAW_TIME_SIGNAL:
+                case BusinessSignalType.RawTimeSignal:
                     return ServiceSignalType.raw_time_signal;
                 default:
                     throw new CommunicationTranslatorException(NotDefined);
@@ -48,15 +48,15 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
             switch (value)
             {
                 case ServiceSignalType.demodulation_spectrum:
-                    return BusinessSignalType.DEMODULATION_SPECTRUM;
+                    return BusinessSignalType.DemodulatedSpectrum;
                 case ServiceSignalType.demodulation_time_signal:
-                    return BusinessSignalType.DEMODULATION_TIME_SIGNAL;
+                    return BusinessSignalType.DemodulatedTimeSignal;
                 case ServiceSignalType.order_analysis:
                     return BusinessSignalType.OrderAnalysis;
                 case ServiceSignalType.raw_spectrum:
                     return BusinessSignalType.RawSpectrum;
                 case ServiceSignalType.raw_time_signal:
-                    return BusinessSignalType.RAW_TIME_SIGNAL;
+                    return BusinessSignalType.RawTimeSignal;
                 default:
                     throw new CommunicationTranslatorException(NotDefined);
             }
