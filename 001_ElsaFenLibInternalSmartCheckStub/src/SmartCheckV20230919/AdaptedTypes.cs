@@ -2434,9 +2434,9 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20230919 {
             }
         }
         
-        [System.Xml.Serialization.XmlElementAttribute("Mitsubishi", typeof(MitsubishiSourceType), Order=6)]
-        [System.Xml.Serialization.XmlElementAttribute("OPCUA", typeof(OPCUAType), Order=6)]
-        [System.Xml.Serialization.XmlElementAttribute("PROFINET", typeof(PROFINETType), Order=6)]
+        [XmlElement("Mitsubishi", typeof(MitsubishiSourceType), Order=6)]
+        [XmlElement("OPCUA", typeof(OPCUAType), Order=6)]
+        [XmlElement("PROFINET", typeof(PROFINETType), Order=6)]
         public object Item {
             get {
                 return this.itemField;
