@@ -324,6 +324,8 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV160 {
         public string AlarmMapFirstDimension { get; set; }
         [System.Xml.Serialization.XmlElementAttribute(Order=17)]
         public string AlarmMapSecondDimension { get; set; }
+        [System.Xml.Serialization.XmlElementAttribute(Order=18)]
+        public bool Active { get; set; }
     }
 
     [XmlType(Namespace = "http://devicevendor.example/synergia/")]
@@ -420,6 +422,12 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV160 {
         public ExternalDeviceDetailsXmlType ExternalDeviceDetails { get; set; }
         [System.Xml.Serialization.XmlElementAttribute(Order=9)]
         public string Name { get; set; }
+        [System.Xml.Serialization.XmlElementAttribute(Order=10)]
+        public ushort OutputConfigVersion { get; set; }
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool OutputConfigVersionSpecified { get; set; }
+        [System.Xml.Serialization.XmlElementAttribute(Order=11)]
+        public string VersionRegister { get; set; }
     }
 
     [System.SerializableAttribute()]
@@ -453,6 +461,12 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV160 {
         public string MeasurementConfig { get; set; }
         [System.Xml.Serialization.XmlElementAttribute(Order=11)]
         public string Name { get; set; }
+        [System.Xml.Serialization.XmlElementAttribute(Order=12)]
+        public string AsciiName { get; set; }
+        [System.Xml.Serialization.XmlElementAttribute(Order=13)]
+        public bool IsStatusRegister { get; set; }
+        [System.Xml.Serialization.XmlElementAttribute(Order=14)]
+        public string OutputRegister { get; set; }
     }
 
     [XmlType(Namespace = "http://devicevendor.example/synergia/")]
@@ -1528,6 +1542,14 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV160 {
         public string Name { get; set; }
         [System.Xml.Serialization.XmlElementAttribute(Order=12)]
         public string ParentCharacteristicValue { get; set; }
+        [System.Xml.Serialization.XmlElementAttribute(Order=13)]
+        public bool Active { get; set; }
+        [System.Xml.Serialization.XmlElementAttribute(Order=14)]
+        public System.DateTime ChangeDate { get; set; }
+        [System.Xml.Serialization.XmlElementAttribute(Order=15)]
+        public System.DateTime CreateDate { get; set; }
+        [System.Xml.Serialization.XmlElementAttribute(Order=16)]
+        public bool IsTriggerValidatorJob { get; set; }
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.2612.0")]
@@ -3889,7 +3911,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV160 {
         [System.Xml.Serialization.XmlElementAttribute(Order=101)]
         public bool Item { get; set; }
         [System.Xml.Serialization.XmlElementAttribute(Order=102)]
-        public ItemChoiceType5 ItemElementName { get; set; }
+        public ItemChoiceType3 ItemElementName { get; set; }
     }
 
     public partial class storeConfigurationResponse {
@@ -4060,7 +4082,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV160 {
         [System.Xml.Serialization.XmlElementAttribute("OutputVoltage", typeof(OutputVoltageType), Order=0)]
         public object Item { get; set; }
         [System.Xml.Serialization.XmlElementAttribute(Order=1)]
-        public AnalogOutputTypeType OutputType { get; set; }
+        public AnalogAlarmOutputTypeOutputType OutputType { get; set; }
     }
 
     [GeneratedCode("System.Xml", "4.8.4084.0")]
@@ -4912,7 +4934,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV160 {
     {
         private bool logicField;
 
-        private DigitalOutputTypeType outputTypeField;
+        private DigitalOutputTypeOutputType outputTypeField;
 
         [XmlElement(Order = 0)]
         public bool Logic
@@ -4929,7 +4951,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV160 {
         }
 
         [XmlElement(Order = 1)]
-        public DigitalOutputTypeType OutputType
+        public DigitalOutputTypeOutputType OutputType
         {
             get
             {
@@ -5223,18 +5245,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV160 {
         }
     }
 
-    /// <remarks/>
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://devicevendor.example/synergia/", IncludeInSchema=false)]
-    [System.SerializableAttribute()]
-    public enum ItemChoiceType5 {
-        
-        /// <remarks/>
-        DeleteAllExisting,
-        
-        /// <remarks/>
-        ReplaceAllExisting,
-    }
+
 
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://devicevendor.example/synergia/")]
@@ -5242,7 +5253,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV160 {
         [System.Xml.Serialization.XmlElementAttribute(Order=0)]
         public bool OneTimeMeasurement { get; set; }
         [System.Xml.Serialization.XmlElementAttribute(Order=1)]
-        public PriorityType Priority { get; set; }
+        public JobConfigDetailsXmlTypePriority Priority { get; set; }
         [System.Xml.Serialization.XmlElementAttribute(Order=2)]
         public int Timeout { get; set; }
         [System.Xml.Serialization.XmlIgnoreAttribute()]
@@ -5642,12 +5653,13 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV160 {
         public int LeadTime { get; set; }
         [System.Xml.Serialization.XmlIgnoreAttribute()]
         public bool LeadTimeSpecified { get; set; }
-        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
-        public NoSpectralLinesType Item { get; set; }
+        [System.Xml.Serialization.XmlElementAttribute("NoSpectralLines", typeof(NoSpectralLinesType), Order=1)]
+        [System.Xml.Serialization.XmlElementAttribute("SpectralLines", typeof(int), Order=1)]
+        public object Item { get; set; }
         [System.Xml.Serialization.XmlElementAttribute(Order=2)]
         public SaveSettings TimeSignalSaveSettings { get; set; }
         [System.Xml.Serialization.XmlElementAttribute(Order=3)]
-        public WindowTypeType WindowType { get; set; }
+        public MeasurementConfigDetailsXmlTypeWindowType WindowType { get; set; }
         [System.Xml.Serialization.XmlIgnoreAttribute()]
         public bool WindowTypeSpecified { get; set; }
         [System.Xml.Serialization.XmlElementAttribute(Order=4)]
@@ -5787,7 +5799,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV160 {
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://devicevendor.example/synergia/")]
     public partial class TriggerDetailsXmlType {
         [System.Xml.Serialization.XmlElementAttribute(Order=0)]
-        public EdgeType Edge { get; set; }
+        public TriggerDetailsXmlTypeEdge Edge { get; set; }
         [System.Xml.Serialization.XmlElementAttribute(Order=1)]
         public double Threshold { get; set; }
         [System.Xml.Serialization.XmlElementAttribute(Order=2)]
@@ -5873,7 +5885,9 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV160 {
         [System.Xml.Serialization.XmlElementAttribute(Order=0)]
         public TriggerValidatorCalculationType CalculationType { get; set; }
         [System.Xml.Serialization.XmlElementAttribute(Order=1)]
-        public ValidatorRangeType[] ValidatorRange { get; set; }
+        public double LowerThreshold { get; set; }
+        [System.Xml.Serialization.XmlElementAttribute(Order=2)]
+        public double UpperThreshold { get; set; }
     }
 
     [System.SerializableAttribute()]
@@ -5920,6 +5934,10 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV160 {
         public string StandardPreAlarms { get; set; }
         [System.Xml.Serialization.XmlElementAttribute(Order=2)]
         public AlarmMapDimensionType SecondDimension { get; set; }
+        [System.Xml.Serialization.XmlElementAttribute(Order=3)]
+        public string StandardMainAlarms { get; set; }
+        [System.Xml.Serialization.XmlElementAttribute(Order=4)]
+        public bool UseLearningModes { get; set; }
     }
 
     [GeneratedCodeAttribute("System.Xml", "4.7.2612.0")]
@@ -6026,25 +6044,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV160 {
                 propertyChanged(this, new PropertyChangedEventArgs(propertyName));
             }
         }
-    }
-
-    /// <remarks/>
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://devicevendor.example/synergia/")]
-    [System.SerializableAttribute()]
-    public enum AnalogOutputTypeType {
-        
-        /// <remarks/>
-        [System.Xml.Serialization.XmlEnumAttribute("pre alarm")]
-        prealarm,
-
-        /// <remarks/>
-        [System.Xml.Serialization.XmlEnumAttribute("main alarm")]
-        mainalarm,
-
-        /// <remarks/>
-        [System.Xml.Serialization.XmlEnumAttribute("pre and main alarm")]
-        preandmainalarm,
     }
 
     [System.SerializableAttribute()]
@@ -6264,10 +6263,26 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV160 {
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://devicevendor.example/synergia/")]
     public partial class CharacteristicValueConfigDetailsXmlTypeCalculationType {
-        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
-        public CalculatedCharacteristicValueType Item { get; set; }
+        [System.Xml.Serialization.XmlElementAttribute("CalculatedCharacteristicValue", typeof(CalculatedCharacteristicValueType), Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute("CarpetLevel", typeof(object), Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute("ConditionGuard", typeof(ConditionGuardType), Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute("Crestfactor", typeof(OffsetType), Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute("DC", typeof(object), Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute("ISO10816", typeof(ISO10816Type), Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute("Peak", typeof(OffsetType), Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute("Peak2peak", typeof(object), Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute("PeriodicValue", typeof(WellhausenCountsType), Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute("SpectralRms", typeof(CharacteristicValueConfigDetailsXmlTypeCalculationTypeSpectralRms), Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute("TimeSignalRms", typeof(OffsetType), Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute("Trigger", typeof(object), Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute("VDI3836", typeof(VDI3836Type), Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute("Validator", typeof(object), Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute("WellhausenCounts", typeof(WellhausenCountsType), Order=0)]
+        [System.Xml.Serialization.XmlChoiceIdentifierAttribute("ItemElementName")]
+        public object Item { get; set; }
         [System.Xml.Serialization.XmlElementAttribute(Order=1)]
-        public ItemChoiceType3 ItemElementName { get; set; }
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public ItemChoiceType2 ItemElementName { get; set; }
     }
 
     /// <remarks/>
@@ -6766,34 +6781,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV160 {
         }
     }
 
-    /// <remarks/>
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://devicevendor.example/synergia/")]
-    [System.SerializableAttribute()]
-    public enum DigitalOutputTypeType {
-        
-        /// <remarks/>
-        [System.Xml.Serialization.XmlEnumAttribute("pre alarm")]
-        prealarm,
-
-        /// <remarks/>
-        [System.Xml.Serialization.XmlEnumAttribute("main alarm")]
-        mainalarm,
-    }
-
-    /// <remarks/>
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://devicevendor.example/synergia/")]
-    [System.SerializableAttribute()]
-    public enum EdgeType {
-        
-        /// <remarks/>
-        falling,
-        
-        /// <remarks/>
-        rising,
-    }
-
     [SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://devicevendor.example/synergia/")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -7133,6 +7120,12 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV160 {
         public string CurrentUuid { get; set; }
         [System.Xml.Serialization.XmlElementAttribute(Order=6)]
         public string Device { get; set; }
+        [System.Xml.Serialization.XmlElementAttribute(Order=7)]
+        public bool Attached { get; set; }
+        [System.Xml.Serialization.XmlElementAttribute(Order=8)]
+        public string Name { get; set; }
+        [System.Xml.Serialization.XmlElementAttribute(Order=9)]
+        public bool Removable { get; set; }
     }
 
     [System.SerializableAttribute()]
@@ -7218,28 +7211,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV160 {
                 propertyChanged(this, new PropertyChangedEventArgs(propertyName));
             }
         }
-    }
-
-    /// <remarks/>
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://devicevendor.example/synergia/")]
-    [System.SerializableAttribute()]
-    public enum PriorityType {
-        
-        /// <remarks/>
-        idle,
-        
-        /// <remarks/>
-        low,
-        
-        /// <remarks/>
-        medium,
-        
-        /// <remarks/>
-        high,
-
-        /// <remarks/>
-        immediate,
     }
 
     [System.SerializableAttribute()]
@@ -7595,31 +7566,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV160 {
         public string UserGroup { get; set; }
         [System.Xml.Serialization.XmlElementAttribute(Order=7)]
         public string UserId { get; set; }
-    }
-
-    [System.SerializableAttribute()]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://devicevendor.example/synergia/")]
-    public partial class ValidatorRangeType {
-        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
-        public double LowerThreshold { get; set; }
-        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
-        public double UpperThreshold { get; set; }
-    }
-
-    /// <remarks/>
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://devicevendor.example/synergia/")]
-    [System.SerializableAttribute()]
-    public enum WindowTypeType {
-        
-        /// <remarks/>
-        rectangular,
-        
-        /// <remarks/>
-        hann,
-        
-        /// <remarks/>
-        hamming,
     }
 
     [System.SerializableAttribute()]
@@ -8139,10 +8085,14 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV160 {
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://devicevendor.example/synergia/")]
     public partial class SaveSettingsType {
-        [System.Xml.Serialization.XmlElementAttribute("Repetition", typeof(RepetitionType), Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute("AlwaysSave", typeof(object), Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute("DoNotSave", typeof(object), Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute("Time", typeof(RepetitionType), Order=0)]
+        [System.Xml.Serialization.XmlChoiceIdentifierAttribute("ItemElementName")]
         public object Item { get; set; }
         [System.Xml.Serialization.XmlElementAttribute(Order=1)]
-        public ItemChoiceType2 ItemElementName { get; set; }
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public ItemChoiceType1 ItemElementName { get; set; }
     }
 
     /// <remarks/>
@@ -8308,7 +8258,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV160 {
         [System.Xml.Serialization.XmlElementAttribute(Order=0)]
         public string Default { get; set; }
         [System.Xml.Serialization.XmlElementAttribute(Order=1)]
-        public OriginType Origin { get; set; }
+        public UnitGroupDetailsXmlTypeOrigin Origin { get; set; }
     }
 
     [System.SerializableAttribute()]
@@ -8459,7 +8409,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV160 {
 
         private bool useForDemodulationField;
 
-        private DataTypeType dataTypeField;
+        private InputChannelTypeDataType dataTypeField;
 
         private uint minSampleRateField;
 
@@ -8508,7 +8458,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV160 {
         }
 
         [XmlElement(Order = 2)]
-        public DataTypeType DataType
+        public InputChannelTypeDataType DataType
         {
             get
             {
@@ -9003,22 +8953,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV160 {
         public string Formula { get; set; }
     }
 
-    /// <remarks/>
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://devicevendor.example/synergia/")]
-    [System.SerializableAttribute()]
-    public enum OriginType {
-        
-        /// <remarks/>
-        Iso,
-        
-        /// <remarks/>
-        US,
-        
-        /// <remarks/>
-        Uni,
-    }
-
     [GeneratedCode("System.Xml", "4.8.4084.0")]
     [Serializable]
     [DebuggerStepThrough]
@@ -9128,7 +9062,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV160 {
         
         private SpecificationTypeIntendedUse intendedUseField;
         
-        private TypeType typeField;
+        private SpecificationTypeType typeField;
         
         private object itemField;
         
@@ -9153,7 +9087,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV160 {
         }
         
         [System.Xml.Serialization.XmlElementAttribute(Order=1)]
-        public TypeType Type
+        public SpecificationTypeType Type
         {
             get
             {
@@ -9527,25 +9461,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV160 {
         public MachineType Machine { get; set; }
     }
 
-    /// <remarks/>
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://devicevendor.example/synergia/")]
-    [System.SerializableAttribute()]
-    public enum DataTypeType {
-        
-        /// <remarks/>
-        INT8,
-        
-        /// <remarks/>
-        INT16,
-        
-        /// <remarks/>
-        INT32,
-        
-        /// <remarks/>
-        FLOAT32,
-    }
-
     [GeneratedCode("System.Xml", "4.8.4084.0")]
     [Serializable]
     [DebuggerStepThrough]
@@ -9912,7 +9827,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV160 {
         
         private string dnsServerField;
         
-        private DhcpModeType dhcpModeField;
+        private TcpSettingsTypeDhcpMode dhcpModeField;
         
         [System.Xml.Serialization.XmlElementAttribute(Order=0)]
         public string Hostname
@@ -9999,7 +9914,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV160 {
         }
         
         [System.Xml.Serialization.XmlElementAttribute(Order=6)]
-        public DhcpModeType DhcpMode
+        public TcpSettingsTypeDhcpMode DhcpMode
         {
             get
             {
@@ -10082,19 +9997,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV160 {
     public partial class TrendCleanupType {
         [System.Xml.Serialization.XmlElementAttribute(Order=0)]
         public object Item { get; set; }
-    }
-
-    /// <remarks/>
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://devicevendor.example/synergia/")]
-    [System.SerializableAttribute()]
-    public enum TypeType {
-        
-        /// <remarks/>
-        FIR,
-        
-        /// <remarks/>
-        IIR,
     }
 
     [GeneratedCode("System.Xml", "4.8.4084.0")]
@@ -10193,25 +10095,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV160 {
                 propertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
             }
         }
-    }
-
-    /// <remarks/>
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://devicevendor.example/synergia/")]
-    [System.SerializableAttribute()]
-    public enum DhcpModeType {
-        
-        /// <remarks/>
-        NO_DHCP,
-
-        /// <remarks/>
-        DHCP_SERVER,
-        
-        /// <remarks/>
-        DHCP_CLIENT_QUERY_HOSTNAME,
-
-        /// <remarks/>
-        DHCP_CLIENT_SEND_HOSTNAME,
     }
 
     [System.SerializableAttribute()]

@@ -32,8 +32,8 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V160
                     // These choices carry Item as a plain value that is passed on unchanged, not a
                     // nested type, so no translator is invoked for them.
                     case CharacteristicValueCalcChoice.CarpetLevel:
-                    case CharacteristicValueCalcChoice.DC:
-                    case CharacteristicValueCalcChoice.Peak2peak:
+                    case CharacteristicValueCalcChoice.Dc:
+                    case CharacteristicValueCalcChoice.Peak2Peak:
                     case CharacteristicValueCalcChoice.Trigger:
                     case CharacteristicValueCalcChoice.Validator:
                         return new CharacteristicValueConfigDetailsXmlTypeCalculationType
@@ -47,7 +47,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V160
                             Item = service.Translate<ConditionGuardType>(value.Item),
                             ItemElementName = service.Translate<ItemChoiceType2>(value.ItemElementName)
                         };
-                    case CharacteristicValueCalcChoice.ISO10816:
+                    case CharacteristicValueCalcChoice.Iso10816:
                         return new CharacteristicValueConfigDetailsXmlTypeCalculationType
                         {
                             Item = service.Translate<ISO10816Type>(value.Item),
@@ -69,7 +69,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V160
                             Item = service.Translate<CharacteristicValueConfigDetailsXmlTypeCalculationTypeSpectralRms>(value.Item),
                             ItemElementName = service.Translate<ItemChoiceType2>(value.ItemElementName)
                         };
-                    case CharacteristicValueCalcChoice.VDI3836:
+                    case CharacteristicValueCalcChoice.Vdi3836:
                         return new CharacteristicValueConfigDetailsXmlTypeCalculationType
                         {
                             Item = service.Translate<VDI3836Type>(value.Item),

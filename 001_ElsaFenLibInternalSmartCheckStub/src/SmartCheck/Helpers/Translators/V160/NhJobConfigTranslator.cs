@@ -72,7 +72,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V160
                 if (value.IsTriggerValidatorJob)
                 {
                     // The flag is already known to be true here, so this always yields Validator.
-                    jobConfig = value.IsTriggerValidatorJob ? (int)Basics.Enumerations.JobType.Validator : (int)Basics.Enumerations.JobType.Conditional;
+                    jobConfig = value.IsTriggerValidatorJob ? (int)Basics.Enumerations.JobType.Validator : (int)Basics.Enumerations.JobType.Standard;
                 }
 
                 return new NhJobConfig

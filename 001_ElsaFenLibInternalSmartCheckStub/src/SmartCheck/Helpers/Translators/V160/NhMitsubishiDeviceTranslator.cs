@@ -47,7 +47,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V160
                 return new MitsubishiDeviceType()
                 {
                     Item = item,
-                    StationNumber = value.StationNumber.GetValueOrDefault(),
+                    StationNumber = (uint)value.StationNumber.GetValueOrDefault(),
                     StationNumberSpecified = value.StationNumber.HasValue,
                     NetworkNumber = value.NetworkNumber.GetValueOrDefault(),
                     NetworkNumberSpecified = value.NetworkNumber.HasValue,

@@ -4,6 +4,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V160
     using ElsaFen.LibInternal.SmartCheckStub.SmartCheckV160;
     using ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities;
     using ElsaFen.LibInternal.Basics.Interfaces.EntityTranslator;
+    using ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Details.InOutput;
 
     /// <summary>
     /// Maps an output configuration record. Optional dates and user pelrimex travel as a value plus a

@@ -18,13 +18,13 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V160
             {
                 // For this choice, Item is expected to be a repetition and is translated into the
                 // service type. Any other object in Item makes the nested translation fail.
-                if (value.ItemElementName == Basics.Enumerations.SaveSettingsChoice.Item)
+                if (value.ItemElementName == Basics.Enumerations.SaveSettingsChoice.Time)
                     return new SaveSettingsType()
                     {
                         Item = service.Translate<RepetitionType>(value.Item),
                         ItemElementName = service.Translate<ItemChoiceType1>(value.ItemElementName)
                     };
-                if (value.ItemElementName == Basics.Enumerations.SaveSettingsChoice.DoNotSave || value.ItemElementName == Basics.Enumerations.SaveSettingsChoice.Time)
+                if (value.ItemElementName == Basics.Enumerations.SaveSettingsChoice.DoNotSave || value.ItemElementName == Basics.Enumerations.SaveSettingsChoice.AlwaysSave)
                     return new SaveSettingsType()
                     {
                         Item = value.Item,

@@ -5,6 +5,7 @@ using ElsaFen.LibInternal.Basics.Interfaces.EntityTranslator;
 using ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities;
 
 using ElsaFen.LibInternal.SmartCheckStub.SmartCheckV160;
+using ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Details.Machine;
 
 namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V160 {
     /// <summary>

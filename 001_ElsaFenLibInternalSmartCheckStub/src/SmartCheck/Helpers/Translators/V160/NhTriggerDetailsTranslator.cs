@@ -20,7 +20,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V160
                     Threshold = value.Threshold,
                     CalculationType = value.CalculationType.HasValue
                         ? service.Translate<SmartCheckV160.TriggerValidatorCalculationType>(value.CalculationType)
-                        : SmartCheckV160.TriggerValidatorCalculationType.Minimum
+                        : SmartCheckV160.TriggerValidatorCalculationType.calculation_type_dc
                 };
             }
             catch (Exception e)

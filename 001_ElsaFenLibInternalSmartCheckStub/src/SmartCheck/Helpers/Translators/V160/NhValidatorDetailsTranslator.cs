@@ -25,15 +25,14 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V160
             // further entries are dropped.
             try
             {
-                // A null CalculationType falls back to each-value calculation, cast through int so
-                // the business and service enums line up by numeric value.
+                // A null CalculationType falls back to the DC calculation, the first service value.
                 return new ValidatorDetailsXmlType
                 {
                     LowerThreshold = value.ValidatorRange[0].LowerThreshold,
                     UpperThreshold = value.ValidatorRange[0].UpperThreshold,
 
-                    CalculationType = (TriggerValidatorCalculationType)(value.CalculationType == null ? (int)LibInternal.Basics.Enumerations.TriggerValidatorCalculation.TriggerValidatorCalculationEachValue
-                        : (int)service.Translate<TriggerValidatorCalculationType>(value.CalculationType))
+                    CalculationType = value.CalculationType == null ? TriggerValidatorCalculationType.calculation_type_dc
+                        : service.Translate<TriggerValidatorCalculationType>(value.CalculationType)
                 };
             }
             catch (Exception ex)

@@ -17,11 +17,11 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V160
             // than picking a default output.
             switch (value)
             {
-                case Basics.Enumerations.AnalogAlarmOutput.MainAlarmOutput:
+                case Basics.Enumerations.AnalogAlarmOutput.MainAlarm:
                     return AnalogAlarmOutputTypeOutputType.mainalarm;
-                case Basics.Enumerations.AnalogAlarmOutput.PreAlarmOutput:
+                case Basics.Enumerations.AnalogAlarmOutput.PreAlarm:
                     return AnalogAlarmOutputTypeOutputType.prealarm;
-                case Basics.Enumerations.AnalogAlarmOutput.PreAndMainAlarmOutput:
+                case Basics.Enumerations.AnalogAlarmOutput.PreAndMainAlarm:
                     return AnalogAlarmOutputTypeOutputType.preandmainalarm;
                 default:
                     throw new CommunicationTranslatorException(NotDefined);
@@ -35,11 +35,11 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V160
             switch (value)
             {
                 case AnalogAlarmOutputTypeOutputType.mainalarm:
-                    return Basics.Enumerations.AnalogAlarmOutput.MainAlarmOutput;
+                    return Basics.Enumerations.AnalogAlarmOutput.MainAlarm;
                 case AnalogAlarmOutputTypeOutputType.prealarm:
-                    return Basics.Enumerations.AnalogAlarmOutput.PreAlarmOutput;
+                    return Basics.Enumerations.AnalogAlarmOutput.PreAlarm;
                 case AnalogAlarmOutputTypeOutputType.preandmainalarm:
-                    return Basics.Enumerations.AnalogAlarmOutput.PreAndMainAlarmOutput;
+                    return Basics.Enumerations.AnalogAlarmOutput.PreAndMainAlarm;
                 default:
                     throw new CommunicationTranslatorException(NotDefined);
             }

@@ -25,7 +25,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V160
                     return CompressionType.int24;
                 // Business None corresponds to the service value no_compression, not to a member
                 // called None.
-                case Basics.Enumerations.Compression.None:
+                case Basics.Enumerations.Compression.NoCompression:
                     return CompressionType.no_compression;
                 case Basics.Enumerations.Compression.ZLib:
                     return CompressionType.zlib;
@@ -44,7 +44,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V160
                 case CompressionType.int24:
                     return Basics.Enumerations.Compression.Int24;
                 case CompressionType.no_compression:
-                    return Basics.Enumerations.Compression.None;
+                    return Basics.Enumerations.Compression.NoCompression;
                 case CompressionType.zlib:
                     return Basics.Enumerations.Compression.ZLib;
                 // A compression type the service reports without a mapping here throws, so device

@@ -20,9 +20,9 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V160
 
             switch (value)
             {
-                case Basics.Enumerations.InputCurrentRange.Range0_20mA:
+                case Basics.Enumerations.InputCurrentRange.InputCurrentRange0To20mA:
                     return InputCurrentRangeType.Item0_20mA;
-                case Basics.Enumerations.InputCurrentRange.Range4_20mA:
+                case Basics.Enumerations.InputCurrentRange.InputCurrentRange4To20mA:
                     return InputCurrentRangeType.Item4_20mA;
                 // Unlisted or out-of-range values throw rather than defaulting to either range.
                 default:
@@ -35,9 +35,9 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V160
             switch (value)
             {
                 case InputCurrentRangeType.Item0_20mA:
-                    return Basics.Enumerations.InputCurrentRange.Range0_20mA;
+                    return Basics.Enumerations.InputCurrentRange.InputCurrentRange0To20mA;
                 case InputCurrentRangeType.Item4_20mA:
-                    return Basics.Enumerations.InputCurrentRange.Range4_20mA;
+                    return Basics.Enumerations.InputCurrentRange.InputCurrentRange4To20mA;
                 // Any other service range throws, so a new contract value needs a case here before
                 // it can be read.
                 default:

@@ -20,7 +20,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V160
             {
                 case MeasurementConfigWindowType.Hamming:
                     return MeasurementConfigDetailsXmlTypeWindowType.hamming;
-                case MeasurementConfigWindowType.Hann:
+                case MeasurementConfigWindowType.Hanning:
                     return MeasurementConfigDetailsXmlTypeWindowType.hann;
                 case MeasurementConfigWindowType.Rectangular:
                     return MeasurementConfigDetailsXmlTypeWindowType.rectangular;
@@ -40,7 +40,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V160
                 case MeasurementConfigDetailsXmlTypeWindowType.hamming:
                     return MeasurementConfigWindowType.Hamming;
                 case MeasurementConfigDetailsXmlTypeWindowType.hann:
-                    return MeasurementConfigWindowType.Hann;
+                    return MeasurementConfigWindowType.Hanning;
                 case MeasurementConfigDetailsXmlTypeWindowType.rectangular:
                     return MeasurementConfigWindowType.Rectangular;
                 default:

@@ -27,8 +27,8 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V160
         {
             switch (value)
             {
-                case MitsubishiRegisterData.DInt: return MitsubishiRegisterDataType.DINT;
-                case MitsubishiRegisterData.DWord: return MitsubishiRegisterDataType.DWORD;
+                case MitsubishiRegisterData.Dint: return MitsubishiRegisterDataType.DINT;
+                case MitsubishiRegisterData.Dword: return MitsubishiRegisterDataType.DWORD;
                 case MitsubishiRegisterData.Int: return MitsubishiRegisterDataType.INT;
                 case MitsubishiRegisterData.Real: return MitsubishiRegisterDataType.REAL;
                 case MitsubishiRegisterData.Word: return MitsubishiRegisterDataType.WORD;
@@ -44,8 +44,8 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V160
         {
             switch (value)
             {
-                case MitsubishiRegisterDataType.DINT: return MitsubishiRegisterData.DInt;
-                case MitsubishiRegisterDataType.DWORD: return MitsubishiRegisterData.DWord;
+                case MitsubishiRegisterDataType.DINT: return MitsubishiRegisterData.Dint;
+                case MitsubishiRegisterDataType.DWORD: return MitsubishiRegisterData.Dword;
                 case MitsubishiRegisterDataType.INT: return MitsubishiRegisterData.Int;
                 case MitsubishiRegisterDataType.REAL: return MitsubishiRegisterData.Real;
                 case MitsubishiRegisterDataType.WORD: return MitsubishiRegisterData.Word;

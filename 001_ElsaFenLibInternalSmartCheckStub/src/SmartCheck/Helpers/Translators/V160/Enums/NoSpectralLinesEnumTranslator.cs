@@ -26,10 +26,10 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V160
         {
             switch (value)
             {
-                case NoSpectralLines.NoOfSpectralLines1600: return NoSpectralLinesType.Item1600;
-                case NoSpectralLines.NoOfSpectralLines3200: return NoSpectralLinesType.Item3200;
-                case NoSpectralLines.NoOfSpectralLines6400: return NoSpectralLinesType.Item6400;
-                case NoSpectralLines.NoOfSpectralLines12800: return NoSpectralLinesType.Item12800;
+                case NoSpectralLines.LinesInSpectrum1600: return NoSpectralLinesType.Item1600;
+                case NoSpectralLines.LinesInSpectrum3200: return NoSpectralLinesType.Item3200;
+                case NoSpectralLines.LinesInSpectrum6400: return NoSpectralLinesType.Item6400;
+                case NoSpectralLines.LinesInSpectrum12800: return NoSpectralLinesType.Item12800;
                 default: throw new CommunicationTranslatorException(NotDefined);
             }
         }
@@ -42,10 +42,10 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V160
         {
             switch (value)
             {
-                case NoSpectralLinesType.Item1600: return NoSpectralLines.NoOfSpectralLines1600;
-                case NoSpectralLinesType.Item3200: return NoSpectralLines.NoOfSpectralLines3200;
-                case NoSpectralLinesType.Item6400: return NoSpectralLines.NoOfSpectralLines6400;
-                case NoSpectralLinesType.Item12800: return NoSpectralLines.NoOfSpectralLines12800;
+                case NoSpectralLinesType.Item1600: return NoSpectralLines.LinesInSpectrum1600;
+                case NoSpectralLinesType.Item3200: return NoSpectralLines.LinesInSpectrum3200;
+                case NoSpectralLinesType.Item6400: return NoSpectralLines.LinesInSpectrum6400;
+                case NoSpectralLinesType.Item12800: return NoSpectralLines.LinesInSpectrum12800;
                 default: throw new CommunicationTranslatorException(NotDefined);
             }
         }

@@ -26,8 +26,8 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V160
         {
             switch (value)
             {
-                case OutputCurrentRange._0_20mA: return OutputCurrentRangeType.Item0_20mA;
-                case OutputCurrentRange._4_20mA: return OutputCurrentRangeType.Item4_20mA;
+                case OutputCurrentRange.OutputCurrent0To20mA: return OutputCurrentRangeType.Item0_20mA;
+                case OutputCurrentRange.OutputCurrent4To20mA: return OutputCurrentRangeType.Item4_20mA;
                 default: throw new CommunicationTranslatorException(NotDefined);
             }
         }
@@ -40,8 +40,8 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V160
         {
             switch (value)
             {
-                case OutputCurrentRangeType.Item0_20mA: return OutputCurrentRange._0_20mA;
-                case OutputCurrentRangeType.Item4_20mA: return OutputCurrentRange._4_20mA;
+                case OutputCurrentRangeType.Item0_20mA: return OutputCurrentRange.OutputCurrent0To20mA;
+                case OutputCurrentRangeType.Item4_20mA: return OutputCurrentRange.OutputCurrent4To20mA;
                 default: throw new CommunicationTranslatorException(NotDefined);
             }
         }

@@ -24,7 +24,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V160
         /// </summary>
         protected override OutputVoltageRangeType BusinessToService(IEntityTranslatorService service, OutputVoltageRange value)
         {
-            if (value == OutputVoltageRange._0_10V) return OutputVoltageRangeType.Item0_10V;
+            if (value == OutputVoltageRange.OutputVoltage0To10V) return OutputVoltageRangeType.Item0_10V;
             throw new CommunicationTranslatorException(NotDefined);
         }
 
@@ -33,7 +33,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V160
         /// </summary>
         protected override OutputVoltageRange ServiceToBusiness(IEntityTranslatorService service, OutputVoltageRangeType value)
         {
-            if (value == OutputVoltageRangeType.Item0_10V) return OutputVoltageRange._0_10V;
+            if (value == OutputVoltageRangeType.Item0_10V) return OutputVoltageRange.OutputVoltage0To10V;
             throw new CommunicationTranslatorException(NotDefined);
         }
 

@@ -23,8 +23,8 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V160
         {
             switch (value)
             {
-                case Protocol.TCP: return ProtocolType.TCP;
-                case Protocol.UDP: return ProtocolType.UDP;
+                case Protocol.Tcp: return ProtocolType.TCP;
+                case Protocol.Udp: return ProtocolType.UDP;
                 default: throw new CommunicationTranslatorException(NotDefined);
             }
         }
@@ -36,8 +36,8 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V160
         {
             switch (value)
             {
-                case ProtocolType.TCP: return Protocol.TCP;
-                case ProtocolType.UDP: return Protocol.UDP;
+                case ProtocolType.TCP: return Protocol.Tcp;
+                case ProtocolType.UDP: return Protocol.Udp;
                 default: throw new CommunicationTranslatorException(NotDefined);
             }
         }

@@ -24,12 +24,12 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V160
         {
             switch (value)
             {
-                case Sample.Float32: return SampleType.data_float32_t;
-                case Sample.Float64: return SampleType.data_float64_t;
-                case Sample.Int16: return SampleType.data_int16_t;
-                case Sample.Int32: return SampleType.data_int32_t;
-                case Sample.Int64: return SampleType.data_int64_t;
-                case Sample.Int8: return SampleType.data_int8_t;
+                case Sample.DataFloat32: return SampleType.data_float32_t;
+                case Sample.DataFloat64: return SampleType.data_float64_t;
+                case Sample.DataInt16: return SampleType.data_int16_t;
+                case Sample.DataInt32: return SampleType.data_int32_t;
+                case Sample.DataInt64: return SampleType.data_int64_t;
+                case Sample.DataInt8: return SampleType.data_int8_t;
                 default: throw new CommunicationTranslatorException(NotDefined);
             }
         }
@@ -42,12 +42,12 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V160
         {
             switch (value)
             {
-                case SampleType.data_float32_t: return Sample.Float32;
-                case SampleType.data_float64_t: return Sample.Float64;
-                case SampleType.data_int16_t: return Sample.Int16;
-                case SampleType.data_int32_t: return Sample.Int32;
-                case SampleType.data_int64_t: return Sample.Int64;
-                case SampleType.data_int8_t: return Sample.Int8;
+                case SampleType.data_float32_t: return Sample.DataFloat32;
+                case SampleType.data_float64_t: return Sample.DataFloat64;
+                case SampleType.data_int16_t: return Sample.DataInt16;
+                case SampleType.data_int32_t: return Sample.DataInt32;
+                case SampleType.data_int64_t: return Sample.DataInt64;
+                case SampleType.data_int8_t: return Sample.DataInt8;
                 default: throw new CommunicationTranslatorException(NotDefined);
             }
         }

@@ -25,29 +25,29 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V160
             // to the business enum without a case here falls to the default and throws.
             switch (value)
             {
-            case Basics.Enumerations.SearchCriteriaOperator.BETWEEN_EXCLUSIVE:
+            case Basics.Enumerations.SearchCriteriaOperator.BetweenExclusive:
                 return SmartCheckStub.SmartCheckV160.SearchCriteriaOperator.BETWEEN_EXCLUSIVE;
-            case Basics.Enumerations.SearchCriteriaOperator.BETWEEN_INCLUSIVE:
+            case Basics.Enumerations.SearchCriteriaOperator.BetweenInclusive:
                 return SmartCheckStub.SmartCheckV160.SearchCriteriaOperator.BETWEEN_INCLUSIVE;
-            case Basics.Enumerations.SearchCriteriaOperator.EQUAL:
+            case Basics.Enumerations.SearchCriteriaOperator.Equal:
                 return SmartCheckStub.SmartCheckV160.SearchCriteriaOperator.EQUAL;
-            case Basics.Enumerations.SearchCriteriaOperator.GREATER:
+            case Basics.Enumerations.SearchCriteriaOperator.Greater:
                 return SmartCheckStub.SmartCheckV160.SearchCriteriaOperator.GREATER;
-            case Basics.Enumerations.SearchCriteriaOperator.GREATER_EQUAL:
+            case Basics.Enumerations.SearchCriteriaOperator.GreaterEqual:
                 return SmartCheckStub.SmartCheckV160.SearchCriteriaOperator.GREATER_EQUAL;
-            case Basics.Enumerations.SearchCriteriaOperator.IN:
+            case Basics.Enumerations.SearchCriteriaOperator.In:
                 return SmartCheckStub.SmartCheckV160.SearchCriteriaOperator.IN;
-            case Basics.Enumerations.SearchCriteriaOperator.LESS:
+            case Basics.Enumerations.SearchCriteriaOperator.Less:
                 return SmartCheckStub.SmartCheckV160.SearchCriteriaOperator.LESS;
-            case Basics.Enumerations.SearchCriteriaOperator.LESS_EQUAL:
+            case Basics.Enumerations.SearchCriteriaOperator.LessEqual:
                 return SmartCheckStub.SmartCheckV160.SearchCriteriaOperator.LESS_EQUAL;
-            case Basics.Enumerations.SearchCriteriaOperator.MAX:
+            case Basics.Enumerations.SearchCriteriaOperator.Max:
                 return SmartCheckStub.SmartCheckV160.SearchCriteriaOperator.MAX;
-            case Basics.Enumerations.SearchCriteriaOperator.MIN:
+            case Basics.Enumerations.SearchCriteriaOperator.Min:
                 return SmartCheckStub.SmartCheckV160.SearchCriteriaOperator.MIN;
             // UNDEF is passed through like any real operator, so an undefined operator reaches the
             // service instead of being rejected here.
-            case Basics.Enumerations.SearchCriteriaOperator.UNDEF:
+            case Basics.Enumerations.SearchCriteriaOperator.NotDefined:
                 return SmartCheckStub.SmartCheckV160.SearchCriteriaOperator.UNDEF;
         // Any value outside the listed members, including an integer cast into the enum, throws
         // instead of being passed on unchanged.
@@ -69,28 +69,28 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V160
             switch (value)
             {
             case SmartCheckStub.SmartCheckV160.SearchCriteriaOperator.BETWEEN_EXCLUSIVE:
-                return Basics.Enumerations.SearchCriteriaOperator.BETWEEN_EXCLUSIVE;
+                return Basics.Enumerations.SearchCriteriaOperator.BetweenExclusive;
             case SmartCheckStub.SmartCheckV160.SearchCriteriaOperator.BETWEEN_INCLUSIVE:
-                return Basics.Enumerations.SearchCriteriaOperator.BETWEEN_INCLUSIVE;
+                return Basics.Enumerations.SearchCriteriaOperator.BetweenInclusive;
             case SmartCheckStub.SmartCheckV160.SearchCriteriaOperator.EQUAL:
-                return Basics.Enumerations.SearchCriteriaOperator.EQUAL;
+                return Basics.Enumerations.SearchCriteriaOperator.Equal;
             case SmartCheckStub.SmartCheckV160.SearchCriteriaOperator.GREATER:
-                return Basics.Enumerations.SearchCriteriaOperator.GREATER;
+                return Basics.Enumerations.SearchCriteriaOperator.Greater;
             case SmartCheckStub.SmartCheckV160.SearchCriteriaOperator.GREATER_EQUAL:
-                return Basics.Enumerations.SearchCriteriaOperator.GREATER_EQUAL;
+                return Basics.Enumerations.SearchCriteriaOperator.GreaterEqual;
             case SmartCheckStub.SmartCheckV160.SearchCriteriaOperator.IN:
-                return Basics.Enumerations.SearchCriteriaOperator.IN;
+                return Basics.Enumerations.SearchCriteriaOperator.In;
             case SmartCheckStub.SmartCheckV160.SearchCriteriaOperator.LESS:
-                return Basics.Enumerations.SearchCriteriaOperator.LESS;
+                return Basics.Enumerations.SearchCriteriaOperator.Less;
             case SmartCheckStub.SmartCheckV160.SearchCriteriaOperator.LESS_EQUAL:
-                return Basics.Enumerations.SearchCriteriaOperator.LESS_EQUAL;
+                return Basics.Enumerations.SearchCriteriaOperator.LessEqual;
             case SmartCheckStub.SmartCheckV160.SearchCriteriaOperator.MAX:
-                return Basics.Enumerations.SearchCriteriaOperator.MAX;
+                return Basics.Enumerations.SearchCriteriaOperator.Max;
             case SmartCheckStub.SmartCheckV160.SearchCriteriaOperator.MIN:
-                return Basics.Enumerations.SearchCriteriaOperator.MIN;
+                return Basics.Enumerations.SearchCriteriaOperator.Min;
             // The service's UNDEF comes back as the business UNDEF and is not treated as an error.
             case SmartCheckStub.SmartCheckV160.SearchCriteriaOperator.UNDEF:
-                return Basics.Enumerations.SearchCriteriaOperator.UNDEF;
+                return Basics.Enumerations.SearchCriteriaOperator.NotDefined;
         // A member that exists only in the service enum throws here, so reads fail until a case is
         // added for it.
         default:

@@ -24,15 +24,15 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V160
             // by meaning, so renaming either side means updating this switch by hand.
             switch (value)
             {
-            case Basics.Enumerations.SignalType.RAW_TIME_SIGNAL:
+            case Basics.Enumerations.SignalType.RawTimeSignal:
                 return SmartCheckStub.SmartCheckV160.SignalType.raw_time_signal;
-            case Basics.Enumerations.SignalType.DEMODULATION_TIME_SIGNAL:
+            case Basics.Enumerations.SignalType.DemodulatedTimeSignal:
                 return SmartCheckStub.SmartCheckV160.SignalType.demodulation_time_signal;
-            case Basics.Enumerations.SignalType.RAW_SPECTRUM:
+            case Basics.Enumerations.SignalType.RawSpectrum:
                 return SmartCheckStub.SmartCheckV160.SignalType.raw_spectrum;
-            case Basics.Enumerations.SignalType.DEMODULATION_SPECTRUM:
+            case Basics.Enumerations.SignalType.DemodulatedSpectrum:
                 return SmartCheckStub.SmartCheckV160.SignalType.demodulation_spectrum;
-            case Basics.Enumerations.SignalType.ORDER_ANALYSIS:
+            case Basics.Enumerations.SignalType.OrderAnalysis:
                 return SmartCheckStub.SmartCheckV160.SignalType.order_analysis;
         // A business signal type with no service counterpart throws instead of being sent as a
         // default.
@@ -54,15 +54,15 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V160
             switch (value)
             {
             case SmartCheckStub.SmartCheckV160.SignalType.raw_time_signal:
-                return Basics.Enumerations.SignalType.RAW_TIME_SIGNAL;
+                return Basics.Enumerations.SignalType.RawTimeSignal;
             case SmartCheckStub.SmartCheckV160.SignalType.demodulation_time_signal:
-                return Basics.Enumerations.SignalType.DEMODULATION_TIME_SIGNAL;
+                return Basics.Enumerations.SignalType.DemodulatedTimeSignal;
             case SmartCheckStub.SmartCheckV160.SignalType.raw_spectrum:
-                return Basics.Enumerations.SignalType.RAW_SPECTRUM;
+                return Basics.Enumerations.SignalType.RawSpectrum;
             case SmartCheckStub.SmartCheckV160.SignalType.demodulation_spectrum:
-                return Basics.Enumerations.SignalType.DEMODULATION_SPECTRUM;
+                return Basics.Enumerations.SignalType.DemodulatedSpectrum;
             case SmartCheckStub.SmartCheckV160.SignalType.order_analysis:
-                return Basics.Enumerations.SignalType.ORDER_ANALYSIS;
+                return Basics.Enumerations.SignalType.OrderAnalysis;
         // A service signal type added without a case here makes the whole read fail with a
         // translation error.
         default:

@@ -25,9 +25,9 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V160
             // throws.
             switch (value)
             {
-            case Basics.Enumerations.Specification.FIR:
+            case Basics.Enumerations.Specification.Fir:
                 return SmartCheckStub.SmartCheckV160.SpecificationTypeType.FIR;
-            case Basics.Enumerations.Specification.IIR:
+            case Basics.Enumerations.Specification.Iir:
                 return SmartCheckStub.SmartCheckV160.SpecificationTypeType.IIR;
         default:
                 throw new CommunicationTranslatorException(NotDefined);
@@ -47,9 +47,9 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V160
             switch (value)
             {
             case SmartCheckStub.SmartCheckV160.SpecificationTypeType.FIR:
-                return Basics.Enumerations.Specification.FIR;
+                return Basics.Enumerations.Specification.Fir;
             case SmartCheckStub.SmartCheckV160.SpecificationTypeType.IIR:
-                return Basics.Enumerations.Specification.IIR;
+                return Basics.Enumerations.Specification.Iir;
         default:
                 throw new CommunicationTranslatorException(NotDefined);
             }

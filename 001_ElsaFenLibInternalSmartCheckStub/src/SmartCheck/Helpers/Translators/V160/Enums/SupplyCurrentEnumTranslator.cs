@@ -24,9 +24,9 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V160
             // pairing is kept only by this switch.
             switch (value)
             {
-            case Basics.Enumerations.SupplyCurrent.mA_2:
+            case Basics.Enumerations.SupplyCurrent.Current2mA:
                 return SmartCheckStub.SmartCheckV160.SupplyCurrentType.Item2mA;
-            case Basics.Enumerations.SupplyCurrent.mA_4__7:
+            case Basics.Enumerations.SupplyCurrent.Current47mA:
                 return SmartCheckStub.SmartCheckV160.SupplyCurrentType.Item47mA;
         // Only the two supply currents are supported; any other value throws instead of falling
         // back to one of them.
@@ -48,9 +48,9 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V160
             switch (value)
             {
             case SmartCheckStub.SmartCheckV160.SupplyCurrentType.Item2mA:
-                return Basics.Enumerations.SupplyCurrent.mA_2;
+                return Basics.Enumerations.SupplyCurrent.Current2mA;
             case SmartCheckStub.SmartCheckV160.SupplyCurrentType.Item47mA:
-                return Basics.Enumerations.SupplyCurrent.mA_4__7;
+                return Basics.Enumerations.SupplyCurrent.Current47mA;
         default:
                 throw new CommunicationTranslatorException(NotDefined);
             }

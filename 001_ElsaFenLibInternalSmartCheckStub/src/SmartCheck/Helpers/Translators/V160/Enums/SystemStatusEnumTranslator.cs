@@ -27,23 +27,23 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V160
             {
             // UNKNOWN is an ordinary status that is passed through, not an error; only values with
             // no case throw.
-            case Basics.Enumerations.SystemStatus.UNKNOWN:
+            case Basics.Enumerations.SystemStatus.Unknown:
                 return SmartCheckStub.SmartCheckV160.SystemStatusType.UNKNOWN;
-            case Basics.Enumerations.SystemStatus.REGULAR:
+            case Basics.Enumerations.SystemStatus.Regular:
                 return SmartCheckStub.SmartCheckV160.SystemStatusType.REGULAR;
-            case Basics.Enumerations.SystemStatus.VALIDATE_UPDATE:
+            case Basics.Enumerations.SystemStatus.ValidateUpdate:
                 return SmartCheckStub.SmartCheckV160.SystemStatusType.VALIDATE_UPDATE;
-            case Basics.Enumerations.SystemStatus.RESET_DATA_PARTITION:
+            case Basics.Enumerations.SystemStatus.ResetDataPartition:
                 return SmartCheckStub.SmartCheckV160.SystemStatusType.RESET_DATA_PARTITION;
-            case Basics.Enumerations.SystemStatus.DATA_PARTITION_RESTORED:
+            case Basics.Enumerations.SystemStatus.DataPartitionRestored:
                 return SmartCheckStub.SmartCheckV160.SystemStatusType.DATA_PARTITION_RESTORED;
-            case Basics.Enumerations.SystemStatus.RESET_TO_FIRMWARE_DEFAULTS:
+            case Basics.Enumerations.SystemStatus.ResetToFirmwareDefaults:
                 return SmartCheckStub.SmartCheckV160.SystemStatusType.RESET_TO_FIRMWARE_DEFAULTS;
-            case Basics.Enumerations.SystemStatus.FIRMWARE_DEFAULTS_RESTORED:
+            case Basics.Enumerations.SystemStatus.FirmwareDefaultsRestored:
                 return SmartCheckStub.SmartCheckV160.SystemStatusType.FIRMWARE_DEFAULTS_RESTORED;
-            case Basics.Enumerations.SystemStatus.RESET_TO_FACTORY_DEFAULTS:
+            case Basics.Enumerations.SystemStatus.ResetToFactoryDefaults:
                 return SmartCheckStub.SmartCheckV160.SystemStatusType.RESET_TO_FACTORY_DEFAULTS;
-            case Basics.Enumerations.SystemStatus.FACTORY_DEFAULTS_RESTORED:
+            case Basics.Enumerations.SystemStatus.FactoryDefaultsRestored:
                 return SmartCheckStub.SmartCheckV160.SystemStatusType.FACTORY_DEFAULTS_RESTORED;
         // An out-of-range value, such as an integer cast into the enum, throws.
         default:
@@ -64,23 +64,23 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V160
             switch (value)
             {
             case SmartCheckStub.SmartCheckV160.SystemStatusType.UNKNOWN:
-                return Basics.Enumerations.SystemStatus.UNKNOWN;
+                return Basics.Enumerations.SystemStatus.Unknown;
             case SmartCheckStub.SmartCheckV160.SystemStatusType.REGULAR:
-                return Basics.Enumerations.SystemStatus.REGULAR;
+                return Basics.Enumerations.SystemStatus.Regular;
             case SmartCheckStub.SmartCheckV160.SystemStatusType.VALIDATE_UPDATE:
-                return Basics.Enumerations.SystemStatus.VALIDATE_UPDATE;
+                return Basics.Enumerations.SystemStatus.ValidateUpdate;
             case SmartCheckStub.SmartCheckV160.SystemStatusType.RESET_DATA_PARTITION:
-                return Basics.Enumerations.SystemStatus.RESET_DATA_PARTITION;
+                return Basics.Enumerations.SystemStatus.ResetDataPartition;
             case SmartCheckStub.SmartCheckV160.SystemStatusType.DATA_PARTITION_RESTORED:
-                return Basics.Enumerations.SystemStatus.DATA_PARTITION_RESTORED;
+                return Basics.Enumerations.SystemStatus.DataPartitionRestored;
             case SmartCheckStub.SmartCheckV160.SystemStatusType.RESET_TO_FIRMWARE_DEFAULTS:
-                return Basics.Enumerations.SystemStatus.RESET_TO_FIRMWARE_DEFAULTS;
+                return Basics.Enumerations.SystemStatus.ResetToFirmwareDefaults;
             case SmartCheckStub.SmartCheckV160.SystemStatusType.FIRMWARE_DEFAULTS_RESTORED:
-                return Basics.Enumerations.SystemStatus.FIRMWARE_DEFAULTS_RESTORED;
+                return Basics.Enumerations.SystemStatus.FirmwareDefaultsRestored;
             case SmartCheckStub.SmartCheckV160.SystemStatusType.RESET_TO_FACTORY_DEFAULTS:
-                return Basics.Enumerations.SystemStatus.RESET_TO_FACTORY_DEFAULTS;
+                return Basics.Enumerations.SystemStatus.ResetToFactoryDefaults;
             case SmartCheckStub.SmartCheckV160.SystemStatusType.FACTORY_DEFAULTS_RESTORED:
-                return Basics.Enumerations.SystemStatus.FACTORY_DEFAULTS_RESTORED;
+                return Basics.Enumerations.SystemStatus.FactoryDefaultsRestored;
         // The translation does not fall back to UNKNOWN, so callers see an exception.
         default:
                 throw new CommunicationTranslatorException(NotDefined);

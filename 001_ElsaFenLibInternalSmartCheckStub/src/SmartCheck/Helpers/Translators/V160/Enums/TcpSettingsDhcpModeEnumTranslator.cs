@@ -25,13 +25,13 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V160
             // of a value.
             switch (value)
             {
-            case Basics.Enumerations.TcpSettingsDhcpMode.DHCP_CLIENT_QUERY_HOSTNAME:
+            case Basics.Enumerations.TcpSettingsDhcpMode.DhcpClientQueryHostname:
                 return SmartCheckStub.SmartCheckV160.TcpSettingsTypeDhcpMode.DHCP_CLIENT_QUERY_HOSTNAME;
-            case Basics.Enumerations.TcpSettingsDhcpMode.DHCP_CLIENT_SEND_HOSTNAME:
+            case Basics.Enumerations.TcpSettingsDhcpMode.DhcpClientSendHostname:
                 return SmartCheckStub.SmartCheckV160.TcpSettingsTypeDhcpMode.DHCP_CLIENT_SEND_HOSTNAME;
-            case Basics.Enumerations.TcpSettingsDhcpMode.DHCP_SERVER:
+            case Basics.Enumerations.TcpSettingsDhcpMode.DhcpServer:
                 return SmartCheckStub.SmartCheckV160.TcpSettingsTypeDhcpMode.DHCP_SERVER;
-            case Basics.Enumerations.TcpSettingsDhcpMode.NO_DHCP:
+            case Basics.Enumerations.TcpSettingsDhcpMode.NoDhcp:
                 return SmartCheckStub.SmartCheckV160.TcpSettingsTypeDhcpMode.NO_DHCP;
         // An unmapped mode throws, so network settings are never sent with a guessed mode.
         default:
@@ -52,13 +52,13 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V160
             switch (value)
             {
             case SmartCheckStub.SmartCheckV160.TcpSettingsTypeDhcpMode.DHCP_CLIENT_QUERY_HOSTNAME:
-                return Basics.Enumerations.TcpSettingsDhcpMode.DHCP_CLIENT_QUERY_HOSTNAME;
+                return Basics.Enumerations.TcpSettingsDhcpMode.DhcpClientQueryHostname;
             case SmartCheckStub.SmartCheckV160.TcpSettingsTypeDhcpMode.DHCP_CLIENT_SEND_HOSTNAME:
-                return Basics.Enumerations.TcpSettingsDhcpMode.DHCP_CLIENT_SEND_HOSTNAME;
+                return Basics.Enumerations.TcpSettingsDhcpMode.DhcpClientSendHostname;
             case SmartCheckStub.SmartCheckV160.TcpSettingsTypeDhcpMode.DHCP_SERVER:
-                return Basics.Enumerations.TcpSettingsDhcpMode.DHCP_SERVER;
+                return Basics.Enumerations.TcpSettingsDhcpMode.DhcpServer;
             case SmartCheckStub.SmartCheckV160.TcpSettingsTypeDhcpMode.NO_DHCP:
-                return Basics.Enumerations.TcpSettingsDhcpMode.NO_DHCP;
+                return Basics.Enumerations.TcpSettingsDhcpMode.NoDhcp;
         default:
                 throw new CommunicationTranslatorException(NotDefined);
             }

@@ -25,15 +25,15 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V160
             // FDS_MULTIPLE is 10, not 5, so the values are not consecutive.
             switch (value)
             {
-            case Basics.Enumerations.TemplateType.FDS_1:
+            case Basics.Enumerations.TemplateType.CharacteristicValue:
                 return 1;
-            case Basics.Enumerations.TemplateType.FDS_2:
+            case Basics.Enumerations.TemplateType.Component:
                 return 2;
-            case Basics.Enumerations.TemplateType.FDS_3:
+            case Basics.Enumerations.TemplateType.Aggregate:
                 return 3;
-            case Basics.Enumerations.TemplateType.FDS_4:
+            case Basics.Enumerations.TemplateType.Machine:
                 return 4;
-            case Basics.Enumerations.TemplateType.FDS_MULTIPLE:
+            case Basics.Enumerations.TemplateType.Special:
                 return 10;
         // Any other template type throws instead of being sent as an unlisted number.
         default:
@@ -53,17 +53,17 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V160
             switch (value)
             {
             case 1:
-                return Basics.Enumerations.TemplateType.FDS_1;
+                return Basics.Enumerations.TemplateType.CharacteristicValue;
             case 2:
-                return Basics.Enumerations.TemplateType.FDS_2;
+                return Basics.Enumerations.TemplateType.Component;
             case 3:
-                return Basics.Enumerations.TemplateType.FDS_3;
+                return Basics.Enumerations.TemplateType.Aggregate;
             case 4:
-                return Basics.Enumerations.TemplateType.FDS_4;
+                return Basics.Enumerations.TemplateType.Machine;
             // The 10 must match the value used in the business-to-service switch, otherwise
             // FDS_MULTIPLE would not survive a round trip.
             case 10:
-                return Basics.Enumerations.TemplateType.FDS_MULTIPLE;
+                return Basics.Enumerations.TemplateType.Special;
         default:
                 throw new CommunicationTranslatorException(NotDefined);
             }

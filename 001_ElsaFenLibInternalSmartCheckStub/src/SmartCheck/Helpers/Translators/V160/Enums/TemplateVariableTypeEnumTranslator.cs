@@ -36,85 +36,85 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V160
                 // Each returned member has the same name as the matched business member. The
                 // mapping stays an identity by name, with no renaming or merging of kinds across
                 // the boundary.
-                case TemplateVariableType.ADDITIONAL_CHANNEL:
+                case TemplateVariableType.AdditionalChannel:
                     return ElsaFen.LibInternal.SmartCheckStub.SmartCheckV160.TemplateVariableType.ADDITIONAL_CHANNEL;
-                case TemplateVariableType.ALARM_MAP_SETTINGS:
+                case TemplateVariableType.AlarmMapSettings:
                     return ElsaFen.LibInternal.SmartCheckStub.SmartCheckV160.TemplateVariableType.ALARM_MAP_SETTINGS;
-                case TemplateVariableType.ALARM_VALUE_SETTINGS:
+                case TemplateVariableType.AlarmValueSettings:
                     return ElsaFen.LibInternal.SmartCheckStub.SmartCheckV160.TemplateVariableType.ALARM_VALUE_SETTINGS;
-                case TemplateVariableType.BANDPASS_FILTER:
+                case TemplateVariableType.BandPassFilter:
                     return ElsaFen.LibInternal.SmartCheckStub.SmartCheckV160.TemplateVariableType.BANDPASS_FILTER;
-                case TemplateVariableType.BEARING:
+                case TemplateVariableType.Bearing:
                     return ElsaFen.LibInternal.SmartCheckStub.SmartCheckV160.TemplateVariableType.BEARING;
-                case TemplateVariableType.BELT_LENGTH:
+                case TemplateVariableType.BeltLength:
                     return ElsaFen.LibInternal.SmartCheckStub.SmartCheckV160.TemplateVariableType.BELT_LENGTH;
-                case TemplateVariableType.BOOLEAN:
+                case TemplateVariableType.Boolean:
                     return ElsaFen.LibInternal.SmartCheckStub.SmartCheckV160.TemplateVariableType.BOOLEAN;
-                case TemplateVariableType.COMPRESSOR_FOOT:
+                case TemplateVariableType.CompressorFoot:
                     return ElsaFen.LibInternal.SmartCheckStub.SmartCheckV160.TemplateVariableType.COMPRESSOR_FOOT;
-                case TemplateVariableType.FIXED_FREQUENCY:
+                case TemplateVariableType.FixedFrequency:
                     return ElsaFen.LibInternal.SmartCheckStub.SmartCheckV160.TemplateVariableType.FIXED_FREQUENCY;
-                case TemplateVariableType.FLOAT:
+                case TemplateVariableType.Float:
                     return ElsaFen.LibInternal.SmartCheckStub.SmartCheckV160.TemplateVariableType.FLOAT;
-                case TemplateVariableType.FREQUENCY_WINDOW:
+                case TemplateVariableType.FrequencyWindow:
                     return ElsaFen.LibInternal.SmartCheckStub.SmartCheckV160.TemplateVariableType.FREQUENCY_WINDOW;
-                case TemplateVariableType.HIGHPASS_FILTER:
+                case TemplateVariableType.HighPassFilter:
                     return ElsaFen.LibInternal.SmartCheckStub.SmartCheckV160.TemplateVariableType.HIGHPASS_FILTER;
-                case TemplateVariableType.INTEGER:
+                case TemplateVariableType.Integer:
                     return ElsaFen.LibInternal.SmartCheckStub.SmartCheckV160.TemplateVariableType.INTEGER;
-                case TemplateVariableType.LOGICAL_INPUT_CHANNEL:
+                case TemplateVariableType.LogicalInputChannel:
                     return ElsaFen.LibInternal.SmartCheckStub.SmartCheckV160.TemplateVariableType.LOGICAL_INPUT_CHANNEL;
-                case TemplateVariableType.LOWPASS_FILTER:
+                case TemplateVariableType.LowPassFilter:
                     return ElsaFen.LibInternal.SmartCheckStub.SmartCheckV160.TemplateVariableType.LOWPASS_FILTER;
-                case TemplateVariableType.MULTIPLE_SELECTION:
+                case TemplateVariableType.MultipleSelection:
                     return ElsaFen.LibInternal.SmartCheckStub.SmartCheckV160.TemplateVariableType.MULTIPLE_SELECTION;
-                case TemplateVariableType.NUMBER_OF_COUPLING_BOLTS:
+                case TemplateVariableType.NumberOfCouplingBolts:
                     return ElsaFen.LibInternal.SmartCheckStub.SmartCheckV160.TemplateVariableType.NUMBER_OF_COUPLING_BOLTS;
-                case TemplateVariableType.NUMBER_OF_FAN_BLADES:
+                case TemplateVariableType.NumberOfFanBlades:
                     return ElsaFen.LibInternal.SmartCheckStub.SmartCheckV160.TemplateVariableType.NUMBER_OF_FAN_BLADES;
-                case TemplateVariableType.NUMBER_OF_PUMP_BLADES:
+                case TemplateVariableType.NumberOfPumpBlades:
                     return ElsaFen.LibInternal.SmartCheckStub.SmartCheckV160.TemplateVariableType.NUMBER_OF_PUMP_BLADES;
-                case TemplateVariableType.NUMBER_OF_TEETH:
+                case TemplateVariableType.NumberOfTeeth:
                     return ElsaFen.LibInternal.SmartCheckStub.SmartCheckV160.TemplateVariableType.NUMBER_OF_TEETH;
-                case TemplateVariableType.OUTPUT_CHANNEL:
+                case TemplateVariableType.OutputChannel:
                     return ElsaFen.LibInternal.SmartCheckStub.SmartCheckV160.TemplateVariableType.OUTPUT_CHANNEL;
-                case TemplateVariableType.PULLEY_DIAMETER:
+                case TemplateVariableType.PulleyDiameter:
                     return ElsaFen.LibInternal.SmartCheckStub.SmartCheckV160.TemplateVariableType.PULLEY_DIAMETER;
-                case TemplateVariableType.SAVE_SETTINGS:
+                case TemplateVariableType.SaveSettings:
                     return ElsaFen.LibInternal.SmartCheckStub.SmartCheckV160.TemplateVariableType.SAVE_SETTINGS;
                 // SHEEVE_DIAMETER is spelled the same on both sides. Renaming it on one side alone
                 // breaks the build here, rather than silently changing the mapping.
-                case TemplateVariableType.SHEEVE_DIAMETER:
+                case TemplateVariableType.SheeveDiameter:
                     return ElsaFen.LibInternal.SmartCheckStub.SmartCheckV160.TemplateVariableType.SHEEVE_DIAMETER;
-                case TemplateVariableType.SIGNAL_TYPE:
+                case TemplateVariableType.SignalType:
                     return ElsaFen.LibInternal.SmartCheckStub.SmartCheckV160.TemplateVariableType.SIGNAL_TYPE;
-                case TemplateVariableType.SINGLE_SELECTION:
+                case TemplateVariableType.SingleSelection:
                     return ElsaFen.LibInternal.SmartCheckStub.SmartCheckV160.TemplateVariableType.SINGLE_SELECTION;
                 // SINGLE_SELECTION_RADIO is a member of its own, not a variant of
                 // SINGLE_SELECTION, and it keeps its own case in both directions.
-                case TemplateVariableType.SINGLE_SELECTION_RADIO:
+                case TemplateVariableType.SingleSelectionRadio:
                     return ElsaFen.LibInternal.SmartCheckStub.SmartCheckV160.TemplateVariableType.SINGLE_SELECTION_RADIO;
-                case TemplateVariableType.SPEED_SOURCE:
+                case TemplateVariableType.SpeedSource:
                     return ElsaFen.LibInternal.SmartCheckStub.SmartCheckV160.TemplateVariableType.SPEED_SOURCE;
                 // The three STANDARDIZED_ kinds each map to their own service member. None of them
                 // falls back to FIXED_FREQUENCY.
-                case TemplateVariableType.STANDARDIZED_FIXED_FREQUENCY:
+                case TemplateVariableType.StandarizedFixedFrequency:
                     return ElsaFen.LibInternal.SmartCheckStub.SmartCheckV160.TemplateVariableType.STANDARDIZED_FIXED_FREQUENCY;
-                case TemplateVariableType.STANDARDIZED_HARMONIC_FREQUENCY:
+                case TemplateVariableType.StandarizedHarmonicFrequency:
                     return ElsaFen.LibInternal.SmartCheckStub.SmartCheckV160.TemplateVariableType.STANDARDIZED_HARMONIC_FREQUENCY;
-                case TemplateVariableType.STANDARDIZED_SIDEBAND_FREQUENCY:
+                case TemplateVariableType.StandarizedSidebandFrequency:
                     return ElsaFen.LibInternal.SmartCheckStub.SmartCheckV160.TemplateVariableType.STANDARDIZED_SIDEBAND_FREQUENCY;
-                case TemplateVariableType.STRING:
+                case TemplateVariableType.String:
                     return ElsaFen.LibInternal.SmartCheckStub.SmartCheckV160.TemplateVariableType.STRING;
-                case TemplateVariableType.TEMPERATURE_SOURCE:
+                case TemplateVariableType.TemperatureSource:
                     return ElsaFen.LibInternal.SmartCheckStub.SmartCheckV160.TemplateVariableType.TEMPERATURE_SOURCE;
-                case TemplateVariableType.TRIGGER_VALIDATOR:
+                case TemplateVariableType.TriggerValidator:
                     return ElsaFen.LibInternal.SmartCheckStub.SmartCheckV160.TemplateVariableType.TRIGGER_VALIDATOR;
-                case TemplateVariableType.UNIT:
+                case TemplateVariableType.Unit:
                     return ElsaFen.LibInternal.SmartCheckStub.SmartCheckV160.TemplateVariableType.UNIT;
-                case TemplateVariableType.VIBRATION_SOURCE:
+                case TemplateVariableType.VibrationSource:
                     return ElsaFen.LibInternal.SmartCheckStub.SmartCheckV160.TemplateVariableType.VIBRATION_SOURCE;
-                case TemplateVariableType.VIBRATION_TYPE:
+                case TemplateVariableType.VibrationType:
                     return ElsaFen.LibInternal.SmartCheckStub.SmartCheckV160.TemplateVariableType.VIBRATION_TYPE;
                 // Reached by a business member that has no case above, or by any integer cast to
                 // the enum that names no member. No default service value is ever returned in its
@@ -138,79 +138,79 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V160
             switch (value)
             {
                 case ElsaFen.LibInternal.SmartCheckStub.SmartCheckV160.TemplateVariableType.ADDITIONAL_CHANNEL:
-                    return TemplateVariableType.ADDITIONAL_CHANNEL;
+                    return TemplateVariableType.AdditionalChannel;
                 case ElsaFen.LibInternal.SmartCheckStub.SmartCheckV160.TemplateVariableType.ALARM_MAP_SETTINGS:
-                    return TemplateVariableType.ALARM_MAP_SETTINGS;
+                    return TemplateVariableType.AlarmMapSettings;
                 case ElsaFen.LibInternal.SmartCheckStub.SmartCheckV160.TemplateVariableType.ALARM_VALUE_SETTINGS:
-                    return TemplateVariableType.ALARM_VALUE_SETTINGS;
+                    return TemplateVariableType.AlarmValueSettings;
                 case ElsaFen.LibInternal.SmartCheckStub.SmartCheckV160.TemplateVariableType.BANDPASS_FILTER:
-                    return TemplateVariableType.BANDPASS_FILTER;
+                    return TemplateVariableType.BandPassFilter;
                 case ElsaFen.LibInternal.SmartCheckStub.SmartCheckV160.TemplateVariableType.BEARING:
-                    return TemplateVariableType.BEARING;
+                    return TemplateVariableType.Bearing;
                 case ElsaFen.LibInternal.SmartCheckStub.SmartCheckV160.TemplateVariableType.BELT_LENGTH:
-                    return TemplateVariableType.BELT_LENGTH;
+                    return TemplateVariableType.BeltLength;
                 case ElsaFen.LibInternal.SmartCheckStub.SmartCheckV160.TemplateVariableType.BOOLEAN:
-                    return TemplateVariableType.BOOLEAN;
+                    return TemplateVariableType.Boolean;
                 case ElsaFen.LibInternal.SmartCheckStub.SmartCheckV160.TemplateVariableType.COMPRESSOR_FOOT:
-                    return TemplateVariableType.COMPRESSOR_FOOT;
+                    return TemplateVariableType.CompressorFoot;
                 case ElsaFen.LibInternal.SmartCheckStub.SmartCheckV160.TemplateVariableType.FIXED_FREQUENCY:
-                    return TemplateVariableType.FIXED_FREQUENCY;
+                    return TemplateVariableType.FixedFrequency;
                 case ElsaFen.LibInternal.SmartCheckStub.SmartCheckV160.TemplateVariableType.FLOAT:
-                    return TemplateVariableType.FLOAT;
+                    return TemplateVariableType.Float;
                 case ElsaFen.LibInternal.SmartCheckStub.SmartCheckV160.TemplateVariableType.FREQUENCY_WINDOW:
-                    return TemplateVariableType.FREQUENCY_WINDOW;
+                    return TemplateVariableType.FrequencyWindow;
                 case ElsaFen.LibInternal.SmartCheckStub.SmartCheckV160.TemplateVariableType.HIGHPASS_FILTER:
-                    return TemplateVariableType.HIGHPASS_FILTER;
+                    return TemplateVariableType.HighPassFilter;
                 case ElsaFen.LibInternal.SmartCheckStub.SmartCheckV160.TemplateVariableType.INTEGER:
-                    return TemplateVariableType.INTEGER;
+                    return TemplateVariableType.Integer;
                 case ElsaFen.LibInternal.SmartCheckStub.SmartCheckV160.TemplateVariableType.LOGICAL_INPUT_CHANNEL:
-                    return TemplateVariableType.LOGICAL_INPUT_CHANNEL;
+                    return TemplateVariableType.LogicalInputChannel;
                 case ElsaFen.LibInternal.SmartCheckStub.SmartCheckV160.TemplateVariableType.LOWPASS_FILTER:
-                    return TemplateVariableType.LOWPASS_FILTER;
+                    return TemplateVariableType.LowPassFilter;
                 case ElsaFen.LibInternal.SmartCheckStub.SmartCheckV160.TemplateVariableType.MULTIPLE_SELECTION:
-                    return TemplateVariableType.MULTIPLE_SELECTION;
+                    return TemplateVariableType.MultipleSelection;
                 case ElsaFen.LibInternal.SmartCheckStub.SmartCheckV160.TemplateVariableType.NUMBER_OF_COUPLING_BOLTS:
-                    return TemplateVariableType.NUMBER_OF_COUPLING_BOLTS;
+                    return TemplateVariableType.NumberOfCouplingBolts;
                 case ElsaFen.LibInternal.SmartCheckStub.SmartCheckV160.TemplateVariableType.NUMBER_OF_FAN_BLADES:
-                    return TemplateVariableType.NUMBER_OF_FAN_BLADES;
+                    return TemplateVariableType.NumberOfFanBlades;
                 case ElsaFen.LibInternal.SmartCheckStub.SmartCheckV160.TemplateVariableType.NUMBER_OF_PUMP_BLADES:
-                    return TemplateVariableType.NUMBER_OF_PUMP_BLADES;
+                    return TemplateVariableType.NumberOfPumpBlades;
                 case ElsaFen.LibInternal.SmartCheckStub.SmartCheckV160.TemplateVariableType.NUMBER_OF_TEETH:
-                    return TemplateVariableType.NUMBER_OF_TEETH;
+                    return TemplateVariableType.NumberOfTeeth;
                 case ElsaFen.LibInternal.SmartCheckStub.SmartCheckV160.TemplateVariableType.OUTPUT_CHANNEL:
-                    return TemplateVariableType.OUTPUT_CHANNEL;
+                    return TemplateVariableType.OutputChannel;
                 case ElsaFen.LibInternal.SmartCheckStub.SmartCheckV160.TemplateVariableType.PULLEY_DIAMETER:
-                    return TemplateVariableType.PULLEY_DIAMETER;
+                    return TemplateVariableType.PulleyDiameter;
                 case ElsaFen.LibInternal.SmartCheckStub.SmartCheckV160.TemplateVariableType.SAVE_SETTINGS:
-                    return TemplateVariableType.SAVE_SETTINGS;
+                    return TemplateVariableType.SaveSettings;
                 case ElsaFen.LibInternal.SmartCheckStub.SmartCheckV160.TemplateVariableType.SHEEVE_DIAMETER:
-                    return TemplateVariableType.SHEEVE_DIAMETER;
+                    return TemplateVariableType.SheeveDiameter;
                 case ElsaFen.LibInternal.SmartCheckStub.SmartCheckV160.TemplateVariableType.SIGNAL_TYPE:
-                    return TemplateVariableType.SIGNAL_TYPE;
+                    return TemplateVariableType.SignalType;
                 case ElsaFen.LibInternal.SmartCheckStub.SmartCheckV160.TemplateVariableType.SINGLE_SELECTION:
-                    return TemplateVariableType.SINGLE_SELECTION;
+                    return TemplateVariableType.SingleSelection;
                 case ElsaFen.LibInternal.SmartCheckStub.SmartCheckV160.TemplateVariableType.SINGLE_SELECTION_RADIO:
-                    return TemplateVariableType.SINGLE_SELECTION_RADIO;
+                    return TemplateVariableType.SingleSelectionRadio;
                 case ElsaFen.LibInternal.SmartCheckStub.SmartCheckV160.TemplateVariableType.SPEED_SOURCE:
-                    return TemplateVariableType.SPEED_SOURCE;
+                    return TemplateVariableType.SpeedSource;
                 case ElsaFen.LibInternal.SmartCheckStub.SmartCheckV160.TemplateVariableType.STANDARDIZED_FIXED_FREQUENCY:
-                    return TemplateVariableType.STANDARDIZED_FIXED_FREQUENCY;
+                    return TemplateVariableType.StandarizedFixedFrequency;
                 case ElsaFen.LibInternal.SmartCheckStub.SmartCheckV160.TemplateVariableType.STANDARDIZED_HARMONIC_FREQUENCY:
-                    return TemplateVariableType.STANDARDIZED_HARMONIC_FREQUENCY;
+                    return TemplateVariableType.StandarizedHarmonicFrequency;
                 case ElsaFen.LibInternal.SmartCheckStub.SmartCheckV160.TemplateVariableType.STANDARDIZED_SIDEBAND_FREQUENCY:
-                    return TemplateVariableType.STANDARDIZED_SIDEBAND_FREQUENCY;
+                    return TemplateVariableType.StandarizedSidebandFrequency;
                 case ElsaFen.LibInternal.SmartCheckStub.SmartCheckV160.TemplateVariableType.STRING:
-                    return TemplateVariableType.STRING;
+                    return TemplateVariableType.String;
                 case ElsaFen.LibInternal.SmartCheckStub.SmartCheckV160.TemplateVariableType.TEMPERATURE_SOURCE:
-                    return TemplateVariableType.TEMPERATURE_SOURCE;
+                    return TemplateVariableType.TemperatureSource;
                 case ElsaFen.LibInternal.SmartCheckStub.SmartCheckV160.TemplateVariableType.TRIGGER_VALIDATOR:
-                    return TemplateVariableType.TRIGGER_VALIDATOR;
+                    return TemplateVariableType.TriggerValidator;
                 case ElsaFen.LibInternal.SmartCheckStub.SmartCheckV160.TemplateVariableType.UNIT:
-                    return TemplateVariableType.UNIT;
+                    return TemplateVariableType.Unit;
                 case ElsaFen.LibInternal.SmartCheckStub.SmartCheckV160.TemplateVariableType.VIBRATION_SOURCE:
-                    return TemplateVariableType.VIBRATION_SOURCE;
+                    return TemplateVariableType.VibrationSource;
                 case ElsaFen.LibInternal.SmartCheckStub.SmartCheckV160.TemplateVariableType.VIBRATION_TYPE:
-                    return TemplateVariableType.VIBRATION_TYPE;
+                    return TemplateVariableType.VibrationType;
                 // Reached when the service enum holds a member with no case here, or holds an
                 // undefined numeric value. The value is rejected with an exception instead of
                 // being replaced by a guessed business kind.

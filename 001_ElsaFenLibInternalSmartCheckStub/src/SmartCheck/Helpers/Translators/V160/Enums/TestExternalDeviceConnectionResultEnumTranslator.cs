@@ -25,17 +25,17 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V160
             {
                 // UNKNOWN_ERROR is an explicit member on both sides. It is never used as the
                 // fallback for unmapped values, which throw in the default case instead.
-                case TestExternalDeviceConnectionResult.UNKNOWN_ERROR:
+                case TestExternalDeviceConnectionResult.UnkownError:
                     return ElsaFen.LibInternal.SmartCheckStub.SmartCheckV160.TestExternalDeviceConnectionResultType.UNKNOWN_ERROR;
-                case TestExternalDeviceConnectionResult.NO_ERROR:
+                case TestExternalDeviceConnectionResult.NoError:
                     return ElsaFen.LibInternal.SmartCheckStub.SmartCheckV160.TestExternalDeviceConnectionResultType.NO_ERROR;
-                case TestExternalDeviceConnectionResult.CONNECTION_REFUSED:
+                case TestExternalDeviceConnectionResult.ConnectionRefused:
                     return ElsaFen.LibInternal.SmartCheckStub.SmartCheckV160.TestExternalDeviceConnectionResultType.CONNECTION_REFUSED;
-                case TestExternalDeviceConnectionResult.NETWORK_UNREACHABLE:
+                case TestExternalDeviceConnectionResult.NetworkUnreachable:
                     return ElsaFen.LibInternal.SmartCheckStub.SmartCheckV160.TestExternalDeviceConnectionResultType.NETWORK_UNREACHABLE;
-                case TestExternalDeviceConnectionResult.TIMEOUT:
+                case TestExternalDeviceConnectionResult.Timeout:
                     return ElsaFen.LibInternal.SmartCheckStub.SmartCheckV160.TestExternalDeviceConnectionResultType.TIMEOUT;
-                case TestExternalDeviceConnectionResult.DEVICE_ERROR:
+                case TestExternalDeviceConnectionResult.DeviceError:
                     return ElsaFen.LibInternal.SmartCheckStub.SmartCheckV160.TestExternalDeviceConnectionResultType.DEVICE_ERROR;
                 default:
                     throw new CommunicationTranslatorException(NotDefined);
@@ -52,17 +52,17 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V160
             switch (value)
             {
                 case ElsaFen.LibInternal.SmartCheckStub.SmartCheckV160.TestExternalDeviceConnectionResultType.UNKNOWN_ERROR:
-                    return TestExternalDeviceConnectionResult.UNKNOWN_ERROR;
+                    return TestExternalDeviceConnectionResult.UnkownError;
                 case ElsaFen.LibInternal.SmartCheckStub.SmartCheckV160.TestExternalDeviceConnectionResultType.NO_ERROR:
-                    return TestExternalDeviceConnectionResult.NO_ERROR;
+                    return TestExternalDeviceConnectionResult.NoError;
                 case ElsaFen.LibInternal.SmartCheckStub.SmartCheckV160.TestExternalDeviceConnectionResultType.CONNECTION_REFUSED:
-                    return TestExternalDeviceConnectionResult.CONNECTION_REFUSED;
+                    return TestExternalDeviceConnectionResult.ConnectionRefused;
                 case ElsaFen.LibInternal.SmartCheckStub.SmartCheckV160.TestExternalDeviceConnectionResultType.NETWORK_UNREACHABLE:
-                    return TestExternalDeviceConnectionResult.NETWORK_UNREACHABLE;
+                    return TestExternalDeviceConnectionResult.NetworkUnreachable;
                 case ElsaFen.LibInternal.SmartCheckStub.SmartCheckV160.TestExternalDeviceConnectionResultType.TIMEOUT:
-                    return TestExternalDeviceConnectionResult.TIMEOUT;
+                    return TestExternalDeviceConnectionResult.Timeout;
                 case ElsaFen.LibInternal.SmartCheckStub.SmartCheckV160.TestExternalDeviceConnectionResultType.DEVICE_ERROR:
-                    return TestExternalDeviceConnectionResult.DEVICE_ERROR;
+                    return TestExternalDeviceConnectionResult.DeviceError;
                 default:
                     throw new CommunicationTranslatorException(NotDefined);
             }

@@ -23,7 +23,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V160
             {
                 case TransferMode.Binary:
                     return ElsaFen.LibInternal.SmartCheckStub.SmartCheckV160.TransferModeType.Binary;
-                case TransferMode.ASCII:
+                case TransferMode.Ascii:
                     return ElsaFen.LibInternal.SmartCheckStub.SmartCheckV160.TransferModeType.ASCII;
                 default:
                     throw new CommunicationTranslatorException(NotDefined);
@@ -41,7 +41,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V160
                 case ElsaFen.LibInternal.SmartCheckStub.SmartCheckV160.TransferModeType.Binary:
                     return TransferMode.Binary;
                 case ElsaFen.LibInternal.SmartCheckStub.SmartCheckV160.TransferModeType.ASCII:
-                    return TransferMode.ASCII;
+                    return TransferMode.Ascii;
                 default:
                     throw new CommunicationTranslatorException(NotDefined);
             }

@@ -25,15 +25,15 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V160
             {
                 // DcOffset goes to calculation_type_dc and PeakToPeak to
                 // calculation_type_peak2peak, so the names do not match one to one.
-                case TriggerValidatorCalculation.Crest:
+                case TriggerValidatorCalculation.CalculationTypeCrest:
                     return TriggerValidatorCalculationType.calculation_type_crest;
-                case TriggerValidatorCalculation.DcOffset:
+                case TriggerValidatorCalculation.CalculationTypeDc:
                     return TriggerValidatorCalculationType.calculation_type_dc;
-                case TriggerValidatorCalculation.Peak:
+                case TriggerValidatorCalculation.CalculationTypePeak:
                     return TriggerValidatorCalculationType.calculation_type_peak;
-                case TriggerValidatorCalculation.PeakToPeak:
+                case TriggerValidatorCalculation.CalculationTypePeak2Peak:
                     return TriggerValidatorCalculationType.calculation_type_peak2peak;
-                case TriggerValidatorCalculation.Rms:
+                case TriggerValidatorCalculation.CalculationTypeRms:
                     return TriggerValidatorCalculationType.calculation_type_rms;
                 default:
                     throw new CommunicationTranslatorException(NotDefined);
@@ -47,15 +47,15 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V160
             switch (value)
             {
                     case TriggerValidatorCalculationType.calculation_type_crest:
-                    return TriggerValidatorCalculation.Crest;
+                    return TriggerValidatorCalculation.CalculationTypeCrest;
                     case TriggerValidatorCalculationType.calculation_type_dc:
-                    return TriggerValidatorCalculation.DcOffset;
+                    return TriggerValidatorCalculation.CalculationTypeDc;
                     case TriggerValidatorCalculationType.calculation_type_peak:
-                    return TriggerValidatorCalculation.Peak;
+                    return TriggerValidatorCalculation.CalculationTypePeak;
                     case TriggerValidatorCalculationType.calculation_type_peak2peak:
-                    return TriggerValidatorCalculation.PeakToPeak;
+                    return TriggerValidatorCalculation.CalculationTypePeak2Peak;
                     case TriggerValidatorCalculationType.calculation_type_rms:
-                    return TriggerValidatorCalculation.Rms;
+                    return TriggerValidatorCalculation.CalculationTypeRms;
                 // A service value with no business counterpart is reported as a translation error,
                 // not defaulted.
                 default:

@@ -18,9 +18,9 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V160
             {
                 case UnitGroupOrigin.Iso:
                     return UnitGroupDetailsXmlTypeOrigin.Iso;
-                case UnitGroupOrigin.US:
+                case UnitGroupOrigin.Us:
                     return UnitGroupDetailsXmlTypeOrigin.US;
-                case UnitGroupOrigin.Universal:
+                case UnitGroupOrigin.Uni:
                     return UnitGroupDetailsXmlTypeOrigin.Uni;
                     // Any origin other than the three listed throws instead of picking a default
                     // unit system.
@@ -37,9 +37,9 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V160
                 case UnitGroupDetailsXmlTypeOrigin.Iso:
                     return UnitGroupOrigin.Iso;
                 case UnitGroupDetailsXmlTypeOrigin.US:
-                    return UnitGroupOrigin.US;
+                    return UnitGroupOrigin.Us;
                 case UnitGroupDetailsXmlTypeOrigin.Uni:
-                    return UnitGroupOrigin.Universal;
+                    return UnitGroupOrigin.Uni;
                 default:
                     throw new CommunicationTranslatorException(NotDefined);
             }

@@ -37,7 +37,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V160
 						Wizard = (value.Wizard == null) ? null : service.Translate<WizardType>(value.Wizard),
 						Item = value.Item != null ? service.Translate<CharacteristicValueTemplateType>(value.Item) : null,
 						TemplateVersion = (uint)value.TemplateVersion,
-						UsableByDevice = null
 					};
 				}
 				else if (value.Item is NhComponentTemplate)
@@ -48,7 +47,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V160
 						Wizard = (value.Wizard == null) ? null : service.Translate<WizardType>(value.Wizard),
 						Item = value.Item != null ? service.Translate<ComponentTemplateType>(value.Item) : null,
 						TemplateVersion = (uint)value.TemplateVersion,
-						UsableByDevice = null
 					};
 				}
 				else
@@ -86,7 +84,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V160
 				}
 				else if (value.Item is ComponentTemplateType)
 				{
-					// UsableByDevice is always null on both sides; it is never translated here.
+					// UsableByDevice is always null; this contract does not carry it.
 					return new NhTemplateDetails
 					{
 						IsValidFormula = value.IsValidFormula,

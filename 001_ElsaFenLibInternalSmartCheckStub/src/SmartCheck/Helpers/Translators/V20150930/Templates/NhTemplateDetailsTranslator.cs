@@ -17,7 +17,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
             >
     {
         /// <summary>
-        /// UsableByDevice is always sent as null, so it is never carried to the service. The
+        /// UsableByDevice is not carried to the service (this contract has no such element). The
         /// version is cast from int to uint.
         /// </summary>
         protected override TemplateDetailsXmlType BusinessToService(
@@ -37,7 +37,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
                         Item = (value.Item == null) ? null : service.Translate<CharacteristicValueTemplateType>(
                             (NhCharacteristicValueTemplate)value.Item),
                         TemplateVersion = (uint)value.TemplateVersion,
-                        UsableByDevice = null,
                     };
                     case NhComponentTemplate thatValue: return new TemplateDetailsXmlType
                     {
@@ -47,7 +46,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
                         Item = (value.Item == null) ? null : service.Translate<ComponentTemplateType>(
                             (NhComponentTemplate)value.Item),
                         TemplateVersion = (uint)value.TemplateVersion,
-                        UsableByDevice = null,
                     };
                     // This exception is thrown inside the try, so the caller sees it as the inner
                     // exception of the outer "Cannot translate" exception.

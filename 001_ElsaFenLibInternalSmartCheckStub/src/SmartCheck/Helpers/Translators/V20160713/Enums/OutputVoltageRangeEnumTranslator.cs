@@ -13,7 +13,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
 
         protected override OutputVoltageRangeType BusinessToService(Basics.Interfaces.EntityTranslator.IEntityTranslatorService service, Basics.Enumerations.OutputVoltageRange value)
         {
-            if (value == Basics.Enumerations.OutputVoltageRange._10V)
+            if (value == Basics.Enumerations.OutputVoltageRange.OutputVoltage0To10V)
                 return OutputVoltageRangeType.Item0_10V;
 
             // Any other library range, including values cast from integers outside the
@@ -24,7 +24,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
         protected override Basics.Enumerations.OutputVoltageRange ServiceToBusiness(Basics.Interfaces.EntityTranslator.IEntityTranslatorService service, OutputVoltageRangeType value)
         {
             if (value == OutputVoltageRangeType.Item0_10V)
-                return Basics.Enumerations.OutputVoltageRange._10V;
+                return Basics.Enumerations.OutputVoltageRange.OutputVoltage0To10V;
 
             // Every other service value is rejected instead of being mapped to a default range.
             throw new CommunicationTranslatorException(NotDefined);

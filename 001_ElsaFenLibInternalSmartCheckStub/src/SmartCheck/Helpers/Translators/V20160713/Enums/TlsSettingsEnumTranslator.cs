@@ -1,6 +1,6 @@
 using ElsaFen.LibInternal.Basics.EntityTranslator.Helpers;
 using ElsaFen.LibInternal.Basics.Interfaces.EntityTranslator;
-using BusinessEnums = ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Details.External.Email;
+using BusinessEnums = ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Details.External;
 using ServiceEnums = ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20160713;
 
 
