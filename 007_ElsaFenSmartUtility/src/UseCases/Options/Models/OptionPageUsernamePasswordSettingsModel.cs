@@ -218,7 +218,7 @@ namespace ElsaFen.SmartUtility.UseCases.Options.Models
 			Sensors = new SortableObservableCollection<DeviceInformation>();
 					
 			//Register the change event for changes in the device information service		
-			DeviceInformationService.RegisterObserver(Sensors, OnCollectionChanged);	
+			DeviceInformationService.RegisterObserver(Sensors, OnCollectionChanged, null);	
 		}
 
 		#endregion
@@ -258,8 +258,8 @@ namespace ElsaFen.SmartUtility.UseCases.Options.Models
 
 			// The default password is wrapped in a CryptedString, while the default user name is
 			// assigned as a plain string.
-			SelectedSensor.Password = new CryptedString(SmartServer.Tools.UserManagement.Constants.TecumServerCryptedDefaultPassword);
-			SelectedSensor.User = SmartServer.Tools.UserManagement.Constants.TecumServerCryptedDefaultUserName;
+			SelectedSensor.Password = new CryptedString(Resources.GlobalConstants.DefaultPassword);
+			SelectedSensor.User = Resources.GlobalConstants.DefaultUserName;
 
 			// Reloads the fields from the sensor so the defaults are visible. It also sets the
 			// remembered sensor to the selected one, so the next save writes these values back.
@@ -352,7 +352,7 @@ namespace ElsaFen.SmartUtility.UseCases.Options.Models
 				{
 					// Unregisters the handler so the service no longer calls back into this model
 					// after disposal.
-					DeviceInformationService.UnRegisterObserver(OnCollectionChanged);
+					DeviceInformationService.UnRegisterObserver(OnCollectionChanged, null);
 					DeviceInformationService = null;
 				}
 

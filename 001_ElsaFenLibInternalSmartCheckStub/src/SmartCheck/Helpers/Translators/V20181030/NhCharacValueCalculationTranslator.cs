@@ -21,7 +21,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
                         // must agree on every choice listed here or the pair comes out mismatched.
                         return new SmartCheckV20181030.CalculationTypeType { Item = service.Translate<SmartCheckV20181030.CalculatedCharacteristicValueType>(value.Item), ItemElementName = service.Translate<SmartCheckV20181030.ItemChoiceType3>(value.ItemElementName) };
                     case Basics.Enumerations.CharacteristicValueCalcChoice.CarpetLevel:
-                    case Basics.Enumerations.CharacteristicValueCalcChoice.DC:
+                    case Basics.Enumerations.CharacteristicValueCalcChoice.Dc:
                     case Basics.Enumerations.CharacteristicValueCalcChoice.Peak2Peak:
                     case Basics.Enumerations.CharacteristicValueCalcChoice.Trigger:
                     case Basics.Enumerations.CharacteristicValueCalcChoice.Validator:
@@ -43,9 +43,9 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
                         // its ServiceToBusiness case does the same, so the round trip stays
                         // consistent.
                         return new SmartCheckV20181030.CalculationTypeType { Item = service.Translate<SmartCheckV20181030.WellhausenCountsType>(value.Item), ItemElementName = service.Translate<SmartCheckV20181030.ItemChoiceType3>(value.ItemElementName) };
-                    case Basics.Enumerations.CharacteristicValueCalcChoice.ISO10816:
+                    case Basics.Enumerations.CharacteristicValueCalcChoice.Iso10816:
                         return new SmartCheckV20181030.CalculationTypeType { Item = service.Translate<SmartCheckV20181030.ISO10816Type>(value.Item), ItemElementName = service.Translate<SmartCheckV20181030.ItemChoiceType3>(value.ItemElementName) };
-                    case Basics.Enumerations.CharacteristicValueCalcChoice.VDI3836:
+                    case Basics.Enumerations.CharacteristicValueCalcChoice.Vdi3836:
                         return new SmartCheckV20181030.CalculationTypeType { Item = service.Translate<SmartCheckV20181030.VDI3836Type>(value.Item), ItemElementName = service.Translate<SmartCheckV20181030.ItemChoiceType3>(value.ItemElementName) };
                     case Basics.Enumerations.CharacteristicValueCalcChoice.ConditionGuard:
                         return new SmartCheckV20181030.CalculationTypeType { Item = service.Translate<SmartCheckV20181030.ConditionGuardType>(value.Item), ItemElementName = service.Translate<SmartCheckV20181030.ItemChoiceType3>(value.ItemElementName) };
@@ -63,7 +63,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
                         // Reached for any choice not listed above, including values added to the
                         // enum later; it is caught below and rethrown wrapped, so callers see the
                         // outer message with this one as inner exception.
-                        throw new Communication.Basics.Exceptions.CommunicationTranslatorException($"No choice for translator: {typeof(NhBusinessEntities.BusinessEntities.Details.CharacteristicValue.NhCharacValueCalculation)}");
+                        throw new CommunicationTranslatorException($"No choice for translator: {typeof(NhBusinessEntities.BusinessEntities.Details.CharacteristicValue.NhCharacValueCalculation)}");
                 }
             }
             catch (Exception e)
@@ -71,7 +71,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
                 // Every failure, including a null value or a failing nested translation, surfaces
                 // as a translator exception for the business type, keeping the original as inner
                 // exception.
-                throw new Communication.Basics.Exceptions.CommunicationTranslatorException($"Cannot translate {typeof(NhBusinessEntities.BusinessEntities.Details.CharacteristicValue.NhCharacValueCalculation)}", e);
+                throw new CommunicationTranslatorException($"Cannot translate {typeof(NhBusinessEntities.BusinessEntities.Details.CharacteristicValue.NhCharacValueCalculation)}", e);
             }
         }
 
@@ -127,14 +127,14 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
                     default:
                         // Unknown service choices end up here and, via the catch below, are
                         // wrapped again.
-                        throw new Communication.Basics.Exceptions.CommunicationTranslatorException($"No choice for translator: {typeof(SmartCheckV20181030.CalculationTypeType)}");
+                        throw new CommunicationTranslatorException($"No choice for translator: {typeof(SmartCheckV20181030.CalculationTypeType)}");
                 }
             }
             catch (Exception e)
             {
                 // Wraps any failure, including one thrown by a nested Translate call, under the
                 // service type name.
-                throw new Communication.Basics.Exceptions.CommunicationTranslatorException($"Cannot translate {typeof(SmartCheckV20181030.CalculationTypeType)}", e);
+                throw new CommunicationTranslatorException($"Cannot translate {typeof(SmartCheckV20181030.CalculationTypeType)}", e);
             }
         }
     }
