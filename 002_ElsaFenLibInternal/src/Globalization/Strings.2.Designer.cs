@@ -421,6 +421,9 @@ namespace ElsaFen.LibInternal.Globalization {
           }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Deleting device.
+        /// </summary>
         public static string DeletingDevice {
           get {
             return ResourceManager.GetString("DeletingDevice", resourceCulture);
@@ -457,6 +460,9 @@ namespace ElsaFen.LibInternal.Globalization {
           }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Devices.
+        /// </summary>
         public static string Devices {
           get {
             return ResourceManager.GetString("Devices", resourceCulture);
@@ -589,6 +595,9 @@ namespace ElsaFen.LibInternal.Globalization {
           }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Devices.
+        /// </summary>
         public static string DeviceView {
           get {
             return ResourceManager.GetString("DeviceView", resourceCulture);
@@ -721,6 +730,9 @@ namespace ElsaFen.LibInternal.Globalization {
           }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Graphics information.
+        /// </summary>
         public static string DirectXInfo {
           get {
             return ResourceManager.GetString("DirectXInfo", resourceCulture);
@@ -835,6 +847,9 @@ namespace ElsaFen.LibInternal.Globalization {
           }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to The name exists already..
+        /// </summary>
         public static string DuplicateName {
           get {
             return ResourceManager.GetString("DuplicateName", resourceCulture);
@@ -859,6 +874,9 @@ namespace ElsaFen.LibInternal.Globalization {
           }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Edit plant tree.
+        /// </summary>
         public static string EditPlantTree {
           get {
             return ResourceManager.GetString("EditPlantTree", resourceCulture);
@@ -1033,24 +1051,36 @@ namespace ElsaFen.LibInternal.Globalization {
           }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Main alarm.
+        /// </summary>
         public static string EnumMainAlarm {
           get {
             return ResourceManager.GetString("EnumMainAlarm", resourceCulture);
           }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to No alarm.
+        /// </summary>
         public static string EnumNoAlarm {
           get {
             return ResourceManager.GetString("EnumNoAlarm", resourceCulture);
           }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Pre-alarm.
+        /// </summary>
         public static string EnumPreAlarm {
           get {
             return ResourceManager.GetString("EnumPreAlarm", resourceCulture);
           }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Error.
+        /// </summary>
         public static string Error {
           get {
             return ResourceManager.GetString("Error", resourceCulture);
@@ -1069,6 +1099,9 @@ namespace ElsaFen.LibInternal.Globalization {
           }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to The bearing name contains a character that is not allowed..
+        /// </summary>
         public static string ErrorCharacterOfBearingName {
           get {
             return ResourceManager.GetString("ErrorCharacterOfBearingName", resourceCulture);
@@ -1081,6 +1114,9 @@ namespace ElsaFen.LibInternal.Globalization {
           }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to The manufacturer name contains a character that is not allowed..
+        /// </summary>
         public static string ErrorCharacterOfManufacturerName {
           get {
             return ResourceManager.GetString("ErrorCharacterOfManufacturerName", resourceCulture);

@@ -435,6 +435,9 @@ namespace ElsaFen.LibInternal.Globalization {
             }
         }
 
+        /// <summary>
+        ///   Looks up a localized string similar to Max.
+        /// </summary>
         public static string Max {
             get {
                 return ResourceManager.GetString("Max", resourceCulture);
@@ -482,6 +485,7 @@ namespace ElsaFen.LibInternal.Globalization {
 
         /// <summary>
         /// This is the unit label only. The number in front of it is formatted by the caller.
+        ///   Looks up a localized string similar to MB.
         /// </summary>
         public static string MegabyteAbbreviated {
             get {
@@ -492,6 +496,7 @@ namespace ElsaFen.LibInternal.Globalization {
         /// <summary>
         /// The acknowledge entries cover all, device, expert, remote and sensor alarms, plus the
         /// confirm and confirmation pair. Menus offering a subset pick from these keys.
+        ///   Looks up a localized string similar to Acknowledge alarms.
         /// </summary>
         public static string MenuAcknowledgeAlarms {
             get {
@@ -502,6 +507,7 @@ namespace ElsaFen.LibInternal.Globalization {
         /// <summary>
         /// Confirm and Confirmation are two separate entries. Swapping them gives a dialog the
         /// wrong wording without raising any error.
+        ///   Looks up a localized string similar to Acknowledge the alarms below the selected node?.
         /// </summary>
         public static string MenuAcknowledgeAlarmsConfirm {
             get {
@@ -509,24 +515,36 @@ namespace ElsaFen.LibInternal.Globalization {
             }
         }
 
+        /// <summary>
+        ///   Looks up a localized string similar to Acknowledge alarms.
+        /// </summary>
         public static string MenuAcknowledgeAlarmsConfirmation {
             get {
                 return ResourceManager.GetString("MenuAcknowledgeAlarmsConfirmation", resourceCulture);
             }
         }
 
+        /// <summary>
+        ///   Looks up a localized string similar to Acknowledge all alarms.
+        /// </summary>
         public static string MenuAcknowledgeAllAlarms {
             get {
                 return ResourceManager.GetString("MenuAcknowledgeAllAlarms", resourceCulture);
             }
         }
 
+        /// <summary>
+        ///   Looks up a localized string similar to Acknowledge device alarms.
+        /// </summary>
         public static string MenuAcknowledgeDeviceAlarms {
             get {
                 return ResourceManager.GetString("MenuAcknowledgeDeviceAlarms", resourceCulture);
             }
         }
 
+        /// <summary>
+        ///   Looks up a localized string similar to Acknowledge expert alarms.
+        /// </summary>
         public static string MenuAcknowledgeExpertAlarms {
             get {
                 return ResourceManager.GetString("MenuAcknowledgeExpertAlarms", resourceCulture);
@@ -535,6 +553,7 @@ namespace ElsaFen.LibInternal.Globalization {
 
         /// <summary>
         /// The key has a lower-case "remote" and must stay spelled that way to match its entry.
+        ///   Looks up a localized string similar to Acknowledge remote alarms.
         /// </summary>
         public static string MenuAcknowledgeremoteAlarms {
             get {
@@ -542,6 +561,9 @@ namespace ElsaFen.LibInternal.Globalization {
             }
         }
 
+        /// <summary>
+        ///   Looks up a localized string similar to Acknowledge sensor alarms.
+        /// </summary>
         public static string MenuAcknowledgeSensorAlarms {
             get {
                 return ResourceManager.GetString("MenuAcknowledgeSensorAlarms", resourceCulture);
@@ -575,6 +597,7 @@ namespace ElsaFen.LibInternal.Globalization {
         /// <summary>
         /// The MenuCancel, MenuOk, MenuYes and MenuNo entries are separate from the plain Ok entry.
         /// Each one can be translated on its own, so they may differ.
+        ///   Looks up a localized string similar to Cancel.
         /// </summary>
         public static string MenuCancel {
             get {
@@ -606,6 +629,9 @@ namespace ElsaFen.LibInternal.Globalization {
             }
         }
 
+        /// <summary>
+        ///   Looks up a localized string similar to Delete.
+        /// </summary>
         public static string MenuDelete {
             get {
                 return ResourceManager.GetString("MenuDelete", resourceCulture);
@@ -618,6 +644,9 @@ namespace ElsaFen.LibInternal.Globalization {
             }
         }
 
+        /// <summary>
+        ///   Looks up a localized string similar to Edit.
+        /// </summary>
         public static string MenuEdit {
             get {
                 return ResourceManager.GetString("MenuEdit", resourceCulture);
@@ -636,12 +665,18 @@ namespace ElsaFen.LibInternal.Globalization {
             }
         }
 
+        /// <summary>
+        ///   Looks up a localized string similar to No.
+        /// </summary>
         public static string MenuNo {
             get {
                 return ResourceManager.GetString("MenuNo", resourceCulture);
             }
         }
 
+        /// <summary>
+        ///   Looks up a localized string similar to OK.
+        /// </summary>
         public static string MenuOk {
             get {
                 return ResourceManager.GetString("MenuOk", resourceCulture);
@@ -688,6 +723,9 @@ namespace ElsaFen.LibInternal.Globalization {
             }
         }
 
+        /// <summary>
+        ///   Looks up a localized string similar to Yes.
+        /// </summary>
         public static string MenuYes {
             get {
                 return ResourceManager.GetString("MenuYes", resourceCulture);
@@ -727,6 +765,9 @@ namespace ElsaFen.LibInternal.Globalization {
             }
         }
 
+        /// <summary>
+        ///   Looks up a localized string similar to Min.
+        /// </summary>
         public static string Min {
             get {
                 return ResourceManager.GetString("Min", resourceCulture);
@@ -787,6 +828,9 @@ namespace ElsaFen.LibInternal.Globalization {
             }
         }
 
+        /// <summary>
+        ///   Looks up a localized string similar to Name.
+        /// </summary>
         public static string Name {
             get {
                 return ResourceManager.GetString("Name", resourceCulture);
@@ -799,18 +843,27 @@ namespace ElsaFen.LibInternal.Globalization {
             }
         }
 
+        /// <summary>
+        ///   Looks up a localized string similar to Delete.
+        /// </summary>
         public static string NavTreeDelete {
             get {
                 return ResourceManager.GetString("NavTreeDelete", resourceCulture);
             }
         }
 
+        /// <summary>
+        ///   Looks up a localized string similar to Delete time signals.
+        /// </summary>
         public static string NavTreeDeleteTimeSignals {
             get {
                 return ResourceManager.GetString("NavTreeDeleteTimeSignals", resourceCulture);
             }
         }
 
+        /// <summary>
+        ///   Looks up a localized string similar to Remove device.
+        /// </summary>
         public static string NavTreeRemoveDevice {
             get {
                 return ResourceManager.GetString("NavTreeRemoveDevice", resourceCulture);
@@ -860,6 +913,9 @@ namespace ElsaFen.LibInternal.Globalization {
             }
         }
 
+        /// <summary>
+        ///   Looks up a localized string similar to New level.
+        /// </summary>
         public static string NewNodeText {
             get {
                 return ResourceManager.GetString("NewNodeText", resourceCulture);
@@ -930,6 +986,9 @@ namespace ElsaFen.LibInternal.Globalization {
             }
         }
 
+        /// <summary>
+        ///   Looks up a localized string similar to Normalize.
+        /// </summary>
         public static string Normalize {
             get {
                 return ResourceManager.GetString("Normalize", resourceCulture);
@@ -954,12 +1013,18 @@ namespace ElsaFen.LibInternal.Globalization {
             }
         }
 
+        /// <summary>
+        ///   Looks up a localized string similar to Not assigned devices.
+        /// </summary>
         public static string NotAssignedDevices {
             get {
                 return ResourceManager.GetString("NotAssignedDevices", resourceCulture);
             }
         }
 
+        /// <summary>
+        ///   Looks up a localized string similar to {0} devices are not assigned to the plant tree..
+        /// </summary>
         public static string NotAssignedDevicesWarning {
             get {
                 return ResourceManager.GetString("NotAssignedDevicesWarning", resourceCulture);
@@ -1054,6 +1119,9 @@ namespace ElsaFen.LibInternal.Globalization {
             }
         }
 
+        /// <summary>
+        ///   Looks up a localized string similar to Web site.
+        /// </summary>
         public static string OptimeWebsite {
             get {
                 return ResourceManager.GetString("OptimeWebsite", resourceCulture);
@@ -1201,6 +1269,9 @@ namespace ElsaFen.LibInternal.Globalization {
                 return ResourceManager.GetString("OwnDownloadDir", resourceCulture);
             }
         }
+        /// <summary>
+        ///   Looks up a localized string similar to Password.
+        /// </summary>
         public static string Password {
             get {
                 return ResourceManager.GetString("Password", resourceCulture);
@@ -1238,6 +1309,9 @@ namespace ElsaFen.LibInternal.Globalization {
             }
         }
 
+        /// <summary>
+        ///   Looks up a localized string similar to Planning level.
+        /// </summary>
         public static string PlanningLevel {
             get {
                 return ResourceManager.GetString("PlanningLevel", resourceCulture);
@@ -1299,6 +1373,9 @@ namespace ElsaFen.LibInternal.Globalization {
             }
         }
 
+        /// <summary>
+        ///   Looks up a localized string similar to Product information.
+        /// </summary>
         public static string ProductInformation {
             get {
                 return ResourceManager.GetString("ProductInformation", resourceCulture);
@@ -1345,6 +1422,9 @@ namespace ElsaFen.LibInternal.Globalization {
             }
         }
 
+        /// <summary>
+        ///   Looks up a localized string similar to Progress.
+        /// </summary>
         public static string Progress {
             get {
                 return ResourceManager.GetString("Progress", resourceCulture);
@@ -1354,6 +1434,7 @@ namespace ElsaFen.LibInternal.Globalization {
         /// <summary>
         /// Progress texts may contain format placeholders. A translation must keep the same
         /// placeholders, or string.Format on the result will fail.
+        ///   Looks up a localized string similar to Current file.
         /// </summary>
         public static string ProgressCurrentFile {
             get {
@@ -1361,18 +1442,27 @@ namespace ElsaFen.LibInternal.Globalization {
             }
         }
 
+        /// <summary>
+        ///   Looks up a localized string similar to Deleting characteristic values.
+        /// </summary>
         public static string ProgressDeletingCharacteristicValueInfo {
             get {
                 return ResourceManager.GetString("ProgressDeletingCharacteristicValueInfo", resourceCulture);
             }
         }
 
+        /// <summary>
+        ///   Looks up a localized string similar to Deleting jobs.
+        /// </summary>
         public static string ProgressDeletingJobInfo {
             get {
                 return ResourceManager.GetString("ProgressDeletingJobInfo", resourceCulture);
             }
         }
 
+        /// <summary>
+        ///   Looks up a localized string similar to Deleting time signals.
+        /// </summary>
         public static string ProgressDeletingTimesignals {
             get {
                 return ResourceManager.GetString("ProgressDeletingTimesignals", resourceCulture);
@@ -1391,6 +1481,9 @@ namespace ElsaFen.LibInternal.Globalization {
             }
         }
 
+        /// <summary>
+        ///   Looks up a localized string similar to New name:.
+        /// </summary>
         public static string PromptNewName {
             get {
                 return ResourceManager.GetString("PromptNewName", resourceCulture);
@@ -1421,6 +1514,9 @@ namespace ElsaFen.LibInternal.Globalization {
             }
         }
 
+        /// <summary>
+        ///   Looks up a localized string similar to Rename.
+        /// </summary>
         public static string Rename {
             get {
                 return ResourceManager.GetString("Rename", resourceCulture);

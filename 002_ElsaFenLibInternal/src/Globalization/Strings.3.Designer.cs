@@ -47,6 +47,9 @@ namespace ElsaFen.LibInternal.Globalization {
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to The device could not be deleted..
+        /// </summary>
         public static string ErrorDeleteDevice {
             get {
                 return ResourceManager.GetString("ErrorDeleteDevice", resourceCulture);
@@ -125,6 +128,9 @@ namespace ElsaFen.LibInternal.Globalization {
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to The file cannot be accessed..
+        /// </summary>
         public static string ErrorFileAccess {
             get {
                 return ResourceManager.GetString("ErrorFileAccess", resourceCulture);
@@ -149,12 +155,18 @@ namespace ElsaFen.LibInternal.Globalization {
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to The cage frequency (inner) must be at least half the turning frequency..
+        /// </summary>
         public static string ErrorFtfiFrequency {
             get {
                 return ResourceManager.GetString("ErrorFtfiFrequency", resourceCulture);
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to The cage frequency (outer) must be at most half the turning frequency..
+        /// </summary>
         public static string ErrorFtfoFrequency {
             get {
                 return ResourceManager.GetString("ErrorFtfoFrequency", resourceCulture);
@@ -173,6 +185,9 @@ namespace ElsaFen.LibInternal.Globalization {
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to The inner race frequency must not be lower than the outer race frequency..
+        /// </summary>
         public static string ErrorInnerRaceFrequency {
             get {
                 return ResourceManager.GetString("ErrorInnerRaceFrequency", resourceCulture);
@@ -191,6 +206,9 @@ namespace ElsaFen.LibInternal.Globalization {
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to The manufacturer name is too long..
+        /// </summary>
         public static string ErrorLengthOfManufacturerName {
             get {
                 return ResourceManager.GetString("ErrorLengthOfManufacturerName", resourceCulture);
@@ -203,6 +221,9 @@ namespace ElsaFen.LibInternal.Globalization {
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to The bearing {0} could not be deleted..
+        /// </summary>
         public static string ErrorMessageBearingNotDeleted {
             get {
                 return ResourceManager.GetString("ErrorMessageBearingNotDeleted", resourceCulture);
@@ -221,6 +242,9 @@ namespace ElsaFen.LibInternal.Globalization {
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to The manufacturer could not be deleted..
+        /// </summary>
         public static string ErrorMessageManufacturerNotDeleted {
             get {
                 return ResourceManager.GetString("ErrorMessageManufacturerNotDeleted", resourceCulture);
@@ -233,6 +257,9 @@ namespace ElsaFen.LibInternal.Globalization {
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to No node is selected..
+        /// </summary>
         public static string ErrorNoNodeSelected {
             get {
                 return ResourceManager.GetString("ErrorNoNodeSelected", resourceCulture);
@@ -251,12 +278,18 @@ namespace ElsaFen.LibInternal.Globalization {
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to The value must be greater than 0..
+        /// </summary>
         public static string ErrorNull {
             get {
                 return ResourceManager.GetString("ErrorNull", resourceCulture);
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to The outer race frequency must be at least three times the cage frequency..
+        /// </summary>
         public static string ErrorOuterRaceFrequency {
             get {
                 return ResourceManager.GetString("ErrorOuterRaceFrequency", resourceCulture);
@@ -467,12 +500,18 @@ namespace ElsaFen.LibInternal.Globalization {
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to File.
+        /// </summary>
         public static string ExportControlBaseFileSettings {
             get {
                 return ResourceManager.GetString("ExportControlBaseFileSettings", resourceCulture);
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Save settings.
+        /// </summary>
         public static string ExportControlBaseSaveSettings {
             get {
                 return ResourceManager.GetString("ExportControlBaseSaveSettings", resourceCulture);
@@ -491,6 +530,9 @@ namespace ElsaFen.LibInternal.Globalization {
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Plant tree.
+        /// </summary>
         public static string FacilityView {
             get {
                 return ResourceManager.GetString("FacilityView", resourceCulture);
@@ -587,24 +629,36 @@ namespace ElsaFen.LibInternal.Globalization {
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Directory:.
+        /// </summary>
         public static string FileDirPickerDirectory {
             get {
                 return ResourceManager.GetString("FileDirPickerDirectory", resourceCulture);
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to File name:.
+        /// </summary>
         public static string FileDirPickerFilename {
             get {
                 return ResourceManager.GetString("FileDirPickerFilename", resourceCulture);
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Files:.
+        /// </summary>
         public static string FileDirPickerOpenFileMulti {
             get {
                 return ResourceManager.GetString("FileDirPickerOpenFileMulti", resourceCulture);
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Save as:.
+        /// </summary>
         public static string FileDirPickerSaveFileAs {
             get {
                 return ResourceManager.GetString("FileDirPickerSaveFileAs", resourceCulture);
@@ -662,6 +716,9 @@ namespace ElsaFen.LibInternal.Globalization {
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Directory:.
+        /// </summary>
         public static string FolderBrowserDirectoryLabel {
             get {
                 return ResourceManager.GetString("FolderBrowserDirectoryLabel", resourceCulture);
@@ -758,18 +815,27 @@ namespace ElsaFen.LibInternal.Globalization {
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Help.
+        /// </summary>
         public static string Help {
             get {
                 return ResourceManager.GetString("Help", resourceCulture);
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Add bearing.
+        /// </summary>
         public static string HintAddBearing {
             get {
                 return ResourceManager.GetString("HintAddBearing", resourceCulture);
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Add manufacturer.
+        /// </summary>
         public static string HintAddManufacturer {
             get {
                 return ResourceManager.GetString("HintAddManufacturer", resourceCulture);
@@ -806,18 +872,27 @@ namespace ElsaFen.LibInternal.Globalization {
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to The bearing is a favourite.
+        /// </summary>
         public static string HintBearingIsFavorite {
             get {
                 return ResourceManager.GetString("HintBearingIsFavorite", resourceCulture);
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to The bearing cannot be edited.
+        /// </summary>
         public static string HintBearingLocked {
             get {
                 return ResourceManager.GetString("HintBearingLocked", resourceCulture);
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to The bearing can be edited.
+        /// </summary>
         public static string HintBearingUnlocked {
             get {
                 return ResourceManager.GetString("HintBearingUnlocked", resourceCulture);
@@ -1058,6 +1133,9 @@ namespace ElsaFen.LibInternal.Globalization {
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Copy bearing.
+        /// </summary>
         public static string HintCopyBearing {
             get {
                 return ResourceManager.GetString("HintCopyBearing", resourceCulture);
@@ -1082,12 +1160,18 @@ namespace ElsaFen.LibInternal.Globalization {
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Delete bearing.
+        /// </summary>
         public static string HintDeleteBearing {
             get {
                 return ResourceManager.GetString("HintDeleteBearing", resourceCulture);
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Delete manufacturer.
+        /// </summary>
         public static string HintDeleteManufacturer {
             get {
                 return ResourceManager.GetString("HintDeleteManufacturer", resourceCulture);
@@ -1106,18 +1190,27 @@ namespace ElsaFen.LibInternal.Globalization {
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to A bearing with this name exists already..
+        /// </summary>
         public static string HintDuplicateBearingName {
             get {
                 return ResourceManager.GetString("HintDuplicateBearingName", resourceCulture);
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Edit bearing.
+        /// </summary>
         public static string HintEditBearing {
             get {
                 return ResourceManager.GetString("HintEditBearing", resourceCulture);
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Edit manufacturer.
+        /// </summary>
         public static string HintEditManufacturer {
             get {
                 return ResourceManager.GetString("HintEditManufacturer", resourceCulture);
@@ -1214,6 +1307,9 @@ namespace ElsaFen.LibInternal.Globalization {
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Invert selection.
+        /// </summary>
         public static string HintInvertTrends {
             get {
                 return ResourceManager.GetString("HintInvertTrends", resourceCulture);

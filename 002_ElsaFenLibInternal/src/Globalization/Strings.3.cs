@@ -52,6 +52,9 @@ namespace ElsaFen.LibInternal.Globalization {
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Auto scale.
+        /// </summary>
         public static string ViewerAutoScale {
             get {
                 return ResourceManager.GetString("ViewerAutoScale", resourceCulture);
@@ -64,12 +67,18 @@ namespace ElsaFen.LibInternal.Globalization {
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Function.
+        /// </summary>
         public static string ViewerAverageFunction {
             get {
                 return ResourceManager.GetString("ViewerAverageFunction", resourceCulture);
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Average value.
+        /// </summary>
         public static string ViewerAverageValue {
             get {
                 return ResourceManager.GetString("ViewerAverageValue", resourceCulture);
@@ -82,6 +91,9 @@ namespace ElsaFen.LibInternal.Globalization {
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Averaging options.
+        /// </summary>
         public static string ViewerAveragingOptions {
             get {
                 return ResourceManager.GetString("ViewerAveragingOptions", resourceCulture);
@@ -112,6 +124,9 @@ namespace ElsaFen.LibInternal.Globalization {
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Axes.
+        /// </summary>
         public static string ViewerAxes {
             get {
                 return ResourceManager.GetString("ViewerAxes", resourceCulture);
@@ -121,6 +136,7 @@ namespace ElsaFen.LibInternal.Globalization {
         /// <summary>
         /// The "Colon" variant is its own entry, apart from ViewerAxes. Each language keeps its own
         /// punctuation and spacing before the colon, and editing one entry never changes the other.
+        ///   Looks up a localized string similar to Axes:.
         /// </summary>
         public static string ViewerAxesColon {
             get {
@@ -128,54 +144,81 @@ namespace ElsaFen.LibInternal.Globalization {
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Axis defaults.
+        /// </summary>
         public static string ViewerAxisDefaults {
             get {
                 return ResourceManager.GetString("ViewerAxisDefaults", resourceCulture);
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Axis labels.
+        /// </summary>
         public static string ViewerAxisLabels {
             get {
                 return ResourceManager.GetString("ViewerAxisLabels", resourceCulture);
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Background.
+        /// </summary>
         public static string ViewerBackground {
             get {
                 return ResourceManager.GetString("ViewerBackground", resourceCulture);
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Band width:.
+        /// </summary>
         public static string ViewerBandWidthColon {
             get {
                 return ResourceManager.GetString("ViewerBandWidthColon", resourceCulture);
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Base cursor.
+        /// </summary>
         public static string ViewerBaseCursor {
             get {
                 return ResourceManager.GetString("ViewerBaseCursor", resourceCulture);
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Base cursor values.
+        /// </summary>
         public static string ViewerBaseCursorValues {
             get {
                 return ResourceManager.GetString("ViewerBaseCursorValues", resourceCulture);
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Base frequency.
+        /// </summary>
         public static string ViewerBaseFrequency {
             get {
                 return ResourceManager.GetString("ViewerBaseFrequency", resourceCulture);
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Basic analysis.
+        /// </summary>
         public static string ViewerBasicAnalysis {
             get {
                 return ResourceManager.GetString("ViewerBasicAnalysis", resourceCulture);
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Basic values.
+        /// </summary>
         public static string ViewerBasicValues {
             get {
                 return ResourceManager.GetString("ViewerBasicValues", resourceCulture);
@@ -185,6 +228,7 @@ namespace ElsaFen.LibInternal.Globalization {
         /// <summary>
         /// Same pattern as ViewerBasicValues: a separate key with its own translation, so the two
         /// can drift apart if only one is edited.
+        ///   Looks up a localized string similar to Basic values:.
         /// </summary>
         public static string ViewerBasicValuesColon {
             get {
@@ -192,6 +236,9 @@ namespace ElsaFen.LibInternal.Globalization {
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Bearing.
+        /// </summary>
         public static string ViewerBearing {
             get {
                 return ResourceManager.GetString("ViewerBearing", resourceCulture);
@@ -234,6 +281,9 @@ namespace ElsaFen.LibInternal.Globalization {
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Bearing results.
+        /// </summary>
         public static string ViewerBearingResults {
             get {
                 return ResourceManager.GetString("ViewerBearingResults", resourceCulture);
@@ -368,6 +418,9 @@ namespace ElsaFen.LibInternal.Globalization {
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Reset all user settings to default.
+        /// </summary>
         public static string ViewerButtonResetSettings {
             get {
                 return ResourceManager.GetString("ViewerButtonResetSettings", resourceCulture);
@@ -380,36 +433,54 @@ namespace ElsaFen.LibInternal.Globalization {
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Calculate average values.
+        /// </summary>
         public static string ViewerCalculateAverageValues {
             get {
                 return ResourceManager.GetString("ViewerCalculateAverageValues", resourceCulture);
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Calculate demodulation.
+        /// </summary>
         public static string ViewerCalculateDemodulation {
             get {
                 return ResourceManager.GetString("ViewerCalculateDemodulation", resourceCulture);
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Only while the machine runs.
+        /// </summary>
         public static string ViewerCalculateIfMachineRunning {
             get {
                 return ResourceManager.GetString("ViewerCalculateIfMachineRunning", resourceCulture);
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Calculate spectrum.
+        /// </summary>
         public static string ViewerCalculateSpectrum {
             get {
                 return ResourceManager.GetString("ViewerCalculateSpectrum", resourceCulture);
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Calculate spectrums.
+        /// </summary>
         public static string ViewerCalculateSpectrums {
             get {
                 return ResourceManager.GetString("ViewerCalculateSpectrums", resourceCulture);
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Camera settings.
+        /// </summary>
         public static string ViewerCameraSettings {
             get {
                 return ResourceManager.GetString("ViewerCameraSettings", resourceCulture);
@@ -428,6 +499,9 @@ namespace ElsaFen.LibInternal.Globalization {
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Value of the dots.
+        /// </summary>
         public static string ViewerCaptionDotSignalsValue {
             get {
                 return ResourceManager.GetString("ViewerCaptionDotSignalsValue", resourceCulture);
@@ -440,6 +514,9 @@ namespace ElsaFen.LibInternal.Globalization {
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Case.
+        /// </summary>
         public static string ViewerCase {
             get {
                 return ResourceManager.GetString("ViewerCase", resourceCulture);
@@ -476,42 +553,63 @@ namespace ElsaFen.LibInternal.Globalization {
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Change subscription.
+        /// </summary>
         public static string ViewerChangeSubscription {
             get {
                 return ResourceManager.GetString("ViewerChangeSubscription", resourceCulture);
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Change turning frequency.
+        /// </summary>
         public static string ViewerChangeTurningFrequency {
             get {
                 return ResourceManager.GetString("ViewerChangeTurningFrequency", resourceCulture);
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Channel.
+        /// </summary>
         public static string ViewerChannel {
             get {
                 return ResourceManager.GetString("ViewerChannel", resourceCulture);
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Channel filter.
+        /// </summary>
         public static string ViewerChannelFilter {
             get {
                 return ResourceManager.GetString("ViewerChannelFilter", resourceCulture);
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Channel select.
+        /// </summary>
         public static string ViewerChannelSelect {
             get {
                 return ResourceManager.GetString("ViewerChannelSelect", resourceCulture);
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Characteristic values.
+        /// </summary>
         public static string ViewerCharacteristicValues {
             get {
                 return ResourceManager.GetString("ViewerCharacteristicValues", resourceCulture);
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Check all.
+        /// </summary>
         public static string ViewerCheckAll {
             get {
                 return ResourceManager.GetString("ViewerCheckAll", resourceCulture);
@@ -566,6 +664,9 @@ namespace ElsaFen.LibInternal.Globalization {
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Check none.
+        /// </summary>
         public static string ViewerCheckNone {
             get {
                 return ResourceManager.GetString("ViewerCheckNone", resourceCulture);
@@ -614,6 +715,9 @@ namespace ElsaFen.LibInternal.Globalization {
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to New page.
+        /// </summary>
         public static string ViewerChooseTypesTitle {
             get {
                 return ResourceManager.GetString("ViewerChooseTypesTitle", resourceCulture);
@@ -629,6 +733,7 @@ namespace ElsaFen.LibInternal.Globalization {
         /// <summary>
         /// The key is spelled exactly like the property. A .resx entry under any other spelling is
         /// not found by this accessor.
+        ///   Looks up a localized string similar to Close all pages.
         /// </summary>
         public static string ViewerClosAllPages {
             get {
@@ -636,12 +741,18 @@ namespace ElsaFen.LibInternal.Globalization {
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Close all pages but this.
+        /// </summary>
         public static string ViewerCloseAllPagesButThis {
             get {
                 return ResourceManager.GetString("ViewerCloseAllPagesButThis", resourceCulture);
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Close page.
+        /// </summary>
         public static string ViewerClosePage {
             get {
                 return ResourceManager.GetString("ViewerClosePage", resourceCulture);
@@ -660,18 +771,27 @@ namespace ElsaFen.LibInternal.Globalization {
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Colors.
+        /// </summary>
         public static string ViewerColors {
             get {
                 return ResourceManager.GetString("ViewerColors", resourceCulture);
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Comments.
+        /// </summary>
         public static string ViewerComments {
             get {
                 return ResourceManager.GetString("ViewerComments", resourceCulture);
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Comment text.
+        /// </summary>
         public static string ViewerCommentText {
             get {
                 return ResourceManager.GetString("ViewerCommentText", resourceCulture);
@@ -690,30 +810,45 @@ namespace ElsaFen.LibInternal.Globalization {
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Condition analyser results.
+        /// </summary>
         public static string ViewerConditionAnalyserResults {
             get {
                 return ResourceManager.GetString("ViewerConditionAnalyserResults", resourceCulture);
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Condition analyzer.
+        /// </summary>
         public static string ViewerConditionAnalyzer {
             get {
                 return ResourceManager.GetString("ViewerConditionAnalyzer", resourceCulture);
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Confidence.
+        /// </summary>
         public static string ViewerConfidence {
             get {
                 return ResourceManager.GetString("ViewerConfidence", resourceCulture);
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Configuration name.
+        /// </summary>
         public static string ViewerConfigurationName {
             get {
                 return ResourceManager.GetString("ViewerConfigurationName", resourceCulture);
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Configured speed.
+        /// </summary>
         public static string ViewerConfiguredSpeed {
             get {
                 return ResourceManager.GetString("ViewerConfiguredSpeed", resourceCulture);
@@ -738,18 +873,27 @@ namespace ElsaFen.LibInternal.Globalization {
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Reset all settings of the viewer to their defaults?.
+        /// </summary>
         public static string ViewerConfirmResetSettings {
             get {
                 return ResourceManager.GetString("ViewerConfirmResetSettings", resourceCulture);
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Change the subscription?.
+        /// </summary>
         public static string ViewerConfirmSubscriptionChange {
             get {
                 return ResourceManager.GetString("ViewerConfirmSubscriptionChange", resourceCulture);
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Connect to the cloud.
+        /// </summary>
         public static string ViewerConnectToOptime {
             get {
                 return ResourceManager.GetString("ViewerConnectToOptime", resourceCulture);
@@ -766,6 +910,9 @@ namespace ElsaFen.LibInternal.Globalization {
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Content.
+        /// </summary>
         public static string ViewerContent {
             get {
                 return ResourceManager.GetString("ViewerContent", resourceCulture);
@@ -796,6 +943,9 @@ namespace ElsaFen.LibInternal.Globalization {
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Copy ID.
+        /// </summary>
         public static string ViewerCopyIdToClipboard {
             get {
                 return ResourceManager.GetString("ViewerCopyIdToClipboard", resourceCulture);
@@ -808,6 +958,9 @@ namespace ElsaFen.LibInternal.Globalization {
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Copy path.
+        /// </summary>
         public static string ViewerCopyPathToClipboard {
             get {
                 return ResourceManager.GetString("ViewerCopyPathToClipboard", resourceCulture);
@@ -850,12 +1003,18 @@ namespace ElsaFen.LibInternal.Globalization {
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Create distribution diagram.
+        /// </summary>
         public static string ViewerCreateDistributionDiagram {
             get {
                 return ResourceManager.GetString("ViewerCreateDistributionDiagram", resourceCulture);
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Crest.
+        /// </summary>
         public static string ViewerCrest {
             get {
                 return ResourceManager.GetString("ViewerCrest", resourceCulture);
@@ -874,24 +1033,36 @@ namespace ElsaFen.LibInternal.Globalization {
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Cursor defaults.
+        /// </summary>
         public static string ViewerCursorDefaults {
             get {
                 return ResourceManager.GetString("ViewerCursorDefaults", resourceCulture);
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Cursor drag mode.
+        /// </summary>
         public static string ViewerCursorDragMode {
             get {
                 return ResourceManager.GetString("ViewerCursorDragMode", resourceCulture);
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Cursor function.
+        /// </summary>
         public static string ViewerCursorFunctionToolTip {
             get {
                 return ResourceManager.GetString("ViewerCursorFunctionToolTip", resourceCulture);
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Cursors.
+        /// </summary>
         public static string ViewerCursors {
             get {
                 return ResourceManager.GetString("ViewerCursors", resourceCulture);
@@ -904,6 +1075,9 @@ namespace ElsaFen.LibInternal.Globalization {
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Cursor settings.
+        /// </summary>
         public static string ViewerCursorSettings {
             get {
                 return ResourceManager.GetString("ViewerCursorSettings", resourceCulture);
@@ -952,12 +1126,18 @@ namespace ElsaFen.LibInternal.Globalization {
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Cut above.
+        /// </summary>
         public static string ViewerCutRangeAbove {
             get {
                 return ResourceManager.GetString("ViewerCutRangeAbove", resourceCulture);
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Cut below.
+        /// </summary>
         public static string ViewerCutRangeBelow {
             get {
                 return ResourceManager.GetString("ViewerCutRangeBelow", resourceCulture);
@@ -974,6 +1154,7 @@ namespace ElsaFen.LibInternal.Globalization {
         /// The name ends in "Format". If a caller passes the returned text to string.Format, the
         /// number of {n} placeholders must match in every translation. Otherwise the call throws
         /// FormatException at run time in that language only.
+        ///   Looks up a localized string similar to Confidence: {0}.
         /// </summary>
         public static string ViewerDamageConfidenceFormat {
             get {
@@ -1048,6 +1229,7 @@ namespace ElsaFen.LibInternal.Globalization {
         /// <summary>
         /// The same placeholder rule as ViewerDamageConfidenceFormat applies: every language must
         /// keep the placeholder indices used by the formatting caller.
+        ///   Looks up a localized string similar to Severity: {0}.
         /// </summary>
         public static string ViewerDamageSeverityFormat {
             get {
@@ -1108,6 +1290,9 @@ namespace ElsaFen.LibInternal.Globalization {
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Damage type.
+        /// </summary>
         public static string ViewerDamageType {
             get {
                 return ResourceManager.GetString("ViewerDamageType", resourceCulture);
@@ -1117,6 +1302,7 @@ namespace ElsaFen.LibInternal.Globalization {
         /// <summary>
         /// Undefined and Unset are distinct entries, and each may carry different text per
         /// language.
+        ///   Looks up a localized string similar to Undefined.
         /// </summary>
         public static string ViewerDamageUndefined {
             get {
@@ -1130,18 +1316,27 @@ namespace ElsaFen.LibInternal.Globalization {
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Dataset comment.
+        /// </summary>
         public static string ViewerDatasetComment {
             get {
                 return ResourceManager.GetString("ViewerDatasetComment", resourceCulture);
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Date.
+        /// </summary>
         public static string ViewerDate {
             get {
                 return ResourceManager.GetString("ViewerDate", resourceCulture);
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Date filter.
+        /// </summary>
         public static string ViewerDateFilter {
             get {
                 return ResourceManager.GetString("ViewerDateFilter", resourceCulture);
@@ -1151,6 +1346,7 @@ namespace ElsaFen.LibInternal.Globalization {
         /// <summary>
         /// Any count shown with this text is inserted by the caller. The resource itself is
         /// returned unchanged, with no pluralisation applied here.
+        ///   Looks up a localized string similar to Days.
         /// </summary>
         public static string ViewerDaysCount {
             get {
@@ -1170,90 +1366,135 @@ namespace ElsaFen.LibInternal.Globalization {
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Decimal places.
+        /// </summary>
         public static string ViewerDecimalPlaces {
             get {
                 return ResourceManager.GetString("ViewerDecimalPlaces", resourceCulture);
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Default spectrogram colours.
+        /// </summary>
         public static string ViewerDefaultSpectogramColors {
             get {
                 return ResourceManager.GetString("ViewerDefaultSpectogramColors", resourceCulture);
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Defect class.
+        /// </summary>
         public static string ViewerDefectClass {
             get {
                 return ResourceManager.GetString("ViewerDefectClass", resourceCulture);
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Defect probability.
+        /// </summary>
         public static string ViewerDefectProbability {
             get {
                 return ResourceManager.GetString("ViewerDefectProbability", resourceCulture);
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Degree.
+        /// </summary>
         public static string ViewerDegree {
             get {
                 return ResourceManager.GetString("ViewerDegree", resourceCulture);
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Delete comments.
+        /// </summary>
         public static string ViewerDeleteComments {
             get {
                 return ResourceManager.GetString("ViewerDeleteComments", resourceCulture);
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Delete "{0}"?.
+        /// </summary>
         public static string ViewerDeletePath {
             get {
                 return ResourceManager.GetString("ViewerDeletePath", resourceCulture);
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Delete.
+        /// </summary>
         public static string ViewerDeletePathQuestion {
             get {
                 return ResourceManager.GetString("ViewerDeletePathQuestion", resourceCulture);
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Δf.
+        /// </summary>
         public static string ViewerDeltaF {
             get {
                 return ResourceManager.GetString("ViewerDeltaF", resourceCulture);
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Δφ.
+        /// </summary>
         public static string ViewerDeltaPhi {
             get {
                 return ResourceManager.GetString("ViewerDeltaPhi", resourceCulture);
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Δr.
+        /// </summary>
         public static string ViewerDeltaR {
             get {
                 return ResourceManager.GetString("ViewerDeltaR", resourceCulture);
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Δt.
+        /// </summary>
         public static string ViewerDeltaT {
             get {
                 return ResourceManager.GetString("ViewerDeltaT", resourceCulture);
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to ΔX.
+        /// </summary>
         public static string ViewerDeltaX {
             get {
                 return ResourceManager.GetString("ViewerDeltaX", resourceCulture);
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to ΔY.
+        /// </summary>
         public static string ViewerDeltaY {
             get {
                 return ResourceManager.GetString("ViewerDeltaY", resourceCulture);
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to ΔZ.
+        /// </summary>
         public static string ViewerDeltaZ {
             get {
                 return ResourceManager.GetString("ViewerDeltaZ", resourceCulture);
@@ -1272,6 +1513,9 @@ namespace ElsaFen.LibInternal.Globalization {
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Demodulation.
+        /// </summary>
         public static string ViewerDemodulation {
             get {
                 return ResourceManager.GetString("ViewerDemodulation", resourceCulture);
@@ -1288,6 +1532,9 @@ namespace ElsaFen.LibInternal.Globalization {
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Description.
+        /// </summary>
         public static string ViewerDescription {
             get {
                 return ResourceManager.GetString("ViewerDescription", resourceCulture);
@@ -1318,6 +1565,9 @@ namespace ElsaFen.LibInternal.Globalization {
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to No directory is given for "{0}"..
+        /// </summary>
         public static string ViewerDirectoryNotSpecified {
             get {
                 return ResourceManager.GetString("ViewerDirectoryNotSpecified", resourceCulture);
@@ -1327,6 +1577,7 @@ namespace ElsaFen.LibInternal.Globalization {
         /// <summary>
         /// A separate colon-bearing label. It is kept as its own entry so the punctuation can
         /// differ per language.
+        ///   Looks up a localized string similar to Distance:.
         /// </summary>
         public static string ViewerDistanceColon {
             get {
@@ -1334,6 +1585,9 @@ namespace ElsaFen.LibInternal.Globalization {
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Distribution.
+        /// </summary>
         public static string ViewerDistribution {
             get {
                 return ResourceManager.GetString("ViewerDistribution", resourceCulture);
@@ -1346,6 +1600,9 @@ namespace ElsaFen.LibInternal.Globalization {
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Dot signals.
+        /// </summary>
         public static string ViewerDotSignals {
             get {
                 return ResourceManager.GetString("ViewerDotSignals", resourceCulture);
@@ -1364,6 +1621,9 @@ namespace ElsaFen.LibInternal.Globalization {
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Draw guides.
+        /// </summary>
         public static string ViewerDrawGuides {
             get {
                 // This is the last accessor in this part of the partial class. New keys are added

@@ -7,6 +7,9 @@ namespace ElsaFen.LibInternal.Globalization {
             }
         }
 
+        /// <summary>
+        ///   Looks up a localized string similar to No data to show.
+        /// </summary>
         public static string HintNoViewerData {
             get {
                 return ResourceManager.GetString("HintNoViewerData", resourceCulture);
@@ -127,6 +130,9 @@ namespace ElsaFen.LibInternal.Globalization {
             }
         }
 
+        /// <summary>
+        ///   Looks up a localized string similar to Bearing or manufacturer.
+        /// </summary>
         public static string HintSearchCriteriaBearing {
             get {
                 return ResourceManager.GetString("HintSearchCriteriaBearing", resourceCulture);
@@ -139,12 +145,18 @@ namespace ElsaFen.LibInternal.Globalization {
             }
         }
 
+        /// <summary>
+        ///   Looks up a localized string similar to Select all trends.
+        /// </summary>
         public static string HintSelectAllTrends {
             get {
                 return ResourceManager.GetString("HintSelectAllTrends", resourceCulture);
             }
         }
 
+        /// <summary>
+        ///   Looks up a localized string similar to Select the broadband trends.
+        /// </summary>
         public static string HintSelectBroadbandTrend {
             get {
                 return ResourceManager.GetString("HintSelectBroadbandTrend", resourceCulture);
@@ -169,6 +181,9 @@ namespace ElsaFen.LibInternal.Globalization {
             }
         }
 
+        /// <summary>
+        ///   Looks up a localized string similar to Select files.
+        /// </summary>
         public static string HintSelectFiles {
             get {
                 return ResourceManager.GetString("HintSelectFiles", resourceCulture);
@@ -187,6 +202,9 @@ namespace ElsaFen.LibInternal.Globalization {
             }
         }
 
+        /// <summary>
+        ///   Looks up a localized string similar to Select no trends.
+        /// </summary>
         public static string HintSelectNoTrends {
             get {
                 return ResourceManager.GetString("HintSelectNoTrends", resourceCulture);
@@ -253,12 +271,18 @@ namespace ElsaFen.LibInternal.Globalization {
             }
         }
 
+        /// <summary>
+        ///   Looks up a localized string similar to Only one manufacturer can be renamed at a time..
+        /// </summary>
         public static string HintSingleManufacturerRename {
             get {
                 return ResourceManager.GetString("HintSingleManufacturerRename", resourceCulture);
             }
         }
 
+        /// <summary>
+        ///   Looks up a localized string similar to Start search.
+        /// </summary>
         public static string HintStartSearch {
             get {
                 return ResourceManager.GetString("HintStartSearch", resourceCulture);
@@ -289,6 +313,9 @@ namespace ElsaFen.LibInternal.Globalization {
             }
         }
 
+        /// <summary>
+        ///   Looks up a localized string similar to The input has not been checked yet..
+        /// </summary>
         public static string HintValidationOutstanding {
             get {
                 return ResourceManager.GetString("HintValidationOutstanding", resourceCulture);
@@ -595,6 +622,9 @@ namespace ElsaFen.LibInternal.Globalization {
             }
         }
 
+        /// <summary>
+        ///   Looks up a localized string similar to Host.
+        /// </summary>
         public static string Host {
             get {
                 return ResourceManager.GetString("Host", resourceCulture);
@@ -643,18 +673,27 @@ namespace ElsaFen.LibInternal.Globalization {
             }
         }
 
+        /// <summary>
+        ///   Looks up a localized string similar to Custom size.
+        /// </summary>
         public static string ImageDimensionsControlCustomSize {
             get {
                 return ResourceManager.GetString("ImageDimensionsControlCustomSize", resourceCulture);
             }
         }
 
+        /// <summary>
+        ///   Looks up a localized string similar to Size of the diagram.
+        /// </summary>
         public static string ImageDimensionsControlDiagramSize {
             get {
                 return ResourceManager.GetString("ImageDimensionsControlDiagramSize", resourceCulture);
             }
         }
 
+        /// <summary>
+        ///   Looks up a localized string similar to Height.
+        /// </summary>
         public static string ImageDimensionsControlHeight {
             get {
                 return ResourceManager.GetString("ImageDimensionsControlHeight", resourceCulture);
@@ -667,18 +706,27 @@ namespace ElsaFen.LibInternal.Globalization {
             }
         }
 
+        /// <summary>
+        ///   Looks up a localized string similar to Width.
+        /// </summary>
         public static string ImageDimensionsControlWidth {
             get {
                 return ResourceManager.GetString("ImageDimensionsControlWidth", resourceCulture);
             }
         }
 
+        /// <summary>
+        ///   Looks up a localized string similar to Save image.
+        /// </summary>
         public static string ImageExportOptionsControlFileDialogTitle {
             get {
                 return ResourceManager.GetString("ImageExportOptionsControlFileDialogTitle", resourceCulture);
             }
         }
 
+        /// <summary>
+        ///   Looks up a localized string similar to PNG image (*.png)|*.png|JPEG image (*.jpg)|*.jpg|Bitmap (*.bmp)|*.bmp.
+        /// </summary>
         public static string ImageExportOptionsControlFilter {
             get {
                 return ResourceManager.GetString("ImageExportOptionsControlFilter", resourceCulture);
@@ -751,6 +799,9 @@ namespace ElsaFen.LibInternal.Globalization {
             }
         }
 
+        /// <summary>
+        ///   Looks up a localized string similar to Info.
+        /// </summary>
         public static string Info {
             get {
                 return ResourceManager.GetString("Info", resourceCulture);
@@ -763,6 +814,9 @@ namespace ElsaFen.LibInternal.Globalization {
             }
         }
 
+        /// <summary>
+        ///   Looks up a localized string similar to Information.
+        /// </summary>
         public static string InfoFor {
             get {
                 return ResourceManager.GetString("InfoFor", resourceCulture);
@@ -775,6 +829,9 @@ namespace ElsaFen.LibInternal.Globalization {
             }
         }
 
+        /// <summary>
+        ///   Looks up a localized string similar to Information.
+        /// </summary>
         public static string Information {
             get {
                 return ResourceManager.GetString("Information", resourceCulture);
@@ -823,12 +880,18 @@ namespace ElsaFen.LibInternal.Globalization {
             }
         }
 
+        /// <summary>
+        ///   Looks up a localized string similar to This element cannot be moved..
+        /// </summary>
         public static string InvalidDragElement {
             get {
                 return ResourceManager.GetString("InvalidDragElement", resourceCulture);
             }
         }
 
+        /// <summary>
+        ///   Looks up a localized string similar to The element cannot be dropped here..
+        /// </summary>
         public static string InvalidDropTarget {
             get {
                 return ResourceManager.GetString("InvalidDropTarget", resourceCulture);
@@ -892,6 +955,9 @@ namespace ElsaFen.LibInternal.Globalization {
             }
         }
 
+        /// <summary>
+        ///   Looks up a localized string similar to The job is assigned there already..
+        /// </summary>
         public static string JobConfigAlreadyExists {
             get {
                 return ResourceManager.GetString("JobConfigAlreadyExists", resourceCulture);
@@ -922,6 +988,9 @@ namespace ElsaFen.LibInternal.Globalization {
             }
         }
 
+        /// <summary>
+        ///   Looks up a localized string similar to Label.
+        /// </summary>
         public static string Label {
             get {
                 return ResourceManager.GetString("Label", resourceCulture);
@@ -1018,6 +1087,9 @@ namespace ElsaFen.LibInternal.Globalization {
             }
         }
 
+        /// <summary>
+        ///   Looks up a localized string similar to High-pass.
+        /// </summary>
         public static string Label_measurement_config_highpass {
             get {
                 return ResourceManager.GetString("Label_measurement_config_highpass", resourceCulture);

@@ -19,6 +19,9 @@ namespace ElsaFen.LibInternal.Globalization {
             }
         }
 
+        /// <summary>
+        ///   Looks up a localized string similar to Order options.
+        /// </summary>
         public static string ViewerOrderOptions {
             get {
                 return ResourceManager.GetString("ViewerOrderOptions", resourceCulture);
@@ -41,12 +44,18 @@ namespace ElsaFen.LibInternal.Globalization {
             }
         }
 
+        /// <summary>
+        ///   Looks up a localized string similar to Overlap:.
+        /// </summary>
         public static string ViewerOverlapColon {
             get {
                 return ResourceManager.GetString("ViewerOverlapColon", resourceCulture);
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to The file "{0}" exists. Overwrite it?.
+        /// </summary>
         public static string ViewerOverwriteFile {
             get {
                 return ResourceManager.GetString("ViewerOverwriteFile", resourceCulture);
@@ -59,12 +68,18 @@ namespace ElsaFen.LibInternal.Globalization {
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Page {0}.
+        /// </summary>
         public static string ViewerPage {
             get {
                 return ResourceManager.GetString("ViewerPage", resourceCulture);
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Peak.
+        /// </summary>
         public static string ViewerPeak {
             get {
                 return ResourceManager.GetString("ViewerPeak", resourceCulture);
@@ -75,6 +90,7 @@ namespace ElsaFen.LibInternal.Globalization {
         /// Keys ending in Format are read the same way as plain labels. Any placeholders in the
         /// text are filled by the caller, so translations must keep the placeholders the callers
         /// pass values for.
+        ///   Looks up a localized string similar to Peak {0}.
         /// </summary>
         public static string ViewerPeakFormat {
             get {
@@ -82,24 +98,36 @@ namespace ElsaFen.LibInternal.Globalization {
             }
         }
 
+        /// <summary>
+        ///   Looks up a localized string similar to Peak to peak.
+        /// </summary>
         public static string ViewerPeakToPeak {
             get {
                 return ResourceManager.GetString("ViewerPeakToPeak", resourceCulture);
             }
         }
 
+        /// <summary>
+        ///   Looks up a localized string similar to Period.
+        /// </summary>
         public static string ViewerPeriod {
             get {
                 return ResourceManager.GetString("ViewerPeriod", resourceCulture);
             }
         }
 
+        /// <summary>
+        ///   Looks up a localized string similar to φ.
+        /// </summary>
         public static string ViewerPhi {
             get {
                 return ResourceManager.GetString("ViewerPhi", resourceCulture);
             }
         }
 
+        /// <summary>
+        ///   Looks up a localized string similar to Pin signals.
+        /// </summary>
         public static string ViewerPinSignals {
             get {
                 return ResourceManager.GetString("ViewerPinSignals", resourceCulture);
@@ -112,12 +140,18 @@ namespace ElsaFen.LibInternal.Globalization {
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Preferred unit.
+        /// </summary>
         public static string ViewerPreferredUnit {
             get {
                 return ResourceManager.GetString("ViewerPreferredUnit", resourceCulture);
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Preview options.
+        /// </summary>
         public static string ViewerPreviewOptions {
             get {
                 return ResourceManager.GetString("ViewerPreviewOptions", resourceCulture);
@@ -136,30 +170,45 @@ namespace ElsaFen.LibInternal.Globalization {
             }
         }
 
+        /// <summary>
+        ///   Looks up a localized string similar to Properties.
+        /// </summary>
         public static string ViewerProperties {
             get {
                 return ResourceManager.GetString("ViewerProperties", resourceCulture);
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to QA relevant.
+        /// </summary>
         public static string ViewerQARelevant {
             get {
                 return ResourceManager.GetString("ViewerQARelevant", resourceCulture);
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Radius.
+        /// </summary>
         public static string ViewerRadius {
             get {
                 return ResourceManager.GetString("ViewerRadius", resourceCulture);
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Range.
+        /// </summary>
         public static string ViewerRange {
             get {
                 return ResourceManager.GetString("ViewerRange", resourceCulture);
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Raw data error.
+        /// </summary>
         public static string ViewerRawDataError {
             get {
                 return ResourceManager.GetString("ViewerRawDataError", resourceCulture);
@@ -175,6 +224,7 @@ namespace ElsaFen.LibInternal.Globalization {
         /// <summary>
         /// These confirmation prompts are separate keys. Each dialog picks its own text, and
         /// translating one does not change the others.
+        ///   Looks up a localized string similar to Close all pages?.
         /// </summary>
         public static string ViewerReallyCloseAllPages {
             get {
@@ -185,6 +235,7 @@ namespace ElsaFen.LibInternal.Globalization {
         /// <summary>
         /// This key is separate from ViewerReallyCloseAllPages, so the two prompts can be worded
         /// apart in every language.
+        ///   Looks up a localized string similar to Close all pages except "{0}"?.
         /// </summary>
         public static string ViewerReallyCloseAllPagesButConfirm {
             get {
@@ -192,6 +243,9 @@ namespace ElsaFen.LibInternal.Globalization {
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Close the page "{0}"?.
+        /// </summary>
         public static string ViewerReallyCloseSpecificPage {
             get {
                 return ResourceManager.GetString("ViewerReallyCloseSpecificPage", resourceCulture);
@@ -204,6 +258,9 @@ namespace ElsaFen.LibInternal.Globalization {
             }
         }
 
+        /// <summary>
+        ///   Looks up a localized string similar to Rearrange.
+        /// </summary>
         public static string ViewerRearrange {
             get {
                 return ResourceManager.GetString("ViewerRearrange", resourceCulture);
@@ -222,6 +279,9 @@ namespace ElsaFen.LibInternal.Globalization {
             }
         }
 
+        /// <summary>
+        ///   Looks up a localized string similar to Refresh.
+        /// </summary>
         public static string ViewerRefresh {
             get {
                 return ResourceManager.GetString("ViewerRefresh", resourceCulture);
@@ -240,6 +300,9 @@ namespace ElsaFen.LibInternal.Globalization {
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Remarks.
+        /// </summary>
         public static string ViewerRemarks {
             get {
                 return ResourceManager.GetString("ViewerRemarks", resourceCulture);
@@ -258,6 +321,9 @@ namespace ElsaFen.LibInternal.Globalization {
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Remove from case.
+        /// </summary>
         public static string ViewerRemoveFromCase {
             get {
                 return ResourceManager.GetString("ViewerRemoveFromCase", resourceCulture);
@@ -276,30 +342,45 @@ namespace ElsaFen.LibInternal.Globalization {
             }
         }
 
+        /// <summary>
+        ///   Looks up a localized string similar to Remove signals.
+        /// </summary>
         public static string ViewerRemoveSignals {
             get {
                 return ResourceManager.GetString("ViewerRemoveSignals", resourceCulture);
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Reset.
+        /// </summary>
         public static string ViewerReset {
             get {
                 return ResourceManager.GetString("ViewerReset", resourceCulture);
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Reset to measured value.
+        /// </summary>
         public static string ViewerResetToMeasuredValue {
             get {
                 return ResourceManager.GetString("ViewerResetToMeasuredValue", resourceCulture);
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Reset to original layout.
+        /// </summary>
         public static string ViewerResetToOriginalLayout {
             get {
                 return ResourceManager.GetString("ViewerResetToOriginalLayout", resourceCulture);
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to {0} (takes effect after a restart).
+        /// </summary>
         public static string ViewerRestartRequired {
             get {
                 return ResourceManager.GetString("ViewerRestartRequired", resourceCulture);
@@ -335,12 +416,18 @@ namespace ElsaFen.LibInternal.Globalization {
             }
         }
 
+        /// <summary>
+        ///   Looks up a localized string similar to Result codes.
+        /// </summary>
         public static string ViewerResultCodes {
             get {
                 return ResourceManager.GetString("ViewerResultCodes", resourceCulture);
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to RMS.
+        /// </summary>
         public static string ViewerRms {
             get {
                 return ResourceManager.GetString("ViewerRms", resourceCulture);
@@ -359,18 +446,27 @@ namespace ElsaFen.LibInternal.Globalization {
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to RMS without DC.
+        /// </summary>
         public static string ViewerRmsNoDc {
             get {
                 return ResourceManager.GetString("ViewerRmsNoDc", resourceCulture);
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to rpm.
+        /// </summary>
         public static string ViewerRpm {
             get {
                 return ResourceManager.GetString("ViewerRpm", resourceCulture);
             }
         }
 
+        /// <summary>
+        ///   Looks up a localized string similar to Speed can be determined.
+        /// </summary>
         public static string ViewerRpmDeterminable {
             get {
                 return ResourceManager.GetString("ViewerRpmDeterminable", resourceCulture);
@@ -383,6 +479,9 @@ namespace ElsaFen.LibInternal.Globalization {
             }
         }
 
+        /// <summary>
+        ///   Looks up a localized string similar to Speed cannot be determined.
+        /// </summary>
         public static string ViewerRpmNotDeterminable {
             get {
                 return ResourceManager.GetString("ViewerRpmNotDeterminable", resourceCulture);
@@ -395,18 +494,27 @@ namespace ElsaFen.LibInternal.Globalization {
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Sample rate.
+        /// </summary>
         public static string ViewerSampleRate {
             get {
                 return ResourceManager.GetString("ViewerSampleRate", resourceCulture);
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Samples:.
+        /// </summary>
         public static string ViewerSamplesCountColon {
             get {
                 return ResourceManager.GetString("ViewerSamplesCountColon", resourceCulture);
             }
         }
 
+        /// <summary>
+        ///   Looks up a localized string similar to Save averaging settings.
+        /// </summary>
         public static string ViewerSaveAveragingSettings {
             get {
                 return ResourceManager.GetString("ViewerSaveAveragingSettings", resourceCulture);
@@ -419,6 +527,9 @@ namespace ElsaFen.LibInternal.Globalization {
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Save cursor settings as default.
+        /// </summary>
         public static string ViewerSaveCursorSettingsAsDefault {
             get {
                 return ResourceManager.GetString("ViewerSaveCursorSettingsAsDefault", resourceCulture);
@@ -455,12 +566,18 @@ namespace ElsaFen.LibInternal.Globalization {
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Selected profile.
+        /// </summary>
         public static string ViewerSelectedProfile {
             get {
                 return ResourceManager.GetString("ViewerSelectedProfile", resourceCulture);
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Select folders.
+        /// </summary>
         public static string ViewerSelectFolders {
             get {
                 return ResourceManager.GetString("ViewerSelectFolders", resourceCulture);
@@ -473,12 +590,18 @@ namespace ElsaFen.LibInternal.Globalization {
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Select a ticket.
+        /// </summary>
         public static string ViewerSelectTicketText {
             get {
                 return ResourceManager.GetString("ViewerSelectTicketText", resourceCulture);
             }
         }
 
+        /// <summary>
+        ///   Looks up a localized string similar to Send recommendation.
+        /// </summary>
         public static string ViewerSendRecommendation {
             get {
                 return ResourceManager.GetString("ViewerSendRecommendation", resourceCulture);
@@ -497,12 +620,18 @@ namespace ElsaFen.LibInternal.Globalization {
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Settings.
+        /// </summary>
         public static string ViewerSettings {
             get {
                 return ResourceManager.GetString("ViewerSettings", resourceCulture);
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Information bar.
+        /// </summary>
         public static string ViewerSettingsInformationBar {
             get {
                 return ResourceManager.GetString("ViewerSettingsInformationBar", resourceCulture);
@@ -515,6 +644,9 @@ namespace ElsaFen.LibInternal.Globalization {
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Severity.
+        /// </summary>
         public static string ViewerSeverity {
             get {
                 return ResourceManager.GetString("ViewerSeverity", resourceCulture);
@@ -533,12 +665,18 @@ namespace ElsaFen.LibInternal.Globalization {
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Show alarms.
+        /// </summary>
         public static string ViewerShowAlarms {
             get {
                 return ResourceManager.GetString("ViewerShowAlarms", resourceCulture);
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Show all signals.
+        /// </summary>
         public static string ViewerShowAllSignals {
             get {
                 return ResourceManager.GetString("ViewerShowAllSignals", resourceCulture);
@@ -557,6 +695,9 @@ namespace ElsaFen.LibInternal.Globalization {
             }
         }
 
+        /// <summary>
+        ///   Looks up a localized string similar to Show comments.
+        /// </summary>
         public static string ViewerShowComments {
             get {
                 return ResourceManager.GetString("ViewerShowComments", resourceCulture);
@@ -581,12 +722,18 @@ namespace ElsaFen.LibInternal.Globalization {
             }
         }
 
+        /// <summary>
+        ///   Looks up a localized string similar to Show external feedback.
+        /// </summary>
         public static string ViewerShowExternalFeedback {
             get {
                 return ResourceManager.GetString("ViewerShowExternalFeedback", resourceCulture);
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Show filters.
+        /// </summary>
         public static string ViewerShowFilters {
             get {
                 return ResourceManager.GetString("ViewerShowFilters", resourceCulture);
@@ -605,6 +752,9 @@ namespace ElsaFen.LibInternal.Globalization {
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Integrate.
+        /// </summary>
         public static string ViewerShowIntegrationForm {
             get {
                 return ResourceManager.GetString("ViewerShowIntegrationForm", resourceCulture);
@@ -635,6 +785,9 @@ namespace ElsaFen.LibInternal.Globalization {
             }
         }
 
+        /// <summary>
+        ///   Looks up a localized string similar to Order analysis.
+        /// </summary>
         public static string ViewerShowOrderForm {
             get {
                 return ResourceManager.GetString("ViewerShowOrderForm", resourceCulture);
@@ -659,6 +812,9 @@ namespace ElsaFen.LibInternal.Globalization {
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Show time signal marks.
+        /// </summary>
         public static string ViewerShowTimesignalMarks {
             get {
                 return ResourceManager.GetString("ViewerShowTimesignalMarks", resourceCulture);
@@ -674,6 +830,7 @@ namespace ElsaFen.LibInternal.Globalization {
         /// <summary>
         /// The sideband and subharmonic format keys are plain lookups. Any number formatting
         /// happens wherever the string is used, not here.
+        ///   Looks up a localized string similar to Sideband {0}.
         /// </summary>
         public static string ViewerSidebandFormat {
             get {
@@ -681,30 +838,45 @@ namespace ElsaFen.LibInternal.Globalization {
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Sideband frequency.
+        /// </summary>
         public static string ViewerSidebandFrequency {
             get {
                 return ResourceManager.GetString("ViewerSidebandFrequency", resourceCulture);
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Sidebands.
+        /// </summary>
         public static string ViewerSidebands {
             get {
                 return ResourceManager.GetString("ViewerSidebands", resourceCulture);
             }
         }
 
+        /// <summary>
+        ///   Looks up a localized string similar to Sidebands:.
+        /// </summary>
         public static string ViewerSidebandsColon {
             get {
                 return ResourceManager.GetString("ViewerSidebandsColon", resourceCulture);
             }
         }
 
+        /// <summary>
+        ///   Looks up a localized string similar to Signal colors.
+        /// </summary>
         public static string ViewerSignalColors {
             get {
                 return ResourceManager.GetString("ViewerSignalColors", resourceCulture);
             }
         }
 
+        /// <summary>
+        ///   Looks up a localized string similar to Signal limitation.
+        /// </summary>
         public static string ViewerSignalLimitation {
             get {
                 return ResourceManager.GetString("ViewerSignalLimitation", resourceCulture);
@@ -717,18 +889,27 @@ namespace ElsaFen.LibInternal.Globalization {
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Signals.
+        /// </summary>
         public static string ViewerSignals {
             get {
                 return ResourceManager.GetString("ViewerSignals", resourceCulture);
             }
         }
 
+        /// <summary>
+        ///   Looks up a localized string similar to Signal settings.
+        /// </summary>
         public static string ViewerSignalSettings {
             get {
                 return ResourceManager.GetString("ViewerSignalSettings", resourceCulture);
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Skewness.
+        /// </summary>
         public static string ViewerSkewness {
             get {
                 return ResourceManager.GetString("ViewerSkewness", resourceCulture);
@@ -750,6 +931,7 @@ namespace ElsaFen.LibInternal.Globalization {
         /// <summary>
         /// The key keeps this spelling, and the resource entry has to carry the same name for the
         /// lookup to succeed. Correcting only one side leaves the getter returning null.
+        ///   Looks up a localized string similar to Spectrogram.
         /// </summary>
         public static string ViewerSpectogram {
             get {
@@ -760,6 +942,7 @@ namespace ElsaFen.LibInternal.Globalization {
         /// <summary>
         /// This key has the same spelling as the ViewerSpectogram key and is matched character for
         /// character.
+        ///   Looks up a localized string similar to Spectrogram properties.
         /// </summary>
         public static string ViewerSpectogramProperties {
             get {
@@ -767,6 +950,9 @@ namespace ElsaFen.LibInternal.Globalization {
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Spectrum.
+        /// </summary>
         public static string ViewerSpectrum {
             get {
                 return ResourceManager.GetString("ViewerSpectrum", resourceCulture);
@@ -779,6 +965,9 @@ namespace ElsaFen.LibInternal.Globalization {
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Spectrums.
+        /// </summary>
         public static string ViewerSpectrums {
             get {
                 return ResourceManager.GetString("ViewerSpectrums", resourceCulture);
@@ -797,6 +986,9 @@ namespace ElsaFen.LibInternal.Globalization {
             }
         }
 
+        /// <summary>
+        ///   Looks up a localized string similar to Speed:.
+        /// </summary>
         public static string ViewerSpeedColon {
             get {
                 return ResourceManager.GetString("ViewerSpeedColon", resourceCulture);
@@ -827,12 +1019,18 @@ namespace ElsaFen.LibInternal.Globalization {
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Sub harmonics:.
+        /// </summary>
         public static string ViewerSubHarmonicsColon {
             get {
                 return ResourceManager.GetString("ViewerSubHarmonicsColon", resourceCulture);
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Subharmonic 1/{1}.
+        /// </summary>
         public static string ViewerSubHarmonicsFormat {
             get {
                 return ResourceManager.GetString("ViewerSubHarmonicsFormat", resourceCulture);
@@ -848,6 +1046,7 @@ namespace ElsaFen.LibInternal.Globalization {
         /// <summary>
         /// File filter text is handed on as it is returned, so translations must keep the filter
         /// syntax the consuming dialog expects.
+        ///   Looks up a localized string similar to Subscription (*.subscription)|*.subscription.
         /// </summary>
         public static string ViewerSubscriptionFileFilter {
             get {
@@ -859,6 +1058,7 @@ namespace ElsaFen.LibInternal.Globalization {
         /// The success and failure messages for a subscription import are separate keys. The
         /// variant that asks for a restart is a fourth key, so all three import outcomes can be
         /// translated independently.
+        ///   Looks up a localized string similar to The subscription file could not be imported..
         /// </summary>
         public static string ViewerSubscriptionFileImportFail {
             get {
@@ -866,18 +1066,27 @@ namespace ElsaFen.LibInternal.Globalization {
             }
         }
 
+        /// <summary>
+        ///   Looks up a localized string similar to The subscription file was imported..
+        /// </summary>
         public static string ViewerSubscriptionFileImportSuccess {
             get {
                 return ResourceManager.GetString("ViewerSubscriptionFileImportSuccess", resourceCulture);
             }
         }
 
+        /// <summary>
+        ///   Looks up a localized string similar to The subscription file was imported. Restart the viewer to use it..
+        /// </summary>
         public static string ViewerSubscriptionFileImportSuccessRestart {
             get {
                 return ResourceManager.GetString("ViewerSubscriptionFileImportSuccessRestart", resourceCulture);
             }
         }
 
+        /// <summary>
+        ///   Looks up a localized string similar to Subscription ID.
+        /// </summary>
         public static string ViewerSubscriptionId {
             get {
                 return ResourceManager.GetString("ViewerSubscriptionId", resourceCulture);
@@ -909,12 +1118,18 @@ namespace ElsaFen.LibInternal.Globalization {
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Synchronous axes.
+        /// </summary>
         public static string ViewerSynchronousAxes {
             get {
                 return ResourceManager.GetString("ViewerSynchronousAxes", resourceCulture);
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Synchronous cursors.
+        /// </summary>
         public static string ViewerSynchronousCursors {
             get {
                 return ResourceManager.GetString("ViewerSynchronousCursors", resourceCulture);
@@ -933,12 +1148,18 @@ namespace ElsaFen.LibInternal.Globalization {
             }
         }
 
+        /// <summary>
+        ///   Looks up a localized string similar to Teeth (drive).
+        /// </summary>
         public static string ViewerTeethDrive {
             get {
                 return ResourceManager.GetString("ViewerTeethDrive", resourceCulture);
             }
         }
 
+        /// <summary>
+        ///   Looks up a localized string similar to Teeth (output).
+        /// </summary>
         public static string ViewerTeethOutput {
             get {
                 return ResourceManager.GetString("ViewerTeethOutput", resourceCulture);
@@ -957,42 +1178,63 @@ namespace ElsaFen.LibInternal.Globalization {
             }
         }
 
+        /// <summary>
+        ///   Looks up a localized string similar to Text module.
+        /// </summary>
         public static string ViewerTextModule {
             get {
                 return ResourceManager.GetString("ViewerTextModule", resourceCulture);
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Text.
+        /// </summary>
         public static string ViewerTextValue {
             get {
                 return ResourceManager.GetString("ViewerTextValue", resourceCulture);
             }
         }
 
+        /// <summary>
+        ///   Looks up a localized string similar to Threshold.
+        /// </summary>
         public static string ViewerThreshold {
             get {
                 return ResourceManager.GetString("ViewerThreshold", resourceCulture);
             }
         }
 
+        /// <summary>
+        ///   Looks up a localized string similar to Threshold: {0} g.
+        /// </summary>
         public static string ViewerThresholdFormat {
             get {
                 return ResourceManager.GetString("ViewerThresholdFormat", resourceCulture);
             }
         }
 
+        /// <summary>
+        ///   Looks up a localized string similar to Ticket ID.
+        /// </summary>
         public static string ViewerTicketId {
             get {
                 return ResourceManager.GetString("ViewerTicketId", resourceCulture);
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Time signal.
+        /// </summary>
         public static string ViewerTimesignal {
             get {
                 return ResourceManager.GetString("ViewerTimesignal", resourceCulture);
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Time signals.
+        /// </summary>
         public static string ViewerTimeSignals {
             get {
                 return ResourceManager.GetString("ViewerTimeSignals", resourceCulture);
@@ -1017,12 +1259,18 @@ namespace ElsaFen.LibInternal.Globalization {
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Time stamp.
+        /// </summary>
         public static string ViewerTimeStamp {
             get {
                 return ResourceManager.GetString("ViewerTimeStamp", resourceCulture);
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Toolbar.
+        /// </summary>
         public static string ViewerToolbar {
             get {
                 return ResourceManager.GetString("ViewerToolbar", resourceCulture);
@@ -1047,36 +1295,54 @@ namespace ElsaFen.LibInternal.Globalization {
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Trend.
+        /// </summary>
         public static string ViewerTrend {
             get {
                 return ResourceManager.GetString("ViewerTrend", resourceCulture);
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Trend beginning.
+        /// </summary>
         public static string ViewerTrendBeginning {
             get {
                 return ResourceManager.GetString("ViewerTrendBeginning", resourceCulture);
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Trend end.
+        /// </summary>
         public static string ViewerTrendEnd {
             get {
                 return ResourceManager.GetString("ViewerTrendEnd", resourceCulture);
             }
         }
 
+        /// <summary>
+        ///   Looks up a localized string similar to Trend preview.
+        /// </summary>
         public static string ViewerTrendPreview {
             get {
                 return ResourceManager.GetString("ViewerTrendPreview", resourceCulture);
             }
         }
 
+        /// <summary>
+        ///   Looks up a localized string similar to {0} days without data.
+        /// </summary>
         public static string ViewerTrendPreviewDaysWithoutData {
             get {
                 return ResourceManager.GetString("ViewerTrendPreviewDaysWithoutData", resourceCulture);
             }
         }
 
+        /// <summary>
+        ///   Looks up a localized string similar to Trends.
+        /// </summary>
         public static string ViewerTrends {
             get {
                 return ResourceManager.GetString("ViewerTrends", resourceCulture);
@@ -1089,18 +1355,27 @@ namespace ElsaFen.LibInternal.Globalization {
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Turning frequency.
+        /// </summary>
         public static string ViewerTurningFrequency {
             get {
                 return ResourceManager.GetString("ViewerTurningFrequency", resourceCulture);
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Turning speed.
+        /// </summary>
         public static string ViewerTurningSpeed {
             get {
                 return ResourceManager.GetString("ViewerTurningSpeed", resourceCulture);
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Turning speed / frequency.
+        /// </summary>
         public static string ViewerTurningSpeedFrequency {
             get {
                 return ResourceManager.GetString("ViewerTurningSpeedFrequency", resourceCulture);
@@ -1113,18 +1388,27 @@ namespace ElsaFen.LibInternal.Globalization {
             }
         }
 
+        /// <summary>
+        ///   Looks up a localized string similar to Unit profiles.
+        /// </summary>
         public static string ViewerUnitProfiles {
             get {
                 return ResourceManager.GetString("ViewerUnitProfiles", resourceCulture);
             }
         }
 
+        /// <summary>
+        ///   Looks up a localized string similar to Unit type.
+        /// </summary>
         public static string ViewerUnitType {
             get {
                 return ResourceManager.GetString("ViewerUnitType", resourceCulture);
             }
         }
 
+        /// <summary>
+        ///   Looks up a localized string similar to Unknown.
+        /// </summary>
         public static string ViewerUnknown {
             get {
                 return ResourceManager.GetString("ViewerUnknown", resourceCulture);
@@ -1196,30 +1480,45 @@ namespace ElsaFen.LibInternal.Globalization {
             }
         }
 
+        /// <summary>
+        ///   Looks up a localized string similar to Upper limit:.
+        /// </summary>
         public static string ViewerUpperLimitColon {
             get {
                 return ResourceManager.GetString("ViewerUpperLimitColon", resourceCulture);
             }
         }
 
+        /// <summary>
+        ///   Looks up a localized string similar to Upper middle.
+        /// </summary>
         public static string ViewerUpperMid {
             get {
                 return ResourceManager.GetString("ViewerUpperMid", resourceCulture);
             }
         }
 
+        /// <summary>
+        ///   Looks up a localized string similar to User defined turning frequency.
+        /// </summary>
         public static string ViewerUserDefinedTurningFrequency {
             get {
                 return ResourceManager.GetString("ViewerUserDefinedTurningFrequency", resourceCulture);
             }
         }
 
+        /// <summary>
+        ///   Looks up a localized string similar to User ID.
+        /// </summary>
         public static string ViewerUserId {
             get {
                 return ResourceManager.GetString("ViewerUserId", resourceCulture);
             }
         }
 
+        /// <summary>
+        ///   Looks up a localized string similar to Values.
+        /// </summary>
         public static string ViewerValuesCount {
             get {
                 return ResourceManager.GetString("ViewerValuesCount", resourceCulture);
@@ -1232,6 +1531,9 @@ namespace ElsaFen.LibInternal.Globalization {
             }
         }
 
+        /// <summary>
+        ///   Looks up a localized string similar to Vertical angle:.
+        /// </summary>
         public static string ViewerVerticalAngleColon {
             get {
                 return ResourceManager.GetString("ViewerVerticalAngleColon", resourceCulture);
@@ -1244,6 +1546,9 @@ namespace ElsaFen.LibInternal.Globalization {
             }
         }
 
+        /// <summary>
+        ///   Looks up a localized string similar to Visible at start.
+        /// </summary>
         public static string ViewerVisibleItemsOnStartup {
             get {
                 return ResourceManager.GetString("ViewerVisibleItemsOnStartup", resourceCulture);
@@ -1278,6 +1583,9 @@ namespace ElsaFen.LibInternal.Globalization {
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Windowing.
+        /// </summary>
         public static string ViewerWindowing {
             get {
                 return ResourceManager.GetString("ViewerWindowing", resourceCulture);
@@ -1293,6 +1601,7 @@ namespace ElsaFen.LibInternal.Globalization {
         /// <summary>
         /// Single-letter axis keys and their Colon and Axis variants are separate entries. A
         /// translation that changes one does not change the others.
+        ///   Looks up a localized string similar to X.
         /// </summary>
         public static string ViewerX {
             get {
@@ -1300,66 +1609,99 @@ namespace ElsaFen.LibInternal.Globalization {
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to X axis.
+        /// </summary>
         public static string ViewerXAxis {
             get {
                 return ResourceManager.GetString("ViewerXAxis", resourceCulture);
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to X:.
+        /// </summary>
         public static string ViewerXColon {
             get {
                 return ResourceManager.GetString("ViewerXColon", resourceCulture);
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to X value.
+        /// </summary>
         public static string ViewerXValue {
             get {
                 return ResourceManager.GetString("ViewerXValue", resourceCulture);
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to X values.
+        /// </summary>
         public static string ViewerXValues {
             get {
                 return ResourceManager.GetString("ViewerXValues", resourceCulture);
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Y.
+        /// </summary>
         public static string ViewerY {
             get {
                 return ResourceManager.GetString("ViewerY", resourceCulture);
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Y axis.
+        /// </summary>
         public static string ViewerYAxis {
             get {
                 return ResourceManager.GetString("ViewerYAxis", resourceCulture);
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Y:.
+        /// </summary>
         public static string ViewerYColon {
             get {
                 return ResourceManager.GetString("ViewerYColon", resourceCulture);
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Y values.
+        /// </summary>
         public static string ViewerYValues {
             get {
                 return ResourceManager.GetString("ViewerYValues", resourceCulture);
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Z.
+        /// </summary>
         public static string ViewerZ {
             get {
                 return ResourceManager.GetString("ViewerZ", resourceCulture);
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Z axis.
+        /// </summary>
         public static string ViewerZAxis {
             get {
                 return ResourceManager.GetString("ViewerZAxis", resourceCulture);
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Z:.
+        /// </summary>
         public static string ViewerZColon {
             get {
                 return ResourceManager.GetString("ViewerZColon", resourceCulture);
@@ -1381,6 +1723,7 @@ namespace ElsaFen.LibInternal.Globalization {
         /// <summary>
         /// Keys here drop the Viewer prefix. The lookup uses the literal name only, so the prefix
         /// carries no meaning for the resource manager.
+        ///   Looks up a localized string similar to Warning.
         /// </summary>
         public static string Warning {
             get {
@@ -1391,6 +1734,7 @@ namespace ElsaFen.LibInternal.Globalization {
         /// <summary>
         /// Warning texts are read on demand like the rest. A key absent from every culture yields
         /// null rather than an exception, so callers that show the text need a non-null value.
+        ///   Looks up a localized string similar to All manufacturers of this name are renamed..
         /// </summary>
         public static string WarningAllManufacturersRenamed {
             get {

@@ -828,5 +828,14 @@ namespace ElsaFen.LibInternal.Globalization {
                 return ResourceManager.GetString("CaptionComponentContactCustomerSupportMailAddress", resourceCulture);
             }
         }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to No data to import in the selected time range..
+        /// </summary>
+        public static string CaptionNoDataToImport {
+            get {
+                return ResourceManager.GetString("CaptionNoDataToImport", resourceCulture);
+            }
+        }
     }
 }

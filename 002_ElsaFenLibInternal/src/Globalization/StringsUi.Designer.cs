@@ -334,6 +334,9 @@ namespace ElsaFen.LibInternal.Globalization {
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Reset.
+        /// </summary>
         public static string Reset {
             get {
                 return ResourceManager.GetString("Reset", resourceCulture);
@@ -370,42 +373,63 @@ namespace ElsaFen.LibInternal.Globalization {
             }
         }
 
+        /// <summary>
+        ///   Looks up a localized string similar to Additional text.
+        /// </summary>
         public static string RtfExportOptionsControlAdditionalText {
             get {
                 return ResourceManager.GetString("RtfExportOptionsControlAdditionalText", resourceCulture);
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Export.
+        /// </summary>
         public static string RtfExportOptionsControlExport {
             get {
                 return ResourceManager.GetString("RtfExportOptionsControlExport", resourceCulture);
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Save report.
+        /// </summary>
         public static string RtfExportOptionsControlFileDialogTitle {
             get {
                 return ResourceManager.GetString("RtfExportOptionsControlFileDialogTitle", resourceCulture);
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Rich text (*.rtf)|*.rtf.
+        /// </summary>
         public static string RtfExportOptionsControlFilter {
             get {
                 return ResourceManager.GetString("RtfExportOptionsControlFilter", resourceCulture);
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Image.
+        /// </summary>
         public static string RtfExportOptionsControlImage {
             get {
                 return ResourceManager.GetString("RtfExportOptionsControlImage", resourceCulture);
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Measurement data.
+        /// </summary>
         public static string RtfExportOptionsControlMeasurementData {
             get {
                 return ResourceManager.GetString("RtfExportOptionsControlMeasurementData", resourceCulture);
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Measurement details.
+        /// </summary>
         public static string RtfExportOptionsControlMeasurementDetails {
             get {
                 return ResourceManager.GetString("RtfExportOptionsControlMeasurementDetails", resourceCulture);
@@ -424,6 +448,9 @@ namespace ElsaFen.LibInternal.Globalization {
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Save.
+        /// </summary>
         public static string Save {
             get {
                 return ResourceManager.GetString("Save", resourceCulture);
@@ -448,6 +475,9 @@ namespace ElsaFen.LibInternal.Globalization {
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Save the changes of the manufacturer?.
+        /// </summary>
         public static string SaveManufacturerChangesQuestion {
             get {
                 return ResourceManager.GetString("SaveManufacturerChangesQuestion", resourceCulture);
@@ -661,6 +691,9 @@ namespace ElsaFen.LibInternal.Globalization {
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Select directories.
+        /// </summary>
         public static string SelectDirectories {
             get {
                 return ResourceManager.GetString("SelectDirectories", resourceCulture);
@@ -679,6 +712,9 @@ namespace ElsaFen.LibInternal.Globalization {
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Select a file.
+        /// </summary>
         public static string SelectFileHint {
             get {
                 return ResourceManager.GetString("SelectFileHint", resourceCulture);
@@ -874,6 +910,9 @@ namespace ElsaFen.LibInternal.Globalization {
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Show devices.
+        /// </summary>
         public static string ShowDeviceTree {
             get {
                 return ResourceManager.GetString("ShowDeviceTree", resourceCulture);
@@ -886,6 +925,9 @@ namespace ElsaFen.LibInternal.Globalization {
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Show the devices that are not assigned to the plant tree.
+        /// </summary>
         public static string ShowDeviceTreeTooltip {
             get {
                 return ResourceManager.GetString("ShowDeviceTreeTooltip", resourceCulture);
@@ -910,6 +952,9 @@ namespace ElsaFen.LibInternal.Globalization {
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Show plant tree.
+        /// </summary>
         public static string ShowPlantTree {
             get {
                 return ResourceManager.GetString("ShowPlantTree", resourceCulture);
@@ -1054,6 +1099,9 @@ namespace ElsaFen.LibInternal.Globalization {
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Spectrum options.
+        /// </summary>
         public static string SpectrumOptions {
             get {
                 return ResourceManager.GetString("SpectrumOptions", resourceCulture);
@@ -1090,6 +1138,9 @@ namespace ElsaFen.LibInternal.Globalization {
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Status.
+        /// </summary>
         public static string Status {
             get {
                 return ResourceManager.GetString("Status", resourceCulture);
@@ -1162,12 +1213,18 @@ namespace ElsaFen.LibInternal.Globalization {
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to System information.
+        /// </summary>
         public static string SystemInfo {
             get {
                 return ResourceManager.GetString("SystemInfo", resourceCulture);
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Tab.
+        /// </summary>
         public static string TabDelimiter {
             get {
                 return ResourceManager.GetString("TabDelimiter", resourceCulture);

@@ -61,6 +61,25 @@ namespace ElsaFen.LibInternal.Basics.Communication
 
         #endregion
 
+        private object syncRoot;
+
+        /// <summary>
+        /// The object to lock on while a device's information is read or changed from several threads.
+        /// </summary>
+        [System.Xml.Serialization.XmlIgnore]
+        public object SyncRoot
+        {
+            get
+            {
+                if (syncRoot == null)
+                {
+                    System.Threading.Interlocked.CompareExchange(ref syncRoot, new object(), null);
+                }
+
+                return syncRoot;
+            }
+        }
+
         #region Identity and versions
 
         public string SerialNumber { get => serialNumber; set => Set(ref serialNumber, value); }

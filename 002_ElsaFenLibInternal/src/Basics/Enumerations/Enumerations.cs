@@ -518,6 +518,12 @@ namespace ElsaFen.LibInternal.Basics.Enumerations
 
         [XmlName("Time")]
         Time = 3,
+
+        /// <summary>
+        /// Saves every given number of rotations.
+        /// </summary>
+        [XmlName("Rotations")]
+        Rotations = 4,
     }
 
     [XmlType(Namespace = "http://devices.example/synergia/")]
@@ -983,7 +989,12 @@ namespace ElsaFen.LibInternal.Basics.Enumerations
         /// <summary>
         /// always updates destination
         /// </summary>
-        Always = 2
+        Always = 2,
+
+        /// <summary>
+        /// keeps an existing destination; the moved item gets the next free indexed name, e.g. "x (1).scd2"
+        /// </summary>
+        ReplaceOnAndIndex = 3
     }
 
     /// <summary>

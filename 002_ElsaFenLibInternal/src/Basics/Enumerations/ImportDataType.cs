@@ -16,5 +16,10 @@ namespace ElsaFen.LibInternal.Basics.Enumerations {
         AdditionalInfoUpdate = 4,
         SmartCheck = 5,
         SmartCheckEmail = 6,
+
+        /// <summary>
+        /// Every kind of data of a container.
+        /// </summary>
+        All = 7,
     }
 }

@@ -435,7 +435,10 @@ namespace ElsaFen.LibInternal.Basics.FileTools
 
         public static IEnumerable<FileInfo> GetFiles(DirectoryInfo directory, string pattern) => directory.Exists ? directory.GetFiles(pattern) : new FileInfo[0];
 
-        public static DirectoryInfo[] GetDirectories(DirectoryInfo source) => source.GetDirectories();
+        /// <summary>
+        /// The sub folders of <paramref name="source"/>; none when it does not exist.
+        /// </summary>
+        public static DirectoryInfo[] GetDirectories(DirectoryInfo source) => source.Exists ? source.GetDirectories() : new DirectoryInfo[0];
 
         public static FileInfo[] FindFilesRegex(DirectoryInfo startDirectory, string fileNamePattern, SearchOption searchOption) =>
             FindFilesRegex(startDirectory, new Regex(fileNamePattern), searchOption);
@@ -832,6 +835,11 @@ namespace ElsaFen.LibInternal.Basics.FileTools
         {
             destDirInfo.Create();
             var target = new FileInfo(Path.Combine(destDirInfo.FullName, fileInfo.Name));
+            if (target.Exists && mode == ReplaceMode.ReplaceOnAndIndex)
+            {
+                target = new FileInfo(GetUniqueFileName(target.FullName));
+            }
+
             if (target.Exists)
             {
                 if (!Replaces(mode, fileInfo, target))

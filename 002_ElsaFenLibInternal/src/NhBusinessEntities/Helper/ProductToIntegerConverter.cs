@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using ElsaFen.LibInternal.Basics.Constants;
 using ElsaFen.LibInternal.Basics.Enumerations;
 
 namespace ElsaFen.LibInternal.NhBusinessEntities.Helper
@@ -103,6 +104,26 @@ namespace ElsaFen.LibInternal.NhBusinessEntities.Helper
             }
 
             return Product.NotDefined;
+        }
+    
+        /// <summary>
+        ///     The product of a device product id (see ProductGuids); NotDefined for an unknown id.
+        /// </summary>
+        public static Product GetProductOfProductId(Guid productId)
+        {
+            if (productId == ProductGuids.SmartCheckProductId) return Product.SmartCheck;
+            if (productId == ProductGuids.CmRailwayDeviceGuid) return Product.SmartRail;
+            if (productId == ProductGuids.ProLinkGuid) return Product.ProLink;
+            return Product.NotDefined;
+        }
+
+        /// <summary>
+        ///     The products of device product ids as one bit-flag value; null for no ids.
+        /// </summary>
+        public static int? ConvertProductIdsToIntRepresentation(Guid[] productIds)
+        {
+            if (productIds == null) return null;
+            return ConvertProductArrayToIntRepresentation(productIds.Select(GetProductOfProductId).Where(p => p != Product.NotDefined).ToArray());
         }
     }
 }

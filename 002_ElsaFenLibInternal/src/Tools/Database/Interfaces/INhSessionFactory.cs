@@ -1,6 +1,5 @@
 #region using directives
 using NHibernate;
-using ElsaFen.LibInternal.NhServerData.Tools.Database;
 using System;
 #endregion
 

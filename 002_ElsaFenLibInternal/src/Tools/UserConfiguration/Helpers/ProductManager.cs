@@ -86,7 +86,14 @@ namespace ElsaFen.LibInternal.Tools.UserConfiguration.Helpers
         public string StartupLanguage => section?.StartupLanguage ?? string.Empty;
 
         [XmlIgnore]
-        public string UpdateUrl => section?.UpdateUrl ?? string.Empty;
+        public string UpdateUrl
+        {
+            // A set address (e.g. a test's update server) wins over the product section.
+            get => updateUrl ?? section?.UpdateUrl ?? string.Empty;
+            set => updateUrl = value;
+        }
+
+        private string updateUrl;
 
         #endregion
 

@@ -39,9 +39,19 @@ namespace ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Details.Charac
         [XmlName("StandardPreAlarms")]
         public virtual string StandardPreAlarms { get; set; }
 
-        [XmlElement]
+        [XmlIgnore]
         [XmlName("UseLearningModes")]
-        public virtual bool UseLearningModes { get; set; }
+        public virtual LearningModeFlags UseLearningModes { get; set; }
+
+        /// <summary>
+        /// Gets or sets <see cref="UseLearningModes"/> in its text form (for the XML serializer).
+        /// </summary>
+        [XmlElement("UseLearningModes")]
+        public virtual string UseLearningModesText
+        {
+            get => UseLearningModes;
+            set => UseLearningModes = value;
+        }
 
         /// <summary>
         /// Loads the object from its XML.
@@ -129,9 +139,9 @@ namespace ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Details.Charac
                         else if (nameHelper.IsProperty("UseLearningModes", elementName))
                         {
                             nameOfPropertyToSave = "UseLearningModes";
-                            typeOfPropertyToSave = typeof(bool);
+                            typeOfPropertyToSave = typeof(string);
                             elementValue = reader.ReadElementContentAsString();
-                            UseLearningModes = bool.Parse(elementValue);
+                            UseLearningModes = elementValue;
                         }
                         else
                         {

@@ -51,6 +51,13 @@ namespace ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Details.Templa
         [XmlName("UsableByDevice")]
         public virtual Guid[] UsableByDevice { get; set; }
 
+        /// <summary>
+        /// Gets the products of <see cref="UsableByDevice"/> as one bit-flag value (the form
+        /// NhTemplate.UsableByDevice stores); null without product ids.
+        /// </summary>
+        [XmlIgnore]
+        public virtual int? UsableByDeviceAsBitFlags => Helper.ProductToIntegerConverter.ConvertProductIdsToIntRepresentation(UsableByDevice);
+
         [XmlElement]
         [XmlName("Outdated")]
         public virtual bool? Outdated { get; set; }
