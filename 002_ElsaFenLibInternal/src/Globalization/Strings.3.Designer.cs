@@ -623,6 +623,9 @@ namespace ElsaFen.LibInternal.Globalization {
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to The file {0} is corrupt..
+        /// </summary>
         public static string FileCorrupt {
             get {
                 return ResourceManager.GetString("FileCorrupt", resourceCulture);
@@ -692,6 +695,9 @@ namespace ElsaFen.LibInternal.Globalization {
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to The firmware file could not be loaded..
+        /// </summary>
         public static string FirmwareFileCouldNotBeLoaded {
             get {
                 return ResourceManager.GetString("FirmwareFileCouldNotBeLoaded", resourceCulture);

@@ -55,28 +55,7 @@ namespace ElsaFen.LibInternal.Tools.FirmwareContainer {
         }
 
         public DataPreserveGrade CheckAgainstDeviceDatabase(string databaseVersionOfDevice) {
-            if(databaseVersionOfDevice == null)
-                return DataPreserveGrade.Unknown;
-
-            VersionParser versionParser = new VersionParser();
-
-            var currentDbVersion = versionParser.GetVersionFromVersionString(databaseVersionOfDevice);
-            var containerDbVersion = versionParser.GetVersionFromVersionString(DatabaseVersion);
-            var minCompabileVersion = versionParser.GetVersionFromVersionString(FirmwareInfo.MinimumDatabaseVersion);
-
-            if(containerDbVersion != null)
-                if(containerDbVersion < currentDbVersion) // The Database of the container is lower as in the device. We won't downgrade any database -> setup(5.1)
-                    return DataPreserveGrade.None;
-
-            if(minCompabileVersion != null)
-                if(minCompabileVersion > currentDbVersion)
-                    // Not upgradable following the MinCompabile database Version
-                    return DataPreserveGrade.None;
-
-            if(containerDbVersion != null && containerDbVersion.CompareTo(currentDbVersion) >= 0) // higher or equal
-                return DataPreserveGrade.All;
-
-            return DataPreserveGrade.Unknown;
+            return UpdateContainerBase.CompareDatabaseVersions(databaseVersionOfDevice, DatabaseVersion, FirmwareInfo.MinimumDatabaseVersion);
         }
 
         public bool CheckIfContainerVersionIsHigher(string version) {

@@ -61,9 +61,8 @@ namespace ElsaFen.LibInternal.Tools.FirmwareContainer
         /// </param>
         public override void FromXml(XmlReader reader)
         {
-            // Element names are resolved against the FirmwareInfo type, not this one, so a tag is
-            // accepted only if that mapping knows it.
-            XmlNameHelper nameHelper = new XmlNameHelper(typeof(FirmwareInfo));
+            // Element names are resolved against the XmlName attributes of this type.
+            XmlNameHelper nameHelper = new XmlNameHelper(typeof(HardwareVersion));
             // An empty or self-closing root element leaves both properties unchanged.
             if (reader.NodeType == XmlNodeType.Element && !reader.IsEmptyElement)
             {
@@ -128,7 +127,7 @@ namespace ElsaFen.LibInternal.Tools.FirmwareContainer
                         }
                         else if (reader.EOF)
                         {
-                            throw new Exception("End of File in from xml method of ElsaFen.LibInternal.Tools.FirmwareContainer.V2.FirmwareInfo reached.");
+                            throw new Exception("End of File in from xml method of " + nameof(HardwareVersion) + " reached.");
                         }
                         else
                         {
@@ -154,9 +153,8 @@ namespace ElsaFen.LibInternal.Tools.FirmwareContainer
         /// <returns>the object XML serialized</returns>
         public override string ToXml()
         {
-            // The root name also comes from FirmwareInfo's mapping, so the output root need not
-            // read "HardwareVersion".
-            var nameHelper = new XmlNameHelper(typeof(FirmwareInfo));
+            // The root name comes from this type's XmlName, "HardwareVersion".
+            var nameHelper = new XmlNameHelper(typeof(HardwareVersion));
             var elementName = nameHelper.GetXmlClassname();
             if (string.IsNullOrWhiteSpace(elementName))
             {

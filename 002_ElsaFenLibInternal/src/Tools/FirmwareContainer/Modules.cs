@@ -105,7 +105,7 @@ namespace ElsaFen.LibInternal.Tools.FirmwareContainer
                         }
                         else if (reader.EOF)
                         {
-                            throw new Exception("End of File in from xml method of ElsaFen.LibInternal.Tools.FirmwareContainer.V2.FirmwareInfo reached.");
+                            throw new Exception("End of File in from xml method of " + nameof(Modules) + " reached.");
                         }
                         else
                         {
@@ -129,8 +129,8 @@ namespace ElsaFen.LibInternal.Tools.FirmwareContainer
         /// <returns>the object XML serialized</returns>
         public override string ToXml()
         {
-            // The root name is taken from FirmwareInfo's mapping, not from "Modules".
-            var nameHelper = new XmlNameHelper(typeof(FirmwareInfo));
+            // The root name comes from this type's XmlName, "Modules".
+            var nameHelper = new XmlNameHelper(typeof(Modules));
             var elementName = nameHelper.GetXmlClassname();
             if (string.IsNullOrWhiteSpace(elementName))
             {

@@ -31,6 +31,7 @@ namespace ElsaFen.LibInternal.Tools.FirmwareContainer.V1
         /// <summary>
         ///     Md5 hash
         /// </summary>
+        [XmlIgnore]
         public string Md5Hash
         {
             // Md5Hash is only another name for the base Hash value, so reading or writing either

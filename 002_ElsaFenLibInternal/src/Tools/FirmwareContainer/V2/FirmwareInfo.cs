@@ -22,6 +22,11 @@ namespace ElsaFen.LibInternal.Tools.FirmwareContainer.V2
         {
         }
 
+        /// <summary>
+        /// The namespace of the XmlRoot above, also used for the header's own XML.
+        /// </summary>
+        protected override System.Xml.Linq.XNamespace Namespace => "http://firmware.example/2016/01/firmware";
+
         public string MinimumDatabaseVersion { get; set; }
         public string MinimumFirmwareVersion { get; set; }
         public string MinimumMaintenanceVersion { get; set; }
