@@ -198,7 +198,7 @@ namespace ElsaFen.SmartUtility.Helpers
                 EnumResult = ConfigDirHelper.IsValidConfigDir(directoryName)
             };
 
-            if (checkResult.EnumResult.Equals(IsValidConfigDirResult.Okay))
+            if (checkResult.EnumResult.Equals(IsValidConfigDirResult.ConfigDirOk))
                 return checkResult;
 
             checkResult.Result = false;
@@ -207,16 +207,16 @@ namespace ElsaFen.SmartUtility.Helpers
             // A result value not listed below still gives Result false, with an empty message.
             switch ((IsValidConfigDirResult) checkResult.EnumResult)
             {
-                case IsValidConfigDirResult.DirectoryDoesNotExist:
+                case IsValidConfigDirResult.ConfigDirDoesNotExits:
                     checkResult.Message = string.Format(Strings.DirectoryDoesNotExist, directoryName);
                     break;
-                case IsValidConfigDirResult.AccessDenied:
+                case IsValidConfigDirResult.ConfigDirInvalidUserRights:
                     checkResult.Message = string.Format(Strings.DirectoryNoAccessRights, directoryName);
                     break;
-                case IsValidConfigDirResult.DirectoryWithFilenameToLong:
+                case IsValidConfigDirResult.ConfigDirWithFilenamesToLong:
                     checkResult.Message = Strings.DirectoryWithFilenameToLong;
                     break;
-                case IsValidConfigDirResult.NotOnLocalDrive:
+                case IsValidConfigDirResult.ConfigDirNotOnLocalDrive:
                     checkResult.Message = Strings.HintFolderMustBeOnLocaDrive;
                     break;
             }
@@ -249,7 +249,7 @@ namespace ElsaFen.SmartUtility.Helpers
             }
 
             // Returned only when every directory passed.
-            return new CheckResult {EnumResult = IsValidConfigDirResult.Okay, Result = true};
+            return new CheckResult {EnumResult = IsValidConfigDirResult.ConfigDirOk, Result = true};
         }
 
         /// <summary>

@@ -16,7 +16,13 @@ using ElsaFen.LibInternal.Basics.Services;
 using ElsaFen.LibInternal.Communication.Services;
 using ElsaFen.LibInternal.Communication.SmartCheck.Helpers.SshCopy;
 using ElsaFen.LibInternal.Communication.SmartCheck.Services;
+using ElsaFen.LibInternal.Basics.Interfaces.Database;
+using ElsaFen.LibInternal.Database.Model.Helpers.ImportHelpers;
+using ElsaFen.LibInternal.Database.Model.Helpers.NhSession;
+using ElsaFen.LibInternal.Database.Model.Services;
 using ElsaFen.LibInternal.Database.SqLite.Services;
+using ElsaFen.LibInternal.Database.Tools;
+using ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities;
 using ElsaFen.LibInternal.Tools.Aggregators;
 using ElsaFen.LibInternal.Tools.EntityTranslator.Services;
 using ElsaFen.LibInternal.Tools.Persistence.Helpers;
@@ -32,8 +38,9 @@ using ElsaFen.SmartUtility.Helpers;
 namespace ElsaFen.SmartUtility.ServiceAggregators
 {
    /// <summary>
-   /// Registers the application-wide services in ServiceAggregator; later registrations fetch
-   /// earlier ones back from the aggregator, so the order of the calls matters.
+   /// Registers the application-wide services in ServiceAggregator, those that show windows apart
+   /// (see <see cref="WindowServices"/>); later registrations fetch earlier ones back from the
+   /// aggregator, so the order of the calls matters.
    /// </summary>
    public static class CommonServices
    {
@@ -57,12 +64,6 @@ namespace ElsaFen.SmartUtility.ServiceAggregators
          ServiceAggregator.Add<IClipboard>(new ClipboardContainer());
          //ConfigurationsHelper
          ServiceAggregator.Add<IConfigurationHelper>(new ConfigurationHelper());
-         //ModalDialogs
-         ServiceAggregator.Add<IModalDialogService>(new ModalDialogService<WindowWhite>(ApplicationKind.Wpf));
-         //Messagebox
-         ServiceAggregator.Add<IWpfMessageService>(new WpfMessageService<MessageControl, MessageContent>());
-         //PasswordMessage
-         ServiceAggregator.Add<IWpfPasswordService>(new WpfPasswordService<PasswordInputControl, MessageContent>());
          //State-Service
          ServiceAggregator.Add<IStateService>(new StateService());
          //Ordnerauswahl
@@ -70,8 +71,20 @@ namespace ElsaFen.SmartUtility.ServiceAggregators
 
          //Persistence-Service
          ServiceAggregator.Add<IPersistenceService>(new PersistenceService(ServiceAggregator.Get<IMessageLogger>()));
-         // The SQLite database of the measurements, which the use cases and the start get from here.
-         ServiceAggregator.Add<ISmartUtilityDatabaseService>(new SmartUtilityDatabaseService(loggerService));
+         // The SQLite database of the measurements, which the use cases and the start get from
+         // here; the database service and the deletion of devices share its cache.
+         ServiceAggregator.Add<ISmartUtilityDatabaseCacheService>(new SmartUtilityDatabaseCacheService());
+         ServiceAggregator.Add<ISmartUtilityDatabaseService>(new SmartUtilityDatabaseService());
+         // What the import of device data into the database gets from here.
+         ServiceAggregator.Add<IFilesAndFolders>(new FilesAndFolders());
+         ServiceAggregator.Add<IOrderedWriter>(new OrderedWriter());
+         ServiceAggregator.Add<IHelperFactory>(new ImportHelperFactory());
+         ServiceAggregator.Add<IExtractContainerService>(new ExtractContainerService());
+         ServiceAggregator.Add<IDeviceInformationFromContainerService>(new DeviceInformationFromContainerService());
+         // What the deletion of devices from the database gets from here.
+         ServiceAggregator.Add<IDeviceDeleteStatementBuilder>(new DeviceDeleteStatementBuilder<NhDevice>());
+         ServiceAggregator.Add<IJobConfigDeleteStatementBuilder>(new JobConfigDeleteStatementBuilder<NhJobConfig>());
+         ServiceAggregator.Add<ICharacteristicValueConfigDeleteStatementBuilder>(new CharacteristicValueConfigDeleteStatementBuilder<NhCharacteristicValueConfig>());
          //Device information service
          ServiceAggregator.Add<IDeviceInformationService>(LibInternal.Communication.Services.SuDeviceInformationService.DeviceInformationService);
 
@@ -90,9 +103,6 @@ namespace ElsaFen.SmartUtility.ServiceAggregators
          // SSH Factory
          ServiceAggregator.Add<ISshCopyFactory>(new SshCopyFactory());
 
-         // Progress Service
-         ServiceAggregator.Add<IMultipleProgressService>(new MultipleProgressService());
-
          //Service zur Ermittlung, von aktiven Devices (Nicht der view_updated-Service!)
          ServiceAggregator.Add<IDeviceStatusQuery>(new TcpCommunicationListenerService(ServiceAggregator.Get<IDeviceInformationService>(), ServiceAggregator.Get<ISmartClientFactoryService>(), UdpCommunicationOptionsHelper.GetUdpCommunicationOptions(true).SearchIntervalMs.GetValueOrDefault()));
          //Service zur ermittlung von ViewUpdated-Verbindungen
@@ -106,6 +116,28 @@ namespace ElsaFen.SmartUtility.ServiceAggregators
 
          // Tar helper factory
          ServiceAggregator.Add<ITarHelperFactory>(new TarHelperFactory());
+      }
+   }
+
+   /// <summary>
+   /// Registers the services that show windows (dialogs, message boxes, progress); they come after
+   /// the common services, whose logger they use.
+   /// </summary>
+   public static class WindowServices
+   {
+      /// <summary>
+      /// Registers the dialog, message, password and progress services.
+      /// </summary>
+      public static void InitializeServices()
+      {
+         //ModalDialogs
+         ServiceAggregator.Add<IModalDialogService>(new ModalDialogService<WindowWhite>(ApplicationKind.Wpf));
+         //Messagebox
+         ServiceAggregator.Add<IWpfMessageService>(new WpfMessageService<MessageControl, MessageContent>());
+         //PasswordMessage
+         ServiceAggregator.Add<IWpfPasswordService>(new WpfPasswordService<PasswordInputControl, MessageContent>());
+         // Progress Service
+         ServiceAggregator.Add<IMultipleProgressService>(new MultipleProgressService());
       }
    }
 }

@@ -15,6 +15,7 @@ namespace ElsaFen.SmartUtility.ServiceAggregators
          // Common services go first because the writer-dependent services come later in this
          // order.
          CommonServices.InitializeServices(loggerName);
+         WindowServices.InitializeServices();
          Writers.InitializeServices();
          WritersDependedServieces.InitializeServices();
       }

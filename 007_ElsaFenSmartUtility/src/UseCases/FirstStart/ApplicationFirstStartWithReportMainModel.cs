@@ -16,6 +16,16 @@ namespace ElsaFen.SmartUtility.UseCases.FirstStart
     /// <seealso cref="ElsaFen.SmartUtility.UseCases.FirstStart.ApplicationFirstStartMainModel" />
     public class ApplicationFirstStartWithReportMainModel : ApplicationFirstStartMainModel
     {
+        /// <summary>
+        /// The key of the report template folder entry.
+        /// </summary>
+        private const string ReportTemplateKey = "ReportPath";
+
+        /// <summary>
+        /// The key of the report output folder entry.
+        /// </summary>
+        private const string ReportOutputKey = "ReportOutputPath";
+
         #region Properties
 
         /// <summary>
@@ -78,19 +88,16 @@ namespace ElsaFen.SmartUtility.UseCases.FirstStart
         /// </summary>
         public override void InitializeContents(bool refresh)
         {
-            // The base adds the data directory entry and clears the dictionary, so the three
-            // entries added here start from a clean set; adding them before the base call would
-            // lose them.
+            // The base clears the dictionary and adds the data and configuration directory
+            // entries, so the two report entries added here start from a clean set; the keys are
+            // those ConfigurationHelper.SaveDirectories saves.
             base.InitializeContents(refresh);
 
-            var settingsConfigurationDirectory = ConfigurationHelper.CreateConfigurationDirectorySettings();
-            DirectoriesSettings.Add(DirectoryEnums.ConfigurationDirectory.ToString(), settingsConfigurationDirectory);
-
             var settingsReportTemplateSettings = ConfigurationHelper.CreateReportTemplateDirectorySettings();
-            DirectoriesSettings.Add(DirectoryEnums.ReportTemplateDirectory.ToString(), settingsReportTemplateSettings);
+            DirectoriesSettings.Add(ReportTemplateKey, settingsReportTemplateSettings);
 
             var settingsReportOutPutSettings = ConfigurationHelper.CreateReportOututDirectorySettings();
-            DirectoriesSettings.Add(DirectoryEnums.ReportOutputDirectory.ToString(), settingsReportOutPutSettings);
+            DirectoriesSettings.Add(ReportOutputKey, settingsReportOutPutSettings);
 
             // Called again because the base SetStrings ran before these keys existed and set only
             // the data directory texts.
@@ -103,27 +110,19 @@ namespace ElsaFen.SmartUtility.UseCases.FirstStart
         public override void SetStrings()
         {
             base.SetStrings();
-            if (DirectoriesSettings.ContainsKey(DirectoryEnums.ConfigurationDirectory.ToString()))
+            if (DirectoriesSettings.ContainsKey(ReportTemplateKey))
             {
-                DirectoriesSettings[DirectoryEnums.ConfigurationDirectory.ToString()].Title =
-                    Strings.StandardDirectoryConfiguration + Strings.Colon;
-                DirectoriesSettings[DirectoryEnums.ConfigurationDirectory.ToString()].HintText =
-                    Strings.HintSelectConfigDirectory;
-            }
-
-            if (DirectoriesSettings.ContainsKey(DirectoryEnums.ReportTemplateDirectory.ToString()))
-            {
-                DirectoriesSettings[DirectoryEnums.ReportTemplateDirectory.ToString()].Title =
+                DirectoriesSettings[ReportTemplateKey].Title =
                     Strings.ReportOptionsTemplateDirectory + Strings.Colon;
-                DirectoriesSettings[DirectoryEnums.ReportTemplateDirectory.ToString()].HintText =
+                DirectoriesSettings[ReportTemplateKey].HintText =
                     Strings.HintSelectStandardReportTemplateDirectory;
             }
 
-            if (DirectoriesSettings.ContainsKey(DirectoryEnums.ReportOutputDirectory.ToString()))
+            if (DirectoriesSettings.ContainsKey(ReportOutputKey))
             {
-                DirectoriesSettings[DirectoryEnums.ReportOutputDirectory.ToString()].Title =
+                DirectoriesSettings[ReportOutputKey].Title =
                     Strings.StandardDirectoryReportOutput + Strings.Colon;
-                DirectoriesSettings[DirectoryEnums.ReportOutputDirectory.ToString()].HintText =
+                DirectoriesSettings[ReportOutputKey].HintText =
                     Strings.HintSelectStandardReportOutputDirectory;
             }
         }
@@ -207,7 +206,7 @@ namespace ElsaFen.SmartUtility.UseCases.FirstStart
         {
             // The database file lives in the data directory chosen by the user; this lookup
             // assumes InitializeContents has added that key, and throws otherwise.
-            var databasePath = System.IO.Path.Combine(DirectoriesSettings[DirectoryEnums.DataDirectory.ToString()].SelectedItem, "SmartUtility.sqlite");
+            var databasePath = System.IO.Path.Combine(DirectoriesSettings["DataPath"].SelectedItem, "SmartUtility.sqlite");
             var databaseService = ServiceAggregator.Get<LibInternal.Basics.Interfaces.Vhf.ISmartUtilityDatabaseService>();
 
             // The database file is created before the settings point at it.

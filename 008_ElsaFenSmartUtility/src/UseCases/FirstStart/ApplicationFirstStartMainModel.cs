@@ -65,7 +65,7 @@ namespace ElsaFen.SmartUtility.UseCases.FirstStart
         internal ISettings InternalSettings { get; set; }
 
         /// <summary>
-        /// Saves the settings for directories.
+        /// Saves the chosen language and directories.
         /// </summary>
         /// <param name="defaults">If set to <c>true</c> sets all defaults.</param>
         /// <returns>
@@ -78,6 +78,10 @@ namespace ElsaFen.SmartUtility.UseCases.FirstStart
             if (defaults)
             {
                 this.InitializeContents(true);
+            }
+            else if (this.LanguagesSettingsContent?.SelectedLanguage != null)
+            {
+                LanguageListHelper.Save(this.LanguagesSettingsContent.SelectedLanguage);
             }
 
             // Save the changes

@@ -5,6 +5,7 @@ using System.Windows;
 using ElsaFen.LibInternal.Globalization;
 using ElsaFen.LibInternal.Tools.Application;
 using ElsaFen.LibVisual.Wpf.Interfaces;
+using ElsaFen.LibVisual.Wpf.Helper;
 using ElsaFen.LibVisual.Wpf.Wizard;
 using ElsaFen.SmartUtility.Interfaces.UseCases.Options;
 using ElsaFen.SmartUtility.UseCases.Options.Models;
@@ -70,10 +71,14 @@ namespace ElsaFen.SmartUtility.UseCases.Options.ViewModels
         }
 
         /// <summary>
-        ///   Saves nothing; the language is applied after saving.
+        ///   Puts the chosen language into the settings, which the options dialog then saves.
         /// </summary>
         public override void Save()
         {
+            if (Model?.SettingsContent?.SelectedLanguage != null)
+            {
+                LanguageListHelper.Save(Model.SettingsContent.SelectedLanguage);
+            }
         }
 
         /// <summary>
