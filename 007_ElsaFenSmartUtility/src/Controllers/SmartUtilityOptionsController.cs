@@ -4,7 +4,7 @@ using ElsaFen.SmartUtility.UseCases.Options.ViewModels;
 namespace ElsaFen.SmartUtility.Controllers
 {
     /// <summary>
-    /// The specific controller for our option wizard. Contains additional the database settings page.
+    /// The specific controller for our option wizard. Contains additional the report settings page.
     /// </summary>
     /// <seealso cref="OptionsControllerCommon" />
     public class SmartUtilityOptionsController : OptionsControllerCommon
@@ -15,10 +15,11 @@ namespace ElsaFen.SmartUtility.Controllers
         /// <param name="wizardViewModel">The create wizard view model.</param>
         protected override void AddPages(IWizardViewModelBase wizardViewModel)
         {
-            // The base pages must be added first, because the database page is inserted at index 1
-            // of that list.
+            // The base pages come first. The database page that went at index 1 of that list is
+            // not offered: its model (OptionPageDatabaseSettingsModel) hides its texts behind a
+            // string decoder this program does not have, so it stays out of the build (see
+            // README); the first start and the e-mail import rules choose the database.
             base.AddPages(wizardViewModel);
-            wizardViewModel.Pages.Insert(1, new OptionPageDatabaseSettingsViewModel(wizardViewModel));
             // Kept in a local so it can become the current page when SetToReportPage is set.
             var wizardPagePdfReportOptions = new OptionPageReportSettingsViewModel(wizardViewModel);
             wizardViewModel.Pages.Add(wizardPagePdfReportOptions);

@@ -10,7 +10,7 @@ namespace ElsaFen.SmartUtility.UseCases.Options.Views
 	public partial class OptionPageEmailImportSettingsView : UserControl
 	{
 		/// <summary>
-		/// Only builds the two containers declared in the XAML; this class adds nothing else.
+		/// Only builds the rule list declared in the XAML; this class adds nothing else.
 		/// </summary>
 		public OptionPageEmailImportSettingsView()
 		{

@@ -38,7 +38,7 @@ namespace ElsaFen.SmartUtility.UseCases.Options.Views
 			{
 				this.StartTimeHour.ToolTip = Strings.ScheduledEmailImportSettingsStartTimeHourMessageInvalid;
 				BindingExpression bindingExpression = textbox.GetBindingExpression(TextBox.TextProperty);
-				// Writes the typed text to StartTime first, then flags the binding invalid so the
+				// Writes the typed text to the model first, then flags the binding invalid so the
 				// error template shows with the tooltip text as its message.
 				bindingExpression.UpdateSource();
 				ValidationError validationError = new ValidationError(new ExceptionValidationRule(), bindingExpression, this.StartTimeHour.ToolTip, null);

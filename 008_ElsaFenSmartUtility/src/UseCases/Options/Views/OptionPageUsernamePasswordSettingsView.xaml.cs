@@ -1,5 +1,3 @@
-using System.Diagnostics.CodeAnalysis;
-using System.Windows;
 using System.Windows.Controls;
 
 namespace ElsaFen.SmartUtility.UseCases.Options.Views
@@ -10,11 +8,13 @@ namespace ElsaFen.SmartUtility.UseCases.Options.Views
     public partial class OptionPageUsernamePasswordSettingsView : UserControl
 	{
 		/// <summary>
-		/// Only builds the controls declared in the XAML; this class adds no behaviour of its own.
+		/// Builds the controls declared in the XAML; when the page is shown, its view model's
+		/// LoadedCommand reads the sensors' user names and passwords.
 		/// </summary>
 		public OptionPageUsernamePasswordSettingsView()
 		{
 			InitializeComponent();
+			Loaded += (sender, e) => (DataContext as ViewModels.OptionPageUsernamePasswordSettingsViewModel)?.LoadedCommand.Execute(null);
 		}
 	}
 }

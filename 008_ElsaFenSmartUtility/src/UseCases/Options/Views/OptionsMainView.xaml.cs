@@ -13,12 +13,14 @@ namespace ElsaFen.SmartUtility.UseCases.Options.Views
 	public partial class OptionsMainView : UserControl, IModalView
 	{
 		/// <summary>
-		/// Only builds the controls declared in the XAML; the modal behaviour comes from the
-		/// IModalView contract.
+		/// Builds the controls declared in the XAML (the modal behaviour comes from the IModalView
+		/// contract); when the dialog is shown, its view model's LoadedCommand selects the start
+		/// page.
 		/// </summary>
 		public OptionsMainView()
 		{
 			InitializeComponent();
+			Loaded += (sender, e) => (DataContext as ViewModels.OptionsMainViewViewModel)?.LoadedCommand.Execute(null);
 		}
 	}
 }
