@@ -14,8 +14,8 @@ namespace ElsaFen.LibInternal.Database.Model.Helpers.Report
         /// </summary>
         public ReportTemplate()
         {
-            this.AlarmConstraint = AlarmConstraint.None;
-            this.TimeConstraint = ReportConstraint.None;
+            this.AlarmConstraint = AlarmConstraint.AllAlarmStates;
+            this.TimeConstraint = ReportConstraint.FullReport;
             // Days and TimeRange must agree; both describe the default 30-day window.
             this.Days = 30;
             // Local time, taken once at construction, so the window is fixed to when the template
@@ -37,7 +37,7 @@ namespace ElsaFen.LibInternal.Database.Model.Helpers.Report
             // Must follow the EndDate and Days assignments; e.g. EndDate 10 March gives StartDate
             // 9 February, 30 days earlier.
             this.StartDate = this.EndDate.AddDays(-1 * this.Days);
-            this.TimeRange = TimeRange.Last30Days;
+            this.TimeRange = TimeRange.FromEnd;
             // Localized default name, taken from the current UI culture when constructed.
             this.Name = Strings.ReportUnnamed;
             this.Comment = string.Empty;
