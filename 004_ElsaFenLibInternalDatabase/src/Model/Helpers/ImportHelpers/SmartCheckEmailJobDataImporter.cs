@@ -49,7 +49,7 @@ namespace ElsaFen.LibInternal.Database.Model.Helpers.ImportHelpers
                                 // The characteristic itself is stored with value and limits of
                                 // zero, so only its timestamp and alarm state carry information.
                                 NhTrendDataEntry nhTrendDataEntry = NhTrendDataEntry.GetInstance(jobDataFile.Timestamp, 0.0, 0.0, 0.0, this.ConvertAlarmState(characteristicValueData.AlarmState), false, 0.0f, 0);
-                                var trendDataContainer = new NhTrendDataContainer() {BinaryHeader = {Version = 3, UuidConfiguration = DataContainerHelper.GetGuidFromBuffer(characteristicValueData.CharacteristicValueConfigCurrentUuid, 0), Compression = ElsaFen.LibInternal.Basics.Enumerations.Compression.Zip}};
+                                var trendDataContainer = new NhTrendDataContainer() {BinaryHeader = {Version = 3, UuidConfiguration = DataContainerHelper.GetGuidFromBuffer(characteristicValueData.CharacteristicValueConfigCurrentUuid, 0), Compression = ElsaFen.LibInternal.Basics.Enumerations.Compression.ZLib}};
                                 trendDataContainer.AddTendDataEntries((IEnumerable<NhTrendDataEntry>) new List<NhTrendDataEntry>(){nhTrendDataEntry});
                                 IEntityTranslatorService entityTranslatorService = ServiceAggregator.Get<IEntityTranslatorService>();
                                 var trendEntity = trendDataContainer.SaveToNhTrendData();
@@ -67,7 +67,7 @@ namespace ElsaFen.LibInternal.Database.Model.Helpers.ImportHelpers
                                         // Each sub-characteristic gets its own container, keyed by
                                         // its own configuration uuid read from the start of its
                                         // buffer.
-                                        var nhTrendDataContainer = new NhTrendDataContainer() { BinaryHeader = { Version = 3, UuidConfiguration = DataContainerHelper.GetGuidFromBuffer(subcharValue.CharacteristicValueConfigCurrentUuid, 0), Compression = ElsaFen.LibInternal.Basics.Enumerations.Compression.Zip } };
+                                        var nhTrendDataContainer = new NhTrendDataContainer() { BinaryHeader = { Version = 3, UuidConfiguration = DataContainerHelper.GetGuidFromBuffer(subcharValue.CharacteristicValueConfigCurrentUuid, 0), Compression = ElsaFen.LibInternal.Basics.Enumerations.Compression.ZLib } };
                                         nhTrendDataContainer.AddTendDataEntries((IEnumerable<NhTrendDataEntry>) new List<NhTrendDataEntry>(){ nhTrendDataEntry1 });
                                         var nhTrendData = nhTrendDataContainer.SaveToNhTrendData();
                                         var trendData = entityTranslatorService.Translate<Trend>(nhTrendData);
@@ -94,15 +94,11 @@ namespace ElsaFen.LibInternal.Database.Model.Helpers.ImportHelpers
         {
             switch (dataAlarmState)
             {
-                case AlarmStateEnum.UpperMainAlarm:
-                    return AlarmStatus.UpperMainAlarm;
-                case AlarmStateEnum.UpperPreAlarm:
-                    return AlarmStatus.UpperPreAlarm;
-                case AlarmStateEnum.LowerPreAlarm:
-                    return AlarmStatus.LowerPreAlarm;
-                case AlarmStateEnum.LowerMainAlarm:
-                    return AlarmStatus.LowerMainAlarm;
-                case AlarmStateEnum.NoAlarm:
+                case AlarmStateEnum.AlarmStateMainAlarm:
+                    return AlarmStatus.MainAlarm;
+                case AlarmStateEnum.AlarmStatePreAlarm:
+                    return AlarmStatus.PreAlarm;
+                case AlarmStateEnum.AlarmStateNoAlarm:
                     return AlarmStatus.NoAlarm;
                 default:
                     return AlarmStatus.NoAlarm;
