@@ -20,6 +20,7 @@ using ElsaFen.LibInternal.Globalization;
 using ElsaFen.Viewer.Viewer.Delegates;
 using SharpDX;
 using Point = System.Drawing.Point;
+using ElsaFen.LibInternal.Basics;
 
 namespace ElsaFen.Viewer.Viewer.Plugins
 {

@@ -33,6 +33,7 @@ using Point = System.Drawing.Point;
 using Rectangle = System.Drawing.Rectangle;
 using Size = System.Drawing.Size;
 using SignalType = ElsaFen.LibInternal.Basics.Enumerations.Viewer.SignalType;
+using ElsaFen.LibInternal.Basics;
 
 namespace ElsaFen.Viewer.Viewer.Plugins
 {

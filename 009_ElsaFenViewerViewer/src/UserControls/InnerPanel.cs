@@ -9,6 +9,7 @@ namespace ElsaFen.Viewer.Viewer.UserControls
     {
         public InnerPanel()
         {
+            SetStyle(ControlStyles.SupportsTransparentBackColor, true);
             DoubleBuffered = true;
         }
     }

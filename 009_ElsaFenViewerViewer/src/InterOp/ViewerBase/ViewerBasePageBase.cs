@@ -25,6 +25,7 @@ using ElsaFen.Viewer.Viewer.SignalContainers;
 using ElsaFen.Viewer.Viewer.UILists;
 using ElsaFen.Viewer.Viewer.UserControls;
 using ElsaFen.Viewer.Viewer.UserControls.TabControl;
+using ElsaFen.LibInternal.Tools.Persistence.Helpers.VhfDeviceInfo;
 
 namespace ElsaFen.Viewer.Viewer.InterOp.ViewerBase
 {
@@ -930,7 +931,7 @@ namespace ElsaFen.Viewer.Viewer.InterOp.ViewerBase
 
                     var databaseInstance = sqliteHelper.Instances?.FirstOrDefault(x => x.DataLayerService.CurrentSession.IsOpen);
 
-                    deleter.DeleteTimeSignals(sa, Tree.SelectedObject.Tag as VhfDeviceInfo.VhfCharacteristicValueInfo, databaseInstance);
+                    deleter.DeleteTimeSignals(sa, Tree.SelectedObject.Tag as VhfCharacteristicValueInfo, databaseInstance);
                 }
                 catch (Exception ex)
                 {

@@ -179,8 +179,21 @@ namespace ElsaFen.Viewer.Viewer.UserControls.TabControl
 
 		public void AddTabAndSelect(TabPage page)
 		{
-			// TabCount - 1 is the placeholder index; inserting there keeps the add button last.
-			TabPages.Insert(TabCount - 1, page); //always add tab before the last, because last is the special add "button" 
+			// The new tab goes before the placeholder, which stays last. The placeholder is taken out
+			// and added again after the new tab rather than inserting before it: inserted before
+			// the selected tab once the control has its handle, Mono keeps showing the old tab.
+			bool hasAddButtonTab = addButtonTab != null && TabPages.Contains(addButtonTab);
+			if (hasAddButtonTab)
+			{
+				TabPages.Remove(addButtonTab);
+			}
+
+			TabPages.Add(page);
+			if (hasAddButtonTab)
+			{
+				TabPages.Add(addButtonTab);
+			}
+
 			SelectedTab = page;
 			Refresh();
 		}

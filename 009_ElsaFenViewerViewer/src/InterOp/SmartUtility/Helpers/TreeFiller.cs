@@ -154,7 +154,7 @@ namespace ElsaFen.Viewer.Viewer.InterOp.SmartUtility.Helpers
                             {
                                 if (stepDelegate != null)
                                     stepDelegate(device.DeviceName);
-                                var jobs = device.InitializedJobs;
+                                var jobs = InitializedJobs(device);
                                 if (jobs != null)
                                     jobInfos.AddRange(jobs);
                             }
@@ -365,6 +365,15 @@ namespace ElsaFen.Viewer.Viewer.InterOp.SmartUtility.Helpers
             return result;
         }
 
+        /// <summary>
+        /// The jobs of a device of the database with their settings loaded; other device infos
+        /// give their jobs as they are.
+        /// </summary>
+        private static List<VhfJobInfo> InitializedJobs(IVhfDeviceInfo device)
+        {
+            return device is ISmartUtilityDatabaseInstance instance ? instance.InitializedJobs : device.Jobs;
+        }
+
         private NavigationTreeModel CreateNodeForDevice(IVhfDeviceInfo vhfDeviceInfo, NavigationTreeModel parent = null, JobInfoCreateMode createMode = JobInfoCreateMode.CreateNodeWhenNotAssigned)
         {
             NavigationTreeModel result;
@@ -377,7 +386,7 @@ namespace ElsaFen.Viewer.Viewer.InterOp.SmartUtility.Helpers
                 try
                 {
                     result = GetNode(vhfDeviceInfo.DeviceName + " - " + vhfDeviceInfo.SerialNumber, AlarmLevelConverter.ToAlarm(vhfDeviceInfo.AlarmStatus), null, vhfDeviceInfo, parent, vhfDeviceInfo.DeviceBaseUuid.ToString());
-                    foreach (var job in vhfDeviceInfo.InitializedJobs)
+                    foreach (var job in InitializedJobs(vhfDeviceInfo))
                     {
                         if (job.Active)
                         {
