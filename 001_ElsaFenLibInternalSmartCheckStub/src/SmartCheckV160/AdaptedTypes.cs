@@ -3905,12 +3905,16 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV160 {
         public bool success { get; set; }
     }
 
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://devicevendor.example/synergia/")]
     public partial class storeConfigurationRequest : BaseRequest {
         [System.Xml.Serialization.XmlElementAttribute(Order=100)]
         public ConfigurationWriteType Configuration { get; set; }
-        [System.Xml.Serialization.XmlElementAttribute(Order=101)]
+        [System.Xml.Serialization.XmlElementAttribute("DeleteAllExisting", typeof(bool), Order=101)]
+        [System.Xml.Serialization.XmlElementAttribute("ReplaceAllExisting", typeof(bool), Order=101)]
+        [System.Xml.Serialization.XmlChoiceIdentifierAttribute("ItemElementName")]
         public bool Item { get; set; }
         [System.Xml.Serialization.XmlElementAttribute(Order=102)]
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
         public ItemChoiceType3 ItemElementName { get; set; }
     }
 
@@ -8076,9 +8080,13 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV160 {
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://devicevendor.example/synergia/")]
     public partial class RepetitionType {
-        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute("Days", typeof(int), Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute("Hours", typeof(int), Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute("Minutes", typeof(int), Order=0)]
+        [System.Xml.Serialization.XmlChoiceIdentifierAttribute("ItemElementName")]
         public int Item { get; set; }
         [System.Xml.Serialization.XmlElementAttribute(Order=1)]
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
         public ItemChoiceType ItemElementName { get; set; }
     }
 

@@ -257,6 +257,8 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20150930 {
         public string AlarmMapFirstDimension { get; set; }
         [System.Xml.Serialization.XmlElementAttribute(Order=17)]
         public string AlarmMapSecondDimension { get; set; }
+        [System.Xml.Serialization.XmlElementAttribute(Order=18)]
+        public bool Active { get; set; }
     }
 
     /// <remarks/>
@@ -305,6 +307,12 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20150930 {
         public ExternalDeviceDetailsXmlType ExternalDeviceDetails { get; set; }
         [System.Xml.Serialization.XmlElementAttribute(Order=9)]
         public string Name { get; set; }
+        [System.Xml.Serialization.XmlElementAttribute(Order=10)]
+        public ushort OutputConfigVersion { get; set; }
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool OutputConfigVersionSpecified { get; set; }
+        [System.Xml.Serialization.XmlElementAttribute(Order=11)]
+        public string VersionRegister { get; set; }
     }
 
     [System.SerializableAttribute()]
@@ -338,6 +346,12 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20150930 {
         public string MeasurementConfig { get; set; }
         [System.Xml.Serialization.XmlElementAttribute(Order=11)]
         public string Name { get; set; }
+        [System.Xml.Serialization.XmlElementAttribute(Order=12)]
+        public string AsciiName { get; set; }
+        [System.Xml.Serialization.XmlElementAttribute(Order=13)]
+        public bool IsStatusRegister { get; set; }
+        [System.Xml.Serialization.XmlElementAttribute(Order=14)]
+        public string OutputRegister { get; set; }
     }
 
     [GeneratedCodeAttribute("System.Xml", "4.7.2612.0")]
@@ -1146,6 +1160,14 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20150930 {
         public string Name { get; set; }
         [System.Xml.Serialization.XmlElementAttribute(Order=12)]
         public string ParentCharacteristicValue { get; set; }
+        [System.Xml.Serialization.XmlElementAttribute(Order=13)]
+        public bool Active { get; set; }
+        [System.Xml.Serialization.XmlElementAttribute(Order=14)]
+        public System.DateTime ChangeDate { get; set; }
+        [System.Xml.Serialization.XmlElementAttribute(Order=15)]
+        public System.DateTime CreateDate { get; set; }
+        [System.Xml.Serialization.XmlElementAttribute(Order=16)]
+        public bool IsTriggerValidatorJob { get; set; }
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.2612.0")]
@@ -2356,12 +2378,8 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20150930 {
         Value,
         
         /// <remarks/>
-        [System.Xml.Serialization.XmlEnumAttribute("Lower Main Alarm")]
-        LowerMainAlarm,
-        
-        /// <remarks/>
-        [System.Xml.Serialization.XmlEnumAttribute("Lower Pre Alarm")]
-        LowerPreAlarm,
+        [System.Xml.Serialization.XmlEnumAttribute("Lower Alarm")]
+        LowerAlarm,
         
         /// <remarks/>
         [System.Xml.Serialization.XmlEnumAttribute("Pre Alarm")]
@@ -3691,13 +3709,17 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20150930 {
         public bool success { get; set; }
     }
 
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://device-api.example/2015/09/30/synergia/")]
     public partial class storeConfigurationRequest : BaseRequest {
         [System.Xml.Serialization.XmlElementAttribute(Order=100)]
         public ConfigurationWriteType Configuration { get; set; }
-        [System.Xml.Serialization.XmlElementAttribute(Order=101)]
+        [System.Xml.Serialization.XmlElementAttribute("DeleteAllExisting", typeof(bool), Order=101)]
+        [System.Xml.Serialization.XmlElementAttribute("ReplaceAllExisting", typeof(bool), Order=101)]
+        [System.Xml.Serialization.XmlChoiceIdentifierAttribute("ItemElementName")]
         public bool Item { get; set; }
         [System.Xml.Serialization.XmlElementAttribute(Order=102)]
-        public ItemChoiceType5 ItemElementName { get; set; }
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public ItemChoiceType3 ItemElementName { get; set; }
     }
 
     public partial class storeConfigurationResponse {
@@ -4518,7 +4540,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20150930 {
         private double maxValueField;
         private TriggerValidatorCalculationType defaultCalculationTypeField;
         private bool defaultCalculationTypeFieldSpecified;
-        private MitsubishiSourceType itemField;
+        private object itemField;
         
         [XmlElement(Order=0)]
         public double MinRegisterValue {
@@ -4608,8 +4630,8 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20150930 {
             }
         }
         
-        [XmlElement("Mitsubishi", Order=6)]
-        public MitsubishiSourceType Item {
+        [System.Xml.Serialization.XmlElementAttribute("Mitsubishi", typeof(MitsubishiSourceType), Order=6)]
+        public object Item {
             get {
                 return this.itemField;
             }
@@ -4749,7 +4771,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20150930 {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://device-api.example/2015/09/30/synergia/", IncludeInSchema=false)]
     [System.SerializableAttribute()]
-    public enum ItemChoiceType5 {
+    public enum ItemChoiceType3 {
         
         /// <remarks/>
         DeleteAllExisting,
@@ -5164,8 +5186,9 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20150930 {
         public int LeadTime { get; set; }
         [System.Xml.Serialization.XmlIgnoreAttribute()]
         public bool LeadTimeSpecified { get; set; }
-        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
-        public NoSpectralLinesType Item { get; set; }
+        [System.Xml.Serialization.XmlElementAttribute("NoSpectralLines", typeof(NoSpectralLinesType), Order=1)]
+        [System.Xml.Serialization.XmlElementAttribute("SpectralLines", typeof(int), Order=1)]
+        public object Item { get; set; }
         [System.Xml.Serialization.XmlElementAttribute(Order=2)]
         public SaveSettings TimeSignalSaveSettings { get; set; }
         [System.Xml.Serialization.XmlElementAttribute(Order=3)]
@@ -5634,7 +5657,9 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20150930 {
         [System.Xml.Serialization.XmlElementAttribute(Order=0)]
         public TriggerValidatorCalculationType CalculationType { get; set; }
         [System.Xml.Serialization.XmlElementAttribute(Order=1)]
-        public ValidatorRangeType[] ValidatorRange { get; set; }
+        public double LowerThreshold { get; set; }
+        [System.Xml.Serialization.XmlElementAttribute(Order=2)]
+        public double UpperThreshold { get; set; }
     }
 
     [System.SerializableAttribute()]
@@ -5681,6 +5706,10 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20150930 {
         public string StandardPreAlarms { get; set; }
         [System.Xml.Serialization.XmlElementAttribute(Order=2)]
         public AlarmMapDimensionType SecondDimension { get; set; }
+        [System.Xml.Serialization.XmlElementAttribute(Order=3)]
+        public string StandardMainAlarms { get; set; }
+        [System.Xml.Serialization.XmlElementAttribute(Order=4)]
+        public bool UseLearningModes { get; set; }
     }
 
     [GeneratedCodeAttribute("System.Xml", "4.7.2612.0")]
@@ -5811,10 +5840,33 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20150930 {
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://device-api.example/2015/09/30/synergia/")]
     public partial class CalculationTypeType {
-        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
-        public CalculatedCharacteristicValueType Item { get; set; }
+        [System.Xml.Serialization.XmlElementAttribute("CalculatedCharacteristicValue", typeof(CalculatedCharacteristicValueType), Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute("CarpetLevel", typeof(object), Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute("ChannelMonitor", typeof(object), Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute("ConditionGuard", typeof(ConditionGuardType), Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute("Crestfactor", typeof(OffsetType), Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute("DC", typeof(object), Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute("ISO10816", typeof(ISO10816Type), Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute("LoadDurationDistribution", typeof(object), Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute("OilLifeTimeEstimate", typeof(object), Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute("OilTemperatureMonitor", typeof(object), Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute("OilTemperatureOverrun", typeof(object), Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute("OilThetaEquivalent", typeof(object), Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute("Peak", typeof(OffsetType), Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute("Peak2peak", typeof(object), Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute("PeriodicValue", typeof(WellhausenCountsType), Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute("RainflowCount", typeof(object), Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute("SpectralRms", typeof(SpectralRmsType), Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute("TimeSignalRms", typeof(OffsetType), Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute("Trigger", typeof(object), Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute("VDI3836", typeof(VDI3836Type), Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute("Validator", typeof(object), Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute("WellhausenCounts", typeof(WellhausenCountsType), Order=0)]
+        [System.Xml.Serialization.XmlChoiceIdentifierAttribute("ItemElementName")]
+        public object Item { get; set; }
         [System.Xml.Serialization.XmlElementAttribute(Order=1)]
-        public ItemChoiceType3 ItemElementName { get; set; }
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public ItemChoiceType2 ItemElementName { get; set; }
     }
 
     [System.SerializableAttribute()]
@@ -6800,6 +6852,12 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20150930 {
         public string CurrentUuid { get; set; }
         [System.Xml.Serialization.XmlElementAttribute(Order=6)]
         public string Device { get; set; }
+        [System.Xml.Serialization.XmlElementAttribute(Order=7)]
+        public bool Attached { get; set; }
+        [System.Xml.Serialization.XmlElementAttribute(Order=8)]
+        public string Name { get; set; }
+        [System.Xml.Serialization.XmlElementAttribute(Order=9)]
+        public bool Removable { get; set; }
     }
 
     /// <remarks/>
@@ -7350,15 +7408,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20150930 {
         public string UserId { get; set; }
     }
 
-    [System.SerializableAttribute()]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://device-api.example/2015/09/30/synergia/")]
-    public partial class ValidatorRangeType {
-        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
-        public double LowerThreshold { get; set; }
-        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
-        public double UpperThreshold { get; set; }
-    }
-
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://device-api.example/2015/09/30/synergia/")]
@@ -7871,7 +7920,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20150930 {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://device-api.example/2015/09/30/synergia/", IncludeInSchema=false)]
     [System.SerializableAttribute()]
-    public enum ItemChoiceType3 {
+    public enum ItemChoiceType2 {
         
         /// <remarks/>
         CalculatedCharacteristicValue,
@@ -8004,19 +8053,29 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20150930 {
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://device-api.example/2015/09/30/synergia/")]
     public partial class RepetitionType {
-        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute("Days", typeof(int), Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute("Hours", typeof(int), Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute("Minutes", typeof(int), Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute("Months", typeof(int), Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute("Weeks", typeof(int), Order=0)]
+        [System.Xml.Serialization.XmlChoiceIdentifierAttribute("ItemElementName")]
         public int Item { get; set; }
         [System.Xml.Serialization.XmlElementAttribute(Order=1)]
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
         public ItemChoiceType ItemElementName { get; set; }
     }
 
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://device-api.example/2015/09/30/synergia/")]
     public partial class SaveSettingsType {
-        [System.Xml.Serialization.XmlElementAttribute("Repetition", typeof(RepetitionType), Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute("AlwaysSave", typeof(object), Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute("DoNotSave", typeof(object), Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute("Time", typeof(RepetitionType), Order=0)]
+        [System.Xml.Serialization.XmlChoiceIdentifierAttribute("ItemElementName")]
         public object Item { get; set; }
         [System.Xml.Serialization.XmlElementAttribute(Order=1)]
-        public ItemChoiceType2 ItemElementName { get; set; }
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public ItemChoiceType1 ItemElementName { get; set; }
     }
 
     /// <remarks/>
@@ -8584,7 +8643,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20150930 {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://device-api.example/2015/09/30/synergia/", IncludeInSchema=false)]
     [System.SerializableAttribute()]
-    public enum ItemChoiceType {
+    public enum ItemChoiceType4 {
         
         /// <remarks/>
         GroupId,
@@ -8600,7 +8659,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20150930 {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://device-api.example/2015/09/30/synergia/", IncludeInSchema=false)]
     [System.SerializableAttribute()]
-    public enum ItemChoiceType2 {
+    public enum ItemChoiceType1 {
         
         /// <remarks/>
         AlwaysSave,
@@ -10809,7 +10868,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20150930 {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://device-api.example/2015/09/30/synergia/", IncludeInSchema=false)]
     [System.SerializableAttribute()]
-    public enum ItemChoiceType1 {
+    public enum ItemChoiceType {
         
         /// <remarks/>
         Days,

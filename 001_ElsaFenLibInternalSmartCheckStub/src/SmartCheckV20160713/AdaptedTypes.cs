@@ -3618,6 +3618,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20160713 {
         public bool success { get; set; }
     }
 
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://device-vendor.example/2016/07/13/synergia/")]
     public partial class storeConfigurationRequest : BaseRequest {
         [System.Xml.Serialization.XmlElementAttribute(Order=100)]
         public ConfigurationWriteType Configuration { get; set; }

@@ -4004,6 +4004,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20181030 {
         public bool success { get; set; }
     }
 
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://device-portal.example/2018/10/30/synergia/")]
     public partial class storeConfigurationRequest : BaseRequest {
         [System.Xml.Serialization.XmlElementAttribute(Order=100)]
         public ConfigurationWriteType Configuration { get; set; }

@@ -3103,6 +3103,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20200825 {
         public bool success { get; set; }
     }
 
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://device-services.example/2020/08/25/synergia/")]
     public partial class storeConfigurationRequest : BaseRequest {
         [System.Xml.Serialization.XmlElementAttribute(Order=100)]
         public ConfigurationWriteType Configuration { get; set; }

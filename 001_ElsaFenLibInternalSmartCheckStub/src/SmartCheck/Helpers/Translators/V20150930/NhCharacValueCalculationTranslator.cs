@@ -30,8 +30,8 @@ public  class NhCharacValueCalculationTranslator : EntityMapperTranslator<NhChar
                         ItemElementName  = service.Translate<ItemChoiceType2>(value.ItemElementName )
                     };
                 case CharacteristicValueCalcChoice.CarpetLevel:
-                case CharacteristicValueCalcChoice.DC:
-                case CharacteristicValueCalcChoice.Peak2peak:
+                case CharacteristicValueCalcChoice.Dc:
+                case CharacteristicValueCalcChoice.Peak2Peak:
                 case CharacteristicValueCalcChoice.Trigger:
                 case CharacteristicValueCalcChoice.Validator:
                     // These kinds pass Item across as the same object with no translation, so
@@ -66,13 +66,13 @@ public  class NhCharacValueCalculationTranslator : EntityMapperTranslator<NhChar
                         Item  = service.Translate<WellhausenCountsType>(value.Item ),
                         ItemElementName  = service.Translate<ItemChoiceType2>(value.ItemElementName )
                     };
-                case CharacteristicValueCalcChoice.ISO10816:
+                case CharacteristicValueCalcChoice.Iso10816:
                     return new CalculationTypeType
                     {
                         Item  = service.Translate<ISO10816Type>(value.Item ),
                         ItemElementName  = service.Translate<ItemChoiceType2>(value.ItemElementName )
                     };
-                case CharacteristicValueCalcChoice.VDI3836:
+                case CharacteristicValueCalcChoice.Vdi3836:
                     return new CalculationTypeType
                     {
                         Item  = service.Translate<VDI3836Type>(value.Item ),

@@ -25,7 +25,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
       protected override SaveSettingsType BusinessToService(IEntityTranslatorService service, NhSaveSettingsType value)
       {
          // Time is the only choice whose Item is itself a nested repetition, and that Item is
-         // translated recursively. Duration and Condition hand Item over unchanged.
+         // translated recursively. DoNotSave and AlwaysSave hand Item over unchanged.
          try
          {
             if (value.ItemElementName == Basics.Enumerations.SaveSettingsChoice.Time)
@@ -40,8 +40,8 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
                return newValue;
             }
 
-            if ((value.ItemElementName == Basics.Enumerations.SaveSettingsChoice.Duration)
-                || (value.ItemElementName == Basics.Enumerations.SaveSettingsChoice.Condition))
+            if ((value.ItemElementName == Basics.Enumerations.SaveSettingsChoice.DoNotSave)
+                || (value.ItemElementName == Basics.Enumerations.SaveSettingsChoice.AlwaysSave))
             {
                var newValue = new SaveSettingsType
                {
@@ -76,7 +76,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
          try
          {
             // The accepted choices differ from the outbound side: here they are Time, DoNotSave
-            // and NotSet. Any other ItemChoiceType1 value reaches the throw below.
+            // and AlwaysSave. Any other ItemChoiceType1 value reaches the throw below.
             if (value.ItemElementName == ItemChoiceType1.Time)
             {
                var newValue = new NhSaveSettingsType
@@ -91,7 +91,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
 
             // For these two choices, Item is passed through unchanged.
             if ((value.ItemElementName == ItemChoiceType1.DoNotSave)
-                || (value.ItemElementName == ItemChoiceType1.NotSet))
+                || (value.ItemElementName == ItemChoiceType1.AlwaysSave))
             {
                var newValue = new NhSaveSettingsType
                {

@@ -6,6 +6,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
     using Basics.EntityTranslator.Helpers;
     using Basics.Interfaces.EntityTranslator;
     using SmartCheckStub.SmartCheckV20150930;
+    using ElsaFen.LibInternal.NhBusinessEntities.CommunicationSearchCriterias.Base;
 
     /// <summary>NhSensorTranslator</summary>
     public class NhSensorTranslator : EntityMapperTranslator<NhSensor, SensorType>

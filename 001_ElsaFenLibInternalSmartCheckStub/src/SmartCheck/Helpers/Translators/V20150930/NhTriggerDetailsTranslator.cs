@@ -24,12 +24,12 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
             // Failures are wrapped together with the exception that caused them.
             try
             {
-                // If CalculationType is null, the service receives Threshold and not an error.
+                // If CalculationType is null, the service receives the DC calculation and not an error.
                 return new SCT.TriggerDetailsXmlType
                 {
                     CalculationType = value.CalculationType != null
                         ? service.Translate<SCT.TriggerValidatorCalculationType>(value.CalculationType)
-                        : SCT.TriggerValidatorCalculationType.Threshold,
+                        : SCT.TriggerValidatorCalculationType.calculation_type_dc,
                     Edge = service.Translate<SCT.EdgeType>(value.Edge),
                     Threshold = value.Threshold,
                 };

@@ -3,6 +3,7 @@ using System;
 using ElsaFen.LibInternal.Basics.EntityTranslator.Helpers;
 using ElsaFen.LibInternal.Basics.Interfaces.EntityTranslator;
 using ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities;
+using ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Details.Measurement;
 
 using SCT = ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20150930;
 
@@ -75,7 +76,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
                     CurrentUuid = new Guid(value.CurrentUuid),
                     MeasurementConfigGuid = new Guid(value.MeasurementConfig),
                     Name = value.Name,
-                    TriggerDetailsObject = service.Translate<Details.Measurement.NhTriggerDetails>(value.TriggerDetails)
+                    TriggerDetailsObject = service.Translate<NhTriggerDetails>(value.TriggerDetails)
                 };
             }
             catch (Exception ex)

@@ -3,6 +3,7 @@ using System;
 using ElsaFen.LibInternal.Basics.EntityTranslator.Helpers;
 using ElsaFen.LibInternal.Basics.Interfaces.EntityTranslator;
 using ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities;
+using ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Details.Unit;
 
 using SCT = ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20150930;
 
@@ -70,7 +71,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
                     CreateUser = value.CreateUser != null ? new Guid(value.CreateUser) : null as Guid?,
                     CurrentUuid = new Guid(value.CurrentUuid),
                     ReadOnly = value.ReadOnly,
-                    UnitGroupDetailsObject = service.Translate<Details.Unit.NhUnitGroupDetails>(value.UnitGroupDetails),
+                    UnitGroupDetailsObject = service.Translate<NhUnitGroupDetails>(value.UnitGroupDetails),
                     UnitTypeGuid = new Guid(value.UnitType)
                 };
             }

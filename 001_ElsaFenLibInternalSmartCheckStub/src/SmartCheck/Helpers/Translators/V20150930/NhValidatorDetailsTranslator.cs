@@ -20,12 +20,12 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
             try
             {
                 // An empty range array makes the index throw, reported as a translation error. A
-                // missing calculation type is sent as isAbsolut.
+                // missing calculation type is sent as the DC calculation.
                 var result = new ValidatorDetailsXmlType
                 {
                     LowerThreshold = value.ValidatorRange[0].LowerThreshold,
                     UpperThreshold = value.ValidatorRange[0].UpperThreshold,
-                    CalculationType = value.CalculationType.HasValue ? service.Translate<TriggerValidatorCalculationType>(value.CalculationType) : TriggerValidatorCalculationType.isAbsolut
+                    CalculationType = value.CalculationType.HasValue ? service.Translate<TriggerValidatorCalculationType>(value.CalculationType) : TriggerValidatorCalculationType.calculation_type_dc
                 };
 
                 return result;

@@ -28,9 +28,9 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
                     return ItemChoiceType2.ConditionGuard;
                 case Basics.Enumerations.CharacteristicValueCalcChoice.Crestfactor:
                     return ItemChoiceType2.Crestfactor;
-                case Basics.Enumerations.CharacteristicValueCalcChoice.DC:
+                case Basics.Enumerations.CharacteristicValueCalcChoice.Dc:
                     return ItemChoiceType2.DC;
-                case Basics.Enumerations.CharacteristicValueCalcChoice.ISO10816:
+                case Basics.Enumerations.CharacteristicValueCalcChoice.Iso10816:
                     return ItemChoiceType2.ISO10816;
                 case Basics.Enumerations.CharacteristicValueCalcChoice.Peak:
                     return ItemChoiceType2.Peak;
@@ -46,7 +46,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
                     return ItemChoiceType2.TimeSignalRms;
                 case Basics.Enumerations.CharacteristicValueCalcChoice.Trigger:
                     return ItemChoiceType2.Trigger;
-                case Basics.Enumerations.CharacteristicValueCalcChoice.VDI3836:
+                case Basics.Enumerations.CharacteristicValueCalcChoice.Vdi3836:
                     return ItemChoiceType2.VDI3836;
                 case Basics.Enumerations.CharacteristicValueCalcChoice.Validator:
                     return ItemChoiceType2.Validator;
@@ -76,9 +76,9 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
                 case ItemChoiceType2.Crestfactor:
                     return Basics.Enumerations.CharacteristicValueCalcChoice.Crestfactor;
                 case ItemChoiceType2.DC:
-                    return Basics.Enumerations.CharacteristicValueCalcChoice.DC;
+                    return Basics.Enumerations.CharacteristicValueCalcChoice.Dc;
                 case ItemChoiceType2.ISO10816:
-                    return Basics.Enumerations.CharacteristicValueCalcChoice.ISO10816;
+                    return Basics.Enumerations.CharacteristicValueCalcChoice.Iso10816;
                 case ItemChoiceType2.Peak:
                     return Basics.Enumerations.CharacteristicValueCalcChoice.Peak;
                 // The contract member is spelled Peak2peak with a lowercase p and maps back to
@@ -94,7 +94,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
                 case ItemChoiceType2.Trigger:
                     return Basics.Enumerations.CharacteristicValueCalcChoice.Trigger;
                 case ItemChoiceType2.VDI3836:
-                    return Basics.Enumerations.CharacteristicValueCalcChoice.VDI3836;
+                    return Basics.Enumerations.CharacteristicValueCalcChoice.Vdi3836;
                 case ItemChoiceType2.Validator:
                     return Basics.Enumerations.CharacteristicValueCalcChoice.Validator;
                 case ItemChoiceType2.WellhausenCounts:

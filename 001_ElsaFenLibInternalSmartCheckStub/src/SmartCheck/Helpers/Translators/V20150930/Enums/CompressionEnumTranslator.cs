@@ -18,16 +18,16 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
 		{
 			switch (value)
 			{
-				case Compression.Gzip:
+				case Compression.GZip:
 					return CompressionType.gzip;
 
 				case Compression.Int24:
 					return CompressionType.int24;
 
-				case Compression.No_Compression:
+				case Compression.NoCompression:
 					return CompressionType.no_compression;
 
-				case Compression.Zlib:
+				case Compression.ZLib:
 					return CompressionType.zlib;
 
 				// A Compression member added later has no contract value here and fails instead of
@@ -42,16 +42,16 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
 			switch (value)
 			{
 				case CompressionType.gzip:
-					return Compression.Gzip;
+					return Compression.GZip;
 
 				case CompressionType.int24:
 					return Compression.Int24;
 
 				case CompressionType.no_compression:
-					return Compression.No_Compression;
+					return Compression.NoCompression;
 
 				case CompressionType.zlib:
-					return Compression.Zlib;
+					return Compression.ZLib;
 
 				// An unknown wire value raises a CommunicationTranslatorException rather than
 				// falling back to a default.

@@ -17,10 +17,10 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
 		{
 			switch (value)
 			{
-				case DigitalOutput.Prealarm:
+				case DigitalOutput.PreAlarm:
 					return DigitalOutputTypeType.prealarm;
 
-				case DigitalOutput.Mainalarm:
+				case DigitalOutput.MainAlarm:
 					return DigitalOutputTypeType.mainalarm;
 
 				// Any other DigitalOutput value has no counterpart in this contract and is
@@ -35,10 +35,10 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
 			switch (value)
 			{
 				case DigitalOutputTypeType.prealarm:
-					return DigitalOutput.Prealarm;
+					return DigitalOutput.PreAlarm;
 
 				case DigitalOutputTypeType.mainalarm:
-					return DigitalOutput.Mainalarm;
+					return DigitalOutput.MainAlarm;
 
 				// The same message is used in both directions, so the exception text does not tell
 				// which side held the bad value.

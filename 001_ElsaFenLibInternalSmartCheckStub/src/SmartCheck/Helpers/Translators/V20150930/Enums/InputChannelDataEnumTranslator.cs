@@ -16,16 +16,16 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
 		{
 			switch (value)
 			{
-				case InputChannelData.INT8:
+				case InputChannelData.Int8:
 					return DataTypeType.INT8;
 
-				case InputChannelData.INT16:
+				case InputChannelData.Int16:
 					return DataTypeType.INT16;
 
-				case InputChannelData.INT32:
+				case InputChannelData.Int32:
 					return DataTypeType.INT32;
 
-				case InputChannelData.FLOAT32:
+				case InputChannelData.Float32:
 					return DataTypeType.FLOAT32;
 
 				// Adding a format to InputChannelData needs a case here and in ServiceToBusiness;
@@ -40,16 +40,16 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
 			switch (value)
 			{
 				case DataTypeType.INT8:
-					return InputChannelData.INT8;
+					return InputChannelData.Int8;
 
 				case DataTypeType.INT16:
-					return InputChannelData.INT16;
+					return InputChannelData.Int16;
 
 				case DataTypeType.INT32:
-					return InputChannelData.INT32;
+					return InputChannelData.Int32;
 
 				case DataTypeType.FLOAT32:
-					return InputChannelData.FLOAT32;
+					return InputChannelData.Float32;
 
 				// An unknown format from the device throws rather than being read with a guessed
 				// width.

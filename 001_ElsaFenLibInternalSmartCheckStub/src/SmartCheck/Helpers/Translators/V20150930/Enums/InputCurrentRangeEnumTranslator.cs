@@ -17,10 +17,10 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
 		{
 			switch (value)
 			{
-				case InputCurrentRange._0_20mA:
+				case InputCurrentRange.InputCurrentRange0To20mA:
 					return InputCurrentRangeType.Item0_20mA;
 
-				case InputCurrentRange._4_20mA:
+				case InputCurrentRange.InputCurrentRange4To20mA:
 					return InputCurrentRangeType.Item4_20mA;
 
 				// Values other than the two ranges fail instead of being sent as either one.
@@ -34,10 +34,10 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
 			switch (value)
 			{
 				case InputCurrentRangeType.Item0_20mA:
-					return InputCurrentRange._0_20mA;
+					return InputCurrentRange.InputCurrentRange0To20mA;
 
 				case InputCurrentRangeType.Item4_20mA:
-					return InputCurrentRange._4_20mA;
+					return InputCurrentRange.InputCurrentRange4To20mA;
 
 				// A range outside the two known ones from the device throws.
 				default:

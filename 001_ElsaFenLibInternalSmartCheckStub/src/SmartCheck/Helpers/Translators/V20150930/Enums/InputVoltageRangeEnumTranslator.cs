@@ -17,18 +17,18 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
 		{
 			switch (value)
 			{
-				case InputVoltageRange._0_10V:
+				case InputVoltageRange.InputVoltage0To10V:
 					return InputVoltageRangeType.Item0_10V;
 
-				case InputVoltageRange._0_24V:
+				case InputVoltageRange.InputVoltage0To24V:
 					return InputVoltageRangeType.Item0_24V;
 
-				// This pairing is not read from the names; both directions must keep _1_25V and
+				// This pairing is not read from the names; both directions must keep InputVoltage1V5 and
 				// Item1V5 together so a round trip is stable.
-				case InputVoltageRange._1_25V:
+				case InputVoltageRange.InputVoltage1V5:
 					return InputVoltageRangeType.Item1V5;
 
-				case InputVoltageRange._5V:
+				case InputVoltageRange.InputVoltageV5:
 					return InputVoltageRangeType.Item5V;
 
 				// An undefined voltage range throws rather than choosing a default.
@@ -42,16 +42,16 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
 			switch (value)
 			{
 				case InputVoltageRangeType.Item0_10V:
-					return InputVoltageRange._0_10V;
+					return InputVoltageRange.InputVoltage0To10V;
 
 				case InputVoltageRangeType.Item0_24V:
-					return InputVoltageRange._0_24V;
+					return InputVoltageRange.InputVoltage0To24V;
 
 				case InputVoltageRangeType.Item1V5:
-					return InputVoltageRange._1_25V;
+					return InputVoltageRange.InputVoltage1V5;
 
 				case InputVoltageRangeType.Item5V:
-					return InputVoltageRange._5V;
+					return InputVoltageRange.InputVoltageV5;
 
 				default:
 					throw new CommunicationTranslatorException(NotDefined);

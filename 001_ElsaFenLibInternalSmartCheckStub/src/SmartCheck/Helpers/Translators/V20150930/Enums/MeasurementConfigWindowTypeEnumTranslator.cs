@@ -17,13 +17,13 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
 		{
 			switch (value)
 			{
-				case MeasurementConfigWindowType.HAMMING:
+				case MeasurementConfigWindowType.Hamming:
 					return WindowTypeType.hamming;
 
-				case MeasurementConfigWindowType.HANN:
+				case MeasurementConfigWindowType.Hanning:
 					return WindowTypeType.hann;
 
-				case MeasurementConfigWindowType.RECTANGULAR:
+				case MeasurementConfigWindowType.Rectangular:
 					return WindowTypeType.rectangular;
 
 				// Any unlisted internal window is sent as rectangular. A round trip then reads
@@ -38,13 +38,13 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
 			switch (value)
 			{
 				case WindowTypeType.hamming:
-					return MeasurementConfigWindowType.HAMMING;
+					return MeasurementConfigWindowType.Hamming;
 
 				case WindowTypeType.hann:
-					return MeasurementConfigWindowType.HANN;
+					return MeasurementConfigWindowType.Hanning;
 
 				case WindowTypeType.rectangular:
-					return MeasurementConfigWindowType.RECTANGULAR;
+					return MeasurementConfigWindowType.Rectangular;
 
 				// The incoming direction is strict: an unknown window from the device throws.
 				default:

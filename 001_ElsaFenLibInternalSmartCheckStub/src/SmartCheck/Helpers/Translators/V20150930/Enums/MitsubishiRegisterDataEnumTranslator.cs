@@ -20,21 +20,21 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
 		{
 			switch (value)
 			{
-				case MitsubishiRegisterData.DINT:
+				case MitsubishiRegisterData.Dint:
 					return MitsubishiRegisterDataType.DINT;
 
 				// Both directions must keep DOUBLE_WORD and DWORD paired, or a round trip will
 				// fail or change the value.
-				case MitsubishiRegisterData.DOUBLE_WORD:
+				case MitsubishiRegisterData.Dword:
 					return MitsubishiRegisterDataType.DWORD;
 
-				case MitsubishiRegisterData.INT:
+				case MitsubishiRegisterData.Int:
 					return MitsubishiRegisterDataType.INT;
 
-				case MitsubishiRegisterData.REAL:
+				case MitsubishiRegisterData.Real:
 					return MitsubishiRegisterDataType.REAL;
 
-				case MitsubishiRegisterData.WORD:
+				case MitsubishiRegisterData.Word:
 					return MitsubishiRegisterDataType.WORD;
 
 				// Any register format not listed here fails rather than being sent under another
@@ -49,19 +49,19 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
 			switch (value)
 			{
 				case MitsubishiRegisterDataType.DINT:
-					return MitsubishiRegisterData.DINT;
+					return MitsubishiRegisterData.Dint;
 
 				case MitsubishiRegisterDataType.DWORD:
-					return MitsubishiRegisterData.DOUBLE_WORD;
+					return MitsubishiRegisterData.Dword;
 
 				case MitsubishiRegisterDataType.INT:
-					return MitsubishiRegisterData.INT;
+					return MitsubishiRegisterData.Int;
 
 				case MitsubishiRegisterDataType.REAL:
-					return MitsubishiRegisterData.REAL;
+					return MitsubishiRegisterData.Real;
 
 				case MitsubishiRegisterDataType.WORD:
-					return MitsubishiRegisterData.WORD;
+					return MitsubishiRegisterData.Word;
 
 				// An unknown register format from the device throws.
 				default:

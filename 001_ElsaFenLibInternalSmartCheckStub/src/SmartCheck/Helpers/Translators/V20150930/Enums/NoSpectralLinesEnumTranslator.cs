@@ -21,16 +21,16 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
 		{
 			switch (value)
 			{
-				case NoSpectralLines._1600:
+				case NoSpectralLines.LinesInSpectrum1600:
 					return NoSpectralLinesType.Item1600;
 
-				case NoSpectralLines._3200:
+				case NoSpectralLines.LinesInSpectrum3200:
 					return NoSpectralLinesType.Item3200;
 
-				case NoSpectralLines._6400:
+				case NoSpectralLines.LinesInSpectrum6400:
 					return NoSpectralLinesType.Item6400;
 
-				case NoSpectralLines._12800:
+				case NoSpectralLines.LinesInSpectrum12800:
 					return NoSpectralLinesType.Item12800;
 
 				// An unlisted line count throws instead of being rounded to a nearby supported
@@ -45,16 +45,16 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
 			switch (value)
 			{
 				case NoSpectralLinesType.Item1600:
-					return NoSpectralLines._1600;
+					return NoSpectralLines.LinesInSpectrum1600;
 
 				case NoSpectralLinesType.Item3200:
-					return NoSpectralLines._3200;
+					return NoSpectralLines.LinesInSpectrum3200;
 
 				case NoSpectralLinesType.Item6400:
-					return NoSpectralLines._6400;
+					return NoSpectralLines.LinesInSpectrum6400;
 
 				case NoSpectralLinesType.Item12800:
-					return NoSpectralLines._12800;
+					return NoSpectralLines.LinesInSpectrum12800;
 
 				// A line count from the device outside the four listed throws.
 				default:

@@ -17,10 +17,10 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
 		{
 			switch (value)
 			{
-				case OutputCurrentRange._0_20mA:
+				case OutputCurrentRange.OutputCurrent0To20mA:
 					return OutputCurrentRangeType.Item0_20mA;
 
-				case OutputCurrentRange._4_20mA:
+				case OutputCurrentRange.OutputCurrent4To20mA:
 					return OutputCurrentRangeType.Item4_20mA;
 
 				// Any other output range throws instead of defaulting to 0–20 mA or 4–20 mA.
@@ -34,10 +34,10 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
 			switch (value)
 			{
 				case OutputCurrentRangeType.Item0_20mA:
-					return OutputCurrentRange._0_20mA;
+					return OutputCurrentRange.OutputCurrent0To20mA;
 
 				case OutputCurrentRangeType.Item4_20mA:
-					return OutputCurrentRange._4_20mA;
+					return OutputCurrentRange.OutputCurrent4To20mA;
 
 				// An unknown output range from the device throws.
 				default:

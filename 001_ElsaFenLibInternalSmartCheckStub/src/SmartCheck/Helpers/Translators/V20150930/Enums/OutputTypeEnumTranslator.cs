@@ -33,7 +33,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
                     return OutputTypeType.PreAlarm;
                 case OutputType.MainAlarm:
                     return OutputTypeType.MainAlarm;
-                case OutputType.LowerAlarm:
+                case OutputType.LowerPreAlarm:
                     return OutputTypeType.LowerAlarm;
                 // Any other value raises a translation error instead of passing through. This
                 // includes a number cast to OutputType that names no member.
@@ -61,7 +61,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
                 case OutputTypeType.MainAlarm:
                     return OutputType.MainAlarm;
                 case OutputTypeType.LowerAlarm:
-                    return OutputType.LowerAlarm;
+                    return OutputType.LowerPreAlarm;
                 default:
                     throw new CommunicationTranslatorException(NotDefined);
             }

@@ -24,7 +24,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
             // an error rather than being mapped to a nearby one.
             switch (value)
             {
-                case OutputVoltageRange.Item0_10V:
+                case OutputVoltageRange.OutputVoltage0To10V:
                     return OutputVoltageRangeType.Item0_10V;
                 default:
                     throw new CommunicationTranslatorException(NotDefined);
@@ -42,7 +42,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
             switch (value)
             {
                 case OutputVoltageRangeType.Item0_10V:
-                    return OutputVoltageRange.Item0_10V;
+                    return OutputVoltageRange.OutputVoltage0To10V;
                 default:
                     throw new CommunicationTranslatorException(NotDefined);
             }

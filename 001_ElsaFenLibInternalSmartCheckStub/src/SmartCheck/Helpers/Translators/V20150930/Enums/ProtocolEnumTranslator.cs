@@ -23,9 +23,9 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
             // Only TCP and UDP are accepted, and each maps to the service member of the same name.
             switch (value)
             {
-                case Protocol.TCP:
+                case Protocol.Tcp:
                     return ProtocolType.TCP;
-                case Protocol.UDP:
+                case Protocol.Udp:
                     return ProtocolType.UDP;
                 // Every other value, including an undefined numeric one, raises a translation
                 // error.
@@ -45,9 +45,9 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
             switch (value)
             {
                 case ProtocolType.TCP:
-                    return Protocol.TCP;
+                    return Protocol.Tcp;
                 case ProtocolType.UDP:
-                    return Protocol.UDP;
+                    return Protocol.Udp;
                 default:
                     throw new CommunicationTranslatorException(NotDefined);
             }

@@ -24,11 +24,11 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
             // Because the names differ, the mapping must stay explicit rather than match by name.
             switch (value)
             {
-                case RepetitionChoice.Day:
+                case RepetitionChoice.Days:
                     return ItemChoiceType.Days;
-                case RepetitionChoice.Hour:
+                case RepetitionChoice.Hours:
                     return ItemChoiceType.Hours;
-                case RepetitionChoice.Minute:
+                case RepetitionChoice.Minutes:
                     return ItemChoiceType.Minutes;
                 // Units other than day, hour and minute have no counterpart in this contract and
                 // raise a translation error.
@@ -48,11 +48,11 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
             switch (value)
             {
                 case ItemChoiceType.Days:
-                    return RepetitionChoice.Day;
+                    return RepetitionChoice.Days;
                 case ItemChoiceType.Hours:
-                    return RepetitionChoice.Hour;
+                    return RepetitionChoice.Hours;
                 case ItemChoiceType.Minutes:
-                    return RepetitionChoice.Minute;
+                    return RepetitionChoice.Minutes;
                 default:
                     throw new CommunicationTranslatorException(NotDefined);
             }

@@ -24,17 +24,17 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
             // for example Int16 to data_int16_t and Float64 to data_float64_t.
             switch (value)
             {
-                case Sample.Float32:
+                case Sample.DataFloat32:
                     return SampleType.data_float32_t;
-                case Sample.Float64:
+                case Sample.DataFloat64:
                     return SampleType.data_float64_t;
-                case Sample.Int16:
+                case Sample.DataInt16:
                     return SampleType.data_int16_t;
-                case Sample.Int32:
+                case Sample.DataInt32:
                     return SampleType.data_int32_t;
-                case Sample.Int64:
+                case Sample.DataInt64:
                     return SampleType.data_int64_t;
-                case Sample.Int8:
+                case Sample.DataInt8:
                     return SampleType.data_int8_t;
                 // Any other value raises a translation error rather than being narrowed or widened
                 // to one of the listed formats.
@@ -54,17 +54,17 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
             switch (value)
             {
                 case SampleType.data_float32_t:
-                    return Sample.Float32;
+                    return Sample.DataFloat32;
                 case SampleType.data_float64_t:
-                        return Sample.Float64;
+                        return Sample.DataFloat64;
                 case SampleType.data_int16_t:
-                    return Sample.Int16;
+                    return Sample.DataInt16;
                 case SampleType.data_int32_t:
-                    return Sample.Int32;
+                    return Sample.DataInt32;
                 case SampleType.data_int64_t:
-                    return Sample.Int64;
+                    return Sample.DataInt64;
                 case SampleType.data_int8_t:
-                    return Sample.Int8;
+                    return Sample.DataInt8;
                 default:
                     throw new CommunicationTranslatorException(NotDefined);
             }

@@ -20,15 +20,14 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
         protected override
             ItemChoiceType1 BusinessToService(IEntityTranslatorService service, SaveSettingsChoice value)
         {
-            // The names differ between the two sides: Always maps to AlwaysSave and Period maps to
-            // Time. The pairing is therefore only defined here.
+            // Both sides use the same three names; the pairing is still only defined here.
             switch (value)
             {
-                case SaveSettingsChoice.Always:
+                case SaveSettingsChoice.AlwaysSave:
                     return ItemChoiceType1.AlwaysSave;
                 case SaveSettingsChoice.DoNotSave:
                     return ItemChoiceType1.DoNotSave;
-                case SaveSettingsChoice.Period:
+                case SaveSettingsChoice.Time:
                     return ItemChoiceType1.Time;
                 // Any choice other than these three raises a translation error instead of
                 // defaulting to a save mode.
@@ -43,16 +42,15 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
         protected override
             SaveSettingsChoice ServiceToBusiness(IEntityTranslatorService service, ItemChoiceType1 value)
         {
-            // This is the reverse mapping, so Time comes back as Period. Keep the three pairs
-            // identical to BusinessToService.
+            // This is the reverse mapping. Keep the three pairs identical to BusinessToService.
             switch (value)
             {
                 case ItemChoiceType1.AlwaysSave:
-                    return SaveSettingsChoice.Always;
+                    return SaveSettingsChoice.AlwaysSave;
                 case ItemChoiceType1.DoNotSave:
                     return SaveSettingsChoice.DoNotSave;
                 case ItemChoiceType1.Time:
-                    return SaveSettingsChoice.Period;
+                    return SaveSettingsChoice.Time;
                 default:
                     throw new CommunicationTranslatorException(NotDefined);
             }

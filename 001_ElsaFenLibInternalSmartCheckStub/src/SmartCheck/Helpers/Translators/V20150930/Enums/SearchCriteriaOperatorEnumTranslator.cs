@@ -51,7 +51,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
                 case SearchCriteriaOperator.Min:
                     return SmartCheckV20150930.SearchCriteriaOperator.MIN;
                 // Undef is a real member on both sides, so it is translated and not rejected.
-                case SearchCriteriaOperator.Undef:
+                case SearchCriteriaOperator.NotDefined:
                     return SmartCheckV20150930.SearchCriteriaOperator.UNDEF;
                 // Only values outside the eleven listed operators raise a translation error.
                 default:
@@ -90,7 +90,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
                 case SmartCheckV20150930.SearchCriteriaOperator.MIN:
                     return SearchCriteriaOperator.Min;
                 case SmartCheckV20150930.SearchCriteriaOperator.UNDEF:
-                    return SearchCriteriaOperator.Undef;
+                    return SearchCriteriaOperator.NotDefined;
                 default:
                     throw new CommunicationTranslatorException(NotDefined);
             }

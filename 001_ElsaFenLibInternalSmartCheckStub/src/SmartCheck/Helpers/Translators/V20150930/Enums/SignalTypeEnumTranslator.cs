@@ -26,9 +26,9 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
             // service names, for example RawTimeSignal to raw_time_signal.
             switch (value)
             {
-                case SignalType.DemodulationSpectrum:
+                case SignalType.DemodulatedSpectrum:
                     return SmartCheckV20150930.SignalType.demodulation_spectrum;
-                case SignalType.DemodulationTimeSignal:
+                case SignalType.DemodulatedTimeSignal:
                     return SmartCheckV20150930.SignalType.demodulation_time_signal;
                 case SignalType.OrderAnalysis:
                     return SmartCheckV20150930.SignalType.order_analysis;
@@ -53,9 +53,9 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
             switch (value)
             {
                 case SmartCheckV20150930.SignalType.demodulation_spectrum:
-                    return SignalType.DemodulationSpectrum;
+                    return SignalType.DemodulatedSpectrum;
                 case SmartCheckV20150930.SignalType.demodulation_time_signal:
-                    return SignalType.DemodulationTimeSignal;
+                    return SignalType.DemodulatedTimeSignal;
                 case SmartCheckV20150930.SignalType.order_analysis:
                     return SignalType.OrderAnalysis;
                 case SmartCheckV20150930.SignalType.raw_spectrum:

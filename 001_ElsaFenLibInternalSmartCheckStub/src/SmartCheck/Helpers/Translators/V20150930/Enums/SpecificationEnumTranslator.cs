@@ -24,9 +24,9 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
             // contract version.
             switch (value)
             {
-                case Specification.FIR:
+                case Specification.Fir:
                     return TypeType.FIR;
-                case Specification.IIR:
+                case Specification.Iir:
                     return TypeType.IIR;
                 // Any other filter kind raises a translation error.
                 default:
@@ -44,9 +44,9 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
             switch (value)
             {
                 case TypeType.FIR:
-                    return Specification.FIR;
+                    return Specification.Fir;
                 case TypeType.IIR:
-                    return Specification.IIR;
+                    return Specification.Iir;
                 default:
                     throw new CommunicationTranslatorException(NotDefined);
             }

@@ -18,10 +18,10 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
 		{
 			switch ( value )
 			{
-				case SupplyCurrent.Low:
+				case SupplyCurrent.Current2mA:
 					return SupplyCurrentType.Item2mA;
 					
-				case SupplyCurrent.High:
+				case SupplyCurrent.Current47mA:
 					return SupplyCurrentType.Item47mA;
 					
 				default:
@@ -39,10 +39,10 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
 			switch ( value )
 			{
 				case SupplyCurrentType.Item2mA:
-					return SupplyCurrent.Low;
+					return SupplyCurrent.Current2mA;
 					
 				case SupplyCurrentType.Item47mA:
-					return SupplyCurrent.High;
+					return SupplyCurrent.Current47mA;
 					
 				default:
 					throw new CommunicationTranslatorException ( NotDefined );

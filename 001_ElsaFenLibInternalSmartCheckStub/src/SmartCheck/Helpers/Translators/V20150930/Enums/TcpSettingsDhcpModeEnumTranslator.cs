@@ -21,16 +21,16 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
 		{
 			switch ( value )
 			{
-				case TcpSettingsDhcpMode.DHCPClientQueryHostName:
+				case TcpSettingsDhcpMode.DhcpClientQueryHostname:
 					return DhcpModeType.DHCP_CLIENT_QUERY_HOSTNAME;
 					
-				case TcpSettingsDhcpMode.DHCPClientSendHostName:
+				case TcpSettingsDhcpMode.DhcpClientSendHostname:
 					return DhcpModeType.DHCP_CLIENT_SEND_HOSTNAME;
 					
-				case TcpSettingsDhcpMode.DHCPServer:
+				case TcpSettingsDhcpMode.DhcpServer:
 					return DhcpModeType.DHCP_SERVER;
 					
-				case TcpSettingsDhcpMode.NoDHCP:
+				case TcpSettingsDhcpMode.NoDhcp:
 					return DhcpModeType.NO_DHCP;
 					
 				default:
@@ -48,16 +48,16 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
 			switch ( value )
 			{
 				case DhcpModeType.DHCP_CLIENT_QUERY_HOSTNAME:
-					return TcpSettingsDhcpMode.DHCPClientQueryHostName;
+					return TcpSettingsDhcpMode.DhcpClientQueryHostname;
 					
 				case DhcpModeType.DHCP_CLIENT_SEND_HOSTNAME:
-					return TcpSettingsDhcpMode.DHCPClientSendHostName;
+					return TcpSettingsDhcpMode.DhcpClientSendHostname;
 					
 				case DhcpModeType.DHCP_SERVER:
-					return TcpSettingsDhcpMode.DHCPServer;
+					return TcpSettingsDhcpMode.DhcpServer;
 					
 				case DhcpModeType.NO_DHCP:
-					return TcpSettingsDhcpMode.NoDHCP;
+					return TcpSettingsDhcpMode.NoDhcp;
 					
 				default:
 					throw new CommunicationTranslatorException ( NotDefined );

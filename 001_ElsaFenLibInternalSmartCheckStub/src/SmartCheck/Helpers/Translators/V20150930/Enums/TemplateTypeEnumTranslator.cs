@@ -20,19 +20,19 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
 		{
 			switch ( value )
 			{
-				case TemplateType.FilterSettings:
+				case TemplateType.CharacteristicValue:
 					return 1;
 					
-				case TemplateType.AutomaticAlarmSettings:
+				case TemplateType.Component:
 					return 2;
 					
-				case TemplateType.ManualAlarmSettings:
+				case TemplateType.Aggregate:
 					return 3;
 					
-				case TemplateType.ProtectorSettings:
+				case TemplateType.Machine:
 					return 4;
 					
-				case TemplateType.SynchronousSettings:
+				case TemplateType.Special:
 					return 10;
 					
 				default:
@@ -49,19 +49,19 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
 			switch ( value )
 			{
 				case 1:
-					return TemplateType.FilterSettings;
+					return TemplateType.CharacteristicValue;
 					
 				case 2:
-					return TemplateType.AutomaticAlarmSettings;
+					return TemplateType.Component;
 					
 				case 3:
-					return TemplateType.ManualAlarmSettings;
+					return TemplateType.Aggregate;
 					
 				case 4:
-					return TemplateType.ProtectorSettings;
+					return TemplateType.Machine;
 					
 				case 10:
-					return TemplateType.SynchronousSettings;
+					return TemplateType.Special;
 					
 				default:
 					throw new CommunicationTranslatorException ( NotDefined );

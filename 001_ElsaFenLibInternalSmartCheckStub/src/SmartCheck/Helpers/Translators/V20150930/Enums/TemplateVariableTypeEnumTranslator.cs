@@ -35,7 +35,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
 					
 				// The three filter kinds are separate members on both sides. Bandpass, highpass
 				// and lowpass must each keep their own counterpart.
-				case TemplateVariableType.BandpassFilter:
+				case TemplateVariableType.BandPassFilter:
 					return TemplateVariableTypeType.BANDPASS_FILTER;
 					
 				case TemplateVariableType.Bearing:
@@ -59,7 +59,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
 				case TemplateVariableType.FrequencyWindow:
 					return TemplateVariableTypeType.FREQUENCY_WINDOW;
 					
-				case TemplateVariableType.HighpassFilter:
+				case TemplateVariableType.HighPassFilter:
 					return TemplateVariableTypeType.HIGHPASS_FILTER;
 					
 				case TemplateVariableType.Integer:
@@ -68,7 +68,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
 				case TemplateVariableType.LogicalInputChannel:
 					return TemplateVariableTypeType.LOGICAL_INPUT_CHANNEL;
 					
-				case TemplateVariableType.LowpassFilter:
+				case TemplateVariableType.LowPassFilter:
 					return TemplateVariableTypeType.LOWPASS_FILTER;
 					
 				case TemplateVariableType.MultipleSelection:
@@ -114,13 +114,13 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
 					
 				// The three standardized frequency kinds are distinct from FixedFrequency and each
 				// have their own wire value.
-				case TemplateVariableType.StandardizedFixedFrequency:
+				case TemplateVariableType.StandarizedFixedFrequency:
 					return TemplateVariableTypeType.STANDARDIZED_FIXED_FREQUENCY;
 					
-				case TemplateVariableType.StandardizedHarmonicFrequency:
+				case TemplateVariableType.StandarizedHarmonicFrequency:
 					return TemplateVariableTypeType.STANDARDIZED_HARMONIC_FREQUENCY;
 					
-				case TemplateVariableType.StandardizedSidebandFrequency:
+				case TemplateVariableType.StandarizedSidebandFrequency:
 					return TemplateVariableTypeType.STANDARDIZED_SIDEBAND_FREQUENCY;
 					
 				case TemplateVariableType.String:
@@ -166,7 +166,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
 					return TemplateVariableType.AlarmValueSettings;
 					
 				case TemplateVariableTypeType.BANDPASS_FILTER:
-					return TemplateVariableType.BandpassFilter;
+					return TemplateVariableType.BandPassFilter;
 					
 				case TemplateVariableTypeType.BEARING:
 					return TemplateVariableType.Bearing;
@@ -190,7 +190,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
 					return TemplateVariableType.FrequencyWindow;
 					
 				case TemplateVariableTypeType.HIGHPASS_FILTER:
-					return TemplateVariableType.HighpassFilter;
+					return TemplateVariableType.HighPassFilter;
 					
 				case TemplateVariableTypeType.INTEGER:
 					return TemplateVariableType.Integer;
@@ -199,7 +199,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
 					return TemplateVariableType.LogicalInputChannel;
 					
 				case TemplateVariableTypeType.LOWPASS_FILTER:
-					return TemplateVariableType.LowpassFilter;
+					return TemplateVariableType.LowPassFilter;
 					
 				case TemplateVariableTypeType.MULTIPLE_SELECTION:
 					return TemplateVariableType.MultipleSelection;
@@ -241,13 +241,13 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
 					return TemplateVariableType.SpeedSource;
 					
 				case TemplateVariableTypeType.STANDARDIZED_FIXED_FREQUENCY:
-					return TemplateVariableType.StandardizedFixedFrequency;
+					return TemplateVariableType.StandarizedFixedFrequency;
 					
 				case TemplateVariableTypeType.STANDARDIZED_HARMONIC_FREQUENCY:
-					return TemplateVariableType.StandardizedHarmonicFrequency;
+					return TemplateVariableType.StandarizedHarmonicFrequency;
 					
 				case TemplateVariableTypeType.STANDARDIZED_SIDEBAND_FREQUENCY:
-					return TemplateVariableType.StandardizedSidebandFrequency;
+					return TemplateVariableType.StandarizedSidebandFrequency;
 					
 				case TemplateVariableTypeType.STRING:
 					return TemplateVariableType.String;

@@ -26,7 +26,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
             // direction only.
             switch (value)
             {
-                case Basics.Enumerations.TestExternalDeviceConnectionResult.UnknownError:
+                case Basics.Enumerations.TestExternalDeviceConnectionResult.UnkownError:
                     return TestExternalDeviceConnectionResultType.UNKNOWN_ERROR;
                 case Basics.Enumerations.TestExternalDeviceConnectionResult.NoError:
                     return TestExternalDeviceConnectionResultType.NO_ERROR;
@@ -52,7 +52,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
             switch (value)
             {
                 case TestExternalDeviceConnectionResultType.UNKNOWN_ERROR:
-                    return Basics.Enumerations.TestExternalDeviceConnectionResult.UnknownError;
+                    return Basics.Enumerations.TestExternalDeviceConnectionResult.UnkownError;
                 case TestExternalDeviceConnectionResultType.NO_ERROR:
                     return Basics.Enumerations.TestExternalDeviceConnectionResult.NoError;
                 case TestExternalDeviceConnectionResultType.CONNECTION_REFUSED:

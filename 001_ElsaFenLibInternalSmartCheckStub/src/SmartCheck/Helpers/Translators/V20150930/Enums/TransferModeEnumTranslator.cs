@@ -21,7 +21,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
             {
                 case Basics.Enumerations.TransferMode.Binary:
                     return TransferModeType.Binary;
-                case Basics.Enumerations.TransferMode.ASCII:
+                case Basics.Enumerations.TransferMode.Ascii:
                     return TransferModeType.ASCII;
                 default:
                     throw new CommunicationTranslatorException(NotDefined);
@@ -40,7 +40,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
                     return Basics.Enumerations.TransferMode.Binary;
 
                 case TransferModeType.ASCII:
-                    return Basics.Enumerations.TransferMode.ASCII;
+                    return Basics.Enumerations.TransferMode.Ascii;
 
                 default:
                     throw new CommunicationTranslatorException(NotDefined);

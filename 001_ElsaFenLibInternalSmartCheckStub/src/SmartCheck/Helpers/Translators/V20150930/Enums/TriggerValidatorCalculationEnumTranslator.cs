@@ -22,15 +22,15 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
             // contract member before it can be sent.
             switch (value)
             {
-                case Basics.Enumerations.TriggerValidatorCalculation.CalculationPeakToPeak:
+                case Basics.Enumerations.TriggerValidatorCalculation.CalculationTypePeak2Peak:
                     return TriggerValidatorCalculationType.calculation_type_peak2peak;
-                case Basics.Enumerations.TriggerValidatorCalculation.CalculationDc:
+                case Basics.Enumerations.TriggerValidatorCalculation.CalculationTypeDc:
                     return TriggerValidatorCalculationType.calculation_type_dc;
-                case Basics.Enumerations.TriggerValidatorCalculation.CalculationRms:
+                case Basics.Enumerations.TriggerValidatorCalculation.CalculationTypeRms:
                     return TriggerValidatorCalculationType.calculation_type_rms;
-                case Basics.Enumerations.TriggerValidatorCalculation.CalculationCrest:
+                case Basics.Enumerations.TriggerValidatorCalculation.CalculationTypeCrest:
                     return TriggerValidatorCalculationType.calculation_type_crest;
-                case Basics.Enumerations.TriggerValidatorCalculation.CalculationPeak:
+                case Basics.Enumerations.TriggerValidatorCalculation.CalculationTypePeak:
                     return TriggerValidatorCalculationType.calculation_type_peak;
                 default:
                     throw new CommunicationTranslatorException(NotDefined);
@@ -46,15 +46,15 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
             switch (value)
             {
                 case TriggerValidatorCalculationType.calculation_type_crest:
-                    return Basics.Enumerations.TriggerValidatorCalculation.CalculationCrest;
+                    return Basics.Enumerations.TriggerValidatorCalculation.CalculationTypeCrest;
                 case TriggerValidatorCalculationType.calculation_type_dc:
-                    return Basics.Enumerations.TriggerValidatorCalculation.CalculationDc;
+                    return Basics.Enumerations.TriggerValidatorCalculation.CalculationTypeDc;
                 case TriggerValidatorCalculationType.calculation_type_peak:
-                    return Basics.Enumerations.TriggerValidatorCalculation.CalculationPeak;
+                    return Basics.Enumerations.TriggerValidatorCalculation.CalculationTypePeak;
                 case TriggerValidatorCalculationType.calculation_type_peak2peak:
-                    return Basics.Enumerations.TriggerValidatorCalculation.CalculationPeakToPeak;
+                    return Basics.Enumerations.TriggerValidatorCalculation.CalculationTypePeak2Peak;
                 case TriggerValidatorCalculationType.calculation_type_rms:
-                    return Basics.Enumerations.TriggerValidatorCalculation.CalculationRms;
+                    return Basics.Enumerations.TriggerValidatorCalculation.CalculationTypeRms;
                 default:
                     throw new CommunicationTranslatorException(NotDefined);
             }

@@ -19,13 +19,13 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
             // Any group outside 1 to 4 throws instead of being sent.
             switch (value)
             {
-                case Basics.Enumerations.Vdi3836MachineGroup.MachineGroup1:
+                case Basics.Enumerations.Vdi3836MachineGroup.Group1:
                     return VDI3836MachineGroupType.Group1;
-                case Basics.Enumerations.Vdi3836MachineGroup.MachineGroup2:
+                case Basics.Enumerations.Vdi3836MachineGroup.Group2:
                     return VDI3836MachineGroupType.Group2;
-                case Basics.Enumerations.Vdi3836MachineGroup.MachineGroup3:
+                case Basics.Enumerations.Vdi3836MachineGroup.Group3:
                     return VDI3836MachineGroupType.Group3;
-                case Basics.Enumerations.Vdi3836MachineGroup.MachineGroup4:
+                case Basics.Enumerations.Vdi3836MachineGroup.Group4:
                     return VDI3836MachineGroupType.Group4;
                 default:
                     throw new CommunicationTranslatorException(NotDefined);
@@ -41,16 +41,16 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
             switch (value)
             {
                 case VDI3836MachineGroupType.Group1:
-                    return Basics.Enumerations.Vdi3836MachineGroup.MachineGroup1;
+                    return Basics.Enumerations.Vdi3836MachineGroup.Group1;
 
                 case VDI3836MachineGroupType.Group2:
-                    return Basics.Enumerations.Vdi3836MachineGroup.MachineGroup2;
+                    return Basics.Enumerations.Vdi3836MachineGroup.Group2;
 
                 case VDI3836MachineGroupType.Group3:
-                    return Basics.Enumerations.Vdi3836MachineGroup.MachineGroup3;
+                    return Basics.Enumerations.Vdi3836MachineGroup.Group3;
 
                 case VDI3836MachineGroupType.Group4:
-                    return Basics.Enumerations.Vdi3836MachineGroup.MachineGroup4;
+                    return Basics.Enumerations.Vdi3836MachineGroup.Group4;
 
                 default:
                     throw new CommunicationTranslatorException(NotDefined);

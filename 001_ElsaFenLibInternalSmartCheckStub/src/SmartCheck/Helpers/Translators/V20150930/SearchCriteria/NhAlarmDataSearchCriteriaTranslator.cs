@@ -2,6 +2,7 @@ using ElsaFen.LibInternal.Basics.EntityTranslator.Helpers;
 using ElsaFen.LibInternal.Basics.Interfaces.EntityTranslator;
 using ElsaFen.LibInternal.NhBusinessEntities.CommunicationSearchCriterias;
 using ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20150930;
+using ElsaFen.LibInternal.NhBusinessEntities.CommunicationSearchCriterias.Base;
 
 namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V20150930.SearchCriteria
 {
@@ -37,9 +38,9 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
             {
                 return new NhAlarmDataSearchCriteria
                            {
-                               AlarmType = value.AlarmType == null ? null : service.Translate<Base.NhUInt16SearchCriteria>(value.AlarmType),
+                               AlarmType = value.AlarmType == null ? null : service.Translate<NhUInt16SearchCriteria>(value.AlarmType),
                                ActiveOnly = value.ActiveOnlySpecified? value.ActiveOnly: (bool?)null,
-                               CharacteristicValueConfig = value.CharacteristicValueConfig == null ? null : service.Translate<Base.NhUuidSearchCriteria>(value.CharacteristicValueConfig)
+                               CharacteristicValueConfig = value.CharacteristicValueConfig == null ? null : service.Translate<NhUuidSearchCriteria>(value.CharacteristicValueConfig)
                            };
             }
             catch (System.Exception ex)

@@ -2,6 +2,7 @@ using ElsaFen.LibInternal.Basics.EntityTranslator.Helpers;
 using ElsaFen.LibInternal.Basics.Interfaces.EntityTranslator;
 using ElsaFen.LibInternal.NhBusinessEntities.CommunicationSearchCriterias;
 using ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20150930;
+using ElsaFen.LibInternal.NhBusinessEntities.CommunicationSearchCriterias.Base;
 
 namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V20150930.SearchCriteria
 {
@@ -40,8 +41,8 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
                            {
                                ActiveOnly = value.ActiveOnlySpecified? value.ActiveOnly: (bool?)null,
                                ReadOnly = value.ReadOnlySpecified? value.ReadOnly: (bool?)null,
-                               CurrentUuid = value.CurrentUuid == null ? null : service.Translate<Base.NhUuidSearchCriteria>(value.CurrentUuid),
-                               Manufacturer = value.Manufacturer == null ? null : service.Translate<Base.NhUuidSearchCriteria>(value.Manufacturer),
+                               CurrentUuid = value.CurrentUuid == null ? null : service.Translate<NhUuidSearchCriteria>(value.CurrentUuid),
+                               Manufacturer = value.Manufacturer == null ? null : service.Translate<NhUuidSearchCriteria>(value.Manufacturer),
                                Name = value.Name,
                            };
             }

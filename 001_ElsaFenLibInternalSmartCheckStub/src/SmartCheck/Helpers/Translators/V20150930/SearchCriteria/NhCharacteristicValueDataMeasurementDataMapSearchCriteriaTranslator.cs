@@ -2,6 +2,7 @@ using ElsaFen.LibInternal.Basics.EntityTranslator.Helpers;
 using ElsaFen.LibInternal.Basics.Interfaces.EntityTranslator;
 using ElsaFen.LibInternal.NhBusinessEntities.CommunicationSearchCriterias;
 using ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20150930;
+using ElsaFen.LibInternal.NhBusinessEntities.CommunicationSearchCriterias.Base;
 
 namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V20150930.SearchCriteria
 {
@@ -35,8 +36,8 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
             {
                 return new NhCharacteristicValueDataMeasurementDataMapSearchCriteria
                            {
-                               CharacteristicValueData = value.CharacteristicValueData == null ? null : service.Translate<Base.NhUuidSearchCriteria>(value.CharacteristicValueData),
-                               MeasurementData = value.MeasurementData == null ? null : service.Translate<Base.NhUuidSearchCriteria>(value.MeasurementData),
+                               CharacteristicValueData = value.CharacteristicValueData == null ? null : service.Translate<NhUuidSearchCriteria>(value.CharacteristicValueData),
+                               MeasurementData = value.MeasurementData == null ? null : service.Translate<NhUuidSearchCriteria>(value.MeasurementData),
                            };
             }
             catch (System.Exception ex)

@@ -2,6 +2,7 @@ using ElsaFen.LibInternal.Basics.EntityTranslator.Helpers;
 using ElsaFen.LibInternal.Basics.Interfaces.EntityTranslator;
 using ElsaFen.LibInternal.NhBusinessEntities.CommunicationSearchCriterias;
 using ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20150930;
+using ElsaFen.LibInternal.NhBusinessEntities.CommunicationSearchCriterias.Base;
 
 namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V20150930.SearchCriteria
 {
@@ -38,11 +39,11 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
             {
                 return new NhCharacteristicValueDataSearchCriteria
                            {
-                               AlarmType = value.AlarmType == null ? null : service.Translate<Base.NhUInt16SearchCriteria>(value.AlarmType),
-                               CharacteristicValueConfig = value.CharacteristicValueConfig == null ? null : service.Translate<Base.NhUuidSearchCriteria>(value.CharacteristicValueConfig),
-                               JobData = value.JobData == null ? null : service.Translate<Base.NhUuidSearchCriteria>(value.JobData),
-                               CurrentUuid = value.CurrentUuid == null ? null : service.Translate<Base.NhUuidSearchCriteria>(value.CurrentUuid),
-                               MeasurementTimeStamp = value.MeasurementTimeStamp == null ? null : service.Translate<Base.NhTimeStampSearchCriteria>(value.MeasurementTimeStamp),
+                               AlarmType = value.AlarmType == null ? null : service.Translate<NhUInt16SearchCriteria>(value.AlarmType),
+                               CharacteristicValueConfig = value.CharacteristicValueConfig == null ? null : service.Translate<NhUuidSearchCriteria>(value.CharacteristicValueConfig),
+                               JobData = value.JobData == null ? null : service.Translate<NhUuidSearchCriteria>(value.JobData),
+                               CurrentUuid = value.CurrentUuid == null ? null : service.Translate<NhUuidSearchCriteria>(value.CurrentUuid),
+                               MeasurementTimeStamp = value.MeasurementTimeStamp == null ? null : service.Translate<NhTimeStampSearchCriteria>(value.MeasurementTimeStamp),
                            };
             }
             catch (System.Exception ex)

@@ -2,6 +2,7 @@ using ElsaFen.LibInternal.Basics.EntityTranslator.Helpers;
 using ElsaFen.LibInternal.Basics.Interfaces.EntityTranslator;
 using ElsaFen.LibInternal.NhBusinessEntities.CommunicationSearchCriterias;
 using ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20150930;
+using ElsaFen.LibInternal.NhBusinessEntities.CommunicationSearchCriterias.Base;
 
 namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V20150930.SearchCriteria
 {
@@ -35,9 +36,9 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
             {
                 return new NhJobDataSearchCriteria
                            {
-                               CurrentUuid = value.CurrentUuid == null ? null : service.Translate<Base.NhUuidSearchCriteria>(value.CurrentUuid),
-                               JobConfig = value.JobConfig == null ? null : service.Translate<Base.NhUuidSearchCriteria>(value.JobConfig),
-                               MeasurementTimeStamp = value.MeasurementTimeStamp == null ? null : service.Translate<Base.NhTimeStampSearchCriteria>(value.MeasurementTimeStamp),
+                               CurrentUuid = value.CurrentUuid == null ? null : service.Translate<NhUuidSearchCriteria>(value.CurrentUuid),
+                               JobConfig = value.JobConfig == null ? null : service.Translate<NhUuidSearchCriteria>(value.JobConfig),
+                               MeasurementTimeStamp = value.MeasurementTimeStamp == null ? null : service.Translate<NhTimeStampSearchCriteria>(value.MeasurementTimeStamp),
                            };
             }
             catch (System.Exception ex)

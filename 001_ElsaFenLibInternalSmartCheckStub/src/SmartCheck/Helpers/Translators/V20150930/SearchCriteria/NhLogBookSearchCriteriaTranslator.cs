@@ -2,6 +2,7 @@ using ElsaFen.LibInternal.Basics.EntityTranslator.Helpers;
 using ElsaFen.LibInternal.Basics.Interfaces.EntityTranslator;
 using ElsaFen.LibInternal.NhBusinessEntities.CommunicationSearchCriterias;
 using ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20150930;
+using ElsaFen.LibInternal.NhBusinessEntities.CommunicationSearchCriterias.Base;
 
 namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V20150930.SearchCriteria
 {
@@ -33,8 +34,8 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
             {
                 return new NhLogBookSearchCriteria
                            {
-                               CurrentUuid = value.CurrentUuid == null ? null : service.Translate<Base.NhUuidSearchCriteria>(value.CurrentUuid),
-                               Level = value.Level == null ? null : service.Translate<Base.NhUInt32SearchCriteria>(value.Level),
+                               CurrentUuid = value.CurrentUuid == null ? null : service.Translate<NhUuidSearchCriteria>(value.CurrentUuid),
+                               Level = value.Level == null ? null : service.Translate<NhUInt32SearchCriteria>(value.Level),
                            };
             }
             catch (System.Exception ex)
