@@ -1304,6 +1304,8 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20160713 {
         public System.DateTime ChangeDate { get; set; }
         [System.Xml.Serialization.XmlElementAttribute(Order=15)]
         public System.DateTime CreateDate { get; set; }
+        [System.Xml.Serialization.XmlElementAttribute(Order=16)]
+        public bool IsTriggerValidatorJob { get; set; }
     }
 
     [System.SerializableAttribute()]
@@ -3622,10 +3624,13 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20160713 {
     public partial class storeConfigurationRequest : BaseRequest {
         [System.Xml.Serialization.XmlElementAttribute(Order=100)]
         public ConfigurationWriteType Configuration { get; set; }
-        [System.Xml.Serialization.XmlElementAttribute(Order=101)]
+        [System.Xml.Serialization.XmlElementAttribute("DeleteAllExisting", typeof(bool), Order=101)]
+        [System.Xml.Serialization.XmlElementAttribute("ReplaceAllExisting", typeof(bool), Order=101)]
+        [System.Xml.Serialization.XmlChoiceIdentifierAttribute("ItemElementName")]
         public bool Item { get; set; }
         [System.Xml.Serialization.XmlElementAttribute(Order=102)]
-        public ItemChoiceType5 ItemElementName { get; set; }
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public ItemChoiceType4 ItemElementName { get; set; }
     }
 
     public partial class storeConfigurationResponse {
@@ -3910,7 +3915,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20160713 {
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://device-vendor.example/2016/07/13/synergia/")]
-    public class ExternalOutputDetailsXmlType : object, System.ComponentModel.INotifyPropertyChanged {
+    public partial class ExternalOutputDetailsXmlType : object, System.ComponentModel.INotifyPropertyChanged {
         
         private float updateIntervalField;
         
@@ -3982,7 +3987,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20160713 {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://device-vendor.example/2016/07/13/synergia/", IncludeInSchema=false)]
     [System.SerializableAttribute()]
-    public enum ItemChoiceType5 {
+    public enum ItemChoiceType4 {
         
         /// <remarks/>
         DeleteAllExisting,
@@ -4263,8 +4268,9 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20160713 {
         public int LeadTime { get; set; }
         [System.Xml.Serialization.XmlIgnoreAttribute()]
         public bool LeadTimeSpecified { get; set; }
-        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
-        public NoSpectralLinesType Item { get; set; }
+        [System.Xml.Serialization.XmlElementAttribute("NoSpectralLines", typeof(NoSpectralLinesType), Order=1)]
+        [System.Xml.Serialization.XmlElementAttribute("SpectralLines", typeof(int), Order=1)]
+        public object Item { get; set; }
         [System.Xml.Serialization.XmlElementAttribute(Order=2)]
         public SaveSettings TimeSignalSaveSettings { get; set; }
         [System.Xml.Serialization.XmlElementAttribute(Order=3)]
@@ -4664,10 +4670,33 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20160713 {
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://device-vendor.example/2016/07/13/synergia/")]
     public partial class CalculationTypeType {
-        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
-        public CalculatedCharacteristicValueType Item { get; set; }
+        [System.Xml.Serialization.XmlElementAttribute("CalculatedCharacteristicValue", typeof(CalculatedCharacteristicValueType), Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute("CarpetLevel", typeof(object), Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute("ChannelMonitor", typeof(ChannelMonitorType), Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute("ConditionGuard", typeof(ConditionGuardType), Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute("Crestfactor", typeof(OffsetType), Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute("DC", typeof(object), Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute("ISO10816", typeof(ISO10816Type), Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute("LoadDurationDistribution", typeof(LoadDurationDistributionType), Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute("OilLifeTimeEstimate", typeof(object), Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute("OilTemperatureMonitor", typeof(object), Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute("OilTemperatureOverrun", typeof(object), Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute("OilThetaEquivalent", typeof(object), Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute("Peak", typeof(OffsetType), Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute("Peak2peak", typeof(object), Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute("PeriodicValue", typeof(WellhausenCountsType), Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute("RainflowCount", typeof(RainflowCountType), Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute("SpectralRms", typeof(SpectralRmsType), Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute("TimeSignalRms", typeof(OffsetType), Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute("Trigger", typeof(object), Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute("VDI3836", typeof(VDI3836Type), Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute("Validator", typeof(object), Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute("WellhausenCounts", typeof(WellhausenCountsType), Order=0)]
+        [System.Xml.Serialization.XmlChoiceIdentifierAttribute("ItemElementName")]
+        public object Item { get; set; }
         [System.Xml.Serialization.XmlElementAttribute(Order=1)]
-        public ItemChoiceType3 ItemElementName { get; set; }
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public ItemChoiceType2 ItemElementName { get; set; }
     }
 
     [System.SerializableAttribute()]
@@ -6483,7 +6512,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20160713 {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://device-vendor.example/2016/07/13/synergia/", IncludeInSchema=false)]
     [System.SerializableAttribute()]
-    public enum ItemChoiceType3 {
+    public enum ItemChoiceType2 {
         
         /// <remarks/>
         CalculatedCharacteristicValue,
@@ -6638,19 +6667,29 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20160713 {
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://device-vendor.example/2016/07/13/synergia/")]
     public partial class RepetitionType {
-        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute("Days", typeof(int), Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute("Hours", typeof(int), Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute("Minutes", typeof(int), Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute("Months", typeof(int), Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute("Weeks", typeof(int), Order=0)]
+        [System.Xml.Serialization.XmlChoiceIdentifierAttribute("ItemElementName")]
         public int Item { get; set; }
         [System.Xml.Serialization.XmlElementAttribute(Order=1)]
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
         public ItemChoiceType ItemElementName { get; set; }
     }
 
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://device-vendor.example/2016/07/13/synergia/")]
     public partial class SaveSettingsType {
-        [System.Xml.Serialization.XmlElementAttribute("Repetition", typeof(RepetitionType), Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute("AlwaysSave", typeof(object), Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute("DoNotSave", typeof(object), Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute("Time", typeof(RepetitionType), Order=0)]
+        [System.Xml.Serialization.XmlChoiceIdentifierAttribute("ItemElementName")]
         public object Item { get; set; }
         [System.Xml.Serialization.XmlElementAttribute(Order=1)]
-        public ItemChoiceType2 ItemElementName { get; set; }
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public ItemChoiceType1 ItemElementName { get; set; }
     }
 
     [System.SerializableAttribute()]
@@ -7157,7 +7196,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20160713 {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://device-vendor.example/2016/07/13/synergia/", IncludeInSchema=false)]
     [System.SerializableAttribute()]
-    public enum ItemChoiceType {
+    public enum ItemChoiceType5 {
         
         /// <remarks/>
         GroupId,
@@ -7173,7 +7212,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20160713 {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://device-vendor.example/2016/07/13/synergia/", IncludeInSchema=false)]
     [System.SerializableAttribute()]
-    public enum ItemChoiceType2 {
+    public enum ItemChoiceType1 {
         
         /// <remarks/>
         AlwaysSave,
@@ -9165,6 +9204,10 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20160713 {
     public partial class MQTTDeviceType {
         [System.Xml.Serialization.XmlElementAttribute(Order=0)]
         public MQTTTopicsType Topics { get; set; }
+        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
+        public string DeviceKey { get; set; }
+        [System.Xml.Serialization.XmlElementAttribute(Order=2)]
+        public string Organization { get; set; }
     }
 
     [System.SerializableAttribute()]
@@ -9335,7 +9378,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20160713 {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://device-vendor.example/2016/07/13/synergia/", IncludeInSchema=false)]
     [System.SerializableAttribute()]
-    public enum ItemChoiceType1 {
+    public enum ItemChoiceType {
         
         /// <remarks/>
         Days,
@@ -9371,10 +9414,14 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20160713 {
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://device-vendor.example/2016/07/13/synergia/")]
     public partial class LimitType {
-        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute("Days", typeof(int), Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute("Hours", typeof(int), Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute("Minutes", typeof(int), Order=0)]
+        [System.Xml.Serialization.XmlChoiceIdentifierAttribute("ItemElementName")]
         public int Item { get; set; }
         [System.Xml.Serialization.XmlElementAttribute(Order=1)]
-        public ItemChoiceType4 ItemElementName { get; set; }
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public ItemChoiceType3 ItemElementName { get; set; }
     }
 
     [System.SerializableAttribute()]
@@ -9907,7 +9954,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20160713 {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://device-vendor.example/2016/07/13/synergia/", IncludeInSchema=false)]
     [System.SerializableAttribute()]
-    public enum ItemChoiceType4 {
+    public enum ItemChoiceType3 {
         
         /// <remarks/>
         Days,
@@ -9965,5 +10012,119 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20160713 {
         
         /// <remarks/>
         EVENT_OIL_TEMPERATURE_GT_THETA_MAX_SHORT,
+    }
+
+    public partial class ExternalOutputDetailsXmlType {
+        [System.Xml.Serialization.XmlElementAttribute("MitsubishiOutput", typeof(MitsubishiOutputType), Order=100)]
+        [System.Xml.Serialization.XmlElementAttribute("EmailOutput", typeof(EmailOutputType), Order=100)]
+        [System.Xml.Serialization.XmlElementAttribute("OPCUAOutput", typeof(OPCUAOutputType), Order=100)]
+        [System.Xml.Serialization.XmlElementAttribute("MQTTOutput", typeof(MQTTOutputType), Order=100)]
+        public object Item { get; set; }
+    }
+
+    /// <summary>
+    /// OPCUAOutputType
+    /// </summary>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://device-vendor.example/2016/07/13/synergia/")]
+    public partial class OPCUAOutputType : object, System.ComponentModel.INotifyPropertyChanged {
+        
+        private MeasurementJobOutputType[] measurementJobField;
+        
+        [System.Xml.Serialization.XmlElementAttribute("MeasurementJob", Order=0)]
+        public MeasurementJobOutputType[] MeasurementJob {
+            get {
+                return this.measurementJobField;
+            }
+            set {
+                this.measurementJobField = value;
+                this.RaisePropertyChanged("MeasurementJob");
+            }
+        }
+        
+        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
+        
+        protected void RaisePropertyChanged(string propertyName) {
+            System.ComponentModel.PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
+            if ((propertyChanged != null)) {
+                propertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
+            }
+        }
+    }
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://device-vendor.example/2016/07/13/synergia/")]
+    [System.SerializableAttribute()]
+    public enum TestExternalDeviceConnectionResultType {
+        
+        /// <remarks/>
+        UNKNOWN_ERROR,
+        
+        /// <remarks/>
+        NO_ERROR,
+        
+        /// <remarks/>
+        CONNECTION_REFUSED,
+        
+        /// <remarks/>
+        NETWORK_UNREACHABLE,
+
+        /// <remarks/>
+        TIMEOUT,
+
+        /// <remarks/>
+        DEVICE_ERROR,
+
+        /// <remarks/>
+        RESOLV_SMTP_FAILED,
+
+        /// <remarks/>
+        RESOLV_PROXY_FAILED,
+
+        /// <remarks/>
+        COULD_NOT_CONNECT,
+
+        /// <remarks/>
+        SMTP_UNREACHABLE,
+
+        /// <remarks/>
+        SMTP_AUTH_FAILED,
+
+        /// <remarks/>
+        PROXY_AUTH_FAILED,
+
+        /// <remarks/>
+        PROXY_UNREACHABLE,
+
+        /// <remarks/>
+        SMTP_PROTOCOL_ERROR,
+
+        /// <remarks/>
+        MQTT_SERVER_RESOLVE,
+
+        /// <remarks/>
+        MQTT_SERVER_REFUSED,
+
+        /// <remarks/>
+        MQTT_SERVER_PROTOCOL,
+
+        /// <remarks/>
+        MQTT_SSL_ENCRYPTION,
+
+        /// <remarks/>
+        MQTT_PROXY_RESOLVE,
+
+        /// <remarks/>
+        MQTT_PROXY_TIMEOUT,
+
+        /// <remarks/>
+        MQTT_PROXY_PROTOCOL,
+
+        /// <remarks/>
+        MQTT_SERVER_CONNECTION,
     }
 }

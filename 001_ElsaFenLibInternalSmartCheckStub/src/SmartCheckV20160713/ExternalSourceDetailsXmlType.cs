@@ -24,7 +24,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20160713 {
         private double maxValueField;
         private TriggerValidatorCalculationType defaultCalculationTypeField;
         private bool defaultCalculationTypeFieldSpecified;
-        private MitsubishiSourceType itemField;
+        private object itemField;
         
         [XmlElement(Order=0)]
         public double MinRegisterValue {
@@ -114,8 +114,8 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20160713 {
             }
         }
         
-        [XmlElement("Mitsubishi", Order=6)]
-        public MitsubishiSourceType Item {
+        [System.Xml.Serialization.XmlElementAttribute("Mitsubishi", typeof(MitsubishiSourceType), Order=6)]
+        public object Item {
             get {
                 return this.itemField;
             }

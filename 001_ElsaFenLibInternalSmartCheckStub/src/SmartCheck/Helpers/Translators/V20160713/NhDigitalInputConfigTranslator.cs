@@ -58,7 +58,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
                     SpeedType =
                         (value.SpeedTypeSpecified)
                             ? service.Translate<Basics.Enumerations.SpeedTypeEnum>(value.SpeedType)
-                            : Basics.Enumerations.SpeedTypeEnum.Undefined
+                            : Basics.Enumerations.SpeedTypeEnum.NotDefined
                 };
                 return nhDigitalInputConfig;
             }

@@ -6,6 +6,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
     using ElsaFen.LibInternal.Basics.EntityTranslator.Helpers;
     using ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities;
     using ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20160713;
+    using ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Details.External;
 
     #region Using Directives
 

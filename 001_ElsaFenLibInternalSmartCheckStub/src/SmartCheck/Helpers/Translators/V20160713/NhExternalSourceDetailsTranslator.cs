@@ -37,7 +37,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
                     MinRegisterValue = value.MinRegisterValue,
                     MaxValue = value.MaxValue,
                     MinValue = value.MinValue,
-                    DefaultCalculationType = (ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20160713.TriggerValidatorCalculationType)(value.DefaultCalculationType.HasValue ? service.Translate<TriggerValidatorCalculationType>(value.DefaultCalculationType.GetValueOrDefault()) : TriggerValidatorCalculationType.None),
+                    DefaultCalculationType = (ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20160713.TriggerValidatorCalculationType)(value.DefaultCalculationType.HasValue ? service.Translate<TriggerValidatorCalculationType>(value.DefaultCalculationType.GetValueOrDefault()) : TriggerValidatorCalculationType.calculation_type_dc),
                     DefaultCalculationTypeSpecified = value.DefaultCalculationType.HasValue,
                 };
             }

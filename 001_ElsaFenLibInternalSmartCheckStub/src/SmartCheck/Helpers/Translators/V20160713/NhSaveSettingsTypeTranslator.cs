@@ -18,9 +18,9 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
         {
             try
             {
-                // Only the alarm choice carries a repetition object, so only it goes through the
+                // Only the Time choice carries a repetition object, so only it goes through the
                 // RepetitionType translator.
-                if (value.ItemElementName == SaveSettingsChoice.Alarm)
+                if (value.ItemElementName == SaveSettingsChoice.Time)
                 {
                     return new SaveSettingsType
                     {
@@ -30,7 +30,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
                 }
 
                 // For these choices Item is copied by reference without translation.
-                if (value.ItemElementName == SaveSettingsChoice.No_Alarm || value.ItemElementName == SaveSettingsChoice.PreAlarm)
+                if (value.ItemElementName == SaveSettingsChoice.DoNotSave || value.ItemElementName == SaveSettingsChoice.AlwaysSave)
                 {
                     return new SaveSettingsType
                     {
@@ -64,9 +64,9 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
                     };
                 }
 
-                // DoNotSave and Item keep their payload as-is. Only the element name is mapped to
+                // DoNotSave and AlwaysSave keep their payload as-is. Only the element name is mapped to
                 // SaveSettingsChoice.
-                if (value.ItemElementName == ItemChoiceType1.DoNotSave || value.ItemElementName == ItemChoiceType1.Item)
+                if (value.ItemElementName == ItemChoiceType1.DoNotSave || value.ItemElementName == ItemChoiceType1.AlwaysSave)
                 {
                     return new NhSaveSettingsType
                     {

@@ -5,6 +5,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
     using ElsaFen.LibInternal.Basics.Interfaces.EntityTranslator;
     using ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities;
     using ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20160713;
+    using ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Details.Device;
 
     /// <summary>
     /// Maps a sensor, including its audit fields and optional details. Optional dates use the XML

@@ -17,15 +17,15 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
     {
       try
       {
-        // A missing business CalculationType is sent as VibSpeed, so a null does not survive a
-        // round trip: it comes back as VibSpeed.
+        // A missing business CalculationType is sent as the DC calculation, so a null does not survive a
+        // round trip: it comes back as the DC calculation.
         return new TriggerDetailsXmlType
         {
           Edge = service.Translate<EdgeType>(value.Edge),
           Threshold = value.Threshold,
           CalculationType = value.CalculationType.HasValue
             ? service.Translate<TriggerValidatorCalculationType>(value.CalculationType)
-            : TriggerValidatorCalculationType.VibSpeed,
+            : TriggerValidatorCalculationType.calculation_type_dc,
           LeadTime = value.LeadTime.GetValueOrDefault(),
           LeadTimeSpecified = value.LeadTime.HasValue
         };

@@ -15,11 +15,11 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
         {
             try
             {
-                // A null calculation type is sent as TriggerValidatorCalculationType.None rather
+                // A null calculation type is sent as the DC calculation rather
                 // than being passed to the service translator.
                 return new ValidatorDetailsXmlType
                 {
-                    CalculationType = value.CalculationType != null ? service.Translate<TriggerValidatorCalculationType>(value.CalculationType) : TriggerValidatorCalculationType.None,
+                    CalculationType = value.CalculationType != null ? service.Translate<TriggerValidatorCalculationType>(value.CalculationType) : TriggerValidatorCalculationType.calculation_type_dc,
                     ValidatorRange = service.Translate<ValidatorRangeType[]>(value.ValidatorRange)
                 };
             }

@@ -37,11 +37,11 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
         case SpeedTypeEnum.ABEncoder:
           return SpeedTypeType.A_B_ENCODER;
 
-        case SpeedTypeEnum.AsymmetricDutyCycle:
-          return SpeedTypeType.ASYMMETRIC_DUTY_CYCLE;
+        case SpeedTypeEnum.AsymetricDutyCycle:
+          return SpeedTypeType.SPEED;
 
         case SpeedTypeEnum.PulseSignal:
-          return SpeedTypeType.PULSE_SIGNAL;
+          return SpeedTypeType.PULSE;
 
         // Also reached by values cast from integers outside the declared members, since a C# enum
         // can hold any value of its underlying type.
@@ -66,13 +66,13 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
         case SpeedTypeType.A_B_ENCODER:
           return SpeedTypeEnum.ABEncoder;
 
-        case SpeedTypeType.ASYMMETRIC_DUTY_CYCLE:
-          return SpeedTypeEnum.AsymmetricDutyCycle;
+        case SpeedTypeType.SPEED:
+          return SpeedTypeEnum.AsymetricDutyCycle;
 
         case SpeedTypeType.DISABLED:
           return SpeedTypeEnum.Disabled;
 
-        case SpeedTypeType.PULSE_SIGNAL:
+        case SpeedTypeType.PULSE:
           return SpeedTypeEnum.PulseSignal;
 
         // A service value added on the device side but not listed here throws, so the caller sees

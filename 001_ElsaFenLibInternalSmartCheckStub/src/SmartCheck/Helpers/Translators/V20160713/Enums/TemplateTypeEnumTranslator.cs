@@ -30,21 +30,21 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
       // here; they must match ServiceToBusiness exactly.
       switch (value)
       {
-        case TemplateType.SmartCheck:
+        case TemplateType.CharacteristicValue:
           return 0x00000001;
 
-        case TemplateType.Tcp:
+        case TemplateType.Component:
           return 0x00000002;
 
-        case TemplateType.Uart:
+        case TemplateType.Aggregate:
           return 0x00000003;
 
-        case TemplateType.LoggingAndRecording:
+        case TemplateType.Machine:
           return 0x00000004;
           
-        // Speed is 0x0A, not the next code after 0x04, so the codes are not a running sequence and
+        // Special is 0x0A, not the next code after 0x04, so the codes are not a running sequence and
         // must not be derived from enum order.
-        case TemplateType.Speed:
+        case TemplateType.Special:
           return 0x0000000A;
 
         // Throws for any TemplateType without a fixed code instead of sending an unassigned
@@ -68,19 +68,19 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
       switch (value)
       {
         case 0x00000001:
-          return TemplateType.SmartCheck;
+          return TemplateType.CharacteristicValue;
 
         case 0x00000002:
-          return TemplateType.Tcp;
+          return TemplateType.Component;
 
         case 0x00000003:
-          return TemplateType.Uart;
+          return TemplateType.Aggregate;
 
         case 0x00000004:
-          return TemplateType.LoggingAndRecording;
+          return TemplateType.Machine;
 
         case 0x0000000A:
-          return TemplateType.Speed;
+          return TemplateType.Special;
 
         // Every other uint, including 0 and 5 to 9, throws.
         default:
