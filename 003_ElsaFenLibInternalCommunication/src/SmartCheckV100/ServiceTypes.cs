@@ -79,4 +79,48 @@ namespace ElsaFen.LibInternal.Communication.SmartCheckV100 {
         [System.Xml.Serialization.XmlElementAttribute(Order=2)]
         public UuidSearchCriteria LogicalInputChannel { get; set; }
     }
+
+    /// <summary>
+    /// One stage of a filter: its coefficients and band edges (second pass and stop band optional).
+    /// </summary>
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://sensor-portal.example/synergia/")]
+    public partial class StageType {
+        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
+        public int Id { get; set; }
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool IdSpecified { get; set; }
+        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
+        public int Length { get; set; }
+        [System.Xml.Serialization.XmlElementAttribute(Order=2)]
+        public int Decimation { get; set; }
+        [System.Xml.Serialization.XmlElementAttribute(Order=3)]
+        public int Interpolation { get; set; }
+        [System.Xml.Serialization.XmlElementAttribute(Order=4)]
+        public int Delay { get; set; }
+        [System.Xml.Serialization.XmlElementAttribute(Order=5)]
+        public int Passband1 { get; set; }
+        [System.Xml.Serialization.XmlElementAttribute(Order=6)]
+        public int Passband2 { get; set; }
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool Passband2Specified { get; set; }
+        [System.Xml.Serialization.XmlElementAttribute(Order=7)]
+        public int Stopband1 { get; set; }
+        [System.Xml.Serialization.XmlElementAttribute(Order=8)]
+        public int Stopband2 { get; set; }
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool Stopband2Specified { get; set; }
+        [System.Xml.Serialization.XmlElementAttribute(Order=9)]
+        public string Coefficients { get; set; }
+    }
+
+    /// <summary>
+    /// Sample width of the filtered data.
+    /// </summary>
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://sensor-portal.example/synergia/")]
+    public enum MeasurementConfigDetailsXmlTypeFilterDataType {
+        int16,
+        int32,
+    }
 }

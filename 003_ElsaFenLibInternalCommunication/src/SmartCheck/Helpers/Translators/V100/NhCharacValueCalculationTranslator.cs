@@ -31,8 +31,8 @@ namespace ElsaFen.LibInternal.Communication.SmartCheck.Helpers.Translators.V100
 				// These kinds carry a payload of the same type on both sides, so Item is passed
 				// through as is.
 				case CharacteristicValueCalcChoice.CarpetLevel:
-				case CharacteristicValueCalcChoice.DC:
-				case CharacteristicValueCalcChoice.Peak2peak:
+				case CharacteristicValueCalcChoice.Dc:
+				case CharacteristicValueCalcChoice.Peak2Peak:
 					return new CharacteristicValueConfigDetailsXmlTypeCalculationType
 					{
 						Item = value.Item,
@@ -62,13 +62,13 @@ namespace ElsaFen.LibInternal.Communication.SmartCheck.Helpers.Translators.V100
 						Item = service.Translate<WellhausenCountsType>(value.Item),
 						ItemElementName = service.Translate<ItemChoiceType2>(value.ItemElementName)
 					};
-				case CharacteristicValueCalcChoice.ISO10816:
+				case CharacteristicValueCalcChoice.Iso10816:
 					return new CharacteristicValueConfigDetailsXmlTypeCalculationType
 					{
 						Item = service.Translate<ISO10816Type>(value.Item),
 						ItemElementName = service.Translate<ItemChoiceType2>(value.ItemElementName)
 					};
-				case CharacteristicValueCalcChoice.VDI3836:
+				case CharacteristicValueCalcChoice.Vdi3836:
 					return new CharacteristicValueConfigDetailsXmlTypeCalculationType
 					{
 						Item = service.Translate<VDI3836Type>(value.Item),

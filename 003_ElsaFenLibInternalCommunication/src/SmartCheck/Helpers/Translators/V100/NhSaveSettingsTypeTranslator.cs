@@ -32,8 +32,8 @@ namespace ElsaFen.LibInternal.Communication.SmartCheck.Helpers.Translators.V100
                     };
                 }
                 // For these choices Item is copied unchanged and only the tag is translated.
-                if (value.ItemElementName == LibInternal.Basics.Enumerations.SaveSettingsChoice.Overall ||
-                    value.ItemElementName == LibInternal.Basics.Enumerations.SaveSettingsChoice.Spectrum)
+                if (value.ItemElementName == LibInternal.Basics.Enumerations.SaveSettingsChoice.AlwaysSave ||
+                    value.ItemElementName == LibInternal.Basics.Enumerations.SaveSettingsChoice.DoNotSave)
                 {
                     return new SaveSettingsType()
                     {
@@ -69,7 +69,7 @@ namespace ElsaFen.LibInternal.Communication.SmartCheck.Helpers.Translators.V100
                 }
                 // For these tags Item is copied unchanged, and the tag is mapped to
                 // SaveSettingsChoice.
-                if (value.ItemElementName == ItemChoiceType1.Overall ||
+                if (value.ItemElementName == ItemChoiceType1.AlwaysSave ||
                     value.ItemElementName == ItemChoiceType1.DoNotSave)
                 {
                     return new NhSaveSettingsType()

@@ -4,6 +4,7 @@ using ElsaFen.LibInternal.Basics.Interfaces.EntityTranslator;
 using ElsaFen.LibInternal.Communication.SmartCheckV100;
 using ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities;
 using System;
+using ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Details.Unit;
 
 namespace ElsaFen.LibInternal.Communication.SmartCheck.Helpers.Translators.V100
 {

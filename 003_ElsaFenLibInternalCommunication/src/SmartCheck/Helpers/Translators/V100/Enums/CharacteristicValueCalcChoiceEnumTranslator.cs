@@ -46,13 +46,13 @@ namespace ElsaFen.LibInternal.Communication.SmartCheck.Helpers.Translators.V100.
                     return ItemChoiceType2.ConditionGuard;
                 case CharacteristicValueCalcChoice.Crestfactor:
                     return ItemChoiceType2.Crestfactor;
-                case CharacteristicValueCalcChoice.DC:
+                case CharacteristicValueCalcChoice.Dc:
                     return ItemChoiceType2.DC;
-                case CharacteristicValueCalcChoice.ISO10816:
+                case CharacteristicValueCalcChoice.Iso10816:
                     return ItemChoiceType2.ISO10816;
                 case CharacteristicValueCalcChoice.Peak:
                     return ItemChoiceType2.Peak;
-                case CharacteristicValueCalcChoice.Peak2peak:
+                case CharacteristicValueCalcChoice.Peak2Peak:
                     return ItemChoiceType2.Peak2peak;
                 case CharacteristicValueCalcChoice.PeriodicValue:
                     return ItemChoiceType2.PeriodicValue;
@@ -62,7 +62,7 @@ namespace ElsaFen.LibInternal.Communication.SmartCheck.Helpers.Translators.V100.
                     return ItemChoiceType2.TimeSignalRms;
                 // Names are matched one to one, so a member added to either enum reaches the
                 // default branch until a case is added in both directions.
-                case CharacteristicValueCalcChoice.VDI3836:
+                case CharacteristicValueCalcChoice.Vdi3836:
                     return ItemChoiceType2.VDI3836;
                 case CharacteristicValueCalcChoice.WellhausenCounts:
                     return ItemChoiceType2.WellhausenCounts;
@@ -91,13 +91,13 @@ namespace ElsaFen.LibInternal.Communication.SmartCheck.Helpers.Translators.V100.
                 case ItemChoiceType2.Crestfactor:
                     return CharacteristicValueCalcChoice.Crestfactor;
                 case ItemChoiceType2.DC:
-                    return CharacteristicValueCalcChoice.DC;
+                    return CharacteristicValueCalcChoice.Dc;
                 case ItemChoiceType2.ISO10816:
-                    return CharacteristicValueCalcChoice.ISO10816;
+                    return CharacteristicValueCalcChoice.Iso10816;
                 case ItemChoiceType2.Peak:
                     return CharacteristicValueCalcChoice.Peak;
                 case ItemChoiceType2.Peak2peak:
-                    return CharacteristicValueCalcChoice.Peak2peak;
+                    return CharacteristicValueCalcChoice.Peak2Peak;
                 case ItemChoiceType2.PeriodicValue:
                     return CharacteristicValueCalcChoice.PeriodicValue;
                 case ItemChoiceType2.SpectralRms:
@@ -105,7 +105,7 @@ namespace ElsaFen.LibInternal.Communication.SmartCheck.Helpers.Translators.V100.
                 case ItemChoiceType2.TimeSignalRms:
                     return CharacteristicValueCalcChoice.TimeSignalRms;
                 case ItemChoiceType2.VDI3836:
-                    return CharacteristicValueCalcChoice.VDI3836;
+                    return CharacteristicValueCalcChoice.Vdi3836;
                 case ItemChoiceType2.WellhausenCounts:
                     return CharacteristicValueCalcChoice.WellhausenCounts;
                 // An unknown member from the service, or an undefined cast integer, lands here

@@ -35,14 +35,14 @@ namespace ElsaFen.LibInternal.Communication.SmartCheck.Helpers.Translators.V100.
             // so changes to the numbering cannot shift the mapping.
             switch (value)
             {
-                case InputChannelData.INT8:
+                case InputChannelData.Int8:
                     return InputChannelTypeDataType.INT8;
-                case InputChannelData.INT16:
+                case InputChannelData.Int16:
                     return InputChannelTypeDataType.INT16;
-                case InputChannelData.INT32:
+                case InputChannelData.Int32:
                     return InputChannelTypeDataType.INT32;
                 // FLOAT32 is the only floating point format; the other three are integer widths.
-                case InputChannelData.FLOAT32:
+                case InputChannelData.Float32:
                     return InputChannelTypeDataType.FLOAT32;
                 // Any other format, including an undefined cast integer, throws rather than being
                 // sent to the device.
@@ -61,13 +61,13 @@ namespace ElsaFen.LibInternal.Communication.SmartCheck.Helpers.Translators.V100.
             switch (value)
             {
                 case InputChannelTypeDataType.INT8:
-                    return InputChannelData.INT8;
+                    return InputChannelData.Int8;
                 case InputChannelTypeDataType.INT16:
-                    return InputChannelData.INT16;
+                    return InputChannelData.Int16;
                 case InputChannelTypeDataType.INT32:
-                    return InputChannelData.INT32;
+                    return InputChannelData.Int32;
                 case InputChannelTypeDataType.FLOAT32:
-                    return InputChannelData.FLOAT32;
+                    return InputChannelData.Float32;
                 // An unknown format from the service throws rather than being read as one of the
                 // four known formats.
                 default:

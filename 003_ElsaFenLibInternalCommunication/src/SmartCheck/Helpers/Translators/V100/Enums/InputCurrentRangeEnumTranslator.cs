@@ -37,9 +37,9 @@ namespace ElsaFen.LibInternal.Communication.SmartCheck.Helpers.Translators.V100.
             {
                 // 0_20mA and 4_20mA are separate ranges and must not be merged; swapping them
                 // would move the zero point of the reading.
-                case InputCurrentRange.Range0_20mA:
+                case InputCurrentRange.InputCurrentRange0To20mA:
                     return InputCurrentRangeType.Item0_20mA;
-                case InputCurrentRange.Range4_20mA:
+                case InputCurrentRange.InputCurrentRange4To20mA:
                     return InputCurrentRangeType.Item4_20mA;
                 // An undefined range throws rather than falling back to either current range.
                 default:
@@ -56,9 +56,9 @@ namespace ElsaFen.LibInternal.Communication.SmartCheck.Helpers.Translators.V100.
             switch (value)
             {
                 case InputCurrentRangeType.Item0_20mA:
-                    return InputCurrentRange.Range0_20mA;
+                    return InputCurrentRange.InputCurrentRange0To20mA;
                 case InputCurrentRangeType.Item4_20mA:
-                    return InputCurrentRange.Range4_20mA;
+                    return InputCurrentRange.InputCurrentRange4To20mA;
                 // An unknown current range from the service throws.
                 default:
                     throw new CommunicationTranslatorException(NotDefined);

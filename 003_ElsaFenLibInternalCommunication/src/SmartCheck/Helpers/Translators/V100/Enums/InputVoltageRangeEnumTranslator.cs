@@ -35,15 +35,15 @@ namespace ElsaFen.LibInternal.Communication.SmartCheck.Helpers.Translators.V100.
             // suffix, so the pairing is kept by explicit case labels.
             switch (value)
             {
-                case InputVoltageRange.Range0_10V:
+                case InputVoltageRange.InputVoltage0To10V:
                     return InputVoltageRangeType.Item0_10V;
-                case InputVoltageRange.Range0_24V:
+                case InputVoltageRange.InputVoltage0To24V:
                     return InputVoltageRangeType.Item0_24V;
                 // Range1V5 and Range5V are separate members with separate service counterparts;
                 // the similar suffixes must not be mixed up.
-                case InputVoltageRange.Range1V5:
+                case InputVoltageRange.InputVoltage1V5:
                     return InputVoltageRangeType.Item1V5;
-                case InputVoltageRange.Range5V:
+                case InputVoltageRange.InputVoltageV5:
                     return InputVoltageRangeType.Item5V;
                 // An undefined voltage range throws rather than falling back to a default range.
                 default:
@@ -61,13 +61,13 @@ namespace ElsaFen.LibInternal.Communication.SmartCheck.Helpers.Translators.V100.
             switch (value)
             {
                 case InputVoltageRangeType.Item0_10V:
-                    return InputVoltageRange.Range0_10V;
+                    return InputVoltageRange.InputVoltage0To10V;
                 case InputVoltageRangeType.Item0_24V:
-                    return InputVoltageRange.Range0_24V;
+                    return InputVoltageRange.InputVoltage0To24V;
                 case InputVoltageRangeType.Item1V5:
-                    return InputVoltageRange.Range1V5;
+                    return InputVoltageRange.InputVoltage1V5;
                 case InputVoltageRangeType.Item5V:
-                    return InputVoltageRange.Range5V;
+                    return InputVoltageRange.InputVoltageV5;
                 // An unknown voltage range from the service throws.
                 default:
                     throw new CommunicationTranslatorException(NotDefined);

@@ -33,11 +33,11 @@ namespace ElsaFen.LibInternal.Communication.SmartCheck.Helpers.Translators.V100.
 			// one of the three window types.
 			switch (value)
 			{
-				case MeasurementConfigWindowType.HAMMING:
+				case MeasurementConfigWindowType.Hamming:
 					return MeasurementConfigDetailsXmlTypeWindowType.hamming;
-				case MeasurementConfigWindowType.HANN:
+				case MeasurementConfigWindowType.Hanning:
 					return MeasurementConfigDetailsXmlTypeWindowType.hann;
-				case MeasurementConfigWindowType.RECTANGULAR:
+				case MeasurementConfigWindowType.Rectangular:
 					return MeasurementConfigDetailsXmlTypeWindowType.rectangular;
 				// Any other window type, including an undefined numeric value, is sent as
 				// rectangular, so a later read returns RECTANGULAR rather than the type first
@@ -64,11 +64,11 @@ namespace ElsaFen.LibInternal.Communication.SmartCheck.Helpers.Translators.V100.
 			switch (value)
 			{
 				case MeasurementConfigDetailsXmlTypeWindowType.hamming:
-					return MeasurementConfigWindowType.HAMMING;
+					return MeasurementConfigWindowType.Hamming;
 				case MeasurementConfigDetailsXmlTypeWindowType.hann:
-					return MeasurementConfigWindowType.HANN;
+					return MeasurementConfigWindowType.Hanning;
 				case MeasurementConfigDetailsXmlTypeWindowType.rectangular:
-					return MeasurementConfigWindowType.RECTANGULAR;
+					return MeasurementConfigWindowType.Rectangular;
 				// A window type from the device with no application value throws instead of
 				// falling back, unlike BusinessToService.
 				default:

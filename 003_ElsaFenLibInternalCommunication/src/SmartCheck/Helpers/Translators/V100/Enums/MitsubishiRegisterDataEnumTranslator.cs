@@ -24,15 +24,15 @@ namespace ElsaFen.LibInternal.Communication.SmartCheck.Helpers.Translators.V100.
             // and throws until a case is added here and in the reverse switch.
             switch (value)
             {
-                case MitsubishiRegisterData.DINT:
+                case MitsubishiRegisterData.Dint:
                     return MitsubishiRegisterDataType.DINT;
-                case MitsubishiRegisterData.DWORD:
+                case MitsubishiRegisterData.Dword:
                     return MitsubishiRegisterDataType.DWORD;
-                case MitsubishiRegisterData.INT:
+                case MitsubishiRegisterData.Int:
                     return MitsubishiRegisterDataType.INT;
-                case MitsubishiRegisterData.REAL:
+                case MitsubishiRegisterData.Real:
                     return MitsubishiRegisterDataType.REAL;
-                case MitsubishiRegisterData.WORD:
+                case MitsubishiRegisterData.Word:
                     return MitsubishiRegisterDataType.WORD;
                 default:
                     // Values outside the listed cases, including integers cast to the enum, raise
@@ -49,15 +49,15 @@ namespace ElsaFen.LibInternal.Communication.SmartCheck.Helpers.Translators.V100.
             switch (value)
             {
                 case MitsubishiRegisterDataType.DINT:
-                    return MitsubishiRegisterData.DINT;
+                    return MitsubishiRegisterData.Dint;
                 case MitsubishiRegisterDataType.DWORD:
-                    return MitsubishiRegisterData.DWORD;
+                    return MitsubishiRegisterData.Dword;
                 case MitsubishiRegisterDataType.INT:
-                    return MitsubishiRegisterData.INT;
+                    return MitsubishiRegisterData.Int;
                 case MitsubishiRegisterDataType.REAL:
-                    return MitsubishiRegisterData.REAL;
+                    return MitsubishiRegisterData.Real;
                 case MitsubishiRegisterDataType.WORD:
-                    return MitsubishiRegisterData.WORD;
+                    return MitsubishiRegisterData.Word;
                 default:
                     throw new CommunicationTranslatorException(NotDefined);
             }

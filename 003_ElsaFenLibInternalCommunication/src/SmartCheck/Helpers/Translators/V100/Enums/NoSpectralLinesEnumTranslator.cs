@@ -21,13 +21,13 @@ namespace ElsaFen.LibInternal.Communication.SmartCheck.Helpers.Translators.V100.
             // contract's Item1600 whatever numbers either enum holds underneath.
             switch (value)
             {
-                case NoSpectralLines.SPECT_1600:
+                case NoSpectralLines.LinesInSpectrum1600:
                     return NoSpectralLinesType.Item1600;
-                case NoSpectralLines.SPECT_3200:
+                case NoSpectralLines.LinesInSpectrum3200:
                     return NoSpectralLinesType.Item3200;
-                case NoSpectralLines.SPECT_6400:
+                case NoSpectralLines.LinesInSpectrum6400:
                     return NoSpectralLinesType.Item6400;
-                case NoSpectralLines.SPECT_12800:
+                case NoSpectralLines.LinesInSpectrum12800:
                     return NoSpectralLinesType.Item12800;
                 default:
                     // Any other line count, such as 800 or 25600, has no mapping and throws.
@@ -42,13 +42,13 @@ namespace ElsaFen.LibInternal.Communication.SmartCheck.Helpers.Translators.V100.
             switch (value)
             {
                 case NoSpectralLinesType.Item1600:
-                    return NoSpectralLines.SPECT_1600;
+                    return NoSpectralLines.LinesInSpectrum1600;
                 case NoSpectralLinesType.Item3200:
-                    return NoSpectralLines.SPECT_3200;
+                    return NoSpectralLines.LinesInSpectrum3200;
                 case NoSpectralLinesType.Item6400:
-                    return NoSpectralLines.SPECT_6400;
+                    return NoSpectralLines.LinesInSpectrum6400;
                 case NoSpectralLinesType.Item12800:
-                    return NoSpectralLines.SPECT_12800;
+                    return NoSpectralLines.LinesInSpectrum12800;
                 default:
                     throw new CommunicationTranslatorException(NotDefined);
             }

@@ -19,11 +19,11 @@ namespace ElsaFen.LibInternal.Communication.SmartCheck.Helpers.Translators.V100.
         {
             switch (value)
             {
-                // The internal names say AMP but map to the milliampere items of the contract, for
-                // example FOUR_TWENTY_AMP to Item4_20mA.
-                case OutputCurrentRange.ZERO_TWENTY_AMP:
+                // Each business range maps to the milliampere item of the contract, for example
+                // OutputCurrent4To20mA to Item4_20mA.
+                case OutputCurrentRange.OutputCurrent0To20mA:
                     return OutputCurrentRangeType.Item0_20mA;
-                case OutputCurrentRange.FOUR_TWENTY_AMP:
+                case OutputCurrentRange.OutputCurrent4To20mA:
                     return OutputCurrentRangeType.Item4_20mA;
                 default:
                     // Any range not listed above throws.
@@ -38,9 +38,9 @@ namespace ElsaFen.LibInternal.Communication.SmartCheck.Helpers.Translators.V100.
             switch (value)
             {
                 case OutputCurrentRangeType.Item0_20mA:
-                    return OutputCurrentRange.ZERO_TWENTY_AMP;
+                    return OutputCurrentRange.OutputCurrent0To20mA;
                 case OutputCurrentRangeType.Item4_20mA:
-                    return OutputCurrentRange.FOUR_TWENTY_AMP;
+                    return OutputCurrentRange.OutputCurrent4To20mA;
                 default:
                     throw new CommunicationTranslatorException(NotDefined);
             }

@@ -20,9 +20,9 @@ namespace ElsaFen.LibInternal.Communication.SmartCheck.Helpers.Translators.V100.
             // Exactly two members map; anything else throws.
             switch (value)
             {
-                case OutputType.ALARM:
+                case OutputType.Alarm:
                     return OutputTypeType.Alarm;
-                case OutputType.VALUE:
+                case OutputType.Value:
                     return OutputTypeType.Value;
                 default:
                     // The message text names the current range although this maps the output type.
@@ -37,9 +37,9 @@ namespace ElsaFen.LibInternal.Communication.SmartCheck.Helpers.Translators.V100.
             switch (value)
             {
                 case OutputTypeType.Alarm:
-                    return OutputType.ALARM;
+                    return OutputType.Alarm;
                 case OutputTypeType.Value:
-                    return OutputType.VALUE;
+                    return OutputType.Value;
                 default:
                     throw new CommunicationTranslatorException(NotDefined);
             }

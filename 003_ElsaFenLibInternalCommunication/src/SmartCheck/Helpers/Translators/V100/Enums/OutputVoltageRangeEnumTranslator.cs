@@ -20,10 +20,10 @@ namespace ElsaFen.LibInternal.Communication.SmartCheck.Helpers.Translators.V100.
             // A second voltage range needs a case here and in the reverse switch, or it throws.
             switch (value)
             {
-                case OutputVoltageRange.ZERO_TEN_VOLT:
+                case OutputVoltageRange.OutputVoltage0To10V:
                     return OutputVoltageRangeType.Item0_10V;
                 default:
-                    // Every value other than ZERO_TEN_VOLT throws.
+                    // Every value other than OutputVoltage0To10V throws.
                     throw new CommunicationTranslatorException(NotDefined);
             }
         }
@@ -35,7 +35,7 @@ namespace ElsaFen.LibInternal.Communication.SmartCheck.Helpers.Translators.V100.
             switch (value)
             {
                 case OutputVoltageRangeType.Item0_10V:
-                    return OutputVoltageRange.ZERO_TEN_VOLT;
+                    return OutputVoltageRange.OutputVoltage0To10V;
                 default:
                     throw new CommunicationTranslatorException(NotDefined);
             }

@@ -19,9 +19,9 @@ namespace ElsaFen.LibInternal.Communication.SmartCheck.Helpers.Translators.V100.
             // Any other protocol value throws.
             switch (value)
             {
-                case Protocol.TCP:
+                case Protocol.Tcp:
                     return ProtocolType.TCP;
-                case Protocol.UDP:
+                case Protocol.Udp:
                     return ProtocolType.UDP;
                 default:
                     // The message text names the current range although this maps the protocol.
@@ -36,9 +36,9 @@ namespace ElsaFen.LibInternal.Communication.SmartCheck.Helpers.Translators.V100.
             switch (value)
             {
                 case ProtocolType.TCP:
-                    return Protocol.TCP;
+                    return Protocol.Tcp;
                 case ProtocolType.UDP:
-                    return Protocol.UDP;
+                    return Protocol.Udp;
                 default:
                     throw new CommunicationTranslatorException(NotDefined);
             }

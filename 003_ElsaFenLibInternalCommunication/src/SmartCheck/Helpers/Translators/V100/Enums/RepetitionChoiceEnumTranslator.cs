@@ -19,11 +19,11 @@ namespace ElsaFen.LibInternal.Communication.SmartCheck.Helpers.Translators.V100.
             // Only days, hours and minutes have a mapping; a finer or coarser unit throws.
             switch (value)
             {
-                case RepetitionChoice.DAYS:
+                case RepetitionChoice.Days:
                     return ItemChoiceType.Days;
-                case RepetitionChoice.HOURS:
+                case RepetitionChoice.Hours:
                     return ItemChoiceType.Hours;
-                case RepetitionChoice.MINUTES:
+                case RepetitionChoice.Minutes:
                     return ItemChoiceType.Minutes;
                 default:
                     // Values outside the three units raise a translation error.
@@ -39,11 +39,11 @@ namespace ElsaFen.LibInternal.Communication.SmartCheck.Helpers.Translators.V100.
             switch (value)
             {
                 case ItemChoiceType.Days:
-                    return RepetitionChoice.DAYS;
+                    return RepetitionChoice.Days;
                 case ItemChoiceType.Hours:
-                    return RepetitionChoice.HOURS;
+                    return RepetitionChoice.Hours;
                 case ItemChoiceType.Minutes:
-                    return RepetitionChoice.MINUTES;
+                    return RepetitionChoice.Minutes;
                 default:
                     throw new CommunicationTranslatorException(NotDefined);
             }

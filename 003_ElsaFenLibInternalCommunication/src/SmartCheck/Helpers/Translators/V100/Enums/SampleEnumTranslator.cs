@@ -23,25 +23,25 @@ namespace ElsaFen.LibInternal.Communication.SmartCheck.Helpers.Translators.V100.
             {
                 // The case order differs from declaration order and has no effect; only the
                 // pairing matters.
-                case Sample.float32:
+                case Sample.DataFloat32:
                     return SampleType.data_float32_t;
-                case Sample.float64:
+                case Sample.DataFloat64:
                     return SampleType.data_float64_t;
-                case Sample.int16:
+                case Sample.DataInt16:
                     return SampleType.data_int16_t;
-                case Sample.int32:
+                case Sample.DataInt32:
                     return SampleType.data_int32_t;
-                case Sample.int64:
+                case Sample.DataInt64:
                     return SampleType.data_int64_t;
-                case Sample.int8:
+                case Sample.DataInt8:
                     return SampleType.data_int8_t;
-                case Sample.uint16:
+                case Sample.DataUInt16:
                     return SampleType.data_uint16_t;
-                case Sample.uint32:
+                case Sample.DataUInt32:
                     return SampleType.data_uint32_t;
-                case Sample.uint64:
+                case Sample.DataUInt64:
                     return SampleType.data_uint64_t;
-                case Sample.uint8:
+                case Sample.DataUInt8:
                     return SampleType.data_uint8_t;
                 default:
                     // Any format outside the ten listed throws.
@@ -57,25 +57,25 @@ namespace ElsaFen.LibInternal.Communication.SmartCheck.Helpers.Translators.V100.
             switch (value)
             {
                 case SampleType.data_float32_t:
-                    return Sample.float32;
+                    return Sample.DataFloat32;
                 case SampleType.data_float64_t:
-                    return Sample.float64;
+                    return Sample.DataFloat64;
                 case SampleType.data_int16_t:
-                    return Sample.int16;
+                    return Sample.DataInt16;
                 case SampleType.data_int32_t:
-                    return Sample.int32;
+                    return Sample.DataInt32;
                 case SampleType.data_int64_t:
-                    return Sample.int64;
+                    return Sample.DataInt64;
                 case SampleType.data_int8_t:
-                    return Sample.int8;
+                    return Sample.DataInt8;
                 case SampleType.data_uint16_t:
-                    return Sample.uint16;
+                    return Sample.DataUInt16;
                 case SampleType.data_uint32_t:
-                    return Sample.uint32;
+                    return Sample.DataUInt32;
                 case SampleType.data_uint64_t:
-                    return Sample.uint64;
+                    return Sample.DataUInt64;
                 case SampleType.data_uint8_t:
-                    return Sample.uint8;
+                    return Sample.DataUInt8;
                 default:
                     throw new CommunicationTranslatorException(NotDefined);
             }

@@ -20,11 +20,11 @@ namespace ElsaFen.LibInternal.Communication.SmartCheck.Helpers.Translators.V100.
             // Three choices map; anything else throws.
             switch (value)
             {
-                case SaveSettingsChoice.ALWAYS_SAVE:
+                case SaveSettingsChoice.AlwaysSave:
                     return ItemChoiceType1.AlwaysSave;
-                case SaveSettingsChoice.DO_NOT_SAVE:
+                case SaveSettingsChoice.DoNotSave:
                     return ItemChoiceType1.DoNotSave;
-                case SaveSettingsChoice.TIME:
+                case SaveSettingsChoice.Time:
                     return ItemChoiceType1.Time;
                 default:
                     // Values outside the three choices raise a translation error.
@@ -39,11 +39,11 @@ namespace ElsaFen.LibInternal.Communication.SmartCheck.Helpers.Translators.V100.
             switch (value)
             {
                 case ItemChoiceType1.AlwaysSave:
-                    return SaveSettingsChoice.ALWAYS_SAVE;
+                    return SaveSettingsChoice.AlwaysSave;
                 case ItemChoiceType1.DoNotSave:
-                    return SaveSettingsChoice.DO_NOT_SAVE;
+                    return SaveSettingsChoice.DoNotSave;
                 case ItemChoiceType1.Time:
-                    return SaveSettingsChoice.TIME;
+                    return SaveSettingsChoice.Time;
                 default:
                     throw new CommunicationTranslatorException(NotDefined);
             }

@@ -26,19 +26,19 @@ namespace ElsaFen.LibInternal.Communication.SmartCheck.Helpers.Translators.V100.
         {
             switch(value)
             {
-                case SearchCriteriaOperator.BETWEEN_EXCLUSIVE: return Communication.SmartCheckV100.SearchCriteriaOperator.BETWEEN_EXCLUSIVE;
-                case SearchCriteriaOperator.BETWEEN_INCLUSIVE: return Communication.SmartCheckV100.SearchCriteriaOperator.BETWEEN_INCLUSIVE;
-                case SearchCriteriaOperator.EQUAL: return Communication.SmartCheckV100.SearchCriteriaOperator.EQUAL;
-                case SearchCriteriaOperator.GREATER: return Communication.SmartCheckV100.SearchCriteriaOperator.GREATER;
-                case SearchCriteriaOperator.GREATER_EQUAL: return Communication.SmartCheckV100.SearchCriteriaOperator.GREATER_EQUAL;
-                case SearchCriteriaOperator.IN: return Communication.SmartCheckV100.SearchCriteriaOperator.IN;
-                case SearchCriteriaOperator.LESS: return Communication.SmartCheckV100.SearchCriteriaOperator.LESS;
-                case SearchCriteriaOperator.LESS_EQUAL: return Communication.SmartCheckV100.SearchCriteriaOperator.LESS_EQUAL;
-                case SearchCriteriaOperator.MAX: return Communication.SmartCheckV100.SearchCriteriaOperator.MAX;
-                case SearchCriteriaOperator.MIN: return Communication.SmartCheckV100.SearchCriteriaOperator.MIN;
+                case SearchCriteriaOperator.BetweenExclusive: return Communication.SmartCheckV100.SearchCriteriaOperator.BETWEEN_EXCLUSIVE;
+                case SearchCriteriaOperator.BetweenInclusive: return Communication.SmartCheckV100.SearchCriteriaOperator.BETWEEN_INCLUSIVE;
+                case SearchCriteriaOperator.Equal: return Communication.SmartCheckV100.SearchCriteriaOperator.EQUAL;
+                case SearchCriteriaOperator.Greater: return Communication.SmartCheckV100.SearchCriteriaOperator.GREATER;
+                case SearchCriteriaOperator.GreaterEqual: return Communication.SmartCheckV100.SearchCriteriaOperator.GREATER_EQUAL;
+                case SearchCriteriaOperator.In: return Communication.SmartCheckV100.SearchCriteriaOperator.IN;
+                case SearchCriteriaOperator.Less: return Communication.SmartCheckV100.SearchCriteriaOperator.LESS;
+                case SearchCriteriaOperator.LessEqual: return Communication.SmartCheckV100.SearchCriteriaOperator.LESS_EQUAL;
+                case SearchCriteriaOperator.Max: return Communication.SmartCheckV100.SearchCriteriaOperator.MAX;
+                case SearchCriteriaOperator.Min: return Communication.SmartCheckV100.SearchCriteriaOperator.MIN;
                 // UNDEF is mapped explicitly like any other operator, so an undefined operator
                 // passes through both directions instead of raising the error.
-                case SearchCriteriaOperator.UNDEF: return Communication.SmartCheckV100.SearchCriteriaOperator.UNDEF;
+                case SearchCriteriaOperator.NotDefined: return Communication.SmartCheckV100.SearchCriteriaOperator.UNDEF;
                 default: throw new CommunicationTranslatorException(NotDefined);
             }
         }
@@ -51,17 +51,17 @@ namespace ElsaFen.LibInternal.Communication.SmartCheck.Helpers.Translators.V100.
         {
             switch(value)
             {
-                case Communication.SmartCheckV100.SearchCriteriaOperator.BETWEEN_EXCLUSIVE: return SearchCriteriaOperator.BETWEEN_EXCLUSIVE;
-                case Communication.SmartCheckV100.SearchCriteriaOperator.BETWEEN_INCLUSIVE: return SearchCriteriaOperator.BETWEEN_INCLUSIVE;
-                case Communication.SmartCheckV100.SearchCriteriaOperator.EQUAL: return SearchCriteriaOperator.EQUAL;
-                case Communication.SmartCheckV100.SearchCriteriaOperator.GREATER: return SearchCriteriaOperator.GREATER;
-                case Communication.SmartCheckV100.SearchCriteriaOperator.GREATER_EQUAL: return SearchCriteriaOperator.GREATER_EQUAL;
-                case Communication.SmartCheckV100.SearchCriteriaOperator.IN: return SearchCriteriaOperator.IN;
-                case Communication.SmartCheckV100.SearchCriteriaOperator.LESS: return SearchCriteriaOperator.LESS;
-                case Communication.SmartCheckV100.SearchCriteriaOperator.LESS_EQUAL: return SearchCriteriaOperator.LESS_EQUAL;
-                case Communication.SmartCheckV100.SearchCriteriaOperator.MAX: return SearchCriteriaOperator.MAX;
-                case Communication.SmartCheckV100.SearchCriteriaOperator.MIN: return SearchCriteriaOperator.MIN;
-                case Communication.SmartCheckV100.SearchCriteriaOperator.UNDEF: return SearchCriteriaOperator.UNDEF;
+                case Communication.SmartCheckV100.SearchCriteriaOperator.BETWEEN_EXCLUSIVE: return SearchCriteriaOperator.BetweenExclusive;
+                case Communication.SmartCheckV100.SearchCriteriaOperator.BETWEEN_INCLUSIVE: return SearchCriteriaOperator.BetweenInclusive;
+                case Communication.SmartCheckV100.SearchCriteriaOperator.EQUAL: return SearchCriteriaOperator.Equal;
+                case Communication.SmartCheckV100.SearchCriteriaOperator.GREATER: return SearchCriteriaOperator.Greater;
+                case Communication.SmartCheckV100.SearchCriteriaOperator.GREATER_EQUAL: return SearchCriteriaOperator.GreaterEqual;
+                case Communication.SmartCheckV100.SearchCriteriaOperator.IN: return SearchCriteriaOperator.In;
+                case Communication.SmartCheckV100.SearchCriteriaOperator.LESS: return SearchCriteriaOperator.Less;
+                case Communication.SmartCheckV100.SearchCriteriaOperator.LESS_EQUAL: return SearchCriteriaOperator.LessEqual;
+                case Communication.SmartCheckV100.SearchCriteriaOperator.MAX: return SearchCriteriaOperator.Max;
+                case Communication.SmartCheckV100.SearchCriteriaOperator.MIN: return SearchCriteriaOperator.Min;
+                case Communication.SmartCheckV100.SearchCriteriaOperator.UNDEF: return SearchCriteriaOperator.NotDefined;
                 default: throw new CommunicationTranslatorException(NotDefined);
             }
         }

@@ -21,11 +21,11 @@ namespace ElsaFen.LibInternal.Communication.SmartCheck.Helpers.Translators.V100.
         {
             switch(value)
             {
-                case SignalType.demodulation_spectrum: return Communication.SmartCheckV100.SignalType.demodulation_spectrum;
-                case SignalType.demodulation_time_signal: return Communication.SmartCheckV100.SignalType.demodulation_time_signal;
-                case SignalType.order_analysis: return Communication.SmartCheckV100.SignalType.order_analysis;
-                case SignalType.raw_spectrum: return Communication.SmartCheckV100.SignalType.raw_spectrum;
-                case SignalType.raw_time_signal: return Communication.SmartCheckV100.SignalType.raw_time_signal;
+                case SignalType.DemodulatedSpectrum: return Communication.SmartCheckV100.SignalType.demodulation_spectrum;
+                case SignalType.DemodulatedTimeSignal: return Communication.SmartCheckV100.SignalType.demodulation_time_signal;
+                case SignalType.OrderAnalysis: return Communication.SmartCheckV100.SignalType.order_analysis;
+                case SignalType.RawSpectrum: return Communication.SmartCheckV100.SignalType.raw_spectrum;
+                case SignalType.RawTimeSignal: return Communication.SmartCheckV100.SignalType.raw_time_signal;
                 default: throw new CommunicationTranslatorException(NotDefined);
             }
         }
@@ -38,11 +38,11 @@ namespace ElsaFen.LibInternal.Communication.SmartCheck.Helpers.Translators.V100.
         {
             switch(value)
             {
-                case Communication.SmartCheckV100.SignalType.demodulation_spectrum: return SignalType.demodulation_spectrum;
-                case Communication.SmartCheckV100.SignalType.demodulation_time_signal: return SignalType.demodulation_time_signal;
-                case Communication.SmartCheckV100.SignalType.order_analysis: return SignalType.order_analysis;
-                case Communication.SmartCheckV100.SignalType.raw_spectrum: return SignalType.raw_spectrum;
-                case Communication.SmartCheckV100.SignalType.raw_time_signal: return SignalType.raw_time_signal;
+                case Communication.SmartCheckV100.SignalType.demodulation_spectrum: return SignalType.DemodulatedSpectrum;
+                case Communication.SmartCheckV100.SignalType.demodulation_time_signal: return SignalType.DemodulatedTimeSignal;
+                case Communication.SmartCheckV100.SignalType.order_analysis: return SignalType.OrderAnalysis;
+                case Communication.SmartCheckV100.SignalType.raw_spectrum: return SignalType.RawSpectrum;
+                case Communication.SmartCheckV100.SignalType.raw_time_signal: return SignalType.RawTimeSignal;
                 default: throw new CommunicationTranslatorException(NotDefined);
             }
         }

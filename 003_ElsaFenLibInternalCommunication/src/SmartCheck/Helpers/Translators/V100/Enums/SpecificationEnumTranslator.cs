@@ -21,8 +21,8 @@ namespace ElsaFen.LibInternal.Communication.SmartCheck.Helpers.Translators.V100.
         {
             switch(value)
             {
-                case Specification.FIR: return Communication.SmartCheckV100.SpecificationTypeType.FIR;
-                case Specification.IIR: return Communication.SmartCheckV100.SpecificationTypeType.IIR;
+                case Specification.Fir: return Communication.SmartCheckV100.SpecificationTypeType.FIR;
+                case Specification.Iir: return Communication.SmartCheckV100.SpecificationTypeType.IIR;
                 default: throw new CommunicationTranslatorException(NotDefined);
             }
         }
@@ -34,8 +34,8 @@ namespace ElsaFen.LibInternal.Communication.SmartCheck.Helpers.Translators.V100.
         {
             switch(value)
             {
-                case Communication.SmartCheckV100.SpecificationTypeType.FIR: return Specification.FIR;
-                case Communication.SmartCheckV100.SpecificationTypeType.IIR: return Specification.IIR;
+                case Communication.SmartCheckV100.SpecificationTypeType.FIR: return Specification.Fir;
+                case Communication.SmartCheckV100.SpecificationTypeType.IIR: return Specification.Iir;
                 default: throw new CommunicationTranslatorException(NotDefined);
             }
         }

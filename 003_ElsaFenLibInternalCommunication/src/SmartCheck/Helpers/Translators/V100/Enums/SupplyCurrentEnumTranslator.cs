@@ -18,8 +18,8 @@ namespace ElsaFen.LibInternal.Communication.SmartCheck.Helpers.Translators.V100.
             switch(value)
             {
                 // Item47mA stands for 4.7 mA, matching SUPPLY_CURRENT_4_7_MA, not 47 mA.
-                case SupplyCurrent.SUPPLY_CURRENT_2_MA: return Communication.SmartCheckV100.SupplyCurrentType.Item2mA;
-                case SupplyCurrent.SUPPLY_CURRENT_4_7_MA: return Communication.SmartCheckV100.SupplyCurrentType.Item47mA;
+                case SupplyCurrent.Current2mA: return Communication.SmartCheckV100.SupplyCurrentType.Item2mA;
+                case SupplyCurrent.Current47mA: return Communication.SmartCheckV100.SupplyCurrentType.Item47mA;
                 default: throw new CommunicationTranslatorException(NotDefined);
             }
         }
@@ -31,8 +31,8 @@ namespace ElsaFen.LibInternal.Communication.SmartCheck.Helpers.Translators.V100.
         {
             switch(value)
             {
-                case Communication.SmartCheckV100.SupplyCurrentType.Item2mA: return SupplyCurrent.SUPPLY_CURRENT_2_MA;
-                case Communication.SmartCheckV100.SupplyCurrentType.Item47mA: return SupplyCurrent.SUPPLY_CURRENT_4_7_MA;
+                case Communication.SmartCheckV100.SupplyCurrentType.Item2mA: return SupplyCurrent.Current2mA;
+                case Communication.SmartCheckV100.SupplyCurrentType.Item47mA: return SupplyCurrent.Current47mA;
                 default: throw new CommunicationTranslatorException(NotDefined);
             }
         }

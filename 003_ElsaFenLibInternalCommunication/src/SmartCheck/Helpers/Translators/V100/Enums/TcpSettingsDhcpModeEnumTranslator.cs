@@ -25,10 +25,10 @@ namespace ElsaFen.LibInternal.Communication.SmartCheck.Helpers.Translators.V100.
         {
             switch(value)
             {
-                case TcpSettingsDhcpMode.DHCP_CLIENT_QUERY_HOSTNAME: return Communication.SmartCheckV100.TcpSettingsTypeDhcpMode.DHCP_CLIENT_QUERY_HOSTNAME;
-                case TcpSettingsDhcpMode.DHCP_CLIENT_SEND_HOSTNAME: return Communication.SmartCheckV100.TcpSettingsTypeDhcpMode.DHCP_CLIENT_SEND_HOSTNAME;
-                case TcpSettingsDhcpMode.DHCP_SERVER: return Communication.SmartCheckV100.TcpSettingsTypeDhcpMode.DHCP_SERVER;
-                case TcpSettingsDhcpMode.NO_DHCP: return Communication.SmartCheckV100.TcpSettingsTypeDhcpMode.NO_DHCP;
+                case TcpSettingsDhcpMode.DhcpClientQueryHostname: return Communication.SmartCheckV100.TcpSettingsTypeDhcpMode.DHCP_CLIENT_QUERY_HOSTNAME;
+                case TcpSettingsDhcpMode.DhcpClientSendHostname: return Communication.SmartCheckV100.TcpSettingsTypeDhcpMode.DHCP_CLIENT_SEND_HOSTNAME;
+                case TcpSettingsDhcpMode.DhcpServer: return Communication.SmartCheckV100.TcpSettingsTypeDhcpMode.DHCP_SERVER;
+                case TcpSettingsDhcpMode.NoDhcp: return Communication.SmartCheckV100.TcpSettingsTypeDhcpMode.NO_DHCP;
                 default: throw new CommunicationTranslatorException(NotDefined);
             }
         }
@@ -41,10 +41,10 @@ namespace ElsaFen.LibInternal.Communication.SmartCheck.Helpers.Translators.V100.
         {
             switch(value)
             {
-                case Communication.SmartCheckV100.TcpSettingsTypeDhcpMode.DHCP_CLIENT_QUERY_HOSTNAME: return TcpSettingsDhcpMode.DHCP_CLIENT_QUERY_HOSTNAME;
-                case Communication.SmartCheckV100.TcpSettingsTypeDhcpMode.DHCP_CLIENT_SEND_HOSTNAME: return TcpSettingsDhcpMode.DHCP_CLIENT_SEND_HOSTNAME;
-                case Communication.SmartCheckV100.TcpSettingsTypeDhcpMode.DHCP_SERVER: return TcpSettingsDhcpMode.DHCP_SERVER;
-                case Communication.SmartCheckV100.TcpSettingsTypeDhcpMode.NO_DHCP: return TcpSettingsDhcpMode.NO_DHCP;
+                case Communication.SmartCheckV100.TcpSettingsTypeDhcpMode.DHCP_CLIENT_QUERY_HOSTNAME: return TcpSettingsDhcpMode.DhcpClientQueryHostname;
+                case Communication.SmartCheckV100.TcpSettingsTypeDhcpMode.DHCP_CLIENT_SEND_HOSTNAME: return TcpSettingsDhcpMode.DhcpClientSendHostname;
+                case Communication.SmartCheckV100.TcpSettingsTypeDhcpMode.DHCP_SERVER: return TcpSettingsDhcpMode.DhcpServer;
+                case Communication.SmartCheckV100.TcpSettingsTypeDhcpMode.NO_DHCP: return TcpSettingsDhcpMode.NoDhcp;
                 default: throw new CommunicationTranslatorException(NotDefined);
             }
         }

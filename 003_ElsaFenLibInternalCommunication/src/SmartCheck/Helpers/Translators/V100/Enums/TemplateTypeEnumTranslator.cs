@@ -21,11 +21,11 @@ namespace ElsaFen.LibInternal.Communication.SmartCheck.Helpers.Translators.V100.
         {
             switch(value)
             {
-                case TemplateType.RAW_TIME_SIGNAL: return 1;
-                case TemplateType.DEMODULATION_TIME_SIGNAL: return 2;
-                case TemplateType.RAW_SPECTRUM: return 3;
-                case TemplateType.DEMODULATION_SPECTRUM: return 4;
-                case TemplateType.ORDER_ANALYSIS: return 10;
+                case TemplateType.CharacteristicValue: return 1;
+                case TemplateType.Component: return 2;
+                case TemplateType.Aggregate: return 3;
+                case TemplateType.Machine: return 4;
+                case TemplateType.Special: return 10;
                 default: throw new CommunicationTranslatorException(NotDefined);
             }
         }
@@ -38,11 +38,11 @@ namespace ElsaFen.LibInternal.Communication.SmartCheck.Helpers.Translators.V100.
         {
             switch(value)
             {
-                case 1: return TemplateType.RAW_TIME_SIGNAL;
-                case 2: return TemplateType.DEMODULATION_TIME_SIGNAL;
-                case 3: return TemplateType.RAW_SPECTRUM;
-                case 4: return TemplateType.DEMODULATION_SPECTRUM;
-                case 10: return TemplateType.ORDER_ANALYSIS;
+                case 1: return TemplateType.CharacteristicValue;
+                case 2: return TemplateType.Component;
+                case 3: return TemplateType.Aggregate;
+                case 4: return TemplateType.Machine;
+                case 10: return TemplateType.Special;
                 default: throw new CommunicationTranslatorException(NotDefined);
             }
         }

@@ -41,7 +41,7 @@ namespace ElsaFen.LibInternal.Communication.SmartCheck.Helpers.Translators.V100.
                 case TemplateVariableType.AlarmValueSettings:
                     return ElsaFen.LibInternal.Communication.SmartCheckV100.TemplateVariableType.ALARM_VALUE_SETTINGS;
 
-                case TemplateVariableType.BandpassFilter:
+                case TemplateVariableType.BandPassFilter:
                     return ElsaFen.LibInternal.Communication.SmartCheckV100.TemplateVariableType.BANDPASS_FILTER;
 
                 case TemplateVariableType.Bearing:
@@ -65,7 +65,7 @@ namespace ElsaFen.LibInternal.Communication.SmartCheck.Helpers.Translators.V100.
                 case TemplateVariableType.FrequencyWindow:
                     return ElsaFen.LibInternal.Communication.SmartCheckV100.TemplateVariableType.FREQUENCY_WINDOW;
 
-                case TemplateVariableType.HighpassFilter:
+                case TemplateVariableType.HighPassFilter:
                     return ElsaFen.LibInternal.Communication.SmartCheckV100.TemplateVariableType.HIGHPASS_FILTER;
 
                 case TemplateVariableType.Integer:
@@ -74,16 +74,16 @@ namespace ElsaFen.LibInternal.Communication.SmartCheck.Helpers.Translators.V100.
                 case TemplateVariableType.LogicalInputChannel:
                     return ElsaFen.LibInternal.Communication.SmartCheckV100.TemplateVariableType.LOGICAL_INPUT_CHANNEL;
 
-                case TemplateVariableType.LowpassFilter:
+                case TemplateVariableType.LowPassFilter:
                     return ElsaFen.LibInternal.Communication.SmartCheckV100.TemplateVariableType.LOWPASS_FILTER;
 
                 // The contract member names are used exactly as they are spelled in the contract.
                 // Only the business names follow the application's own naming, so the two
                 // spellings here differ.
-                case TemplateVariableType.MachineClassISO10816:
+                case TemplateVariableType.MachineClassIso10816:
                     return ElsaFen.LibInternal.Communication.SmartCheckV100.TemplateVariableType.MASCHINE_CLASS_ISO10816;
 
-                case TemplateVariableType.MachineClassVDI3836:
+                case TemplateVariableType.MachineClassVdi3816:
                     return ElsaFen.LibInternal.Communication.SmartCheckV100.TemplateVariableType.MASCHINE_CLASS_VDI3836;
 
                 case TemplateVariableType.MultipleSelection:
@@ -127,13 +127,13 @@ namespace ElsaFen.LibInternal.Communication.SmartCheck.Helpers.Translators.V100.
                 case TemplateVariableType.SpeedSource:
                     return ElsaFen.LibInternal.Communication.SmartCheckV100.TemplateVariableType.SPEED_SOURCE;
 
-                case TemplateVariableType.StandardizedFixedFrequency:
+                case TemplateVariableType.StandarizedFixedFrequency:
                     return ElsaFen.LibInternal.Communication.SmartCheckV100.TemplateVariableType.STANDARDIZED_FIXED_FREQUENCY;
 
-                case TemplateVariableType.StandardizedHarmonicFrequency:
+                case TemplateVariableType.StandarizedHarmonicFrequency:
                     return ElsaFen.LibInternal.Communication.SmartCheckV100.TemplateVariableType.STANDARDIZED_HARMONIC_FREQUENCY;
 
-                case TemplateVariableType.StandardizedSidebandFrequency:
+                case TemplateVariableType.StandarizedSidebandFrequency:
                     return ElsaFen.LibInternal.Communication.SmartCheckV100.TemplateVariableType.STANDARDIZED_SIDEBAND_FREQUENCY;
 
                 case TemplateVariableType.String:
@@ -186,7 +186,7 @@ namespace ElsaFen.LibInternal.Communication.SmartCheck.Helpers.Translators.V100.
                     return TemplateVariableType.AlarmValueSettings;
 
                 case ElsaFen.LibInternal.Communication.SmartCheckV100.TemplateVariableType.BANDPASS_FILTER:
-                    return TemplateVariableType.BandpassFilter;
+                    return TemplateVariableType.BandPassFilter;
 
                 case ElsaFen.LibInternal.Communication.SmartCheckV100.TemplateVariableType.BEARING:
                     return TemplateVariableType.Bearing;
@@ -210,7 +210,7 @@ namespace ElsaFen.LibInternal.Communication.SmartCheck.Helpers.Translators.V100.
                     return TemplateVariableType.FrequencyWindow;
 
                 case ElsaFen.LibInternal.Communication.SmartCheckV100.TemplateVariableType.HIGHPASS_FILTER:
-                    return TemplateVariableType.HighpassFilter;
+                    return TemplateVariableType.HighPassFilter;
 
                 case ElsaFen.LibInternal.Communication.SmartCheckV100.TemplateVariableType.INTEGER:
                     return TemplateVariableType.Integer;
@@ -219,16 +219,16 @@ namespace ElsaFen.LibInternal.Communication.SmartCheck.Helpers.Translators.V100.
                     return TemplateVariableType.LogicalInputChannel;
 
                 case ElsaFen.LibInternal.Communication.SmartCheckV100.TemplateVariableType.LOWPASS_FILTER:
-                    return TemplateVariableType.LowpassFilter;
+                    return TemplateVariableType.LowPassFilter;
 
                 // The contract spellings for the machine classes are matched as they stand. Those
                 // contract member names must not be changed here on their own, because the switch
                 // compares against the contract enum.
                 case ElsaFen.LibInternal.Communication.SmartCheckV100.TemplateVariableType.MASCHINE_CLASS_ISO10816:
-                    return TemplateVariableType.MachineClassISO10816;
+                    return TemplateVariableType.MachineClassIso10816;
 
                 case ElsaFen.LibInternal.Communication.SmartCheckV100.TemplateVariableType.MASCHINE_CLASS_VDI3836:
-                    return TemplateVariableType.MachineClassVDI3836;
+                    return TemplateVariableType.MachineClassVdi3816;
 
                 case ElsaFen.LibInternal.Communication.SmartCheckV100.TemplateVariableType.MULTIPLE_SELECTION:
                     return TemplateVariableType.MultipleSelection;
@@ -270,13 +270,13 @@ namespace ElsaFen.LibInternal.Communication.SmartCheck.Helpers.Translators.V100.
                     return TemplateVariableType.SpeedSource;
 
                 case ElsaFen.LibInternal.Communication.SmartCheckV100.TemplateVariableType.STANDARDIZED_FIXED_FREQUENCY:
-                    return TemplateVariableType.StandardizedFixedFrequency;
+                    return TemplateVariableType.StandarizedFixedFrequency;
 
                 case ElsaFen.LibInternal.Communication.SmartCheckV100.TemplateVariableType.STANDARDIZED_HARMONIC_FREQUENCY:
-                    return TemplateVariableType.StandardizedHarmonicFrequency;
+                    return TemplateVariableType.StandarizedHarmonicFrequency;
 
                 case ElsaFen.LibInternal.Communication.SmartCheckV100.TemplateVariableType.STANDARDIZED_SIDEBAND_FREQUENCY:
-                    return TemplateVariableType.StandardizedSidebandFrequency;
+                    return TemplateVariableType.StandarizedSidebandFrequency;
 
                 case ElsaFen.LibInternal.Communication.SmartCheckV100.TemplateVariableType.STRING:
                     return TemplateVariableType.String;

@@ -32,7 +32,7 @@ namespace ElsaFen.LibInternal.Communication.SmartCheck.Helpers.Translators.V100.
             {
                 // UnknownError is an ordinary mapped member. It is not used as the fallback, so an
                 // unmapped value still throws instead of being reported as UNKNOWN_ERROR.
-                case TestExternalDeviceConnectionResult.UnknownError:
+                case TestExternalDeviceConnectionResult.UnkownError:
                     return TestExternalDeviceConnectionResultType.UNKNOWN_ERROR;
 
                 case TestExternalDeviceConnectionResult.NoError:
@@ -72,7 +72,7 @@ namespace ElsaFen.LibInternal.Communication.SmartCheck.Helpers.Translators.V100.
             switch (value)
             {
                 case TestExternalDeviceConnectionResultType.UNKNOWN_ERROR:
-                    return TestExternalDeviceConnectionResult.UnknownError;
+                    return TestExternalDeviceConnectionResult.UnkownError;
 
                 case TestExternalDeviceConnectionResultType.NO_ERROR:
                     return TestExternalDeviceConnectionResult.NoError;

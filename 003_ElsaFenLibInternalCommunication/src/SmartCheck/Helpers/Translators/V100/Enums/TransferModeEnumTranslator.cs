@@ -33,7 +33,7 @@ namespace ElsaFen.LibInternal.Communication.SmartCheck.Helpers.Translators.V100.
                 case TransferMode.Binary:
                     return TransferModeType.Binary;
 
-                case TransferMode.ASCII:
+                case TransferMode.Ascii:
                     return TransferModeType.ASCII;
 
                 // Anything other than Binary or ASCII throws, including a number cast to
@@ -61,7 +61,7 @@ namespace ElsaFen.LibInternal.Communication.SmartCheck.Helpers.Translators.V100.
                     return TransferMode.Binary;
 
                 case TransferModeType.ASCII:
-                    return TransferMode.ASCII;
+                    return TransferMode.Ascii;
 
                 default:
                     // Exception

@@ -34,11 +34,11 @@ namespace ElsaFen.LibInternal.Communication.SmartCheck.Helpers.Translators.V100.
 			// without a case here reaches the default and throws instead of being sent.
 			switch (value)
 			{
-				case UnitGroupOrigin.ISO:
+				case UnitGroupOrigin.Iso:
 					return UnitGroupDetailsXmlTypeOrigin.Iso;
-				case UnitGroupOrigin.US:
+				case UnitGroupOrigin.Us:
 					return UnitGroupDetailsXmlTypeOrigin.US;
-				case UnitGroupOrigin.UNI:
+				case UnitGroupOrigin.Uni:
 					return UnitGroupDetailsXmlTypeOrigin.Uni;
 				// Covers undefined numeric values cast to the enum as well as new members.
 				default:
@@ -62,11 +62,11 @@ namespace ElsaFen.LibInternal.Communication.SmartCheck.Helpers.Translators.V100.
 			switch(value)
 			{
 				case UnitGroupDetailsXmlTypeOrigin.Iso:
-					return UnitGroupOrigin.ISO;
+					return UnitGroupOrigin.Iso;
 				case UnitGroupDetailsXmlTypeOrigin.US:
-					return UnitGroupOrigin.US;
+					return UnitGroupOrigin.Us;
 				case UnitGroupDetailsXmlTypeOrigin.Uni:
-					return UnitGroupOrigin.UNI;
+					return UnitGroupOrigin.Uni;
 				// An origin returned by the device that has no application value fails the whole
 				// translation rather than being guessed.
 				default:

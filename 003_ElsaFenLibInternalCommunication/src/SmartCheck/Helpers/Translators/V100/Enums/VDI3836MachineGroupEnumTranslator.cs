@@ -34,13 +34,13 @@ namespace ElsaFen.LibInternal.Communication.SmartCheck.Helpers.Translators.V100.
 			// reaches the default and throws instead of being sent to the device.
 			switch (value)
 			{
-				case Vdi3836MachineGroup.GROUP1:
+				case Vdi3836MachineGroup.Group1:
 					return VDI3836MachineGroupType.Group1;
-				case Vdi3836MachineGroup.GROUP2:
+				case Vdi3836MachineGroup.Group2:
 					return VDI3836MachineGroupType.Group2;
-				case Vdi3836MachineGroup.GROUP3:
+				case Vdi3836MachineGroup.Group3:
 					return VDI3836MachineGroupType.Group3;
-				case Vdi3836MachineGroup.GROUP4:
+				case Vdi3836MachineGroup.Group4:
 					return VDI3836MachineGroupType.Group4;
 				// Covers undefined numeric values cast to the enum as well as new members, so
 				// nothing unchecked is sent.
@@ -66,13 +66,13 @@ namespace ElsaFen.LibInternal.Communication.SmartCheck.Helpers.Translators.V100.
 			switch (value)
 			{
 				case VDI3836MachineGroupType.Group1:
-					return Vdi3836MachineGroup.GROUP1;
+					return Vdi3836MachineGroup.Group1;
 				case VDI3836MachineGroupType.Group2:
-					return Vdi3836MachineGroup.GROUP2;
+					return Vdi3836MachineGroup.Group2;
 				case VDI3836MachineGroupType.Group3:
-					return Vdi3836MachineGroup.GROUP3;
+					return Vdi3836MachineGroup.Group3;
 				case VDI3836MachineGroupType.Group4:
-					return Vdi3836MachineGroup.GROUP4;
+					return Vdi3836MachineGroup.Group4;
 				// A group reported by the device that has no application value stops the
 				// translation with an exception.
 				default:
