@@ -51,10 +51,27 @@ namespace ElsaFen.LibInternal.Tools.MailboxRepository.MailItem
             Dispose();
         }
 
+        /// <summary>
+        /// Releases the COM reference of the mail once; a mail that is no COM object (a stand-in's)
+        /// has nothing to release.
+        /// </summary>
         public override void Dispose()
         {
-            System.Runtime.InteropServices.Marshal.ReleaseComObject(MailRef);
+            if (released)
+            {
+                return;
+            }
+
+            released = true;
+            if (MailRef != null && System.Runtime.InteropServices.Marshal.IsComObject(MailRef))
+            {
+                System.Runtime.InteropServices.Marshal.ReleaseComObject(MailRef);
+            }
+
+            System.GC.SuppressFinalize(this);
         }
+
+        private bool released;
 
         /// <summary>
         /// Function identifies if subject of mail.Subject info about splitted mail

@@ -7,8 +7,9 @@ namespace Microsoft.Office.Interop.Outlook
   /// <summary>
   /// Minimal Outlook COM import: only the members used are declared, bound by DispId.
   /// </summary>
-  [TypeIdentifier(), Guid("00063007-0000-0000-C000-000000000046")]
+  [Guid("00063007-0000-0000-C000-000000000046")]
   [ComImport()]
+  [InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
   public interface Attachment
   {
     /// <summary>

@@ -7,8 +7,9 @@ namespace Microsoft.Office.Interop.Outlook
   /// <summary>
   /// Minimal folder interface; members bound by DispId must keep Outlook's values.
   /// </summary>
-  [TypeIdentifier(), Guid("00063006-0000-0000-C000-000000000046")]
+  [Guid("00063006-0000-0000-C000-000000000046")]
   [ComImport()]
+  [InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
   public interface MAPIFolder
   {
     /// <summary>

@@ -6,7 +6,6 @@ namespace Microsoft.Office.Interop.Outlook
   /// Values mirror Outlook's OlDefaultFolders constants; the gaps are part of that list and must
   /// not be renumbered.
   /// </summary>
-  [TypeIdentifier("00062fff-0000-0000-c000-000000000046", "Microsoft.Office.Interop.Outlook.OlDefaultFolders")]
   public enum OlDefaultFolders
   {
     olFolderDeletedItems = 3,
