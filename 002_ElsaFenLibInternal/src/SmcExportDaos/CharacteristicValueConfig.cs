@@ -6,7 +6,7 @@ namespace ElsaFen.LibInternal.SmcExportDaos
   /// data exists, while renaming a property leaves the binary form unchanged.
   /// </summary>
   [global::ProtoBuf.ProtoContract()]
-  public class CharacteristicValueConfig : global::ProtoBuf.IExtensible
+  public partial class CharacteristicValueConfig : global::ProtoBuf.IExtensible
   {
     /// <summary>
     /// Keeps fields whose tags this class does not declare, so data written with a newer schema

@@ -392,7 +392,7 @@ namespace ElsaFen.LibInternal.SmcExportDaos
   }
 
   [global::ProtoBuf.ProtoContract()]
-  public class SubCharacteristicValueConfig : global::ProtoBuf.IExtensible
+  public partial class SubCharacteristicValueConfig : global::ProtoBuf.IExtensible
   {
     private global::ProtoBuf.IExtension __pbn__extensionData;
     global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)

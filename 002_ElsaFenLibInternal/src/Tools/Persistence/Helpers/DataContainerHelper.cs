@@ -301,6 +301,15 @@ namespace ElsaFen.LibInternal.Tools.Persistence.Helpers
         }
 
         /// <summary>
+        /// The GUID of a 16-byte buffer as the overload above reads it; Guid.Empty for a missing or
+        /// short buffer (an unset protobuf field).
+        /// </summary>
+        public static Guid GetGuidFromBuffer(byte[] buffer)
+        {
+            return buffer == null || buffer.Length < 16 ? Guid.Empty : GetGuidFromBuffer(buffer, 0);
+        }
+
+        /// <summary>
         /// Returns the byte width of one sample, which matches the array lengths produced by
         /// ConvertDoubleToSampleArray. NotDefined and unknown types give 0.
         /// </summary>

@@ -30,6 +30,11 @@ namespace ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Details.Charac
 
         public static implicit operator bool(LearningModeFlags flags) => flags.Any;
 
+        /// <summary>Compares the text forms (so that a comparison with null tests for no text).</summary>
+        public static bool operator ==(LearningModeFlags left, LearningModeFlags right) => left.Equals(right);
+
+        public static bool operator !=(LearningModeFlags left, LearningModeFlags right) => !left.Equals(right);
+
         /// <summary>The cells, as <see cref="string.Split(char[])"/> of the text gives them.</summary>
         public string[] Split(params char[] separator) => (text ?? string.Empty).Split(separator);
 
