@@ -13,7 +13,7 @@ namespace ElsaFen.LibInternal.Basics.LoggingWrapper.Layout
 	/// </summary>
 	public class LevelPatternConverter : PatternConverter
 	{
-		protected override void Convert(TextWriter writer, object state)
+		public override void Convert(TextWriter writer, object state)
 		{
 			LoggingEvent loggingEvent = state as LoggingEvent;
 			if (loggingEvent != null)

@@ -7,7 +7,7 @@ namespace ElsaFen.LibInternal.Basics.LoggingWrapper.Layout
 {
 	public class ThreadPatternConverter : PatternConverter
 	{
-		protected override void Convert(TextWriter writer, object state)
+		public override void Convert(TextWriter writer, object state)
 		{
 			// Reads the thread doing the formatting, not one stored on the event. Thread id 26
 			// without a name gives "1a ()".
