@@ -47,6 +47,10 @@ namespace ElsaFen.Viewer.Viewer.Classes
         private Bitmap target;
         private Graphics graphics;
         private Bitmap backBuffer;
+        private object lastDiagram;
+
+        private static readonly System.Reflection.MethodInfo SetStyleMethod =
+            typeof(Control).GetMethod("SetStyle", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
         private TextureAndRenderTarget texture;
         private Viewport viewPort = new Viewport(0, 0, 1, 1);
         private Matrix world = Matrix.Identity;
@@ -73,7 +77,23 @@ namespace ElsaFen.Viewer.Viewer.Classes
 
         public float FontHeight { get; private set; } = 12;
 
-        public object LastDiagram { get; set; }
+        /// <summary>
+        /// The viewer drawn last; setting a control makes its back buffer the one drawn into (as
+        /// the device's back buffer of that control's swap chain), so a clear right after it
+        /// clears that control's picture.
+        /// </summary>
+        public object LastDiagram
+        {
+            get => lastDiagram;
+            set
+            {
+                lastDiagram = value;
+                if (value is Control control)
+                {
+                    BeginScene(control);
+                }
+            }
+        }
 
         public Viewport ViewPort => viewPort;
 
@@ -139,6 +159,11 @@ namespace ElsaFen.Viewer.Viewer.Classes
             if (!backBuffers.ContainsKey(control))
             {
                 backBuffers[control] = CreateBitmap(control.ClientSize.Width, control.ClientSize.Height);
+
+                // A swap chain presents straight to the window. The control's own GDI double
+                // buffer would copy its empty buffer over the presented picture at the end of a
+                // paint, so it is switched off for the controls drawn through the device.
+                SetStyleMethod.Invoke(control, new object[] { ControlStyles.OptimizedDoubleBuffer | ControlStyles.DoubleBuffer, false });
                 control.Disposed += (s, e) =>
                 {
                     if (backBuffers.TryGetValue(control, out Bitmap bitmap))
@@ -161,8 +186,15 @@ namespace ElsaFen.Viewer.Viewer.Classes
                 height = Math.Max(1, height);
                 if (!backBuffers.TryGetValue(control, out Bitmap bitmap) || bitmap.Width != width || bitmap.Height != height)
                 {
+                    Bitmap resized = CreateBitmap(width, height);
+                    backBuffers[control] = resized;
+                    if (bitmap != null && (backBuffer == bitmap || target == bitmap))
+                    {
+                        backBuffer = resized;
+                        SetTarget(resized);
+                    }
+
                     bitmap?.Dispose();
-                    backBuffers[control] = CreateBitmap(width, height);
                 }
             }
         }
@@ -190,7 +222,7 @@ namespace ElsaFen.Viewer.Viewer.Classes
         {
             foreach (var image in iconCache.Values)
             {
-                image.Dispose();
+                image?.Dispose();
             }
 
             iconCache.Clear();
