@@ -2,14 +2,18 @@
 // stored and handed back), and the measured data it computes for that configuration: one job per
 // job configuration and hour of the last day, a vibration time signal per measurement
 // configuration of the job, its RMS value for each characteristic value configuration, the current
-// alarm data, and a logbook.
+// alarm data, the trends of the values (written with the library's trend container), and a logbook.
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using System.Security.Cryptography;
 using System.Text;
+using System.IO;
+using AlarmStatus = ElsaFen.LibInternal.Basics.Enumerations.AlarmStatus;
 using ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20250623;
+using ElsaFen.LibInternal.Tools.Persistence.BusinessEntities;
+using ElsaFen.LibInternal.Tools.Persistence.Helpers;
 
 namespace ElsaFen.Stubs.DeviceStandIn
 {
@@ -63,6 +67,45 @@ namespace ElsaFen.Stubs.DeviceStandIn
         public List<CharacteristicValueDataMeasurementDataMapType> Maps => Copy(() => maps);
 
         public List<LogBookType> LogBook => Copy(() => logBook);
+
+        /// <summary>
+        /// One trend per characteristic value configuration: the binary trend of its values with
+        /// their alarm levels.
+        /// </summary>
+        public List<TrendDataType> Trends
+        {
+            get
+            {
+                lock (sync)
+                {
+                    var trends = new List<TrendDataType>();
+                    foreach (var group in characteristicValues.GroupBy(value => value.CharacteristicValueConfig))
+                    {
+                        var container = new NhTrendDataContainer();
+                        container.BinaryHeader.UuidConfiguration = new Guid(group.Key);
+                        container.BinaryHeader.UuidTrend = new Guid(Uuid(group.Key, device.StartTime));
+                        container.AddTendDataEntries(group.OrderBy(value => value.MeasurementTimeStamp).Select(value => NhTrendDataEntry.GetInstance(
+                            DataContainerHelper.ConvertMaToolUtcDateTimeToSmartProductTicks(value.MeasurementTimeStamp), value.Value,
+                            value.CharacteristicValueDataDetails.MainAlarm, value.CharacteristicValueDataDetails.PreAlarm, (AlarmStatus)value.AlarmType, false, float.NaN, 0)));
+                        var data = new MemoryStream();
+                        container.SaveToStream(data);
+                        var values = group.OrderBy(value => value.MeasurementTimeStamp).ToList();
+                        trends.Add(new TrendDataType
+                        {
+                            CurrentUuid = container.BinaryHeader.UuidTrend.ToString(),
+                            CharacteristicValueConfig = group.Key,
+                            CharacteristicValueConfigBaseUuid = group.Key,
+                            FirstTimeStamp = values.First().MeasurementTimeStamp,
+                            LastTimeStamp = values.Last().MeasurementTimeStamp,
+                            NumSamples = (uint)values.Count,
+                            Data = data.ToArray()
+                        });
+                    }
+
+                    return trends;
+                }
+            }
+        }
 
         /// <summary>
         /// Takes a configuration: all of it in place of the old one, or its parts over the old ones

@@ -158,8 +158,10 @@ namespace ElsaFen.Stubs.DeviceStandIn
 
         public loadTrendDataResponse1 loadTrendData(loadTrendDataRequest1 request)
         {
-            Check(request.loadTrendDataRequest);
-            return new loadTrendDataResponse1(new loadTrendDataResponse { TrendData = new TrendDataType[0] });
+            var body = request.loadTrendDataRequest;
+            Check(body);
+            var found = Page(Filter(data.Trends, body.TrendDataSearchCriteria), body.Page, body.PageSize, out var total);
+            return new loadTrendDataResponse1(new loadTrendDataResponse { TrendData = found, TotalNumberOfItems = total });
         }
 
         public loadLogBookResponse1 loadLogBook(loadLogBookRequest1 request)
