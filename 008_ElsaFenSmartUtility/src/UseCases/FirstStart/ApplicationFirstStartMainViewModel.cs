@@ -49,7 +49,9 @@ namespace ElsaFen.SmartUtility.UseCases.FirstStart
             this.messageService = ServiceAggregator.Get<IWpfMessageService>();
             this.state = ApplicationFirstStartState.Undefined;
             this.WizardModel = new BaseModel();
-            var mainModel = new ApplicationFirstStartMainModel();
+            // This program makes reports, so its first start also sets up the report folders and
+            // the default database.
+            var mainModel = new ApplicationFirstStartWithReportMainModel();
             // Passing false builds the contents without clearing the settings already stored.
             mainModel.InitializeContents(false);
             this.Model = mainModel;
