@@ -10120,11 +10120,15 @@ namespace ElsaFen.LibInternal.Communication.SmartCheckV100 {
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://sensor-portal.example/synergia/")]
     public partial class loadMachineStructureRequestSearchCriteria {
+        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
+        public object Item { get; set; }
     }
 
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://sensor-portal.example/synergia/")]
     public partial class loadMachineStructureResponse {
+        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
+        public MachineStructureReadType MachineStructure { get; set; }
     }
 
     public partial class loadMeasurementDataRequest : BaseRequest {

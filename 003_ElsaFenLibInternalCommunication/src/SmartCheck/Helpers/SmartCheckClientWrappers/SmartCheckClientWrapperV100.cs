@@ -20,6 +20,7 @@ using ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Base;
 using ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Container;
 using ElsaFen.LibInternal.NhBusinessEntities.CommunicationSearchCriterias;
 using ElsaFen.LibInternal.NhBusinessEntities.ReadWriteTypes;
+using ElsaFen.LibInternal.Communication.SmartCheck.Helpers.SshCopy;
 
 namespace ElsaFen.LibInternal.Communication.SmartCheck.Helpers.SmartCheckClientWrappers
 {
@@ -67,6 +68,39 @@ namespace ElsaFen.LibInternal.Communication.SmartCheck.Helpers.SmartCheckClientW
                MessageLogger = loggerManager;
             }
             this.progress = progress;
+        }
+
+        /// <summary>
+        /// This contract version knows no time dependent password: every request carries the plain
+        /// password, so that is what is handed out here.
+        /// </summary>
+        public string GetTimeDependentPassword() => ConnectionInfo.Password.Value;
+
+        /// <summary>
+        /// The device's clock, as its systemTime operation reports it (no transport time compensated;
+        /// GetTimeDeviation does that).
+        /// </summary>
+        public DateTime GetSystemTime()
+        {
+            try
+            {
+                using (var client = new smartcheckClient(binding, Endpoint))
+                {
+                    client.Endpoint.Behaviors.Add(new ClientInspectorBehavior(MessageLogger));
+                    var userName = ConnectionInfo.User;
+                    return client.systemTime(new systemTime
+                    {
+                        Device = DeviceUuid.ToString(),
+                        UserId = userName,
+                        UserName = userName,
+                        Password = ConnectionInfo.Password.Value
+                    }).SystemTime;
+                }
+            }
+            catch (Exception ex)
+            {
+                throw HandleException(ex, "GetSystemTime");
+            }
         }
 
         /// <summary>

@@ -18,6 +18,7 @@ using ElsaFen.LibInternal.NhBusinessEntities.ReadWriteTypes;
 using ElsaFen.LibInternal.SmartCheckStub.SmartCheckV160;
 using System.Linq;
 using System.ServiceModel;
+using ElsaFen.LibInternal.Communication.SmartCheck.Helpers.SshCopy;
 
 namespace ElsaFen.LibInternal.Communication.SmartCheck.Helpers.SmartCheckClientWrappers
 {
@@ -182,6 +183,39 @@ namespace ElsaFen.LibInternal.Communication.SmartCheck.Helpers.SmartCheckClientW
             catch (Exception ex)
             {
                 throw HandleException(ex, "GetSystemInfo");
+            }
+        }
+
+        /// <summary>
+        /// This contract version knows no time dependent password: every request carries the plain
+        /// password, so that is what is handed out here.
+        /// </summary>
+        public string GetTimeDependentPassword() => ConnectionInfo.Password.Value;
+
+        /// <summary>
+        /// The device's clock, as its systemTime operation reports it (no transport time compensated;
+        /// GetTimeDeviation does that).
+        /// </summary>
+        public DateTime GetSystemTime()
+        {
+            try
+            {
+                using (var client = new smartcheckClient(binding, Endpoint))
+                {
+                    client.Endpoint.Behaviors.Add(new ClientInspectorBehavior(MessageLogger));
+                    var userName = ConnectionInfo.User;
+                    return client.systemTime(new systemTime
+                    {
+                        Device = DeviceUuid.ToString(),
+                        UserId = userName,
+                        UserName = userName,
+                        Password = ConnectionInfo.Password.Value
+                    }).SystemTime;
+                }
+            }
+            catch (Exception ex)
+            {
+                throw HandleException(ex, "GetSystemTime");
             }
         }
 
@@ -941,7 +975,7 @@ namespace ElsaFen.LibInternal.Communication.SmartCheck.Helpers.SmartCheckClientW
                     smartDeviceClient.Endpoint.Behaviors.Add(new ClientInspectorBehavior(MessageLogger));
                     // The replace flag is sent as a choice item. ItemElementName selects the
                     // replaceExisting element, and both must be set together.
-                    response = smartDeviceClient.storeConfiguration(new storeConfigurationRequest { UserId = ConnectionInfo.User, Password = ConnectionInfo.Password.Value, UserName = ConnectionInfo.User, Configuration = configuration, Item = replaceAllExisting, ItemElementName = ItemChoiceType3.replaceExisting });
+                    response = smartDeviceClient.storeConfiguration(new storeConfigurationRequest { UserId = ConnectionInfo.User, Password = ConnectionInfo.Password.Value, UserName = ConnectionInfo.User, Configuration = configuration, Item = replaceAllExisting, ItemElementName = ItemChoiceType3.ReplaceAllExisting });
                 }
 
                 // A null response is reported as "not stored" rather than as an error.
@@ -996,7 +1030,7 @@ namespace ElsaFen.LibInternal.Communication.SmartCheck.Helpers.SmartCheckClientW
                     UserName = ConnectionInfo.User,
                     Configuration = translatorService.Translate<ConfigurationWriteType>(configurationToStore),
                     Item = bReplaceAll,
-                    ItemElementName = ItemChoiceType3.replaceExisting,
+                    ItemElementName = ItemChoiceType3.ReplaceAllExisting,
                 }));
             }
             catch (Exception ex)

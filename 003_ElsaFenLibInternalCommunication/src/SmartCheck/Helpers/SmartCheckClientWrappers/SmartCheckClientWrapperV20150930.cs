@@ -186,6 +186,39 @@ namespace ElsaFen.LibInternal.Communication.SmartCheck.Helpers.SmartCheckClientW
         }
         
         /// <summary>
+        /// This contract version knows no time dependent password: every request carries the plain
+        /// password, so that is what is handed out here.
+        /// </summary>
+        public string GetTimeDependentPassword() => ConnectionInfo.Password.Value;
+
+        /// <summary>
+        /// The device's clock, as its systemTime operation reports it (no transport time compensated;
+        /// GetTimeDeviation does that).
+        /// </summary>
+        public DateTime GetSystemTime()
+        {
+            try
+            {
+                using (var client = new smartcheckClient(binding, Endpoint))
+                {
+                    client.Endpoint.Behaviors.Add(new ClientInspectorBehavior(MessageLogger));
+                    var userName = ConnectionInfo.User;
+                    return client.systemTime(new systemTime
+                    {
+                        Device = DeviceUuid.ToString(),
+                        UserId = userName,
+                        UserName = userName,
+                        Password = ConnectionInfo.Password.Value
+                    }).SystemTime;
+                }
+            }
+            catch (Exception ex)
+            {
+                throw HandleException(ex, "GetSystemTime");
+            }
+        }
+
+        /// <summary>
         /// This method returns the time-deviation between client and device. The deviation will
         /// be added to the Time returned by GetSystemTime to compensate the time difference
         /// between client and device.
@@ -662,7 +695,7 @@ namespace ElsaFen.LibInternal.Communication.SmartCheck.Helpers.SmartCheckClientW
                             UserId = ConnectionInfo.User,
                             Password = ConnectionInfo.Password.Value,
                             UserName = ConnectionInfo.User,
-                            Mode = toMaintanance ? ResetModeType.InitMaintenanceMode : ResetModeType.Ambient
+                            Mode = toMaintanance ? ResetModeType.REBOOT_TO_MAINTENANCE : ResetModeType.REBOOT_DEVICE
                         });
 
                     // A null response counts as failure. Success itself may come from a reply that
@@ -802,7 +835,7 @@ namespace ElsaFen.LibInternal.Communication.SmartCheck.Helpers.SmartCheckClientW
                             UserName = ConnectionInfo.User,
                             Configuration = toStore,
                             Item = replaceAllExisting,
-                            ItemElementName = ItemChoiceType3.replaceAllExisting
+                            ItemElementName = ItemChoiceType3.ReplaceAllExisting
                         });
                     // A null response counts as failure.
                     return response != null && response.success;
@@ -842,7 +875,7 @@ namespace ElsaFen.LibInternal.Communication.SmartCheck.Helpers.SmartCheckClientW
                         UserName = ConnectionInfo.User,
                         Configuration = translatorService.Translate<ConfigurationWriteType>(configurationToStore),
                         Item = replaceAll,
-                        ItemElementName = ItemChoiceType3.replaceAllExisting
+                        ItemElementName = ItemChoiceType3.ReplaceAllExisting
                     }));
             }
             catch (Exception ex)

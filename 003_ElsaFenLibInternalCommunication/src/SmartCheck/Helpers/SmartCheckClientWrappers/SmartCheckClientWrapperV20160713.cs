@@ -20,6 +20,7 @@ using ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Container;
 using ElsaFen.LibInternal.NhBusinessEntities.CommunicationSearchCriterias;
 using ElsaFen.LibInternal.NhBusinessEntities.ReadWriteTypes;
 using ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20160713;
+using ElsaFen.LibInternal.Communication.SmartCheck.Helpers.SshCopy;
 
 namespace ElsaFen.LibInternal.Communication.SmartCheck.Helpers.SmartCheckClientWrappers
 {
@@ -923,8 +924,8 @@ namespace ElsaFen.LibInternal.Communication.SmartCheck.Helpers.SmartCheckClientW
                             Password = GetTimeDependentPasswordInternal(client),
                             UserName = ConnectionInfo.User,
                             Mode = toMaintanance
-                                ? ResetModeType.toMaintanance
-                                : ResetModeType.normal
+                                ? ResetModeType.REBOOT_TO_MAINTENANCE
+                                : ResetModeType.REBOOT_DEVICE
                         });
                     return resetResponse != null && resetResponse.Success;
                 }
@@ -1049,7 +1050,7 @@ namespace ElsaFen.LibInternal.Communication.SmartCheck.Helpers.SmartCheckClientW
                             UserName = ConnectionInfo.User,
                             Configuration = configuration,
                             Item = replaceAllExisting,
-                            ItemElementName = ItemChoiceType4.replaceAllExisting
+                            ItemElementName = ItemChoiceType4.ReplaceAllExisting
                         });
                 }
 
@@ -1084,7 +1085,7 @@ namespace ElsaFen.LibInternal.Communication.SmartCheck.Helpers.SmartCheckClientW
                         UserName = ConnectionInfo.User,
                         Configuration = translatorService.Translate<ConfigurationWriteType>(configurationToStore),
                         Item = replaceAll,
-                        ItemElementName = ItemChoiceType4.replaceAllExisting
+                        ItemElementName = ItemChoiceType4.ReplaceAllExisting
                     }));
             }
             catch (Exception e)

@@ -829,7 +829,7 @@ namespace ElsaFen.LibInternal.Communication.SmartCheck.Helpers.SmartCheckClientW
                         UserId = this.ConnectionInfo.User,
                         Password = this.GetTimeDependentPasswordInternal(client),
                         UserName = this.ConnectionInfo.User,
-                        Mode = toMaintanance ? ResetModeType.MAINTENANCE : ResetModeType.DEFAULT
+                        Mode = toMaintanance ? ResetModeType.REBOOT_TO_MAINTENANCE : ResetModeType.REBOOT_DEVICE
                     });
 
                     return response != null ? response.Success : false;
@@ -933,7 +933,7 @@ namespace ElsaFen.LibInternal.Communication.SmartCheck.Helpers.SmartCheckClientW
                         UserName = this.ConnectionInfo.User,
                         Configuration = config,
                         Item = replaceAllExisting,
-                        ItemElementName = ItemChoiceType5.replaceAllExisting,
+                        ItemElementName = ItemChoiceType5.ReplaceAllExisting,
                     });
 
                     if (response != null && response.success == true && outputs.Count > 0)
@@ -941,7 +941,7 @@ namespace ElsaFen.LibInternal.Communication.SmartCheck.Helpers.SmartCheckClientW
                         // firstly read the active configuration in order to store the outputs
                         var activeConfiguration = client.loadConfiguration(new loadConfigurationRequest()
                         {
-                            SearchCriteria = new loadConfigurationRequestSearchCriteria() { Item = (object)true },
+                            SearchCriteria = new loadConfigurationRequestSearchCriteria() { Item = true },
                             UserId = this.ConnectionInfo.User,
                             Password = this.GetTimeDependentPasswordInternal(client),
                             UserName = this.ConnectionInfo.User
@@ -960,7 +960,7 @@ namespace ElsaFen.LibInternal.Communication.SmartCheck.Helpers.SmartCheckClientW
                             UserName = this.ConnectionInfo.User,
                             Configuration = new ConfigurationWriteType() { OutputConfig = outputConfigs.ToArray(), ExternalOutput = externalOutputs.ToArray() },
                             Item = false,
-                            ItemElementName = ItemChoiceType5.replaceAllExisting,
+                            ItemElementName = ItemChoiceType5.ReplaceAllExisting,
                         });
                     }
                 }
@@ -992,7 +992,7 @@ namespace ElsaFen.LibInternal.Communication.SmartCheck.Helpers.SmartCheckClientW
                     UserName = this.ConnectionInfo.User,
                     Configuration = this.translatorService.Translate<ConfigurationWriteType>(configurationToStore),
                     Item = replace,
-                    ItemElementName = ItemChoiceType5.replaceAllExisting,
+                    ItemElementName = ItemChoiceType5.ReplaceAllExisting,
                 }));
             }
             catch (Exception ex)
@@ -1048,7 +1048,7 @@ namespace ElsaFen.LibInternal.Communication.SmartCheck.Helpers.SmartCheckClientW
         internal string GetTimeDependentPasswordInternal(smartcheck client)
         {
             return CryptoHelper.Md5HashString(CryptoHelper.Md5HashString(this.ConnectionInfo.Password.Value, true).ToLowerInvariant() + this.MinutesSinceJanFirst1970(this.GetSystemTimeInternal(client)),
-                                                                withTotalDoubleMd5Conversion: true)
+                                                                true)
                         .ToLowerInvariant();
         }
 
@@ -1304,7 +1304,7 @@ namespace ElsaFen.LibInternal.Communication.SmartCheck.Helpers.SmartCheckClientW
                 {
                     var response = client.loadConfiguration(new loadConfigurationRequest()
                     {
-                        SearchCriteria = new loadConfigurationRequestSearchCriteria() { Item = (object)activeOnly },
+                        SearchCriteria = new loadConfigurationRequestSearchCriteria() { Item = activeOnly },
                         UserId = this.ConnectionInfo.User,
                         Password = this.GetTimeDependentPasswordInternal(client),
                         UserName = this.ConnectionInfo.User

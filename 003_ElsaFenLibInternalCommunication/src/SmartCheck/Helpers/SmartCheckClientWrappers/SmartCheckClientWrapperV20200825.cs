@@ -967,7 +967,7 @@ namespace ElsaFen.LibInternal.Communication.SmartCheck.Helpers.SmartCheckClientW
                             // Must send MD5 hash...
                             Password = GetTimeDependentPasswordInternal(client),
                             UserName = ConnectionInfo.User,
-                            Mode = toMaintanance ? ResetModeType.Maintenance : ResetModeType.Normal
+                            Mode = toMaintanance ? ResetModeType.REBOOT_TO_MAINTENANCE : ResetModeType.REBOOT_DEVICE
                         });
 
                     // false also covers a missing response.
@@ -1127,7 +1127,7 @@ namespace ElsaFen.LibInternal.Communication.SmartCheck.Helpers.SmartCheckClientW
                             UserName = ConnectionInfo.User,
                             Configuration = configurationWriteType,
                             Item = replaceAllExisting,
-                            ItemElementName = ItemChoiceType5.currentConfiguration
+                            ItemElementName = ItemChoiceType5.ReplaceAllExisting
                         });
 
                     // Outputs are stored in a second call after a successful first store, and only
@@ -1160,7 +1160,7 @@ namespace ElsaFen.LibInternal.Communication.SmartCheck.Helpers.SmartCheckClientW
                                     ExternalOutput = externalOutputsToStore.ToArray()
                                 },
                                 Item = false,
-                                ItemElementName = ItemChoiceType5.currentConfiguration
+                                ItemElementName = ItemChoiceType5.ReplaceAllExisting
                             });
                     }
                 }
@@ -1212,7 +1212,7 @@ namespace ElsaFen.LibInternal.Communication.SmartCheck.Helpers.SmartCheckClientW
                             Configuration =
                                 translatorService.Translate<ConfigurationWriteType>(configurationToStore),
                             Item = replaceAll,
-                            ItemElementName = ItemChoiceType5.currentConfiguration
+                            ItemElementName = ItemChoiceType5.ReplaceAllExisting
                         }));
             }
             catch (Exception e)

@@ -18,6 +18,7 @@ using System.Linq;
 using System.ServiceModel;
 using System.ServiceModel.Channels;
 using System.ServiceModel.Description;
+using ElsaFen.LibInternal.Communication.SmartCheck.Helpers.SshCopy;
 using Enums = ElsaFen.LibInternal.Basics.Enumerations;
 
 namespace ElsaFen.LibInternal.Communication.SmartCheck.Helpers.SmartCheckClientWrappers
