@@ -670,6 +670,9 @@ namespace ElsaFen.LibInternal.Globalization {
           }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to The directory {0} does not exist..
+        /// </summary>
         public static string DirectoryDoesNotExist {
           get {
             return ResourceManager.GetString("DirectoryDoesNotExist", resourceCulture);
@@ -694,6 +697,9 @@ namespace ElsaFen.LibInternal.Globalization {
           }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Directory no access rights: {0}.
+        /// </summary>
         public static string DirectoryNoAccessRights {
           get {
             return ResourceManager.GetString("DirectoryNoAccessRights", resourceCulture);
@@ -805,6 +811,9 @@ namespace ElsaFen.LibInternal.Globalization {
           }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Do you realy whant to delete question format string: {0}.
+        /// </summary>
         public static string DoYouRealyWhantToDeleteQuestionFormatString {
           get {
             return ResourceManager.GetString("DoYouRealyWhantToDeleteQuestionFormatString", resourceCulture);
@@ -925,6 +934,9 @@ namespace ElsaFen.LibInternal.Globalization {
           }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to ....
+        /// </summary>
         public static string Ellipsis {
           get {
             return ResourceManager.GetString("Ellipsis", resourceCulture);
@@ -961,6 +973,9 @@ namespace ElsaFen.LibInternal.Globalization {
           }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Email import result: {0}.
+        /// </summary>
         public static string EmailImportResult {
           get {
             return ResourceManager.GetString("EmailImportResult", resourceCulture);

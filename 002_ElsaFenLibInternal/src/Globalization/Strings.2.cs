@@ -369,6 +369,9 @@ namespace ElsaFen.LibInternal.Globalization {
             }
         }
 
+        /// <summary>
+        ///   Looks up a localized string similar to Daily.
+        /// </summary>
         public static string MailClassificationDaily {
             get {
                 return ResourceManager.GetString("MailClassificationDaily", resourceCulture);
@@ -378,6 +381,7 @@ namespace ElsaFen.LibInternal.Globalization {
         /// <summary>
         /// The key is spelled "Jearly" as it stands. Changing that spelling here without changing
         /// the resource entry makes the lookup return null.
+        ///   Looks up a localized string similar to Yearly.
         /// </summary>
         public static string MailClassificationJearly {
             get {
@@ -385,6 +389,9 @@ namespace ElsaFen.LibInternal.Globalization {
             }
         }
 
+        /// <summary>
+        ///   Looks up a localized string similar to Monthly.
+        /// </summary>
         public static string MailClassificationMonthly {
             get {
                 return ResourceManager.GetString("MailClassificationMonthly", resourceCulture);
@@ -394,6 +401,7 @@ namespace ElsaFen.LibInternal.Globalization {
         /// <summary>
         /// The Overall classification sits beside the daily, weekly, monthly and Jearly ones. Any
         /// list built from these keys has to include it.
+        ///   Looks up a localized string similar to Overall.
         /// </summary>
         public static string MailClassificationOverall {
             get {
@@ -1071,6 +1079,9 @@ namespace ElsaFen.LibInternal.Globalization {
             }
         }
 
+        /// <summary>
+        ///   Looks up a localized string similar to Number of devices: {0} {1}.
+        /// </summary>
         public static string NumberOfDevices {
             get {
                 return ResourceManager.GetString("NumberOfDevices", resourceCulture);
@@ -1361,6 +1372,9 @@ namespace ElsaFen.LibInternal.Globalization {
             }
         }
 
+        /// <summary>
+        ///   Looks up a localized string similar to Port.
+        /// </summary>
         public static string Port {
             get {
                 return ResourceManager.GetString("Port", resourceCulture);

@@ -137,6 +137,9 @@ namespace ElsaFen.LibInternal.Globalization {
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to File not found: {0}.
+        /// </summary>
         public static string ErrorFileNotFound {
             get {
                 return ResourceManager.GetString("ErrorFileNotFound", resourceCulture);
@@ -668,6 +671,9 @@ namespace ElsaFen.LibInternal.Globalization {
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to All files (*.*)|*.*.
+        /// </summary>
         public static string FileFilter {
             get {
                 return ResourceManager.GetString("FileFilter", resourceCulture);
@@ -704,6 +710,9 @@ namespace ElsaFen.LibInternal.Globalization {
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Firmware update files (*.sf1;*.sf2)|*.sf1;*.sf2.
+        /// </summary>
         public static string FirmwareUpdateFileExtentionFilter {
             get {
                 return ResourceManager.GetString("FirmwareUpdateFileExtentionFilter", resourceCulture);
@@ -809,12 +818,18 @@ namespace ElsaFen.LibInternal.Globalization {
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to General settings.
+        /// </summary>
         public static string GeneralSettings {
             get {
                 return ResourceManager.GetString("GeneralSettings", resourceCulture);
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Basic settings.
+        /// </summary>
         public static string Grundeinstellungen {
             get {
                 return ResourceManager.GetString("Grundeinstellungen", resourceCulture);
@@ -935,6 +950,9 @@ namespace ElsaFen.LibInternal.Globalization {
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Communication downgrade: {0} {1}.
+        /// </summary>
         public static string HintCommunicationDowngrade {
             get {
                 return ResourceManager.GetString("HintCommunicationDowngrade", resourceCulture);
@@ -1025,6 +1043,9 @@ namespace ElsaFen.LibInternal.Globalization {
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Communication identical: {0}.
+        /// </summary>
         public static string HintCommunicationIdentical {
             get {
                 return ResourceManager.GetString("HintCommunicationIdentical", resourceCulture);
@@ -1037,6 +1058,9 @@ namespace ElsaFen.LibInternal.Globalization {
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Communication no update path: {0}.
+        /// </summary>
         public static string HintCommunicationNoUpdatePath {
             get {
                 return ResourceManager.GetString("HintCommunicationNoUpdatePath", resourceCulture);
@@ -1073,6 +1097,9 @@ namespace ElsaFen.LibInternal.Globalization {
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Communication software version lower than required: {0}.
+        /// </summary>
         public static string HintCommunicationSoftwareVersionLowerThanRequired {
             get {
                 return ResourceManager.GetString("HintCommunicationSoftwareVersionLowerThanRequired", resourceCulture);

@@ -745,12 +745,18 @@ namespace ElsaFen.LibInternal.Globalization {
             }
         }
 
+        /// <summary>
+        ///   Looks up a localized string similar to Impor file copy error: {0}.
+        /// </summary>
         public static string ImporFileCopyError {
             get {
                 return ResourceManager.GetString("ImporFileCopyError", resourceCulture);
             }
         }
 
+        /// <summary>
+        ///   Looks up a localized string similar to Import: {0} {1}.
+        /// </summary>
         public static string Import {
             get {
                 return ResourceManager.GetString("Import", resourceCulture);
@@ -856,6 +862,9 @@ namespace ElsaFen.LibInternal.Globalization {
             }
         }
 
+        /// <summary>
+        ///   Looks up a localized string similar to Installer customize features size label text: {0}.
+        /// </summary>
         public static string InstallerCustomizeFeaturesSizeLabelText {
             get {
                 return ResourceManager.GetString("InstallerCustomizeFeaturesSizeLabelText", resourceCulture);

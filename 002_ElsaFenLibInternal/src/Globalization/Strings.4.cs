@@ -1570,6 +1570,7 @@ namespace ElsaFen.LibInternal.Globalization {
         /// <summary>
         /// Wave file filter text is passed on unchanged, so the separators inside it must survive
         /// translation.
+        ///   Looks up a localized string similar to Wave files (*.wav)|*.wav.
         /// </summary>
         public static string ViewerWaveFileFilter {
             get {

@@ -457,6 +457,9 @@ namespace ElsaFen.LibInternal.Globalization {
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Save configuration info text: {0} {1}.
+        /// </summary>
         public static string SaveConfigurationInfoText {
             get {
                 return ResourceManager.GetString("SaveConfigurationInfoText", resourceCulture);
@@ -622,6 +625,9 @@ namespace ElsaFen.LibInternal.Globalization {
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to seconds.
+        /// </summary>
         public static string Seconds {
             get {
                 return ResourceManager.GetString("Seconds", resourceCulture);
@@ -811,6 +817,9 @@ namespace ElsaFen.LibInternal.Globalization {
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Send network settingsto sensor: {0}.
+        /// </summary>
         public static string SendNetworkSettingstoSensor {
             get {
                 return ResourceManager.GetString("SendNetworkSettingstoSensor", resourceCulture);
@@ -1033,6 +1042,9 @@ namespace ElsaFen.LibInternal.Globalization {
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Configuration files (*.sc2;*.sc3;*.sc4)|*.sc2;*.sc3;*.sc4.
+        /// </summary>
         public static string SmartCheckConfigFileExtentionFilter {
             get {
                 return ResourceManager.GetString("SmartCheckConfigFileExtentionFilter", resourceCulture);
@@ -1063,6 +1075,9 @@ namespace ElsaFen.LibInternal.Globalization {
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Device data files (*.scd1;*.scd2;*.scd3;*.db)|*.scd1;*.scd2;*.scd3;*.db.
+        /// </summary>
         public static string SmartWebDataFileExtensionFilter {
             get {
                 return ResourceManager.GetString("SmartWebDataFileExtensionFilter", resourceCulture);
@@ -1153,6 +1168,9 @@ namespace ElsaFen.LibInternal.Globalization {
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to successful.
+        /// </summary>
         public static string successful {
             get {
                 return ResourceManager.GetString("successful", resourceCulture);

@@ -121,7 +121,32 @@ namespace ElsaFen.LibInternal.Basics.FileTools
         /// <summary>
         /// Gets the directory of this library, which is the program folder.
         /// </summary>
-        public static string AssemblyDirectoryS => Path.GetDirectoryName(typeof(FilesAndFolders).Assembly.Location);
+        /// <summary>
+        /// The folder of this assembly: where it was loaded from, also when the runtime runs a
+        /// shadow copy of it (as test runners do), so that the files beside it are found.
+        /// </summary>
+        public static string AssemblyDirectoryS
+        {
+            get
+            {
+                var assembly = typeof(FilesAndFolders).Assembly;
+                var location = assembly.Location;
+                try
+                {
+                    var codeBase = new Uri(assembly.CodeBase);
+                    if (codeBase.IsFile && File.Exists(codeBase.LocalPath))
+                    {
+                        location = codeBase.LocalPath;
+                    }
+                }
+                catch (Exception ex) when (ex is UriFormatException || ex is NotSupportedException || ex is InvalidOperationException)
+                {
+                    // A dynamic assembly or an odd path: the load location it is.
+                }
+
+                return Path.GetDirectoryName(location);
+            }
+        }
 
         #endregion
 

@@ -1,3 +1,4 @@
+using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Globalization;
@@ -122,14 +123,14 @@ namespace ElsaFen.LibInternal.Globalization.ResourceHelper
 
         /// <summary>
         /// Renders the named SVG to a bitmap of the given size in pixels, for example (name, 24,
-        /// 24) gives a 24x24 bitmap. The shown GetSvg never returns null, so the 10x10 branch is
-        /// not reached from here.
+        /// 24) gives a 24x24 bitmap. A missing SVG (whose empty document draws nothing) gives a
+        /// blank bitmap of that size, never null.
         /// </summary>
         public static Bitmap GetSvg(string resourceName, int width, int height)
         {
             var svg = GetSvg(resourceName);
 
-            return svg == null ? new Bitmap(10, 10) : svg.Draw(width, height);
+            return svg?.Draw(width, height) ?? new Bitmap(Math.Max(1, width), Math.Max(1, height));
         }
 
         /// <summary>
