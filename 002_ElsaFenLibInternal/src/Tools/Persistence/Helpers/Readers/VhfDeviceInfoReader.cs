@@ -28,8 +28,7 @@ namespace ElsaFen.LibInternal.Tools.Persistence.Helpers.Readers
 
         public VhfDeviceInfoReader(string path, string serialNumber) : this()
         {
-            // The path is built with a hard-coded backslash separator.
-            fileName = string.Format("{0}\\{1}\\{2}", path, FilesAndFolders.GetValidFolderName(serialNumber), "Device.suvinfo");
+            fileName = System.IO.Path.Combine(path, FilesAndFolders.GetValidFolderName(serialNumber), "Device.suvinfo");
         }
 
         #endregion
@@ -76,9 +75,7 @@ namespace ElsaFen.LibInternal.Tools.Persistence.Helpers.Readers
         public VhfDeviceInfo.VhfDeviceInfo Read(string path, string serialNumber)
         {
             // Overwrites the stored file name, so later calls to Read() use this path.
-            fileName = string.Format("{0}\\{1}\\{2}", path,
-                                                      FilesAndFolders.GetValidFolderName(serialNumber),
-                                                      "Device.suvinfo");
+            fileName = System.IO.Path.Combine(path, FilesAndFolders.GetValidFolderName(serialNumber), "Device.suvinfo");
 
             return Read();
         }

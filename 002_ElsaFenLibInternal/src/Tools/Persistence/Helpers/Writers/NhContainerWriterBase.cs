@@ -53,7 +53,7 @@ namespace ElsaFen.LibInternal.Tools.Persistence.Helpers.Writers
             {
                 // The serial number folder is only added when the sanitized name is not empty. An
                 // empty serial puts the file directly in the base directory.
-                filename = !string.IsNullOrEmpty(SerialNumberFolderName) ? $"{SerialNumberFolderName}\\{filename}" : filename;
+                filename = !string.IsNullOrEmpty(SerialNumberFolderName) ? Path.Combine(SerialNumberFolderName, filename) : filename;
             }
 
             var targetFileName = Path.Combine(FileBaseDirectory, filename);

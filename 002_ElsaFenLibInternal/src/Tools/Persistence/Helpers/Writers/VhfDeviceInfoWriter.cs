@@ -7,7 +7,7 @@ using ElsaFen.LibInternal.Basics.FileTools;
 namespace ElsaFen.LibInternal.Tools.Persistence.Helpers.Writers
 {
     /// <summary>
-    /// Saves device info to base\serial\Device.suvinfo. The path is fixed in the constructor.
+    /// Saves device info to base/serial/Device.suvinfo. The path is fixed in the constructor.
     /// </summary>
     public class VhfDeviceInfoWriter
     {
@@ -48,7 +48,7 @@ namespace ElsaFen.LibInternal.Tools.Persistence.Helpers.Writers
         {
             // The serial number is sanitized with GetValidFolderName before being used as a
             // folder.
-            fileName = $"{path}\\{FilesAndFolders.GetValidFolderName(serialNumber)}\\{"Device.suvinfo"}";
+            fileName = Path.Combine(path, FilesAndFolders.GetValidFolderName(serialNumber), "Device.suvinfo");
         }
     }
 }
