@@ -24,12 +24,7 @@ namespace LibInternalTest
                 new ParallelTask().Start(this.Test);
             }
 
-            // The increments are not atomic, so a lost update could leave this wait running
-            // forever.
-            while (this.i != 4)
-            {
-                Thread.Sleep(100);
-            }
+            WaitUntil(() => Volatile.Read(ref this.i) == 4);
         }
 
         [TestMethod]
@@ -37,18 +32,19 @@ namespace LibInternalTest
         {
             this.i = 0;
             this.handle = new ManualResetEvent(false);
+            var completed = 0;
             for (var k = 0; k < 9; k++)
             {
-                var source = new ParallelTask().Start(this.Wait);
-                // The tasks are cancelled right after Start, so i reaches nine only if each task
-                // still began and saw no request.
+                var task = new ParallelTask();
+                task.Completed += (sender, args) => Interlocked.Increment(ref completed);
+                var source = task.Start(this.Wait);
+                // Cancelled right after Start: a task cancelled before it began never runs the
+                // action (i stays lower), but every task completes and tells its Completed.
                 source.Cancel();
             }
 
-            while (this.i != 9)
-            {
-                Thread.Sleep(100);
-            }
+            WaitUntil(() => Volatile.Read(ref completed) == 9);
+            Assert.IsTrue(this.i <= 9);
 
             // The handle is set only after the wait ends, and Wait never reads it.
             this.handle.Set();
@@ -58,16 +54,18 @@ namespace LibInternalTest
         public void TestEvent()
         {
             this.i = 0;
+            var executed = 0;
+            var notExecuted = 0;
             for (var k = 0; k < 4; k++)
             {
-                // Cancelling immediately after Start races with the task.
-                new ParallelTask().Start(this.Test).Cancel();
+                var task = new ParallelTask();
+                task.CompletedWithEventArgs += (sender, args) => Interlocked.Increment(ref args.Executed ? ref executed : ref notExecuted);
+                // Cancelling immediately after Start races with the task: either it ran (and its
+                // arguments say so) or it was cancelled before it began.
+                task.Start(this.Test).Cancel();
             }
 
-            while (this.i != 4)
-            {
-                Thread.Sleep(100);
-            }
+            WaitUntil(() => Volatile.Read(ref executed) + Volatile.Read(ref notExecuted) == 4);
         }
 
         [TestMethod]
@@ -85,7 +83,7 @@ namespace LibInternalTest
                 if (!cancelToken.IsCancellationRequested)
                 {
                     Thread.Sleep(100);
-                    this.i++;
+                    Interlocked.Increment(ref this.i);
                 }
             }
             catch (AccessViolationException exception)
@@ -106,12 +104,25 @@ namespace LibInternalTest
                 if (!cancelToken.IsCancellationRequested)
                 {
                     Thread.Sleep(100);
-                    this.i++;
+                    Interlocked.Increment(ref this.i);
                 }
             }
             catch (AccessViolationException exception)
             {
                 Trace.WriteLine(exception.Message);
+            }
+        }
+
+        /// <summary>
+        /// Waits until <paramref name="condition"/> holds, failing after ten seconds.
+        /// </summary>
+        private static void WaitUntil(Func<bool> condition)
+        {
+            var watch = Stopwatch.StartNew();
+            while (!condition())
+            {
+                Assert.IsTrue(watch.Elapsed < TimeSpan.FromSeconds(10), "The tasks did not finish in time");
+                Thread.Sleep(50);
             }
         }
     }
