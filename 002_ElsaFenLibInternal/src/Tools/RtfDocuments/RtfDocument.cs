@@ -58,7 +58,7 @@ namespace ElsaFen.LibInternal.Tools.RtfDocuments
         private const string KeepRtf = "\\keep\n";
         private const string KeepWithNextRtf = "\\keepn\n";
         private readonly StringBuilder builder;
-        private readonly IClipboard clipboard;
+        private IClipboard clipboard;
         private readonly List<Color> colorTable = new List<Color>();
         private readonly int colorTableIndex;
         private uint lastIndent;
@@ -68,7 +68,6 @@ namespace ElsaFen.LibInternal.Tools.RtfDocuments
         public RtfDocument()
         {
             builder = new StringBuilder();
-            clipboard = ServiceAggregator.Get<IClipboard>();
             CustomFontSize = 16;
         }
 
@@ -76,14 +75,12 @@ namespace ElsaFen.LibInternal.Tools.RtfDocuments
         public RtfDocument(int customFontSize)
         {
             builder = new StringBuilder();
-            clipboard = ServiceAggregator.Get<IClipboard>();
             CustomFontSize = customFontSize;
         }
 
         public RtfDocument(int customFontSize, int nextColorTableIndex)
         {
             builder = new StringBuilder();
-            clipboard = ServiceAggregator.Get<IClipboard>();
             CustomFontSize = customFontSize;
             colorTableIndex = nextColorTableIndex;
         }
@@ -334,6 +331,9 @@ namespace ElsaFen.LibInternal.Tools.RtfDocuments
 
         public void CopyToClipboard()
         {
+            // The clipboard service is only needed here, so a document that is never copied
+            // works without it.
+            clipboard = clipboard ?? ServiceAggregator.Get<IClipboard>();
             clipboard.SetText(Rtf, System.Windows.Forms.TextDataFormat.Rtf);
         }
 
