@@ -524,6 +524,12 @@ namespace ElsaFen.LibInternal.Basics.Enumerations
         /// </summary>
         [XmlName("Rotations")]
         Rotations = 4,
+
+        /// <summary>
+        /// Saves when the value changed by a given percentage.
+        /// </summary>
+        [XmlName("PercentualChange")]
+        PercentualChange = 5,
     }
 
     [XmlType(Namespace = "http://devices.example/synergia/")]
