@@ -15,6 +15,14 @@ using ElsaFen.LibInternal.Database.SqLite.Services;
 using ElsaFen.LibInternal.Tools.Aggregators;
 using ElsaFen.Viewer.Viewer.Forms;
 using ElsaFen.Viewer.Viewer.InterOp.SmartUtility.Data;
+using ElsaFen.LibInternal.Basics.Interfaces.Database;
+using ElsaFen.LibInternal.Basics.Interfaces.FileTools;
+using ElsaFen.LibInternal.Basics.Interfaces.LoggingWrapper;
+using ElsaFen.LibInternal.Database.Model.Helpers.NhSession;
+using ElsaFen.LibInternal.Database.Tools;
+using ElsaFen.LibInternal.Basics.Services;
+using ElsaFen.LibInternal.Basics.FileTools;
+using ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities;
 
 namespace ElsaFen.ViewerStart
 {
@@ -33,20 +41,46 @@ namespace ElsaFen.ViewerStart
         }
 
         /// <summary>
+        /// The services the viewer and the database part look up, registered as the program
+        /// registers them at its start (those already registered are kept).
+        /// </summary>
+        public static void RegisterServices()
+        {
+            if (!ServiceAggregator.Contains<ILoggerService>())
+            {
+                ServiceAggregator.Add<ILoggerService>(new LoggerService());
+            }
+
+            if (!ServiceAggregator.Contains<IMessageLogger>())
+            {
+                ServiceAggregator.Add(ServiceAggregator.Get<ILoggerService>().GetLogger("Viewer"));
+            }
+
+            Add<IClipboard>(() => new ClipboardContainer());
+            Add<ISmartUtilityDatabaseCacheService>(() => new SmartUtilityDatabaseCacheService());
+            Add<ISmartUtilityDatabaseService>(() => new SmartUtilityDatabaseService());
+            Add<IFilesAndFolders>(() => new FilesAndFolders());
+            Add<IOrderedWriter>(() => new OrderedWriter());
+            Add<IDeviceDeleteStatementBuilder>(() => new DeviceDeleteStatementBuilder<NhDevice>());
+            Add<IJobConfigDeleteStatementBuilder>(() => new JobConfigDeleteStatementBuilder<NhJobConfig>());
+            Add<ICharacteristicValueConfigDeleteStatementBuilder>(() => new CharacteristicValueConfigDeleteStatementBuilder<NhCharacteristicValueConfig>());
+        }
+
+        private static void Add<T>(Func<T> create)
+        {
+            if (!ServiceAggregator.Contains<T>())
+            {
+                ServiceAggregator.Add(create());
+            }
+        }
+
+        /// <summary>
         /// The viewer window with a database page (when databases are given) and a file page, as
         /// the host prepares it; the caller shows it.
         /// </summary>
         public static SmartUtilityViewerForm Open(IEnumerable<string> databases)
         {
-            if (!ServiceAggregator.Contains<ISmartUtilityDatabaseService>())
-            {
-                ServiceAggregator.Add<ISmartUtilityDatabaseService>(new SmartUtilityDatabaseService());
-            }
-
-            if (!ServiceAggregator.Contains<IClipboard>())
-            {
-                ServiceAggregator.Add<IClipboard>(new ClipboardContainer());
-            }
+            RegisterServices();
 
             var form = new SmartUtilityViewerForm();
             var helpers = new Dictionary<string, MeasurementHelperBase>();
