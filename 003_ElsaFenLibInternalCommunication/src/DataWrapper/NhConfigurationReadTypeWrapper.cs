@@ -9,6 +9,7 @@ using ElsaFen.LibInternal.Globalization;
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using ElsaFen.LibInternal.Basics.Communication.Exceptions;
 
 namespace ElsaFen.LibInternal.Communication.DataWrapper
 {

@@ -11,6 +11,7 @@ using ElsaFen.LibInternal.NhBusinessEntities.ReadWriteTypes;
 using ElsaFen.LibInternal.Tools.Aggregators;
 using ElsaFen.LibInternal.Tools.Persistence.Interfaces;
 using ElsaFen.LibInternal.Tools.UserConfiguration.Helpers;
+using ElsaFen.LibInternal.Basics.Communication.Exceptions;
 using PersistenceHelpers = ElsaFen.LibInternal.Tools.Persistence.Helpers;
 
 namespace ElsaFen.LibInternal.Communication.DataWrapper

@@ -12,6 +12,7 @@ using ElsaFen.LibInternal.Globalization;
 using ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities;
 using ElsaFen.LibInternal.Tools.Aggregators;
 using ElsaFen.LibInternal.Tools.Persistence.Interfaces;
+using ElsaFen.LibInternal.Basics.Communication.Exceptions;
 using PersistenceHelpers = ElsaFen.LibInternal.Tools.Persistence.Helpers;
 
 namespace ElsaFen.LibInternal.Communication.DataWrapper

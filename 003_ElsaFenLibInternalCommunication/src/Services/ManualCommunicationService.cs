@@ -25,6 +25,7 @@ using ElsaFen.LibInternal.Tools.Aggregators;
 using ElsaFen.LibInternal.Tools.ConfigurationTools.Helpers;
 using ElsaFen.LibInternal.Tools.FirmwareContainer;
 using ElsaFen.LibInternal.Basics.Constants;
+using ElsaFen.LibInternal.Communication.SmartCheck.Helpers.SshCopy;
 
 namespace ElsaFen.LibInternal.Communication.Services
 {
@@ -460,7 +461,7 @@ namespace ElsaFen.LibInternal.Communication.Services
                 // the config, indexes 3 and 4 the output flags, 5 the callback, 6 the matrices
                 // flag, 7 the file name and 8 the password. Any change has to be made in both
                 // places.
-                var workerParams = new[]
+                var workerParams = new object[]
                                        {
                                            dataExchangeWrapper, device.SerialNumber, config is NhConfigurationSaveType ? DeepCloneHelper.DeepCopy<object>(config):config,  removeExternalOutputs, removeEmailOutputs, 
                                            resultCallback, resetClassificationMatrices,StateService.Get<string>("CommunicationFilename"), decryptionPassword

@@ -294,13 +294,13 @@ namespace ElsaFen.LibInternal.Communication.Services {
 		private void OnPropertyChanged(object sender, PropertyChangedEventArgs e) => PropertyChanged?.Invoke(sender, e);
 
 		private void OnProtoSmartCheckOptionsChanged(object sender, PropertyChangedEventArgs args) {
-			if (args.PropertyName == nameof(ProtocolBufferSharedInformation.SmartCheckOptions)) {
+			if (args.PropertyName == nameof(ProtoSettings.SmartCheckOptions)) {
 				OnDeviceInformationChanged();
 			}
 		}
 
 		private void OnSmartCheckOptionsDeviceInformationChanged(object sender, PropertyChangedEventArgs args) {
-			if (args.PropertyName == nameof(ProtoBufSmartCheckOptions.DeviceInformations)) {
+			if (args.PropertyName == nameof(SmartCheckOptions.DeviceInformations)) {
 				OnDeviceInformationChanged();
 			}
 		}

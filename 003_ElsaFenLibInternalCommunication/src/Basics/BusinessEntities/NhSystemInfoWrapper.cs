@@ -21,27 +21,27 @@ namespace ElsaFen.LibInternal.Communication.Basics.BusinessEntities
         }
 
         /// <summary>
-        /// Turns the raw device alarm code into an AlarmStatus; codes 3 and 4 become NotAvailable,
-        /// and no data or an unknown code gives NotSet.
+        /// Turns the raw device alarm code into an AlarmStatus; codes 3 and 4 become CharValError,
+        /// and no data or an unknown code gives NotDefined.
         /// </summary>
         public AlarmStatus GetAlarmStatusFromDevice()
         {
             if (Data == null)
             {
-                return AlarmStatus.NotSet;
+                return AlarmStatus.NotDefined;
             }
 
             switch (Data.AlarmStatus)
             {
-                case 0: return AlarmStatus.Ok;
-                case 1: return AlarmStatus.Caution;
-                case 2: return AlarmStatus.Warning;
+                case 0: return AlarmStatus.NoAlarm;
+                case 1: return AlarmStatus.PreAlarm;
+                case 2: return AlarmStatus.MainAlarm;
 
                 // Alarmstate 3 is not specified as of now (26.01.2018) => for now treat as undifined
-                case 3: return AlarmStatus.NotAvailable;
+                case 3: return AlarmStatus.CharValError;
 
-                case 4: return AlarmStatus.NotAvailable;
-                default: return AlarmStatus.NotSet;
+                case 4: return AlarmStatus.CharValError;
+                default: return AlarmStatus.NotDefined;
             }
         }
 

@@ -77,7 +77,7 @@ namespace ElsaFen.LibInternal.Communication.SmartCheck.Helpers
             // loader, which reads it back when starting the download.
             deviceQueue.DequeueEvent += (sender, args) =>
             {
-                this.MaintainLastFetchedJobUuid( args.Data.SerialNumber, args.Data.LastFetchedJobDataUuid );
+                this.MaintainLastFetchedJobUuid( args.Data.SerialNumber, args.Data.LastFetchedJobDataUuid.GetValueOrDefault() );
             };
 
             // Foreground thread, so the process keeps running until the loop ends and active

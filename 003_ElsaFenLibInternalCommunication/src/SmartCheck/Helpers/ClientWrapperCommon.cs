@@ -17,6 +17,8 @@ using System.Net.Sockets;
 using System.Security.Authentication;
 using System.ServiceModel;
 using System.Xml;
+using ElsaFen.LibInternal.Basics.Serializer;
+using ElsaFen.LibInternal.Communication.SmartCheck.Helpers.SshCopy;
 
 namespace ElsaFen.LibInternal.Communication.SmartCheck.Helpers
 {

@@ -248,8 +248,10 @@ namespace ElsaFen.LibInternal.Communication.SmartCheck.Helpers
 
         /// <summary>
         /// Sends a configuration: it is patched against the device's own configuration and features
-        /// (read-only jobs and the outputs that hang on them, input configurations, speed channels,
-        /// external devices, classification matrices), stored with the machine structure, and
+        /// (the device's features and channels, external devices and outputs, less the controller
+        /// or e-mail outputs when asked, read-only jobs and the outputs that hang on them, input
+        /// configurations, speed channels, classification matrices), stored with the machine
+        /// structure, and
         /// followed by its bearings.
         /// </summary>
         public CommunicationFinishedEventArgs UpLoadConfiguration(NhConfigurationSaveType configurationToSend, bool removeExternalOutputs,
@@ -480,7 +482,7 @@ namespace ElsaFen.LibInternal.Communication.SmartCheck.Helpers
             {
                 configuration.Init(configurationAndStructure.NhConfigurationReadWrite);
             }
-            catch (Basics.Communication.Exceptions.CommunicationWrapperException)
+            catch (LibInternal.Basics.Communication.Exceptions.CommunicationWrapperException)
             {
                 return CommunicationResultState.NoData;
             }
@@ -560,7 +562,7 @@ namespace ElsaFen.LibInternal.Communication.SmartCheck.Helpers
             {
                 new NhJobDataSearchCriteria
                 {
-                    MeasurementTimeStamp = new NhTimeStampSearchCriteria { Operand = new[] { lastJob.MeasurementTimeStamp }, Operator = SearchCriteriaOperator.Greater }
+                    MeasurementTimeStamp = new NhTimeStampSearchCriteria { Operand = new[] { lastJob.TimeStamp }, Operator = SearchCriteriaOperator.Greater }
                 }
             };
         }
@@ -607,7 +609,7 @@ namespace ElsaFen.LibInternal.Communication.SmartCheck.Helpers
                     }
                 }
 
-                measuredData.LastFetchedJobDataUuid = jobs.OrderBy(job => job.MeasurementTimeStamp).Last().CurrentUuid;
+                measuredData.LastFetchedJobDataUuid = jobs.OrderBy(job => job.TimeStamp).Last().CurrentUuid;
             }
 
             foreach (var alarmData in GetData<AlarmDataTypeContainer>()?.Datas.Values ?? Enumerable.Empty<NhAlarmData>())
@@ -650,29 +652,18 @@ namespace ElsaFen.LibInternal.Communication.SmartCheck.Helpers
         private CommunicationResultState StoreConfiguration(NhConfigurationSaveType configurationToSend, bool removeExternalOutputs,
             bool removeEmailConfigs, bool resetClassificationMatrices)
         {
-            var configuration = configurationToSend.Configuration;
-            var deviceConfiguration = Client.NhLoadActiveConfiguration()?.NhConfigurationReadWrite ?? new NhConfigurationReadWriteType();
             var features = GetData<NhFeaturesWrapper>()?.Data;
+            var deviceConfiguration = Client.NhLoadActiveConfiguration()?.NhConfigurationReadWrite ?? new NhConfigurationReadWriteType();
             var patcher = new PatchReadWriteTypes();
 
-            if (removeExternalOutputs)
-            {
-                configuration.ExternalOutputs?.Clear();
-                configuration.ExternalDevices?.Clear();
-            }
-
-            if (removeEmailConfigs)
-            {
-                configuration.OutputConfigs?.RemoveAll(output => output.OutputConfigDetailsObject?.Item is NhEmailOutput);
-            }
-
+            patcher.TestIfConfigurationCanBePatched(features, configurationToSend);
+            var configuration = configurationToSend.Features == null
+                ? patcher.PatchConfigurationWithFeaturesWithoutChannels(features, configurationToSend)
+                : patcher.PatchConfigurationWithFeaturesIncludingChannels(features, configurationToSend);
+            patcher.PatchConfigurationWithExternalInformation(configuration, features, removeExternalOutputs, removeEmailConfigs);
             var outputs = patcher.PatchConfigurationWithReadOnlyJob(configuration, deviceConfiguration, out _);
             patcher.PatchConfigurationWithInputConfigs(configuration, deviceConfiguration);
-            if (features != null)
-            {
-                patcher.PatchConfigurationWithSpeedChannels(configuration, features);
-            }
-
+            patcher.PatchConfigurationWithSpeedChannels(configuration, features);
             patcher.PatchExternalDevicesAndOutputs(configuration);
             patcher.PatchConfigurationWithClassificationData(configuration, resetClassificationMatrices);
 

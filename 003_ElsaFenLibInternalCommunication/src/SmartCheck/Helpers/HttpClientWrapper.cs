@@ -1,4 +1,5 @@
 using System.Net.Http;
+using ElsaFen.LibInternal.Basics.Interfaces.Communication;
 using System.Threading;
 using System.Threading.Tasks;
 
@@ -8,7 +9,7 @@ namespace ElsaFen.LibInternal.Communication.SmartCheck.Helpers
     /// HTTP client of the device's web pages with the two questions the firmware update asks: the
     /// text of a page, and whether a page is there at all.
     /// </summary>
-    public class HttpClientWrapper : HttpClient
+    public class HttpClientWrapper : HttpClient, IHttpClient
     {
         public HttpClientWrapper(HttpMessageHandler handler, bool disposeHandler)
             : base(handler, disposeHandler)
@@ -30,7 +31,7 @@ namespace ElsaFen.LibInternal.Communication.SmartCheck.Helpers
         /// <summary>
         /// True when the page answers with a success status.
         /// </summary>
-        public async Task<bool> GetResultStateAsync(string requestUri, CancellationToken cancellationToken)
+        public async Task<bool?> GetResultStateAsync(string requestUri, CancellationToken cancellationToken)
         {
             using (var response = await GetAsync(requestUri, cancellationToken).ConfigureAwait(false))
             {

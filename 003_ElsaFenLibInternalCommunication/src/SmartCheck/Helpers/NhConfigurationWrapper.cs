@@ -8,6 +8,7 @@ using ElsaFen.LibInternal.NhBusinessEntities.CommunicationSearchCriterias;
 using ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities;
 using ElsaFen.LibInternal.NhBusinessEntities.CommunicationSearchCriterias.Base;
 using ElsaFen.LibInternal.Basics.Enumerations;
+using ElsaFen.LibInternal.Basics.Communication.Exceptions;
 
 namespace ElsaFen.LibInternal.Communication.SmartCheck.Helpers
 {

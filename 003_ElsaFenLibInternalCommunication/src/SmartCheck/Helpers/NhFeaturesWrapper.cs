@@ -1,6 +1,7 @@
 using ElsaFen.LibInternal.Communication.Basics.BusinessEntities;
 using ElsaFen.LibInternal.NhBusinessEntities.ReadWriteTypes;
 using ElsaFen.LibInternal.Basics.Enumerations;
+using ElsaFen.LibInternal.Basics.Communication.SmartProduct.Constants;
 
 namespace ElsaFen.LibInternal.Communication.SmartCheck.Helpers
 {

@@ -8,6 +8,8 @@ using ElsaFen.LibInternal.NhBusinessEntities.Comparer;
 using ElsaFen.LibInternal.NhBusinessEntities.Helper;
 using ElsaFen.LibInternal.NhBusinessEntities.ReadWriteTypes;
 using ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Base;
+using ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Details.External.Mitsubishi;
+using ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Details.External.Email;
 
 
 namespace ElsaFen.LibInternal.Communication.SmartCheck.Helpers
@@ -251,10 +253,10 @@ namespace ElsaFen.LibInternal.Communication.SmartCheck.Helpers
 
                 if (trigger.TriggerDetailsObject != null)
                 {
-                    // A missing calculation type defaults to GreaterEqual.
+                    // A missing calculation type defaults to DC, as the device does.
                     if (trigger.TriggerDetailsObject.CalculationType == null)
                     {
-                        trigger.TriggerDetailsObject.CalculationType = TriggerValidatorCalculation.GreaterEqual;
+                        trigger.TriggerDetailsObject.CalculationType = TriggerValidatorCalculation.CalculationTypeDc;
                     }
                 }
             }
@@ -301,10 +303,10 @@ namespace ElsaFen.LibInternal.Communication.SmartCheck.Helpers
 
                 if (validator.ValidatorDetailsObject != null)
                 {
-                    // A missing calculation type defaults to GreaterEqual.
+                    // A missing calculation type defaults to DC, as the device does.
                     if (validator.ValidatorDetailsObject.CalculationType == null)
                     {
-                        validator.ValidatorDetailsObject.CalculationType = TriggerValidatorCalculation.GreaterEqual;
+                        validator.ValidatorDetailsObject.CalculationType = TriggerValidatorCalculation.CalculationTypeDc;
                     }
                 }
             }
@@ -396,14 +398,13 @@ namespace ElsaFen.LibInternal.Communication.SmartCheck.Helpers
         {
             if (removeOutputs)
             {
-                // Keeps only external outputs of type 4; removing emails afterwards then also
-                // drops nothing of type 3.
-                configToPatch.ExternalOutput?.RemoveAll(x => x.OutputType != 4);
+                // Drops the controller outputs (register outputs of a programmable controller).
+                configToPatch.ExternalOutput?.RemoveAll(x => x.ExternalOutputDetailsObject?.Item is NhMitsubishiOutputType);
             }
 
             if (removeEmails)
             {
-                configToPatch.ExternalOutput?.RemoveAll(x => x.OutputType == 3);
+                configToPatch.ExternalOutput?.RemoveAll(x => x.ExternalOutputDetailsObject?.Item is NhEmailOutput);
             }
 
             var guidGuidExternalDeviceReplacements = new Dictionary<Guid, Guid>();

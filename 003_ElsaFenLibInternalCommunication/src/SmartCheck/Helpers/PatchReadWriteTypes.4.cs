@@ -87,10 +87,9 @@ namespace ElsaFen.LibInternal.Communication.SmartCheck.Helpers
         {
             foreach (var trigger in configuration.Triggers)
             {
-                // Band and Minimum calculations need at least two values. A measurement config
+                // Peak-to-peak calculations need at least two values. A measurement config
                 // that stores an int count of 1 or less (for example 0 or 1) is raised to 2.
-                if (trigger.TriggerDetailsObject.CalculationType == TriggerValidatorCalculation.Band ||
-                    trigger.TriggerDetailsObject.CalculationType == TriggerValidatorCalculation.Minimum)
+                if (trigger.TriggerDetailsObject.CalculationType == TriggerValidatorCalculation.CalculationTypePeak2Peak)
                 {
                     foreach (var measurementConfig in configuration.MeasurementConfigs)
                     {
@@ -112,8 +111,7 @@ namespace ElsaFen.LibInternal.Communication.SmartCheck.Helpers
             // both is raised at most once, because a second pass sees a value of 2.
             foreach (var validator in configuration.Validators)
             {
-                if (validator.ValidatorDetailsObject.CalculationType == TriggerValidatorCalculation.Band ||
-                    validator.ValidatorDetailsObject.CalculationType == TriggerValidatorCalculation.Minimum)
+                if (validator.ValidatorDetailsObject.CalculationType == TriggerValidatorCalculation.CalculationTypePeak2Peak)
                 {
                     foreach (var measurementConfig in configuration.MeasurementConfigs)
                     {
@@ -270,7 +268,7 @@ namespace ElsaFen.LibInternal.Communication.SmartCheck.Helpers
         {
             if (configuration == null)
             {
-                return RemoveSuperfluousTemperatureChannelResult.ConfigurationNotAssigned;
+                return RemoveSuperfluousTemperatureChannelResult.Error;
             }
 
             var inputConfigForInternalTemperatureSensor = FindInputConfigsForInternalTemperatureSensor(configuration);
@@ -279,7 +277,7 @@ namespace ElsaFen.LibInternal.Communication.SmartCheck.Helpers
             // as it is.
             if (logicalInputChannels.Count <= 1)
             {
-                return RemoveSuperfluousTemperatureChannelResult.Unchanged;
+                return RemoveSuperfluousTemperatureChannelResult.NothingToRemove;
             }
             var logicalInputChannelsScaledCorrect = new List<NhLogicalInputChannel>();
             var logicalInputChannelsScaledWrong = new List<NhLogicalInputChannel>();
@@ -287,7 +285,7 @@ namespace ElsaFen.LibInternal.Communication.SmartCheck.Helpers
             var result = HandleScaledWrong(configuration, logicalInputChannelsScaledWrong);
             // Correctly scaled channels are only handled when the wrongly scaled channels needed
             // no change, so at most one of the two kinds is changed per call.
-            if (result == RemoveSuperfluousTemperatureChannelResult.NoChangesNecessary)
+            if (result == RemoveSuperfluousTemperatureChannelResult.NothingToRemove)
             {
                 result = HandleScaledCorrect(configuration, logicalInputChannelsScaledCorrect);
             }

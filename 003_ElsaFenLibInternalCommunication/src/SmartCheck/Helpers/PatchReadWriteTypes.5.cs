@@ -51,7 +51,7 @@ public partial class PatchReadWriteTypes
             {
                 // The oil type is taken from an oil life time estimate child; if several exist,
                 // the last one wins, and with none it stays empty.
-                if (dependant.CharacteristicValueConfigDetailsObject.CalculationType.ItemElementName != CharacteristicValueCalcChoice.OILLIFETIMEESTIMATE) { continue; }
+                if (dependant.CharacteristicValueConfigDetailsObject.CalculationType.ItemElementName != CharacteristicValueCalcChoice.OilLifeTimeEstimate) { continue; }
 
                 if (dependant.CharacteristicValueConfigDetailsObject.CalculationType.Item is NhCharacValueCalculationOilLifeTimeEstimate oilLifeEstimate)
                 {
@@ -147,13 +147,13 @@ public partial class PatchReadWriteTypes
     {
         if (scaledCorrect == null)
         {
-            return RemoveSuperfluousTemperatureChannelResult.INPUTIGNORED;
+            return RemoveSuperfluousTemperatureChannelResult.Error;
         }
 
         // With zero or one correctly scaled channel there is nothing to merge.
         if (scaledCorrect.Count <= 1)
         {
-            return RemoveSuperfluousTemperatureChannelResult.NOTHINGTODO;
+            return RemoveSuperfluousTemperatureChannelResult.NothingToRemove;
         }
 
         var survivorUuid = FindSurvivor(configuration, scaledCorrect);
@@ -162,7 +162,7 @@ public partial class PatchReadWriteTypes
         // left unchanged.
         if (survivorUuid.Equals(Guid.Empty))
         {
-            return RemoveSuperfluousTemperatureChannelResult.ERROR;
+            return RemoveSuperfluousTemperatureChannelResult.NoSurvivor;
         }
 
         // From here on, scaledCorrect holds only the channels to remove, so the survivor is never
@@ -268,7 +268,7 @@ public partial class PatchReadWriteTypes
 
         // A completed merge also reports NOTHINGTODO; only the early exits report INPUTIGNORED or
         // ERROR.
-        return RemoveSuperfluousTemperatureChannelResult.NOTHINGTODO;
+        return RemoveSuperfluousTemperatureChannelResult.NothingToRemove;
     }
 
     private static void SeparateLogicalInputChannels(List<NhLogicalInputChannel> channelList, List<NhLogicalInputChannel> scaledCorrect, List<NhLogicalInputChannel> scaledWrong)
@@ -341,31 +341,31 @@ public partial class PatchReadWriteTypes
     {
         if (scaledWrong == null)
         {
-            return RemoveSuperfluousTemperatureChannelResult.INPUTIGNORED;
+            return RemoveSuperfluousTemperatureChannelResult.Error;
         }
 
         if (scaledWrong.Count == 0)
         {
-            return RemoveSuperfluousTemperatureChannelResult.NOTHINGTODO;
+            return RemoveSuperfluousTemperatureChannelResult.NothingToRemove;
         }
 
         // If any wrongly scaled channel is still referenced, none of them is removed.
         if (DoReferencesExist(configuration, scaledWrong))
         {
-            return RemoveSuperfluousTemperatureChannelResult.ERRORREFERENCES;
+            return RemoveSuperfluousTemperatureChannelResult.ReferencesExist;
         }
 
         foreach (var channel in scaledWrong)
         {
             // Deletion stops at the first failure, so channels earlier in the list may already be
-            // removed when ERRORDELETING is returned.
+            // removed when AdditionalChannelNotRemoved is returned.
             if (!RemoveAdditionalChannel(configuration, channel))
             {
-                return RemoveSuperfluousTemperatureChannelResult.ERRORDELETING;
+                return RemoveSuperfluousTemperatureChannelResult.AdditionalChannelNotRemoved;
             }
         }
 
-        return RemoveSuperfluousTemperatureChannelResult.NOTHINGTODO;
+        return RemoveSuperfluousTemperatureChannelResult.NothingToRemove;
     }
 
     private static void PatchExternalUnitDateTime(List<NhLogicalInputChannel> channels, NhExternalSource nhSource)

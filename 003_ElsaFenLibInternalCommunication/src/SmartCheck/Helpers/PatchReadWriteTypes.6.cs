@@ -371,27 +371,27 @@ namespace ElsaFen.LibInternal.Communication.SmartCheck.Helpers
                         Item = new NhRepetition
                         {
                             Item = 1,
-                            ItemElementName = RepetitionChoice.MinutesRepetition
+                            ItemElementName = RepetitionChoice.Minutes
                         },
-                        ItemElementName = SaveSettingsChoice.SaveEveryAllNth
+                        ItemElementName = SaveSettingsChoice.Time
                     },
                     NoAlarm = new NhSaveSettingsType
                     {
                         Item = new NhRepetition
                         {
                             Item = 1,
-                            ItemElementName = RepetitionChoice.MinutesRepetition
+                            ItemElementName = RepetitionChoice.Minutes
                         },
-                        ItemElementName = SaveSettingsChoice.SaveEveryAllNth
+                        ItemElementName = SaveSettingsChoice.Time
                     },
                     PreAlarm = new NhSaveSettingsType
                     {
                         Item = new NhRepetition
                         {
                             Item = 1,
-                            ItemElementName = RepetitionChoice.MinutesRepetition
+                            ItemElementName = RepetitionChoice.Minutes
                         }
-                        , ItemElementName = SaveSettingsChoice.SaveEveryAllNth
+                        , ItemElementName = SaveSettingsChoice.Time
                     }
                 }
             };
@@ -451,17 +451,17 @@ namespace ElsaFen.LibInternal.Communication.SmartCheck.Helpers
                     Alarm = new NhSaveSettingsType
                     {
                         Item = true,
-                        ItemElementName = SaveSettingsChoice.SaveEveryAll
+                        ItemElementName = SaveSettingsChoice.AlwaysSave
                     },
                     NoAlarm = new NhSaveSettingsType
                     {
                         Item = true,
-                        ItemElementName = SaveSettingsChoice.SaveEveryAll
+                        ItemElementName = SaveSettingsChoice.AlwaysSave
                     },
                     PreAlarm = new NhSaveSettingsType
                     {
                         Item = true,
-                        ItemElementName = SaveSettingsChoice.SaveEveryAll
+                        ItemElementName = SaveSettingsChoice.AlwaysSave
                     }
                 }
             };

@@ -217,7 +217,7 @@ public partial class PatchReadWriteTypes
 	{
 		foreach (NhCharacteristicValueConfig characteristicValueConfig in configuration.CharacteristicValueConfigs)
 		{
-			if (characteristicValueConfig.CharacteristicValueConfigDetailsObject.CalculationType.ItemElementName == CharacteristicValueCalcChoice.FromDc)
+			if (characteristicValueConfig.CharacteristicValueConfigDetailsObject.CalculationType.ItemElementName == CharacteristicValueCalcChoice.Dc)
 			{
 				characteristicValueConfig.AlarmConfigDetailsObject.UseLearningMode = false;
 			}
@@ -342,7 +342,7 @@ public partial class PatchReadWriteTypes
 		newCharacValue.CharacteristicValueConfigDetailsObject.CalculationType = new NhCharacValueCalculation
 		{
 			Item = true,
-			ItemElementName = CharacteristicValueCalcChoice.FromValidator
+			ItemElementName = CharacteristicValueCalcChoice.Validator
 		};
 		// Only the first range entry is used. The lower threshold becomes the lower pre-alarm, and
 		// the upper threshold sets both the standard pre-alarm and the main alarm.
@@ -361,7 +361,7 @@ public partial class PatchReadWriteTypes
 		newCharacValue.CharacteristicValueConfigDetailsObject.CalculationType = new NhCharacValueCalculation
 		{
 			Item = true,
-			ItemElementName = CharacteristicValueCalcChoice.FromTrigger
+			ItemElementName = CharacteristicValueCalcChoice.Trigger
 		};
 		// A trigger has one threshold, so all three alarm limits get the same value.
 		newCharacValue.AlarmConfigDetailsObject.LowerPreAlarm = nhTrigger.TriggerDetailsObject.Threshold;

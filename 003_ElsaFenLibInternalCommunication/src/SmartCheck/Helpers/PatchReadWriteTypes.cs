@@ -382,7 +382,7 @@ namespace ElsaFen.LibInternal.Communication.SmartCheck.Helpers
             // ReSharper restore PossibleInvalidOperationException
 
             // check if some jobconfigs with OilLifeTime and find a corresponding template 
-            this.CheckOilLifeTimeEstimationPatch(configuration);       
+            CheckOilLifeTimeEstimationPatch(configuration);       
             // Oil lifetime handling and learning mode correction run last, so they see the fully
             // rewired guids.
             this.CorrectLearningModeForDcCharacteristicValues(configuration);
@@ -514,7 +514,7 @@ namespace ElsaFen.LibInternal.Communication.SmartCheck.Helpers
                 {
                     if (unitConverter.GetUnitByGuid(measurementConfig.Unit).IsTemperature())
                     {
-                        this.PatchOutputFilter(savedConfigToSend, measurementConfig, downloadedFeatures);
+                        PatchOutputFilter(savedConfigToSend, measurementConfig, downloadedFeatures);
                     }
                 }
             }
@@ -561,7 +561,7 @@ namespace ElsaFen.LibInternal.Communication.SmartCheck.Helpers
                 {
                     if (unitConverter.GetUnitByGuid(measurementConfig.Unit).IsTemperature())
                     {
-                        this.PatchOutputFilter(configurationSaveType, measurementConfig, frt);
+                        PatchOutputFilter(configurationSaveType, measurementConfig, frt);
                     }
                 }
             }

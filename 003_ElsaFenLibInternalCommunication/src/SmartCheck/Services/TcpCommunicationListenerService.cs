@@ -41,7 +41,7 @@ namespace ElsaFen.LibInternal.Communication.SmartCheck.Services
             DeviceInformationService = deviceInformationService;
             webAccessQueue = new ToDoQueue<DeviceInformation> ()
             {
-                EnQueueStrategie = EnqueueStrategie.OnlyLastIdentifier
+                EnQueueStrategie = EnqueueStrategie.RemoveOutdated
             };
 
             BulkExchangeWrapper = new BulkExchangeWrapper(UserConfigurationHelper.GetCommunicationSettings(), factoryService);
@@ -282,7 +282,7 @@ namespace ElsaFen.LibInternal.Communication.SmartCheck.Services
                 device.Online = true;
                 // Missing system info resets the alarm to None but keeps the previous
                 // UserManagmentActive value.
-                device.Alarmstate = systemInfo?.GetAlarmStatusFromDevice() ?? AlarmStatus.None;
+                device.Alarmstate = systemInfo?.GetAlarmStatusFromDevice() ?? AlarmStatus.NotDefined;
                 device.UserManagmentActive = systemInfo?.AuthentificationRequired() ?? device.UserManagmentActive;
                 device.FirmwareVersionString = versionInfo != null ? versionInfo[VersionInfoHelper.Firmware].Value : string.Empty;
                 // An "N/A" hardware id is skipped, and the previous HardwareId is kept.

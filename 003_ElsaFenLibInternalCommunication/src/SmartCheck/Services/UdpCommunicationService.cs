@@ -302,7 +302,7 @@ namespace ElsaFen.LibInternal.Communication.SmartCheck.Services
             }
 
             var errormessage = string.Format(Strings.UdpCommunicationError, exeption.Message);
-            MessageService.ShowError(Strings.Error, errormessage, OkCancelButtons.Cancel, Visibility.Collapsed);
+            MessageService.ShowError(Strings.Error, errormessage, OkCancelButtons.CancelOnly, Visibility.Collapsed);
             LogService.LogEx(errormessage, exeption, e.Handeled);
         }
 

@@ -19,6 +19,7 @@ using ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Container;
 using ElsaFen.LibInternal.NhBusinessEntities.CommunicationSearchCriterias;
 using ElsaFen.LibInternal.NhBusinessEntities.ReadWriteTypes;
 using ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20250623;
+using ElsaFen.LibInternal.Communication.SmartCheck.Helpers.SshCopy;
 
 namespace ElsaFen.LibInternal.Communication.SmartCheck.Helpers.SmartCheckClientWrappers
 {

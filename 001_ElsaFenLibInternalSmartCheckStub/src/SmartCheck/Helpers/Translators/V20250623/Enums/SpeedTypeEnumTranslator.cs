@@ -22,7 +22,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
                 {
                     return SpeedTypeType.A_B_ENCODER;
                 }
-                case SpeedTypeEnum.Speed:
+                case SpeedTypeEnum.AsymetricDutyCycle:
                 {
                     return SpeedTypeType.SPEED;
                 }
@@ -55,7 +55,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
                 }
                 case SpeedTypeType.SPEED:
                 {
-                    return SpeedTypeEnum.Speed;
+                    return SpeedTypeEnum.AsymetricDutyCycle;
                 }
                 case SpeedTypeType.DISABLED:
                 {
