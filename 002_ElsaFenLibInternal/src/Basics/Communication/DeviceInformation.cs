@@ -48,7 +48,7 @@ namespace ElsaFen.LibInternal.Basics.Communication
         private bool selected;
         private bool online;
         private bool systemFailure;
-        private string devicePath;
+        [ProtoMember(28)] private string devicePath;
         private FileStatus fileStatus;
         private string error;
         private int deviceCount;
@@ -238,7 +238,9 @@ namespace ElsaFen.LibInternal.Basics.Communication
         public bool SuppressProceed { get => suppressProceed; set => Set(ref suppressProceed, value); }
 
         /// <summary>
-        /// Gets or sets the folder that holds the device's data files.
+        /// Gets or sets where the device's data is kept: its database file (.db), as the report
+        /// process and the viewer open it, or the folder of its data files. Kept in the protobuf
+        /// form, so the report process gets it with the report options.
         /// </summary>
         public string DevicePath { get => devicePath; set => Set(ref devicePath, value); }
 

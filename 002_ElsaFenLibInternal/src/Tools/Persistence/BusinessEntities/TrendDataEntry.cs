@@ -24,7 +24,18 @@ namespace ElsaFen.LibInternal.Tools.Persistence.BusinessEntities
 
         public bool SavedByAlarmStatusChange { get; set; }
 
-        /// <summary>Device-defined flags of the value (0 when none).</summary>
+        /// <summary>Device-defined flags of the value (0 when none); see <see cref="StoreInAccell"/>.</summary>
         public int Flags { get; set; }
+
+        /// <summary>
+        /// Whether the value is kept as acceleration (bit 0 of <see cref="Flags"/>).
+        /// </summary>
+        public bool StoreInAccell
+        {
+            get => (Flags & StoreInAccellFlag) != 0;
+            set => Flags = value ? Flags | StoreInAccellFlag : Flags & ~StoreInAccellFlag;
+        }
+
+        private const int StoreInAccellFlag = 1;
     }
 }

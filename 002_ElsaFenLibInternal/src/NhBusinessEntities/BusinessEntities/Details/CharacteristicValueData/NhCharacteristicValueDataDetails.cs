@@ -42,6 +42,14 @@ namespace ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Details.Charac
         [XmlName(nameof(Speed))]
         public double? Speed { get; set; }
 
+        /// <summary>
+        /// Whether the value is a velocity; false for a value kept as acceleration, null when it
+        /// is not known. ToXml omits it when null.
+        /// </summary>
+        [XmlElement]
+        [XmlName(nameof(Velocity))]
+        public bool? Velocity { get; set; }
+
         public bool Equals(NhCharacteristicValueDataDetails other)
         {
             if (other == null)
@@ -60,6 +68,7 @@ namespace ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Details.Charac
                 && other.PreAlarm.Equals(PreAlarm)
                 && other.LowerPreAlarm.Equals(LowerPreAlarm)
                 && other.Speed.Equals(Speed)
+                && other.Velocity.Equals(Velocity)
                 && other.LowerMainAlarm.Equals(LowerMainAlarm);
         }
 
@@ -93,6 +102,7 @@ namespace ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Details.Charac
                 // A null speed adds 0. Each step multiplies by 397 and wraps silently inside
                 // unchecked.
                 hashCode = (hashCode * 397) ^ (this.Speed.HasValue ? this.Speed.GetHashCode() : 0);
+                hashCode = (hashCode * 397) ^ (this.Velocity.HasValue ? this.Velocity.GetHashCode() : 0);
                 return hashCode;
             }
         }
@@ -202,6 +212,13 @@ namespace ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Details.Charac
                                 // round trip unchanged. Example: 1500.1234567 becomes 1500.123457.
                                 this.Speed = string.IsNullOrWhiteSpace(readValue) ? (double?)null : Math.Round(double.Parse(readValue, CultureInfo.InvariantCulture), 6);
                             }
+                            else if (nameHelper.IsProperty(nameof(NhCharacteristicValueDataDetails.Velocity), readerName))
+                            {
+                                propertyName = nameof(NhCharacteristicValueDataDetails.Velocity);
+                                propertyType = typeof(bool);
+                                readValue = reader.ReadElementContentAsString();
+                                this.Velocity = string.IsNullOrWhiteSpace(readValue) ? (bool?)null : bool.Parse(readValue);
+                            }
                             else
                             {
                                 // Any unknown child tag is an error, not something to skip.
@@ -308,6 +325,13 @@ namespace ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Details.Charac
             {
                 writer.WriteStartElement(nameof(NhCharacteristicValueDataDetails.Speed));
                 writer.WriteValue(Math.Round((double)this.Speed, 6).ToString(CultureInfo.InvariantCulture));
+                writer.WriteEndElement();
+            }
+
+            if (this.Velocity != null)
+            {
+                writer.WriteStartElement(nameof(NhCharacteristicValueDataDetails.Velocity));
+                writer.WriteValue(this.Velocity.Value ? "true" : "false");
                 writer.WriteEndElement();
             }
         }
