@@ -3,15 +3,12 @@ using System.IO;
 using System.Linq;
 using ElsaFen.LibInternal.Basics.Interfaces.Database;
 using ElsaFen.LibInternal.Basics.Interfaces.Helper;
-using ElsaFen.LibInternal.Basics.Interfaces.LoggingWrapper;
-using ElsaFen.LibInternal.Basics.Interfaces.Vhf;
-using ElsaFen.LibInternal.Basics.Services;
 using ElsaFen.LibInternal.Database.Model.Helpers.NhSession;
-using ElsaFen.LibInternal.Database.SqLite.Services;
 using ElsaFen.LibInternal.Tools.Aggregators;
 using ElsaFen.LibInternal.Tools.Settings;
 using ElsaFen.SmartUtility.Helpers;
 using ElsaFen.SmartUtility.UseCases.FirstStart;
+using ElsaFen.Tests.Database;
 using Xunit;
 
 namespace ElsaFen.Tests.SmartUtility
@@ -28,11 +25,7 @@ namespace ElsaFen.Tests.SmartUtility
             Directory.CreateDirectory(data);
             var settings = Settings.Instance;
             settings.ClearAllSettings();
-            var loggerService = new LoggerService();
-            ServiceAggregator.Add<ILoggerService>(loggerService);
-            ServiceAggregator.Add<IMessageLogger>(loggerService.GetLogger("FirstStartTests"));
-            ServiceAggregator.Add<ISmartUtilityDatabaseCacheService>(new SmartUtilityDatabaseCacheService());
-            ServiceAggregator.Add<ISmartUtilityDatabaseService>(new SmartUtilityDatabaseService());
+            DatabaseServices.Register();
             ServiceAggregator.Add<IConfigurationHelper>(new ConfigurationHelper());
             try
             {
