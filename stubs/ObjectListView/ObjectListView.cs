@@ -39,6 +39,7 @@ namespace BrightIdeasSoftware
         IDropSink dropSink;
         bool isSimpleDragSource;
         bool updatingChecks;
+        int selectionEventsSuspended;
         TextBox cellEditor;
         OLVListItem editedItem;
         int editedSubItem;
@@ -618,9 +619,13 @@ namespace BrightIdeasSoftware
         /// <summary>Builds the rows again from the models, keeping the selection if asked.</summary>
         public virtual void BuildList(bool shouldPreserveState)
         {
-            IList selected = shouldPreserveState ? SelectedObjects : null;
+            IList before = SelectedObjects;
+            IList selected = shouldPreserveState ? before : null;
             BeginUpdate();
             updatingChecks = true;
+            // A rebuild reports the selection once, and only when it ends different from before
+            // (a kept selection is no change), as one user action does.
+            selectionEventsSuspended++;
             try
             {
                 Items.Clear();
@@ -646,7 +651,14 @@ namespace BrightIdeasSoftware
             finally
             {
                 updatingChecks = false;
+                selectionEventsSuspended--;
                 EndUpdate();
+            }
+
+            IList after = SelectedObjects;
+            if (before.Count != after.Count || before.Cast<object>().Where((model, i) => !Equals(model, after[i])).Any())
+            {
+                SelectionChanged?.Invoke(this, EventArgs.Empty);
             }
         }
 
@@ -769,7 +781,10 @@ namespace BrightIdeasSoftware
         protected override void OnSelectedIndexChanged(EventArgs e)
         {
             base.OnSelectedIndexChanged(e);
-            SelectionChanged?.Invoke(this, EventArgs.Empty);
+            if (selectionEventsSuspended == 0)
+            {
+                SelectionChanged?.Invoke(this, EventArgs.Empty);
+            }
         }
 
         protected override void OnItemChecked(ItemCheckedEventArgs e)
