@@ -73,11 +73,11 @@ namespace ElsaFen.SmartUtility.UseCases.AutoImport
 
                 var res = importHelper.Import(smartWebDataFile.FullName, dataFolder, out DeviceInformation sensor, true);
 
-                // A single result that is not Successful marks the whole run as failed, and the
+                // A single result that is not Ok marks the whole run as failed, and the
                 // loop still goes on to import the remaining archives.
                 foreach (var item in res)
                 {
-                    if (item.State != LibInternal.Basics.Enumerations.ResultState.Successful)
+                    if (item.State != LibInternal.Basics.Enumerations.ResultState.Ok)
                     {
                         isSuccess = false;
                     }

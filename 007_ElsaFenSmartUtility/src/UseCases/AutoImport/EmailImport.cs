@@ -18,6 +18,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.IO;
+using ElsaFen.SmartUtility.MailboxRepository;
 
 namespace ElsaFen.SmartUtility.UseCases.AutoImport
 {
@@ -33,9 +34,9 @@ namespace ElsaFen.SmartUtility.UseCases.AutoImport
 
         private readonly IMessageLogger messageLogger;
 
-        private readonly IWpfMessageService messageService;
+        private IWpfMessageService messageService;
 
-        private readonly IMultipleProgressService progressService;
+        private IMultipleProgressService progressService;
 
         private readonly List<MailImportRule> rules;
 
@@ -54,8 +55,6 @@ namespace ElsaFen.SmartUtility.UseCases.AutoImport
             macFilter = Resources.GlobalConstants.MACFilter;
             filesAndFolders = new FilesAndFolders();
             messageLogger = ServiceAggregator.Get<IMessageLogger>();
-            messageService = ServiceAggregator.Get<IWpfMessageService>();
-            progressService = ServiceAggregator.Get<IMultipleProgressService>();
 
             mailRepositories = new Dictionary<MailboxRepositoryType, IBaseMailboxRepository>();
             rules = Settings.Instance.Proto.MailSettings.MailImportRules;
@@ -64,16 +63,38 @@ namespace ElsaFen.SmartUtility.UseCases.AutoImport
 
         public void Import()
         {
+            // The progress and message windows are needed only here; the scheduled import runs
+            // without them.
+            messageService = ServiceAggregator.Get<IWpfMessageService>();
+            progressService = ServiceAggregator.Get<IMultipleProgressService>();
+
             // A single progress entry drives the whole import. DoIt runs as its worker, so every
             // step below runs off the UI thread.
             progressService.InitMultipleProgressService(false, Strings.HintEmailImport, 1, 1);
-            var progressId = progressService.AddProgress($"{Strings.Import}", 1, true, DoIt);
+            var progressId = progressService.AddProgress($"{Strings.Import}", 1, true, DoIt, null);
             progressService.StartProgress(progressId, 450);
             // The result message is shown only after the progress form closes, because errorType
             // is final by then.
             progressService.RegisterProgressFormClosed(ShowResultMessage);
         }
 
+
+        /// <summary>
+        /// The work of the scheduled e-mail import: the same import without progress window and
+        /// message; its outcome goes into the run's log as an <see cref="EmailImportResult"/>.
+        /// </summary>
+        /// <param name="sender">The background worker.</param>
+        /// <param name="args">The arguments of the run, whose Result is set.</param>
+        public void ImportInBackground(object sender, DoWorkEventArgs args)
+        {
+            DoIt(sender, args);
+            args.Result = new EmailImportResult
+            {
+                Result = errorType == EMailImportError.Success ? ScheduledEmailImportSettingsJobResultEnum.Success : ScheduledEmailImportSettingsJobResultEnum.Failed,
+                Message = errorType == EMailImportError.Success ? string.Format(Strings.EmailImportResult, counterSmartChecks)
+                    : errorType == EMailImportError.CheckRuleSettings ? Strings.CheckEMailImportSettings : Strings.ImportError
+            };
+        }
 
         private void ShowResultMessage(object sender, EventArgs e)
         {

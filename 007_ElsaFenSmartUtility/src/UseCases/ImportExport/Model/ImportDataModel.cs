@@ -94,7 +94,7 @@ namespace ElsaFen.SmartUtility.UseCases.ImportExport.Model
         /// <param name="rescanFolderHelper">The rescan folder helper.</param>
         /// <param name="databaseFileHelper">The database file helper.</param>
         public ImportDataModel(IRescanFolderHelper rescanFolderHelper, ISqliteDatabaseFileHelper databaseFileHelper)
-            : base(rescanFolderHelper, databaseFileHelper, dockingVisiblityFlag: false, importFunctionalityAllowedFlag: false, theUserMayChangeTheFolder: true)
+            : base(rescanFolderHelper, databaseFileHelper)
         {
             // Raw data is kept after a successful import in this model.
             DeleteRawDataAfterSucessImport = false;
@@ -197,9 +197,9 @@ namespace ElsaFen.SmartUtility.UseCases.ImportExport.Model
                 var identifier = this.progress.AddProgress(
                     string.Format(Strings.ImportProcessStart),
                     1,
-                    isInterruptable: true,
-                    method: this.ImportData,
-                    arguments: new object[] { this.LoadDataDirectory, importFile });
+                    true,
+                    this.ImportData,
+                    new object[] { this.LoadDataDirectory, importFile });
 
                 // The file path goes in as the second argument; ImportData expects the job Guid as
                 // the third element of the argument array.
@@ -400,15 +400,10 @@ namespace ElsaFen.SmartUtility.UseCases.ImportExport.Model
                 return;
             }
 
-            // Only the highest state decides the outcome, e.g. one Exception among nine Successful
-            // items reports the whole import as failed with that item's message.
-            if (result.MaxStateResult.State == ResultState.Exception)
-            {
-                this.PublishImportError(device, result.MaxStateResult.Message);
-                return;
-            }
-
-            if (result.MaxStateResult.State == ResultState.Successful)
+            // Only the highest state decides the outcome, e.g. one Error among nine Ok items reports
+            // the whole import as failed. The importer reports a failure and an exception alike as
+            // Error with its message (002's ResultState has no state of its own for an exception).
+            if (result.MaxStateResult.State == ResultState.Ok)
             {
                 if (this.Dispatcher != null && this.Dispatcher.CheckAccess())
                 {
@@ -422,7 +417,7 @@ namespace ElsaFen.SmartUtility.UseCases.ImportExport.Model
                 return;
             }
 
-            if (result.MaxStateResult.State == ResultState.Failed)
+            if (result.MaxStateResult.State == ResultState.Error)
             {
                 // Every item is published in turn, but AddImportErrorToResult removes earlier
                 // entries with the same serial number, so only the message of the last item
@@ -502,7 +497,7 @@ namespace ElsaFen.SmartUtility.UseCases.ImportExport.Model
                 DeviceName = sensor.Name,
                 IpAdress = sensor.Address,
                 Message = message,
-                ResultState = ActionResultIcon.Failure,
+                ResultState = ActionResultIcon.IconYellow,
                 ResultStateImage = ImageResourceHelper.GetImageAsSource(ImageResourceHelper.YellowPoint16x16ResourceName()),
                 SerialNumber = sensor.SerialNumber,
                 ToolTipText = Strings.ImportError

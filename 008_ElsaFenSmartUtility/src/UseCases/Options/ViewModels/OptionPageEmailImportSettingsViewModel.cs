@@ -17,6 +17,7 @@ using ElsaFen.LibInternal.Tools.Settings.Interfaces;
 using ElsaFen.LibVisual.Wpf.Interfaces;
 using ElsaFen.LibVisual.Wpf.Wizard;
 using ElsaFen.SmartUtility.Helpers;
+using ElsaFen.SmartUtility.MailboxRepository;
 using ElsaFen.SmartUtility.Interfaces.UseCases.Options;
 using System;
 using System.Collections.Generic;
@@ -185,7 +186,7 @@ namespace ElsaFen.SmartUtility.UseCases.Options.ViewModels
     {
       if (this.configurationHelper == null)
         this.configurationHelper = ServiceAggregator.Get<IConfigurationHelper>();
-      string selectedDataDirectory = this.configurationHelper.GetContent((ISettingsContent) new DirectoriesSettingsContent()).SelectedDataDirectory;
+      string selectedDataDirectory = this.configurationHelper.GetContent(new DirectoriesSettingsContent()).SelectedDataDirectory;
       this.FolderBrowserDialog.AllowNetworkFolders = false;
       this.FolderBrowserDialog.WindowTitle = StringResourceHelper.GetResourceString("HintSelectStandardDataDirectory");
       this.FolderBrowserDialog.InitialDirectory = selectedDataDirectory;
@@ -260,7 +261,7 @@ namespace ElsaFen.SmartUtility.UseCases.Options.ViewModels
         return;
       if (this.configurationHelper == null)
         this.configurationHelper = ServiceAggregator.Get<IConfigurationHelper>();
-      string selectedDataDirectory = this.configurationHelper.GetContent((ISettingsContent) new DirectoriesSettingsContent()).SelectedDataDirectory;
+      string selectedDataDirectory = this.configurationHelper.GetContent(new DirectoriesSettingsContent()).SelectedDataDirectory;
       MailImportRule rule = new MailImportRule()
       {
         SourceMailboxFolderPath = folderItem.GetPath(),
@@ -436,7 +437,7 @@ namespace ElsaFen.SmartUtility.UseCases.Options.ViewModels
           // directory.
           if (string.IsNullOrEmpty(rule.SelectedDatabaseEmail))
           {
-            string selectedDataDirectory = this.configurationHelper.GetContent((ISettingsContent) new DirectoriesSettingsContent()).SelectedDataDirectory;
+            string selectedDataDirectory = this.configurationHelper.GetContent(new DirectoriesSettingsContent()).SelectedDataDirectory;
             rule.SelectedDatabaseEmail = Path.Combine(selectedDataDirectory, "su.db");
           }
         }
