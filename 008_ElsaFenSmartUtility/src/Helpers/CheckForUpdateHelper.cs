@@ -72,7 +72,10 @@ namespace ElsaFen.SmartUtility.Helpers
         /// </summary>
         internal int Retries { get; set; }
 
-        private CheckForUpdateViewModel ViewModel { get; set; }
+        /// <summary>
+        /// Gets what the check found: the view model the dialog of the results shows.
+        /// </summary>
+        internal CheckForUpdateViewModel ViewModel { get; private set; }
 
         public void Dispose()
         {
