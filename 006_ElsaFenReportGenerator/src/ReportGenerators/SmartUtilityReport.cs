@@ -80,6 +80,11 @@ namespace ElsaFen.ReportGenerator.ReportGenerators
         private int nextColorTableIndex;
 
         /// <summary>
+        /// The colors of the reports, not yet in the document's color table.
+        /// </summary>
+        private readonly StringBuilder pendingColors = new StringBuilder();
+
+        /// <summary>
         /// Initializes a new instance of the <see cref="SmartUtilityReport"/> class.
         /// </summary>
         /// <param name="reportOptions">The options of the report: template, devices, period, output.</param>
@@ -334,17 +339,12 @@ namespace ElsaFen.ReportGenerator.ReportGenerators
         }
 
         /// <summary>
-        /// Adds colors at the end of the document's color table.
+        /// Keeps the colors of a report for the document's color table, which takes them when the
+        /// document is written (inserting them now would move the tags being replaced).
         /// </summary>
         private void AddColors(RawRtf rawRtf)
         {
-            if (rawRtf.ColorCount == 0)
-            {
-                return;
-            }
-
-            var text = document.ToString();
-            document.Insert(FindGroupEnd(text, text.IndexOf(ColorTable, StringComparison.Ordinal)), rawRtf.Colors);
+            pendingColors.Append(rawRtf.Colors);
             nextColorTableIndex += rawRtf.ColorCount;
         }
 
@@ -637,6 +637,8 @@ namespace ElsaFen.ReportGenerator.ReportGenerators
                                                                      UseJoinedDevices = options.JoinDevicesToCommonReport,
                                                                      SaveSingleDeviceReportWithTimestampInFilename = options.SaveReportsInSerialNumberFolder
                                                                  }));
+            var text = document.ToString();
+            document.Insert(FindGroupEnd(text, text.IndexOf(ColorTable, StringComparison.Ordinal)), pendingColors.ToString());
             try
             {
                 Directory.CreateDirectory(Path.GetDirectoryName(fileName));
