@@ -18,6 +18,7 @@ using ElsaFen.LibInternal.Tools.UserConfiguration.Helpers;
 using ElsaFen.LibVisual.Wpf.Helper;
 using ElsaFen.SmartUtility.Controllers;
 using ElsaFen.SmartUtility.Helpers;
+using ElsaFen.SmartUtility.UseCases.AutoImport;
 using ElsaFen.SmartUtility.Interfaces;
 using ElsaFen.SmartUtility.ServiceAggregators;
 using System;
@@ -38,7 +39,7 @@ namespace ElsaFen.SmartUtility.UseCases.ViewModels
 	/// The <see cref="ApplicationViewModel" /> class implements the <see cref="IApplicationViewModel" /> interface.
 	/// It initializes the services and controllers.
 	/// </summary>
-	public class ApplicationViewModel : IApplicationViewModel, IBaseApplicationViewModel
+	public class ApplicationViewModel : IApplicationViewModel, IBaseApplicationViewModel, IAutoImportApplicationViewModel
 	{
 		private IController applicationFirstStartController;
 
@@ -66,6 +67,8 @@ namespace ElsaFen.SmartUtility.UseCases.ViewModels
 		private ISmartUtilityDatabaseService smartUtilityDatabaseService;
 
 		private TemplateHistoryHelper templateHistoryHelper;
+
+		private ScheduledEmailImport scheduledEmailImport;
 
 		/// <summary>
 		/// Gets or sets the application first start controller.
@@ -294,7 +297,7 @@ namespace ElsaFen.SmartUtility.UseCases.ViewModels
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public void AddServices()
 		{
-			Services.InitializeServices(this.LoggerName);
+			ServiceAggregators.Services.InitializeServices(this.LoggerName);
 		}
 
 		/// <summary>
@@ -312,6 +315,8 @@ namespace ElsaFen.SmartUtility.UseCases.ViewModels
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public void AfterStartup()
 		{
+			// From now on the scheduled e-mail import runs when it is due.
+			this.scheduledEmailImport = new ScheduledEmailImport(Settings.Instance.ScheduledEmailImportSettings);
 			// Runs the actions queued during setup, in the order they were added. The list is
 			// never cleared, so calling this twice repeats every action.
 			foreach (Action collectedAction in this.collectedActions)
@@ -331,7 +336,7 @@ namespace ElsaFen.SmartUtility.UseCases.ViewModels
 			{
 				return false;
 			}
-			DatabaseSettingsContent content = this.ConfigurationHelper.GetContent<DatabaseSettingsContent>(new DatabaseSettingsContent());
+			DatabaseSettingsContent content = this.ConfigurationHelper.GetContent(new DatabaseSettingsContent());
 			string directoryName = Path.GetDirectoryName(content.SelectedDatabase);
 			if (string.IsNullOrWhiteSpace(directoryName))
 			{
@@ -417,14 +422,14 @@ namespace ElsaFen.SmartUtility.UseCases.ViewModels
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public void SetupDatabaseConnection()
 		{
-			DatabaseSettingsContent content = this.ConfigurationHelper.GetContent<DatabaseSettingsContent>(new DatabaseSettingsContent());
+			DatabaseSettingsContent content = this.ConfigurationHelper.GetContent(new DatabaseSettingsContent());
 			// An existing, readable path leaves the configuration unchanged. Only a missing or
 			// empty entry leads to a new database.
 			if (!string.IsNullOrWhiteSpace(content.SelectedDatabase) && File.Exists(content.SelectedDatabase))
 			{
 				return;
 			}
-			DirectoriesSettingsContent directoriesSettingsContent = this.ConfigurationHelper.GetContent<DirectoriesSettingsContent>(new DirectoriesSettingsContent());
+			DirectoriesSettingsContent directoriesSettingsContent = this.ConfigurationHelper.GetContent(new DirectoriesSettingsContent());
 			if (string.IsNullOrWhiteSpace(directoriesSettingsContent.SelectedDataDirectory) || !Directory.Exists(directoriesSettingsContent.SelectedDataDirectory))
 			{
 				// Nothing is created without an existing data directory, and the configuration is
@@ -512,7 +517,19 @@ namespace ElsaFen.SmartUtility.UseCases.ViewModels
 			}
 			// The shutdown line is logged before the aggregator shuts down, while the message
 			// logger can still be reached.
+			this.scheduledEmailImport?.Dispose();
 			ServiceAggregator.Shutdown();
+		}
+
+		/// <summary>
+		/// Imports the sensor data downloads of a folder into the database of a data folder.
+		/// </summary>
+		/// <param name="sourceFolder">The folder of the downloads.</param>
+		/// <param name="destinationFolder">The data folder.</param>
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public void StartAutoImport(string sourceFolder, string destinationFolder)
+		{
+			new AutoImportHelper().ImportSmartCheckWebDownloads(sourceFolder, destinationFolder);
 		}
 
 		/// <summary>

@@ -102,35 +102,35 @@ namespace ElsaFen.SmartUtility.UseCases.Communication.Models
 
                 switch (result.ResultState)
                 {
-                    case CommunicationResultState.FAILED:
-                    case CommunicationResultState.FAILED_MANUALLY_ABORTED:
+                    case CommunicationResultState.Warning:
+                    case CommunicationResultState.Cancelled:
                         {
                             uiResult.ResultStateImage = ImageResourceHelper.GetImageAsSource(ImageResourceHelper.YellowPoint16x16ResourceName());
-                            uiResult.ResultState = ActionResultIcon.WARNING;
+                            uiResult.ResultState = ActionResultIcon.IconYellow;
                             break;
                         }
 
-                    case CommunicationResultState.SUCCESS:
+                    case CommunicationResultState.Ok:
                         {
                             uiResult.ResultStateImage = ImageResourceHelper.GetImageAsSource(ImageResourceHelper.GreenPoint16x16ResourceName());
-                            uiResult.ResultState = ActionResultIcon.OK;
+                            uiResult.ResultState = ActionResultIcon.IconGreen;
 
                             break;
                         }
 
-                    case CommunicationResultState.FAILED_TEMPORARILY:
+                    case CommunicationResultState.NoData:
+                    case CommunicationResultState.Busy:
                         {
                             uiResult.ResultStateImage = ImageResourceHelper.GetImageAsSource(ImageResourceHelper.YellowPoint16x16ResourceName());
-                            uiResult.ResultState = ActionResultIcon.WARNING;
+                            uiResult.ResultState = ActionResultIcon.IconYellow;
 
                             break;
                         }
 
-                    case CommunicationResultState.FAILED_PERMANENTLY:
-                    case CommunicationResultState.FAILED_WRITE:
+                    case CommunicationResultState.Error:
                         {
                             uiResult.ResultStateImage = ImageResourceHelper.GetImageAsSource(ImageResourceHelper.RedPoint16x16ResourceName());
-                            uiResult.ResultState = ActionResultIcon.FAILED;
+                            uiResult.ResultState = ActionResultIcon.IconRed;
 
                             break;
                         }

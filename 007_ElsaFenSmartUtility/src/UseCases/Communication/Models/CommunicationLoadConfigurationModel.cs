@@ -10,6 +10,7 @@ using ElsaFen.LibInternal.Basics.Interfaces.FileTools;
 using ElsaFen.LibInternal.Basics.Interfaces.Helper;
 using ElsaFen.LibInternal.Globalization;
 using ElsaFen.LibInternal.Tools.Aggregators;
+using ElsaFen.LibInternal.Tools.Persistence.Constants;
 using ElsaFen.LibInternal.Tools.Settings;
 using ElsaFen.LibInternal.Tools.UserConfiguration.Helpers;
 using ElsaFen.SmartUtility.Interfaces;
@@ -114,7 +115,7 @@ new PropertyMetadata(null, DestinationChangedCallback));
 
         public string FileExtension
         {
-            get { return ItsApp.FileExtensionConfiguration; }
+            get { return FileExtensionConstants.SmartConfigurationVersion3ExtensionFull; }
         }
 
         public string FileName
@@ -197,11 +198,12 @@ new PropertyMetadata(null, DestinationChangedCallback));
             // DirectoryName "C:\Cfg", FileName "Pump" and extension ".cfg" give "C:\Cfg\<time
             // stamp>\Pump.cfg", so repeated downloads do not overwrite each other.
             var configurationFileName = Path.Combine(Path.Combine(DirectoryName, FilesAndFolders.GetFolderTimeStamp(DateTime.UtcNow.ToLocalTime())), 
-                                                                  $"{FileName}{ItsApp.FileExtensionConfiguration}");
+                                                                  $"{FileName}{FileExtensionConstants.SmartConfigurationVersion3ExtensionFull}");
             // The target file name and communication type are stored in the state service before
-            // the download is started.
-            StateService.Add(DataContainerKeys.ConfigurationFileName, configurationFileName);
-            StateService.Add(DataContainerKeys.CommunicationType, CommunicationType.DeviceConfigurationDownoad);
+            // the download is started; the writer of the downloaded configuration reads the file
+            // name as "CommunicationFilename".
+            StateService.Add("CommunicationFilename", configurationFileName);
+            StateService.Add("CommunicationType", CommunicationType.ManualConfiguration);
 
             // This must be assigned before the download starts, because the registration below
             // reads the progress service back from ManualCommunicationService.

@@ -477,8 +477,8 @@ namespace ElsaFen.SmartUtility.UseCases.Communication.Models
             ActionResultHelper.Clear();
             var stateService = ServiceAggregator.Get<IStateService>();
             var loadDatas = new List<string>();
-            stateService.Add(StateConstants.LoadDataDirectory, this.LoadDataDirectory);
-            stateService.Add(StateConstants.SensorConfigAction, CommunicationType.CommunicationLoadData);
+            stateService.Add("LoadDataDirectory", this.LoadDataDirectory);
+            stateService.Add("SensorConfigAction", CommunicationType.ManualData);
             foreach (var selectedDevice in this.SelectedDevices)
             {
                 loadDatas.Add(selectedDevice.SerialNumber);
@@ -581,7 +581,7 @@ namespace ElsaFen.SmartUtility.UseCases.Communication.Models
                     // Message text falls back from the result message to the exception message,
                     // then to an empty string, so logging never receives null.
                     var uiMessageText = !string.IsNullOrEmpty(currentResult.Message) ? currentResult.Message : currentResult.Exception != null ? currentResult.Exception.Message : string.Empty;
-                    ActionResultHelper.LogCommunicationResult(currentResult.ResultState, uiMessageText, commandParam, this.GetSensorNameBySerialNumber(commandParam.SerialNumber));
+                    ActionResultHelper.LogCommunicationResult(currentResult.ResultState, uiMessageText, commandParam, this.GetSensorNameBySerialNumber(commandParam.SerialNumber), "Load data");
                 }
             }
 
@@ -597,7 +597,7 @@ namespace ElsaFen.SmartUtility.UseCases.Communication.Models
 
             // Import runs only when the download succeeded and importing was requested
             // (OnlyDataDownLoad unset when LoadData started).
-            if (currentResult != null && !string.IsNullOrWhiteSpace(identifyer) && this.ImportDatas && currentResult.ResultState == CommunicationResultState.NoError)
+            if (currentResult != null && !string.IsNullOrWhiteSpace(identifyer) && this.ImportDatas && currentResult.ResultState == CommunicationResultState.Ok)
             {
                 this.manualCommunicationService.MultipleProgressService.SetProgressTitle(exchangeWrapper.Identifier, exchangeWrapper.GetProgressText(Strings.ConvertVhfData));
                 this.manualCommunicationService.MultipleProgressService.SetProgressStyle(exchangeWrapper.Identifier, true);

@@ -76,7 +76,8 @@ namespace ElsaFen.SmartUtility.UseCases.Communication.Models
             // collection together with the handler that fills it.
             deviceInformationService.RegisterObserver(
                 allDevices,
-                OnSourceColelctionchanged);
+                OnSourceColelctionchanged,
+                null);
             // The controller may be null. AddSensor then returns null and does not open the
             // dialog.
             manualAddSensorController = controller;
@@ -281,7 +282,7 @@ namespace ElsaFen.SmartUtility.UseCases.Communication.Models
                 {
                     // The observer is unregistered first, so the service stops raising change
                     // events into allDevices before the models are torn down.
-                    deviceInformationService.UnRegisterObserver(OnSourceColelctionchanged);
+                    deviceInformationService.UnRegisterObserver(OnSourceColelctionchanged, null);
                     // The reference is cleared here, so a second managed dispose must not touch
                     // it. The disposed flag guards against that.
                     deviceInformationService = null;

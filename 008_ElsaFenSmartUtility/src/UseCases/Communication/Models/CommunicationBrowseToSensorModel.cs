@@ -52,7 +52,7 @@ namespace ElsaFen.SmartUtility.UseCases.Communication.Models
 
         public CommunicationBrowseToSensorModel()
         {
-            Result = BrowseToSensorResult.NotFound;
+            Result = BrowseToSensorResult.OpenState;
         }
 
         #endregion
@@ -93,16 +93,16 @@ namespace ElsaFen.SmartUtility.UseCases.Communication.Models
                     string browserViewPage;
                     switch (Result)
                     {
-                        case BrowseToSensorResult.LiveView:
+                        case BrowseToSensorResult.OpenLiveView:
                             browserViewPage = HttpGetActionShowLiveView;
                             break;
-                        case BrowseToSensorResult.Config:
+                        case BrowseToSensorResult.OpenConfiguration:
                             browserViewPage = HttpGetActionShowConfiguration;
                             break;
-                        case BrowseToSensorResult.MeasuringDataView:
+                        case BrowseToSensorResult.MeasuringData:
                             browserViewPage = HttpGetActionShowMeasuringdate;
                             break;
-                        case BrowseToSensorResult.Report:
+                        case BrowseToSensorResult.OpenReport:
                             browserViewPage = HttpGetActionShowReport;
                             break;
                         default:

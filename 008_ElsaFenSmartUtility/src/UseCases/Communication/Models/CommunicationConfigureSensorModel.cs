@@ -422,7 +422,7 @@ namespace ElsaFen.SmartUtility.UseCases.Communication.Models
                 IpAdress = deviceInformation.Address,
                 SerialNumber = deviceInformation.SerialNumber,
                 DeviceName = deviceInformation.Name,
-                ResultState = ActionResultIcon.Error,
+                ResultState = ActionResultIcon.IconRed,
                 ResultStateImage = ImageResourceHelper.GetImageAsSource(ImageResourceHelper.RedPoint16x16ResourceName()),
                 Message = canceled ? Strings.CommunicationCanceledByUser : Strings.TimeOut,
                 ToolTipText = canceled ? Strings.CommunicationCanceledByUser : Strings.TimeOut
@@ -464,7 +464,7 @@ namespace ElsaFen.SmartUtility.UseCases.Communication.Models
                 SerialNumber = device.Status.SerialNumber.ToString(),
                 DeviceName = device.Status.DeviceName.ToString(),
                 Message = GetUpdateMessage(device, updated),
-                ResultState = updated ? ActionResultIcon.Ready : ActionResultIcon.Error,
+                ResultState = updated ? ActionResultIcon.IconGreen : ActionResultIcon.IconRed,
                 ResultStateImage = ImageResourceHelper.GetImageAsSource(updated ? ImageResourceHelper.GreenPoint16x16ResourceName() : ImageResourceHelper.RedPoint16x16ResourceName()),
                 ToolTipText = GetUpdateMessage(device, updated)
             };
@@ -524,7 +524,7 @@ namespace ElsaFen.SmartUtility.UseCases.Communication.Models
             {
                 // An update counts as successful only when the device also reports no UDP error.
                 // Otherwise the message comes from the error code below.
-                if (device.Status.ErrorCode.UdpErrorCode.Equals(SmartProductUdpErrorcode.NoError))
+                if (device.Status.ErrorCode.UdpErrorCode.Equals(SmartProductUdpErrorcode.Ok))
                 {
                     return Strings.successful;
                 }
@@ -534,15 +534,15 @@ namespace ElsaFen.SmartUtility.UseCases.Communication.Models
             {
                 case SmartProductUdpErrorcode.InvalidCommandSize:
                     return Strings.UdpInvalidCommandSize;
-                case SmartProductUdpErrorcode.InvalidNetmask:
+                case SmartProductUdpErrorcode.InvalidNetMask:
                     return Strings.UdpInvalidNetMask;
                 case SmartProductUdpErrorcode.InvalidIpAdress:
                     return Strings.UdpInvalidIpAdress;
                 case SmartProductUdpErrorcode.InvalidGateway:
                     return Strings.UdpInvalidGateway;
-                case SmartProductUdpErrorcode.InvalidVersion:
+                case SmartProductUdpErrorcode.InCompatibleVersion:
                     return Strings.UdpInCompatibleVersion;
-                case SmartProductUdpErrorcode.LoginNameOrPasswordDenied:
+                case SmartProductUdpErrorcode.InvalidAuthetification:
                     return Strings.AuthenticationOnDeviceFailed;
                 default:
                     return Strings.Failed;

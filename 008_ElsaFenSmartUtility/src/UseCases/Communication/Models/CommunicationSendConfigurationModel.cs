@@ -670,7 +670,7 @@ namespace ElsaFen.SmartUtility.UseCases.Communication.Models
             this.StateService.Add("CommunicationFilename", this.SendConfigurationFullFilename);
             // These state entries are stored before the transfer starts so the buttons can be set
             // up from them during and after sending.
-            this.StateService.Add("CommunicationType", CommunicationType.SendConfiguration);
+            this.StateService.Add("CommunicationType", CommunicationType.ManualConfiguration);
 
             // Update configuration recent items
             Settings.Instance.Proto.SuCommunicationOptions.LastSelectedConfig.

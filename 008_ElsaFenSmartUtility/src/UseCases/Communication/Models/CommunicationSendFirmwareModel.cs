@@ -429,7 +429,7 @@ namespace ElsaFen.SmartUtility.UseCases.Communication.Models
             {
                 // Takes the same lock as OnCheckFinishedResult, which writes the minimum grade.
                 // The >= test relies on the same enum ordering used when the minimum is computed.
-                return minimuDataPreserveGrade >= DataPreserveGrade.KeepConfig;
+                return minimuDataPreserveGrade >= DataPreserveGrade.Configurations;
             }
         }
 
@@ -439,7 +439,7 @@ namespace ElsaFen.SmartUtility.UseCases.Communication.Models
         /// <returns></returns>
         public bool CanKeepDataOnUpdate()
         {
-            return minimuDataPreserveGrade == DataPreserveGrade.KeepMeasurements;
+            return minimuDataPreserveGrade == DataPreserveGrade.All;
         }
 
         /// <summary>
@@ -473,7 +473,7 @@ namespace ElsaFen.SmartUtility.UseCases.Communication.Models
             }
 
             SelectedFirmwareText = containerNew.Version;
-            SelectedDeviceTypeText = containerNew.DType.GetResourceString();
+            SelectedDeviceTypeText = StringResourceHelper.GetResourceString(containerNew.DType);
 
             return false;
         }
@@ -498,20 +498,20 @@ namespace ElsaFen.SmartUtility.UseCases.Communication.Models
                 // update path, and otherwise the missing version is shown.
                 if (Container.IsCompliantWithMinimumSoftwareVersion(null, out minimumRequiredVersion))
                 {
-                    res = FirmwareCompareResult.ConvertFrom;
+                    res = FirmwareCompareResult.Ok;
                     if (!LibInternal.Tools.FirmwareContainer.UpdatePaths.Instance.CanHandle(Version.Parse(Container.Version), ref minimumRequiredVersion))
                     {
-                        res = FirmwareCompareResult.UpdatePathNotDefined;
+                        res = FirmwareCompareResult.NoUpdatePath;
                     }
                 }
                 else
                 {
-                    res = FirmwareCompareResult.MinimumVersionNeeded;
+                    res = FirmwareCompareResult.SoftwareVersionLowerThanRequired;
                 }
 
                 switch (res)
                 {
-                    case FirmwareCompareResult.ConvertFrom:
+                    case FirmwareCompareResult.Ok:
                     case FirmwareCompareResult.UnknownFirmware:
                         {
                             List<LibInternal.Tools.FirmwareContainer.HardwareVersion> rev;
@@ -526,11 +526,11 @@ namespace ElsaFen.SmartUtility.UseCases.Communication.Models
                             break;
                         }
 
-                    case FirmwareCompareResult.UpdatePathNotDefined:
+                    case FirmwareCompareResult.NoUpdatePath:
                         MessageService.ShowInformation(Strings.CaptionCommunicationUpdateFirmware, string.Format(Strings.HintCommunicationNoUpdatePath, minimumRequiredVersion));
                         break;
 
-                    case FirmwareCompareResult.MinimumVersionNeeded:
+                    case FirmwareCompareResult.SoftwareVersionLowerThanRequired:
                         MessageService.ShowInformation(Strings.CaptionCommunicationUpdateFirmware, string.Format(Strings.HintCommunicationSoftwareVersionLowerThanRequired, minimumRequiredVersion));
                         break;
                 }
@@ -597,7 +597,7 @@ namespace ElsaFen.SmartUtility.UseCases.Communication.Models
                     serials.Add(selectedDevice.SerialNumber);
                     devices.Add(new CommunicationCommandParams
                                     {
-                                        Command = SmartCheckCommunicationCommand.DoFirmwareUpdate,
+                                        Command = SmartCheckCommunicationCommand.FirmwareUpdate,
                                         Address = selectedDevice.Address,
                                         TcpPort = selectedDevice.TcpPort,
                                         SerialNumber = selectedDevice.SerialNumber
@@ -719,7 +719,7 @@ namespace ElsaFen.SmartUtility.UseCases.Communication.Models
                     {
 
                         ActionResultHelper.AddItem(new ActionResultItem(
-                            ActionResultIcon.Error,
+                            ActionResultIcon.IconRed,
                             selectedDevice.SerialNumber,
                             selectedDevice.Address,
                             GetSensorNameBySerialNumber(selectedDevice.SerialNumber),
@@ -729,7 +729,7 @@ namespace ElsaFen.SmartUtility.UseCases.Communication.Models
                     {
                         // add entry to summary page and result will never be updated! (properties are only needed for sensor for use with this functionality)
                         ActionResultHelper.AddItem(new ActionResultItem(
-                            ActionResultIcon.Ok,
+                            ActionResultIcon.IconGreen,
                             selectedDevice.SerialNumber,
                             selectedDevice.Address,
                             GetSensorNameBySerialNumber(selectedDevice.SerialNumber),
@@ -746,7 +746,7 @@ namespace ElsaFen.SmartUtility.UseCases.Communication.Models
                                                             Address = selectedDevice.Address,
                                                             Command =
                                                                 SmartCheckCommunicationCommand
-                                                                .DoFirmwareUpdate
+                                                                .FirmwareUpdate
                                                         }
                                                 };
 
@@ -816,7 +816,7 @@ namespace ElsaFen.SmartUtility.UseCases.Communication.Models
                     serials.Add(selectedDevice.SerialNumber);
                     devices.Add(new CommunicationCommandParams()
                                     {
-                                        Command = SmartCheckCommunicationCommand.ReadVersionInfo,
+                                        Command = SmartCheckCommunicationCommand.GetVersionInfos,
                                         Address = selectedDevice.Address,
                                         TcpPort = selectedDevice.TcpPort,
                                         SerialNumber = selectedDevice.SerialNumber
@@ -909,7 +909,7 @@ namespace ElsaFen.SmartUtility.UseCases.Communication.Models
                                        Message = actionResultItem.Result,
                                        ResultStateImage = ActionResultHelper.GetImageSourceForIcon(actionResultItem.ActionResultIcon),
                                        ResultState = actionResultItem.ActionResultIcon,
-                                       Selected = actionResultItem.ActionResultIcon == ActionResultIcon.Ok,
+                                       Selected = actionResultItem.ActionResultIcon == ActionResultIcon.IconGreen,
                                        SerialNumber = actionResultItem.SerialNumber,
                                        ToolTipText =
                                            ActionResultHelper.GetToolTipTextFromResultIcon(actionResultItem.ActionResultIcon)
@@ -931,17 +931,17 @@ namespace ElsaFen.SmartUtility.UseCases.Communication.Models
             switch (dataPreserveGrade)
             {
                 case DataPreserveGrade.Unknown:
-                case DataPreserveGrade.KeepFirmEeprom:
+                case DataPreserveGrade.None:
                     hint += "\n" + Strings.HintCommunicationFirmwareCompareResultOkDatabseVersionsAreDifferent;
-                    icon = ActionResultIcon.Warning;
+                    icon = ActionResultIcon.IconYellow;
                     break;
 
-                case DataPreserveGrade.KeepConfig:
+                case DataPreserveGrade.Configurations:
                     hint += "\n" + Strings.HintCommunicationFirmwareWarningDataLoss;
-                    icon = ActionResultIcon.Warning;
+                    icon = ActionResultIcon.IconYellow;
                     break;
 
-                case DataPreserveGrade.KeepMeasurements:
+                case DataPreserveGrade.All:
                     hint += "\n" + Strings.HintCommunicationFirmwareCompareResultOkDatabseVersionsAreEqual;
                     break;
             }
@@ -975,9 +975,9 @@ namespace ElsaFen.SmartUtility.UseCases.Communication.Models
                 // When an update path caps the device's current firmware and the package version
                 // is above that cap, the device is reported as HasMaxVersion. In that case the
                 // device's database grade does not enter the minimum.
-                if (LibInternal.Tools.FirmwareContainer.UpdatePaths.Instance.HasMaxVersion(VersionParser.GetVersionFromVersionString(firmwareVersion, '.'), ref minimumVersion) && ecrv > minimumVersion)
+                if (LibInternal.Tools.FirmwareContainer.UpdatePaths.Instance.HasMaxVersion(VersionParser.GetVersionFromVersionString(firmwareVersion, '.'), out minimumVersion) && ecrv > minimumVersion)
                 {
-                    res = FirmwareCompareResult.HasMaxVersion;
+                    res = FirmwareCompareResult.NoUpdatePath;
                 }
                 else
                 {
@@ -999,65 +999,57 @@ namespace ElsaFen.SmartUtility.UseCases.Communication.Models
             }
             else
             {
-                res = FirmwareCompareResult.Unknown;
+                res = FirmwareCompareResult.NotDefined;
             }
             string hint;
             // Error is the default, so every case that does not consult the database grade is
             // shown as an error.
-            ActionResultIcon iconState = ActionResultIcon.Error;
+            ActionResultIcon iconState = ActionResultIcon.IconRed;
             switch (res)
             {
-                case FirmwareCompareResult.DifferentBoardRevision:
+                case FirmwareCompareResult.BoardRevisionNotMatching:
                     hint = Strings.HintCommunicationBoardRevisionNotMatching;
                     break;
 
                 case FirmwareCompareResult.Downgrade:
                     hint = string.Format(Strings.HintCommunicationDowngrade, firmwareVersion, Container.Version);
-                    iconState = CheckIfDatabaseVersionIsEqualOrDifferent(databaseVersion, ref hint, ActionResultIcon.Warning);
+                    iconState = CheckIfDatabaseVersionIsEqualOrDifferent(databaseVersion, ref hint, ActionResultIcon.IconYellow);
                     break;
 
-                case FirmwareCompareResult.DifferentProduct:
-                    hint = string.Format(res.GetResourceString(), hardwareVersion);
-                    iconState = CheckIfDatabaseVersionIsEqualOrDifferent(databaseVersion, ref hint, ActionResultIcon.Warning);
+                case FirmwareCompareResult.HardwareNotDetectable:
+                    hint = string.Format(StringResourceHelper.GetResourceString(res), hardwareVersion);
+                    iconState = CheckIfDatabaseVersionIsEqualOrDifferent(databaseVersion, ref hint, ActionResultIcon.IconYellow);
                     break;
 
-                case FirmwareCompareResult.DifferentHardware:
+                case FirmwareCompareResult.HardwareNotMatching:
                     hint = Strings.HintCommunicationHardwareNotMatching;
                     break;
 
-                case FirmwareCompareResult.Equal:
+                case FirmwareCompareResult.Identical:
                     hint = string.Format(Strings.HintCommunicationIdentical, firmwareVersion);
-                    iconState = CheckIfDatabaseVersionIsEqualOrDifferent(databaseVersion, ref hint, ActionResultIcon.Warning);
+                    iconState = CheckIfDatabaseVersionIsEqualOrDifferent(databaseVersion, ref hint, ActionResultIcon.IconYellow);
                     break;
 
-                case FirmwareCompareResult.HasMaxVersion:
+                case FirmwareCompareResult.NoUpdatePath:
                     hint = string.Format(Strings.HintCommunicationNoUpdatePath, minimumVersion);
                     break;
 
-                case FirmwareCompareResult.ConvertFrom:
+                case FirmwareCompareResult.Ok:
                     hint = Strings.HintCommunicationFirmwareCompareResultOk;
-                    iconState = CheckIfDatabaseVersionIsEqualOrDifferent(databaseVersion, ref hint, ActionResultIcon.Ok);
+                    iconState = CheckIfDatabaseVersionIsEqualOrDifferent(databaseVersion, ref hint, ActionResultIcon.IconGreen);
                     break;
 
-                case FirmwareCompareResult.MinimumVersionNeeded:
-                    hint = string.Format(res.GetResourceString(), minSoftwareVersion);
+                case FirmwareCompareResult.SoftwareVersionLowerThanRequired:
+                    hint = string.Format(Strings.HintCommunicationSoftwareVersionLowerThanRequired, minSoftwareVersion);
                     break;
 
                 case FirmwareCompareResult.UnknownFirmware:
                     hint = Strings.HintCommunicationUnknownFirmware;
-                    iconState = CheckIfDatabaseVersionIsEqualOrDifferent(databaseVersion, ref hint, ActionResultIcon.Warning);
+                    iconState = CheckIfDatabaseVersionIsEqualOrDifferent(databaseVersion, ref hint, ActionResultIcon.IconYellow);
                     break;
 
-                case FirmwareCompareResult.FallbackNeeded:
+                case FirmwareCompareResult.VersionLowerThanFallback:
                     hint = Strings.HintCommunicationVersionLowerThanFallback;
-                    break;
-
-                case FirmwareCompareResult.FirmwareUpdateRequiresHigherFirmware:
-                    hint = Strings.HintCommunicationFirmwareUpdateRequiresHigherFirmware;
-                    break;
-
-                case FirmwareCompareResult.FirmwareUpdateRequiresLowerFirmware:
-                    hint = Strings.HintCommunicationFirmwareUpdateRequiresLowerFirmware;
                     break;
 
                 default:
@@ -1188,7 +1180,7 @@ namespace ElsaFen.SmartUtility.UseCases.Communication.Models
                 // below.
                 if (MultipleProgressService.ProgressCanceled && sender != null)
                 {
-                    MultipleProgressService.CancelProgressAllowed(((LibInternal.Communication.SmartCheck.Helpers.ExchangeWrapper)sender).Identifier);
+                    MultipleProgressService.CancelProgressAllowed(((IExchangeWrapper)sender).Identifier);
                 }
             }
         }
@@ -1199,7 +1191,7 @@ namespace ElsaFen.SmartUtility.UseCases.Communication.Models
             // Two nulls mean that no update was started.
             if (communicationCommandParamses == null && results == null)
             {
-                ActionResultHelper.AddItem(new ActionResultItem(ActionResultIcon.Warning, string.Empty, string.Empty, string.Empty, Strings.NoActionsWereTaken));
+                ActionResultHelper.AddItem(new ActionResultItem(ActionResultIcon.IconYellow, string.Empty, string.Empty, string.Empty, Strings.NoActionsWereTaken));
             }
             else
             {
@@ -1245,7 +1237,7 @@ namespace ElsaFen.SmartUtility.UseCases.Communication.Models
 
             if (MultipleProgressService.ProgressCanceled)
             {
-                MultipleProgressService.CancelProgressAllowed(((LibInternal.Communication.SmartCheck.Helpers.ExchangeWrapper)sender).Identifier);
+                MultipleProgressService.CancelProgressAllowed(((IExchangeWrapper)sender).Identifier);
             }
         }
 

@@ -59,7 +59,7 @@ namespace ElsaFen.SmartUtility.UseCases.Communication.ViewModels
             string path = null;
             // Only the standard configuration case sets a path and 1 MB per sensor; otherwise no
             // drive check runs.
-            if (CommunicationWizardModel.CommunicationUseCases == CommunicationUseCases.StandardConfiguration)
+            if (CommunicationWizardModel.CommunicationUseCases == CommunicationUseCases.SuLoadConfig)
             {
                 path = Model.DirectoryName;
                 sizeOfSensorMb = 1L;

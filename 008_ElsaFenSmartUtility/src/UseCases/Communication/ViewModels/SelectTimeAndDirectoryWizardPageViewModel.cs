@@ -1,6 +1,7 @@
 namespace ElsaFen.SmartUtility.UseCases.Communication.ViewModels
 {
     using ElsaFen.LibInternal.Basics.Enumerations;
+    using ElsaFen.LibInternal.Basics.FileTools;
     using ElsaFen.LibInternal.Basics.Interfaces.FileTools;
     using ElsaFen.LibInternal.Basics.Interfaces.Messaging;
     using ElsaFen.LibInternal.Basics.MVVM.Commanding;
@@ -22,6 +23,26 @@ namespace ElsaFen.SmartUtility.UseCases.Communication.ViewModels
         private IFilesAndFolders filesAndFolders;
 
         private ICommand toogleSubsequentCommand;
+
+        /// <summary>
+        /// Initializes a new instance of the <see cref="SelectTimeAndDirectoryWizardPageViewModel"/>
+        /// class: the page of the load data wizard that chooses the time range; finishing the
+        /// wizard loads the data.
+        /// </summary>
+        /// <param name="wizardViewModel">The wizard, whose model is the communication wizard model.</param>
+        public SelectTimeAndDirectoryWizardPageViewModel(IWizardViewModelBase wizardViewModel)
+            : base(wizardViewModel, null, Strings.HintWizardExportSelectRangeTitle,
+                Strings.HintWizardExportSelectRangeDescription, "SelectTimeAndDirectoryWizardPage")
+        {
+            filesAndFolders = new FilesAndFolders();
+            communicationWizardModel = wizardViewModel?.WizardModel as ICommunicationWizardModel;
+            if (communicationWizardModel != null)
+            {
+                Model = communicationWizardModel.CommunicationSuLoadDataModel;
+            }
+
+            this.Action = LoadData;
+        }
 
         public ICommand ToogleSubsequentCommand =>
             toogleSubsequentCommand ?? (toogleSubsequentCommand =
@@ -72,7 +93,7 @@ namespace ElsaFen.SmartUtility.UseCases.Communication.ViewModels
                 sizeOfSensorMb = 100L;
             }
             else if (communicationWizardModel.CommunicationUseCases ==
-                     CommunicationUseCases.StandardConfiguration)
+                     CommunicationUseCases.SuLoadConfig)
             {
                 path = communicationWizardModel.CommunicationSuLoadConfigurationModel
                     .DirectoryName;
