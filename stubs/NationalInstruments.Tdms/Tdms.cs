@@ -42,11 +42,11 @@ namespace NationalInstruments.Tdms
             var objects = new List<DataObject>();
             var lastIndex = new Dictionary<string, RawIndex>();
             long position = 0;
-            while (position + 28 <= stream.Length)
+            while (position < stream.Length)
             {
                 stream.Position = position;
                 var head = new TdmsReader(stream, false);
-                if (head.ReadTag() != "TDSm")
+                if (position + 28 > stream.Length || head.ReadTag() != "TDSm")
                 {
                     throw new InvalidDataException("No TDMS segment at " + position);
                 }

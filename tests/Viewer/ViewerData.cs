@@ -113,7 +113,7 @@ namespace ElsaFen.Tests.Viewer
         }
 
         /// <summary>The binary form of a measured sine (peak <paramref name="amplitude"/> g).</summary>
-        private static byte[] Samples(Guid measurement, Guid configuration, DateTime time, double amplitude)
+        internal static byte[] Samples(Guid measurement, Guid configuration, DateTime time, double amplitude)
         {
             var container = new NhMeasurementDataContainer();
             container.BinaryHeader.UuidMeasurement = measurement;

@@ -1,6 +1,8 @@
+using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using BrightIdeasSoftware;
 using ElsaFen.Viewer.Viewer.Classes;
@@ -40,6 +42,51 @@ namespace ElsaFen.Tests.Viewer
             }
 
             return null;
+        }
+
+        /// <summary>
+        /// Answers the next dialog of type T the viewer shows (modal dialogs wait for it): once it
+        /// is on screen, <paramref name="answer"/> gets it, as a user at the window would. Another
+        /// modal dialog still open after 10 s is closed unanswered, so the test fails, not hangs.
+        /// </summary>
+        public static void Answer<T>(Action<T> answer) where T : Form
+        {
+            var timer = new Timer { Interval = 50 };
+            int ticks = 0;
+            timer.Tick += (sender, e) =>
+            {
+                T dialog = Application.OpenForms.OfType<T>().FirstOrDefault(form => form.Visible);
+                if (dialog != null || ++ticks > 200)
+                {
+                    timer.Stop();
+                    timer.Dispose();
+                    if (dialog != null)
+                    {
+                        answer(dialog);
+                        return;
+                    }
+
+                    foreach (Form modal in Application.OpenForms.Cast<Form>().Where(form => form.Modal).ToList())
+                    {
+                        modal.Close();
+                    }
+                }
+            };
+            timer.Start();
+        }
+
+        /// <summary>Clicks the dialog's button that closes it with <paramref name="result"/>.</summary>
+        public static void Click(Form dialog, DialogResult result)
+        {
+            Find<Button>(dialog).First(button => button.DialogResult == result && button.Visible).PerformClick();
+        }
+
+        /// <summary>Raises a control's event as the input that causes it does (e.g. "OnDoubleClick").</summary>
+        public static void Raise(Control control, string onEvent, EventArgs e)
+        {
+            MethodInfo method = control.GetType().GetMethod(onEvent, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public, null, new[] { e.GetType() }, null)
+                ?? control.GetType().GetMethod(onEvent, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
+            method.Invoke(control, new object[] { e });
         }
 
         public static IEnumerable<T> Find<T>(Control control) where T : Control

@@ -65,7 +65,9 @@ namespace ElsaFen.Viewer.Viewer.SignalContainers
         protected DataValues ZData { get; }
 
         /// <summary>
-        /// Setting the values replaces original and current values and recomputes the ranges.
+        /// Setting the values replaces original and current values and recomputes the ranges (all
+        /// of them: the sample count is the shorter of X and Y, so the X range set before the Y
+        /// values arrive spans nothing).
         /// </summary>
         public virtual double[] XValues
         {
@@ -73,7 +75,7 @@ namespace ElsaFen.Viewer.Viewer.SignalContainers
             set
             {
                 XData.Values = value ?? new double[0];
-                SetXMinMax();
+                ResetMinMax();
             }
         }
 
@@ -83,7 +85,7 @@ namespace ElsaFen.Viewer.Viewer.SignalContainers
             set
             {
                 YData.Values = value ?? new double[0];
-                SetYMinMax();
+                ResetMinMax();
             }
         }
 
@@ -93,7 +95,7 @@ namespace ElsaFen.Viewer.Viewer.SignalContainers
             set
             {
                 ZData.Values = value ?? new double[0];
-                SetZMinMax();
+                ResetMinMax();
             }
         }
 

@@ -25,7 +25,7 @@ using NHibernate;
 namespace ElsaFen.Viewer.Viewer.InterOp.SmartUtility.Data
 {
     /// <inheritdoc cref="ISqliteMeasurementHelper"/>
-    public class SqliteMeasurementHelper : MeasurementHelperBase, ISqliteMeasurementHelper
+    public class SqliteMeasurementHelper : MeasurementHelperBase, ISqliteMeasurementHelper, IMeasurementHelper
     {
         #region Private Members
 
