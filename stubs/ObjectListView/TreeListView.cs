@@ -259,6 +259,9 @@ namespace BrightIdeasSoftware
             base.EnsureModelVisible(model);
         }
 
+        /// <summary>The rows shown: the models of the expanded branches that pass the filter.</summary>
+        public override IEnumerable FilteredObjects => GetRows().Select(row => row.Key).ToList();
+
         /// <summary>A model is shown when it or one of its loaded descendants passes the filter.</summary>
         protected override IEnumerable<KeyValuePair<object, int>> GetRows()
         {

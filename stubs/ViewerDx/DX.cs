@@ -341,7 +341,17 @@ namespace ElsaFen.Viewer.Viewer.Classes
         /// </summary>
         public TextureAndRenderTarget GetTexture(int width, int height, Format format)
         {
-            return new TextureAndRenderTarget { Width = width, Height = height, Bitmap = CreateBitmap(width, height) };
+            // The device objects wrap no native object (disposing them releases nothing); the
+            // pixels are in Bitmap.
+            return new TextureAndRenderTarget
+            {
+                Width = width,
+                Height = height,
+                Bitmap = CreateBitmap(width, height),
+                Texture = new SharpDX.Direct3D11.Texture2D(IntPtr.Zero),
+                RenderTargetView = new SharpDX.Direct3D11.RenderTargetView(IntPtr.Zero),
+                ShaderResourceView = new SharpDX.Direct3D11.ShaderResourceView(IntPtr.Zero),
+            };
         }
 
         public void RemoveTexture(TextureAndRenderTarget texture)

@@ -19,8 +19,9 @@ namespace ElsaFen.Tests.Viewer
 {
     /// <summary>
     /// A database as the program's import leaves it: one device "Pump" with a job, a measurement
-    /// "Vibration", a characteristic value "Overall" with the value "RMS" under it, "RMS" with a trend of three points, and two measured time
-    /// signals (a 50 Hz sine of 4096 samples at 10 kHz) in the data folder beside the database.
+    /// "Vibration", a characteristic value "Overall" with the values "RMS" and "Peak" under it, each with a trend of three points, and two measured time
+    /// signals (a 50 Hz sine of 4096 samples at 10 kHz) in the data folder beside the database;
+    /// the device and its job stand in main alarm.
     /// </summary>
     internal sealed class ViewerDatabase
     {
@@ -49,14 +50,15 @@ namespace ElsaFen.Tests.Viewer
         {
             var start = DateTime.UtcNow.Date.AddDays(-3).AddHours(12);
             var deviceType = new NhDeviceType { CurrentUuid = Guid.NewGuid(), Name = "SmartCheck" };
-            var device = new NhDevice { CurrentUuid = Guid.NewGuid(), BaseUuid = Guid.NewGuid(), Name = "Pump", SerialNumber = "00:07:5B:00:11:22", Active = true, DeviceType = deviceType };
-            var job = new NhJobConfig { CurrentUuid = Guid.NewGuid(), BaseUuid = Guid.NewGuid(), Name = "Job", Active = true, Device = device };
+            var device = new NhDevice { CurrentUuid = Guid.NewGuid(), BaseUuid = Guid.NewGuid(), Name = "Pump", SerialNumber = "00:07:5B:00:11:22", Active = true, DeviceType = deviceType, AlarmLevel = (short)AlarmStatus.MainAlarm };
+            var job = new NhJobConfig { CurrentUuid = Guid.NewGuid(), BaseUuid = Guid.NewGuid(), Name = "Job", Active = true, Device = device, AlarmLevel = (short)AlarmStatus.MainAlarm };
             var measurementConfig = new NhMeasurementConfig { CurrentUuid = Guid.NewGuid(), BaseUuid = Guid.NewGuid(), Name = "Vibration", Active = true, JobConfig = job, Unit = DefaultUnits.StandardAccelerationUnit };
             var characteristicValue = new NhCharacteristicValueConfig { CurrentUuid = Guid.NewGuid(), BaseUuid = Guid.NewGuid(), Name = "RMS", Active = true, Device = device, Unit = DefaultUnits.StandardAccelerationUnit, AlarmConfigDetailsObject = new NhAlarmConfigDetails() };
             CharacteristicValue = characteristicValue.BaseUuid;
             var overall = new NhCharacteristicValueConfig { CurrentUuid = Guid.NewGuid(), BaseUuid = Guid.NewGuid(), Name = "Overall", Active = true, Device = device, Unit = DefaultUnits.StandardAccelerationUnit, AlarmConfigDetailsObject = new NhAlarmConfigDetails() };
-            var maps = new[] { overall, characteristicValue }.Select(value => new NhCharacteristicValueConfigMeasurementConfigMap { CurrentUuid = Guid.NewGuid(), Active = true, CharacteristicValueConfig = value, MeasurementConfig = measurementConfig });
-            var child = new NhCharacteristicValueConfigCharacteristicValueConfigMap { CurrentUuid = Guid.NewGuid(), Active = true, ParentCharacteristicValueConfig = overall, ChildCharacteristicValueConfig = characteristicValue };
+            var peak = new NhCharacteristicValueConfig { CurrentUuid = Guid.NewGuid(), BaseUuid = Guid.NewGuid(), Name = "Peak", Active = true, Device = device, Unit = DefaultUnits.StandardAccelerationUnit, AlarmConfigDetailsObject = new NhAlarmConfigDetails() };
+            var maps = new[] { overall, characteristicValue, peak }.Select(value => new NhCharacteristicValueConfigMeasurementConfigMap { CurrentUuid = Guid.NewGuid(), Active = true, CharacteristicValueConfig = value, MeasurementConfig = measurementConfig });
+            var children = new[] { characteristicValue, peak }.Select(value => new NhCharacteristicValueConfigCharacteristicValueConfigMap { CurrentUuid = Guid.NewGuid(), Active = true, ParentCharacteristicValueConfig = overall, ChildCharacteristicValueConfig = value });
 
             var data = new NhMeasuredDataReadWriteType();
             var containers = new SmartUtilityTimeSignalContainers(Path.Combine(Path.GetDirectoryName(File), "data"));
@@ -87,12 +89,18 @@ namespace ElsaFen.Tests.Viewer
             containers.TimeSignalFileContainer.EndUpdate();
             containers.TimeSignalInfoContainer.EndUpdate();
 
-            var trendContainer = new NhTrendDataContainer { BinaryHeader = { UuidConfiguration = characteristicValue.CurrentUuid, Compression = Compression.NoCompression } };
-            trendContainer.AddTendDataEntries(new[] { 0, 1, 2 }.Select(day => NhTrendDataEntry.GetInstance(
-                DataContainerHelper.ConvertMaToolUtcDateTimeToSmartProductTicks(start.AddDays(day)), 0.7 + day * 0.1, 10, 8, AlarmStatus.NoAlarm, false, float.NaN, 0)));
-            var trend = trendContainer.SaveToNhTrendData();
-            trend.CharacteristicValueConfig = characteristicValue;
-            trend.CharacteristicValueConfigBaseUuid = characteristicValue.BaseUuid;
+            var trends = new NhTrendDataReadWriteType();
+            foreach (var value in new[] { characteristicValue, overall, peak })
+            {
+                var trendContainer = new NhTrendDataContainer { BinaryHeader = { UuidConfiguration = value.CurrentUuid, Compression = Compression.NoCompression } };
+                trendContainer.AddTendDataEntries(new[] { 0, 1, 2 }.Select(day => NhTrendDataEntry.GetInstance(
+                    DataContainerHelper.ConvertMaToolUtcDateTimeToSmartProductTicks(start.AddDays(day)), (value == characteristicValue ? 0.7 : 1.4) + day * 0.1, 10, 8, AlarmStatus.NoAlarm, false, float.NaN, 0)));
+                var trend = trendContainer.SaveToNhTrendData();
+                trend.CharacteristicValueConfig = value;
+                trend.CharacteristicValueConfigBaseUuid = value.BaseUuid;
+                trends.TrendDatas.Add(trend);
+                trends.BinaryDatas.Add(trend.BinaryData);
+            }
 
             var configuration = new NhConfigurationSaveType
             {
@@ -103,11 +111,9 @@ namespace ElsaFen.Tests.Viewer
             configuration.Configuration.MeasurementConfigs.Add(measurementConfig);
             configuration.Configuration.CharacteristicValueConfigs.Add(overall);
             configuration.Configuration.CharacteristicValueConfigs.Add(characteristicValue);
+            configuration.Configuration.CharacteristicValueConfigs.Add(peak);
             configuration.Configuration.CharacteristicValueConfigMeasurementConfigMaps.AddRange(maps);
-            configuration.Configuration.CharacteristicValueConfigCharacteristicValueConfigMaps.Add(child);
-            var trends = new NhTrendDataReadWriteType();
-            trends.TrendDatas.Add(trend);
-            trends.BinaryDatas.Add(trend.BinaryData);
+            configuration.Configuration.CharacteristicValueConfigCharacteristicValueConfigMaps.AddRange(children);
             new NhTrendWriter().ApplyTrendData(trends, dataLayer, null);
             new OrderedWriter().WriteAllTypes(null, null, dataLayer, configuration, data, new NhClassificationDataContainer(), trends, new List<NhLogbook>(), null);
         }

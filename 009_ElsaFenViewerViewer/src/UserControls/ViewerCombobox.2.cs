@@ -162,9 +162,10 @@ namespace ElsaFen.Viewer.Viewer.UserControls
         {
             base.OnPaint(e);
 
-            // Draws the one-pixel border through a window device context rather than e.Graphics.
+            // Draws the one-pixel border through a window device context rather than e.Graphics
+            // (user32 stands on Windows only; elsewhere the control's own graphics).
             // The Padding of 1 keeps the children inside it, so the border is not covered.
-            using (Graphics g = Graphics.FromHdc(GetDCEx(Handle, IntPtr.Zero, 1027)))
+            using (Graphics g = Environment.OSVersion.Platform == PlatformID.Win32NT ? Graphics.FromHdc(GetDCEx(Handle, IntPtr.Zero, 1027)) : CreateGraphics())
             {
                 // Width - 1 and Height - 1 keep the right and bottom edges inside the control.
                 // With the default 410x41 size, the rectangle runs from 0,0 to 409,40.

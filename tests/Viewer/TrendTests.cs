@@ -1,0 +1,99 @@
+using System;
+using System.Collections;
+using System.Linq;
+using System.Windows.Forms;
+using BrightIdeasSoftware;
+using ElsaFen.LibInternal.Basics.Enumerations;
+using ElsaFen.LibInternal.Basics.Enumerations.Viewer;
+using ElsaFen.LibInternal.Globalization;
+using ElsaFen.Viewer.Viewer.Classes;
+using ElsaFen.Viewer.Viewer.Controls;
+using ElsaFen.Viewer.Viewer.Forms;
+using ElsaFen.Viewer.Viewer.InterOp.ViewerBase;
+using ElsaFen.Viewer.Viewer.Interfaces;
+using ElsaFen.Viewer.Viewer.SignalContainers;
+using Xunit;
+
+namespace ElsaFen.Tests.Viewer
+{
+    /// <summary>
+    /// The trends of a job: averaging, distribution diagram, filter, job visibility and the
+    /// acknowledgement of an alarm, from the tree's menu and the trend diagram's tool bar.
+    /// </summary>
+    public class TrendTests
+    {
+        [Fact]
+        public void AverageOfTheTrendIsDrawnWithTheOptionsChosen()
+        {
+            using (var window = new MeasurementWindow())
+            {
+                var trend = ViewerWindow.Shown(window.Trends).OfType<Trend>().Single();
+                int primitives = trend.Primitives.Count;
+                ViewerWindow.Command(window.Trends, "ViewerShowAverageValues");
+                ViewerWindow.Command(window.Trends, "ViewerAveragingOptions");
+                var form = Application.OpenForms.OfType<AveragingForm>().Single();
+                ViewerWindow.Find<RadioButton>(form).Single(b => b.Name == "radioButtonValues").PerformClick();
+                Application.DoEvents();
+
+                Assert.Equal(PeriodType.Values, trend.AveragingOptions.PeriodType);
+                Assert.Equal(primitives + 1, trend.Primitives.Count);
+            }
+        }
+
+        [Fact]
+        public void DistributionOfTwoTrendsOpensInItsTab()
+        {
+            using (var window = new MeasurementWindow())
+            {
+                ViewerWindow.Answer((DistributionSelectionForm dialog) =>
+                {
+                    var all = ViewerWindow.Find<ObjectListView>(dialog).Single(v => v.Name == "objectListViewAllTrends");
+                    var trends = all.Objects.Cast<ITrend>().OrderBy(t => t.CharacValueName).ToList();
+                    ViewerWindow.Drop(all, ViewerWindow.Find<ObjectListView>(dialog).Single(v => v.Name == "objectListViewXAxis"), trends.Take(1).ToList());
+                    ViewerWindow.Drop(all, ViewerWindow.Find<ObjectListView>(dialog).Single(v => v.Name == "objectListViewYAxis"), trends.Skip(1).ToList());
+                    dialog.DialogResult = DialogResult.OK;
+                });
+                ViewerWindow.Menu(window.Tree, "Job", "distributionDiagramMenuItem");
+
+                Assert.Single(ViewerWindow.Find<Viewer<Distribution>>(window.Page.TabPage).SelectMany(v => ViewerWindow.Shown(v)));
+            }
+        }
+
+        [Fact]
+        public void TrendsFilteredOpenInTheirTab()
+        {
+            using (var window = new MeasurementWindow())
+            {
+                int before = ViewerWindow.Find<Viewer<ITrend>>(window.Page.TabPage).Count();
+                ViewerWindow.Answer((TrendFilterForm dialog) =>
+                {
+                    foreach (var model in dialog.TrendsToFilter)
+                    {
+                        model.Filter = true;
+                    }
+
+                    dialog.DialogResult = DialogResult.OK;
+                });
+                ViewerWindow.Menu(window.Tree, "Job", "filterTrendsToolStripMenuItem");
+
+                var filtered = ViewerWindow.Find<Viewer<ITrend>>(window.Page.TabPage).ToList();
+                Assert.Equal(before + 1, filtered.Count);
+                Assert.Equal(3, ViewerWindow.Shown(filtered.Last()).OfType<ITrend>().Single(t => t.CharacValueName == "RMS").Count);
+            }
+        }
+
+        [Fact]
+        public void AlarmAcknowledgedOnTheDevice()
+        {
+            using (var window = new MeasurementWindow())
+            {
+                var device = ViewerWindow.Models(ViewerWindow.Find<TreeListView>(window.Tree).First()).First();
+                Assert.Equal(AlarmStatusDevice.MainAlarm, device.Alarm);
+                ViewerWindow.Answer((FormMessage dialog) => ViewerWindow.Click(dialog, DialogResult.Yes));
+                ViewerWindow.Menu(window.Tree, device.Text, Strings.MenuAcknowledgeAlarms);
+
+                Assert.Equal(AlarmStatusDevice.NoAlarm, ViewerWindow.Models(ViewerWindow.Find<TreeListView>(window.Tree).First()).First().Alarm);
+            }
+        }
+    }
+}
