@@ -40,6 +40,14 @@ namespace ElsaFen.LibInternal.Basics.OSTools
         #region Methods
 
         /// <summary>
+        /// Gives the size of the desktop over all screens, the largest size a window can take.
+        /// </summary>
+        public static System.Drawing.Size GetMaximumScreenSize()
+        {
+            return System.Windows.Forms.SystemInformation.VirtualScreen.Size;
+        }
+
+        /// <summary>
         /// Brings the main window of another running instance of this program to the front.
         /// </summary>
         /// <returns><c>true</c> when such a window was found and shown.</returns>

@@ -80,6 +80,35 @@ namespace ElsaFen.LibInternal.Basics.Communication.SmartProduct.BusinessEntities
             return true;
         }
 
+        /// <summary>
+        /// Two fields are equal when they are of the same type and hold the same text.
+        /// </summary>
+        public override bool Equals(object obj)
+        {
+            if (ReferenceEquals(this, obj))
+            {
+                return true;
+            }
+
+            var other = obj as SmartProductBaseString;
+            if (other == null || other.GetType() != GetType())
+            {
+                return false;
+            }
+
+            if (Values == null || other.Values == null)
+            {
+                return Values == null && other.Values == null;
+            }
+
+            return ValuesAsString == other.ValuesAsString;
+        }
+
+        public override int GetHashCode()
+        {
+            return Values == null ? 0 : ValuesAsString.GetHashCode();
+        }
+
         public override string ToString()
         {
             return ValuesAsString;
