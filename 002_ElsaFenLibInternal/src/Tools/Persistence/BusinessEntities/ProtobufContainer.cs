@@ -112,6 +112,21 @@ namespace ElsaFen.LibInternal.Tools.Persistence.BusinessEntities
         }
 
         /// <summary>
+        /// Opens the file for writing in <paramref name="mode"/>: with <see cref="FileMode.Create"/>
+        /// or <see cref="FileMode.Truncate"/> an existing file is replaced, with
+        /// <see cref="FileMode.OpenOrCreate"/> it keeps its payloads.
+        /// </summary>
+        public void BeginUpdate(FileMode mode)
+        {
+            if (!Updating)
+            {
+                Mode = mode;
+            }
+
+            BeginUpdate();
+        }
+
+        /// <summary>
         /// Writes the footer and closes the file.
         /// </summary>
         public override void EndUpdate()
