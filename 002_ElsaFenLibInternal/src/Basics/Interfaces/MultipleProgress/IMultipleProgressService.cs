@@ -102,7 +102,7 @@ namespace ElsaFen.LibInternal.Basics.Interfaces.MultipleProgress
         /// <param name="workEvent">sets the action of the progress executed when it is run</param>
         /// <param name="parameters">sets the paramters of the action</param>
         /// <returns>The guid of the added progress</returns>
-        Guid AddProgress(string title, int steps, bool marque, DoWorkEventHandler workEvent, object[] parameters);
+        Guid AddProgress(string title, int steps, bool marque, DoWorkEventHandler workEvent, params object[] parameters);
 
         /// <summary>
         /// starts the added progresses
