@@ -11,6 +11,13 @@ using ElsaFen.LibInternal.Basics.FileTools;
 using ElsaFen.LibInternal.Basics.Interfaces.FileTools;
 using ElsaFen.LibInternal.Database.Tools;
 using ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities;
+using ElsaFen.LibInternal.Basics.Helpers;
+using ElsaFen.LibInternal.Basics.Interfaces.EntityTranslator;
+using ElsaFen.LibInternal.Basics.Interfaces.Helper;
+using ElsaFen.LibInternal.Database.Model.Helpers.ImportHelpers;
+using ElsaFen.LibInternal.Database.Model.Services;
+using ElsaFen.LibInternal.SmcExportDaos;
+using ElsaFen.LibInternal.Tools.EntityTranslator.Services;
 
 namespace ElsaFen.Tests.Database
 {
@@ -64,6 +71,24 @@ namespace ElsaFen.Tests.Database
 
                 return ServiceAggregator.Get<ISmartUtilityDatabaseService>();
             }
+        }
+
+        /// <summary>
+        /// Registers, beside the database services, what the imports get from the aggregator.
+        /// </summary>
+        public static ISmartUtilityDatabaseService RegisterImport()
+        {
+            lock (Lock)
+            {
+                ServiceAggregator.Add<IHelperFactory>(new ImportHelperFactory());
+                ServiceAggregator.Add<IExtractContainerService>(new ExtractContainerService());
+                ServiceAggregator.Add<IDeviceInformationFromContainerService>(new DeviceInformationFromContainerService());
+                ServiceAggregator.Add<ITarHelperFactory>(new TarHelperFactory());
+                ServiceAggregator.Add<IEntityTranslatorService>(new EntityTranslatorService());
+                SmcEmailTranslatorRegister.RegisterTranslators(ServiceAggregator.Get<IEntityTranslatorService>());
+            }
+
+            return Register();
         }
 
         public static string NewFolder()

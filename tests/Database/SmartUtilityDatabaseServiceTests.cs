@@ -34,7 +34,7 @@ namespace ElsaFen.Tests.Database
             File.Copy(template, older);
             File.Copy(template, tooOld);
             Execute(older,
-                "UPDATE tbl_db_version SET db_version = 36;" +
+                "UPDATE tbl_db_version SET db_version = 34;" +
                 "INSERT INTO tbl_id_guid (Id, Guid) VALUES (1, '6f1c2a9e-2d0b-4d43-9a55-0d7b2c1a4e01'), (2, '6f1c2a9e-2d0b-4d43-9a55-0d7b2c1a4e02');" +
                 "INSERT INTO tbl_device (CurrentUuid, BaseUuid, Name, SerialNumber, Active, ReadOnly) VALUES (1, 2, 'Pump', '00:07:5B:00:11:22', 1, 0);");
             Execute(tooOld, "UPDATE tbl_db_version SET db_version = 33;");

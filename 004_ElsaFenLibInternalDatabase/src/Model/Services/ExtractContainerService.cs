@@ -10,7 +10,8 @@ using ElsaFen.LibInternal.Tools.Aggregators;
 namespace ElsaFen.LibInternal.Database.Model.Services
 {
     /// <summary>
-    /// Unpacks a download container (.scd1, .scd2, .scd3) into a temporary folder through the
+    /// Unpacks a download container (.scd1, .scd2, .scd3) into a temporary folder beside it, named
+    /// after it ("x.scd3.&lt;id&gt;", so the import knows the container from the folder), through the
     /// registered tar helper, decrypting it with the device's secret when there is one. Other
     /// files give no streams.
     /// </summary>
@@ -31,6 +32,7 @@ namespace ElsaFen.LibInternal.Database.Model.Services
 
             Dispose();
             tarHelper = ServiceAggregator.Get<ITarHelperFactory>().CreateTarHelper(configFilePath, ServiceAggregator.Get<IMessageLogger>());
+            tarHelper.TempDir = Path.GetFullPath(configFilePath) + "." + Guid.NewGuid().ToString("N");
             var secret = device?.Secret;
             return tarHelper.ExtractStream(secret != null, secret, extension.TrimStart('.').ToUpperInvariant());
         }

@@ -510,7 +510,7 @@ namespace ElsaFen.LibInternal.Database.SqLite.Services
                         fixedValues.Add("CurrentId" + (n + 1).ToString(), pelrimex[n]);
                     }
 
-                    LogCommandException(session, hql, fixedValues, ex, LogDataBaseOperation.StoredProcedure);
+                    LogCommandException(session, hql, fixedValues, ex, LogDataBaseOperation.Delete);
                     throw;
                 }
 
@@ -820,14 +820,14 @@ namespace ElsaFen.LibInternal.Database.SqLite.Services
                         t.Rollback();
                         // Logged here and again by the outer catch, because the rethrow reaches
                         // it.
-                        LogCommandException(currentSession, hql, dic, ex, LogDataBaseOperation.StoredProcedure);
+                        LogCommandException(currentSession, hql, dic, ex, LogDataBaseOperation.Delete);
                         throw;
                     }
                 }
             }
             catch (Exception ex)
             {
-                LogCommandException(currentSession, hql, dic, ex, LogDataBaseOperation.StoredProcedure);
+                LogCommandException(currentSession, hql, dic, ex, LogDataBaseOperation.Delete);
                 throw;
             }
         }
@@ -887,7 +887,7 @@ namespace ElsaFen.LibInternal.Database.SqLite.Services
             }
             catch (Exception ex)
             {
-                LogCommandException(currentSession, hql, dic, ex, LogDataBaseOperation.StoredProcedure);
+                LogCommandException(currentSession, hql, dic, ex, LogDataBaseOperation.Insert);
                 throw;
             }
         }

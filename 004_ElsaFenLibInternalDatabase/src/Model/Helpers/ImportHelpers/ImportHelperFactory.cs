@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
-using System.Linq;
 using ElsaFen.LibInternal.Basics.Communication;
 using ElsaFen.LibInternal.Basics.Cryptography;
 using ElsaFen.LibInternal.Basics.Enumerations;
@@ -12,9 +11,12 @@ using ElsaFen.LibInternal.Basics.Interfaces.Database;
 namespace ElsaFen.LibInternal.Database.Model.Helpers.ImportHelpers
 {
     /// <summary>
-    /// Imports the files extracted from one container into the database with the importer of
-    /// their kind: e-mail exports (.scdc with .scts/.sctd/.sccd), e-mail job data (.scjd), the
-    /// download of version 3 (.scd3) or a device database (.scd1/.scd2).
+    /// Imports one import file into the database with the importer of its kind. A download
+    /// container (.scd1, .scd2, .scd3) has been unpacked into a folder beside it named after it
+    /// (see <see cref="Services.ExtractContainerService"/>); any other file has been copied as it
+    /// is into a folder of its own, e-mail exports (.scdc) with their attachments (.scts, .sctd,
+    /// .sccd). The importer gets the import file: the download of version 3 (.scd3), the e-mail
+    /// export (.scdc), the e-mail job data (.scjd) or a device database (.scd1, .scd2, .db).
     /// </summary>
     public class ImportHelperFactory : IHelperFactory
     {
@@ -28,33 +30,28 @@ namespace ElsaFen.LibInternal.Database.Model.Helpers.ImportHelpers
                 return new ResultsList { new SequenceResult { State = ResultState.FileNotFound, Message = "File was not successfully extracted" } };
             }
 
-            // The files of the extraction folder, under the destination folder, where the
-            // importers save what they make of them.
-            var extracted = new DirectoryInfo(directory).GetFiles().ToList();
-            var files = new SortedDictionary<string, List<FileInfo>> { { path ?? directory, extracted } };
+            var unpacked = sourceData.Item1 != null && sourceData.Item1.Count > 0;
+            var importFile = new FileInfo(unpacked ? Path.Combine(Path.GetDirectoryName(directory) ?? directory, Path.GetFileNameWithoutExtension(directory)) : sourceData.Item2);
 
-            return CreateImporter(extracted).ImportType(files, importType, out importIncidentGuid, currentUser, automatic, service, sourceData, onDeviceInformationLoaded, onBinaryFileWritten, secret);
+            // The key is the folder where the importers save what they make of the file.
+            var files = new SortedDictionary<string, List<FileInfo>> { { path ?? directory, new List<FileInfo> { importFile } } };
+
+            return CreateImporter(importFile.Extension.ToLowerInvariant()).ImportType(files, importType, out importIncidentGuid, currentUser, automatic, service, sourceData, onDeviceInformationLoaded, onBinaryFileWritten, secret);
         }
 
-        private static IImportHelper CreateImporter(List<FileInfo> files)
+        private static IImportHelper CreateImporter(string extension)
         {
-            bool Has(string extension) => files.Exists(f => f.Extension.Equals(extension, StringComparison.OrdinalIgnoreCase));
-            if (Has(".scdc"))
+            switch (extension)
             {
-                return new SmartCheckEmailImporter();
+                case ".scdc":
+                    return new SmartCheckEmailImporter();
+                case ".scjd":
+                    return new SmartCheckEmailJobDataImporter();
+                case ".scd3":
+                    return new SmartWebDownloadVersion3ImportHelper();
+                default:
+                    return new SmartWebDownloadVersion1ImportHelper();
             }
-
-            if (Has(".scjd"))
-            {
-                return new SmartCheckEmailJobDataImporter();
-            }
-
-            if (Has(".scd3"))
-            {
-                return new SmartWebDownloadVersion3ImportHelper();
-            }
-
-            return new SmartWebDownloadVersion1ImportHelper();
         }
     }
 }

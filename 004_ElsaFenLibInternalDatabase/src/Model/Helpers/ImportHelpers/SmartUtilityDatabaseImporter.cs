@@ -261,7 +261,7 @@ namespace ElsaFen.LibInternal.Database.Model.Helpers.ImportHelpers
                 DestinationDataLayer = smartUtilityDatabaseService.GetDataManagementService(destinationDbPath, true, true);
 
                 DatabaseDataLayer = new Writer.DataLayer.NhDatabaseDataLayer { DataLayerService = DestinationDataLayer };
-                ((JalviFenLiteSession)DatabaseDataLayer.DataLayerService.CurrentSession).RefreshGuidIpMappings(true);
+                ((JalviFenLiteSession)DestinationDataLayer.CurrentSession).RefreshGuidIpMappings(true);
 
                 var destinationDevices = DestinationDataLayer.LoadEntities<NhDevice>(LoadActiveOptions.OnlyActive);
 
@@ -446,8 +446,9 @@ namespace ElsaFen.LibInternal.Database.Model.Helpers.ImportHelpers
                 newViewerComments[viewerComment.SignalGuid].Add(viewerComment);
             }
 
-            // OpenOrCreate allows the merge when the destination has no comment file yet.
-            destinationContainer.BeginUpdate(FileMode.OpenOrCreate);
+            // The container opens its file OpenOrCreate, so the merge also works when the destination
+            // has no comment file yet.
+            destinationContainer.BeginUpdate();
 
             foreach (var viewerComment in newViewerComments)
             {
@@ -475,7 +476,7 @@ namespace ElsaFen.LibInternal.Database.Model.Helpers.ImportHelpers
             }
 
             var loadedComments = sourceContainer.GetAllComments();
-            destinationContainer.BeginUpdate(FileMode.OpenOrCreate);
+            destinationContainer.BeginUpdate();
             foreach (var datasetComment in loadedComments)
             {
                 if (!existingCommentPelriMex.Contains(datasetComment.Key))
