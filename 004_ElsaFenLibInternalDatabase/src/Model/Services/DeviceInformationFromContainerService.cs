@@ -7,22 +7,21 @@ namespace ElsaFen.LibInternal.Database.Model.Services
 {
     /// <summary>
     /// Tells the device of an import file: an e-mail export by the serial number its name begins
-    /// with. A download container yields an empty device information, which the import then
-    /// completes from the container's database.
+    /// with. For a download container or a database it gives null: the import then reads the
+    /// device from what the container holds (its database, or the e-mail export in a .scd3).
     /// </summary>
     public class DeviceInformationFromContainerService : IDeviceInformationFromContainerService
     {
         /// <inheritdoc />
         public DeviceInformation ReadDeviceInformation(string filePath)
         {
-            var device = new DeviceInformation();
             var extension = Path.GetExtension(filePath)?.ToLowerInvariant();
             if (extension == ".scdc" || extension == ".scjd")
             {
-                device.SerialNumber = new SmcEmailExportHelper().GetSerialNumberFromFilename(filePath);
+                return new DeviceInformation { SerialNumber = new SmcEmailExportHelper().GetSerialNumberFromFilename(filePath) };
             }
 
-            return device;
+            return null;
         }
     }
 }

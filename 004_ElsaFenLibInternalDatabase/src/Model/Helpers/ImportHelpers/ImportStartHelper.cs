@@ -123,7 +123,13 @@ namespace ElsaFen.LibInternal.Database.Model.Helpers.ImportHelpers
             // and its attachments are left untouched.
             if (!removeSourceFiles)
             {
-                FilesAndFolders.DeleteDirectory(extractTempDirectory);
+                // extractTempDirectory is the extracted file; its folder goes, as in CleanUp.
+                extractContainerService?.Dispose();
+                if (!string.IsNullOrWhiteSpace(extractTempDirectory))
+                {
+                    FilesAndFolders.DeleteDirectory(Path.GetDirectoryName(extractTempDirectory));
+                }
+
                 return results;
             }
 
