@@ -255,6 +255,13 @@ namespace ElsaFen.LibInternal.Database.Tools.Helpers
                     cfg.SetProperty("dialect", Dialect.AssemblyQualifiedName);
                     cfg.SetProperty("connection.driver_class", ClientDriver.AssemblyQualifiedName);
                     cfg.SetProperty("connection.connection_string", providerConnectionString);
+                    if (Dialect == typeof(SQLiteDialect))
+                    {
+                        // SQLite joins at most 64 tables in one statement: references further away
+                        // than two steps are loaded by selects of their own.
+                        cfg.SetProperty("max_fetch_depth", "2");
+                    }
+
                     // The user-level variable wins. The machine-level value is read only when the
                     // user-level one is missing or empty.
                     var envVariable = !string.IsNullOrEmpty(Environment.GetEnvironmentVariable("NHibernate.ShowSQL", EnvironmentVariableTarget.User))

@@ -160,6 +160,9 @@ namespace ElsaFen.LibInternal.Database.Model.Helpers.ImportHelpers.Base
                 {
                     if (resetIds)
                     {
+                        // Loaded by the source's session: its collections may belong to one
+                        // session only.
+                        SourceDataLayer?.CurrentSession?.Evict(entity);
                         ResetIds(entity);
                     }
 
