@@ -1,0 +1,51 @@
+using ElsaFen.LibInternal.Basics.Interfaces;
+using ElsaFen.LibInternal.Database.SqLite.Helper;
+using ElsaFen.LibInternal.Globalization;
+using ElsaFen.LibInternal.Tools.Aggregators;
+using ElsaFen.SmartUtility.Helpers;
+using ElsaFen.SmartUtility.UseCases.Common.ViewModels;
+using ElsaFen.SmartUtility.UseCases.Communication.ViewModels;
+using ElsaFen.SmartUtility.UseCases.Communication.Views;
+using ElsaFen.SmartUtility.UseCases.ImportExport.Model;
+using ElsaFen.SmartUtility.UseCases.ImportExport.ViewModel;
+using ElsaFen.SmartUtility.UseCases.RescanFolder;
+
+namespace ElsaFen.SmartUtility.Controllers
+{
+    /// <summary>
+    /// Shows the mail export wizard: the sensors, period, classifications and formats of the
+    /// export, then the results of the export.
+    /// </summary>
+    public class MailExportController : IController
+    {
+        /// <summary>
+        /// Shows the wizard until it is closed.
+        /// </summary>
+        public void RunAndInitialize()
+        {
+            var viewModel = (CommunicationWizardViewModel)SetupViewModel();
+            ServiceAggregator.Get<IModalDialogService>().ShowDialog<CommunicationWizardMainView>(viewModel, ImportController.WizardWindowParameters(Strings.MailExport, viewModel.WindowName));
+        }
+
+        /// <summary>
+        /// Builds the wizard: the export page, which exports the data of the selected sensors when it
+        /// is left, and the result page.
+        /// </summary>
+        /// <returns>The wizard's view model.</returns>
+        public object SetupViewModel()
+        {
+            var viewModel = new CommunicationWizardViewModel
+            {
+                WizardModel = new MailExportWizardMainModel
+                {
+                    MailExportDataModel = new MailExportDataModel(new RescanFolderHelper(), new ExportHelper(), new SqliteDatabaseFileHelper())
+                },
+                WindowName = Strings.IdentifierWizardMailExport
+            };
+            viewModel.Pages.Add(new MailExportSelectSensorWizardPageViewModel(viewModel));
+            viewModel.Pages.Add(new ResultWizardPageViewModel(viewModel, Strings.HintWizardResultPageMailExportTitle, Strings.HintWizardResultPageMailExportDescription, "showResult"));
+            viewModel.CurrentPage = viewModel.Pages[0];
+            return viewModel;
+        }
+    }
+}
