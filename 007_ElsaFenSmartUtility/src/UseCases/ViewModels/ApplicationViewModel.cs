@@ -344,9 +344,9 @@ namespace ElsaFen.SmartUtility.UseCases.ViewModels
 				// returning false, so callers must be ready for the exception.
 				throw new ArgumentException(Strings.ErrorServiceCommandCannotBeNull, "databaseDirectory");
 			}
-			// The backup is expected beside the selected database under a fixed file name. For
-			// example, a database in C:\Data gives C:\Data\DatabaseBackup.sqlite.
-			string str1 = Path.Combine(directoryName, "DatabaseBackup.sqlite");
+			// The backup is the "backup" folder beside the selected database, where the database
+			// import keeps it (C:\Data\backup for a database in C:\Data).
+			string str1 = Path.Combine(directoryName, "backup");
 			if (this.BackupHelper.BackupExists(str1))
 			{
 				ModalResult modalResult = this.MessageService.ShowWarning(Strings.CaptionRestoreBackup, Strings.AskRestoreBackup, OkCancelButtons.YesNo, null, Visibility.Collapsed);
