@@ -31,7 +31,7 @@ namespace ElsaFen.Tests.SmartUtility
             settings.Proto.SuCommunicationOptions.LastSelectedConfigDirectory = missing;
             settings.Proto.ReportOptions.LastSelectedReportOutputFolder = reports;
             ServiceAggregator.Add<IConfigurationHelper>(new ConfigurationHelper());
-            var messages = new ErrorMessages();
+            var messages = new Messages();
             ServiceAggregator.Add<IWpfMessageService>(messages);
             var explorer = new FolderWindows();
             try
@@ -70,28 +70,6 @@ namespace ElsaFen.Tests.SmartUtility
                 error = null;
                 return true;
             }
-        }
-
-        /// <summary>Records the error messages the program shows.</summary>
-        private sealed class ErrorMessages : IWpfMessageService
-        {
-            public List<string> Errors { get; } = new List<string>();
-
-            public ModalResult ShowError(string title, string message, OkCancelButtons buttonMode = OkCancelButtons.YesNo, Visibility closeButtonVisibility = Visibility.Collapsed)
-            {
-                Errors.Add(message);
-                return ModalResult.Ok;
-            }
-
-            public ModalResult ShowInformation(string title, string message, OkCancelButtons buttonMode = OkCancelButtons.OkOnly, string messageId = null, Visibility closeButtonVisibility = Visibility.Collapsed) => throw new NotSupportedException();
-
-            public ModalResult ShowQuestion(string title, string message, OkCancelButtons buttonMode = OkCancelButtons.YesNo, string messageId = null, Visibility closeButtonVisibility = Visibility.Collapsed) => throw new NotSupportedException();
-
-            public ModalResult ShowWarning(string title, string message, OkCancelButtons buttonMode = OkCancelButtons.OkCancel, string messageId = null, Visibility closeButtonVisibility = Visibility.Collapsed) => throw new NotSupportedException();
-
-            public ModalResult ShowMessage(IMessageContent content) => throw new NotSupportedException();
-
-            public IMessageContent CreateMessageContent(string title, string message, OkCancelButtons buttonMode = OkCancelButtons.OkCancel, MessageMode imageMode = MessageMode.Info, Visibility checkBoxVisibility = Visibility.Collapsed, Visibility closeButtonVisibility = Visibility.Collapsed, string messageId = null) => throw new NotSupportedException();
         }
     }
 }
