@@ -2,7 +2,10 @@ using System;
 using System.IO;
 using System.Linq;
 using ElsaFen.LibInternal.Basics.Enumerations;
+using ElsaFen.LibInternal.Basics.Interfaces.Helper;
+using ElsaFen.LibInternal.Tools.Aggregators;
 using ElsaFen.LibInternal.Tools.Settings;
+using ElsaFen.SmartUtility.Helpers;
 using ElsaFen.SmartUtility.UseCases.Options.Models;
 using ElsaFen.SmartUtility.UseCases.Options.ViewModels;
 using Xunit;
@@ -17,9 +20,12 @@ namespace ElsaFen.Tests.SmartUtility
             var settings = Settings.Instance;
             settings.ClearAllSettings();
             var outputFolder = Path.Combine(Path.GetTempPath(), "options-" + Guid.NewGuid().ToString("N"));
+            ServiceAggregator.Add<IConfigurationHelper>(new ConfigurationHelper());
             var dialog = new OptionsMainViewViewModel { Model = new OptionMainModel() };
+            var general = new OptionPageGeneralSettingsViewModel(dialog);
             var updateCheck = new OptionPageUpdateCheckSettingsViewModel(dialog);
             var report = new OptionPageReportSettingsViewModel(dialog);
+            dialog.Pages.Add(general);
             dialog.Pages.Add(updateCheck);
             dialog.Pages.Add(report);
             dialog.CurrentPage = report;
@@ -31,6 +37,7 @@ namespace ElsaFen.Tests.SmartUtility
             updateCheck.Model.ProxyPort.Value = 3128;
             updateCheck.Model.SelectedInterval = updateCheck.Model.Intervals.Single(i => i.Interval == CheckForUpdatesInterval.Weekly);
             report.Model.LastSelectedReportOutputFolder = outputFolder;
+            general.Model.DirectoriesSettingsContent.SelectedDataDirectory = outputFolder;
 
             dialog.OptionsOkCommand.Execute(null);
             Assert.Equal(8080, settings.Proto.CheckForUpdatesOptions.ProxyPort);
@@ -48,6 +55,7 @@ namespace ElsaFen.Tests.SmartUtility
                 Assert.Equal(3128, updateCheckAgain.ProxyPort.Value);
                 Assert.Equal(CheckForUpdatesInterval.Weekly, updateCheckAgain.SelectedInterval.Interval);
                 Assert.Equal(outputFolder, new OptionPageReportSettingsViewModel(null).Model.LastSelectedReportOutputFolder);
+                Assert.Equal(outputFolder, new OptionPageGeneralSettingsViewModel(null).Model.DirectoriesSettingsContent.SelectedDataDirectory);
             }
             finally
             {
