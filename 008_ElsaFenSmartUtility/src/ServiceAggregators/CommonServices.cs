@@ -116,6 +116,9 @@ namespace ElsaFen.SmartUtility.ServiceAggregators
 
          // Tar helper factory
          ServiceAggregator.Add<ITarHelperFactory>(new TarHelperFactory());
+
+         // The viewer that the load data wizard opens on the loaded data.
+         ServiceAggregator.Add<IViewerShowHelper>(new ViewerShowHelper());
       }
    }
 
