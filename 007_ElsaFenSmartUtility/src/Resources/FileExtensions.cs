@@ -6,8 +6,8 @@ namespace ElsaFen.SmartUtility.Resources
     public static class FileExtensions
     {
         /// <summary>
-        /// The extension of the program's measurement database, which the viewer opens.
+        /// The extension of a sensor database (the import's su.db), which the viewer opens after a data load.
         /// </summary>
-        public const string LibInternalTmdspmFileExtension = ".sqlite";
+        public const string LibInternalTmdspmFileExtension = ".db";
     }
 }

@@ -477,8 +477,8 @@ namespace ElsaFen.SmartUtility.UseCases.Communication.Models
             ActionResultHelper.Clear();
             var stateService = ServiceAggregator.Get<IStateService>();
             var loadDatas = new List<string>();
-            stateService.Add("LoadDataDirectory", this.LoadDataDirectory);
-            stateService.Add("SensorConfigAction", CommunicationType.ManualData);
+            stateService.Add("CommunicationFilename", this.LoadDataDirectory);
+            stateService.Add("CommunicationType", CommunicationType.ManualData);
             foreach (var selectedDevice in this.SelectedDevices)
             {
                 loadDatas.Add(selectedDevice.SerialNumber);

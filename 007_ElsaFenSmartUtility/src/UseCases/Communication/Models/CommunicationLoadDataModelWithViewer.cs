@@ -93,7 +93,7 @@ namespace ElsaFen.SmartUtility.UseCases.Communication.Models
         protected override bool ImportData()
         {
             var result = false;
-            var rootDir = ServiceAggregator.Get<IStateService>().Get<string>(StateKey.MainSuRootDir);
+            var rootDir = ServiceAggregator.Get<IStateService>().Get<string>("CommunicationFilename");
             // All imported files share one database in this hidden folder under the root
             // directory. It is also used as the DevicePath of successfully imported sensors.
             var dbPath = Path.Combine(rootDir, ".publicdata");
@@ -120,7 +120,7 @@ namespace ElsaFen.SmartUtility.UseCases.Communication.Models
 
                 // The classification lookup only happens for a completed import. Failed or retry
                 // results are handled by the checks below.
-                if (resultList.MaxStateResult.State.Equals(ResultState.Done))
+                if (resultList.MaxStateResult.State.Equals(ResultState.Ok))
                 {
                     try
                     {
@@ -131,14 +131,14 @@ namespace ElsaFen.SmartUtility.UseCases.Communication.Models
                         {
                             var device = dataManager.LoadEntity<NhDevice>(new List<NhRelationalObject>
                             {
-                                new NhRelationalObject(NhDevice.NhpSerialNumber, sensor.SerialNumber)
+                                new NhRelationalObject(nameof(NhDevice.SerialNumber), sensor.SerialNumber)
                             });
                             if (device != null)
                             {
                                 //alle Klassierungen des Devices laden
                                 var configs = dataManager.LoadEntities<NhCharacteristicValueConfig>(new List<NhRelationalObject>
                                 {
-                                    new NhRelationalObject(NhCharacteristicValueConfig.NhpDeviceUuid, device.CurrentUuid)
+                                    new NhRelationalObject(nameof(NhCharacteristicValueConfig.Device), device.CurrentUuid)
                                 });
                                 var valueConfigPelrimex = new List<long>();
                                 //die Db-Value-Configs haben die gleiche Id wie die SmartUtilitCommon-Value-Configs
@@ -154,7 +154,7 @@ namespace ElsaFen.SmartUtility.UseCases.Communication.Models
                                     //prüfen ob es Klassierungsdaten zu diesen Configs gibt
                                     if (dataManager.NumberOfEntities<NhClassificationData>(new List<NhRelationalObject>
                                         {
-                                            new NhRelationalObject(NhClassificationData.NhpValueConfigId, valueConfigPelrimex, SqlRelationalOperator.InList)
+                                            new NhRelationalObject(nameof(NhClassificationData.CharacteristicValueConfig), valueConfigPelrimex, SqlRelationalOperator.In)
                                         }) > 0)
                                     {
                                         //falls es Daten gibt einfach die entsprechende Eigenschaft setzen
@@ -180,28 +180,28 @@ namespace ElsaFen.SmartUtility.UseCases.Communication.Models
                     }
                     catch (Exception e)
                     {
-                        // The failure is added to resultList, so MaxStateResult becomes Failed and
+                        // The failure is added to resultList, so MaxStateResult becomes Error and
                         // the error is published just below.
                         resultList.Add(new SequenceResult
                         {
-                            State = ResultState.Failed,
+                            State = ResultState.Error,
                             Message = e.Message
                         });
                         result = false;
                     }
                 }
 
-                if (resultList.MaxStateResult.State.Equals(ResultState.Failed))
+                if (resultList.MaxStateResult.State.Equals(ResultState.Error))
                 {
-                    PublishImportError(sensor, $"{Strings.ImportError}\n{Strings.SeeLogForDetails}", ActionResultIcon.Error);
+                    PublishImportError(sensor, $"{Strings.ImportError}\n{Strings.SeeLogForDetails}", ActionResultIcon.IconRed);
                     // The first failed or retry file ends the import; the remaining files are not
                     // processed.
                     return result;
                 }
 
-                if (resultList.MaxStateResult.State.Equals(ResultState.RetryRequest))
+                if (resultList.MaxStateResult.State.Equals(ResultState.Warning))
                 {
-                    PublishImportError(sensor, resultList.MaxStateResult.Message, ActionResultIcon.Warning);
+                    PublishImportError(sensor, resultList.MaxStateResult.Message, ActionResultIcon.IconYellow);
                     return result;
                 }
             }
