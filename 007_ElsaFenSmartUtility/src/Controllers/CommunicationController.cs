@@ -196,7 +196,7 @@ namespace ElsaFen.SmartUtility.Controllers
                         WizardTitle = Strings.ScanFolderForVhf;
 
                         viewModel.Pages.Add(new RescanFolderSelectSensorWizardPageViewModel(viewModel));
-                        viewModel.Pages.Add(new ResultWizardPageViewModel(viewModel, Strings.HintWizardResultPageRescanFolderTitle, Strings.HintWizardResultPageRescanFolderDescription, "showResult"));
+                        viewModel.Pages.Add(new ResultWizardPageViewModel(viewModel, Strings.HintWizardResultPageRescanFolderTitle, Strings.HintWizardResultPageRescanFolderDescription, "showResult") { ActionAfterShow = WizardModel.RescanFolderModel.MergeFolders });
                         viewModel.WindowName = "RescanFolderWizard";
                         viewModel.FinishAllImplemented = true;
                         break;
