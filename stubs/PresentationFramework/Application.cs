@@ -12,6 +12,9 @@ namespace System.Windows
 
         /// <summary>Never raised.</summary>
         public event ExitEventHandler Exit;
+
+        /// <summary>Never raised: no dispatcher of a WPF application runs.</summary>
+        public event DispatcherUnhandledExceptionEventHandler DispatcherUnhandledException;
     }
 
     public delegate void ExitEventHandler(object sender, ExitEventArgs e);
