@@ -27,6 +27,7 @@ using ElsaFen.LibInternal.Tools.Settings.Interfaces;
 using ElsaFen.LibInternal.Tools.UserConfiguration.BusinessEntities;
 using ElsaFen.LibVisual.Wpf.Interfaces;
 using ElsaFen.LibVisual.Wpf.ViewModels;
+using ElsaFen.SmartUtility.BusinessEntities;
 using ElsaFen.SmartUtility.Helpers;
 using ElsaFen.SmartUtility.UseCases.Common.Models;
 using ElsaFen.SmartUtility.UseCases.Common.ViewModels;
@@ -56,7 +57,7 @@ public class ReportController : IController
     [MethodImpl(MethodImplOptions.NoInlining)]
     public ReportController()
     {
-        InternalSettings = Settings.Settings.Instance;
+        InternalSettings = Settings.Instance;
         InternalReportResultHelper = new ReportResultHelper();
     }
 
@@ -176,7 +177,7 @@ public class ReportController : IController
         {
             WizardModel = new ResultContainerBaseModel
             {
-                ResultContainer = new()
+                ResultContainer = new ResultContainer()
             },
             FinishAllImplemented = true
         };
@@ -291,7 +292,7 @@ public class ReportController : IController
 
         // The options are split by the helper into a dictionary, and each key later starts its own
         // report process.
-        string? m_xPath = DefaultPath.GetUserPath(true, true, true, true, TargetPdf: 3);
+        string? m_xPath = DefaultPath.GetUserPath(true, true, true, true, fieldCount: 3);
         GlobalSettings.GuiCulture = TranslationManager.Instance.CurrentLanguage.Name;
         Dictionary<string, IReportOptions>? newopts = SplitReportSettingsHelper.SaveReportOptions(GlobalSettings, m_xPath, 1);
         // A null dictionary marks every selected device as an error, so the result page still
@@ -332,11 +333,10 @@ public class ReportController : IController
         progressService.Title = Strings.CaptionReportCreateProgressDescription;
         progressService.RegisterProgressFormClosed(ProgressFormClosed);
         progressService.ShowOverAll = false;
-        // The options are wrapped in an object array and handed to DoReportGenerate through the
-        // work argument.
-        object entity = new object[1] { newopts };
-        // The progress is registered with one step and blocks any later process until it ends.
-        Guid item = progressService.AddProgress(Strings.CaptionReportCreateProgress, 1, blockSubsequentProcesses: true, DoReportGenerate, entity);
+        // The options are handed to DoReportGenerate as the one element of the work argument.
+        object[] entity = new object[1] { newopts };
+        // The progress is registered with one step and shown as a marquee.
+        Guid item = progressService.AddProgress(Strings.CaptionReportCreateProgress, 1, marque: true, DoReportGenerate, entity);
         progressService.StartProgress(item, 100);
     }
 

@@ -17,9 +17,9 @@ namespace ElsaFen.SmartUtility.UseCases.Common.ViewModels
     public enum TemplateViewMode
     {
         /// <summary>
-        /// OptionsMode is set in case of "Options" button is used to select a template in xaml GUI.
+        /// OptionsPageMode is set in case of "Options" button is used to select a template in xaml GUI.
         /// </summary>
-        OptionsMode,
+        OptionsPageMode,
 
         /// <summary>
         /// WizzardMode is used if used iniside a wizzard.

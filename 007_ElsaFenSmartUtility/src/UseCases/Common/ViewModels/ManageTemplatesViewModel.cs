@@ -8,6 +8,8 @@ using ElsaFen.SmartUtility.UseCases.Options.Views;
 using ElsaFen.LibInternal.Basics.Interfaces;
 using ElsaFen.LibInternal.Basics.Interfaces.FileTools;
 using ElsaFen.LibVisual.Wpf.Wizard;
+using ElsaFen.LibVisual.Wpf.Interfaces;
+using ElsaFen.SmartUtility.UseCases.Common.Models;
 using System;
 using System.Windows;
 using System.Windows.Input;
@@ -25,7 +27,7 @@ namespace ElsaFen.SmartUtility.UseCases.Common.ViewModels
     /// View model for the template management page, used both as an options page and as a wizard
     /// step; Mode selects the captions and whether "set as default" is shown.
     /// </summary>
-    public class ManageTemplatesViewModel : WizardPageViewModelBase, IManageTemplatesViewModel
+    public class ManageTemplatesViewModel : WizardPageTemplateBaseViewModel, IManageTemplatesViewModel
     {
         public static readonly DependencyProperty ModelProperty =
           DependencyProperty.Register(nameof(Model), typeof(IManageTemplatesModel), typeof(ManageTemplatesViewModel),
@@ -69,6 +71,23 @@ namespace ElsaFen.SmartUtility.UseCases.Common.ViewModels
 
         #endregion Attributes
 
+        #region Constructors
+
+        /// <summary>
+        /// Initializes a new instance of the <see cref="ManageTemplatesViewModel"/> class with its template model.
+        /// </summary>
+        /// <param name="wizardViewModel">The wizard the page belongs to.</param>
+        /// <param name="parent">The parent page, or null.</param>
+        /// <param name="title">The page title.</param>
+        /// <param name="description">The page description.</param>
+        public ManageTemplatesViewModel(IWizardViewModelBase wizardViewModel, IWizardPageViewModelBase parent, string title, string description)
+            : base(wizardViewModel, parent, title, description, nameof(ManageTemplatesViewModel))
+        {
+            Model = new ManageTemplatesModel();
+        }
+
+        #endregion Constructors
+
         #region Properties
 
         public ICommand CreateTemplateCommand => showcreateTemplateDialogCommand = showcreateTemplateDialogCommand ?? new RelayCommand(ShowCreateTemplateDialog);
@@ -79,7 +98,7 @@ namespace ElsaFen.SmartUtility.UseCases.Common.ViewModels
 
         public IModalDialogService ModalDialogServiceInstance { get => modalDialogService ?? (modalDialogService = ServiceAggregator.Get<IModalDialogService>()); set => modalDialogService = value; }
 
-        public TemplateViewMode Mode
+        public override TemplateViewMode Mode
         {
             get => mode;
             // SetStrings runs only when the mode actually changes, but the wizard check below runs
@@ -101,7 +120,7 @@ namespace ElsaFen.SmartUtility.UseCases.Common.ViewModels
             }
         }
 
-        public IManageTemplatesModel Model
+        public override IManageTemplatesModel Model
         {
             get => (IManageTemplatesModel)GetValue(ModelProperty);
             set => SetValue(ModelProperty, value);

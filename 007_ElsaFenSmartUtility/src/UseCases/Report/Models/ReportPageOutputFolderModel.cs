@@ -572,7 +572,7 @@ namespace ElsaFen.SmartUtility.UseCases.Report.Models
             // The folder is checked in two stages. The path check comes first. The access check
             // runs only if the path check passed, so a path failure keeps the first message and a
             // rights failure replaces it with a message naming the folder.
-            bool isDirectoryValid = new FilesAndFolders().WillPathFit(ReportOutputFolder, 0, 70);
+            bool isDirectoryValid = FilesAndFolders.WillPathFit(ReportOutputFolder, 0, 70);
             InvalidDataDirectoryError = isDirectoryValid ? null : new ErrorObject(Strings.DirectoryDoesNotExistTitle + Environment.NewLine + Strings.ReportErrorTooltipSelectOutputFolder);
             if (isDirectoryValid && !FilesAndFolders.CanCreateDirectoryInPath(ReportOutputFolder))
             {

@@ -46,6 +46,18 @@ namespace ElsaFen.SmartUtility.UseCases.Common.ViewModels
             set => SetValue(ModelProperty, value);
         }
 
+        /// <summary>
+        /// Gets or sets whether the wizard may move on from this page (the report wizard's result
+        /// page may only be finished).
+        /// </summary>
+        public bool CanBeLeftProperty { get; set; } = true;
+
+        /// <inheritdoc />
+        public override bool CanBeLeft()
+        {
+            return CanBeLeftProperty && base.CanBeLeft();
+        }
+
         #endregion Public
 
         #region Interface Implementation IResultWizardPageViewModel

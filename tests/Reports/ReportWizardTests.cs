@@ -1,0 +1,72 @@
+using System;
+using System.IO;
+using ElsaFen.LibInternal.Tools.Settings;
+using ElsaFen.SmartUtility.UseCases.Common.Models;
+using ElsaFen.SmartUtility.UseCases.Common.ViewModels;
+using ElsaFen.Tests.Database;
+using Xunit;
+
+namespace ElsaFen.Tests.Reports
+{
+    /// <summary>
+    /// The report wizard's settings and templates, as the program's pages and dialogs keep them.
+    /// </summary>
+    public class ReportWizardTests : IDisposable
+    {
+        private readonly string folder = DatabaseServices.NewFolder();
+
+        public ReportWizardTests()
+        {
+            Settings.Instance.ClearAllSettings();
+        }
+
+        public void Dispose()
+        {
+            Settings.Instance.ClearAllSettings();
+            Settings.Instance.Save();
+            Directory.Delete(folder, true);
+        }
+
+        [Fact]
+        public void RenamedTemplateKeepsItsPlaceAsChosenAndStandardTemplate()
+        {
+            File.WriteAllText(Path.Combine(folder, "Standard.rtf"), "{\\rtf1 standard}");
+            File.WriteAllText(Path.Combine(folder, "Other.rtf"), "{\\rtf1 other}");
+            var options = Settings.Instance.Proto.ReportOptions;
+            options.LastSelectedTemplateFolder = folder;
+            options.LastSelectedReportTemplate = options.StandardTemplate = "Standard.rtf";
+            var dialog = new DialogRenameReportTemplateViewModel { TemplateFolder = folder, TemplateNamePartial = "Standard.rtf" };
+            dialog.LoadedCommand.Execute(null);
+
+            dialog.Model.CurrentTemplateNamePartial = "Other";
+            dialog.RenameTemplateCommand.Execute(null);
+            Assert.NotNull(dialog.Model.WrongTemplateName);
+            Assert.True(File.Exists(Path.Combine(folder, "Standard.rtf")));
+
+            dialog.Model.CurrentTemplateNamePartial = "Plant";
+            dialog.RenameTemplateCommand.Execute(null);
+
+            Assert.Equal("Plant.rtf", dialog.TemplateNamePartial);
+            Assert.Equal("{\\rtf1 standard}", File.ReadAllText(Path.Combine(folder, "Plant.rtf")));
+            Assert.False(File.Exists(Path.Combine(folder, "Standard.rtf")));
+            Assert.Equal("Plant.rtf", options.LastSelectedReportTemplate);
+            Assert.Equal("Plant.rtf", options.StandardTemplate);
+        }
+
+        [Fact]
+        public void NewTemplateIsACopyOfTheChosenOneUnderAFreeName()
+        {
+            File.WriteAllText(Path.Combine(folder, "Standard.rtf"), "{\\rtf1 standard}");
+            File.WriteAllText(Path.Combine(folder, "Standard (1).rtf"), "{\\rtf1 first copy}");
+            var page = new ManageTemplatesViewModel(null, null, "Templates", string.Empty);
+            page.Model.ReportOptions = new ReportOptions(true) { LastSelectedTemplateFolder = folder, LastSelectedReportTemplate = "Standard.rtf" };
+            page.Model.InitializeData();
+
+            page.NewFromTemplateCommand.Execute(null);
+
+            Assert.Equal("Standard (2).rtf", page.Model.LastSelectedReportTemplate);
+            Assert.Equal("{\\rtf1 standard}", File.ReadAllText(Path.Combine(folder, "Standard (2).rtf")));
+            Assert.Equal(new[] { "Standard (1).rtf", "Standard (2).rtf", "Standard.rtf" }, page.Model.ReportTemplatesList);
+        }
+    }
+}
