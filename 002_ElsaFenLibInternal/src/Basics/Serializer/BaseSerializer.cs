@@ -129,11 +129,13 @@ namespace ElsaFen.LibInternal.Basics.Serializer
 
         /// <summary>
         /// Reads an object from XML text whose elements may stand in no namespace or in another one
-        /// than the type's: each element is put into the XML namespace of the type first.
+        /// than the type's: each element is put into the namespace the serializer expects, the root
+        /// into that of the type's XmlRoot (none without one), the others into the type's.
         /// </summary>
         public static object DeSerializeFromStringWithPatchingNamespace(string content, Type type)
         {
-            var xmlNamespace = type.GetCustomAttribute<XmlRootAttribute>()?.Namespace ?? type.GetCustomAttribute<XmlTypeAttribute>()?.Namespace;
+            var rootNamespace = type.GetCustomAttribute<XmlRootAttribute>()?.Namespace;
+            var xmlNamespace = type.GetCustomAttribute<XmlTypeAttribute>()?.Namespace ?? rootNamespace;
             if (string.IsNullOrEmpty(xmlNamespace))
             {
                 return DeSerializeFromString(content, type, null);
@@ -143,7 +145,7 @@ namespace ElsaFen.LibInternal.Basics.Serializer
             var document = XDocument.Parse(content);
             foreach (var element in document.Root.DescendantsAndSelf())
             {
-                element.Name = target + element.Name.LocalName;
+                element.Name = (element == document.Root ? (XNamespace)(rootNamespace ?? string.Empty) : target) + element.Name.LocalName;
                 element.Attributes().Where(a => a.IsNamespaceDeclaration && a.Name.Namespace == XNamespace.None).Remove();
             }
 
