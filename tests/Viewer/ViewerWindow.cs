@@ -113,7 +113,7 @@ namespace ElsaFen.Tests.Viewer
         {
             string text = StringResourceHelper.GetResourceString(resource) ?? resource;
             ToolStrip strip = Find<ToolStrip>(Find<TopBar>(viewer).Single()).Single();
-            Items(strip.Items).First(item => item.ToolTipText == text || item.Text == text).PerformClick();
+            Items(strip.Items).First(item => (item.ToolTipText == text || item.Text == text) && !(item is ToolStripDropDownItem menu && menu.DropDownItems.Count > 0)).PerformClick();
             Application.DoEvents();
         }
 

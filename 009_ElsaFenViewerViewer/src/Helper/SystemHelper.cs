@@ -19,7 +19,19 @@ namespace ElsaFen.Viewer.Viewer.Helper
         {
             Control control = null;
             // GetFocus only sees windows on the calling thread; with no focused window the result
-            // stays null.
+            // stays null. user32 stands on Windows only: elsewhere the active form's chain of
+            // active controls leads to the focused one.
+            if (Environment.OSVersion.Platform != PlatformID.Win32NT)
+            {
+                control = Form.ActiveForm;
+                while (control is ContainerControl container && container.ActiveControl != null)
+                {
+                    control = container.ActiveControl;
+                }
+
+                return control;
+            }
+
             var handle = NativeMethods.GetFocus();
             if (handle != IntPtr.Zero)
             {

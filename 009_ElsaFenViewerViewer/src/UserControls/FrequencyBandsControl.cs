@@ -57,7 +57,7 @@ namespace ElsaFen.Viewer.Viewer.UserControls
                  { BearingDescription.ViewerBpfo, 2 }, 
                  { BearingDescription.ViewerBpfi, 3 }, 
                  { BearingDescription.ViewerFtfsi, 4 }, 
-                 { BearingDescription.ViewerFtfso, 5 },                
+                 { BearingDescription.Viewer2XBsf, 5 },
             };
 
         private readonly Dictionary<FrequencyBandView, TreeListView> trees = new Dictionary<FrequencyBandView, TreeListView>();

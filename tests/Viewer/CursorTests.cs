@@ -1,0 +1,57 @@
+using System.Linq;
+using System.Windows.Forms;
+using ElsaFen.LibInternal.Basics.Enumerations.Viewer;
+using ElsaFen.LibInternal.Globalization.ResourceHelper;
+using ElsaFen.Viewer.Viewer.Forms;
+using ElsaFen.Viewer.Viewer.UserControls;
+using Xunit;
+
+namespace ElsaFen.Tests.Viewer
+{
+    /// <summary>
+    /// The spectrum's cursors and what the tool bar tells of a signal: each cursor function's
+    /// result in the cursor form, the highest peaks and the signal's properties.
+    /// </summary>
+    public class CursorTests
+    {
+        [Fact]
+        public void EachCursorFunctionFillsItsPageOfTheCursorForm()
+        {
+            using (var window = new MeasurementWindow())
+            {
+                ViewerWindow.TypeTurningFrequency(window.Spectra, 25);
+                ViewerWindow.Command(window.Spectra, "ViewerCursors");
+                var functions = new[] { CursorFunction.Harmonics, CursorFunction.Sidebands, CursorFunction.GearMesh, CursorFunction.Speed };
+                foreach (CursorFunction function in new[] { CursorFunction.MoreOptions }.Concat(functions))
+                {
+                    ViewerWindow.Command(window.Spectra, StringResourceHelper.GetResourceString(function) ?? function.ToString());
+                }
+
+                var pages = ViewerWindow.Find<RichTextBox>(Application.OpenForms.OfType<CursorForm>().Single()).ToDictionary(box => box.Name, box => box.Text);
+                foreach (string page in new[] { "richTextBoxHarmonics", "richTextBoxSidebands", "richTextBoxGearMesh", "richTextBoxSpeed" })
+                {
+                    Assert.Contains("[1500.000 rpm / 25.000 Hz]", pages[page]);
+                }
+
+                Assert.Contains("Sideband 4", pages["richTextBoxSidebands"]);
+                Assert.Equal(string.Empty, pages["richTextBoxHarmonicsWithSidebands"]);
+            }
+        }
+
+        [Fact]
+        public void HighestPeaksAndPropertiesOfTheSpectrum()
+        {
+            using (var window = new MeasurementWindow())
+            {
+                ViewerWindow.Command(window.Spectra, "ViewerHighestPeaks");
+                ViewerWindow.Command(window.Spectra, "ViewerProperties");
+
+                string peaks = ViewerWindow.Find<RichTextBox>(Application.OpenForms.OfType<HighestPeaks>().Single()).Single().Text;
+                Assert.Equal(10, Enumerable.Range(1, 10).Count(n => peaks.Contains("Peak " + n)));
+                string properties = ViewerWindow.Find<RichTextBox>(Application.OpenForms.OfType<SignalProperties>().Single()).Single().Text;
+                Assert.Contains("Sample rate 10 kHz", properties);
+                Assert.Contains("RMS", properties);
+            }
+        }
+    }
+}
