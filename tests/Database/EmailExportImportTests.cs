@@ -55,7 +55,8 @@ namespace ElsaFen.Tests.Database
 
         /// <summary>
         /// An e-mail export imported as the e-mail and automatic imports start it: the trend of
-        /// the attachment lands in the database, and the export and its attachments are deleted.
+        /// its attachment and the one its job data make land in the database, and the export and
+        /// its attachments are deleted.
         /// </summary>
         [Fact]
         public void EmailExportIsImportedWithItsAttachments()
@@ -68,13 +69,18 @@ namespace ElsaFen.Tests.Database
             var export = Path.Combine(mail, SerialNumber.Replace(":", "_") + "_20240601.scdc");
             Write(export, Configuration(characteristicValue));
             Write(Path.Combine(mail, SerialNumber.Replace(":", "_") + "_20240601.sctd"), Trend(characteristicValue));
+            var jobData = new JobData { Timestamp = DataContainerHelper.ConvertMaToolUtcDateTimeToSmartProductTicks(new DateTime(2024, 6, 2, 10, 0, 0, DateTimeKind.Utc)) };
+            jobData.CharacteristicValues.Add(new CharacteristicValueData { CharacteristicValueConfigCurrentUuid = Buffer(characteristicValue), AlarmState = AlarmStateEnum.AlarmStateMainAlarm });
+            Write(Path.Combine(mail, SerialNumber.Replace(":", "_") + "_20240602.scjd"), jobData);
 
             var results = new ImportStartHelper().Import(export, destination, out var device);
 
             Assert.All(results.Cast<SequenceResult>(), r => Assert.Equal(ResultState.Ok, r.State));
             Assert.Equal(SerialNumber, device.SerialNumber);
             var dataLayer = service.GetDataManagementService(Path.Combine(destination, "su.db"));
-            Assert.Equal(characteristicValue, Assert.Single(dataLayer.LoadEntities<NhTrendData>(new List<NhRelationalObject>())).CharacteristicValueConfigGuid);
+            var trends = dataLayer.LoadEntities<NhTrendData>(new List<NhRelationalObject>());
+            Assert.Equal(2, trends.Count);
+            Assert.All(trends, t => Assert.Equal(characteristicValue, t.CharacteristicValueConfigGuid));
             Assert.Empty(Directory.GetFileSystemEntries(mail));
         }
 

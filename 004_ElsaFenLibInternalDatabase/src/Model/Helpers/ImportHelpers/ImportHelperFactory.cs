@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using ElsaFen.LibInternal.Basics.Communication;
 using ElsaFen.LibInternal.Basics.Cryptography;
 using ElsaFen.LibInternal.Basics.Enumerations;
@@ -15,8 +16,8 @@ namespace ElsaFen.LibInternal.Database.Model.Helpers.ImportHelpers
     /// container (.scd1, .scd2, .scd3) has been unpacked into a folder beside it named after it
     /// (see <see cref="Services.ExtractContainerService"/>); any other file has been copied as it
     /// is into a folder of its own, e-mail exports (.scdc) with their attachments (.scts, .sctd,
-    /// .sccd). The importer gets the import file: the download of version 3 (.scd3), the e-mail
-    /// export (.scdc), the e-mail job data (.scjd) or a device database (.scd1, .scd2, .db).
+    /// .sccd, .scjd). The importer gets the import file: the download of version 3 (.scd3), the
+    /// e-mail export (.scdc), the e-mail job data (.scjd) or a device database (.scd1, .scd2, .db).
     /// </summary>
     public class ImportHelperFactory : IHelperFactory
     {
@@ -36,7 +37,21 @@ namespace ElsaFen.LibInternal.Database.Model.Helpers.ImportHelpers
             // The key is the folder where the importers save what they make of the file.
             var files = new SortedDictionary<string, List<FileInfo>> { { path ?? directory, new List<FileInfo> { importFile } } };
 
-            return CreateImporter(importFile.Extension.ToLowerInvariant()).ImportType(files, importType, out importIncidentGuid, currentUser, automatic, service, sourceData, onDeviceInformationLoaded, onBinaryFileWritten, secret);
+            var extension = importFile.Extension.ToLowerInvariant();
+            var jobData = extension == ".scdc" ? importFile.Directory?.GetFiles("*.scjd") : null;
+            if (jobData?.Length > 0)
+            {
+                // The job data beside an e-mail export become trend files of the export, which its
+                // import then reads with the others.
+                var jobDataFiles = new SortedDictionary<string, List<FileInfo>> { { importFile.DirectoryName, jobData.ToList() } };
+                var jobDataResults = new SmartCheckEmailJobDataImporter().ImportType(jobDataFiles, importType, out _, currentUser, automatic, service, sourceData, onDeviceInformationLoaded, onBinaryFileWritten, secret);
+                if (jobDataResults.MaxStateResult.State != ResultState.Ok)
+                {
+                    return jobDataResults;
+                }
+            }
+
+            return CreateImporter(extension).ImportType(files, importType, out importIncidentGuid, currentUser, automatic, service, sourceData, onDeviceInformationLoaded, onBinaryFileWritten, secret);
         }
 
         private static IImportHelper CreateImporter(string extension)
