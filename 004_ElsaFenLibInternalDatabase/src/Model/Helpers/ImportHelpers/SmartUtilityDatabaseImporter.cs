@@ -261,7 +261,7 @@ namespace ElsaFen.LibInternal.Database.Model.Helpers.ImportHelpers
                 DestinationDataLayer = smartUtilityDatabaseService.GetDataManagementService(destinationDbPath, true, true);
 
                 DatabaseDataLayer = new Writer.DataLayer.NhDatabaseDataLayer { DataLayerService = DestinationDataLayer };
-                ((JalviFenLiteSession)DestinationDataLayer.CurrentSession).RefreshGuidIpMappings(true);
+                ((JalviFenLiteSession)DatabaseDataLayer.DataLayerService.CurrentSession).RefreshGuidIpMappings(true);
 
                 var destinationDevices = DestinationDataLayer.LoadEntities<NhDevice>(LoadActiveOptions.OnlyActive);
 
@@ -446,9 +446,8 @@ namespace ElsaFen.LibInternal.Database.Model.Helpers.ImportHelpers
                 newViewerComments[viewerComment.SignalGuid].Add(viewerComment);
             }
 
-            // The container opens its file OpenOrCreate, so the merge also works when the destination
-            // has no comment file yet.
-            destinationContainer.BeginUpdate();
+            // OpenOrCreate allows the merge when the destination has no comment file yet.
+            destinationContainer.BeginUpdate(FileMode.OpenOrCreate);
 
             foreach (var viewerComment in newViewerComments)
             {
@@ -476,7 +475,7 @@ namespace ElsaFen.LibInternal.Database.Model.Helpers.ImportHelpers
             }
 
             var loadedComments = sourceContainer.GetAllComments();
-            destinationContainer.BeginUpdate();
+            destinationContainer.BeginUpdate(FileMode.OpenOrCreate);
             foreach (var datasetComment in loadedComments)
             {
                 if (!existingCommentPelriMex.Contains(datasetComment.Key))

@@ -5,6 +5,7 @@ using System.Linq;
 using System.Reflection;
 using ElsaFen.LibInternal.Basics.Enumerations;
 using ElsaFen.LibInternal.Basics.Interfaces.Database;
+using ElsaFen.LibInternal.Database.Writer.DataLayer;
 using ElsaFen.LibInternal.Basics.Interfaces.LoggingWrapper;
 using ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities;
 using ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Base;
@@ -83,7 +84,7 @@ namespace ElsaFen.LibInternal.Database.Model.Helpers.ImportHelpers.Base
         /// <summary>
         /// An importer that writes through the given writer.
         /// </summary>
-        public DatabaseImporter(IBaseWriterDataLayer databaseDataLayer)
+        public DatabaseImporter(NhDatabaseDataLayer databaseDataLayer)
         {
             DatabaseDataLayer = databaseDataLayer;
         }
@@ -91,7 +92,7 @@ namespace ElsaFen.LibInternal.Database.Model.Helpers.ImportHelpers.Base
         /// <summary>
         /// The writer into the destination database.
         /// </summary>
-        public IBaseWriterDataLayer DatabaseDataLayer { get; set; }
+        public NhDatabaseDataLayer DatabaseDataLayer { get; set; }
 
         /// <summary>
         /// The database read from, when one database is merged into another.
