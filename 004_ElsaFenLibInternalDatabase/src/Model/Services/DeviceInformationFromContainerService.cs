@@ -7,8 +7,9 @@ namespace ElsaFen.LibInternal.Database.Model.Services
 {
     /// <summary>
     /// Tells the device of an import file: an e-mail export by the serial number its name begins
-    /// with. For a download container or a database it gives null: the import then reads the
-    /// device from what the container holds (its database, or the e-mail export in a .scd3).
+    /// with. A download container of version 3 gives null, so that the import reads the device
+    /// from the e-mail export inside it; any other file an empty device information, which the
+    /// import completes from the database it holds.
     /// </summary>
     public class DeviceInformationFromContainerService : IDeviceInformationFromContainerService
     {
@@ -21,7 +22,7 @@ namespace ElsaFen.LibInternal.Database.Model.Services
                 return new DeviceInformation { SerialNumber = new SmcEmailExportHelper().GetSerialNumberFromFilename(filePath) };
             }
 
-            return null;
+            return extension == ".scd3" ? null : new DeviceInformation();
         }
     }
 }
