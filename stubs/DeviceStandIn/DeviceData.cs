@@ -42,10 +42,15 @@ namespace ElsaFen.Stubs.DeviceStandIn
         public DeviceData(DeviceModel device)
         {
             this.device = device;
-            configuration = DefaultConfiguration();
+            configuration = DeviceDefaults.Configuration(device, Features);
             Measure();
             Log("device started");
         }
+
+        /// <summary>
+        /// What the device has, with its network settings as they are now.
+        /// </summary>
+        public FeaturesReadType Features => DeviceDefaults.Features(device);
 
         public ConfigurationReadType Configuration
         {
@@ -328,42 +333,12 @@ namespace ElsaFen.Stubs.DeviceStandIn
         /// The uuid of what a configuration entity measured at a time; the same every time it is
         /// computed, so downloads can be repeated.
         /// </summary>
-        private static string Uuid(string configurationUuid, DateTime time)
+        public static string Uuid(string configurationUuid, DateTime time)
         {
             using (var md5 = MD5.Create())
             {
                 return new Guid(md5.ComputeHash(Encoding.UTF8.GetBytes(configurationUuid + time.Ticks))).ToString();
             }
-        }
-
-        /// <summary>
-        /// The configuration of a new device: one machine with one vibration measurement taken
-        /// every hour and its RMS value as characteristic value.
-        /// </summary>
-        private ConfigurationReadType DefaultConfiguration()
-        {
-            var created = device.StartTime;
-            string NewUuid() => Guid.NewGuid().ToString();
-            var machine = NewUuid();
-            var job = NewUuid();
-            var measurement = NewUuid();
-            var characteristicValue = NewUuid();
-            return new ConfigurationReadType
-            {
-                Machine = new[] { new MachineType { CurrentUuid = machine, BaseUuid = machine, Active = true, Name = "Machine 1", CreateDate = created, CreateDateSpecified = true } },
-                JobConfig = new[] { new JobConfigType { CurrentUuid = job, BaseUuid = job, Name = "Hourly vibration", Device = device.DeviceUuid.ToString(), CreateDate = created, CreateDateSpecified = true } },
-                MeasurementConfig = new[] { new MeasurementConfigType { CurrentUuid = measurement, BaseUuid = measurement, Active = true, Name = "Vibration", JobConfig = job, CreateDate = created, CreateDateSpecified = true } },
-                CharacteristicValueConfig = new[]
-                {
-                    new CharacteristicValueConfigType
-                    {
-                        CurrentUuid = characteristicValue, BaseUuid = characteristicValue, Name = "RMS", Machine = machine, Device = device.DeviceUuid.ToString(),
-                        CreateDate = created, CreateDateSpecified = true,
-                        AlarmConfigDetails = new AlarmConfigDetailsXmlType { StandardPreAlarm = 1.2d, StandardMainAlarm = 2d }
-                    }
-                },
-                CharacteristicValueConfigMeasurementConfigMap = new[] { new CharacteristicValueConfigMeasurementConfigMapType { Active = true, CharacteristicValueConfig = characteristicValue, MeasurementConfig = measurement } }
-            };
         }
     }
 }

@@ -71,36 +71,7 @@ namespace ElsaFen.Stubs.DeviceStandIn
         public loadFeaturesResponse1 loadFeatures(loadFeaturesRequest1 request)
         {
             device.CheckCredentials(request.loadFeaturesRequest?.UserName, request.loadFeaturesRequest?.Password);
-            return new loadFeaturesResponse1(new loadFeaturesResponse
-            {
-                Features = new FeaturesReadType
-                {
-                    Device = new[]
-                    {
-                        new DeviceType
-                        {
-                            CurrentUuid = device.DeviceUuid.ToString(),
-                            BaseUuid = device.DeviceUuid.ToString(),
-                            Active = true,
-                            SerialNumber = device.SerialNumber,
-                            Name = device.Name,
-                            DeviceType1 = device.ProductId.ToString(),
-                            DeviceDetails = new DeviceDetailsXmlType
-                            {
-                                CommunicationSettings = new CommunicationSettingsType
-                                {
-                                    TcpSettings = new TcpSettingsType
-                                    {
-                                        Hostname = device.Name,
-                                        MacAddress = device.MacAddress,
-                                        IpAddress = device.Host
-                                    }
-                                }
-                            }
-                        }
-                    }
-                }
-            });
+            return new loadFeaturesResponse1(new loadFeaturesResponse { Features = data.Features });
         }
 
         public loadConfigurationResponse1 loadConfiguration(loadConfigurationRequest1 request)

@@ -1,6 +1,8 @@
 // Stand-in for the sensor device's UDP discovery: it answers a status query with its status telegram
 // and takes new network settings from a configure telegram, on this machine only. The telegrams are
-// read and written with the library's SmartProduct packet classes.
+// read and written with the library's SmartProduct packet classes. Run as root, it reads the telegrams
+// through a raw socket and so leaves the device port unbound: the program checks that no process of
+// this machine holds that port before it sends a configure telegram.
 using System;
 using System.IO;
 using System.Net;
@@ -20,10 +22,27 @@ namespace ElsaFen.Stubs.DeviceStandIn
 
         private readonly UdpClient socket;
 
+        private readonly Socket raw;
+
+        private readonly int port;
+
         public UdpResponder(DeviceModel device, int port)
         {
             this.device = device;
-            socket = new UdpClient(new IPEndPoint(IPAddress.Parse(device.Host), port));
+            this.port = port;
+            var host = IPAddress.Parse(device.Host);
+            try
+            {
+                raw = new Socket(AddressFamily.InterNetwork, SocketType.Raw, ProtocolType.Udp);
+                raw.Bind(new IPEndPoint(host, 0));
+                socket = new UdpClient(new IPEndPoint(host, 0));
+            }
+            catch (SocketException)
+            {
+                raw?.Close();
+                raw = null;
+                socket = new UdpClient(new IPEndPoint(host, port));
+            }
         }
 
         public void Start()
@@ -33,18 +52,28 @@ namespace ElsaFen.Stubs.DeviceStandIn
 
         public void Dispose()
         {
+            raw?.Close();
             socket.Close();
         }
 
         private void Listen()
         {
+            var buffer = new byte[65536];
             while (true)
             {
                 byte[] packet;
-                var sender = new IPEndPoint(IPAddress.Any, 0);
+                IPEndPoint sender;
                 try
                 {
-                    packet = socket.Receive(ref sender);
+                    if (raw == null)
+                    {
+                        sender = new IPEndPoint(IPAddress.Any, 0);
+                        packet = socket.Receive(ref sender);
+                    }
+                    else if (!ReadRaw(buffer, raw.Receive(buffer), out packet, out sender))
+                    {
+                        continue;
+                    }
                 }
                 catch (Exception)
                 {
@@ -60,6 +89,28 @@ namespace ElsaFen.Stubs.DeviceStandIn
                     Console.Error.WriteLine("udp: " + ex.Message);
                 }
             }
+        }
+
+        /// <summary>
+        /// The UDP payload of an IPv4 packet to the device port, with its sender.
+        /// </summary>
+        private bool ReadRaw(byte[] buffer, int length, out byte[] packet, out IPEndPoint sender)
+        {
+            packet = null;
+            sender = null;
+            var header = (buffer[0] & 0x0f) * 4;
+            if (length < header + 8 || (buffer[header + 2] << 8 | buffer[header + 3]) != port)
+            {
+                return false;
+            }
+
+            var udpLength = buffer[header + 4] << 8 | buffer[header + 5];
+            packet = new byte[Math.Min(udpLength, length - header) - 8];
+            Array.Copy(buffer, header + 8, packet, 0, packet.Length);
+            var address = new byte[4];
+            Array.Copy(buffer, 12, address, 0, 4);
+            sender = new IPEndPoint(new IPAddress(address), buffer[header] << 8 | buffer[header + 1]);
+            return true;
         }
 
         /// <summary>

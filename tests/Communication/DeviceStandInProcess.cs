@@ -16,9 +16,11 @@ namespace ElsaFen.Tests.Communication
 
         public DeviceStandInProcess(params string[] options)
         {
-            Port = FreePort(SocketType.Stream, ProtocolType.Tcp);
+            // A port among the options (the device's web port 80 for the address search) is kept.
+            var portOption = Array.IndexOf(options, "--port");
+            Port = portOption >= 0 ? int.Parse(options[portOption + 1]) : FreePort(SocketType.Stream, ProtocolType.Tcp);
             var exe = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", "..", "stubs", "DeviceStandIn", "bin", "Debug", "DeviceStandIn.exe"));
-            var arguments = string.Format("--port {0} {1}", Port, string.Join(" ", options));
+            var arguments = portOption >= 0 ? string.Join(" ", options) : string.Format("--port {0} {1}", Port, string.Join(" ", options));
             var onMono = Type.GetType("Mono.Runtime") != null;
             process = Process.Start(new ProcessStartInfo(onMono ? "mono" : exe, onMono ? "\"" + exe + "\" " + arguments : arguments)
             {

@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using System.Threading;
 using ElsaFen.LibInternal.Basics.Communication;
 using ElsaFen.LibInternal.Basics.Cryptography;
 using ElsaFen.LibInternal.Basics.Helpers;
@@ -30,7 +29,7 @@ namespace ElsaFen.Tests.Communication
         [InlineData("2023.9.19", "2.0.0", "SmartCheckClientWrapperV20230919")]
         public void FactoryHandsOutTheWrapperOfTheReportedVersion(string wsdl, string firmware, string wrapper)
         {
-            var client = OnOwnThread(() =>
+            var client = CommunicationServices.OnOwnThread(() =>
             {
                 using (var device = new DeviceStandInProcess("--wsdl", wsdl, "--firmware", firmware))
                 {
@@ -48,7 +47,7 @@ namespace ElsaFen.Tests.Communication
         [Fact]
         public void FactoryHandsOutTheV100WrapperForTheFirstWsdl()
         {
-            var client = OnOwnThread(() =>
+            var client = CommunicationServices.OnOwnThread(() =>
             {
                 using (var device = new DeviceStandInProcess("--wsdl", "1.0.0"))
                 {
@@ -61,36 +60,6 @@ namespace ElsaFen.Tests.Communication
             });
 
             Assert.Equal("SmartCheckClientWrapperV100", client.GetType().Name);
-        }
-
-        /// <summary>
-        /// Runs the device calls on a thread of their own: under Mono a WCF call leaves an ambient
-        /// System.Transactions transaction on its thread, which later SQLite work of other tests on
-        /// that thread would enlist in.
-        /// </summary>
-        private static T OnOwnThread<T>(Func<T> work)
-        {
-            var result = default(T);
-            Exception failure = null;
-            var thread = new Thread(() =>
-            {
-                try
-                {
-                    result = work();
-                }
-                catch (Exception e)
-                {
-                    failure = e;
-                }
-            });
-            thread.Start();
-            thread.Join();
-            if (failure != null)
-            {
-                throw new InvalidOperationException("device calls failed", failure);
-            }
-
-            return result;
         }
 
         private static SmartClientFactoryService Factory()

@@ -2411,7 +2411,8 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20230919 {
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://device-services.example/2023/09/19/synergia/")]
     public partial class loadFeaturesRequestSearchCriteria {
-        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute("All", typeof(bool), Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute("SearchCriteria", typeof(FeaturesSearchCriteriaType), Order=0)]
         public object Item { get; set; }
     }
 
@@ -2521,7 +2522,8 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20230919 {
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://device-services.example/2023/09/19/synergia/")]
     public partial class loadTemplatesRequestSearchCriteria {
-        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute("All", typeof(bool), Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute("SearchCriteria", typeof(TemplatesSearchCriteriaType), Order=0)]
         public object Item { get; set; }
     }
 

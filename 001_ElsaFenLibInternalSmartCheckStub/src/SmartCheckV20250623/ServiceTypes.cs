@@ -168,24 +168,35 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20250623 {
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2025/06/23/synergia/")]
     public partial class CalculationTypeType {
         [System.Xml.Serialization.XmlElementAttribute("CalculatedCharacteristicValue", typeof(CalculatedCharacteristicValueType), Order=0)]
-        [System.Xml.Serialization.XmlElementAttribute("Offset", typeof(OffsetType), Order=0)]
-        [System.Xml.Serialization.XmlElementAttribute("SpectralRms", typeof(SpectralRmsType), Order=0)]
-        [System.Xml.Serialization.XmlElementAttribute("WellhausenCounts", typeof(WellhausenCountsType), Order=0)]
-        [System.Xml.Serialization.XmlElementAttribute("ISO10816", typeof(ISO10816Type), Order=0)]
-        [System.Xml.Serialization.XmlElementAttribute("VDI3836", typeof(VDI3836Type), Order=0)]
-        [System.Xml.Serialization.XmlElementAttribute("ConditionGuard", typeof(ConditionGuardType), Order=0)]
-        [System.Xml.Serialization.XmlElementAttribute("LoadDurationDistribution", typeof(LoadDurationDistributionType), Order=0)]
-        [System.Xml.Serialization.XmlElementAttribute("RainflowCount", typeof(RainflowCountType), Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute("CarpetLevel", typeof(object), Order=0)]
         [System.Xml.Serialization.XmlElementAttribute("ChannelMonitor", typeof(ChannelMonitorType), Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute("ConditionGuard", typeof(ConditionGuardType), Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute("Crestfactor", typeof(OffsetType), Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute("DC", typeof(object), Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute("HourMeter", typeof(HourMeterType), Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute("ISO10816", typeof(ISO10816Type), Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute("Kurtosis", typeof(object), Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute("LoadDurationDistribution", typeof(LoadDurationDistributionType), Order=0)]
         [System.Xml.Serialization.XmlElementAttribute("OilLifeTimeEstimate", typeof(OilLifeTimeEstimateType), Order=0)]
         [System.Xml.Serialization.XmlElementAttribute("OilTemperatureMonitor", typeof(OilTemperatureMonitorType), Order=0)]
         [System.Xml.Serialization.XmlElementAttribute("OilTemperatureOverrun", typeof(OilTemperatureOverrunType), Order=0)]
         [System.Xml.Serialization.XmlElementAttribute("OilThetaEquivalent", typeof(OilThetaEquivalentType), Order=0)]
-        [System.Xml.Serialization.XmlElementAttribute("HourMeter", typeof(HourMeterType), Order=0)]
         [System.Xml.Serialization.XmlElementAttribute("OilTotalUsageTime", typeof(OilTotalUsageTimeType), Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute("Peak", typeof(OffsetType), Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute("Peak2peak", typeof(object), Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute("PeriodicValue", typeof(WellhausenCountsType), Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute("RainflowCount", typeof(RainflowCountType), Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute("SpectralRms", typeof(SpectralRmsType), Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute("TimeSignalRms", typeof(OffsetType), Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute("Trigger", typeof(object), Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute("VDI3836", typeof(VDI3836Type), Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute("Validator", typeof(object), Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute("WellhausenCounts", typeof(WellhausenCountsType), Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute("SignedPeak", typeof(OffsetType), Order=0)]
         [System.Xml.Serialization.XmlElementAttribute("Roundness", typeof(RoundnessType), Order=0)]
+        [System.Xml.Serialization.XmlChoiceIdentifierAttribute("ItemElementName")]
         public object Item { get; set; }
-        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
         public ItemChoiceType3 ItemElementName { get; set; }
     }
 
@@ -569,7 +580,10 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20250623 {
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2025/06/23/synergia/")]
     public partial class ExternalDeviceDetailsXmlType {
-        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute("EmailConnector", typeof(EmailConnectorType), Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute("Mitsubishi", typeof(MitsubishiDeviceType), Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute("OPCUAConnector", typeof(OPCUAConnectorType), Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute("ProfiNETConnector", typeof(ProfiNETConnectorType), Order=0)]
         public object Item { get; set; }
     }
 
@@ -608,7 +622,11 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20250623 {
     }
 
     public partial class ExternalOutputDetailsXmlType {
-        [System.Xml.Serialization.XmlElementAttribute(Order=100)]
+        [System.Xml.Serialization.XmlElementAttribute("MitsubishiOutput", typeof(MitsubishiOutputType), Order=100)]
+        [System.Xml.Serialization.XmlElementAttribute("EmailOutput", typeof(EmailOutputType), Order=100)]
+        [System.Xml.Serialization.XmlElementAttribute("OPCUAOutput", typeof(OPCUAOutputType), Order=100)]
+        [System.Xml.Serialization.XmlElementAttribute("MQTTOutput", typeof(MQTTOutputType), Order=100)]
+        [System.Xml.Serialization.XmlElementAttribute("GarritixCloudOutput", typeof(GarritixCloudOutputType), Order=100)]
         public object Item { get; set; }
     }
 
@@ -849,9 +867,12 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20250623 {
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2025/06/23/synergia/")]
     public partial class LimitType {
-        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute("Days", typeof(int), Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute("Hours", typeof(int), Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute("Minutes", typeof(int), Order=0)]
+        [System.Xml.Serialization.XmlChoiceIdentifierAttribute("ItemElementName")]
         public int Item { get; set; }
-        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
         public ItemChoiceType4 ItemElementName { get; set; }
     }
 
@@ -1237,7 +1258,8 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20250623 {
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2025/06/23/synergia/")]
     public partial class MitsubishiDeviceType {
-        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute("Ethernet", typeof(EthernetType), Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute("RS485", typeof(RS485Type), Order=0)]
         public object Item { get; set; }
         [System.Xml.Serialization.XmlElementAttribute(Order=1)]
         public uint StationNumber { get; set; }
@@ -1260,7 +1282,8 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20250623 {
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2025/06/23/synergia/")]
     public partial class ModuleConnectionType {
-        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute("Device", typeof(string), Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute("TCPConnection", typeof(ModuleTCPConnectionType), Order=0)]
         public object Item { get; set; }
     }
 
@@ -1527,9 +1550,14 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20250623 {
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2025/06/23/synergia/")]
     public partial class RepetitionType {
-        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute("Days", typeof(int), Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute("Hours", typeof(int), Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute("Minutes", typeof(int), Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute("Weeks", typeof(int), Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute("Months", typeof(int), Order=0)]
+        [System.Xml.Serialization.XmlChoiceIdentifierAttribute("ItemElementName")]
         public int Item { get; set; }
-        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
         public ItemChoiceType ItemElementName { get; set; }
     }
 
@@ -1578,9 +1606,13 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20250623 {
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2025/06/23/synergia/")]
     public partial class SaveSettingsType {
-        [System.Xml.Serialization.XmlElementAttribute("Repetition", typeof(RepetitionType), Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute("AlwaysSave", typeof(object), Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute("DoNotSave", typeof(object), Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute("Time", typeof(RepetitionType), Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute("Rotations", typeof(object), Order=0)]
+        [System.Xml.Serialization.XmlChoiceIdentifierAttribute("ItemElementName")]
         public object Item { get; set; }
-        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
         public ItemChoiceType2 ItemElementName { get; set; }
     }
 
@@ -1908,14 +1940,16 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20250623 {
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2025/06/23/synergia/")]
     public partial class TrendCleanupHourType {
-        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute("NoCleanup", typeof(bool), Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute("NumberOfRemainingTrendEntriesPerHour", typeof(int), Order=0)]
         public object Item { get; set; }
     }
 
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2025/06/23/synergia/")]
     public partial class TrendCleanupType {
-        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute("NoCleanup", typeof(bool), Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute("NumberOfRemainingTrendEntriesPerDay", typeof(int), Order=0)]
         public object Item { get; set; }
     }
 
@@ -2593,7 +2627,8 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20250623 {
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2025/06/23/synergia/")]
     public partial class loadFeaturesRequestSearchCriteria {
-        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute("All", typeof(bool), Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute("SearchCriteria", typeof(FeaturesSearchCriteriaType), Order=0)]
         public object Item { get; set; }
     }
 
@@ -2699,7 +2734,8 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20250623 {
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example/2025/06/23/synergia/")]
     public partial class loadTemplatesRequestSearchCriteria {
-        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute("All", typeof(bool), Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute("SearchCriteria", typeof(TemplatesSearchCriteriaType), Order=0)]
         public object Item { get; set; }
     }
 
@@ -2888,9 +2924,10 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20250623 {
     }
 
     public partial class storeConfigurationRequest {
-        [System.Xml.Serialization.XmlElementAttribute(Order=100)]
+        [System.Xml.Serialization.XmlElementAttribute("ReplaceAllExisting", typeof(bool), Order=100)]
+        [System.Xml.Serialization.XmlChoiceIdentifierAttribute("ItemElementName")]
         public bool Item { get; set; }
-        [System.Xml.Serialization.XmlElementAttribute(Order=101)]
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
         public ItemChoiceType6 ItemElementName { get; set; }
     }
 

@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using ElsaFen.LibInternal.Basics.Communication;
 using ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities;
 using ElsaFen.LibInternal.NhBusinessEntities.ReadWriteTypes;
@@ -16,9 +17,10 @@ namespace ElsaFen.LibInternal.Communication.DataWrapper
         public NhLogBookReadWriteType LogBook { get; set; }
 
         /// <summary>
-        /// The job read last; the next incremental download starts after it.
+        /// The newest job of the data (Guid.Empty for none); the next incremental download starts
+        /// after it. Taken from the data, so a wrapper handed the data of another has it too.
         /// </summary>
-        public Guid LastFetchedJobDataUuid { get; set; }
+        public Guid LastFetchedJobDataUuid => Datas?.JobDatas?.OrderBy(job => job.TimeStamp).LastOrDefault()?.CurrentUuid ?? Guid.Empty;
 
         /// <summary>
         /// Starts empty: no data, no logbook entries.
@@ -27,7 +29,6 @@ namespace ElsaFen.LibInternal.Communication.DataWrapper
         {
             Datas = new NhMeasuredDataReadWriteType();
             LogBook = new NhLogBookReadWriteType();
-            LastFetchedJobDataUuid = Guid.Empty;
         }
 
         /// <summary>

@@ -284,6 +284,8 @@ namespace ElsaFen.LibInternal.Communication.Services
 
         public void GetTimeDeviation(List<string> serialNumbers, CommunicationSettings communicationSettings, ManualCommunicationResultCallback resultCallback)
         {
+            // The version job reads the device clock too; each result carries its TimeDeviation.
+            GetVersionInfo(serialNumbers, communicationSettings, resultCallback);
         }
 
         /// <summary>
@@ -561,7 +563,8 @@ namespace ElsaFen.LibInternal.Communication.Services
 
             bool ignoreClassificationMatrices = args[6] is bool && (bool)args[6];
 
-            dataExchangeWrapper.Identifier = args[8] as Guid? ?? Guid.Empty;
+            // The progress identifier comes after the nine parameters SendConfiguration hands over.
+            dataExchangeWrapper.Identifier = (args.Length > 9 ? args[9] : null) as Guid? ?? Guid.Empty;
 
             // The device's firmware version is read first, so that an incompatible configuration
             // is rejected before anything is sent.

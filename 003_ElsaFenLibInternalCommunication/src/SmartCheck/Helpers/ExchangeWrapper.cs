@@ -458,7 +458,15 @@ namespace ElsaFen.LibInternal.Communication.SmartCheck.Helpers
             var features = new NhFeaturesWrapper();
             features.Init(Client.NhLoadDeviceFeatures(null));
             Downloads[typeof(NhFeaturesWrapper)] = features;
-            GetData<NhConfigurationWrapper>()?.AddFeatures(features.Data);
+            var configuration = GetData<NhConfigurationWrapper>();
+            if (configuration != null)
+            {
+                configuration.AddFeatures(features.Data);
+                // The translated entities name each other by uuid only: the references within the
+                // configuration are joined, which the data wrappers follow.
+                configuration.Data.PatchReferences();
+            }
+
             return CommunicationResultState.Ok;
         }
 
@@ -488,6 +496,8 @@ namespace ElsaFen.LibInternal.Communication.SmartCheck.Helpers
             }
 
             configuration.AddMachineStructure(configurationAndStructure.NhMachineStructureReadWrite);
+            // The versions the configuration comes from; sending it to a device checks them.
+            configuration.Data.VersionInfo = GetData<NhVersionInfoWrapper>()?.Datas.Values.ToList() ?? new List<NhVersionInfo>();
             Downloads[typeof(NhConfigurationWrapper)] = configuration;
             return CommunicationResultState.Ok;
         }
@@ -609,7 +619,6 @@ namespace ElsaFen.LibInternal.Communication.SmartCheck.Helpers
                     }
                 }
 
-                measuredData.LastFetchedJobDataUuid = jobs.OrderBy(job => job.TimeStamp).Last().CurrentUuid;
             }
 
             foreach (var alarmData in GetData<AlarmDataTypeContainer>()?.Datas.Values ?? Enumerable.Empty<NhAlarmData>())

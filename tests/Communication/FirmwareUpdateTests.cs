@@ -1,0 +1,72 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Text;
+using ElsaFen.LibInternal.Basics.Communication;
+using ElsaFen.LibInternal.Basics.Constants;
+using ElsaFen.LibInternal.Basics.Enumerations;
+using ElsaFen.LibInternal.Basics.Helpers;
+using ElsaFen.LibInternal.Basics.Interfaces.Communication;
+using ElsaFen.LibInternal.Basics.LoggingWrapper.Helpers.Wrapper;
+using ElsaFen.LibInternal.Communication.Services;
+using ElsaFen.LibInternal.Communication.SmartCheck.Helpers.SshCopy;
+using ElsaFen.LibInternal.Tools.Aggregators;
+using ElsaFen.LibInternal.Tools.FirmwareContainer;
+using ElsaFen.LibInternal.Tools.Persistence.Helpers;
+using Xunit;
+
+namespace ElsaFen.Tests.Communication
+{
+    /// <summary>
+    /// A firmware update: the firmware file is copied onto the device over SSH (OpenSSH's server
+    /// stands for the device's), the device is restarted and must then report the new version.
+    /// </summary>
+    public sealed class FirmwareUpdateTests : IDisposable
+    {
+        private readonly string updateDirectory = Path.Combine(Path.GetTempPath(), "update-" + Guid.NewGuid().ToString("N"));
+
+        private readonly string firmwareFile = Path.Combine(Path.GetTempPath(), "firmware-" + Guid.NewGuid().ToString("N") + ".sf1");
+
+        public FirmwareUpdateTests()
+        {
+            CommunicationServices.Register();
+            Directory.CreateDirectory(updateDirectory);
+        }
+
+        public void Dispose()
+        {
+            ServiceAggregator.Add<ISshCopyFactory>(new SshCopyFactory());
+            Directory.Delete(updateDirectory, true);
+            File.Delete(firmwareFile);
+        }
+
+        [Fact]
+        public void UpdateFirmwareCopiesTheFirmwareOverSshAndTheDeviceRunsIt()
+        {
+            CommunicationServices.OnOwnThread(() =>
+            {
+                var container = new FirmwareContainer(new FirmwareInfo(SmartProductId.ProductSmartCheck, "3.5.0", null, "1.0", "5.0"));
+                container.SetPayload(Encoding.ASCII.GetBytes("firmware 3.5.0"));
+                container.SetCompatibleHardwareVersions(new[] { new HardwareVersion { ProductId = ProductGuids.SmartCheckProductId, BoardRevision = "B" } });
+                Assert.True(container.Save(firmwareFile));
+                var update = new ContainerFactory(Log4NetWrapper.GetLogger(this)).GetUpdateContainer(firmwareFile);
+
+                using (var ssh = new SshServerProcess())
+                using (var device = new DeviceStandInProcess("--serial", "200040", "--firmware", "3.4.0", "--update-dir", updateDirectory))
+                {
+                    ServiceAggregator.Add<ISshCopyFactory>(new SshCopyFactory { Port = ssh.Port, PrivateKeyFile = ssh.PrivateKeyFile, RemoteDirectory = updateDirectory });
+                    CommunicationServices.AddDevice(device, "200040");
+
+                    var results = CommunicationServices.Run(callback =>
+                        new ManualCommunicationService().UpdateFirmware(new List<string> { "200040" }, new CommunicationSettings(true), callback, update));
+
+                    var result = Assert.Single(results);
+                    Assert.Equal(CommunicationResultState.Ok, result.ResultState);
+                    var versions = CommunicationServices.Run(callback =>
+                        new ManualCommunicationService().GetVersionInfo(new List<string> { "200040" }, new CommunicationSettings(true), callback));
+                    Assert.Equal("3.5.0", Assert.Single(versions).VersionInfo[VersionInfoHelper.Firmware].Value);
+                }
+            });
+        }
+    }
+}
