@@ -1,0 +1,115 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.Net.Sockets;
+using System.Threading;
+using System.Windows;
+using ElsaFen.LibInternal.Basics.Communication;
+using ElsaFen.LibInternal.Basics.Communication.SmartProduct.BusinessEntities;
+using ElsaFen.LibInternal.Basics.Cryptography;
+using ElsaFen.LibInternal.Basics.Enumerations;
+using ElsaFen.LibInternal.Basics.EventArgs;
+using ElsaFen.LibInternal.Basics.Interfaces.Communication;
+using ElsaFen.LibInternal.Basics.Interfaces.Messaging;
+using ElsaFen.LibInternal.Communication.SmartCheck.Helpers;
+using ElsaFen.LibInternal.Communication.SmartCheck.Services;
+using ElsaFen.LibInternal.Tools.Aggregators;
+using ElsaFen.LibInternal.Tools.Settings;
+using Xunit;
+
+namespace ElsaFen.Tests.Communication
+{
+    /// <summary>
+    /// Sensor discovery and network settings over UDP: the program's UdpCommunicationService with its
+    /// telegrams pointed at this machine by the settings, and the device stand-in answering them on
+    /// the device port.
+    /// </summary>
+    public class UdpCommunicationTests
+    {
+        private const string DevicePort = "18001";
+
+        public UdpCommunicationTests()
+        {
+            CommunicationServices.Register();
+            Settings.Instance.Proto.UdpCommunicationOptions = new UdpCommunicationOptions(true)
+            {
+                QueryListenPort = (ushort)DeviceStandInProcess.FreePort(SocketType.Dgram, ProtocolType.Udp),
+                BroadcastAddress = "127.0.0.1"
+            };
+        }
+
+        [Fact]
+        public void DiscoveryFindsTheSensorAndItsNetworkSettingsAreChanged()
+        {
+            var messages = new RecordingMessageService();
+            ServiceAggregator.Add<IWpfMessageService>(messages);
+            using (new DeviceStandInProcess("--serial", "200010", "--name", "Fan", "--mac", "02:00:00:00:00:10", "--udp-port", DevicePort))
+            using (var service = new UdpCommunicationService())
+            {
+                var devices = ServiceAggregator.Get<IDeviceInformationService>();
+                DeviceInformation found = null;
+                Assert.True(WaitFor(() => devices.TryGetDeviceInformation("200010", out found)), string.Join(" ", messages.Errors));
+                Assert.Equal("Fan", found.Name);
+                Assert.Equal("02:00:00:00:00:10", found.MacAdress, StringComparer.OrdinalIgnoreCase);
+
+                var updates = new List<Tuple<SmartSensorDevice, bool>>();
+                service.RegisterOnDeviceUpdate((sender, e) => updates.Add(Tuple.Create(sender as SmartSensorDevice, e.Updated)));
+                // The sensor has its user management on: the telegram carries the stored access data.
+                found.User = "admin";
+                found.Password = new CryptedString("admin");
+                var configure = new SmartProductUdpConfigure(found);
+                configure.UdpTelegramm.DeviceName.ValuesAsString = "Fan 2";
+                configure.UdpTelegramm.HostName.ValuesAsString = "fan-2";
+                configure.UdpTelegramm.NetMask.TcpIpAdressAsString = "255.255.255.0";
+                service.SendConfiguration(new SmartSensorDevice { Config = configure, Status = new SmartProductUdpStatus(found) });
+
+                Assert.True(WaitFor(() => updates.Count > 0), string.Join(" ", messages.Errors));
+                Assert.True(updates[0].Item2);
+                Assert.Equal(SmartProductUdpErrorcode.Ok, updates[0].Item1.Status.ErrorCode.UdpErrorCode);
+                Assert.True(WaitFor(() => devices.GetDeviceSpecificInformation("200010").Name == "Fan 2"));
+                Assert.Equal("fan-2", devices.GetDeviceSpecificInformation("200010").Hostname);
+                Assert.Equal("255.255.255.0", devices.GetDeviceSpecificInformation("200010").Netmask);
+            }
+        }
+
+        private static bool WaitFor(Func<bool> condition)
+        {
+            var watch = Stopwatch.StartNew();
+            while (!condition())
+            {
+                if (watch.Elapsed > TimeSpan.FromSeconds(15))
+                {
+                    return false;
+                }
+
+                Thread.Sleep(100);
+            }
+
+            return true;
+        }
+
+        /// <summary>
+        /// The message boxes of the program, a WPF dialog there: the test keeps the errors shown.
+        /// </summary>
+        private sealed class RecordingMessageService : IWpfMessageService
+        {
+            public List<string> Errors { get; } = new List<string>();
+
+            public ModalResult ShowInformation(string title, string message, OkCancelButtons buttonMode = OkCancelButtons.OkOnly, string messageId = null, Visibility closeButtonVisibility = Visibility.Collapsed) => ModalResult.Ok;
+
+            public ModalResult ShowQuestion(string title, string message, OkCancelButtons buttonMode = OkCancelButtons.YesNo, string messageId = null, Visibility closeButtonVisibility = Visibility.Collapsed) => ModalResult.Ok;
+
+            public ModalResult ShowWarning(string title, string message, OkCancelButtons buttonMode = OkCancelButtons.OkCancel, string messageId = null, Visibility closeButtonVisibility = Visibility.Collapsed) => ModalResult.Ok;
+
+            public ModalResult ShowError(string title, string message, OkCancelButtons buttonMode = OkCancelButtons.YesNo, Visibility closeButtonVisibility = Visibility.Collapsed)
+            {
+                Errors.Add(message);
+                return ModalResult.Ok;
+            }
+
+            public ModalResult ShowMessage(IMessageContent content) => ModalResult.Ok;
+
+            public IMessageContent CreateMessageContent(string title, string message, OkCancelButtons buttonMode = OkCancelButtons.OkCancel, MessageMode imageMode = MessageMode.Info, Visibility checkBoxVisibility = Visibility.Collapsed, Visibility closeButtonVisibility = Visibility.Collapsed, string messageId = null) => null;
+        }
+    }
+}
