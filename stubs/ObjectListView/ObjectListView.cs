@@ -35,6 +35,12 @@ namespace BrightIdeasSoftware
         }
 
         protected List<object> objects = new List<object>();
+
+        /// <summary>
+        /// The collection handed to SetObjects: the list shows it as it stands at each rebuild,
+        /// until AddObjects, InsertObjects or RemoveObjects make the list keep its own copy.
+        /// </summary>
+        IEnumerable source;
         readonly List<OLVColumn> allColumns = new List<OLVColumn>();
         IDropSink dropSink;
         bool isSimpleDragSource;
@@ -324,6 +330,7 @@ namespace BrightIdeasSoftware
         public virtual void SetObjects(IEnumerable collection)
         {
             objects = collection == null ? new List<object>() : collection.Cast<object>().ToList();
+            source = collection;
             BuildList(false);
             OnItemsChanged(new ItemsChangedEventArgs());
         }
@@ -345,6 +352,7 @@ namespace BrightIdeasSoftware
                 return;
             }
 
+            source = null;
             objects.AddRange(models.Cast<object>());
             BuildList(true);
             OnItemsChanged(new ItemsChangedEventArgs());
@@ -352,6 +360,7 @@ namespace BrightIdeasSoftware
 
         public virtual void InsertObjects(int index, ICollection models)
         {
+            source = null;
             objects.InsertRange(Math.Max(0, Math.Min(index, objects.Count)), models.Cast<object>());
             BuildList(true);
             OnItemsChanged(new ItemsChangedEventArgs());
@@ -369,6 +378,7 @@ namespace BrightIdeasSoftware
                 return;
             }
 
+            source = null;
             foreach (object model in models)
             {
                 objects.Remove(model);
@@ -619,6 +629,11 @@ namespace BrightIdeasSoftware
         /// <summary>Builds the rows again from the models, keeping the selection if asked.</summary>
         public virtual void BuildList(bool shouldPreserveState)
         {
+            if (source != null)
+            {
+                objects = source.Cast<object>().ToList();
+            }
+
             IList before = SelectedObjects;
             IList selected = shouldPreserveState ? before : null;
             BeginUpdate();

@@ -21,9 +21,9 @@ namespace ElsaFen.Tests.Viewer
     /// </summary>
     internal sealed class MeasurementWindow : IDisposable
     {
-        public MeasurementWindow(int measurements = 1)
+        public MeasurementWindow(int measurements = 1, ViewerDatabase database = null)
         {
-            Database = ViewerDatabase.Create();
+            Database = database ?? ViewerDatabase.Create();
             Form = ViewerWindow.Open(Database.File);
             Page = ViewerWindow.Page<SmartCheckPage>(Form);
             Tree = ViewerWindow.Find<TreeControl>(Page.TabPage).Single();
