@@ -1,8 +1,12 @@
 using System;
 using System.IO;
+using System.Reflection;
+using ElsaFen.LibInternal.Basics.Enumerations;
 using ElsaFen.LibInternal.Tools.Settings;
+using ElsaFen.SmartUtility.Controllers;
 using ElsaFen.SmartUtility.UseCases.Common.Models;
 using ElsaFen.SmartUtility.UseCases.Common.ViewModels;
+using ElsaFen.SmartUtility.UseCases.Report.ViewModels;
 using ElsaFen.Tests.Database;
 using Xunit;
 
@@ -25,6 +29,38 @@ namespace ElsaFen.Tests.Reports
             Settings.Instance.ClearAllSettings();
             Settings.Instance.Save();
             Directory.Delete(folder, true);
+        }
+
+        [Fact]
+        public void OutputPageChoicesAreSavedWhenTheWizardFinishesAndReadBack()
+        {
+            var controller = new ReportController();
+            controller.GlobalSettings = Settings.Instance.Proto.ReportOptions.DeepCopy();
+            var page = new ReportPageOutputFolderViewModel(null);
+            page.Model.ReportOptions = controller.GlobalSettings;
+            page.BeforeShow();
+            page.Model.ReportOutputFolder = folder;
+            page.Model.TimeRangeMethod = SetTimeRangeMethod.SetTimeRange;
+            page.Model.TimeSpawnType = TimeRangeType.Week;
+            page.Model.TimeRangeSize = 2;
+            page.Model.JoinDevicesToCommonReport = false;
+            page.Model.ZipReport = true;
+            page.Model.EndDate = new DateTime(2024, 5, 1, 8, 30, 0);
+            page.Save();
+            Assert.Equal(new DateTime(2024, 5, 1, 23, 59, 59), controller.GlobalSettings.EndDate);
+
+            typeof(ReportController).GetMethod("FinishWizzard", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(controller, null);
+            Settings.Instance.Proto = null;
+            Settings.Instance.Refresh();
+
+            var again = new ReportPageOutputFolderViewModel(null);
+            again.Model.ReportOptions = Settings.Instance.Proto.ReportOptions;
+            again.BeforeShow();
+            Assert.Equal(SetTimeRangeMethod.SetTimeRange, again.Model.TimeRangeMethod);
+            Assert.Equal(TimeRangeType.Week, again.Model.TimeSpawnType);
+            Assert.Equal(2, again.Model.TimeRangeSize);
+            Assert.False(again.Model.JoinDevicesToCommonReport);
+            Assert.True(again.Model.ZipReport);
         }
 
         [Fact]
