@@ -1,3 +1,4 @@
+using System.Linq;
 using ElsaFen.LibInternal.Globalization;
 using ElsaFen.LibVisual.Wpf.Interfaces;
 using ElsaFen.SmartUtility.UseCases.Report.Models;
@@ -24,7 +25,7 @@ namespace ElsaFen.SmartUtility.UseCases.Report.ViewModels
         /// <returns><c>true</c> when valid.</returns>
         public override bool IsValid()
         {
-            return base.IsValid() && Model.Devices != null && System.Linq.Enumerable.Any(Model.Devices, d => d.Selected);
+            return base.IsValid() && Model.Devices != null && Model.Devices.Any(d => d.Selected);
         }
     }
 }
