@@ -98,6 +98,15 @@ namespace ElsaFen.ViewerStart
             }
 
             form.AddFilePage();
+
+            // As the host does: the databases' helpers are disposed when the window has closed.
+            form.FormClosed += (sender, e) =>
+            {
+                foreach (MeasurementHelperBase helper in helpers.Values)
+                {
+                    helper.Dispose();
+                }
+            };
             return form;
         }
     }
