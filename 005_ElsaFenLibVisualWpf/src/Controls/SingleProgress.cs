@@ -7,12 +7,14 @@ namespace ElsaFen.LibVisual.Wpf.Controls
     using System;
     using System.ComponentModel;
     using System.Windows;
+    using System.Linq;
     using System.Windows.Controls;
     using ElsaFen.LibInternal.Basics.Generic;
 
     /// <summary>
     /// One progress bar with its title in the progress window. Start runs its job on a background
-    /// worker (the job gets the parameters as its argument) and SingleProgressFinished tells when
+    /// worker (the job gets the parameters and then the progress's identifier as its argument, so it
+    /// can report to its own bar) and SingleProgressFinished tells when
     /// it ended. The window's overall bar is a SingleProgress without a job.
     /// </summary>
     public class SingleProgress : StackPanel
@@ -30,7 +32,7 @@ namespace ElsaFen.LibVisual.Wpf.Controls
         /// <param name="marquee">true for a bar that shows activity only.</param>
         /// <param name="workEvent">The job, or null for a bar without a job.</param>
         /// <param name="id">The identifier of the progress.</param>
-        /// <param name="parameters">The argument handed to the job.</param>
+        /// <param name="parameters">The arguments handed to the job, before the identifier.</param>
         public SingleProgress(string title, int steps, bool marquee, DoWorkEventHandler workEvent, Guid id, object[] parameters)
         {
             this.Margin = new Thickness(5);
@@ -103,7 +105,7 @@ namespace ElsaFen.LibVisual.Wpf.Controls
             }
 
             worker.RunWorkerCompleted += (sender, e) => this.SingleProgressFinished?.Invoke(this, new EventArgs<Guid>(this.Id));
-            worker.RunWorkerAsync(this.parameters);
+            worker.RunWorkerAsync((this.parameters ?? new object[0]).Concat(new object[] { this.Id }).ToArray());
         }
 
         /// <summary>

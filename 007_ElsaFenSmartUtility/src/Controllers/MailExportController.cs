@@ -1,4 +1,6 @@
+using System.Windows;
 using ElsaFen.LibInternal.Basics.Interfaces;
+using ElsaFen.LibInternal.Basics.ModalWindow;
 using ElsaFen.LibInternal.Database.SqLite.Helper;
 using ElsaFen.LibInternal.Globalization;
 using ElsaFen.LibInternal.Tools.Aggregators;
@@ -24,7 +26,7 @@ namespace ElsaFen.SmartUtility.Controllers
         public void RunAndInitialize()
         {
             var viewModel = (CommunicationWizardViewModel)SetupViewModel();
-            ServiceAggregator.Get<IModalDialogService>().ShowDialog<CommunicationWizardMainView>(viewModel, ImportController.WizardWindowParameters(Strings.MailExport, viewModel.WindowName));
+            ServiceAggregator.Get<IModalDialogService>().ShowDialog<CommunicationWizardMainView>(viewModel, WizardWindowParameters(Strings.MailExport, viewModel.WindowName));
         }
 
         /// <summary>
@@ -46,6 +48,29 @@ namespace ElsaFen.SmartUtility.Controllers
             viewModel.Pages.Add(new ResultWizardPageViewModel(viewModel, Strings.HintWizardResultPageMailExportTitle, Strings.HintWizardResultPageMailExportDescription, "showResult"));
             viewModel.CurrentPage = viewModel.Pages[0];
             return viewModel;
+        }
+
+        /// <summary>
+        /// The window of the import and export wizards: the size of the communication wizards.
+        /// </summary>
+        /// <param name="title">The title of the window.</param>
+        /// <param name="windowId">The name under which the window is known.</param>
+        /// <returns>The window parameters.</returns>
+        internal static ModalWindowParmeters WizardWindowParameters(string title, string windowId)
+        {
+            return new ModalWindowParmeters
+            {
+                Width = 1024,
+                Height = 750,
+                MinWidth = 800,
+                MinHeight = 665,
+                WindowStartupLocation = WindowStartupLocation.CenterOwner,
+                SizeToContent = SizeToContent.Manual,
+                ResizeMode = ResizeMode.CanResize,
+                ShowInTaskbar = false,
+                Title = title,
+                WindowId = windowId,
+            };
         }
     }
 }

@@ -1089,7 +1089,7 @@ namespace ElsaFen.SmartUtility.UseCases.Options.Models
                 return;
             }
 
-            if (args.Length != 4)
+            if (args.Length < 4)
             {
                 return;
             }
@@ -1099,8 +1099,8 @@ namespace ElsaFen.SmartUtility.UseCases.Options.Models
             var username = args[2] as string;
             var password = args[3] as string;
 
-            // SearchDevices runs as the progress worker. Its arguments must arrive as exactly four
-            // objects in that order, otherwise it silently does nothing.
+            // SearchDevices runs as the progress worker. Its arguments arrive as these four objects
+            // in that order (the progress's identifier follows them), otherwise it does nothing.
             if (startIp == null || endIp == null || username == null || password == null)
             {
                 return;

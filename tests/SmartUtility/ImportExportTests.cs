@@ -1,0 +1,118 @@
+using System;
+using System.IO;
+using System.Linq;
+using ElsaFen.LibInternal.Basics.Enumerations;
+using ElsaFen.LibInternal.Basics.Interfaces.Communication;
+using ElsaFen.LibInternal.Basics.Interfaces.EntityTranslator;
+using ElsaFen.LibInternal.Basics.Interfaces.Helper;
+using ElsaFen.LibInternal.Basics.Interfaces.MultipleProgress;
+using ElsaFen.LibInternal.Basics.Interfaces.Vhf;
+using ElsaFen.LibInternal.Basics.Serializer;
+using ElsaFen.LibInternal.Communication.Services;
+using ElsaFen.LibInternal.Database.SqLite.Helper;
+using ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities;
+using ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Details.Device;
+using ElsaFen.LibInternal.SmcExportDaos;
+using ElsaFen.LibInternal.Tools.Aggregators;
+using ElsaFen.LibInternal.Tools.EntityTranslator.Services;
+using ElsaFen.LibInternal.Tools.Persistence.Helpers;
+using ElsaFen.LibInternal.Tools.Settings;
+using ElsaFen.SmartUtility.BusinessEntities;
+using ElsaFen.SmartUtility.Helpers;
+using ElsaFen.SmartUtility.UseCases.AutoExport;
+using ElsaFen.SmartUtility.UseCases.ImportExport.Model;
+using ElsaFen.SmartUtility.UseCases.RescanFolder;
+using ElsaFen.Tests.Database;
+using ElsaFen.Tests.Viewer;
+using Xunit;
+
+namespace ElsaFen.Tests.SmartUtility
+{
+    public class ImportExportTests
+    {
+        /// <summary>
+        /// Mail export as its wizard page runs it: the selected sensor's configuration, the time
+        /// signals of the period and its trends are written as the files the sensor sends by e-mail,
+        /// then as text; the sensors' UDP service is on again when the export has ended.
+        /// </summary>
+        [Fact]
+        public void MailExportWritesTheSensorsFilesOfThePeriodAndTheirText()
+        {
+            var database = DownloadedSensor();
+            var exportFolder = DatabaseServices.NewFolder();
+            var udp = new Udp();
+            ServiceAggregator.Add<IUdpCommunicatorService>(udp);
+            var helper = new RescanFolderHelper();
+            var model = new MailExportDataModel(helper, new ExportHelper(), new SqliteDatabaseFileHelper());
+            try
+            {
+                helper.GetSensorsFromFiles(Path.GetDirectoryName(database.File));
+                Assert.Single(model.Devices).Selected = true;
+                model.ExportDirectory = exportFolder;
+                model.StartDate = database.Times[1].ToLocalTime().Date;
+                model.EndDate = DateTime.Today;
+                model.BinaryExportState = true;
+                model.TextExportState = true;
+                // Mono's WindowsBase gives a bool dependency property no default of its own.
+                model.MailClassificationDaily = model.MailClassificationMonthly = model.MailClassificationJearly = false;
+
+                model.ExportData();
+
+                var files = Directory.GetFiles(Path.Combine(exportFolder, "00_07_5B_00_11_22"));
+                Assert.Single(files, f => f.EndsWith(".scdc"));
+                var signal = Assert.Single(files, f => f.EndsWith(".scts"));
+                Assert.Equal(database.Measurements[1], DataContainerHelper.GetGuidFromBuffer(BaseSerializer.LoadFromProtoFile<TimeSignal>(signal).TimesignalUuid));
+                Assert.Single(files, f => f.EndsWith(".sctd"));
+                var trendText = File.ReadAllLines(Path.ChangeExtension(files.Single(f => f.EndsWith(".sctd")), ".txt"));
+                Assert.Equal(3, trendText.Length);
+                Assert.EndsWith(";0.7", trendText[0]);
+                Assert.Equal(files.Length / 2, files.Count(f => f.EndsWith(".txt")));
+                Assert.False(udp.Disabled);
+            }
+            finally
+            {
+                Settings.Instance.ClearAllSettings();
+            }
+        }
+
+        [Fact]
+        public void AutoExportWritesTheSensorsDataOfThePeriodAsTextOnly()
+        {
+            var database = DownloadedSensor();
+            var exportFolder = DatabaseServices.NewFolder();
+            try
+            {
+                new AutoExportHelper().StartAutoExport(database.File, "00:07:5B:00:11:22", exportFolder, database.Times[1].ToString("yyyyMMdd.HHmmss.fff"), null, ExportFormat.Text);
+
+                var files = Directory.GetFiles(Path.Combine(exportFolder, "00_07_5B_00_11_22"));
+                Assert.Equal(3, files.Length);
+                Assert.All(files, f => Assert.EndsWith(".txt", f));
+            }
+            finally
+            {
+                Settings.Instance.ClearAllSettings();
+            }
+        }
+
+        /// <summary>
+        /// The viewer's test database, its sensor with the network settings a download stores,
+        /// and the services the export takes.
+        /// </summary>
+        private static ViewerDatabase DownloadedSensor()
+        {
+            var database = ViewerDatabase.Create();
+            // A sensor that was downloaded has its settings (the configuration's details).
+            var dataLayer = ServiceAggregator.Get<ISmartUtilityDatabaseService>().GetDataManagementService(database.File);
+            var sensor = dataLayer.LoadEntities<NhDevice>().Single();
+            sensor.DeviceDetailsObject = new NhDeviceDetails { CommunicationSettings = new NhCommunicationSettings { TcpSettings = new NhTcpSettings { Hostname = "pump", IpAddress = "127.0.0.1", Netmask = "255.0.0.0", DnsServer = "127.0.0.1", Gateway = "127.0.0.1" } } };
+            Assert.True(dataLayer.UpdateEntity(sensor, TransactionMode.CreateTransaction));
+            var translators = new EntityTranslatorService();
+            SmcEmailTranslatorRegister.RegisterTranslators(translators);
+            ServiceAggregator.Add<IEntityTranslatorService>(translators);
+            ServiceAggregator.Add<IConfigurationHelper>(new ConfigurationHelper());
+            ServiceAggregator.Add<IDeviceInformationService>(SuDeviceInformationService.DeviceInformationService);
+            ServiceAggregator.Add<IMultipleProgressService>(new Progress());
+            return database;
+        }
+    }
+}
