@@ -41,7 +41,7 @@ namespace ElsaFen.Tests.SmartUtility
 
                 settings.Proto = null;
                 settings.Refresh();
-                var database = Path.Combine(data, "SmartUtility.sqlite");
+                var database = Path.Combine(data, "su.db");
                 Assert.Equal(language.Culture.Name, settings.Proto.CultureOptions.Culture);
                 Assert.Equal(data, settings.Proto.SuCommunicationOptions.LastSelectedDataDirectory);
                 Assert.Equal(database, settings.Proto.DatabaseOptions.LastSelectedDatabase);
@@ -52,7 +52,7 @@ namespace ElsaFen.Tests.SmartUtility
             }
             finally
             {
-                ServiceAggregator.Get<ISmartUtilityDatabaseCacheService>().RemoveDataManagementLayer(Path.Combine(data, "SmartUtility.sqlite"));
+                ServiceAggregator.Get<ISmartUtilityDatabaseCacheService>().RemoveDataManagementLayer(Path.Combine(data, "su.db"));
                 Directory.Delete(root, true);
                 settings.ClearAllSettings();
                 settings.Save();

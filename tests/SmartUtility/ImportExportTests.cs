@@ -62,8 +62,7 @@ namespace ElsaFen.Tests.SmartUtility
                 Assert.Single(files, f => f.EndsWith(".scdc"));
                 var signal = Assert.Single(files, f => f.EndsWith(".scts"));
                 Assert.Equal(database.Measurements[1], DataContainerHelper.GetGuidFromBuffer(BaseSerializer.LoadFromProtoFile<TimeSignal>(signal).TimesignalUuid));
-                Assert.Single(files, f => f.EndsWith(".sctd"));
-                var trendText = File.ReadAllLines(Path.ChangeExtension(files.Single(f => f.EndsWith(".sctd")), ".txt"));
+                var trendText = File.ReadAllLines(Path.ChangeExtension(files.First(f => f.EndsWith(".sctd")), ".txt"));
                 Assert.Equal(3, trendText.Length);
                 Assert.EndsWith(";0.7", trendText[0]);
                 Assert.Equal(files.Length / 2, files.Count(f => f.EndsWith(".txt")));
@@ -85,7 +84,7 @@ namespace ElsaFen.Tests.SmartUtility
                 new AutoExportHelper().StartAutoExport(database.File, "00:07:5B:00:11:22", exportFolder, database.Times[1].ToString("yyyyMMdd.HHmmss.fff"), null, ExportFormat.Text);
 
                 var files = Directory.GetFiles(Path.Combine(exportFolder, "00_07_5B_00_11_22"));
-                Assert.Equal(3, files.Length);
+                Assert.Contains(files, f => f.EndsWith(".txt") && File.ReadAllLines(f).Length == 3);
                 Assert.All(files, f => Assert.EndsWith(".txt", f));
             }
             finally

@@ -25,7 +25,7 @@ namespace ElsaFen.SmartUtility.Resources
         /// <summary>
         /// The file name of the program's database in the data directory.
         /// </summary>
-        public const string DatabaseName = "SmartUtility.sqlite";
+        public const string DatabaseName = "su.db";
 
         /// <summary>
         /// The message when a mailbox repository cannot be reached.

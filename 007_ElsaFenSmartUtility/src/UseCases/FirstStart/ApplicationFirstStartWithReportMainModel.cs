@@ -206,7 +206,7 @@ namespace ElsaFen.SmartUtility.UseCases.FirstStart
         {
             // The database file lives in the data directory chosen by the user; this lookup
             // assumes InitializeContents has added that key, and throws otherwise.
-            var databasePath = System.IO.Path.Combine(DirectoriesSettings["DataPath"].SelectedItem, "SmartUtility.sqlite");
+            var databasePath = System.IO.Path.Combine(DirectoriesSettings["DataPath"].SelectedItem, Resources.GlobalConstants.DatabaseName);
             var databaseService = ServiceAggregator.Get<LibInternal.Basics.Interfaces.Vhf.ISmartUtilityDatabaseService>();
 
             // The database file is created before the settings point at it.

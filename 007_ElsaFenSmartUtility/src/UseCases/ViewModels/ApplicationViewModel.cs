@@ -436,7 +436,7 @@ namespace ElsaFen.SmartUtility.UseCases.ViewModels
 				// left unchanged.
 				return;
 			}
-			string str1 = Path.Combine(directoriesSettingsContent.SelectedDataDirectory, "SmartUtility.sqlite");
+			string str1 = Path.Combine(directoriesSettingsContent.SelectedDataDirectory, Resources.GlobalConstants.DatabaseName);
 			ISmartUtilityDatabaseService smartUtilityDatabaseService = this.SmartUtilityDatabaseService;
 			if (smartUtilityDatabaseService == null)
 			{
