@@ -9,7 +9,9 @@ using ElsaFen.LibInternal.Basics.Interfaces.Communication;
 using ElsaFen.LibInternal.Basics.Services;
 using ElsaFen.LibInternal.Communication.Services;
 using ElsaFen.LibInternal.Communication.SmartCheck.Helpers;
+using ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities;
 using ElsaFen.LibInternal.Tools.Aggregators;
+using ElsaFen.LibInternal.Tools.Persistence.BusinessEntities;
 using ElsaFen.LibInternal.Tools.Persistence.Helpers.Readers;
 using Xunit;
 
@@ -155,6 +157,36 @@ namespace ElsaFen.Tests.Communication
             });
         }
 
+        [Fact]
+        public void DownLoadJobDataWritesTheMeasurementsOfAllJobsOrOfAPeriod()
+        {
+            CommunicationServices.OnOwnThread(() =>
+            {
+                using (var device = new DeviceStandInProcess("--serial", "200007"))
+                {
+                    var information = CommunicationServices.AddDevice(device, "200007");
+                    var all = CommunicationServices.Run(callback =>
+                    {
+                        SetTarget(CommunicationType.ManualData, "all");
+                        new ManualCommunicationService().DownLoadJobData(new List<string> { "200007" }, new CommunicationSettings(true), callback);
+                    });
+                    Assert.Equal(CommunicationResultState.Ok, Assert.Single(all).ResultState);
+                    var allJobs = StoredJobs("all", "200007");
+                    Assert.Contains(allJobs, job => job.CurrentUuid == information.LastFetchedJobDataUuid);
+
+                    var times = allJobs.Select(job => job.TimeStamp).Distinct().OrderBy(time => time).ToList();
+                    var period = times.Skip(times.Count - 3).ToList();
+                    var some = CommunicationServices.Run(callback =>
+                    {
+                        SetTarget(CommunicationType.ManualData, "period");
+                        new ManualCommunicationService().DownLoadJobData(new List<string> { "200007" }, new CommunicationSettings(true), period[0], period[2], callback);
+                    });
+                    Assert.Equal(CommunicationResultState.Ok, Assert.Single(some).ResultState);
+                    Assert.Equal(period, StoredJobs("period", "200007").Select(job => job.TimeStamp).Distinct().OrderBy(time => time));
+                }
+            });
+        }
+
         public void Dispose()
         {
             ServiceAggregator.Get<IStateService>().Remove("CommunicationFilename");
@@ -173,6 +205,14 @@ namespace ElsaFen.Tests.Communication
             var state = ServiceAggregator.Get<IStateService>();
             state.Add("CommunicationFilename", Path.Combine(target, folder));
             state.Add("CommunicationType", type);
+        }
+
+        /// <summary>
+        /// The jobs in the signal containers written for a device.
+        /// </summary>
+        private List<NhJobData> StoredJobs(string folder, string serialNumber)
+        {
+            return new NhJobDataTypeContainer(Path.Combine(target, folder, serialNumber, "Signals.s2a")).GetAllData();
         }
     }
 }
