@@ -2,6 +2,8 @@ using System;
 using System.IO;
 using System.Linq;
 using ElsaFen.LibInternal.Basics.Enumerations;
+using ElsaFen.LibInternal.Basics.FileTools;
+using ElsaFen.LibInternal.Basics.Interfaces.FileTools;
 using ElsaFen.LibInternal.Basics.Interfaces.Communication;
 using ElsaFen.LibInternal.Basics.Interfaces.EntityTranslator;
 using ElsaFen.LibInternal.Basics.Interfaces.Helper;
@@ -62,9 +64,8 @@ namespace ElsaFen.Tests.SmartUtility
                 Assert.Single(files, f => f.EndsWith(".scdc"));
                 var signal = Assert.Single(files, f => f.EndsWith(".scts"));
                 Assert.Equal(database.Measurements[1], DataContainerHelper.GetGuidFromBuffer(BaseSerializer.LoadFromProtoFile<TimeSignal>(signal).TimesignalUuid));
-                var trendText = File.ReadAllLines(Path.ChangeExtension(files.First(f => f.EndsWith(".sctd")), ".txt"));
-                Assert.Equal(3, trendText.Length);
-                Assert.EndsWith(";0.7", trendText[0]);
+                var trendTexts = files.Where(f => f.EndsWith(".sctd")).Select(f => File.ReadAllLines(Path.ChangeExtension(f, ".txt")));
+                Assert.Contains(trendTexts, lines => lines.Length == 3 && lines[0].EndsWith(";0.7"));
                 Assert.Equal(files.Length / 2, files.Count(f => f.EndsWith(".txt")));
                 Assert.False(udp.Disabled);
             }
@@ -86,6 +87,38 @@ namespace ElsaFen.Tests.SmartUtility
                 var files = Directory.GetFiles(Path.Combine(exportFolder, "00_07_5B_00_11_22"));
                 Assert.Contains(files, f => f.EndsWith(".txt") && File.ReadAllLines(f).Length == 3);
                 Assert.All(files, f => Assert.EndsWith(".txt", f));
+            }
+            finally
+            {
+                Settings.Instance.ClearAllSettings();
+            }
+        }
+
+        /// <summary>
+        /// Import as its wizard page runs it: a sensor's mail export, chosen as the file to
+        /// import, brings the sensor into the database of the data folder.
+        /// </summary>
+        [Fact]
+        public void ImportTakesASensorsMailExportIntoTheDataFolder()
+        {
+            var database = DownloadedSensor();
+            var exportFolder = DatabaseServices.NewFolder();
+            new AutoExportHelper().StartAutoExport(database.File, "00:07:5B:00:11:22", exportFolder, null, null, ExportFormat.Binary);
+            var service = DatabaseServices.RegisterImport();
+            var dataFolder = DatabaseServices.NewFolder();
+            service.CreateNewInstances(Path.Combine(dataFolder, "su.db"));
+            Settings.Instance.Proto.SuCommunicationOptions.LastSelectedDataDirectory = dataFolder;
+            ServiceAggregator.Add<IOpenFileDialog>(new OpenFileDialogContainer());
+            ServiceAggregator.Add<IUdpCommunicatorService>(new Udp());
+            var model = new ImportDataModel(new RescanFolderHelper(), new SqliteDatabaseFileHelper());
+            try
+            {
+                model.ImportDataFiles.Add(Directory.GetFiles(Path.Combine(exportFolder, "00_07_5B_00_11_22"), "*.scdc").Single());
+
+                model.Import();
+
+                var dataLayer = service.GetDataManagementService(Path.Combine(dataFolder, "su.db"));
+                Assert.Equal("00:07:5B:00:11:22", Assert.Single(dataLayer.LoadEntities<NhDevice>()).SerialNumber);
             }
             finally
             {
