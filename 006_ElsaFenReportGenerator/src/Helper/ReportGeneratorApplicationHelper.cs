@@ -1,27 +1,19 @@
 using System;
-using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Threading;
 
 using ElsaFen.LibInternal.Basics.Enumerations;
-using ElsaFen.LibInternal.Basics.Interfaces.Database;
-using ElsaFen.LibInternal.Basics.Interfaces.Vhf;
-using ElsaFen.LibInternal.Basics.Interfaces.LoggingWrapper;
-using ElsaFen.LibInternal.Basics.Interfaces.OSTools;
-using ElsaFen.LibInternal.Basics.OSTools;
 using ElsaFen.LibInternal.Basics.Pipes;
 using ElsaFen.LibInternal.Basics.Serializer;
-using ElsaFen.LibInternal.Basics.Services;
-using ElsaFen.LibInternal.Database.Model.Helpers.NhSession;
-using ElsaFen.LibInternal.Database.SqLite.Services;
 using ElsaFen.LibInternal.Globalization;
 using ElsaFen.LibInternal.Globalization.ResourceHelper;
 using ElsaFen.LibInternal.Tools.Aggregators;
 using ElsaFen.LibInternal.Tools.Report;
 using ElsaFen.LibInternal.Tools.Report.Helper;
 using ElsaFen.LibInternal.Tools.Settings;
+using ElsaFen.ReportGenerator.Common;
 using ElsaFen.ReportGenerator.Interfaces;
 using ElsaFen.ReportGenerator.ReportGenerators;
 
@@ -80,7 +72,7 @@ namespace ElsaFen.ReportGenerator.Helper
                 return ReportGeneratorConsts.ReportParameterFail;
             }
 
-            RegisterServices();
+            ReportGeneratorServices.InitializeServices("ReportGenerator");
             Options = BaseSerializer.LoadFromProtoFile<ReportOptions>(settingsFile);
             if (Options == null)
             {
@@ -139,21 +131,6 @@ namespace ElsaFen.ReportGenerator.Helper
             SendPipe?.Dispose();
             ServiceAggregator.Shutdown();
             return ReportGeneratorConsts.ReportSuccess;
-        }
-
-        /// <summary>
-        /// Registers the logging, the clipboard that the RTF documents take and the database
-        /// services that the reports read the devices' data with.
-        /// </summary>
-        private static void RegisterServices()
-        {
-            var loggerService = new LoggerService();
-            ServiceAggregator.Add<ILoggerService>(loggerService);
-            ServiceAggregator.Add<IMessageLogger>(loggerService.GetLogger("ReportGenerator"));
-            ServiceAggregator.Add<IClipboard>(new ClipboardContainer());
-            ServiceAggregator.Add<ISmartUtilityDatabaseService>(new SmartUtilityDatabaseService());
-            ServiceAggregator.Add<ISmartUtilityDatabaseCacheService>(new SmartUtilityDatabaseCacheService());
-            ServiceAggregator.Add<JALVIFENLiteGuidMapReader>(new SQLiteGuidMapReader());
         }
     }
 }
