@@ -1,0 +1,175 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Net.Sockets;
+using System.Threading;
+using ElsaFen.LibInternal.Basics.Communication;
+using ElsaFen.LibInternal.Basics.Enumerations;
+using ElsaFen.LibInternal.Basics.FileTools;
+using ElsaFen.LibInternal.Basics.Interfaces.FileTools;
+using ElsaFen.LibInternal.Basics.Interfaces.Communication;
+using ElsaFen.LibInternal.Basics.Interfaces.Helper;
+using ElsaFen.LibInternal.Basics.Interfaces.Messaging;
+using ElsaFen.LibInternal.Tools.Aggregators;
+using ElsaFen.LibInternal.Communication.Services;
+using ElsaFen.LibInternal.Communication.SmartCheck.Helpers;
+using ElsaFen.LibInternal.Communication.SmartCheck.Services;
+using ElsaFen.LibInternal.NhBusinessEntities.ReadWriteTypes;
+using ElsaFen.LibInternal.Tools.Persistence.Helpers.Readers;
+using ElsaFen.LibInternal.Tools.Persistence.Helpers.Writers;
+using ElsaFen.LibInternal.Tools.Report.Interfaces;
+using ElsaFen.LibInternal.Tools.Settings;
+using ElsaFen.SmartUtility.Controllers;
+using ElsaFen.SmartUtility.Helpers;
+using ElsaFen.SmartUtility.UseCases.Common.Models;
+using ElsaFen.SmartUtility.UseCases.Communication.Models;
+using ElsaFen.SmartUtility.UseCases.Communication.ViewModels;
+using ElsaFen.Tests.Communication;
+using Xunit;
+
+namespace ElsaFen.Tests.SmartUtility
+{
+    /// <summary>
+    /// The sensor jobs of the communication wizards below WPF: each model's action against the
+    /// device stand-in, with the services registered as the program registers them. Each job runs
+    /// on a thread of its own (model and device calls together, as a progress worker runs them):
+    /// under Mono a WCF call leaves an ambient transaction on its thread, which later SQLite work of
+    /// other tests on the test thread would enlist in.
+    /// </summary>
+    public class CommunicationJobsTests
+    {
+        public CommunicationJobsTests()
+        {
+            CommunicationServices.Register();
+            ServiceAggregator.Add<IManualCommunicationService>(new ManualCommunicationService());
+            ServiceAggregator.Add<IConfigurationHelper>(new ConfigurationHelper());
+            ServiceAggregator.Add<IWpfMessageService>(new Messages());
+            ServiceAggregator.Add<IOpenFileDialog>(new OpenFileDialogContainer());
+        }
+
+        /// <summary>
+        /// Manual add: an empty address is refused before any connection; the sensor at the address
+        /// and port entered is asked for its device information and handed to the wizard.
+        /// </summary>
+        [Fact]
+        public void ManualAddRefusesAnEmptyAddressAndTakesTheSensorAtTheAddress()
+        {
+            using (var device = new DeviceStandInProcess("--serial", "200050", "--name", "Fan"))
+            {
+                var model = CommunicationServices.OnOwnThread(() =>
+                {
+                    var controller = new ManualAddSensorController();
+                    var added = ((ManualAddSensorViewModel)controller.SetupViewModel()).Model;
+                    added.IpAdress = " ";
+                    Assert.False(added.IsValidIpAdress());
+                    added.IpAdress = "127.0.0.1";
+                    added.Port.Value = device.Port;
+                    Assert.True(added.IsValidIpAdress() && added.IsValidPort() && added.IsValidUsername() && added.IsValidPassword());
+                    added.CheckConnection();
+                    return added;
+                });
+
+                Assert.True(model.ValidSensor);
+                Assert.Equal("200050", model.NewSensor.SerialNumber);
+                Assert.Equal("Fan", model.NewSensor.Name);
+                Assert.Equal(device.Port.ToString(), model.NewSensor.TcpPort);
+            }
+        }
+
+        /// <summary>
+        /// Load configuration writes the selected sensor's configuration below the folder chosen;
+        /// send configuration stores that file, once changed, on another sensor. (Under Mono the
+        /// models have no dispatcher, so their result rows are not shown; the files and the sensor
+        /// are checked.)
+        /// </summary>
+        [Fact]
+        public void LoadConfigurationWritesTheConfigurationAndSendConfigurationStoresIt()
+        {
+            var folder = NewFolder();
+            CommunicationServices.OnOwnThread(() =>
+            {
+                using (var source = new DeviceStandInProcess("--serial", "200061", "--name", "Press"))
+                using (var target = new DeviceStandInProcess("--serial", "200062", "--name", "Mill"))
+                {
+                    var load = new CommunicationLoadConfigurationModel { DirectoryName = folder, FileName = "Press" };
+                    load.SelectedDevices.Add(CommunicationServices.AddDevice(source, "200061"));
+                    load.LoadConfiguration();
+                    var file = Assert.Single(Directory.GetFiles(folder, "*.sc3", SearchOption.AllDirectories));
+                    var saved = new NhConfigurationSaveTypeReader().ReadFromFile(file);
+                    saved.Configuration.JobConfigs.First(job => job.ReadOnly != true).Name = "Sent job";
+                    new NhConfigurationSaveTypeWriter().WriteContainer(saved, file, null);
+
+                    var targetInformation = CommunicationServices.AddDevice(target, "200062");
+                    var send = new CommunicationSendConfigurationModel { SendConfigurationFullFilename = file };
+                    send.SelectedDevices.Add(targetInformation);
+                    send.SendConfiguration();
+
+                    var check = new ExchangeWrapper(ServiceAggregator.Get<ISmartClientFactoryService>(), targetInformation, new CommunicationSettings(true));
+                    Assert.Equal(CommunicationResultState.Ok, check.DownLoadActiveConfiguration().ResultState);
+                    Assert.Contains(check.GetData<NhConfigurationWrapper>().Data.JobConfigs, job => job.Name == "Sent job");
+                }
+            });
+        }
+
+        /// <summary>
+        /// The sensor list of the wizards: manually added sensors are listed while offline, and a
+        /// refresh asks each one for its state, so a reachable one shows online with its alarm
+        /// state and an unreachable one stays offline.
+        /// </summary>
+        [Fact]
+        public void SensorListShowsTheManualSensorsWithTheirStatus()
+        {
+            var devices = ServiceAggregator.Get<IDeviceInformationService>();
+            Settings.Instance.Proto.AnalyseOptions.LastSortedColumn = "Name";
+            ServiceAggregator.Add<IDeviceStatusService>(DeviceStatusService.ServiceInstance);
+            using (var device = new DeviceStandInProcess("--serial", "200080", "--name", "Saw"))
+            using (var listener = new TcpCommunicationListenerService(devices, ServiceAggregator.Get<ISmartClientFactoryService>()))
+            using (var model = new SelectSensorModel())
+            {
+                var reachable = CommunicationServices.AddDevice(device, "200080");
+                var unreachable = CommunicationServices.AddDevice(DeviceStandInProcess.FreePort(SocketType.Stream, ProtocolType.Tcp), "200081");
+                DeviceStatusService.ServiceInstance.ServicesToCall.Add(listener);
+                try
+                {
+                    Assert.Contains(reachable, model.Devices);
+                    Assert.Contains(unreachable, model.Devices);
+
+                    model.RefreshSensorList();
+
+                    Assert.True(WaitFor(() => reachable.Online));
+                    Assert.Equal(AlarmStatus.NoAlarm, reachable.Alarmstate);
+                    Assert.False(unreachable.Online);
+                    Assert.Contains(unreachable, model.Devices);
+                }
+                finally
+                {
+                    DeviceStatusService.ServiceInstance.ServicesToCall.Remove(listener);
+                    devices.RemoveDeviceInformation("200080");
+                    devices.RemoveDeviceInformation("200081");
+                }
+            }
+        }
+
+        private static bool WaitFor(Func<bool> condition)
+        {
+            var until = DateTime.UtcNow.AddSeconds(15);
+            while (!condition())
+            {
+                if (DateTime.UtcNow > until)
+                {
+                    return false;
+                }
+
+                Thread.Sleep(100);
+            }
+
+            return true;
+        }
+
+        private static string NewFolder()
+        {
+            return Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "sensors-" + Guid.NewGuid().ToString("N"))).FullName;
+        }
+    }
+}
