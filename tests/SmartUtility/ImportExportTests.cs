@@ -1,9 +1,11 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using ElsaFen.LibInternal.Basics.Enumerations;
 using ElsaFen.LibInternal.Basics.FileTools;
 using ElsaFen.LibInternal.Basics.Interfaces.FileTools;
+using ElsaFen.LibInternal.Basics.NhContainer;
 using ElsaFen.LibInternal.Basics.Interfaces.Communication;
 using ElsaFen.LibInternal.Basics.Interfaces.EntityTranslator;
 using ElsaFen.LibInternal.Basics.Interfaces.Helper;
@@ -96,7 +98,7 @@ namespace ElsaFen.Tests.SmartUtility
 
         /// <summary>
         /// Import as its wizard page runs it: a sensor's mail export, chosen as the file to
-        /// import, brings the sensor into the database of the data folder.
+        /// import, brings the sensor and its trends into the database of the data folder.
         /// </summary>
         [Fact]
         public void ImportTakesASensorsMailExportIntoTheDataFolder()
@@ -119,6 +121,7 @@ namespace ElsaFen.Tests.SmartUtility
 
                 var dataLayer = service.GetDataManagementService(Path.Combine(dataFolder, "su.db"));
                 Assert.Equal("00:07:5B:00:11:22", Assert.Single(dataLayer.LoadEntities<NhDevice>()).SerialNumber);
+                Assert.NotEmpty(dataLayer.LoadEntities<NhTrendData>(new List<NhRelationalObject>()));
             }
             finally
             {

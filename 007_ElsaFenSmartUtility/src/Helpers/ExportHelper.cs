@@ -152,7 +152,7 @@ namespace ElsaFen.SmartUtility.Helpers
                 Directory.CreateDirectory(DeviceExportFolder);
                 var translator = ServiceAggregator.Get<IEntityTranslatorService>();
                 var files = new SmcEmailExportHelper();
-                var written = files.SaveProtobufFile(translator.Translate<DeviceConfig>(nhDevice), DeviceExportFolder, device);
+                var written = files.SaveProtobufFile(Configuration(dataLayer, translator, nhDevice), DeviceExportFolder, device);
                 written &= measurements.All(m => files.SaveProtobufFile(translator.Translate<TimeSignal>(m), DeviceExportFolder, device));
                 written &= trends.All(t => files.SaveProtobufFile(translator.Translate<Trend>(t), DeviceExportFolder, device));
                 written &= classifications.All(c => files.SaveProtobufFile(translator.Translate<ClassificationData>(c), DeviceExportFolder, device));
@@ -168,6 +168,44 @@ namespace ElsaFen.SmartUtility.Helpers
                 ErrorMessage = ex.Message;
                 return false;
             }
+        }
+
+        /// <summary>
+        /// The sensor's configuration as the sensor sends it: its settings, its input channels and
+        /// its jobs with their measurements and characteristic values, which the trends refer to.
+        /// </summary>
+        private static DeviceConfig Configuration(IDataManagementService dataLayer, IEntityTranslatorService translator, NhDevice nhDevice)
+        {
+            var configuration = translator.Translate<DeviceConfig>(nhDevice);
+            var maps = dataLayer.LoadEntities<NhCharacteristicValueConfigMeasurementConfigMap>(LoadActiveOptions.OnlyActive);
+            foreach (var job in dataLayer.LoadEntities<NhJobConfig>(LoadActiveOptions.OnlyActive).Where(j => j.Device?.CurrentUuid == nhDevice.CurrentUuid))
+            {
+                var jobConfig = translator.Translate<JobConfig>(job);
+                var measurements = dataLayer.LoadEntities<NhMeasurementConfig>(LoadActiveOptions.OnlyActive).Where(m => m.JobConfig?.CurrentUuid == job.CurrentUuid).ToList();
+                foreach (var measurement in measurements)
+                {
+                    // A measurement without an input channel is sent with an empty channel, as
+                    // the import reads it.
+                    var measurementConfig = translator.Translate<MeasurementConfig>(measurement);
+                    measurementConfig.InputChannelUuid = measurementConfig.InputChannelUuid ?? new byte[0];
+                    jobConfig.MeasurementConfigs.Add(measurementConfig);
+                    if (measurement.LogicalInputChannel != null && configuration.InputChannelConfigs.All(c => DataContainerHelper.GetGuidFromBuffer(c.CurrentUuid) != measurement.LogicalInputChannel.CurrentUuid))
+                    {
+                        configuration.InputChannelConfigs.Add(translator.Translate<InputChannelConfig>(measurement.LogicalInputChannel));
+                    }
+                }
+
+                foreach (var values in maps.Where(m => m.MeasurementConfig != null && measurements.Any(c => c.CurrentUuid == m.MeasurementConfig.CurrentUuid)).GroupBy(m => m.CharacteristicValueConfig.CurrentUuid))
+                {
+                    var value = translator.Translate<CharacteristicValueConfig>(values.First().CharacteristicValueConfig);
+                    value.MeasurementConfigs.AddRange(values.Select(m => DataContainerHelper.SetGuidForBuffer(m.MeasurementConfig.CurrentUuid)));
+                    jobConfig.CharacteristicValueConfigs.Add(value);
+                }
+
+                configuration.JobConfigs.Add(jobConfig);
+            }
+
+            return configuration;
         }
 
         /// <summary>
