@@ -248,7 +248,8 @@ namespace ElsaFen.SmartUtility.UseCases.Options.Models
 
         /// <summary>
         /// StartTimeHour is parsed here only when the regex check in StartTimeHourValidate passed.
-        /// A parse failure sets the same error message and returns false.
+        /// A parse failure sets the same error message and returns false, as does an hour that check
+        /// refused (Save could not read it).
         /// </summary>
         public bool IsValid()
         {
@@ -268,7 +269,7 @@ namespace ElsaFen.SmartUtility.UseCases.Options.Models
                 return false;
             }
 
-            return true;
+            return this.StartTimeHourError == null;
         }
 
         /// <summary>
