@@ -3,9 +3,13 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Net.Sockets;
+using System.Text;
 using System.Threading;
 using ElsaFen.LibInternal.Basics.Communication;
+using ElsaFen.LibInternal.Basics.Constants;
 using ElsaFen.LibInternal.Basics.Enumerations;
+using ElsaFen.LibInternal.Basics.Helpers;
+using ElsaFen.LibInternal.Basics.Interfaces.LoggingWrapper;
 using ElsaFen.LibInternal.Basics.FileTools;
 using ElsaFen.LibInternal.Basics.Interfaces.FileTools;
 using ElsaFen.LibInternal.Basics.Interfaces.Communication;
@@ -14,12 +18,17 @@ using ElsaFen.LibInternal.Basics.Interfaces.Messaging;
 using ElsaFen.LibInternal.Tools.Aggregators;
 using ElsaFen.LibInternal.Communication.Services;
 using ElsaFen.LibInternal.Communication.SmartCheck.Helpers;
+using ElsaFen.LibInternal.Communication.SmartCheck.Helpers.SshCopy;
 using ElsaFen.LibInternal.Communication.SmartCheck.Services;
 using ElsaFen.LibInternal.NhBusinessEntities.ReadWriteTypes;
+using ElsaFen.LibInternal.Tools.FirmwareContainer;
+using ElsaFen.LibInternal.Tools.Persistence.Helpers;
 using ElsaFen.LibInternal.Tools.Persistence.Helpers.Readers;
+using ElsaFen.LibInternal.Tools.Persistence.Interfaces;
 using ElsaFen.LibInternal.Tools.Persistence.Helpers.Writers;
 using ElsaFen.LibInternal.Tools.Report.Interfaces;
 using ElsaFen.LibInternal.Tools.Settings;
+using ElsaFen.SmartUtility.BusinessEntities;
 using ElsaFen.SmartUtility.Controllers;
 using ElsaFen.SmartUtility.Helpers;
 using ElsaFen.SmartUtility.UseCases.Common.Models;
@@ -110,6 +119,73 @@ namespace ElsaFen.Tests.SmartUtility
                     Assert.Contains(check.GetData<NhConfigurationWrapper>().Data.JobConfigs, job => job.Name == "Sent job");
                 }
             });
+        }
+
+        /// <summary>
+        /// Load data: the selected sensor's measured data, trends, log book and configuration are
+        /// downloaded into its folder below the data folder chosen.
+        /// </summary>
+        [Fact]
+        public void LoadDataDownloadsTheSensorsDataIntoTheDataFolder()
+        {
+            var folder = NewFolder();
+            CommunicationServices.OnOwnThread(() =>
+            {
+                using (var device = new DeviceStandInProcess("--serial", "200090", "--name", "Lathe"))
+                {
+                    var model = new CommunicationLoadDataModel { LoadDataDirectory = folder };
+                    model.SelectedDevices.Add(CommunicationServices.AddDevice(device, "200090"));
+                    model.LoadData();
+                }
+            });
+
+            var files = Directory.GetFiles(Path.Combine(folder, "200090")).Select(Path.GetExtension).ToList();
+            Assert.Contains(".suvinfo", files);
+            Assert.Contains(".sd2", files);
+            Assert.Contains(".sl2", files);
+            Assert.Contains(".sc3", files);
+        }
+
+        /// <summary>
+        /// Send firmware: the firmware file chosen is copied over SSH onto the sensors ticked on the
+        /// summary page (OpenSSH's server stands for the sensor's), and the sensor runs it after
+        /// its restart. (Under Mono the models have no dispatcher, so the summary row the check
+        /// gives is set up here.)
+        /// </summary>
+        [Fact]
+        public void SendFirmwareUpdatesTheTickedSensor()
+        {
+            var updateDirectory = NewFolder();
+            var firmwareFile = Path.Combine(NewFolder(), "firmware.sf1");
+            var container = new FirmwareContainer(new FirmwareInfo(SmartProductId.ProductSmartCheck, "3.5.0", null, "1.0", "5.0"));
+            container.SetPayload(Encoding.ASCII.GetBytes("firmware 3.5.0"));
+            container.SetCompatibleHardwareVersions(new[] { new HardwareVersion { ProductId = ProductGuids.SmartCheckProductId, BoardRevision = "B" } });
+            Assert.True(container.Save(firmwareFile));
+            ServiceAggregator.Add<IContainerFactory>(new ContainerFactory(ServiceAggregator.Get<IMessageLogger>()));
+            try
+            {
+                CommunicationServices.OnOwnThread(() =>
+                {
+                    using (var ssh = new SshServerProcess())
+                    using (var device = new DeviceStandInProcess("--serial", "200040", "--firmware", "3.4.0", "--update-dir", updateDirectory))
+                    {
+                        ServiceAggregator.Add<ISshCopyFactory>(new SshCopyFactory { Port = ssh.Port, PrivateKeyFile = ssh.PrivateKeyFile, RemoteDirectory = updateDirectory });
+                        var model = new CommunicationSendFirmwareModel { FirmwareFile = firmwareFile, ResultContainer = new ResultContainer() };
+                        model.Container = ServiceAggregator.Get<IContainerFactory>().GetUpdateContainer(firmwareFile);
+                        model.SelectedDevices.Add(CommunicationServices.AddDevice(device, "200040"));
+                        model.ResultContainer.Results.Add(new UiResult { SerialNumber = "200040", Selected = true });
+                        model.PerformFirmwareUpdate();
+
+                        var versions = CommunicationServices.Run(callback =>
+                            new ManualCommunicationService().GetVersionInfo(new List<string> { "200040" }, new CommunicationSettings(true), callback));
+                        Assert.Equal("3.5.0", Assert.Single(versions).VersionInfo[VersionInfoHelper.Firmware].Value);
+                    }
+                });
+            }
+            finally
+            {
+                ServiceAggregator.Add<ISshCopyFactory>(new SshCopyFactory());
+            }
         }
 
         /// <summary>

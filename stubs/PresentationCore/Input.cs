@@ -1,0 +1,31 @@
+// Stand-in for WPF's System.Windows.Input.Cursor, Cursors and Mouse (PresentationCore), which Mono
+// does not have: LibVisual.Wpf's WpfCursorRestore shows the wait cursor while the send firmware
+// job reads the firmware file, so that job runs under Mono.
+namespace System.Windows.Input
+{
+    /// <summary>A mouse cursor; here only its name.</summary>
+    public sealed class Cursor
+    {
+        internal Cursor(string name)
+        {
+            Name = name;
+        }
+
+        /// <summary>Gets the name of the cursor.</summary>
+        public string Name { get; }
+    }
+
+    /// <summary>The cursors of the system that the program uses.</summary>
+    public static class Cursors
+    {
+        /// <summary>The wait cursor.</summary>
+        public static Cursor Wait { get; } = new Cursor("Wait");
+    }
+
+    /// <summary>The mouse; here only the cursor that overrides every element's.</summary>
+    public static class Mouse
+    {
+        /// <summary>Gets or sets the cursor shown over the whole application, or null.</summary>
+        public static Cursor OverrideCursor { get; set; }
+    }
+}
