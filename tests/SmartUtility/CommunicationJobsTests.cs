@@ -87,10 +87,10 @@ namespace ElsaFen.Tests.SmartUtility
         }
 
         /// <summary>
-        /// Load configuration writes the selected sensor's configuration below the folder chosen;
-        /// send configuration stores that file, once changed, on another sensor. (Under Mono the
-        /// models have no dispatcher, so their result rows are not shown; the files and the sensor
-        /// are checked.)
+        /// Load configuration writes the selected sensor's configuration below the folder chosen,
+        /// under the name entered; send configuration stores that file, once changed, on another
+        /// sensor. (Under Mono the models have no dispatcher, so their result rows are not shown;
+        /// the files and the sensor are checked.)
         /// </summary>
         [Fact]
         public void LoadConfigurationWritesTheConfigurationAndSendConfigurationStoresIt()
@@ -105,6 +105,7 @@ namespace ElsaFen.Tests.SmartUtility
                     load.SelectedDevices.Add(CommunicationServices.AddDevice(source, "200061"));
                     load.LoadConfiguration();
                     var file = Assert.Single(Directory.GetFiles(folder, "*.sc3", SearchOption.AllDirectories));
+                    Assert.Equal(Path.Combine("200061", "Press.sc3"), Path.Combine(Path.GetFileName(Path.GetDirectoryName(file)), Path.GetFileName(file)));
                     var saved = new NhConfigurationSaveTypeReader().ReadFromFile(file);
                     saved.Configuration.JobConfigs.First(job => job.ReadOnly != true).Name = "Sent job";
                     new NhConfigurationSaveTypeWriter().WriteContainer(saved, file, null);
