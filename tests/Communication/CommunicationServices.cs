@@ -129,7 +129,8 @@ namespace ElsaFen.Tests.Communication
 
     /// <summary>
     /// Progress service of the tests: a job added is run when it is started, on the calling thread,
-    /// with its progress identifier after its parameters as the program's progress dialog hands it.
+    /// with its progress identifier after its parameters as the program's progress dialog hands it;
+    /// the window closes after the last job.
     /// </summary>
     internal sealed class SynchronousProgressService : IMultipleProgressService
     {
@@ -185,7 +186,11 @@ namespace ElsaFen.Tests.Communication
             jobs.Remove(identifier);
             job.Item1(this, new DoWorkEventArgs(job.Item2.Concat(new object[] { identifier }).ToArray()));
             singleProgressFinished?.Invoke(this, new EventArgs<Guid>(identifier));
-            progressFormClosed?.Invoke(this, EventArgs.Empty);
+            if (jobs.Count == 0)
+            {
+                // The window closes when its last job has ended.
+                progressFormClosed?.Invoke(this, EventArgs.Empty);
+            }
         }
 
         public void SetProgressStyle(Guid identifier, bool marquee)

@@ -26,6 +26,7 @@ using ElsaFen.SmartUtility.Helpers;
 using ElsaFen.SmartUtility.UseCases.AutoExport;
 using ElsaFen.SmartUtility.UseCases.ImportExport.Model;
 using ElsaFen.SmartUtility.UseCases.RescanFolder;
+using ElsaFen.Tests.Communication;
 using ElsaFen.Tests.Database;
 using ElsaFen.Tests.Viewer;
 using Xunit;
@@ -146,7 +147,7 @@ namespace ElsaFen.Tests.SmartUtility
             ServiceAggregator.Add<IEntityTranslatorService>(translators);
             ServiceAggregator.Add<IConfigurationHelper>(new ConfigurationHelper());
             ServiceAggregator.Add<IDeviceInformationService>(SuDeviceInformationService.DeviceInformationService);
-            ServiceAggregator.Add<IMultipleProgressService>(new Progress());
+            ServiceAggregator.Add<IMultipleProgressService>(new SynchronousProgressService());
             return database;
         }
     }
