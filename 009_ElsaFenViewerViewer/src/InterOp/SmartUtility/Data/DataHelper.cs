@@ -427,6 +427,8 @@ public class DataHelper : IDataHelper, IDisposable
     {
         ManuafacturerList = null;
         Favourites = null;
+        // The fetched favourite list belongs to the databases it came from.
+        lastFetchedFavoriteList = null;
         AllKnowBearings = null;
     }
 

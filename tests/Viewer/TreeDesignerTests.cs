@@ -1,0 +1,38 @@
+using System.Linq;
+using System.Windows.Forms;
+using ElsaFen.LibInternal.Globalization;
+using ElsaFen.Viewer.Viewer.Forms;
+using ElsaFen.Viewer.Viewer.InterOp.SmartUtility;
+using ElsaFen.Viewer.Viewer.InterOp.SmartUtility.Data;
+using Xunit;
+
+namespace ElsaFen.Tests.Viewer
+{
+    /// <summary>The plant (asset) tree edited in the tree designer and stored in the database.</summary>
+    public class TreeDesignerTests
+    {
+        [Fact]
+        public void LevelAddedInTheDesignerIsStoredAndOffersTheAssetTree()
+        {
+            using (var window = new MeasurementWindow())
+            {
+                var helper = (SqliteMeasurementHelper)window.Page.SqliteHelper;
+                Assert.False(helper.HasPlanningLevels());
+                ViewerWindow.Answer((TreeDesignerDialog dialog) =>
+                {
+                    ViewerWindow.Find<ToolStrip>(dialog).SelectMany(strip => strip.Items.Cast<ToolStripItem>()).First(item => item.ToolTipText == Strings.TreeDesignerAddNodeToolTip).PerformClick();
+                    // Mono closes a modal form as soon as a button sets its result, before the
+                    // button's click handler saves; the question about unsaved changes that this
+                    // raises is answered "No" (keep the dialog open), and the save then closes it.
+                    ViewerWindow.Answer((FormMessage question) => ViewerWindow.Click(question, DialogResult.No));
+                    ViewerWindow.Click(dialog, DialogResult.OK);
+                });
+                var editItem = ViewerWindow.Find<ToolStrip>(window.Tree).SelectMany(strip => strip.Items.OfType<ToolStripDropDownItem>()).SelectMany(menu => menu.DropDownItems.Cast<ToolStripItem>()).Single(item => item.Name == "toolStripMenuItemEditAssetTree");
+                editItem.PerformClick();
+                Application.DoEvents();
+
+                Assert.True(helper.HasPlanningLevels());
+            }
+        }
+    }
+}
