@@ -18,13 +18,18 @@ namespace ElsaFen.Tests.Viewer
             {
                 var helper = (SqliteMeasurementHelper)window.Page.SqliteHelper;
                 Assert.False(helper.HasPlanningLevels());
+                string questionText = null;
                 ViewerWindow.Answer((TreeDesignerDialog dialog) =>
                 {
                     ViewerWindow.Find<ToolStrip>(dialog).SelectMany(strip => strip.Items.Cast<ToolStripItem>()).First(item => item.ToolTipText == Strings.TreeDesignerAddNodeToolTip).PerformClick();
                     // Mono closes a modal form as soon as a button sets its result, before the
                     // button's click handler saves; the question about unsaved changes that this
                     // raises is answered "No" (keep the dialog open), and the save then closes it.
-                    ViewerWindow.Answer((FormMessage question) => ViewerWindow.Click(question, DialogResult.No));
+                    ViewerWindow.Answer((FormMessage question) =>
+                    {
+                        questionText = ViewerWindow.Find<Label>(question).Single().Text;
+                        ViewerWindow.Click(question, DialogResult.No);
+                    });
                     ViewerWindow.Click(dialog, DialogResult.OK);
                 });
                 var editItem = ViewerWindow.Find<ToolStrip>(window.Tree).SelectMany(strip => strip.Items.OfType<ToolStripDropDownItem>()).SelectMany(menu => menu.DropDownItems.Cast<ToolStripItem>()).Single(item => item.Name == "toolStripMenuItemEditAssetTree");
@@ -32,6 +37,8 @@ namespace ElsaFen.Tests.Viewer
                 Application.DoEvents();
 
                 Assert.True(helper.HasPlanningLevels());
+                // The unsaved-changes question names the database it is about.
+                Assert.Contains("su.db", questionText);
             }
         }
     }

@@ -1373,7 +1373,7 @@ namespace ElsaFen.Viewer.Viewer.InterOp.SmartUtility
         {
             if (this.unsavedChanges)
             {
-                var result = MessageBoxContainer.Show(() => Strings.UnsavedChangesDescriptionClose, () => Strings.UnsavedChanges, MessageBoxButtons.YesNo);
+                var result = MessageBoxContainer.Show(() => string.Format(Strings.UnsavedChangesDescriptionClose, this.fileName), () => Strings.UnsavedChanges, MessageBoxButtons.YesNo);
                 switch (result)
                 {
                     // Yes discards the drops of this session and lets the dialog close; No keeps
