@@ -1,13 +1,17 @@
 using System;
 using System.Collections.Generic;
+using System.ComponentModel;
 using System.IO;
 using System.Linq;
 using System.Net.Sockets;
 using System.Text;
 using System.Threading;
+using System.Windows.Threading;
 using ElsaFen.LibInternal.Basics.Communication;
 using ElsaFen.LibInternal.Basics.Constants;
+using ElsaFen.LibInternal.Basics.Cryptography;
 using ElsaFen.LibInternal.Basics.Enumerations;
+using ElsaFen.LibInternal.Basics.Generic;
 using ElsaFen.LibInternal.Basics.Helpers;
 using ElsaFen.LibInternal.Basics.Interfaces.LoggingWrapper;
 using ElsaFen.LibInternal.Basics.FileTools;
@@ -15,6 +19,8 @@ using ElsaFen.LibInternal.Basics.Interfaces.FileTools;
 using ElsaFen.LibInternal.Basics.Interfaces.Communication;
 using ElsaFen.LibInternal.Basics.Interfaces.Helper;
 using ElsaFen.LibInternal.Basics.Interfaces.Messaging;
+using ElsaFen.LibInternal.Basics.Interfaces.MultipleProgress;
+using ElsaFen.LibInternal.Globalization;
 using ElsaFen.LibInternal.Tools.Aggregators;
 using ElsaFen.LibInternal.Communication.Services;
 using ElsaFen.LibInternal.Communication.SmartCheck.Helpers;
@@ -190,6 +196,70 @@ namespace ElsaFen.Tests.SmartUtility
         }
 
         /// <summary>
+        /// Configure a sensor: the network settings entered for the sensor found by discovery are
+        /// sent over UDP; the sensor's answer, with the settings it took, updates the sensor list
+        /// and gives a successful result row. The model runs on a thread with a dispatcher, which
+        /// takes the answers from the UDP thread, as the wizard's window thread does. (Under Mono,
+        /// Dispatcher.Invoke queues the answer for that thread and then throws on the UDP thread
+        /// instead of waiting; the page's input check is left out: it clears its error marks with
+        /// null, which Mono's WindowsBase refuses for a dependency property.)
+        /// </summary>
+        [Fact]
+        public void ConfigureSensorSendsTheNetworkSettingsOverUdp()
+        {
+            Settings.Instance.Proto.UdpCommunicationOptions = new UdpCommunicationOptions(true)
+            {
+                QueryListenPort = (ushort)DeviceStandInProcess.FreePort(SocketType.Dgram, ProtocolType.Udp),
+                BroadcastAddress = "127.0.0.1"
+            };
+            var devices = ServiceAggregator.Get<IDeviceInformationService>();
+            try
+            {
+                using (new DeviceStandInProcess("--serial", "200070", "--name", "Pump", "--mac", "02:00:00:00:00:70", "--udp-port", "18001"))
+                using (var udp = new UdpCommunicationService())
+                {
+                    ServiceAggregator.Add<IUdpCommunicatorService>(udp);
+                    DeviceInformation found = null;
+                    Assert.True(WaitFor(() => devices.TryGetDeviceInformation("200070", out found)));
+                    found.User = "admin";
+                    found.Password = new CryptedString("admin");
+                    var wizard = CommunicationServices.OnOwnThread(() =>
+                    {
+                        var progress = new WorkerProgressService();
+                        ServiceAggregator.Add<IMultipleProgressService>(progress);
+                        var wizardModel = new CommunicationWizardModel(null) { ResultContainer = new ResultContainer() };
+                        wizardModel.SelectedDevices.Add(found);
+                        var model = new CommunicationConfigureSensorModel();
+                        model.FillConfigureSensorContainer(wizardModel);
+                        model.ConfigureSensorContainer.Name = "Pump 2";
+                        model.ConfigureSensorContainer.Hostname = "pump-2";
+                        model.ConfigureSensorContainer.NetmaskPartThree = "255";
+                        var frame = new DispatcherFrame();
+                        progress.RegisterProgressFormClosed((sender, e) => frame.Continue = false);
+                        using (new Timer(state => progress.ProgressCanceled = true, null, 15000, Timeout.Infinite))
+                        {
+                            model.ConfigureSensors();
+                            Dispatcher.PushFrame(frame);
+                        }
+
+                        return wizardModel;
+                    });
+
+                    Assert.Equal(Strings.successful, Assert.Single(wizard.ResultContainer.Results).Message);
+                    var taken = devices.GetDeviceSpecificInformation("200070");
+                    Assert.Equal("Pump 2", taken.Name);
+                    Assert.Equal("pump-2", taken.Hostname);
+                    Assert.Equal("255.255.0.0", taken.Netmask);
+                }
+            }
+            finally
+            {
+                ServiceAggregator.Add<IMultipleProgressService>(new SynchronousProgressService());
+                devices.RemoveDeviceInformation("200070");
+            }
+        }
+
+        /// <summary>
         /// The sensor list of the wizards: manually added sensors are listed while offline, and a
         /// refresh asks each one for its state, so a reachable one shows online with its alarm
         /// state and an unreachable one stays offline.
@@ -247,6 +317,69 @@ namespace ElsaFen.Tests.SmartUtility
         private static string NewFolder()
         {
             return Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "sensors-" + Guid.NewGuid().ToString("N"))).FullName;
+        }
+
+        /// <summary>
+        /// Progress dialog of the configure job: as the program's progress window does, each job
+        /// runs on a worker thread, and the window closes on the thread that opened it when the
+        /// last job has ended.
+        /// </summary>
+        private sealed class WorkerProgressService : IMultipleProgressService
+        {
+            private readonly Dispatcher window = Dispatcher.CurrentDispatcher;
+            private readonly Dictionary<Guid, Tuple<DoWorkEventHandler, object[]>> jobs = new Dictionary<Guid, Tuple<DoWorkEventHandler, object[]>>();
+            private EventHandler closed;
+            private int running;
+
+            public int MaxThreads { get; set; }
+            public int NumOfShownProgressBars { get; set; }
+            public object ResultObject { get; set; }
+            public bool ProgressCanceled { get; set; }
+            public bool ShowOverAll { get; set; }
+            public string Title { set { } }
+            public bool OverAllMarquee { get; set; }
+            public int OverAllStepsCount { get; set; }
+            public bool CancelEnabled { get; set; }
+            public bool DialogIsShown => running > 0;
+
+            public void RegisterProgressFormClosed(EventHandler eventHandler) => closed += eventHandler;
+            public void UnRegisterProgressFormClosed(EventHandler eventHandler) => closed -= eventHandler;
+            public void InitMultipleProgressService(bool showOverall, string title, int maxThreads, int numOfShownProgressbars) => ProgressCanceled = false;
+
+            public Guid AddProgress(string title, int steps, bool marque, DoWorkEventHandler workEvent, object[] parameters)
+            {
+                var identifier = Guid.NewGuid();
+                jobs[identifier] = Tuple.Create(workEvent, parameters.Concat(new object[] { identifier }).ToArray());
+                return identifier;
+            }
+
+            public void StartProgress(Guid identifier, int memoryNeededInMb)
+            {
+                var job = jobs[identifier];
+                Interlocked.Increment(ref running);
+                new Thread(() =>
+                {
+                    job.Item1(this, new DoWorkEventArgs(job.Item2));
+                    if (Interlocked.Decrement(ref running) == 0)
+                    {
+                        window.BeginInvoke(DispatcherPriority.Normal, new Action(() => closed?.Invoke(this, EventArgs.Empty)));
+                    }
+                }).Start();
+            }
+
+            public void RegisterSingleProgressFinished(EventHandler<EventArgs<Guid>> eventHandler) { }
+            public void UnRegisterSingleProgressFinished(EventHandler<EventArgs<Guid>> eventHandler) { }
+            public void SetProgressStyle(Guid identifier, bool marquee) { }
+            public void StepOverall(string title) { }
+            public void StepProgress(Guid identifier, string title) { }
+            public void SetProgressTitle(Guid identifier, string title) { }
+            public void SetOverallTitle(string title) { }
+            public void ResetStepsCount(Guid identifier, int steps, int position) { }
+            public void ResetProgressBar(Guid identifier, int totalSteps) { }
+            public void CancelProgressAllowed(Guid identifier) { }
+            public int CurrentPostion(Guid identifier) => 0;
+            public int MaxSteps(Guid identifier) => 0;
+            public void Dispose() { }
         }
     }
 }
