@@ -1,21 +1,29 @@
+using System;
+using System.Globalization;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
+using BrightIdeasSoftware;
 using ElsaFen.LibInternal.Basics.Enumerations.Viewer;
 using ElsaFen.LibInternal.Globalization.ResourceHelper;
+using ElsaFen.Viewer.Viewer.Classes;
+using ElsaFen.Viewer.Viewer.Controls;
+using ElsaFen.Viewer.Viewer.Forms;
 using ElsaFen.Viewer.Viewer.Interfaces;
+using ElsaFen.Viewer.Viewer.SignalContainers;
 using ElsaFen.Viewer.Viewer.UserControls;
 using Xunit;
 
 namespace ElsaFen.Tests.Viewer
 {
     /// <summary>
-    /// Zoom, and the settings windows of a diagram: axes, frequency bands (bearings), camera and
-    /// spectrogram.
+    /// Zoom, and the settings windows of a diagram: axes, camera, spectrogram and frequency bands
+    /// (bearings), each applied as a user types or clicks in it.
     /// </summary>
     public class ViewSettingsTests
     {
         [Fact]
-        public void ZoomInNarrowsTheTimeAxisAndFullUnzoomRestoresIt()
+        public void ZoomAndAxisSettingsSetTheTimeAxisRange()
         {
             using (var window = new MeasurementWindow())
             {
@@ -26,26 +34,93 @@ namespace ElsaFen.Tests.Viewer
                 Assert.True(axis.Minimum > minimum && axis.Maximum < maximum);
                 ViewerWindow.Command(window.TimeSignals, "ViewerFullUnzoom");
                 Assert.Equal(new[] { minimum, maximum }, new[] { axis.Minimum, axis.Maximum });
+
+                ViewerWindow.Command(window.TimeSignals, "HintAxesSettings");
+                double half = axis.ScaleValue(maximum) / 2;
+                TypeInto(ViewerWindow.Find<AxisControlBase>(Open<AxisSettingsForm>()).Single(c => c.Name == "axisControlX"), "doubleInputBoxZoomMax", half);
+                Assert.Equal(half, axis.ScaleValue(axis.Maximum), 6);
             }
         }
 
         [Fact]
-        public void SettingsWindowsOfTheSpectraOpen()
+        public void CameraAndSpectrogramSettingsReachTheSpectra()
         {
             using (var window = new MeasurementWindow(2))
             {
-                ViewerWindow.Command(window.Spectra, "HintAxesSettings");
-                ViewerWindow.Command(window.Spectra, "ViewerFrequencyBands");
                 ViewerWindow.Command(window.Spectra, StringResourceHelper.GetResourceString(DisplayTypes.Waterfall));
                 ViewerWindow.Command(window.Spectra, "ViewerCameraSettings");
+                byte[] before = Picture(window.Spectra);
+                TypeInto(Open<CameraPropertiesForm>(), "doubleInputBoxDistance", 9);
+                Assert.NotEqual(before, Picture(window.Spectra));
+
                 ViewerWindow.Command(window.Spectra, StringResourceHelper.GetResourceString(DisplayTypes.Spectrogram2D));
                 ViewerWindow.Command(window.Spectra, "ViewerSpectrogramSettings");
+                TypeInto(Open<SpectrogramPropertiesForm>(), "doubleInputBoxBandWidth", 20);
+                Assert.Equal(20, ((ISpectrumContainer)ViewerWindow.Shown(window.Spectra)[0].CoordinateSystem.Signals).SpectrogramBandwidth);
+            }
+        }
 
-                var shown = Application.OpenForms.Cast<Form>().Where(form => form.Visible).Select(form => form.GetType()).ToList();
-                Assert.Contains(typeof(AxisSettingsForm), shown);
-                Assert.Contains(typeof(FrequencyBandsControl), shown);
-                Assert.Contains(typeof(CameraPropertiesForm), shown);
-                Assert.Contains(typeof(SpectrogramPropertiesForm), shown);
+        [Fact]
+        public void BearingAddedInTheFrequencyBandsIsDrawnOnTheSpectrum()
+        {
+            using (var window = new MeasurementWindow())
+            {
+                ViewerWindow.Command(window.Spectra, "ViewerFrequencyBands");
+                var page = ViewerWindow.Find<SelectBearingFrequenciesTreeView>(Open<FrequencyBandsControl>()).Single(p => p.ShowBearingSearch);
+                var tab = (TabPage)page.Parent;
+                ((TabControl)tab.Parent).SelectedTab = tab;
+                ViewerWindow.Raise(tab, "OnEnter", EventArgs.Empty);
+                string name = "Bearing " + Guid.NewGuid().ToString("N").Substring(0, 8);
+                ViewerWindow.Answer((EditBearingView edit) =>
+                {
+                    ViewerWindow.Answer((NameInputDialog dialog) =>
+                    {
+                        dialog.Input = "Maker";
+                        ViewerWindow.Click(dialog, DialogResult.OK);
+                    });
+                    ViewerWindow.Find<Button>(ViewerWindow.Find<BearingManufacturerControl>(edit).Single()).Single(b => b.Name == "addButton").PerformClick();
+                    var fields = ViewerWindow.Find<NameControl>(edit).ToDictionary(f => f.Name);
+                    fields["nameControlBearingName"].Value = name;
+                    foreach (var value in new[] { ("bsfControl", 2.3), ("ftfoControl", 0.4), ("bpfoControl", 3.6), ("bpfiControl", 5.4) })
+                    {
+                        ((ValueControl)fields[value.Item1]).Value = value.Item2.ToString(CultureInfo.CurrentCulture);
+                    }
+
+                    ViewerWindow.Find<OkCancel>(edit).Single().buttonOk.PerformClick();
+                });
+                ViewerWindow.Find<Button>(page).Single(b => b.Name == "addButton").PerformClick();
+                Application.DoEvents();
+
+                var row = page.TreeListView.Objects.Cast<FrequencyBandsModel>().Single(m => m.Text.EndsWith(name));
+                page.TreeListView.CheckObject(row);
+                Application.DoEvents();
+
+                var roots = ViewerWindow.Shown(window.Spectra).OfType<Spectrum>().Single().FrequencyRoots;
+                Assert.Contains(Enumerable.Range(0, roots.Count).Select(i => roots[i]), root => root.Description == row.Text && root.Checked == true);
+            }
+        }
+
+        private static T Open<T>() where T : Form
+        {
+            return Application.OpenForms.OfType<T>().Single(form => form.Visible);
+        }
+
+        /// <summary>Types a number into the named input box and presses Enter.</summary>
+        private static void TypeInto(Control parent, string box, double value)
+        {
+            TextBox text = ViewerWindow.Find<TextBox>(ViewerWindow.Find<DoubleInputBox>(parent).Single(b => b.Name == box)).Single();
+            text.Text = value.ToString(CultureInfo.CurrentCulture);
+            ViewerWindow.Raise(text, "OnKeyPress", new KeyPressEventArgs('\r'));
+            Application.DoEvents();
+        }
+
+        private static byte[] Picture(ViewerBase<ISpectrum> diagram)
+        {
+            using (var bitmap = diagram.SnapShotToBitmap(300, 200))
+            using (var stream = new MemoryStream())
+            {
+                bitmap.Save(stream, System.Drawing.Imaging.ImageFormat.Png);
+                return stream.ToArray();
             }
         }
     }

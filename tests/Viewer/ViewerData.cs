@@ -128,6 +128,7 @@ namespace ElsaFen.Tests.Viewer
             container.BinaryHeader.DeltaX = 1 / SampleRate;
             container.BinaryHeader.SignalType = SignalType.RawTimeSignal;
             container.BinaryHeader.TimeStampInMicroseconds = DataContainerHelper.ConvertMaToolUtcDateTimeToSmartProductTicks(time);
+            container.BinaryHeader.TimeStampFirstSampleInMicroseconds = container.BinaryHeader.TimeStampInMicroseconds;
             container.AddDataItems(Enumerable.Range(0, SampleCount).Select(i => amplitude * Math.Sin(2 * Math.PI * SineFrequency * i / SampleRate)).ToArray());
             using (var stream = new MemoryStream())
             {
