@@ -95,5 +95,24 @@ namespace ElsaFen.Tests.Viewer
                 Assert.Equal(AlarmStatusDevice.NoAlarm, ViewerWindow.Models(ViewerWindow.Find<TreeListView>(window.Tree).First()).First().Alarm);
             }
         }
+
+        [Fact]
+        public void AlarmAcknowledgedThroughTheAcknowledgementFormByItsShortcut()
+        {
+            using (var window = new MeasurementWindow())
+            {
+                var list = ViewerWindow.Find<TreeListView>(window.Tree).First();
+                var row = list.ModelToItem(ViewerWindow.Models(list).First()).Bounds;
+                ViewerWindow.Raise(list, "OnMouseClick", new MouseEventArgs(MouseButtons.Left, 1, row.X + 40, row.Y + 2, 0));
+                ViewerWindow.Answer((AcknowledgementAlarmForm form) =>
+                {
+                    ViewerWindow.Answer((FormMessage dialog) => ViewerWindow.Click(dialog, DialogResult.Yes));
+                    ViewerWindow.Click(form, DialogResult.OK);
+                });
+                ViewerWindow.Press(list, Keys.Control | Keys.Alt | Keys.S);
+
+                Assert.Equal(AlarmStatusDevice.NoAlarm, ViewerWindow.Models(list).First().Alarm);
+            }
+        }
     }
 }

@@ -108,6 +108,13 @@ namespace ElsaFen.Tests.Viewer
             method.Invoke(control, new object[] { e });
         }
 
+        /// <summary>Presses a key combination on a control as the message loop hands it on.</summary>
+        public static void Press(Control control, Keys keys)
+        {
+            typeof(Control).GetMethod("ProcessCmdKey", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { Message.Create(control.Handle, 0x100, IntPtr.Zero, IntPtr.Zero), keys });
+            Application.DoEvents();
+        }
+
         /// <summary>Clicks the tool bar button or menu entry of a diagram named by its resource.</summary>
         public static void Command(Control viewer, string resource)
         {
