@@ -78,7 +78,9 @@ namespace ElsaFen.Tests.Viewer
                         dialog.Input = "Maker";
                         ViewerWindow.Click(dialog, DialogResult.OK);
                     });
-                    ViewerWindow.Find<Button>(ViewerWindow.Find<BearingManufacturerControl>(edit).Single()).Single(b => b.Name == "addButton").PerformClick();
+                    var makers = ViewerWindow.Find<BearingManufacturerControl>(edit).Single();
+                    ViewerWindow.Find<Button>(makers).Single(b => b.Name == "addButton").PerformClick();
+                    ViewerWindow.Raise(makers, "OnPreviewKeyDown", new PreviewKeyDownEventArgs(Keys.Return));
                     var fields = ViewerWindow.Find<NameControl>(edit).ToDictionary(f => f.Name);
                     fields["nameControlBearingName"].Value = name;
                     foreach (var value in new[] { ("bsfControl", 2.3), ("ftfoControl", 0.4), ("bpfoControl", 3.6), ("bpfiControl", 5.4) })

@@ -499,7 +499,7 @@ namespace ElsaFen.Viewer.Viewer.UserControls
             {
                 if (!string.IsNullOrWhiteSpace(manufacturerNames.Text)
                     && !manufacturerNames.Text.Equals(Strings.PromptNewName)
-                    && !manufacturerNames.Items.Contains(manufacturerNames.Text))
+                    && manufacturerNames.FindStringExact(manufacturerNames.Text) < 0)
                 {
                     allowInsert = true;
                 }
