@@ -33,7 +33,7 @@ namespace ElsaFen.Tests.SmartUtility
             settings.ClearAllSettings();
             var outputFolder = Path.Combine(Path.GetTempPath(), "options-" + Guid.NewGuid().ToString("N"));
             ServiceAggregator.Add<IConfigurationHelper>(new ConfigurationHelper());
-            var dialog = new OptionsMainViewViewModel { Model = new OptionMainModel() };
+            var dialog = Dialog();
             var general = new OptionPageGeneralSettingsViewModel(dialog);
             var updateCheck = new OptionPageUpdateCheckSettingsViewModel(dialog);
             var report = new OptionPageReportSettingsViewModel(dialog);
