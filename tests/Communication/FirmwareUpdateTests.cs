@@ -19,11 +19,13 @@ namespace ElsaFen.Tests.Communication
 {
     /// <summary>
     /// A firmware update: the firmware file is copied onto the device over SSH (OpenSSH's server
-    /// stands for the device's), the device is restarted and must then report the new version.
+    /// stands for the device's) through the copy factory as the program registers it, which logs in
+    /// with the user's SSH identity; the device is restarted and must then report the new version.
     /// </summary>
     public sealed class FirmwareUpdateTests : IDisposable
     {
-        private readonly string updateDirectory = Path.Combine(Path.GetTempPath(), "update-" + Guid.NewGuid().ToString("N"));
+        // The factory's directory on the device.
+        private readonly string updateDirectory = new SshCopyFactory().RemoteDirectory;
 
         private readonly string firmwareFile = Path.Combine(Path.GetTempPath(), "firmware-" + Guid.NewGuid().ToString("N") + ".sf1");
 
@@ -35,7 +37,6 @@ namespace ElsaFen.Tests.Communication
 
         public void Dispose()
         {
-            ServiceAggregator.Add<ISshCopyFactory>(new SshCopyFactory());
             Directory.Delete(updateDirectory, true);
             File.Delete(firmwareFile);
         }
@@ -51,10 +52,9 @@ namespace ElsaFen.Tests.Communication
                 Assert.True(container.Save(firmwareFile));
                 var update = new ContainerFactory(Log4NetWrapper.GetLogger(this)).GetUpdateContainer(firmwareFile);
 
-                using (var ssh = new SshServerProcess())
+                using (new SshServerProcess())
                 using (var device = new DeviceStandInProcess("--serial", "200040", "--firmware", "3.4.0", "--update-dir", updateDirectory))
                 {
-                    ServiceAggregator.Add<ISshCopyFactory>(new SshCopyFactory { Port = ssh.Port, PrivateKeyFile = ssh.PrivateKeyFile, RemoteDirectory = updateDirectory });
                     CommunicationServices.AddDevice(device, "200040");
 
                     var results = CommunicationServices.Run(callback =>

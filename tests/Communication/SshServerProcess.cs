@@ -7,12 +7,16 @@ using System.Threading;
 namespace ElsaFen.Tests.Communication
 {
     /// <summary>
-    /// The device's SSH access for the firmware copy: Debian's OpenSSH server on a free loopback port,
-    /// with a host key and a login key of its own, run as this user (root in CI) until disposed.
+    /// The device's SSH access for the firmware copy: Debian's OpenSSH server on the device's SSH port
+    /// 22 of 127.0.0.1, with a host key of its own, run as this user (root in CI) until disposed. It
+    /// trusts a login key placed as the user's SSH identity (.ssh/id_rsa) in a home folder of its own,
+    /// to which HOME points until disposed.
     /// </summary>
     internal sealed class SshServerProcess : IDisposable
     {
         private readonly Process process;
+
+        private readonly string home = Environment.GetEnvironmentVariable("HOME");
 
         public SshServerProcess()
         {
@@ -20,12 +24,12 @@ namespace ElsaFen.Tests.Communication
             System.IO.Directory.CreateDirectory(Directory);
             System.IO.Directory.CreateDirectory("/run/sshd");
             var hostKey = Path.Combine(Directory, "host_key");
-            PrivateKeyFile = Path.Combine(Directory, "login_key");
+            PrivateKeyFile = Path.Combine(System.IO.Directory.CreateDirectory(Path.Combine(Directory, ".ssh")).FullName, "id_rsa");
             KeyGen(hostKey);
             KeyGen(PrivateKeyFile);
             var authorizedKeys = Path.Combine(Directory, "authorized_keys");
             File.Copy(PrivateKeyFile + ".pub", authorizedKeys);
-            Port = DeviceStandInProcess.FreePort(SocketType.Stream, ProtocolType.Tcp);
+            Port = 22;
             var config = Path.Combine(Directory, "sshd_config");
             File.WriteAllText(config, string.Join("\n",
                 "ListenAddress 127.0.0.1",
@@ -49,6 +53,8 @@ namespace ElsaFen.Tests.Communication
             {
                 throw new InvalidOperationException("sshd did not start: " + process.StandardError.ReadToEnd());
             }
+
+            Environment.SetEnvironmentVariable("HOME", Directory);
         }
 
         public string Directory { get; }
@@ -66,6 +72,7 @@ namespace ElsaFen.Tests.Communication
 
             process.WaitForExit(5000);
             process.Dispose();
+            Environment.SetEnvironmentVariable("HOME", home);
             System.IO.Directory.Delete(Directory, true);
         }
 

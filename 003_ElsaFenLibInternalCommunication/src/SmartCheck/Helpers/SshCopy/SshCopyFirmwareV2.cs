@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using ElsaFen.LibInternal.Basics.Enumerations;
 using ElsaFen.LibInternal.Basics.Interfaces.Communication;
 using ElsaFen.LibInternal.Basics.Interfaces.LoggingWrapper;
@@ -22,7 +23,7 @@ namespace ElsaFen.LibInternal.Communication.SmartCheck.Helpers.SshCopy
 
         private readonly string password;
 
-        private readonly string privateKeyFile;
+        private readonly string[] privateKeyFiles;
 
         private readonly string fileName;
 
@@ -30,14 +31,14 @@ namespace ElsaFen.LibInternal.Communication.SmartCheck.Helpers.SshCopy
 
         private readonly IMessageLogger messageLogger;
 
-        public SshCopyFirmwareV2(string address, int port, string userName, string password, string privateKeyFile, string fileName,
+        public SshCopyFirmwareV2(string address, int port, string userName, string password, string[] privateKeyFiles, string fileName,
             string remoteDirectory, IMessageLogger messageLogger)
         {
             this.address = address;
             this.port = port;
             this.userName = userName;
             this.password = password;
-            this.privateKeyFile = privateKeyFile;
+            this.privateKeyFiles = privateKeyFiles;
             this.fileName = fileName;
             this.remoteDirectory = remoteDirectory;
             this.messageLogger = messageLogger;
@@ -96,9 +97,9 @@ namespace ElsaFen.LibInternal.Communication.SmartCheck.Helpers.SshCopy
         private AuthenticationMethod[] AuthenticationMethods()
         {
             var methods = new List<AuthenticationMethod>();
-            if (!string.IsNullOrEmpty(privateKeyFile))
+            if (privateKeyFiles.Length > 0)
             {
-                methods.Add(new PrivateKeyAuthenticationMethod(userName, new PrivateKeyFile(privateKeyFile)));
+                methods.Add(new PrivateKeyAuthenticationMethod(userName, privateKeyFiles.Select(file => new PrivateKeyFile(file)).ToArray()));
             }
 
             if (password != null)
