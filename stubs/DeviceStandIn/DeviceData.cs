@@ -1,8 +1,9 @@
 // Stand-in for what the sensor device stores and measures: the configuration it is given (kept as
 // stored and handed back), and the measured data it computes for that configuration: one job per
 // job configuration and hour of the last day, a vibration time signal per measurement
-// configuration of the job, its RMS value for each characteristic value configuration, the current
-// alarm data, the trends of the values (written with the library's trend container), and a logbook.
+// configuration of the job, its RMS value for each characteristic value configuration with the alarm
+// state it reaches against the configured limits, the current alarm data and the device's alarm state
+// (the worst of the current values), the trends of the values (written with the library's trend container), and a logbook.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -72,6 +73,14 @@ namespace ElsaFen.Stubs.DeviceStandIn
         public List<CharacteristicValueDataMeasurementDataMapType> Maps => Copy(() => maps);
 
         public List<LogBookType> LogBook => Copy(() => logBook);
+
+        /// <summary>
+        /// The last value of each characteristic value configuration, with its alarm state.
+        /// </summary>
+        public List<CharacteristicValueDataType> CurrentValues => Copy(() => characteristicValues
+            .GroupBy(value => value.CharacteristicValueConfig)
+            .Select(group => group.OrderBy(value => value.MeasurementTimeStamp).Last())
+            .ToList());
 
         /// <summary>
         /// One trend per characteristic value configuration: the binary trend of its values with
@@ -222,7 +231,8 @@ namespace ElsaFen.Stubs.DeviceStandIn
 
         /// <summary>
         /// Computes the jobs of the last 24 hours for the job configurations, with the measurements
-        /// of their measurement configurations and the characteristic values mapped to those.
+        /// of their measurement configurations and the characteristic values mapped to those, and the
+        /// device's alarm state: the worst state of the current values, no alarm without any.
         /// </summary>
         private void Measure()
         {
@@ -254,6 +264,8 @@ namespace ElsaFen.Stubs.DeviceStandIn
                     }
                 }
             }
+
+            device.AlarmStatus = CurrentValues.Select(value => (AlarmStatus)value.AlarmType).DefaultIfEmpty(AlarmStatus.NoAlarm).Max();
         }
 
         private IEnumerable<CharacteristicValueConfigType> CharacteristicValueConfigs(MeasurementConfigType measurementConfig)
@@ -301,20 +313,21 @@ namespace ElsaFen.Stubs.DeviceStandIn
         }
 
         /// <summary>
-        /// The value with its alarm levels; alarm type 2 above the main alarm, 1 above the pre alarm.
+        /// The value with its alarm levels; its alarm type is the library's alarm state it reaches: main
+        /// alarm from the main alarm level on, pre alarm from the pre alarm level on, else no alarm.
         /// </summary>
         private static CharacteristicValueDataType CharacteristicValue(JobDataType job, CharacteristicValueConfigType config, double value)
         {
             var mainAlarm = config.AlarmConfigDetails?.StandardMainAlarm ?? 0d;
             var preAlarm = config.AlarmConfigDetails?.StandardPreAlarm ?? 0d;
-            ushort alarmType = 0;
+            var alarmType = AlarmStatus.NoAlarm;
             if (mainAlarm > 0 && value >= mainAlarm)
             {
-                alarmType = 2;
+                alarmType = AlarmStatus.MainAlarm;
             }
             else if (preAlarm > 0 && value >= preAlarm)
             {
-                alarmType = 1;
+                alarmType = AlarmStatus.PreAlarm;
             }
 
             return new CharacteristicValueDataType
@@ -324,7 +337,7 @@ namespace ElsaFen.Stubs.DeviceStandIn
                 CharacteristicValueConfig = config.CurrentUuid,
                 JobData = job.CurrentUuid,
                 Value = value,
-                AlarmType = alarmType,
+                AlarmType = (ushort)alarmType,
                 CharacteristicValueDataDetails = new CharacteristicValueDataDetailsXmlType { MainAlarm = mainAlarm, PreAlarm = preAlarm }
             };
         }

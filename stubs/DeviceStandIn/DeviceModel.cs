@@ -78,9 +78,9 @@ namespace ElsaFen.Stubs.DeviceStandIn
         public string UpdateDirectory { get; }
 
         /// <summary>
-        /// 0 no alarm, 1 pre alarm, 2 main alarm.
+        /// The alarm state the measured values reach against the alarm limits of the configuration.
         /// </summary>
-        public ushort AlarmStatus { get; set; }
+        public AlarmStatus AlarmStatus { get; set; } = AlarmStatus.NoAlarm;
 
         /// <summary>
         /// The version list the device reports, by the names the client looks for.
@@ -203,7 +203,7 @@ namespace ElsaFen.Stubs.DeviceStandIn
                     NameServer = Host,
                     Address = Host,
                     MacAdress = MacAddress,
-                    Alarmstate = (AlarmStatus)AlarmStatus,
+                    Alarmstate = AlarmStatus,
                     UserManagmentActive = true
                 };
             }

@@ -59,7 +59,8 @@ namespace ElsaFen.Stubs.DeviceStandIn
             {
                 SystemInfo = new SystemInfoType
                 {
-                    AlarmStatus = device.AlarmStatus,
+                    // The device's code: 0 no alarm, 1 pre alarm, 2 main alarm.
+                    AlarmStatus = (ushort)(device.AlarmStatus - LibInternal.Basics.Enumerations.AlarmStatus.NoAlarm),
                     Uptime = device.StartTime,
                     Firmware = device.Firmware,
                     AuthenticationRequired = true,
@@ -149,9 +150,7 @@ namespace ElsaFen.Stubs.DeviceStandIn
         public loadAlarmDataResponse1 loadAlarmData(loadAlarmDataRequest1 request)
         {
             Check(request.loadAlarmDataRequest);
-            var alarmData = data.CharacteristicValues
-                .GroupBy(value => value.CharacteristicValueConfig)
-                .Select(group => group.OrderBy(value => value.MeasurementTimeStamp).Last())
+            var alarmData = data.CurrentValues
                 .Select(last => new AlarmDataType
                 {
                     CharacteristicValueConfig = last.CharacteristicValueConfig,

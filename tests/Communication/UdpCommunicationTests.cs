@@ -11,6 +11,7 @@ using ElsaFen.LibInternal.Basics.Enumerations;
 using ElsaFen.LibInternal.Basics.EventArgs;
 using ElsaFen.LibInternal.Basics.Interfaces.Communication;
 using ElsaFen.LibInternal.Basics.Interfaces.Messaging;
+using ElsaFen.LibInternal.Communication.Services;
 using ElsaFen.LibInternal.Communication.SmartCheck.Helpers;
 using ElsaFen.LibInternal.Communication.SmartCheck.Services;
 using ElsaFen.LibInternal.Tools.Aggregators;
@@ -69,6 +70,40 @@ namespace ElsaFen.Tests.Communication
                 Assert.True(WaitFor(() => devices.GetDeviceSpecificInformation("200010").Name == "Fan 2"));
                 Assert.Equal("fan-2", devices.GetDeviceSpecificInformation("200010").Hostname);
                 Assert.Equal("255.255.255.0", devices.GetDeviceSpecificInformation("200010").Netmask);
+            }
+        }
+
+        /// <summary>
+        /// The alarm state discovery shows is the one the sensor's values reach: the sensor sent a
+        /// configuration whose pre alarm level lies below its values is in pre alarm, the other not.
+        /// </summary>
+        [Fact]
+        public void DiscoveryShowsTheAlarmStateTheSensorValuesReach()
+        {
+            var messages = new RecordingMessageService();
+            ServiceAggregator.Add<IWpfMessageService>(messages);
+            using (var alarmed = new DeviceStandInProcess("--serial", "200011", "--mac", "02:00:00:00:00:11", "--udp-port", DevicePort))
+            using (new DeviceStandInProcess("--serial", "200012", "--mac", "02:00:00:00:00:12", "--udp-port", DevicePort))
+            {
+                CommunicationServices.OnOwnThread(() =>
+                {
+                    var download = new ExchangeWrapper(ServiceAggregator.Get<ISmartClientFactoryService>(), CommunicationServices.AddDevice(alarmed, "200011"), new CommunicationSettings(true));
+                    Assert.Equal(CommunicationResultState.Ok, download.DownLoadActiveConfiguration().ResultState);
+                    var configuration = download.GetData<NhConfigurationWrapper>().Configuration;
+                    configuration.Configuration.CharacteristicValueConfigs.ForEach(value => value.AlarmConfigDetailsObject.StandardPreAlarm = 0.5d);
+                    var results = CommunicationServices.Run(callback =>
+                        new ManualCommunicationService().SendConfiguration(new List<string> { "200011" }, new CommunicationSettings(true), configuration, callback));
+                    Assert.Equal(CommunicationResultState.Ok, Assert.Single(results).ResultState);
+                });
+
+                using (new UdpCommunicationService())
+                {
+                    var devices = ServiceAggregator.Get<IDeviceInformationService>();
+                    DeviceInformation other = null;
+                    Assert.True(WaitFor(() => devices.TryGetDeviceInformation("200012", out other)), string.Join(" ", messages.Errors));
+                    Assert.True(WaitFor(() => devices.GetDeviceSpecificInformation("200011").Alarmstate == AlarmStatus.PreAlarm), string.Join(" ", messages.Errors));
+                    Assert.Equal(AlarmStatus.NoAlarm, other.Alarmstate);
+                }
             }
         }
 
