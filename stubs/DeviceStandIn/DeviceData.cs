@@ -3,7 +3,8 @@
 // job configuration and hour of the last day, a vibration time signal per measurement
 // configuration of the job, its RMS value for each characteristic value configuration with the alarm
 // state it reaches against the configured limits, the current alarm data and the device's alarm state
-// (the worst of the current values), the trends of the values (written with the library's trend container), and a logbook.
+// (the worst of the current values), the trends of the values (written with the library's trend
+// container), and a logbook.
 using System;
 using System.Collections.Generic;
 using System.Linq;
