@@ -61,6 +61,7 @@ namespace ElsaFen.Tests.SmartUtility
             ServiceAggregator.Add<IConfigurationHelper>(new ConfigurationHelper());
             ServiceAggregator.Add<IWpfMessageService>(new Messages());
             ServiceAggregator.Add<IOpenFileDialog>(new OpenFileDialogContainer());
+            ServiceAggregator.Add<IContainerFactory>(new ContainerFactory(ServiceAggregator.Get<IMessageLogger>()));
         }
 
         /// <summary>
@@ -168,7 +169,6 @@ namespace ElsaFen.Tests.SmartUtility
             container.SetPayload(Encoding.ASCII.GetBytes("firmware 3.5.0"));
             container.SetCompatibleHardwareVersions(new[] { new HardwareVersion { ProductId = ProductGuids.SmartCheckProductId, BoardRevision = "B" } });
             Assert.True(container.Save(firmwareFile));
-            ServiceAggregator.Add<IContainerFactory>(new ContainerFactory(ServiceAggregator.Get<IMessageLogger>()));
             try
             {
                 CommunicationServices.OnOwnThread(() =>
@@ -193,6 +193,34 @@ namespace ElsaFen.Tests.SmartUtility
             {
                 ServiceAggregator.Add<ISshCopyFactory>(new SshCopyFactory());
             }
+        }
+
+        /// <summary>
+        /// Send firmware's check: a rescue-based firmware file that needs a newer maintenance system
+        /// than the sensor has (one in maintenance mode, whose versions are known without asking it)
+        /// gives the sensor's summary row that hint.
+        /// </summary>
+        [Fact]
+        public void SendFirmwareCheckShowsTheMaintenanceSystemHintOfARescueFirmware()
+        {
+            var firmwareFile = Path.Combine(NewFolder(), "firmware.sf2");
+            var header = new FirmwareInfo(SmartProductId.ProductSmartCheck, "3.5.0", "hash") { MinimumMaintenanceVersion = "2.0" };
+            using (var writer = new BinaryWriter(File.Create(firmwareFile)))
+            {
+                // magic, key store version and initial vector, no payload, header, signature, their size, magic
+                writer.Write(Encoding.ASCII.GetBytes("SMF2"));
+                writer.Write(new byte[32]);
+                writer.Write(Encoding.UTF8.GetBytes(header.ToXml()));
+                writer.Write(new byte[256]);
+                writer.Write(32L);
+                writer.Write(Encoding.ASCII.GetBytes("SMF2"));
+            }
+
+            var model = new CommunicationSendFirmwareModel { FirmwareFile = firmwareFile };
+            model.SelectedDevices.Add(new DeviceInformation { SerialNumber = "200041", MaintenanceMode = true, FirmwareVersionString = "3.4.0", MaintenanceVersionString = "1.0" });
+            model.CheckFirmwareCompatibility();
+
+            Assert.Equal(Strings.HintCommunicationFirmwareUpdateRequiresHigherFirmware, Assert.Single(ActionResultHelper.GetResult()).Result);
         }
 
         /// <summary>

@@ -1052,6 +1052,14 @@ namespace ElsaFen.SmartUtility.UseCases.Communication.Models
                     hint = Strings.HintCommunicationVersionLowerThanFallback;
                     break;
 
+                case FirmwareCompareResult.RequiresHigherMaintananceSystem:
+                    hint = Strings.HintCommunicationFirmwareUpdateRequiresHigherFirmware;
+                    break;
+
+                case FirmwareCompareResult.RequiresLowerFirmwareVersion:
+                    hint = Strings.HintCommunicationFirmwareUpdateRequiresLowerFirmware;
+                    break;
+
                 default:
                     // Unmatched results show the exception text if there is one, otherwise a
                     // generic message.
