@@ -10,6 +10,7 @@ using ElsaFen.LibInternal.Basics.FileTools;
 using ElsaFen.LibInternal.Basics.Helpers;
 using ElsaFen.LibInternal.Basics.Interfaces.Communication;
 using ElsaFen.LibInternal.Basics.Interfaces.Helper;
+using ElsaFen.LibInternal.Basics.Interfaces.Report;
 using ElsaFen.LibInternal.Communication.Services;
 using ElsaFen.LibInternal.Basics.Pipes;
 using ElsaFen.LibInternal.Database.Tools;
@@ -22,6 +23,7 @@ using ElsaFen.LibInternal.Tools.Persistence.BusinessEntities;
 using ElsaFen.LibInternal.Tools.Persistence.Helpers;
 using ElsaFen.LibInternal.Tools.Report.Helper;
 using ElsaFen.LibInternal.Tools.Settings;
+using ElsaFen.LibInternal.Tools.Settings.Interfaces;
 using ElsaFen.SmartUtility.Controllers;
 using ElsaFen.SmartUtility.Helpers;
 using ElsaFen.SmartUtility.UseCases.RescanFolder;
@@ -81,9 +83,8 @@ namespace ElsaFen.Tests.Reports
         {
             var options = Options("#DeviceName#", Device("Pump", "00:07:5B:00:11:22"), Device("Fan", "00:07:5B:00:33:44"));
             var controller = new ReportController();
-            var work = new DoWorkEventArgs(new object[] { new ReportSettingsHelper().SaveReportOptions(options, folder, 1) });
 
-            typeof(ReportController).GetMethod("DoReportGenerate", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(controller, new object[] { null, work });
+            Generate(controller, options);
 
             var rows = controller.InternalReportResultHelper.ReportResult;
             Assert.Equal(new[] { "00:07:5B:00:11:22", "00:07:5B:00:33:44" }, rows.Select(r => r.SerialNumber).OrderBy(n => n));
@@ -140,19 +141,26 @@ namespace ElsaFen.Tests.Reports
             Assert.Matches("Pump.*Fan", File.ReadAllText(document).Replace("\n", string.Empty));
         }
 
+        /// <summary>
+        /// Zipped single reports: one archive in the output folder, with the documents in the run's
+        /// timestamp folder, which the wizard's Finish opens.
+        /// </summary>
         [Fact]
-        public void ZippedReportsAreOneArchiveInTheOutputFolder()
+        public void ZippedReportsAreOneArchiveInTheOutputFolderWhichTheWizardOpens()
         {
             var options = Options("#DeviceName#", Device("Pump", "00:07:5B:00:11:22"), Device("Fan", "00:07:5B:00:33:44"));
             options.ZipReport = true;
+            var opener = new ReportOpener();
+            var controller = new ReportController { GlobalSettings = options, InternalOpenReportFileHelper = opener };
 
-            Run(options);
+            Generate(controller, options);
+            typeof(ReportController).GetMethod("FinishWizzard", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(controller, null);
 
             var archive = Assert.Single(Directory.GetFiles(options.LastSelectedReportOutputFolder));
-            Assert.EndsWith(".zip", archive);
-            var extracted = Path.Combine(folder, "extracted");
-            Assert.True(new ZipFileHelper().ExtractZipFile(archive, extracted));
-            Assert.Equal(2, Directory.GetFiles(extracted, "*.rtf", SearchOption.AllDirectories).Length);
+            Assert.Equal(archive, opener.Opened);
+            var entries = new ZipFileHelper().GetZipFileEntries(archive);
+            Assert.Equal(2, entries.Count);
+            Assert.All(entries, entry => Assert.Matches(@"^\d{8}_\d{6}/(Pump|Fan)\.rtf$", entry.FullName));
         }
 
         [Fact]
@@ -256,6 +264,15 @@ namespace ElsaFen.Tests.Reports
         }
 
         /// <summary>
+        /// Runs the report process through the controller's own report job, as the wizard starts it.
+        /// </summary>
+        private void Generate(ReportController controller, ReportOptions options)
+        {
+            var work = new DoWorkEventArgs(new object[] { new ReportSettingsHelper().SaveReportOptions(options, folder, 1) });
+            typeof(ReportController).GetMethod("DoReportGenerate", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(controller, new object[] { null, work });
+        }
+
+        /// <summary>
         /// Runs the report process on the options as the program's ReportController does, and
         /// collects what comes back over the pipe; with <paramref name="cancel"/> every answer asks
         /// the process to cancel, as the controller's answer does once the user cancelled.
@@ -296,6 +313,14 @@ namespace ElsaFen.Tests.Reports
             }
 
             return (results, progress);
+        }
+
+        /// <summary>Records the report the wizard opens with the system's program.</summary>
+        private sealed class ReportOpener : IOpenReportFileHelper
+        {
+            public string Opened { get; private set; }
+
+            public void OpenReport(IReportOptions reportOptions) => Opened = reportOptions.ReportFileName;
         }
     }
 }

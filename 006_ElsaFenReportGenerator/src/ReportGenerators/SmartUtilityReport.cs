@@ -184,13 +184,13 @@ namespace ElsaFen.ReportGenerator.ReportGenerators
                 }
 
                 FillBaseTags(devices);
-
-                return WriteDocument(devices);
             }
             finally
             {
                 TranslationManager.Instance.CurrentLanguage = previousCulture;
             }
+
+            return WriteDocument(devices);
         }
 
         /// <summary>
@@ -625,18 +625,20 @@ namespace ElsaFen.ReportGenerator.ReportGenerators
         private int WriteDocument(List<DeviceInformation> devices)
         {
             var first = devices.FirstOrDefault();
-            var fileName = Path.Combine(
-                options.LastSelectedReportOutputFolder,
-                FileAndFolderSyntaxHelper.CreateDeviceOutputPath(new FileAndFolderSyntaxDataObject
-                                                                 {
-                                                                     DeviceName = first?.Name,
-                                                                     DeviceSerial = first?.SerialNumber,
-                                                                     ReportTimestamp = options.ReportDate,
-                                                                     ShortLanguage = ReportCulture.TwoLetterISOLanguageName.ToUpperInvariant(),
-                                                                     WithSerialNumber = options.UseDeviceSerialNumberInFilename,
-                                                                     UseJoinedDevices = options.JoinDevicesToCommonReport,
-                                                                     SaveSingleDeviceReportWithTimestampInFilename = options.SaveReportsInSerialNumberFolder
-                                                                 }));
+            var name = new FileAndFolderSyntaxDataObject
+                       {
+                           DeviceName = first?.Name,
+                           DeviceSerial = first?.SerialNumber,
+                           ReportTimestamp = options.ReportDate,
+                           ShortLanguage = ReportCulture.TwoLetterISOLanguageName.ToUpperInvariant(),
+                           WithSerialNumber = options.UseDeviceSerialNumberInFilename,
+                           UseJoinedDevices = options.JoinDevicesToCommonReport,
+                           SaveSingleDeviceReportWithTimestampInFilename = options.SaveReportsInSerialNumberFolder
+                       };
+            var path = FileAndFolderSyntaxHelper.CreateDeviceOutputPath(name);
+            // A zipped run writes into a temporary folder named by its timestamp, which the archive
+            // holds: that folder is the run's timestamp folder.
+            var fileName = Path.Combine(options.LastSelectedReportOutputFolder, options.ZipReport && !options.SaveReportsInSerialNumberFolder ? Path.GetFileName(path) : path);
             var text = document.ToString();
             document.Insert(FindGroupEnd(text, text.IndexOf(ColorTable, StringComparison.Ordinal)), pendingColors.ToString());
             try
@@ -650,6 +652,12 @@ namespace ElsaFen.ReportGenerator.ReportGenerators
                 return ReportGeneratorConsts.ReportFailedResult;
             }
 
+            // The report manager zips that folder into the output folder and deletes it: a zipped
+            // run's results name the archive, relative to the output folder, in the run's language
+            // as the report manager names it.
+            name.ZipReport = options.ZipReport;
+            name.ShortLanguage = ResourceHelperBase.Culture.TwoLetterISOLanguageName.ToUpperInvariant();
+            var resultName = options.ZipReport ? FileAndFolderSyntaxHelper.CreateDeviceOutputPath(name) : fileName;
             var timestamp = FileAndFolderSyntaxHelper.CreateTimestampString(options.ReportDate);
             foreach (var device in devices)
             {
@@ -658,7 +666,7 @@ namespace ElsaFen.ReportGenerator.ReportGenerators
                                            State = ResultState.Ok,
                                            Message = "ReportResultSuccess",
                                            DeviceSerialnumber = device.SerialNumber,
-                                           ReportDocumentFilename = fileName,
+                                           ReportDocumentFilename = resultName,
                                            ReportTimeStamp = timestamp
                                        },
                                        ResultSignificance.SingleDevice);
