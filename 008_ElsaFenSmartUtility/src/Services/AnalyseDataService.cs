@@ -30,10 +30,14 @@ namespace ElsaFen.SmartUtility.Services
         {
             ViewerDatas.Clear();
             var database = ServiceAggregator.Get<IConfigurationHelper>().GetContent(new DatabaseSettingsContent()).SelectedDatabase;
-            if (ServiceAggregator.Get<ISmartUtilityDatabaseService>().GetInstancesByFile(database) == null)
+            var instances = ServiceAggregator.Get<ISmartUtilityDatabaseService>().GetInstancesByFile(database);
+            if (instances == null)
             {
                 throw new FileNotFoundException(database);
             }
+
+            // Opened only to test the file: disposed, as the other callers do.
+            instances.ForEach(instance => instance.Dispose());
 
             var measurements = new SqliteMeasurementHelper(database);
             measurements.Init();
