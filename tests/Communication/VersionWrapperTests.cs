@@ -1,8 +1,6 @@
 using System;
-using System.Linq;
 using ElsaFen.LibInternal.Basics.Communication;
 using ElsaFen.LibInternal.Basics.Cryptography;
-using ElsaFen.LibInternal.Basics.Helpers;
 using ElsaFen.LibInternal.Communication.Services;
 using ElsaFen.LibInternal.Tools.EntityTranslator.Services;
 using Xunit;
@@ -12,7 +10,8 @@ namespace ElsaFen.Tests.Communication
 {
     /// <summary>
     /// The factory hands out the client wrapper of the protocol version the device reports: the
-    /// stand-in reports each older version (issues 7 and 8) in turn through the version probe.
+    /// stand-in reports each older WSDL version in turn through the version probe, and each gets
+    /// its own version's wrapper.
     /// </summary>
     public class VersionWrapperTests
     {
@@ -41,8 +40,10 @@ namespace ElsaFen.Tests.Communication
         }
 
         /// <summary>
-        /// A V100 device does not answer the newer version probe, so the program asks it with the
-        /// version it reports; the stand-in does answer the probe, so its report is read first.
+        /// A device of the first WSDL: the factory's version read keeps the WSDL version the device
+        /// reports in its device information, and the factory hands out the V100 wrapper for it. (A
+        /// real V100 device does not answer the newer probe, and the read falls back on the V100
+        /// client, which it hands back; the stand-in answers the newer probe as well.)
         /// </summary>
         [Fact]
         public void FactoryHandsOutTheV100WrapperForTheFirstWsdl()
@@ -53,9 +54,9 @@ namespace ElsaFen.Tests.Communication
                 {
                     var factory = Factory();
                     var info = ConnectInfo(device);
-                    var reported = factory.GetSmartCheckClient(info, new Version(int.MaxValue, 0), null)
-                        .NhLoadVersionInfo().Single(v => v.Name == VersionInfoHelper.Wsdl).Value;
-                    return factory.GetSmartCheckClient(info, new Version(reported), null);
+                    factory.GetLatestSmartCheckClient(info, null);
+                    Assert.Equal(new Version(1, 0, 0), info.WsdlVersion);
+                    return factory.GetSmartCheckClient(info, null);
                 }
             });
 
