@@ -36,12 +36,8 @@ namespace ElsaFen.Tests.Database
             var service = DatabaseServices.RegisterImport();
             var destination = DatabaseServices.NewFolder();
             service.CreateNewInstances(Path.Combine(destination, "su.db"));
-            var content = DatabaseServices.NewFolder();
             var characteristicValue = Guid.NewGuid();
-            Write(Path.Combine(content, SerialNumber.Replace(":", "_") + "_20240601.scdc"), Configuration(characteristicValue));
-            Write(Path.Combine(content, "binary_data", "01", "000000000001.blob"), new TransferMessage { Trend = Trend(characteristicValue) });
-            var container = Path.Combine(DatabaseServices.NewFolder(), "download.scd3");
-            new TarHelper(container, null).CreatesArchive(content, container);
+            var container = DownloadContainer(SerialNumber, characteristicValue);
 
             var results = new ImportStartHelper().Import(container, destination, out var device, false);
 
@@ -66,9 +62,7 @@ namespace ElsaFen.Tests.Database
             service.CreateNewInstances(Path.Combine(destination, "su.db"));
             var mail = DatabaseServices.NewFolder();
             var characteristicValue = Guid.NewGuid();
-            var export = Path.Combine(mail, SerialNumber.Replace(":", "_") + "_20240601.scdc");
-            Write(export, Configuration(characteristicValue));
-            Write(Path.Combine(mail, SerialNumber.Replace(":", "_") + "_20240601.sctd"), Trend(characteristicValue));
+            var export = EmailExport(mail, SerialNumber, characteristicValue);
             var jobData = new JobData { Timestamp = DataContainerHelper.ConvertMaToolUtcDateTimeToSmartProductTicks(new DateTime(2024, 6, 2, 10, 0, 0, DateTimeKind.Utc)) };
             jobData.CharacteristicValues.Add(new CharacteristicValueData { CharacteristicValueConfigCurrentUuid = Buffer(characteristicValue), AlarmState = AlarmStateEnum.AlarmStateMainAlarm });
             Write(Path.Combine(mail, SerialNumber.Replace(":", "_") + "_20240602.scjd"), jobData);
@@ -84,20 +78,87 @@ namespace ElsaFen.Tests.Database
             Assert.Empty(Directory.GetFileSystemEntries(mail));
         }
 
-        private static DeviceConfig Configuration(Guid characteristicValue)
+        /// <summary>
+        /// A second sensor goes into a data folder that holds one: the e-mail export of the one,
+        /// then the download container of version 3 of the other, imported as the import wizard
+        /// starts them.
+        /// </summary>
+        [Fact]
+        public void SecondSensorIsImportedIntoAFolderThatHoldsOne()
+        {
+            var service = DatabaseServices.RegisterImport();
+            var destination = DatabaseServices.NewFolder();
+            service.CreateNewInstances(Path.Combine(destination, "su.db"));
+            new ImportStartHelper().Import(EmailExport(DatabaseServices.NewFolder(), SerialNumber, Guid.NewGuid()), destination, out _);
+
+            var results = new ImportStartHelper().Import(DownloadContainer("00:07:5B:00:77:99", Guid.NewGuid()), destination, out _);
+
+            Assert.All(results.Cast<SequenceResult>(), r => Assert.Equal(ResultState.Ok, r.State));
+            var dataLayer = service.GetDataManagementService(Path.Combine(destination, "su.db"));
+            Assert.Equal(new[] { SerialNumber, "00:07:5B:00:77:99" }, dataLayer.LoadEntities<NhDevice>().Select(d => d.SerialNumber).OrderBy(s => s));
+        }
+
+        /// <summary>
+        /// An e-mail export whose configuration does not translate (a job without characteristic
+        /// values) is not imported: the import reports the error and sets the export aside.
+        /// </summary>
+        [Fact]
+        public void EmailExportThatDoesNotTranslateIsSetAside()
+        {
+            var destination = DatabaseServices.NewFolder();
+            DatabaseServices.RegisterImport().CreateNewInstances(Path.Combine(destination, "su.db"));
+            var mail = DatabaseServices.NewFolder();
+            var export = EmailExport(mail, SerialNumber, Guid.NewGuid());
+            var configuration = Configuration(SerialNumber, Guid.NewGuid());
+            configuration.JobConfigs[0].CharacteristicValueConfigs.Clear();
+            Write(export, configuration);
+
+            var results = new ImportStartHelper().Import(export, destination, out _);
+
+            Assert.Equal(ResultState.Error, Assert.Single(results.Cast<SequenceResult>()).State);
+            Assert.True(File.Exists(Path.Combine(mail, ImportStartHelper.NotImportedFolderName, Path.GetFileName(export))));
+        }
+
+        /// <summary>
+        /// The device's e-mail export of one day written into a folder: the configuration (.scdc)
+        /// and the trend of its characteristic value (.sctd).
+        /// </summary>
+        internal static string EmailExport(string folder, string serialNumber, Guid characteristicValue)
+        {
+            var export = Path.Combine(folder, serialNumber.Replace(":", "_") + "_20240601.scdc");
+            Write(export, Configuration(serialNumber, characteristicValue));
+            Write(Path.ChangeExtension(export, ".sctd"), Trend(characteristicValue));
+            return export;
+        }
+
+        /// <summary>
+        /// A download container of version 3: the e-mail export configuration and its trend as a
+        /// transfer message.
+        /// </summary>
+        private static string DownloadContainer(string serialNumber, Guid characteristicValue)
+        {
+            var content = DatabaseServices.NewFolder();
+            Write(Path.Combine(content, serialNumber.Replace(":", "_") + "_20240601.scdc"), Configuration(serialNumber, characteristicValue));
+            Write(Path.Combine(content, "binary_data", "01", "000000000001.blob"), new TransferMessage { Trend = Trend(characteristicValue) });
+            var container = Path.Combine(DatabaseServices.NewFolder(), "download.scd3");
+            new TarHelper(container, null).CreatesArchive(content, container);
+            return container;
+        }
+
+        private static DeviceConfig Configuration(string serialNumber, Guid characteristicValue)
         {
             var measurement = Guid.NewGuid();
             var input = Guid.NewGuid();
             var job = Guid.NewGuid();
             var device = new DeviceConfig
             {
-                DeviceSerial = SerialNumber, Name = "Fan", FirmwareVersion = "2.6.1",
+                DeviceSerial = serialNumber, Name = "Fan", FirmwareVersion = "2.6.1",
                 CurrentUuid = Buffer(Guid.NewGuid()), BaseUuid = Buffer(Guid.NewGuid()),
                 Ipv4Addr = new SmcIpConverter().ConvertFromIpAdressToInt(IPAddress.Loopback),
             };
             device.InputChannelConfigs.Add(new InputChannelConfig { CurrentUuid = Buffer(input), BaseUuid = Buffer(input), Name = "Vibration", Scaling = 1 });
-            var jobConfig = new JobConfig { CurrentUuid = Buffer(job), BaseUuid = Buffer(job), Name = "Hourly", DeviceSerial = SerialNumber, Active = true };
-            jobConfig.MeasurementConfigs.Add(new MeasurementConfig { CurrentUuid = Buffer(measurement), BaseUuid = Buffer(measurement), Name = "Raw", InputChannelUuid = Buffer(input) });
+            var jobConfig = new JobConfig { CurrentUuid = Buffer(job), BaseUuid = Buffer(job), Name = "Hourly", DeviceSerial = serialNumber, Active = true };
+            jobConfig.MeasurementConfigs.Add(new MeasurementConfig { CurrentUuid = Buffer(measurement), BaseUuid = Buffer(measurement), Name = "Raw", InputChannelUuid = Buffer(input), Active = true });
             var rms = new CharacteristicValueConfig { CurrentUuid = Buffer(characteristicValue), BaseUuid = Buffer(characteristicValue), Name = "RMS", Type = CalculationTypeEnum.TimeSignalRms, Active = true };
             rms.MeasurementConfigs.Add(Buffer(measurement));
             jobConfig.CharacteristicValueConfigs.Add(rms);

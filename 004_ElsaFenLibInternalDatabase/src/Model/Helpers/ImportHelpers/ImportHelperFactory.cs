@@ -8,6 +8,7 @@ using ElsaFen.LibInternal.Basics.Enumerations;
 using ElsaFen.LibInternal.Basics.Generic;
 using ElsaFen.LibInternal.Basics.Helpers;
 using ElsaFen.LibInternal.Basics.Interfaces.Database;
+using ElsaFen.LibInternal.Globalization;
 
 namespace ElsaFen.LibInternal.Database.Model.Helpers.ImportHelpers
 {
@@ -51,7 +52,17 @@ namespace ElsaFen.LibInternal.Database.Model.Helpers.ImportHelpers
                 }
             }
 
-            return CreateImporter(extension).ImportType(files, importType, out importIncidentGuid, currentUser, automatic, service, sourceData, onDeviceInformationLoaded, onBinaryFileWritten, secret);
+            try
+            {
+                return CreateImporter(extension).ImportType(files, importType, out importIncidentGuid, currentUser, automatic, service, sourceData, onDeviceInformationLoaded, onBinaryFileWritten, secret);
+            }
+            catch (Exception e)
+            {
+                // A file the importer cannot read (a configuration that does not translate) is
+                // not imported, and is set aside as such.
+                service.MessageLogger?.LogEx(Strings.ImportError, e, true);
+                return new ResultsList { new SequenceResult { State = ResultState.Error, Message = Strings.ImportError, Exception = e } };
+            }
         }
 
         private static IImportHelper CreateImporter(string extension)

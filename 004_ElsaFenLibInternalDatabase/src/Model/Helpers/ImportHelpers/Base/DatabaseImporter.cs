@@ -123,11 +123,14 @@ namespace ElsaFen.LibInternal.Database.Model.Helpers.ImportHelpers.Base
         }
 
         /// <summary>
-        /// The devices of the destination database, active or not.
+        /// The devices of the destination database, active or not, detached from its session:
+        /// the import saves objects of its own for the same rows (a device type the devices share).
         /// </summary>
         public List<NhDevice> GetDestinationDevices()
         {
-            return DestinationDataLayer?.LoadEntities<NhDevice>(LoadActiveOptions.All) ?? new List<NhDevice>();
+            var devices = DestinationDataLayer?.LoadEntities<NhDevice>(LoadActiveOptions.All) ?? new List<NhDevice>();
+            DestinationDataLayer?.CurrentSession?.Clear();
+            return devices;
         }
 
         /// <summary>
