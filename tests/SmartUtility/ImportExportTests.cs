@@ -13,6 +13,7 @@ using ElsaFen.LibInternal.Basics.Interfaces.MultipleProgress;
 using ElsaFen.LibInternal.Basics.Interfaces.Vhf;
 using ElsaFen.LibInternal.Basics.Serializer;
 using ElsaFen.LibInternal.Communication.Services;
+using ElsaFen.LibInternal.Database.Model.Helpers.ImportHelpers;
 using ElsaFen.LibInternal.Database.SqLite.Helper;
 using ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities;
 using ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Details.Device;
@@ -71,6 +72,53 @@ namespace ElsaFen.Tests.SmartUtility
                 Assert.Contains(trendTexts, lines => lines.Length == 3 && lines[0].EndsWith(";0.7"));
                 Assert.Equal(files.Length / 2, files.Count(f => f.EndsWith(".txt")));
                 Assert.False(udp.Disabled);
+            }
+            finally
+            {
+                Settings.Instance.ClearAllSettings();
+            }
+        }
+
+        /// <summary>
+        /// Mail export of a data folder that holds two imported sensors: its page lists both as
+        /// the folder's scan finds them, and the configuration it writes of one imports again.
+        /// </summary>
+        [Fact]
+        public void MailExportListsTheFoldersSensorsAndItsConfigurationImportsAgain()
+        {
+            var service = DatabaseServices.RegisterImport();
+            var dataFolder = DatabaseServices.NewFolder();
+            service.CreateNewInstances(Path.Combine(dataFolder, "su.db"));
+            foreach (var serialNumber in new[] { "00:07:5B:00:00:0C", "00:07:5B:00:00:0D" })
+            {
+                new ImportStartHelper().Import(EmailExportImportTests.EmailExport(DatabaseServices.NewFolder(), serialNumber, Guid.NewGuid()), dataFolder, out _);
+            }
+
+            RegisterExportServices();
+            ServiceAggregator.Add<IUdpCommunicatorService>(new Udp());
+            var model = new MailExportDataModel(new RescanFolderHelper(), new ExportHelper(), new SqliteDatabaseFileHelper());
+            try
+            {
+                // The folder change scans the folder, as here (Mono refuses the null its checks set).
+                model.LoadDataDirectory = dataFolder;
+                model.ScanFolderForDevices();
+                Assert.Equal(new[] { "00:07:5B:00:00:0C", "00:07:5B:00:00:0D" }, model.Devices.Select(d => d.SerialNumber).OrderBy(s => s));
+                model.Devices.Single(d => d.SerialNumber == "00:07:5B:00:00:0C").Selected = true;
+                model.ExportDirectory = DatabaseServices.NewFolder();
+                model.StartDate = new DateTime(2024, 6, 1);
+                model.EndDate = DateTime.Today;
+                model.BinaryExportState = true;
+                model.MailClassificationDaily = model.MailClassificationMonthly = model.MailClassificationJearly = model.TextExportState = false;
+                model.ExportData();
+                var reimportFolder = DatabaseServices.NewFolder();
+                service.CreateNewInstances(Path.Combine(reimportFolder, "su.db"));
+
+                var results = new ImportStartHelper().Import(Directory.GetFiles(Path.Combine(model.ExportDirectory, "00_07_5B_00_00_0C"), "*.scdc").Single(), reimportFolder, out _);
+
+                Assert.All(results, r => Assert.Equal(ResultState.Ok, r.State));
+                var dataLayer = service.GetDataManagementService(Path.Combine(reimportFolder, "su.db"));
+                Assert.Equal("00:07:5B:00:00:0C", Assert.Single(dataLayer.LoadEntities<NhDevice>()).SerialNumber);
+                Assert.NotEmpty(dataLayer.LoadEntities<NhTrendData>(new List<NhRelationalObject>()));
             }
             finally
             {
@@ -142,13 +190,18 @@ namespace ElsaFen.Tests.SmartUtility
             var sensor = dataLayer.LoadEntities<NhDevice>().Single();
             sensor.DeviceDetailsObject = new NhDeviceDetails { CommunicationSettings = new NhCommunicationSettings { TcpSettings = new NhTcpSettings { Hostname = "pump", IpAddress = "127.0.0.1", Netmask = "255.0.0.0", DnsServer = "127.0.0.1", Gateway = "127.0.0.1" } } };
             Assert.True(dataLayer.UpdateEntity(sensor, TransactionMode.CreateTransaction));
+            RegisterExportServices();
+            return database;
+        }
+
+        private static void RegisterExportServices()
+        {
             var translators = new EntityTranslatorService();
             SmcEmailTranslatorRegister.RegisterTranslators(translators);
             ServiceAggregator.Add<IEntityTranslatorService>(translators);
             ServiceAggregator.Add<IConfigurationHelper>(new ConfigurationHelper());
             ServiceAggregator.Add<IDeviceInformationService>(SuDeviceInformationService.DeviceInformationService);
             ServiceAggregator.Add<IMultipleProgressService>(new SynchronousProgressService());
-            return database;
         }
     }
 }

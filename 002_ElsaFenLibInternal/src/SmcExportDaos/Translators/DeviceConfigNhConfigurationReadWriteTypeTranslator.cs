@@ -13,7 +13,8 @@ namespace ElsaFen.LibInternal.SmcExportDaos.Translators
     /// Maps the configuration of an exported device configuration: its jobs, their characteristic
     /// values (with their sub characteristic values) and measurements, its input channels, and the
     /// maps between them (characteristic value to measurement, parent to sub characteristic value,
-    /// template to characteristic value). The references are left as GUIDs; the importer resolves them.
+    /// template to characteristic value), all active as the device's own configuration. The
+    /// references are left as GUIDs; the importer resolves them.
     /// </summary>
     public class DeviceConfigNhConfigurationReadWriteTypeTranslator : EntityMapperTranslator<DeviceConfig, NhConfigurationReadWriteType>
     {
@@ -109,6 +110,7 @@ namespace ElsaFen.LibInternal.SmcExportDaos.Translators
                 result.CharacteristicValueConfigMeasurementConfigMaps.Add(new NhCharacteristicValueConfigMeasurementConfigMap
                 {
                     CurrentUuid = Guid.NewGuid(),
+                    Active = true,
                     CharacteristicValueConfigGuid = characteristicValue.CurrentUuid,
                     MeasurementConfigGuid = DataContainerHelper.GetGuidFromBuffer(measurement),
                 });
@@ -127,6 +129,7 @@ namespace ElsaFen.LibInternal.SmcExportDaos.Translators
                 result.CharacteristicValueConfigCharacteristicValueConfigMaps.Add(new NhCharacteristicValueConfigCharacteristicValueConfigMap
                 {
                     CurrentUuid = Guid.NewGuid(),
+                    Active = true,
                     ParentCharacteristicValueConfigGuid = characteristicValue.CurrentUuid,
                     ChildCharacteristicValueConfigGuid = child.CurrentUuid,
                 });
@@ -160,6 +163,7 @@ namespace ElsaFen.LibInternal.SmcExportDaos.Translators
                 result.TemplateCharacteristicValueConfigMaps.Add(new NhTemplateCharacteristicValueConfigMap
                 {
                     CurrentUuid = Guid.NewGuid(),
+                    Active = true,
                     TemplateGuid = characteristicValue.TemplateGuid,
                     CharacteristicValueConfigGuid = characteristicValue.CurrentUuid,
                 });

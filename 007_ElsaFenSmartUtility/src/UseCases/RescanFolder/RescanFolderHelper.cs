@@ -60,10 +60,11 @@ namespace ElsaFen.SmartUtility.UseCases.RescanFolder
         /// <inheritdoc />
         public void GetSensorsFromFolderFiles(string directory, string filter = null)
         {
-            // The filter names a database file; its sensors are added as well.
-            if (!string.IsNullOrEmpty(filter) && File.Exists(filter))
+            // The filter names a database file; without one, the folder's own database is taken.
+            var database = filter ?? (Directory.Exists(directory) ? this.SqliteHelper.FindDatabaseFileInDirectory(directory) : null);
+            if (!string.IsNullOrEmpty(database) && File.Exists(database))
             {
-                this.Add(filter, directory);
+                this.Add(database, directory);
             }
         }
 
