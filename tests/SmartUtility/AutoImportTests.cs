@@ -12,7 +12,8 @@ namespace ElsaFen.Tests.SmartUtility
     {
         /// <summary>
         /// Auto import as the application starts it: a manager archive is unpacked and deleted, and
-        /// the web export it held goes to the import, which takes no zip and sets it aside.
+        /// the web export it held goes to the import, which finds no download container or e-mail
+        /// export in it and sets it aside.
         /// </summary>
         [Fact]
         public void AutoImportUnpacksManagerArchivesAndSetsAsideTheWebExportTheImportRefuses()

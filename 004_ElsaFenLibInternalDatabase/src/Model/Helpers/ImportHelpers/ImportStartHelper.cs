@@ -16,6 +16,7 @@ using ElsaFen.LibInternal.Basics.LoggingWrapper.Helpers.Wrapper;
 using ElsaFen.LibInternal.Database.SqLite.Helper;
 using ElsaFen.LibInternal.Globalization;
 using ElsaFen.LibInternal.Tools.Aggregators;
+using ElsaFen.LibInternal.Tools.Persistence.Constants;
 
 namespace ElsaFen.LibInternal.Database.Model.Helpers.ImportHelpers
 {
@@ -29,6 +30,18 @@ namespace ElsaFen.LibInternal.Database.Model.Helpers.ImportHelpers
         public event EventHandler OnBinaryFileWritten;
 
         public const string NotImportedFolderName = "Not_imported";
+
+        /// <summary>
+        /// The files of a compressed download that are imported: the download containers and the
+        /// e-mail exports.
+        /// </summary>
+        private static readonly string[] ImportedExtensions =
+        {
+            FileExtensionConstants.SmartWebDownloadVersion1ExtensionFull,
+            FileExtensionConstants.SmartWebDownloadVersion2ExtensionFull,
+            FileExtensionConstants.SmartWebDownloadVersion3ExtensionFull,
+            FileExtensionConstants.SmartCheckEmailExportDeviceConfigurationExtensionFull,
+        };
 
         IFilesAndFolders filesAndFolders;
         internal IFilesAndFolders FilesAndFolders
@@ -51,6 +64,11 @@ namespace ElsaFen.LibInternal.Database.Model.Helpers.ImportHelpers
         /// </summary>
         public ResultsList Import(string fileToImport, string destinationDirectory, out DeviceInformation device, bool removeSourceFiles = true)
         {
+            if (string.Equals(Path.GetExtension(fileToImport), FileExtensionConstants.SmartWebServiceDownloadCompressedExtensionFull, StringComparison.OrdinalIgnoreCase))
+            {
+                return ImportCompressed(fileToImport, destinationDirectory, out device, removeSourceFiles);
+            }
+
             device = new DeviceInformation();
             var extractTempDirectory = string.Empty;
             ResultsList results;
@@ -189,6 +207,38 @@ namespace ElsaFen.LibInternal.Database.Model.Helpers.ImportHelpers
                 }
 
                 CleanUp(results, file.FullName, string.Empty);
+            }
+
+            return results;
+        }
+
+        /// <summary>
+        /// A compressed download (.zip) is unpacked into a temporary folder, and each download
+        /// container and e-mail export in it (with its attachments beside it) is imported. The zip
+        /// is then deleted, or set aside when any of it, or nothing, was imported.
+        /// </summary>
+        private ResultsList ImportCompressed(string zipFile, string destinationDirectory, out DeviceInformation device, bool removeSourceFiles)
+        {
+            device = new DeviceInformation();
+            var results = new ResultsList();
+            var folder = FilesAndFolders.CreateRandomTempFolder();
+            if (new ZipFileHelper().ExtractZipFile(zipFile, folder))
+            {
+                foreach (var file in Directory.GetFiles(folder, "*", SearchOption.AllDirectories).Where(f => ImportedExtensions.Contains(Path.GetExtension(f).ToLowerInvariant())))
+                {
+                    results.AddRange(Import(file, destinationDirectory, out device));
+                }
+            }
+
+            FilesAndFolders.DeleteDirectory(folder);
+            if (results.Count == 0)
+            {
+                results.Add(new SequenceResult { State = ResultState.Error, Message = Strings.ErrorExtractContainerFailed });
+            }
+
+            if (removeSourceFiles)
+            {
+                DeleteOrMoveImportFile(results.All(r => r.State == ResultState.Ok), zipFile);
             }
 
             return results;
