@@ -1,9 +1,11 @@
 // Stand-in for the viewer's Direct3D 11 device (the class DX behind IDx), which cannot run here:
 // a software renderer. Each viewer control gets a back buffer bitmap; primitives are transformed
 // with the world, view and projection matrices and the viewport as Direct3D would, and drawn with
-// GDI+ (lines, points, filled triangles, textured quads); text is drawn with GDI+ fonts. There is
-// no depth buffer and no shader: primitives are drawn in the order they come. Compiled into the
-// Viewer assembly (it implements the viewer's IDx and builds its renderers).
+// GDI+ (lines, points, filled triangles, textured quads); text is drawn with GDI+ fonts. A texture's
+// pixels are a bitmap kept beside its Texture2D; the render targets and text formats it hands out
+// for Direct2D text are those of the Direct2D stand-in (stubs/SharpDX.Direct2D1), which draws onto
+// that bitmap. There is no depth buffer and no shader: primitives are drawn in the order they come.
+// Compiled into the Viewer assembly (it implements the viewer's IDx and builds its renderers).
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -21,6 +23,7 @@ using ElsaFen.Viewer.Viewer.Structs;
 using SharpDX;
 using SharpDX.Direct3D;
 using SharpDX.DirectWrite;
+using SharpDX.Mathematics.Interop;
 using SharpDX.DXGI;
 using Buffer = SharpDX.Direct3D11.Buffer;
 using Color = SharpDX.Color;
@@ -42,6 +45,8 @@ namespace ElsaFen.Viewer.Viewer.Classes
 
         /// <summary>Vertices of each vertex buffer handed out, by buffer.</summary>
         private readonly ConditionalWeakTable<Buffer, Array> vertexData = new ConditionalWeakTable<Buffer, Array>();
+        /// <summary>Pixels of each texture handed out, by texture.</summary>
+        private readonly ConditionalWeakTable<SharpDX.Direct3D11.Texture2D, Bitmap> texturePixels = new ConditionalWeakTable<SharpDX.Direct3D11.Texture2D, Bitmap>();
         private readonly Dictionary<Control, Bitmap> backBuffers = new Dictionary<Control, Bitmap>();
         private readonly Dictionary<string, Image> iconCache = new Dictionary<string, Image>();
         private Bitmap target;
@@ -342,29 +347,44 @@ namespace ElsaFen.Viewer.Viewer.Classes
         public TextureAndRenderTarget GetTexture(int width, int height, Format format)
         {
             // The device objects wrap no native object (disposing them releases nothing); the
-            // pixels are in Bitmap.
-            return new TextureAndRenderTarget
+            // pixels are the bitmap kept for the texture.
+            var result = new TextureAndRenderTarget
             {
                 Width = width,
                 Height = height,
-                Bitmap = CreateBitmap(width, height),
                 Texture = new SharpDX.Direct3D11.Texture2D(IntPtr.Zero),
                 RenderTargetView = new SharpDX.Direct3D11.RenderTargetView(IntPtr.Zero),
                 ShaderResourceView = new SharpDX.Direct3D11.ShaderResourceView(IntPtr.Zero),
             };
+            texturePixels.Add(result.Texture, CreateBitmap(width, height));
+            return result;
+        }
+
+        private Bitmap PixelsOf(SharpDX.Direct3D11.Texture2D texture)
+        {
+            return texture != null && texturePixels.TryGetValue(texture, out Bitmap bitmap) ? bitmap : null;
+        }
+
+        private Bitmap PixelsOf(TextureAndRenderTarget texture)
+        {
+            return PixelsOf(texture?.Texture);
         }
 
         public void RemoveTexture(TextureAndRenderTarget texture)
         {
-            texture?.Bitmap?.Dispose();
+            PixelsOf(texture)?.Dispose();
+            if (texture?.Texture != null)
+            {
+                texturePixels.Remove(texture.Texture);
+            }
         }
 
         /// <summary>
-        /// Direct2D does not run here; texts are drawn into textures with DrawTextToTexture.
+        /// A Direct2D render target that draws into the texture's pixels.
         /// </summary>
         public SharpDX.Direct2D1.RenderTarget GetRenderTarget(SharpDX.Direct3D11.Texture2D texture)
         {
-            return null;
+            return new SharpDX.Direct2D1.RenderTarget(PixelsOf(texture));
         }
 
         /// <summary>
@@ -372,9 +392,10 @@ namespace ElsaFen.Viewer.Viewer.Classes
         /// </summary>
         public void SetRenderTarget(TextureAndRenderTarget target)
         {
-            if (target?.Bitmap != null)
+            Bitmap pixels = PixelsOf(target);
+            if (pixels != null)
             {
-                SetTarget(target.Bitmap);
+                SetTarget(pixels);
             }
             else if (backBuffer != null)
             {
@@ -384,49 +405,35 @@ namespace ElsaFen.Viewer.Viewer.Classes
 
         public void ClearTexture(TextureAndRenderTarget texture, Color color)
         {
-            if (texture?.Bitmap == null)
+            Bitmap pixels = PixelsOf(texture);
+            if (pixels == null)
             {
                 return;
             }
 
-            using (Graphics g = Graphics.FromImage(texture.Bitmap))
+            using (Graphics g = Graphics.FromImage(pixels))
             {
                 g.Clear(ToColor(color));
             }
         }
 
-        public Bitmap CopyTextureToBitmap(TextureAndRenderTarget texture, int width, int height, System.Drawing.Imaging.PixelFormat format)
+        /// <summary>
+        /// A copy of the texture's pixels; the render target stays as it is.
+        /// </summary>
+        public Bitmap CopyTextureToBitmap(SharpDX.Direct3D11.Texture2D texture, int width, int height, System.Drawing.Imaging.PixelFormat format)
         {
-            EndSceneTexture();
+            graphics?.Flush();
             var result = new Bitmap(width, height, format);
-            if (texture?.Bitmap != null)
+            Bitmap pixels = PixelsOf(texture);
+            if (pixels != null)
             {
                 using (Graphics g = Graphics.FromImage(result))
                 {
-                    g.DrawImage(texture.Bitmap, 0, 0, width, height);
+                    g.DrawImage(pixels, 0, 0, width, height);
                 }
             }
 
             return result;
-        }
-
-        /// <summary>
-        /// Draws text into a texture, aligned in rect (pixels of the texture).
-        /// </summary>
-        public void DrawTextToTexture(TextureAndRenderTarget texture, string text, RectangleF rect, Color color, bool bold, TextAlignment alignment, ParagraphAlignment paragraphAlignment)
-        {
-            if (texture?.Bitmap == null || string.IsNullOrEmpty(text))
-            {
-                return;
-            }
-
-            using (Graphics g = Graphics.FromImage(texture.Bitmap))
-            using (var brush = new SolidBrush(ToColor(color)))
-            using (StringFormat format = CreateFormat(alignment, paragraphAlignment))
-            {
-                g.TextRenderingHint = System.Drawing.Text.TextRenderingHint.AntiAlias;
-                g.DrawString(text, bold ? boldFont : font, brush, ToRect(rect), format);
-            }
         }
 
         public void ClearDevice(Color color)
@@ -493,11 +500,12 @@ namespace ElsaFen.Viewer.Viewer.Classes
         }
 
         /// <summary>
-        /// Screen position (pixels) and depth (0..1) of a point in world space.
+        /// Screen position (pixels) and depth (0..1) of a point in world space, seen through the
+        /// camera (view and projection; the world matrix of the last primitive is not applied).
         /// </summary>
         public Vector3 Project(Vector3 position)
         {
-            return Vector3.Project(position, viewPort.X, viewPort.Y, viewPort.Width, viewPort.Height, viewPort.MinDepth, viewPort.MaxDepth, world * view * projection);
+            return Vector3.Project(position, viewPort.X, viewPort.Y, viewPort.Width, viewPort.Height, viewPort.MinDepth, viewPort.MaxDepth, view * projection);
         }
 
         public Vector2 ProjectTo2D(Vector3 position)
@@ -508,7 +516,7 @@ namespace ElsaFen.Viewer.Viewer.Classes
 
         public Vector3 Unproject(Vector3 vector)
         {
-            return Vector3.Unproject(vector, viewPort.X, viewPort.Y, viewPort.Width, viewPort.Height, viewPort.MinDepth, viewPort.MaxDepth, world * view * projection);
+            return Vector3.Unproject(vector, viewPort.X, viewPort.Y, viewPort.Width, viewPort.Height, viewPort.MinDepth, viewPort.MaxDepth, view * projection);
         }
 
         public PointF ScreenToWorld2D(float x, float y)
@@ -539,11 +547,8 @@ namespace ElsaFen.Viewer.Viewer.Classes
         /// </summary>
         public Vector3 GetPlaneHitPosition(Vector3 scale, Vector3 translation, int x, int y)
         {
-            Matrix saved = world;
-            world = Matrix.Identity;
             Vector3 near = Unproject(new Vector3(x, y, viewPort.MinDepth));
             Vector3 far = Unproject(new Vector3(x, y, viewPort.MaxDepth));
-            world = saved;
             var plane = new Plane(translation, Vector3.UnitZ);
             if (!PlaneIntersectLine(plane, near, far, out Vector3 hit))
             {
@@ -565,11 +570,8 @@ namespace ElsaFen.Viewer.Viewer.Classes
         /// </summary>
         public void Enable2DClipping(Vector3 scale, Vector3 translate)
         {
-            Matrix saved = world;
-            world = Matrix.Identity;
             Vector2 a = ProjectTo2D(translate);
             Vector2 b = ProjectTo2D(translate + scale);
-            world = saved;
             clip = System.Drawing.RectangleF.FromLTRB(Math.Min(a.X, b.X), Math.Min(a.Y, b.Y), Math.Max(a.X, b.X), Math.Max(a.Y, b.Y));
             ApplyClip();
         }
@@ -579,8 +581,6 @@ namespace ElsaFen.Viewer.Viewer.Classes
         /// </summary>
         public void Enable3DClipping(float left, float right, float top, float bottom, float front, float back)
         {
-            Matrix saved = world;
-            world = Matrix.Identity;
             var corners = new List<Vector2>();
             foreach (float x in new[] { left, right })
             {
@@ -593,7 +593,6 @@ namespace ElsaFen.Viewer.Viewer.Classes
                 }
             }
 
-            world = saved;
             clip = System.Drawing.RectangleF.FromLTRB(corners.Min(c => c.X), corners.Min(c => c.Y), corners.Max(c => c.X), corners.Max(c => c.Y));
             ApplyClip();
         }
@@ -732,8 +731,7 @@ namespace ElsaFen.Viewer.Viewer.Classes
             for (int i = 0; i < points.Length; i++)
             {
                 object vertex = vertices.GetValue(first + i);
-                Vector3 screen = Vector3.Project(PositionOf(vertex), viewPort.X, viewPort.Y, viewPort.Width, viewPort.Height, 0, 1, transform);
-                points[i] = new PointF(Clamp(screen.X), Clamp(screen.Y));
+                points[i] = ToScreen(PositionOf(vertex), transform);
                 colors[i] = grayScale ? Gray(colorOf(i, vertex)) : colorOf(i, vertex);
             }
 
@@ -788,7 +786,7 @@ namespace ElsaFen.Viewer.Viewer.Classes
         private void DrawTextured(TexturedPrimitive primitive, bool grayScale)
         {
             Array vertices = GetVertices(primitive);
-            Bitmap bitmap = texture?.Bitmap;
+            Bitmap bitmap = PixelsOf(texture);
             if (vertices == null || bitmap == null)
             {
                 Draw(primitive, (index, vertex) => System.Drawing.Color.Gray, grayScale);
@@ -803,11 +801,14 @@ namespace ElsaFen.Viewer.Viewer.Classes
 
             if (primitive.Topology == PrimitiveTopology.TriangleStrip && textured.Count == 4)
             {
-                PointF topLeft = ToScreen(textured[0].Position);
-                PointF bottomLeft = ToScreen(textured[1].Position);
-                PointF topRight = ToScreen(textured[2].Position);
-                var source = System.Drawing.RectangleF.FromLTRB(textured[0].Tu * bitmap.Width, textured[0].Tv * bitmap.Height, textured[3].Tu * bitmap.Width, textured[3].Tv * bitmap.Height);
-                Graphics.DrawImage(bitmap, new[] { topLeft, topRight, bottomLeft }, source, GraphicsUnit.Pixel);
+                // The vertices at the texture part's top left, top right and bottom left corners,
+                // in whatever order the strip has them.
+                PositionTextured topLeft = textured.OrderBy(t => t.Tu + t.Tv).First();
+                PositionTextured topRight = textured.OrderBy(t => t.Tv - t.Tu).First();
+                PositionTextured bottomLeft = textured.OrderBy(t => t.Tu - t.Tv).First();
+                Matrix transform = world * view * projection;
+                var source = System.Drawing.RectangleF.FromLTRB(topLeft.Tu * bitmap.Width, topLeft.Tv * bitmap.Height, topRight.Tu * bitmap.Width, bottomLeft.Tv * bitmap.Height);
+                Graphics.DrawImage(bitmap, new[] { ToScreen(topLeft.Position, transform), ToScreen(topRight.Position, transform), ToScreen(bottomLeft.Position, transform) }, source, GraphicsUnit.Pixel);
                 return;
             }
 
@@ -820,9 +821,9 @@ namespace ElsaFen.Viewer.Viewer.Classes
             }, grayScale);
         }
 
-        private PointF ToScreen(Vector3 position)
+        private PointF ToScreen(Vector3 position, Matrix transform)
         {
-            Vector2 screen = ProjectTo2D(position);
+            Vector3 screen = Vector3.Project(position, viewPort.X, viewPort.Y, viewPort.Width, viewPort.Height, 0, 1, transform);
             return new PointF(Clamp(screen.X), Clamp(screen.Y));
         }
 
@@ -834,12 +835,20 @@ namespace ElsaFen.Viewer.Viewer.Classes
             }
         }
 
+        /// <summary>
+        /// Fills the triangle without smoothing its edges, so that the triangles of a surface meet
+        /// without a seam.
+        /// </summary>
         private static void FillTriangle(Graphics g, PointF a, PointF b, PointF c, System.Drawing.Color color)
         {
+            SmoothingMode smoothing = g.SmoothingMode;
+            g.SmoothingMode = SmoothingMode.None;
             using (var brush = new SolidBrush(color))
             {
                 g.FillPolygon(brush, new[] { a, b, c });
             }
+
+            g.SmoothingMode = smoothing;
         }
 
         /// <summary>
@@ -877,10 +886,10 @@ namespace ElsaFen.Viewer.Viewer.Classes
         /// <summary>
         /// Draws text within clipRect only.
         /// </summary>
-        public void Text(RectangleF rect, string text, TextAlignment align, ParagraphAlignment paragraphAlign, Color color, RectangleF clipRect)
+        public void Text(RectangleF rect, string text, TextAlignment align, ParagraphAlignment paragraphAlign, Color color, RawRectangleF clipRect)
         {
             GraphicsState state = Graphics.Save();
-            Graphics.SetClip(ToRect(clipRect), CombineMode.Intersect);
+            Graphics.SetClip(System.Drawing.RectangleF.FromLTRB(clipRect.Left, clipRect.Top, clipRect.Right, clipRect.Bottom), CombineMode.Intersect);
             DrawString(rect, text, align, paragraphAlign, color, false, false);
             Graphics.Restore(state);
         }
@@ -945,11 +954,11 @@ namespace ElsaFen.Viewer.Viewer.Classes
         }
 
         /// <summary>
-        /// DirectWrite does not run here; texts are drawn with GDI+ fonts instead.
+        /// A text format of the diagram font (as MeasureText measures) in the weight.
         /// </summary>
         public TextFormat GetTextFormat(FontWeight weight, FontStyle style)
         {
-            return null;
+            return new TextFormat(font.FontFamily.Name, weight, style, font.Size);
         }
 
         private static StringFormat CreateFormat(TextAlignment align, ParagraphAlignment paragraphAlign)

@@ -23,11 +23,6 @@ namespace ElsaFen.Viewer.Viewer.Classes
 
         public RenderTarget RenderTarget2D { get; set; }
 
-        /// <summary>
-        /// The pixels of the texture where it is kept in memory rather than on a device.
-        /// </summary>
-        public System.Drawing.Bitmap Bitmap { get; set; }
-
         #endregion
     }
 }

@@ -151,14 +151,6 @@ namespace ElsaFen.Viewer.Viewer.Interfaces
         void DrawLargeIcon(LargeIcons icon, float x, float y);
 
         /// <summary>
-        /// Draws a large external icon centred on a point of the scene
-        /// </summary>
-        /// <param name="icon">Icon name</param>
-        /// <param name="position">The point in world coordinates</param>
-        /// <param name="scale">Size factor of the icon</param>
-        void DrawLargeIcon(LargeIcons icon, Vector3 position, float scale);
-
-        /// <summary>
         /// Draws an alarm icon
         /// </summary>
         /// <param name="icon">Alarm status</param>
@@ -225,7 +217,7 @@ namespace ElsaFen.Viewer.Viewer.Interfaces
         /// <param name="bold">Is bold or not</param>
         /// <param name="maxWidth">The maximum width to use</param>
         /// <returns>Bounding box of text</returns>
-        RectangleF MeasureText(string text, TextAlignment alignment = TextAlignment.Leading, bool bold = false, float maxWidth = 2048);
+        RectangleF MeasureText(string text, TextAlignment alignment, bool bold, float maxWidth);
 
         /// <summary>
         /// Presents the scene to screen
@@ -340,7 +332,7 @@ namespace ElsaFen.Viewer.Viewer.Interfaces
         /// </summary>
         /// <param name="primitives">Primitives to render</param>
         /// <param name="grayScale">Is grayscale</param>
-        void RenderPrimitives(List<PrimitiveBase> primitives, bool grayScale = false);
+        void RenderPrimitives(List<PrimitiveBase> primitives, bool grayScale);
 
         /// <summary>
         /// Unprojects a 3D vector with current model view matrix to screen

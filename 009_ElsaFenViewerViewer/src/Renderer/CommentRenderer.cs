@@ -11,8 +11,10 @@ using ElsaFen.Viewer.Viewer.Interfaces;
 using ElsaFen.Viewer.Viewer.SignalContainers;
 using ElsaFen.Viewer.Viewer.Structs;
 using SharpDX;
+using SharpDX.Direct2D1;
 using SharpDX.Direct3D;
 using SharpDX.DirectWrite;
+using SharpDX.Mathematics.Interop;
 using Color = SharpDX.Color;
 using ParagraphAlignment = SharpDX.DirectWrite.ParagraphAlignment;
 using TextAlignment = SharpDX.DirectWrite.TextAlignment;
@@ -37,6 +39,7 @@ namespace ElsaFen.Viewer.Viewer.Renderer
         private IBaseData currentSignal;
         private Dictionary<CommentComponents, PrimitiveBase> primitives;
         private ISignalContainerBase signals;
+        private TextFormat textformatBold, textformatNormal;
 
         /// <summary>
         /// Constructor
@@ -47,6 +50,7 @@ namespace ElsaFen.Viewer.Viewer.Renderer
             // offset and vertex count into it, so the order of the Add calls in ProcessVertices
             // fixes those offsets.
             ProcessVertices();
+            CreateTextFormats();
         }
 
         /// <summary>
@@ -57,6 +61,8 @@ namespace ElsaFen.Viewer.Viewer.Renderer
             primitives?.Clear();
             // The fields are nulled after Dispose so that a second Cleanup call does not dispose
             // them again.
+            textformatBold?.Dispose(); textformatBold = null;
+            textformatNormal?.Dispose(); textformatNormal = null;
             base.Cleanup();
             currentSignal = null;
             signals = null;
@@ -192,16 +198,28 @@ namespace ElsaFen.Viewer.Viewer.Renderer
             else
                 textTop += Strings.ViewerYColon + " " + signal.CoordinateSystem.ScaleWithYUnit(values.Y);
 
-            // The header text starts 4 px from the left, and its right edge is 12 px narrower than
-            // the box (the 6 px shadow plus 6 px); long coordinate strings are clipped there.
-            DX.Instance.DrawTextToTexture(texture, textTop,
-                new SharpDX.RectangleF(4, 0, rectSize.Width - 6 - 6, rectSize.Height - 10 - 6),
-                Color.Black, true, TextAlignment.Leading, ParagraphAlignment.Near);
-            // The user text starts 32 px down, below the two header lines. Its height is the box
-            // height minus 48 px, and the remainder is clipped.
-            DX.Instance.DrawTextToTexture(texture, text,
-                new SharpDX.RectangleF(4, 32, rectSize.Width - 6 - 6, rectSize.Height - 42 - 6),
-                Color.Black, false, TextAlignment.Leading, ParagraphAlignment.Near);
+            using (var brush = new SolidColorBrush(texture.RenderTarget2D, Color.Black))
+            {
+                texture.RenderTarget2D.BeginDraw();
+                // The header text starts 4 px from the left, and its right edge is 12 px narrower
+                // than the box (the 6 px shadow plus 6 px). Clip keeps long coordinate strings
+                // inside that area.
+                texture.RenderTarget2D.DrawText(textTop, textformatBold,
+                    new RawRectangleF(4, 0,
+                        (float)(4 + rectSize.Width - 6 - 6),
+                        (float)(rectSize.Height - 10 - 6)),
+                    brush, DrawTextOptions.Clip);
+                // The user text starts 32 px down, below the two header lines. Its height is the
+                // box height minus 48 px, and the remainder is clipped.
+                texture.RenderTarget2D.DrawText(text, textformatNormal,
+                    new RawRectangleF(4, 32,
+                        (float)(4 + rectSize.Width - 6 - 6),
+                        (float)(32 + rectSize.Height - 42 - 6)),
+                    brush, DrawTextOptions.Clip);
+                // Direct2D drawing has to be closed with EndDraw before further Direct3D
+                // primitives are drawn into the same texture.
+                texture.RenderTarget2D.EndDraw();
+            }
 
             //Schatten
             scale = new Vector3(6 / DX.Instance.WidthAsFloat * 2, 6 / DX.Instance.HeightAsFloat * 2, 0);
@@ -517,6 +535,27 @@ namespace ElsaFen.Viewer.Viewer.Renderer
             // Depth testing and depth writes are both off. Overlays therefore never get hidden by
             // the chart geometry, and every overlap is resolved purely by call order.
             DX.Instance.EnableZBuffer(false, false);
+        }
+
+        /// <summary>
+        /// Creates <see cref="TextFormat"/>s globally
+        /// </summary>
+        private void CreateTextFormats()
+        {
+            textformatBold = DX.Instance.GetTextFormat(FontWeight.Bold, SharpDX.DirectWrite.FontStyle.Normal);
+
+            textformatBold.ParagraphAlignment = ParagraphAlignment.Near;
+            textformatBold.TextAlignment = TextAlignment.Leading;
+            // Header lines never wrap. Each coordinate stays on one line, and the line break is
+            // explicit in the text.
+            textformatBold.WordWrapping = WordWrapping.NoWrap;
+
+            textformatNormal = DX.Instance.GetTextFormat(FontWeight.Normal, SharpDX.DirectWrite.FontStyle.Normal);
+            textformatNormal.ParagraphAlignment = ParagraphAlignment.Near;
+            textformatNormal.TextAlignment = TextAlignment.Leading;
+            // User text wraps within the box width, and whatever does not fit is clipped by the
+            // drawing rectangle.
+            textformatNormal.WordWrapping = WordWrapping.Wrap;
         }
     }
 }

@@ -519,7 +519,7 @@ namespace ElsaFen.Viewer.Viewer.Renderer {
                 DX.Instance.ClearTexture(target, SharpDX.Color.White.NewAlpha(0));
                 RenderCursor(cursor, -1, 1, 2, 2);
 
-                var bitmap = DX.Instance.CopyTextureToBitmap(target, 12, 12, PixelFormat.Format32bppArgb);
+                var bitmap = DX.Instance.CopyTextureToBitmap(target.Texture, 12, 12, PixelFormat.Format32bppArgb);
                 Images.Add(cursor, bitmap);
             }
         }

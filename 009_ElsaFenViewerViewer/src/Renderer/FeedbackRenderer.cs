@@ -226,7 +226,7 @@ namespace ElsaFen.Viewer.Viewer.Renderer
                 textRect.Width = (float)Math.Ceiling(textRect.Width);
                 textRect.X = Math.Max(p1.X, p3.X) + 2;
                 textRect.Y = p1.Y + 2;
-                DX.Instance.Text(textRect, item.DisplayData, TextAlignment.Leading, ParagraphAlignment.Near, blackColor.ToDxColor(), new SharpDX.RectangleF(clipRect.Left, clipRect.Top, clipRect.Right - clipRect.Left, clipRect.Bottom - clipRect.Top));
+                DX.Instance.Text(textRect, item.DisplayData, TextAlignment.Leading, ParagraphAlignment.Near, blackColor.ToDxColor(), clipRect);
             }
         }
 

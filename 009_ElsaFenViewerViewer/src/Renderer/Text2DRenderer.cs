@@ -4,6 +4,7 @@ using ElsaFen.Viewer.Viewer.Classes;
 using ElsaFen.Viewer.Viewer.Options;
 using ElsaFen.Viewer.Viewer.Structs;
 using SharpDX;
+using SharpDX.Direct2D1;
 using SharpDX.Direct3D;
 using SharpDX.DirectWrite;
 
@@ -24,6 +25,10 @@ namespace ElsaFen.Viewer.Viewer.Renderer
 
         private TextureAndRenderTarget targetTexture;
 
+        private RenderTarget renderTarget;
+        private TextFormat textformatBold;
+        private TextFormat textformatNormal;
+
         private readonly SortedDictionary<string, BillboardText> textCache = new SortedDictionary<string, BillboardText>();
         private readonly List<TextureAndRenderTarget> textures = new List<TextureAndRenderTarget>();
         private readonly List<PositionTextured> vertices = new List<PositionTextured>();
@@ -38,6 +43,8 @@ namespace ElsaFen.Viewer.Viewer.Renderer
         public Text2DRenderer()
         {
             AddTexture();
+            CreateRenderTarget();
+            CreateTextFormat();
         }
 
         public bool AlignToPixels { get; set; }
@@ -67,6 +74,7 @@ namespace ElsaFen.Viewer.Viewer.Renderer
             y = CharacterOffset;
 
             AddTexture();
+            CreateRenderTarget();
         }
 
         public void Render(string value, Vector3 translation, Vector2 anchor, Matrix rotationMatrix, System.Drawing.Color color, bool bold)
@@ -150,6 +158,7 @@ namespace ElsaFen.Viewer.Viewer.Renderer
                 if (TextureSize - y < height)
                 {
                     AddTexture();
+                    CreateRenderTarget();
                     y = CharacterOffset;
                 }
             }
@@ -161,13 +170,21 @@ namespace ElsaFen.Viewer.Viewer.Renderer
 
             billboardText.Rect = rectangleF;
 
-            // The texts are drawn into the texture by the device, which keeps textures in memory.
+            renderTarget.BeginDraw();
+
+            // Only the first text on a texture clears it, to transparent background; later draws
+            // must keep earlier texts.
             if (x <= CharacterOffset & y <= CharacterOffset)
             {
-                DX.Instance.ClearTexture(targetTexture, Options.Options.Instance.ViewerOptions.BackgroundColor.NewAlpha(0).ToDxColor());
+                renderTarget.Clear(Options.Options.Instance.ViewerOptions.BackgroundColor.NewAlpha(0).ToDxColor());
             }
 
-            DX.Instance.DrawTextToTexture(targetTexture, value, rectangleF, color, bold, TextAlignment.Center, ParagraphAlignment.Center);
+            using (var solidColorBrush = new SolidColorBrush(renderTarget, color))
+            {
+                renderTarget.DrawText(value, bold ? textformatBold : textformatNormal, new SharpDX.Mathematics.Interop.RawRectangleF(rectangleF.Left, rectangleF.Top, rectangleF.Right, rectangleF.Bottom), solidColorBrush, DrawTextOptions.EnableColorFont, SharpDX.Direct2D1.MeasuringMode.GdiNatural);
+            }
+
+            renderTarget.EndDraw();
 
             billboardText.StartVertex = vertices.Count;
 
@@ -201,6 +218,14 @@ namespace ElsaFen.Viewer.Viewer.Renderer
             textures.Add(targetTexture);
         }
 
+        private void CreateRenderTarget()
+        {
+            // Only one render target is live, always for the newest texture, since only that one
+            // gets new text.
+            renderTarget?.Dispose();
+            renderTarget = DX.Instance.GetRenderTarget(targetTexture.Texture);
+        }
+
         private void RecreateVertexBuffer()
         {
             VertexBuffer?.Dispose();
@@ -211,24 +236,51 @@ namespace ElsaFen.Viewer.Viewer.Renderer
 
         private void InternalCleanUp()
         {
+            renderTarget?.Dispose();
+            renderTarget = null;
+
             ClearTextures();
 
             textCache.Clear();
 
             x = CharacterOffset;
             y = CharacterOffset;
+
+            textformatBold?.Dispose();
+            textformatBold = null;
+
+            textformatNormal?.Dispose();
+            textformatNormal = null;
         }
 
         private void ClearTextures()
         {
             for (var i = 0; i < textures.Count; i++)
             {
-                DX.Instance.RemoveTexture(textures[i]);
+                textures[i].Texture?.Dispose();
+                textures[i].RenderTarget2D?.Dispose();
+                textures[i].RenderTargetView.Dispose();
+                textures[i].ShaderResourceView?.Dispose();
             }
 
             textures.Clear();
 
             targetTexture = null;
+        }
+
+        private void CreateTextFormat()
+        {
+            textformatBold = DX.Instance.GetTextFormat(FontWeight.Bold, FontStyle.Normal);
+
+            textformatBold.ParagraphAlignment = ParagraphAlignment.Center;
+            textformatBold.TextAlignment = TextAlignment.Center;
+            textformatBold.WordWrapping = WordWrapping.NoWrap;
+
+            textformatNormal = DX.Instance.GetTextFormat(FontWeight.Normal, FontStyle.Normal);
+
+            textformatNormal.ParagraphAlignment = ParagraphAlignment.Center;
+            textformatNormal.TextAlignment = TextAlignment.Center;
+            textformatNormal.WordWrapping = WordWrapping.NoWrap;
         }
 
         #endregion
