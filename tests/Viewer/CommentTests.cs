@@ -1,5 +1,8 @@
+using System.Drawing;
+using System.Drawing.Imaging;
 using System.Linq;
 using System.Windows.Forms;
+using ElsaFen.Viewer.Viewer.Classes;
 using ElsaFen.Viewer.Viewer.Interfaces;
 using ElsaFen.Viewer.Viewer.UserControls;
 using Xunit;
@@ -16,12 +19,7 @@ namespace ElsaFen.Tests.Viewer
             using (var window = new MeasurementWindow())
             {
                 database = window.Database;
-                ViewerWindow.Command(window.TimeSignals, "ViewerComments");
-                var comments = Application.OpenForms.OfType<CommentsControl>().Single();
-                ViewerWindow.Find<Button>(comments).Single(button => button.Name == "buttonAddComment").PerformClick();
-                Application.DoEvents();
-
-                Assert.Equal(1, comments.CommentCount);
+                Assert.Equal(1, AddComment(window).CommentCount);
             }
 
             using (var window = new MeasurementWindow(1, database))
@@ -29,6 +27,48 @@ namespace ElsaFen.Tests.Viewer
                 var signal = ViewerWindow.Shown(window.TimeSignals).OfType<ITimeSignal>().Single();
                 Assert.Single(signal.Comments);
             }
+        }
+
+        [Fact]
+        public void CommentBoxShowsTheCommentedValuesAndTheText()
+        {
+            using (var window = new MeasurementWindow())
+            {
+                AddComment(window);
+                var comment = ViewerWindow.Shown(window.TimeSignals).OfType<ITimeSignal>().Single().Comments.Single();
+                using (Bitmap box = DX.Instance.CopyTextureToBitmap(comment.Texture.Texture, comment.TextureSize.Width, comment.TextureSize.Height, PixelFormat.Format32bppArgb))
+                {
+                    // The values' two lines lie in the box's top 28 pixels, the text from 32 on;
+                    // both are black on the box's light background.
+                    Assert.True(DarkPixels(box, 2, 28) > 40);
+                    Assert.True(DarkPixels(box, 33, 46) > 20);
+                }
+            }
+        }
+
+        /// <summary>Adds a comment to the time signal in the comments window.</summary>
+        private static CommentsControl AddComment(MeasurementWindow window)
+        {
+            ViewerWindow.Command(window.TimeSignals, "ViewerComments");
+            var comments = Application.OpenForms.OfType<CommentsControl>().Single();
+            ViewerWindow.Find<Button>(comments).Single(button => button.Name == "buttonAddComment").PerformClick();
+            Application.DoEvents();
+            return comments;
+        }
+
+        private static int DarkPixels(Bitmap box, int top, int bottom)
+        {
+            int count = 0;
+            for (int y = top; y < bottom; y++)
+            {
+                for (int x = 4; x < 116; x++)
+                {
+                    Color pixel = box.GetPixel(x, y);
+                    count += pixel.A > 128 && pixel.R < 100 && pixel.G < 100 && pixel.B < 100 ? 1 : 0;
+                }
+            }
+
+            return count;
         }
     }
 }
