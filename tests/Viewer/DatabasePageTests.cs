@@ -1,4 +1,9 @@
+using System;
+using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
+using ElsaFen.LibInternal.Globalization.ResourceHelper;
+using ElsaFen.Viewer.Viewer.Axes;
 using ElsaFen.Viewer.Viewer.Interfaces;
 using Xunit;
 
@@ -19,6 +24,19 @@ namespace ElsaFen.Tests.Viewer
                 var spectrum = Assert.Single(ViewerWindow.Shown(window.Spectra).OfType<ISpectrum>());
                 int peak = Enumerable.Range(1, spectrum.Count - 1).OrderByDescending(spectrum.YValue).First();
                 Assert.InRange(spectrum.XValue(peak), ViewerDatabase.SineFrequency - 3, ViewerDatabase.SineFrequency + 3);
+            }
+        }
+
+        [Fact]
+        public void TrendTimeAxisIsLabelledWithTheTrendsDates()
+        {
+            using (var window = new MeasurementWindow())
+            {
+                var trend = ViewerWindow.Shown(window.Trends).OfType<ITrend>().Single();
+                var labels = (List<AxisLabel>)typeof(AxisBase).GetProperty("Labels", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(trend.CoordinateSystem.XAxis);
+
+                Assert.NotEmpty(labels);
+                Assert.All(labels, label => Assert.InRange(DateTime.Parse(label.Text, ResourceHelperBase.Culture).ToOADate(), trend.XValue(0) - 1, trend.XValue(trend.Count - 1) + 1));
             }
         }
     }
