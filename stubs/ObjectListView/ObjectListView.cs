@@ -7,6 +7,7 @@ using System.Collections;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
+using System.Drawing.Drawing2D;
 using System.Linq;
 using System.Windows.Forms;
 
@@ -954,23 +955,36 @@ namespace BrightIdeasSoftware
             e.DrawDefault = View != View.Details;
         }
 
+        /// <summary>
+        /// Draws a cell through its column's delegate or renderer on the list's graphics clipped to
+        /// the cell, as the library hands them a graphics of the cell alone (a Clear paints the cell).
+        /// </summary>
         void OnDrawSubItemDefault(object sender, DrawListViewSubItemEventArgs e)
         {
             var column = e.Header as OLVColumn;
             object model = (e.Item as OLVListItem)?.RowObject;
-            if (column?.RendererDelegate != null && column.RendererDelegate(e, e.Graphics, e.Bounds, model))
+            GraphicsState state = e.Graphics.Save();
+            e.Graphics.SetClip(e.Bounds, CombineMode.Intersect);
+            try
             {
-                return;
-            }
+                if (column?.RendererDelegate != null && column.RendererDelegate(e, e.Graphics, e.Bounds, model))
+                {
+                    return;
+                }
 
-            BaseRenderer renderer = GetRenderer(column, e.ColumnIndex);
-            if (renderer == null)
+                BaseRenderer renderer = GetRenderer(column, e.ColumnIndex);
+                if (renderer == null)
+                {
+                    e.DrawDefault = true;
+                    return;
+                }
+
+                renderer.Render(e.Graphics, e.Bounds, (OLVListItem)e.Item, column, e.ColumnIndex);
+            }
+            finally
             {
-                e.DrawDefault = true;
-                return;
+                e.Graphics.Restore(state);
             }
-
-            renderer.Render(e.Graphics, e.Bounds, (OLVListItem)e.Item, column, e.ColumnIndex);
         }
 
         #endregion

@@ -1,7 +1,10 @@
 using System;
 using System.Collections.Generic;
+using System.Drawing;
 using System.Linq;
 using System.Reflection;
+using System.Windows.Forms;
+using BrightIdeasSoftware;
 using ElsaFen.LibInternal.Globalization.ResourceHelper;
 using ElsaFen.Viewer.Viewer.Axes;
 using ElsaFen.Viewer.Viewer.Interfaces;
@@ -37,6 +40,34 @@ namespace ElsaFen.Tests.Viewer
 
                 Assert.NotEmpty(labels);
                 Assert.All(labels, label => Assert.InRange(DateTime.Parse(label.Text, ResourceHelperBase.Culture).ToOADate(), trend.XValue(0) - 1, trend.XValue(trend.Count - 1) + 1));
+            }
+        }
+
+        [Fact]
+        public void EverySelectedMeasurementsRowShowsItsTimeStampOnScreen()
+        {
+            using (var window = new MeasurementWindow(2))
+            {
+                var list = ViewerWindow.Find<ObjectListView>(window.Grid).First();
+                list.Refresh();
+                Application.DoEvents();
+                int column = list.Columns.Cast<OLVColumn>().Single(c => c.AspectName == "LocalTimeStamp").Index;
+
+                Assert.Equal(2, list.SelectedObjects.Count);
+                foreach (object model in list.SelectedObjects)
+                {
+                    Rectangle cell = list.RectangleToScreen(Rectangle.Intersect(list.ModelToItem(model).SubItems[column].Bounds, list.ClientRectangle));
+                    cell.Inflate(-2, -2);
+                    using (var bitmap = new Bitmap(cell.Width, cell.Height))
+                    {
+                        using (var graphics = Graphics.FromImage(bitmap))
+                        {
+                            graphics.CopyFromScreen(cell.Location, Point.Empty, cell.Size);
+                        }
+
+                        Assert.Contains(Enumerable.Range(0, cell.Width), x => bitmap.GetPixel(x, cell.Height / 2).GetBrightness() < 0.5);
+                    }
+                }
             }
         }
     }
