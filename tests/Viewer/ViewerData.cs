@@ -20,7 +20,8 @@ namespace ElsaFen.Tests.Viewer
     /// <summary>
     /// A database as the program's import leaves it: one device "Pump" with a job, a measurement
     /// "Vibration", a characteristic value "Overall" with the values "RMS" and "Peak" under it, each with a trend of three points, and two measured time
-    /// signals (a 50 Hz sine of 4096 samples at 10 kHz) in the data folder beside the database;
+    /// signals (a 50 Hz sine of 4096 samples at 10 kHz, or the wave given, times 1 and 2) in the
+    /// data folder beside the database;
     /// the device and its job stand in main alarm.
     /// </summary>
     internal sealed class ViewerDatabase
@@ -37,10 +38,13 @@ namespace ElsaFen.Tests.Viewer
 
         public List<DateTime> Times { get; } = new List<DateTime>();
 
-        public static ViewerDatabase Create()
+        private Func<double, double> wave;
+
+        /// <summary>The database; <paramref name="wave"/> (of the time in s) replaces the sine.</summary>
+        public static ViewerDatabase Create(Func<double, double> wave = null)
         {
             var service = DatabaseServices.Register();
-            var database = new ViewerDatabase { File = Path.Combine(DatabaseServices.NewFolder(), "su.db") };
+            var database = new ViewerDatabase { File = Path.Combine(DatabaseServices.NewFolder(), "su.db"), wave = wave };
             service.CreateNewInstances(database.File);
             database.Write(service.GetDataManagementService(database.File));
             return database;
@@ -79,7 +83,7 @@ namespace ElsaFen.Tests.Viewer
                     CurrentUuid = measurement.CurrentUuid,
                     JobDataGuid = jobData.CurrentUuid,
                     TimeStamp = time,
-                    BinaryData = new NhBinaryData { CurrentUuid = Guid.NewGuid(), BinaryData = Samples(measurement.CurrentUuid, measurementConfig.CurrentUuid, time, 1 + index) },
+                    BinaryData = new NhBinaryData { CurrentUuid = Guid.NewGuid(), BinaryData = Samples(measurement.CurrentUuid, measurementConfig.CurrentUuid, time, 1 + index, wave) },
                     MeasurementDataDetailsObject = new NhMeasurementDataDetails(),
                 };
                 containers.TimeSignalFileContainer.AddTimeSignal(signal, false);
@@ -118,8 +122,8 @@ namespace ElsaFen.Tests.Viewer
             new OrderedWriter().WriteAllTypes(null, null, dataLayer, configuration, data, new NhClassificationDataContainer(), trends, new List<NhLogbook>(), null);
         }
 
-        /// <summary>The binary form of a measured sine (peak <paramref name="amplitude"/> g).</summary>
-        internal static byte[] Samples(Guid measurement, Guid configuration, DateTime time, double amplitude)
+        /// <summary>The binary form of a measured sine or wave (peak <paramref name="amplitude"/> g).</summary>
+        internal static byte[] Samples(Guid measurement, Guid configuration, DateTime time, double amplitude, Func<double, double> wave = null)
         {
             var container = new NhMeasurementDataContainer();
             container.BinaryHeader.UuidMeasurement = measurement;
@@ -129,7 +133,8 @@ namespace ElsaFen.Tests.Viewer
             container.BinaryHeader.SignalType = SignalType.RawTimeSignal;
             container.BinaryHeader.TimeStampInMicroseconds = DataContainerHelper.ConvertMaToolUtcDateTimeToSmartProductTicks(time);
             container.BinaryHeader.TimeStampFirstSampleInMicroseconds = container.BinaryHeader.TimeStampInMicroseconds;
-            container.AddDataItems(Enumerable.Range(0, SampleCount).Select(i => amplitude * Math.Sin(2 * Math.PI * SineFrequency * i / SampleRate)).ToArray());
+            wave = wave ?? (t => Math.Sin(2 * Math.PI * SineFrequency * t));
+            container.AddDataItems(Enumerable.Range(0, SampleCount).Select(i => amplitude * wave(i / SampleRate)).ToArray());
             using (var stream = new MemoryStream())
             {
                 container.SaveToStream(stream);
