@@ -163,7 +163,7 @@ namespace ElsaFen.Tests.SmartUtility
         [Fact]
         public void SendFirmwareUpdatesTheTickedSensor()
         {
-            var updateDirectory = NewFolder();
+            var updateDirectory = Directory.CreateDirectory(((SshCopyFactory)ServiceAggregator.Get<ISshCopyFactory>()).RemoteDirectory).FullName;
             var firmwareFile = Path.Combine(NewFolder(), "firmware.sf1");
             var container = new FirmwareContainer(new FirmwareInfo(SmartProductId.ProductSmartCheck, "3.5.0", null, "1.0", "5.0"));
             container.SetPayload(Encoding.ASCII.GetBytes("firmware 3.5.0"));
@@ -173,10 +173,9 @@ namespace ElsaFen.Tests.SmartUtility
             {
                 CommunicationServices.OnOwnThread(() =>
                 {
-                    using (var ssh = new SshServerProcess())
+                    using (new SshServerProcess())
                     using (var device = new DeviceStandInProcess("--serial", "200040", "--firmware", "3.4.0", "--update-dir", updateDirectory))
                     {
-                        ServiceAggregator.Add<ISshCopyFactory>(new SshCopyFactory { Port = ssh.Port, PrivateKeyFile = ssh.PrivateKeyFile, RemoteDirectory = updateDirectory });
                         var model = new CommunicationSendFirmwareModel { FirmwareFile = firmwareFile, ResultContainer = new ResultContainer() };
                         model.Container = ServiceAggregator.Get<IContainerFactory>().GetUpdateContainer(firmwareFile);
                         model.SelectedDevices.Add(CommunicationServices.AddDevice(device, "200040"));
@@ -191,7 +190,7 @@ namespace ElsaFen.Tests.SmartUtility
             }
             finally
             {
-                ServiceAggregator.Add<ISshCopyFactory>(new SshCopyFactory());
+                Directory.Delete(updateDirectory, true);
             }
         }
 
