@@ -63,8 +63,9 @@ namespace ElsaFen.Tests.LibInternal
             Assert.Equal(new[] { 1.0, -2.5, 3.25 }, read.DoubleArray);
             Assert.Equal(0.001, read.BinaryHeader.DeltaX);
 
+            // Every bit of the first field (of the random measurement GUID) flipped, so the header changes.
             stream.Position = 4;
-            stream.WriteByte(0xFF);
+            stream.WriteByte((byte)~stream.GetBuffer()[4]);
             stream.Position = 0;
             Assert.False(new NhMeasurementDataContainer().LoadFromStream(stream));
         }
