@@ -2,10 +2,12 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
+using System.Net.Sockets;
 using System.Runtime.ExceptionServices;
 using System.Threading;
 using ElsaFen.LibInternal.Basics.Communication;
 using ElsaFen.LibInternal.Basics.Cryptography;
+using ElsaFen.LibInternal.Basics.Enumerations;
 using ElsaFen.LibInternal.Basics.Generic;
 using ElsaFen.LibInternal.Basics.Interfaces.Communication;
 using ElsaFen.LibInternal.Basics.Interfaces.EntityTranslator;
@@ -19,6 +21,7 @@ using ElsaFen.LibInternal.Tools.Aggregators;
 using ElsaFen.LibInternal.Tools.EntityTranslator.Services;
 using ElsaFen.LibInternal.Tools.Persistence.Helpers;
 using ElsaFen.LibInternal.Tools.Persistence.Interfaces;
+using ElsaFen.LibInternal.Tools.Settings;
 using ElsaFen.SmartUtility.Services;
 
 namespace ElsaFen.Tests.Communication
@@ -55,6 +58,18 @@ namespace ElsaFen.Tests.Communication
                 // Registered by the program's Writers.InitializeServices: the downloads write through it.
                 ServiceAggregator.Add<IWriterService>(new WriterService());
             }
+        }
+
+        /// <summary>
+        /// Points the UDP discovery's telegrams at this machine and its answers at a free port.
+        /// </summary>
+        public static void UdpOnLoopback()
+        {
+            Settings.Instance.Proto.UdpCommunicationOptions = new UdpCommunicationOptions(true)
+            {
+                QueryListenPort = (ushort)DeviceStandInProcess.FreePort(SocketType.Dgram, ProtocolType.Udp),
+                BroadcastAddress = "127.0.0.1"
+            };
         }
 
         /// <summary>
@@ -115,6 +130,31 @@ namespace ElsaFen.Tests.Communication
             work();
             return 0;
         });
+
+        /// <summary>Waits up to 15 s for the condition; false if it did not come true.</summary>
+        public static bool WaitFor(Func<bool> condition)
+        {
+            var watch = System.Diagnostics.Stopwatch.StartNew();
+            while (!condition())
+            {
+                if (watch.Elapsed > TimeSpan.FromSeconds(15))
+                {
+                    return false;
+                }
+
+                Thread.Sleep(100);
+            }
+
+            return true;
+        }
+
+        /// <summary>The sensor's active configuration, downloaded as the program's exchange does.</summary>
+        public static ExchangeWrapper DownLoadActiveConfiguration(DeviceInformation device)
+        {
+            var exchange = new ExchangeWrapper(ServiceAggregator.Get<ISmartClientFactoryService>(), device, new CommunicationSettings(true));
+            Xunit.Assert.Equal(CommunicationResultState.Ok, exchange.DownLoadActiveConfiguration().ResultState);
+            return exchange;
+        }
 
         /// <summary>
         /// Runs a ManualCommunicationService job and hands back what its callback was given.

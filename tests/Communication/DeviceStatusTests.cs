@@ -38,7 +38,7 @@ namespace ElsaFen.Tests.Communication
                     {
                         status.RefreshStatus();
 
-                        Assert.True(WaitFor(() => reachable.Online));
+                        Assert.True(CommunicationServices.WaitFor(() => reachable.Online));
                         Assert.Equal("Mill", reachable.Name);
                         Assert.Equal("02:00:00:00:00:30", reachable.MacAdress, StringComparer.OrdinalIgnoreCase);
                         Assert.Equal("3.4.4", reachable.FirmwareVersionString);
@@ -51,22 +51,6 @@ namespace ElsaFen.Tests.Communication
                     }
                 }
             });
-        }
-
-        private static bool WaitFor(Func<bool> condition)
-        {
-            var watch = Stopwatch.StartNew();
-            while (!condition())
-            {
-                if (watch.Elapsed > TimeSpan.FromSeconds(15))
-                {
-                    return false;
-                }
-
-                Thread.Sleep(100);
-            }
-
-            return true;
         }
     }
 }

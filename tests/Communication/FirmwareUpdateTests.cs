@@ -13,6 +13,7 @@ using ElsaFen.LibInternal.Communication.SmartCheck.Helpers.SshCopy;
 using ElsaFen.LibInternal.Tools.Aggregators;
 using ElsaFen.LibInternal.Tools.FirmwareContainer;
 using ElsaFen.LibInternal.Tools.Persistence.Helpers;
+using ElsaFen.Tests.LibInternal;
 using Xunit;
 
 namespace ElsaFen.Tests.Communication
@@ -46,10 +47,7 @@ namespace ElsaFen.Tests.Communication
         {
             CommunicationServices.OnOwnThread(() =>
             {
-                var container = new FirmwareContainer(new FirmwareInfo(SmartProductId.ProductSmartCheck, "3.5.0", null, "1.0", "5.0"));
-                container.SetPayload(Encoding.ASCII.GetBytes("firmware 3.5.0"));
-                container.SetCompatibleHardwareVersions(new[] { new HardwareVersion { ProductId = ProductGuids.SmartCheckProductId, BoardRevision = "B" } });
-                Assert.True(container.Save(firmwareFile));
+                FirmwareContainerTests.WriteFirmware(firmwareFile, "3.5.0", Encoding.ASCII.GetBytes("firmware 3.5.0"));
                 var update = new ContainerFactory(Log4NetWrapper.GetLogger(this)).GetUpdateContainer(firmwareFile);
 
                 using (new SshServerProcess())

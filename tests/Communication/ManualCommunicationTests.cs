@@ -117,18 +117,14 @@ namespace ElsaFen.Tests.Communication
                 {
                     var sourceInformation = CommunicationServices.AddDevice(source, "200004");
                     var targetInformation = CommunicationServices.AddDevice(target, "200005");
-                    var factory = ServiceAggregator.Get<ISmartClientFactoryService>();
-                    var download = new ExchangeWrapper(factory, sourceInformation, new CommunicationSettings(true));
-                    Assert.Equal(CommunicationResultState.Ok, download.DownLoadActiveConfiguration().ResultState);
-                    var configuration = download.GetData<NhConfigurationWrapper>().Configuration;
+                    var configuration = CommunicationServices.DownLoadActiveConfiguration(sourceInformation).GetData<NhConfigurationWrapper>().Configuration;
                     configuration.Configuration.JobConfigs.First(job => job.ReadOnly != true).Name = "Sent job";
 
                     var results = CommunicationServices.Run(callback =>
                         new ManualCommunicationService().SendConfiguration(new List<string> { "200005" }, new CommunicationSettings(true), configuration, callback));
 
                     Assert.Equal(CommunicationResultState.Ok, Assert.Single(results).ResultState);
-                    var check = new ExchangeWrapper(factory, targetInformation, new CommunicationSettings(true));
-                    Assert.Equal(CommunicationResultState.Ok, check.DownLoadActiveConfiguration().ResultState);
+                    var check = CommunicationServices.DownLoadActiveConfiguration(targetInformation);
                     var jobs = check.GetData<NhConfigurationWrapper>().Data.JobConfigs;
                     Assert.Contains(jobs, job => job.Name == "Sent job");
                     var targetDevice = check.GetData<NhFeaturesWrapper>().Data.Devices[0].CurrentUuid;

@@ -16,6 +16,7 @@ using ElsaFen.LibInternal.Communication.SmartCheck.Helpers;
 using ElsaFen.LibInternal.Communication.SmartCheck.Services;
 using ElsaFen.LibInternal.Tools.Aggregators;
 using ElsaFen.LibInternal.Tools.Settings;
+using ElsaFen.Tests.SmartUtility;
 using Xunit;
 
 namespace ElsaFen.Tests.Communication
@@ -32,24 +33,20 @@ namespace ElsaFen.Tests.Communication
         public UdpCommunicationTests()
         {
             CommunicationServices.Register();
-            Settings.Instance.Proto.UdpCommunicationOptions = new UdpCommunicationOptions(true)
-            {
-                QueryListenPort = (ushort)DeviceStandInProcess.FreePort(SocketType.Dgram, ProtocolType.Udp),
-                BroadcastAddress = "127.0.0.1"
-            };
+            CommunicationServices.UdpOnLoopback();
         }
 
         [Fact]
         public void DiscoveryFindsTheSensorAndItsNetworkSettingsAreChanged()
         {
-            var messages = new RecordingMessageService();
+            var messages = new Messages();
             ServiceAggregator.Add<IWpfMessageService>(messages);
             using (new DeviceStandInProcess("--serial", "200010", "--name", "Fan", "--mac", "02:00:00:00:00:10", "--udp-port", DevicePort))
             using (var service = new UdpCommunicationService())
             {
                 var devices = ServiceAggregator.Get<IDeviceInformationService>();
                 DeviceInformation found = null;
-                Assert.True(WaitFor(() => devices.TryGetDeviceInformation("200010", out found)), string.Join(" ", messages.Errors));
+                Assert.True(CommunicationServices.WaitFor(() => devices.TryGetDeviceInformation("200010", out found)), string.Join(" ", messages.Errors));
                 Assert.Equal("Fan", found.Name);
                 Assert.Equal("02:00:00:00:00:10", found.MacAdress, StringComparer.OrdinalIgnoreCase);
 
@@ -64,10 +61,10 @@ namespace ElsaFen.Tests.Communication
                 configure.UdpTelegramm.NetMask.TcpIpAdressAsString = "255.255.255.0";
                 service.SendConfiguration(new SmartSensorDevice { Config = configure, Status = new SmartProductUdpStatus(found) });
 
-                Assert.True(WaitFor(() => updates.Count > 0), string.Join(" ", messages.Errors));
+                Assert.True(CommunicationServices.WaitFor(() => updates.Count > 0), string.Join(" ", messages.Errors));
                 Assert.True(updates[0].Item2);
                 Assert.Equal(SmartProductUdpErrorcode.Ok, updates[0].Item1.Status.ErrorCode.UdpErrorCode);
-                Assert.True(WaitFor(() => devices.GetDeviceSpecificInformation("200010").Name == "Fan 2"));
+                Assert.True(CommunicationServices.WaitFor(() => devices.GetDeviceSpecificInformation("200010").Name == "Fan 2"));
                 Assert.Equal("fan-2", devices.GetDeviceSpecificInformation("200010").Hostname);
                 Assert.Equal("255.255.255.0", devices.GetDeviceSpecificInformation("200010").Netmask);
             }
@@ -80,16 +77,14 @@ namespace ElsaFen.Tests.Communication
         [Fact]
         public void DiscoveryShowsTheAlarmStateTheSensorValuesReach()
         {
-            var messages = new RecordingMessageService();
+            var messages = new Messages();
             ServiceAggregator.Add<IWpfMessageService>(messages);
             using (var alarmed = new DeviceStandInProcess("--serial", "200011", "--mac", "02:00:00:00:00:11", "--udp-port", DevicePort))
             using (new DeviceStandInProcess("--serial", "200012", "--mac", "02:00:00:00:00:12", "--udp-port", DevicePort))
             {
                 CommunicationServices.OnOwnThread(() =>
                 {
-                    var download = new ExchangeWrapper(ServiceAggregator.Get<ISmartClientFactoryService>(), CommunicationServices.AddDevice(alarmed, "200011"), new CommunicationSettings(true));
-                    Assert.Equal(CommunicationResultState.Ok, download.DownLoadActiveConfiguration().ResultState);
-                    var configuration = download.GetData<NhConfigurationWrapper>().Configuration;
+                    var configuration = CommunicationServices.DownLoadActiveConfiguration(CommunicationServices.AddDevice(alarmed, "200011")).GetData<NhConfigurationWrapper>().Configuration;
                     configuration.Configuration.CharacteristicValueConfigs.ForEach(value => value.AlarmConfigDetailsObject.StandardPreAlarm = 0.5d);
                     var results = CommunicationServices.Run(callback =>
                         new ManualCommunicationService().SendConfiguration(new List<string> { "200011" }, new CommunicationSettings(true), configuration, callback));
@@ -100,51 +95,11 @@ namespace ElsaFen.Tests.Communication
                 {
                     var devices = ServiceAggregator.Get<IDeviceInformationService>();
                     DeviceInformation other = null;
-                    Assert.True(WaitFor(() => devices.TryGetDeviceInformation("200012", out other)), string.Join(" ", messages.Errors));
-                    Assert.True(WaitFor(() => devices.GetDeviceSpecificInformation("200011").Alarmstate == AlarmStatus.PreAlarm), string.Join(" ", messages.Errors));
+                    Assert.True(CommunicationServices.WaitFor(() => devices.TryGetDeviceInformation("200012", out other)), string.Join(" ", messages.Errors));
+                    Assert.True(CommunicationServices.WaitFor(() => devices.GetDeviceSpecificInformation("200011").Alarmstate == AlarmStatus.PreAlarm), string.Join(" ", messages.Errors));
                     Assert.Equal(AlarmStatus.NoAlarm, other.Alarmstate);
                 }
             }
-        }
-
-        private static bool WaitFor(Func<bool> condition)
-        {
-            var watch = Stopwatch.StartNew();
-            while (!condition())
-            {
-                if (watch.Elapsed > TimeSpan.FromSeconds(15))
-                {
-                    return false;
-                }
-
-                Thread.Sleep(100);
-            }
-
-            return true;
-        }
-
-        /// <summary>
-        /// The message boxes of the program, a WPF dialog there: the test keeps the errors shown.
-        /// </summary>
-        private sealed class RecordingMessageService : IWpfMessageService
-        {
-            public List<string> Errors { get; } = new List<string>();
-
-            public ModalResult ShowInformation(string title, string message, OkCancelButtons buttonMode = OkCancelButtons.OkOnly, string messageId = null, Visibility closeButtonVisibility = Visibility.Collapsed) => ModalResult.Ok;
-
-            public ModalResult ShowQuestion(string title, string message, OkCancelButtons buttonMode = OkCancelButtons.YesNo, string messageId = null, Visibility closeButtonVisibility = Visibility.Collapsed) => ModalResult.Ok;
-
-            public ModalResult ShowWarning(string title, string message, OkCancelButtons buttonMode = OkCancelButtons.OkCancel, string messageId = null, Visibility closeButtonVisibility = Visibility.Collapsed) => ModalResult.Ok;
-
-            public ModalResult ShowError(string title, string message, OkCancelButtons buttonMode = OkCancelButtons.YesNo, Visibility closeButtonVisibility = Visibility.Collapsed)
-            {
-                Errors.Add(message);
-                return ModalResult.Ok;
-            }
-
-            public ModalResult ShowMessage(IMessageContent content) => ModalResult.Ok;
-
-            public IMessageContent CreateMessageContent(string title, string message, OkCancelButtons buttonMode = OkCancelButtons.OkCancel, MessageMode imageMode = MessageMode.Info, Visibility checkBoxVisibility = Visibility.Collapsed, Visibility closeButtonVisibility = Visibility.Collapsed, string messageId = null) => null;
         }
     }
 }

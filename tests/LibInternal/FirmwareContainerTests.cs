@@ -19,9 +19,12 @@ namespace ElsaFen.Tests.LibInternal
             File.Delete(file);
         }
 
-        private void WriteFirmware(byte[] payload)
+        private void WriteFirmware(byte[] payload) => WriteFirmware(file, "2.6.1", payload);
+
+        /// <summary>A firmware file of the version for the SmartCheck's board revision B.</summary>
+        internal static void WriteFirmware(string file, string version, byte[] payload)
         {
-            var container = new FirmwareContainer(new FirmwareInfo(SmartProductId.ProductSmartCheck, "2.6.1", null, "1.0", "5.0"));
+            var container = new FirmwareContainer(new FirmwareInfo(SmartProductId.ProductSmartCheck, version, null, "1.0", "5.0"));
             container.SetPayload(payload);
             container.SetCompatibleHardwareVersions(new[] { new HardwareVersion { ProductId = ProductGuids.SmartCheckProductId, BoardRevision = "B" } });
             Assert.True(container.Save(file));

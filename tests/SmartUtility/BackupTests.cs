@@ -8,6 +8,7 @@ using ElsaFen.LibInternal.Tools.Aggregators;
 using ElsaFen.LibInternal.Tools.Settings;
 using ElsaFen.SmartUtility.Helpers;
 using ElsaFen.SmartUtility.UseCases.ViewModels;
+using ElsaFen.Tests.Database;
 using Xunit;
 
 namespace ElsaFen.Tests.SmartUtility
@@ -17,7 +18,7 @@ namespace ElsaFen.Tests.SmartUtility
         [Fact]
         public void StartRestoresTheBackupTheImportLeftOrDeletesItWhenDeclined()
         {
-            var root = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "backup-" + Guid.NewGuid().ToString("N"))).FullName;
+            var root = DatabaseServices.NewFolder();
             var database = Path.Combine(root, "su.db");
             var backup = Path.Combine(root, "backup");
             var settings = Settings.Instance;

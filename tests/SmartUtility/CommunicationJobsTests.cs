@@ -41,6 +41,7 @@ using ElsaFen.SmartUtility.UseCases.Common.Models;
 using ElsaFen.SmartUtility.UseCases.Communication.Models;
 using ElsaFen.SmartUtility.UseCases.Communication.ViewModels;
 using ElsaFen.Tests.Communication;
+using ElsaFen.Tests.Database;
 using Xunit;
 
 namespace ElsaFen.Tests.SmartUtility
@@ -102,7 +103,7 @@ namespace ElsaFen.Tests.SmartUtility
         [Fact]
         public void LoadConfigurationWritesTheConfigurationAndSendConfigurationStoresIt()
         {
-            var folder = NewFolder();
+            var folder = DatabaseServices.NewFolder();
             CommunicationServices.OnOwnThread(() =>
             {
                 using (var source = new DeviceStandInProcess("--serial", "200061", "--name", "Press"))
@@ -122,9 +123,7 @@ namespace ElsaFen.Tests.SmartUtility
                     send.SelectedDevices.Add(targetInformation);
                     send.SendConfiguration();
 
-                    var check = new ExchangeWrapper(ServiceAggregator.Get<ISmartClientFactoryService>(), targetInformation, new CommunicationSettings(true));
-                    Assert.Equal(CommunicationResultState.Ok, check.DownLoadActiveConfiguration().ResultState);
-                    Assert.Contains(check.GetData<NhConfigurationWrapper>().Data.JobConfigs, job => job.Name == "Sent job");
+                    Assert.Contains(CommunicationServices.DownLoadActiveConfiguration(targetInformation).GetData<NhConfigurationWrapper>().Data.JobConfigs, job => job.Name == "Sent job");
                 }
             });
         }
@@ -136,7 +135,7 @@ namespace ElsaFen.Tests.SmartUtility
         [Fact]
         public void LoadDataDownloadsTheSensorsDataIntoTheDataFolder()
         {
-            var folder = NewFolder();
+            var folder = DatabaseServices.NewFolder();
             CommunicationServices.OnOwnThread(() =>
             {
                 using (var device = new DeviceStandInProcess("--serial", "200090", "--name", "Lathe"))
@@ -164,11 +163,8 @@ namespace ElsaFen.Tests.SmartUtility
         public void SendFirmwareUpdatesTheTickedSensor()
         {
             var updateDirectory = Directory.CreateDirectory(((SshCopyFactory)ServiceAggregator.Get<ISshCopyFactory>()).RemoteDirectory).FullName;
-            var firmwareFile = Path.Combine(NewFolder(), "firmware.sf1");
-            var container = new FirmwareContainer(new FirmwareInfo(SmartProductId.ProductSmartCheck, "3.5.0", null, "1.0", "5.0"));
-            container.SetPayload(Encoding.ASCII.GetBytes("firmware 3.5.0"));
-            container.SetCompatibleHardwareVersions(new[] { new HardwareVersion { ProductId = ProductGuids.SmartCheckProductId, BoardRevision = "B" } });
-            Assert.True(container.Save(firmwareFile));
+            var firmwareFile = Path.Combine(DatabaseServices.NewFolder(), "firmware.sf1");
+            ElsaFen.Tests.LibInternal.FirmwareContainerTests.WriteFirmware(firmwareFile, "3.5.0", Encoding.ASCII.GetBytes("firmware 3.5.0"));
             try
             {
                 CommunicationServices.OnOwnThread(() =>
@@ -202,7 +198,7 @@ namespace ElsaFen.Tests.SmartUtility
         [Fact]
         public void SendFirmwareCheckShowsTheMaintenanceSystemHintOfARescueFirmware()
         {
-            var firmwareFile = Path.Combine(NewFolder(), "firmware.sf2");
+            var firmwareFile = Path.Combine(DatabaseServices.NewFolder(), "firmware.sf2");
             var header = new FirmwareInfo(SmartProductId.ProductSmartCheck, "3.5.0", "hash") { MinimumMaintenanceVersion = "2.0" };
             using (var writer = new BinaryWriter(File.Create(firmwareFile)))
             {
@@ -234,11 +230,7 @@ namespace ElsaFen.Tests.SmartUtility
         [Fact]
         public void ConfigureSensorSendsTheNetworkSettingsOverUdp()
         {
-            Settings.Instance.Proto.UdpCommunicationOptions = new UdpCommunicationOptions(true)
-            {
-                QueryListenPort = (ushort)DeviceStandInProcess.FreePort(SocketType.Dgram, ProtocolType.Udp),
-                BroadcastAddress = "127.0.0.1"
-            };
+            CommunicationServices.UdpOnLoopback();
             var devices = ServiceAggregator.Get<IDeviceInformationService>();
             try
             {
@@ -247,7 +239,7 @@ namespace ElsaFen.Tests.SmartUtility
                 {
                     ServiceAggregator.Add<IUdpCommunicatorService>(udp);
                     DeviceInformation found = null;
-                    Assert.True(WaitFor(() => devices.TryGetDeviceInformation("200070", out found)));
+                    Assert.True(CommunicationServices.WaitFor(() => devices.TryGetDeviceInformation("200070", out found)));
                     found.User = "admin";
                     found.Password = new CryptedString("admin");
                     var wizard = CommunicationServices.OnOwnThread(() =>
@@ -311,7 +303,7 @@ namespace ElsaFen.Tests.SmartUtility
 
                     model.RefreshSensorList();
 
-                    Assert.True(WaitFor(() => reachable.Online));
+                    Assert.True(CommunicationServices.WaitFor(() => reachable.Online));
                     Assert.Equal(AlarmStatus.NoAlarm, reachable.Alarmstate);
                     Assert.False(unreachable.Online);
                     Assert.Contains(unreachable, model.Devices);
@@ -323,27 +315,6 @@ namespace ElsaFen.Tests.SmartUtility
                     devices.RemoveDeviceInformation("200081");
                 }
             }
-        }
-
-        private static bool WaitFor(Func<bool> condition)
-        {
-            var until = DateTime.UtcNow.AddSeconds(15);
-            while (!condition())
-            {
-                if (DateTime.UtcNow > until)
-                {
-                    return false;
-                }
-
-                Thread.Sleep(100);
-            }
-
-            return true;
-        }
-
-        private static string NewFolder()
-        {
-            return Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "sensors-" + Guid.NewGuid().ToString("N"))).FullName;
         }
 
         /// <summary>

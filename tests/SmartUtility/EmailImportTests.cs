@@ -84,11 +84,7 @@ namespace ElsaFen.Tests.SmartUtility
         /// </summary>
         private static string Outlook(out string inbox, out string imported)
         {
-            var root = Path.Combine(Path.GetTempPath(), "outlook-" + Guid.NewGuid().ToString("N"));
-            inbox = Directory.CreateDirectory(Path.Combine(root, "Account", "Inbox")).FullName;
-            imported = Directory.CreateDirectory(Path.Combine(root, "Account", "Imported")).FullName;
-            Environment.SetEnvironmentVariable("OUTLOOK_STANDIN_ROOT", root);
-            OutlookMailboxRepository.OutlookApplication = typeof(StandInApplication).AssemblyQualifiedName;
+            var root = OutlookAccount(out inbox, out imported);
             Settings.Instance.ClearAllSettings();
             Settings.Instance.Proto.MailSettings.MailImportRules.Add(new MailImportRule
             {
@@ -98,6 +94,20 @@ namespace ElsaFen.Tests.SmartUtility
             });
             ServiceAggregator.Add<IMessageLogger>(new LoggerService().GetLogger("EmailImportTests"));
             ServiceAggregator.Add<IConfigurationHelper>(new ConfigurationHelper());
+            return root;
+        }
+
+        /// <summary>
+        /// The Outlook stand-in, made the program's Outlook: an account with an inbox and a folder
+        /// "Imported" in a fresh folder tree, whose root is returned.
+        /// </summary>
+        internal static string OutlookAccount(out string inbox, out string imported)
+        {
+            var root = Path.Combine(Path.GetTempPath(), "outlook-" + Guid.NewGuid().ToString("N"));
+            inbox = Directory.CreateDirectory(Path.Combine(root, "Account", "Inbox")).FullName;
+            imported = Directory.CreateDirectory(Path.Combine(root, "Account", "Imported")).FullName;
+            Environment.SetEnvironmentVariable("OUTLOOK_STANDIN_ROOT", root);
+            OutlookMailboxRepository.OutlookApplication = typeof(StandInApplication).AssemblyQualifiedName;
             return root;
         }
 

@@ -196,9 +196,8 @@ namespace ElsaFen.Tests.SmartUtility
 
         private static void RegisterExportServices()
         {
-            var translators = new EntityTranslatorService();
-            SmcEmailTranslatorRegister.RegisterTranslators(translators);
-            ServiceAggregator.Add<IEntityTranslatorService>(translators);
+            // The e-mail translators, as the import registers them.
+            DatabaseServices.RegisterImport();
             ServiceAggregator.Add<IConfigurationHelper>(new ConfigurationHelper());
             ServiceAggregator.Add<IDeviceInformationService>(SuDeviceInformationService.DeviceInformationService);
             ServiceAggregator.Add<IMultipleProgressService>(new SynchronousProgressService());

@@ -109,10 +109,7 @@ namespace ElsaFen.Tests.SmartUtility
         [Fact]
         public void OkSavesTheCommunicationCredentialsAndMailImportPagesAndFreshPagesReadThemBack()
         {
-            var root = Path.Combine(Path.GetTempPath(), "outlook-" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(Path.Combine(root, "Account", "Inbox"));
-            Environment.SetEnvironmentVariable("OUTLOOK_STANDIN_ROOT", root);
-            OutlookMailboxRepository.OutlookApplication = typeof(StandInApplication).AssemblyQualifiedName;
+            var root = EmailImportTests.OutlookAccount(out _, out _);
             var settings = Settings.Instance;
             settings.ClearAllSettings();
             var rules = settings.Proto.MailSettings.MailImportRules;

@@ -25,8 +25,7 @@ namespace ElsaFen.Tests.Viewer
                 var signal = Assert.Single(ViewerWindow.Shown(window.TimeSignals).OfType<ITimeSignal>());
                 Assert.Equal(ViewerDatabase.SampleCount, signal.Count);
                 var spectrum = Assert.Single(ViewerWindow.Shown(window.Spectra).OfType<ISpectrum>());
-                int peak = Enumerable.Range(1, spectrum.Count - 1).OrderByDescending(spectrum.YValue).First();
-                Assert.InRange(spectrum.XValue(peak), ViewerDatabase.SineFrequency - 3, ViewerDatabase.SineFrequency + 3);
+                Assert.InRange(DiagramTests.Peak(spectrum, spectrum.YValue).Item1, ViewerDatabase.SineFrequency - 3, ViewerDatabase.SineFrequency + 3);
             }
         }
 

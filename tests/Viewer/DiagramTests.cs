@@ -94,7 +94,7 @@ namespace ElsaFen.Tests.Viewer
         }
 
         /// <summary>Where a signal's <paramref name="amplitude"/> is highest (past the first value): x and amplitude.</summary>
-        private static Tuple<double, double> Peak(IBaseData signal, Func<int, double> amplitude)
+        internal static Tuple<double, double> Peak(IBaseData signal, Func<int, double> amplitude)
         {
             int peak = Enumerable.Range(1, signal.Count - 1).OrderByDescending(amplitude).First();
             return Tuple.Create(signal.XValue(peak), amplitude(peak));

@@ -3,6 +3,7 @@ using System.Drawing;
 using System.IO;
 using System.Linq;
 using ElsaFen.Viewer.Viewer.UserControls;
+using ElsaFen.Tests.Database;
 using Xunit;
 
 namespace ElsaFen.Tests.Viewer
@@ -13,8 +14,7 @@ namespace ElsaFen.Tests.Viewer
         [Fact]
         public void TimeSignalExportsToCsvRtfAndImageFiles()
         {
-            string folder = Path.Combine(Path.GetTempPath(), "elsafen-export-" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(folder);
+            string folder = DatabaseServices.NewFolder();
             using (var window = new MeasurementWindow())
             {
                 Export<CsvExportSelectionControl>(window, "ViewerSaveCsvToFile", Path.Combine(folder, "signal.csv"));

@@ -121,7 +121,7 @@ namespace ElsaFen.Tests.Viewer
 
         private static double Peak(ISpectrum spectrum)
         {
-            return spectrum.XValue(Enumerable.Range(1, spectrum.Count - 1).OrderByDescending(spectrum.YValue).First());
+            return DiagramTests.Peak(spectrum, spectrum.YValue).Item1;
         }
 
         /// <summary>
