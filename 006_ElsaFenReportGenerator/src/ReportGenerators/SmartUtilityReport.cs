@@ -655,9 +655,14 @@ namespace ElsaFen.ReportGenerator.ReportGenerators
             // The report manager zips that folder into the output folder and deletes it: a zipped
             // run's results name the archive, relative to the output folder, in the run's language
             // as the report manager names it.
-            name.ZipReport = options.ZipReport;
-            name.ShortLanguage = ResourceHelperBase.Culture.TwoLetterISOLanguageName.ToUpperInvariant();
-            var resultName = options.ZipReport ? FileAndFolderSyntaxHelper.CreateDeviceOutputPath(name) : fileName;
+            var resultName = options.ZipReport
+                                 ? FileAndFolderSyntaxHelper.CreateDeviceOutputPath(new FileAndFolderSyntaxDataObject
+                                                                                    {
+                                                                                        ZipReport = true,
+                                                                                        ReportTimestamp = options.ReportDate,
+                                                                                        ShortLanguage = ResourceHelperBase.Culture.TwoLetterISOLanguageName.ToUpperInvariant()
+                                                                                    })
+                                 : fileName;
             var timestamp = FileAndFolderSyntaxHelper.CreateTimestampString(options.ReportDate);
             foreach (var device in devices)
             {
