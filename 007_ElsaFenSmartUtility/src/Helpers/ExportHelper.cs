@@ -178,10 +178,11 @@ namespace ElsaFen.SmartUtility.Helpers
         {
             var configuration = translator.Translate<DeviceConfig>(nhDevice);
             var maps = dataLayer.LoadEntities<NhCharacteristicValueConfigMeasurementConfigMap>(LoadActiveOptions.OnlyActive);
+            var allMeasurements = dataLayer.LoadEntities<NhMeasurementConfig>(LoadActiveOptions.OnlyActive);
             foreach (var job in dataLayer.LoadEntities<NhJobConfig>(LoadActiveOptions.OnlyActive).Where(j => j.Device?.CurrentUuid == nhDevice.CurrentUuid))
             {
                 var jobConfig = translator.Translate<JobConfig>(job);
-                var measurements = dataLayer.LoadEntities<NhMeasurementConfig>(LoadActiveOptions.OnlyActive).Where(m => m.JobConfig?.CurrentUuid == job.CurrentUuid).ToList();
+                var measurements = allMeasurements.Where(m => m.JobConfig?.CurrentUuid == job.CurrentUuid).ToList();
                 foreach (var measurement in measurements)
                 {
                     // A measurement without an input channel is sent with an empty channel, as

@@ -1,5 +1,6 @@
 using System.IO;
 using System.Windows.Input;
+using ElsaFen.LibInternal.Basics.FileTools;
 using ElsaFen.LibInternal.Basics.MVVM.Commanding;
 using ElsaFen.LibInternal.Globalization;
 using ElsaFen.LibInternal.Tools.Settings;
@@ -46,14 +47,7 @@ namespace ElsaFen.SmartUtility.UseCases.Common.Models
         /// <inheritdoc />
         public void NewFromTemplate(string sourceTemplate)
         {
-            string name = Path.GetFileNameWithoutExtension(sourceTemplate);
-            string newTemplate;
-            int number = 1;
-            do
-            {
-                newTemplate = $"{name} ({number++}).rtf";
-            }
-            while (File.Exists(Path.Combine(LastSelectedTemplateFolder, newTemplate)));
+            string newTemplate = Path.GetFileName(FilesAndFolders.GetUniqueFileName(Path.Combine(LastSelectedTemplateFolder, Path.GetFileNameWithoutExtension(sourceTemplate) + ".rtf")));
 
             string error = ReportHelper.CopyReportTemplate(Path.Combine(LastSelectedTemplateFolder, sourceTemplate), Path.Combine(LastSelectedTemplateFolder, newTemplate));
             SelectedTemplateError = string.IsNullOrEmpty(error) ? null : new ErrorObject(error);

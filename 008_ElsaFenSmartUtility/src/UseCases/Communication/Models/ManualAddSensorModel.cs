@@ -47,7 +47,7 @@ namespace ElsaFen.SmartUtility.UseCases.Communication.Models
         public string IpAdress
         {
             get => this.ipAdress;
-            set => this.Change(ref this.ipAdress, value);
+            set => this.SetAndNotifyIfChanged(ref this.ipAdress, value, true);
         }
 
         /// <inheritdoc />
@@ -57,14 +57,14 @@ namespace ElsaFen.SmartUtility.UseCases.Communication.Models
         public string UserName
         {
             get => this.userName;
-            set => this.Change(ref this.userName, value);
+            set => this.SetAndNotifyIfChanged(ref this.userName, value, true);
         }
 
         /// <inheritdoc />
         public string Password
         {
             get => this.password;
-            set => this.Change(ref this.password, value);
+            set => this.SetAndNotifyIfChanged(ref this.password, value, true);
         }
 
         /// <inheritdoc />
@@ -77,7 +77,7 @@ namespace ElsaFen.SmartUtility.UseCases.Communication.Models
         public bool UseDefaultUserAndPassword
         {
             get => this.useDefaultUserAndPassword;
-            set => this.Change(ref this.useDefaultUserAndPassword, value);
+            set => this.SetAndNotifyIfChanged(ref this.useDefaultUserAndPassword, value, true);
         }
 
         /// <inheritdoc />
@@ -158,12 +158,6 @@ namespace ElsaFen.SmartUtility.UseCases.Communication.Models
             this.RaisePropertyChanged(nameof(this.ValidSensor));
             this.RaisePropertyChanged(nameof(this.SerialNumber));
             this.RaisePropertyChanged(nameof(this.DeviceName));
-        }
-
-        private void Change<T>(ref T field, T value, [System.Runtime.CompilerServices.CallerMemberName] string name = null)
-        {
-            field = value;
-            this.RaisePropertyChanged(name);
         }
     }
 }
