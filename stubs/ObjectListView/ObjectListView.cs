@@ -330,7 +330,8 @@ namespace BrightIdeasSoftware
 
         public virtual void SetObjects(IEnumerable collection)
         {
-            objects = collection == null ? new List<object>() : collection.Cast<object>().ToList();
+            // BuildList takes the models from the collection.
+            objects = new List<object>();
             source = collection;
             BuildList(false);
             OnItemsChanged(new ItemsChangedEventArgs());

@@ -3,23 +3,19 @@
 // job reads the firmware file, so that job runs under Mono.
 namespace System.Windows.Input
 {
-    /// <summary>A mouse cursor; here only its name.</summary>
+    /// <summary>A mouse cursor; here without an image.</summary>
     public sealed class Cursor
     {
-        internal Cursor(string name)
+        internal Cursor()
         {
-            Name = name;
         }
-
-        /// <summary>Gets the name of the cursor.</summary>
-        public string Name { get; }
     }
 
     /// <summary>The cursors of the system that the program uses.</summary>
     public static class Cursors
     {
         /// <summary>The wait cursor.</summary>
-        public static Cursor Wait { get; } = new Cursor("Wait");
+        public static Cursor Wait { get; } = new Cursor();
     }
 
     /// <summary>The mouse; here only the cursor that overrides every element's.</summary>

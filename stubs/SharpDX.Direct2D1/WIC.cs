@@ -82,11 +82,6 @@ namespace SharpDX.WIC
 
         public BitmapFrameDecode GetFrame(int index)
         {
-            if (index > 0)
-            {
-                image.SelectActiveFrame(System.Drawing.Imaging.FrameDimension.Page, index);
-            }
-
             return new BitmapFrameDecode { Bitmap = new Bitmap(image) };
         }
     }

@@ -357,6 +357,8 @@ namespace ElsaFen.Viewer.Viewer.Classes
                 ShaderResourceView = new SharpDX.Direct3D11.ShaderResourceView(IntPtr.Zero),
             };
             texturePixels.Add(result.Texture, CreateBitmap(width, height));
+            // As on the device, disposing the texture releases its pixels.
+            result.Texture.Disposed += (sender, e) => RemoveTexture(result);
             return result;
         }
 
