@@ -77,7 +77,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V160
                     MainAlarmCount = value.MainAlarmCount,
                     PreAlarmCount = value.PreAlarmCount,
                     CurrentLowerPreAlarmLevel = value.CurrentLowerPreAlarmLevel,
-                    CurrentAlarmMapIndex = (int?)value.CurrentAlarmMapIndex,
+                    CurrentAlarmMapIndex = value.CurrentAlarmMapIndexSpecified ? (int?)value.CurrentAlarmMapIndex : null,
                     IsTriggerValidator = value.IsTriggerValidator,
                 };
                 return ret;
