@@ -72,7 +72,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V160
         protected override NhCharacteristicValueConfig ServiceToBusiness(IEntityTranslatorService service, CharacteristicValueConfigType value)
         {
             // The reverse direction rebuilds nullables from the "Specified" flags and null
-            // strings. BaseUuid, CurrentUuid, Device and Unit are parsed unconditionally, so a
+            // strings. BaseUuid, CurrentUuid and Unit are parsed unconditionally, so a
             // null or malformed string in any of them fails the whole translation.
             try
             {
@@ -91,7 +91,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V160
                     CreateDate = value.CreateDateSpecified ? (DateTime?)value.CreateDate : null,
                     CreateUser = value.CreateUser != null ? (Guid?)new Guid(value.CreateUser) : null,
                     CurrentUuid = new Guid(value.CurrentUuid),
-                    DeviceGuid = new Guid(value.Device),
+                    DeviceGuid = value.Device != null ? (Guid?)new Guid(value.Device) : null,
                     FixedOuterRace = value.FixedOuterRaceSpecified ? (bool?)value.FixedOuterRace : null,
                     MachineGuid = value.Machine != null ? (Guid?)new Guid(value.Machine) : null,
                     Name = OnTheFlyTranslator.CheckAndTranslate(value.Name),
