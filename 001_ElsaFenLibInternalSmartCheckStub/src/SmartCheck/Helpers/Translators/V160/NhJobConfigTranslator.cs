@@ -84,7 +84,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V160
                     CreateDate = value.CreateDateSpecified ? (DateTime?)value.CreateDate : null,
                     CreateUser = value.CreateUser == null ? (Guid?)null : new Guid(value.CreateUser),
                     CurrentUuid = new Guid(value.CurrentUuid),
-                    DeviceGuid = new Guid(value.Device),
+                    DeviceGuid = value.Device == null ? (Guid?)null : new Guid(value.Device),
                     JobConfigDetailsObject = service.Translate<NhJobConfigDetails>(value.JobConfigDetails),
                     Name = OnTheFlyTranslator.CheckAndTranslate(value.Name),
                     JobType = jobConfig,
