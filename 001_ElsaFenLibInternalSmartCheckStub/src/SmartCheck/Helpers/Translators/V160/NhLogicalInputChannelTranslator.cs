@@ -58,7 +58,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V160
         }
 
         /// <summary>
-        /// BaseUuid, CurrentUuid and LogicalInputChannelType1 are parsed without a null check, so a
+        /// BaseUuid and CurrentUuid are parsed without a null check, so a
         /// missing or malformed value throws here and is wrapped below. The other references become
         /// null Guids when absent.
         /// </summary>
@@ -82,7 +82,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V160
 						InputConfigGuid = value.InputConfig != null ? new Guid(value.InputConfig) : new Guid?(),
 						Name = ElsaFen.LibInternal.Tools.EntityTranslator.Helpers.OnTheFlyTranslator.CheckAndTranslate(value.Name),
 						Scale = value.Scale, 
-						LogicalInputChannelTypeGuid = new Guid(value.LogicalInputChannelType1),
+						LogicalInputChannelTypeGuid = value.LogicalInputChannelType1 != null ? new Guid(value.LogicalInputChannelType1) : new Guid?(),
 						UnitGuid = value.DisplayUnit != null ? new Guid(value.DisplayUnit) : new Guid?()
                     }   ;
                 return result;
