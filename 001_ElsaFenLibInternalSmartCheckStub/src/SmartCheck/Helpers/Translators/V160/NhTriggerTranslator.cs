@@ -49,7 +49,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V160
                     CreateDate = value.CreateDateSpecified ? (DateTime?)value.CreateDate : null,
                     CreateUser = value.CreateUser == null ? (Guid?)null : new Guid(value.CreateUser),
                     CurrentUuid = new Guid(value.CurrentUuid),
-                    MeasurementConfigGuid = new Guid(value.MeasurementConfig),
+                    MeasurementConfigGuid = value.MeasurementConfig == null ? (Guid?)null : new Guid(value.MeasurementConfig),
                     Name = value.Name,
                     TriggerDetailsObject = service.Translate<NhBusinessEntities.BusinessEntities.Details.Measurement.NhTriggerDetails>(value.TriggerDetails)
                 };
