@@ -33,7 +33,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V160
                     Name = value.Name,
                     ReadOnly = value.ReadOnly,
                     UnitDetails = service.Translate<UnitDetailsXmlType>(value.UnitDetailsObject),
-                    UnitGroup = value.UnitGroupGuid.ToString()
+                    UnitGroup = value.UnitGroupGuid?.ToString()
 
 
 
@@ -67,7 +67,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V160
                     Name = value.Name,
                     ReadOnly = value.ReadOnly,
                     UnitDetailsObject = service.Translate<NhUnitDetails>(value.UnitDetails),
-                    UnitGroupGuid = new Guid?(new Guid(value.UnitGroup))
+                    UnitGroupGuid = value.UnitGroup != null ? new Guid?(new Guid(value.UnitGroup)) : null
 
 
                 };
