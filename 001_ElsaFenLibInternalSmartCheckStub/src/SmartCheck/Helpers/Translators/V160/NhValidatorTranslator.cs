@@ -58,8 +58,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V160
         /// <returns>New business entity</returns>
         protected override NhValidator ServiceToBusiness(IEntityTranslatorService service, ValidatorType value)
         {
-            // MeasurementConfig is parsed without a null check, so a validator without a
-            // measurement config fails on read even though one can be written.
+            // A null MeasurementConfig is read back as a null MeasurementConfigGuid.
             try
             {
                 // Dates use the Specified flags, so an unset date comes back as null and not as
@@ -73,7 +72,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V160
                     CreateDate = value.CreateDateSpecified ? value.CreateDate : (DateTime?)null,
                     CreateUser = value.CreateUser == null ? (Guid?)null : new Guid(value.CreateUser),
                     CurrentUuid = new Guid(value.CurrentUuid),
-                    MeasurementConfigGuid = new Guid(value.MeasurementConfig),
+                    MeasurementConfigGuid = value.MeasurementConfig == null ? (Guid?)null : new Guid(value.MeasurementConfig),
                     Name = value.Name,
                     ValidatorDetailsObject = service.Translate<LibInternal.NhBusinessEntities.BusinessEntities.Details.Measurement.NhValidatorDetails>(value.ValidatorDetails)
                 };
