@@ -50,9 +50,9 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
         {
             try
             {
-                // Unlike the user fields, Manufacturer has no null check here: a null or malformed
-                // Manufacturer string throws and the whole bearing fails to translate, although
-                // outgoing translation allows a null manufacturer.
+                // As with the user fields, a null Manufacturer string gives a null manufacturer,
+                // matching outgoing translation; a malformed Manufacturer string throws and the
+                // whole bearing fails to translate.
                 return new NhBearing
                 {
                     Active = value.Active,
@@ -67,7 +67,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
                     Comment = value.Comment,
                     FundamentalTrainFrequency = value.FundamentalTrainFrequency,
                     InnerRaceFrequency = value.InnerRaceFrequency,
-                    BearingManufacturerGuid = new Guid(value.Manufacturer),
+                    BearingManufacturerGuid = value.Manufacturer != null ? (Guid?)new Guid(value.Manufacturer) : default(Guid?),
                     Name = value.Name,
                     OuterRaceFrequency = value.OuterRaceFrequency,
                     ReadOnly = value.ReadOnly
