@@ -74,7 +74,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
                     CreateDate = (!value.CreateDateSpecified) ? (DateTime?)null : value.CreateDate,
                     CreateUser = (value.CreateUser == null) ? (Guid?)null : new Guid(value.CreateUser),
                     CurrentUuid = new Guid(value.CurrentUuid),
-                    DeviceGuid = new Guid(value.Device),
+                    DeviceGuid = (value.Device == null) ? (Guid?)null : new Guid(value.Device),
                     FixedOuterRace = (!value.FixedOuterRaceSpecified) ? (Boolean?)null : value.FixedOuterRace,
                     MachineGuid = (value.Machine == null) ? (Guid?)null : new Guid(value.Machine),
                     Name = value.Name.CheckAndTranslate(),
