@@ -60,8 +60,8 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
                 {
                     jobType = new global::System.Nullable<int>((value.IsTriggerValidatorJob ? 1 : 0));
                 }
-                // Device and ParentCharacteristicValue are parsed without null checks, so a job
-                // without them fails here and is reported as a failed JobConfigType translation.
+                // Device and ParentCharacteristicValue are optional; a job without them gets
+                // null for the corresponding GUIDs.
                 return new global::ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.NhJobConfig
                 {
                     Active = value.Active,
@@ -71,12 +71,12 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
                     CreateDate = (value.CreateDateSpecified ? new global::System.Nullable<System.DateTime>(value.CreateDate) : default(global::System.Nullable<System.DateTime>)),
                     CreateUser = (value.CreateUser == null) ? null : new global::System.Nullable<System.Guid>(new global::System.Guid(value.CreateUser)),
                     CurrentUuid = new global::System.Guid(value.CurrentUuid),
-                    DeviceGuid = new global::System.Nullable<System.Guid>(new global::System.Guid(value.Device)),
+                    DeviceGuid = (value.Device == null) ? null : new global::System.Nullable<System.Guid>(new global::System.Guid(value.Device)),
                     JobConfigDetailsObject = service.Translate<global::ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Details.Job.NhJobConfigDetails>(value.JobConfigDetails),
                     Name = OnTheFlyTranslator.CheckAndTranslate(value.Name),
                     JobType = jobType,
                     ReadOnly = new global::System.Nullable<bool>(value.ReadOnly),
-                    ParentCharacteristicValueGuid = new global::System.Nullable<System.Guid>(new global::System.Guid(value.ParentCharacteristicValue))
+                    ParentCharacteristicValueGuid = (value.ParentCharacteristicValue == null) ? null : new global::System.Nullable<System.Guid>(new global::System.Guid(value.ParentCharacteristicValue))
                 };
             }
             catch (global::System.Exception exception)
