@@ -70,8 +70,8 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
         protected override NhMeasurementConfig ServiceToBusiness(IEntityTranslatorService service, MeasurementConfigType value)
         {
             // Only the incoming direction distinguishes required from optional references. The
-            // output filter, logical input channel and unit are parsed without null checks, so
-            // each must be a valid GUID string or the whole translation fails.
+            // unit is parsed without a null check, so it must be a valid GUID string or the
+            // whole translation fails.
             try
             {
                 // Optional values are restored from their Specified flags or null checks, so
@@ -95,8 +95,8 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
                                    .MeasurementConfigDetails),
                            MeasuringPointGuid = value.MeasuringPoint != null ? new Guid(value.MeasuringPoint) : default(Guid?),
                            Name = OnTheFlyTranslator.CheckAndTranslate(value.Name),
-                           FilterConfigOutputGuid = new Guid(value.OutputFilter),
-                           LogicalInputChannelGuid = new Guid(value.LogicalInputChannel),
+                           FilterConfigOutputGuid = value.OutputFilter != null ? new Guid(value.OutputFilter) : default(Guid?),
+                           LogicalInputChannelGuid = value.LogicalInputChannel != null ? new Guid(value.LogicalInputChannel) : default(Guid?),
                            Unit = new Guid(value.Unit)
                        };
             }
