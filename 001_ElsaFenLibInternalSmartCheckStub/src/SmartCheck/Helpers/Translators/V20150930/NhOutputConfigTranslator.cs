@@ -69,8 +69,8 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
       /// <returns>Business entity value.</returns>
       protected override NhOutputConfig ServiceToBusiness(IEntityTranslatorService service, OutputConfigType value)
       {
-         // This reverses the mapping above. BaseUuid, Channel and CurrentUuid are required here,
-         // because a null or malformed string makes new Guid throw. ChangeUser, CreateUser and
+         // This reverses the mapping above. BaseUuid and CurrentUuid are required here,
+         // because a null or malformed string makes new Guid throw. ChangeUser, CreateUser, Channel and
          // CharacteristicValueConfig may be null and then stay null. A date is read only when its
          // ...Specified flag is set, otherwise it is null.
          try
@@ -83,7 +83,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
                BaseUuid = new Guid(value.BaseUuid),
                ChangeDate = value.ChangeDateSpecified ? (DateTime?)value.ChangeDate : null,
                ChangeUser = value.ChangeUser != null ? new Guid?(new Guid(value.ChangeUser)) : null,
-               ChannelGuid = new Guid(value.Channel),
+               ChannelGuid = value.Channel != null ? new Guid?(new Guid(value.Channel)) : null,
                CharacteristicValueConfigGuid =
                   value.CharacteristicValueConfig != null ? new Guid?(new Guid(value.CharacteristicValueConfig)) : null,
                CreateDate = value.CreateDateSpecified ? (DateTime?)value.CreateDate : null,
