@@ -59,8 +59,8 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
         /// <returns>Die übersetzte Business-Entität mit allen Kind-Entitäten</returns>
         protected override NhTrigger ServiceToBusiness(IEntityTranslatorService service, SCT.TriggerType value)
         {
-            // A null or malformed BaseUuid, CurrentUuid or MeasurementConfig fails the whole
-            // trigger.
+            // A null or malformed BaseUuid or CurrentUuid, or a malformed MeasurementConfig,
+            // fails the whole trigger.
             try
             {
                 // Optional dates come back as null whenever their Specified flag is false,
@@ -74,7 +74,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
                     CreateDate = value.CreateDateSpecified ? value.CreateDate : null as DateTime?,
                     CreateUser = value.CreateUser != null ? new Guid(value.CreateUser) : null as Guid?,
                     CurrentUuid = new Guid(value.CurrentUuid),
-                    MeasurementConfigGuid = new Guid(value.MeasurementConfig),
+                    MeasurementConfigGuid = value.MeasurementConfig != null ? new Guid(value.MeasurementConfig) : null as Guid?,
                     Name = value.Name,
                     TriggerDetailsObject = service.Translate<NhTriggerDetails>(value.TriggerDetails)
                 };
