@@ -65,7 +65,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
                     MainAlarmCount = value.MainAlarmCount,
                     PreAlarmCount = value.PreAlarmCount,
                     CurrentLowerPreAlarmLevel = value.CurrentLowerPreAlarmLevel,
-                    CurrentAlarmMapIndex = value.CurrentAlarmMapIndex,
+                    CurrentAlarmMapIndex = value.CurrentAlarmMapIndexSpecified ? value.CurrentAlarmMapIndex : (ushort?)null,
                     IsTriggerValidator = value.IsTriggerValidator
                 };
             }
