@@ -64,7 +64,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
                     CreateDate = value.CreateDateSpecified ? value.CreateDate : (System.DateTime?)null,
                     CreateUser = value.CreateUser != null ? new Guid(value.CreateUser) : (Guid?)null,
                     CurrentUuid = new Guid(value.CurrentUuid),
-                    DeviceGuid = new Guid(value.Device),
+                    DeviceGuid = value.Device != null ? new Guid(value.Device) : (Guid?)null,
                     FixedOuterRace = value.FixedOuterRaceSpecified ? value.FixedOuterRace : (bool?)null,
                     MachineGuid = value.Machine != null ? new Guid(value.Machine) : (Guid?)null,
                     Name = OnTheFlyTranslator.CheckAndTranslate(value.Name),
