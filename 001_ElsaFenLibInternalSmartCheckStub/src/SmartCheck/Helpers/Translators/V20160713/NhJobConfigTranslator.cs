@@ -76,8 +76,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
                     jobType = value.IsTriggerValidatorJob ? 1 : 0;
                 }
 
-                // Device is always parsed, so a message without a device fails here, while the
-                // user and parent fields may be null.
+                // The device, user and parent fields may be null.
                 return new DC.NhJobConfig
                 {
                     Active = value.Active,
@@ -87,7 +86,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
                     CreateDate = value.CreateDateSpecified ? (DateTime?) value.CreateDate : null,
                     CreateUser = value.CreateUser == null ? (Guid?) null : new Guid(value.CreateUser),
                     CurrentUuid = new Guid(value.CurrentUuid),
-                    DeviceGuid = new Guid(value.Device),
+                    DeviceGuid = value.Device == null ? (Guid?) null : new Guid(value.Device),
                     JobConfigDetailsObject = service.Translate<DC.Details.Job.NhJobConfigDetails>(value.JobConfigDetails),
                     Name = value.Name.CheckAndTranslate(),
                     JobType = jobType,
