@@ -52,7 +52,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
         }
         
         /// <summary>
-        /// BaseUuid, CurrentUuid, OutputFilter, LogicalInputChannel and Unit are parsed without a
+        /// BaseUuid, CurrentUuid and Unit are parsed without a
         /// null check, so a null or malformed string for any of them fails the whole translation.
         /// </summary>
         protected override NhMeasurementConfig ServiceToBusiness(IEntityTranslatorService service, MeasurementConfigType value)
@@ -89,8 +89,12 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
                                 ? (Guid?)new Guid(value.MeasuringPoint)
                                 : (Guid?)null),
                     Name = OnTheFlyTranslator.CheckAndTranslate(value.Name),
-                    FilterConfigOutputGuid = new Guid(value.OutputFilter),
-                    LogicalInputChannelGuid = new Guid(value.LogicalInputChannel),
+                    FilterConfigOutputGuid = ((value.OutputFilter != null) 
+                                ? (Guid?)new Guid(value.OutputFilter)
+                                : (Guid?)null),
+                    LogicalInputChannelGuid = ((value.LogicalInputChannel != null) 
+                                ? (Guid?)new Guid(value.LogicalInputChannel)
+                                : (Guid?)null),
                     Unit = new Guid(value.Unit),
                 };
             }
