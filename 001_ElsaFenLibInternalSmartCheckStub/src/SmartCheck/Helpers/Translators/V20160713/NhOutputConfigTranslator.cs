@@ -33,9 +33,9 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
             // reads the flag to restore the null.
             try
             {
-                // ChannelGuid is nullable here and becomes a null string. ServiceToBusiness,
-                // however, parses Channel with new Guid without a null check, so a null channel
-                // does not round-trip.
+                // ChannelGuid is nullable here and becomes a null string. ServiceToBusiness
+                // turns a null Channel back into a null ChannelGuid, so a null channel
+                // round-trips.
                 return new OutputConfigType
                            {
                                Active = value.Active,
@@ -81,8 +81,8 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
             // value throws FormatException, and the catch turns it into a translation error.
             try
             {
-                // BaseUuid, Channel and CurrentUuid are parsed without a null check, so a null in
-                // any of them throws. ChangeUser, CreateUser and CharacteristicValueConfig become
+                // BaseUuid and CurrentUuid are parsed without a null check, so a null in
+                // either of them throws. ChangeUser, CreateUser, Channel and CharacteristicValueConfig become
                 // null Guids when they are absent.
                 return new NhOutputConfig
                            {
@@ -90,7 +90,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
                                BaseUuid = new Guid(value.BaseUuid),
                                ChangeDate = value.ChangeDateSpecified ? value.ChangeDate : (DateTime?)null,
                                ChangeUser = value.ChangeUser != null ? new Guid(value.ChangeUser) : (Guid?)null,
-                               ChannelGuid = new Guid(value.Channel),
+                               ChannelGuid = value.Channel != null ? new Guid(value.Channel) : (Guid?)null,
                                CharacteristicValueConfigGuid = value.CharacteristicValueConfig != null ? new Guid(value.CharacteristicValueConfig) : (Guid?)null,
                                CreateDate = value.CreateDateSpecified ? value.CreateDate : (DateTime?)null,
                                CreateUser = value.CreateUser != null ? new Guid(value.CreateUser) : (Guid?)null,
