@@ -66,6 +66,11 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
 
         private static string StripLeadingZeroesFromIpAddress(string address)
         {
+            if (address == null)
+            {
+                return null;
+            }
+
             string strippedAddress = address;
             // The first kept segment starts the result, so the output never begins with a dot.
             bool isFirstOctet = true;
