@@ -43,9 +43,8 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
     {
       try
       {
-        // MeasurementConfig is parsed without a null check, so a missing value throws and is
-        // reported as a translation error, though the outgoing side allows it to be null.
-        // Malformed Guid strings also end up here.
+        // A missing MeasurementConfig stays null, matching the outgoing side that allows it to be null.
+        // A malformed Guid string throws and is reported as a translation error.
         return new NhTrigger
         {
           Active = value.Active,
@@ -55,7 +54,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
           CreateDate = value.CreateDateSpecified ? (DateTime?)value.CreateDate : null,
           CreateUser = value.CreateUser != null ? new Guid(value.CreateUser) : (Guid?)null,
           CurrentUuid = new Guid(value.CurrentUuid),
-          MeasurementConfigGuid = new Guid(value.MeasurementConfig),
+          MeasurementConfigGuid = value.MeasurementConfig != null ? new Guid(value.MeasurementConfig) : (Guid?)null,
           Name = value.Name,
           TriggerDetailsObject =
             service.Translate<NhBusinessEntities.BusinessEntities.Details.Measurement.NhTriggerDetails>(
