@@ -76,19 +76,18 @@ public class NhExternalDeviceTranslator :
         try
         {
             // The dates are taken only when their Specified flag is set, so a date sent without
-            // the flag is dropped. ChangeUser, CreateUser and Device are always parsed, which
-            // means an empty string here fails, whereas the business-to-service direction writes
-            // one for a missing value.
+            // the flag is dropped. ChangeUser, CreateUser and Device become null for an empty
+            // string, which the business-to-service direction writes for a missing value.
             return new NhExternalDevice
             {
                 Active = value.Active,
                 BaseUuid = new Guid(value.BaseUuid),
                 ChangeDate = value.ChangeDateSpecified ? value.ChangeDate : null,
-                ChangeUser = new Guid?(new Guid(value.ChangeUser)),
+                ChangeUser = string.IsNullOrEmpty(value.ChangeUser) ? null : new Guid?(new Guid(value.ChangeUser)),
                 CreateDate = value.CreateDateSpecified ? value.CreateDate : null,
-                CreateUser = new Guid?(new Guid(value.CreateUser)),
+                CreateUser = string.IsNullOrEmpty(value.CreateUser) ? null : new Guid?(new Guid(value.CreateUser)),
                 CurrentUuid = new Guid(value.CurrentUuid),
-                DeviceGuid = new Guid?(new Guid(value.Device)),
+                DeviceGuid = string.IsNullOrEmpty(value.Device) ? null : new Guid?(new Guid(value.Device)),
                 ExternalDeviceDetailsObject =
                     service.Translate<ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Details.External.NhExternalDeviceDetails>(value.ExternalDeviceDetails),
                 Name = value.Name
