@@ -17,8 +17,8 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
     {
       try
       {
-        // ExternalDeviceGuid and UnitGuid are nullable. A missing value gives an empty string
-        // here, not null, and that string then fails to parse in ServiceToBusiness.
+        // ExternalDeviceGuid and UnitGuid are nullable. A missing value gives null here,
+        // which ServiceToBusiness maps back to a missing value.
         return new ExternalSourceType()
         {
           Active = value.Active,
@@ -30,9 +30,9 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
           CreateDateSpecified = value.CreateDate.HasValue,
           CreateUser = value.CreateUser?.ToString(),
           CurrentUuid = value.CurrentUuid.ToString(),
-          ExternalDevice = value.ExternalDeviceGuid.ToString(),
+          ExternalDevice = value.ExternalDeviceGuid?.ToString(),
           ExternalSourceDetails = value.ExternalSourceDetailsObject == null ? (ExternalSourceDetailsXmlType) null : service.Translate<ExternalSourceDetailsXmlType>(value.ExternalSourceDetailsObject),
-          InputUnit = value.UnitGuid.ToString(),
+          InputUnit = value.UnitGuid?.ToString(),
           Name = value.Name
         };
       }
@@ -43,7 +43,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
     }
 
     /// <summary>
-    /// BaseUuid, CurrentUuid, ExternalDevice and InputUnit are required. A null or malformed string
+    /// BaseUuid and CurrentUuid are required; ExternalDevice and InputUnit may be null. A null or malformed string
     /// throws in the Guid constructor, and the catch below wraps that error.
     /// </summary>
     protected override NhExternalSource ServiceToBusiness(IEntityTranslatorService service, ExternalSourceType value)
@@ -59,9 +59,9 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
           CreateDate = value.CreateDateSpecified ? new DateTime?(value.CreateDate) : new DateTime?(),
           CreateUser = value.CreateUser == null ? new Guid?() : new Guid?(new Guid(value.CreateUser)),
           CurrentUuid = new Guid(value.CurrentUuid),
-          ExternalDeviceGuid = new Guid?(new Guid(value.ExternalDevice)),
+          ExternalDeviceGuid = value.ExternalDevice == null ? new Guid?() : new Guid?(new Guid(value.ExternalDevice)),
           ExternalSourceDetailsObject = value.ExternalSourceDetails == null ? (NhExternalSourceDetails) null : service.Translate<NhExternalSourceDetails>(value.ExternalSourceDetails),
-          UnitGuid = new Guid?(new Guid(value.InputUnit)),
+          UnitGuid = value.InputUnit == null ? new Guid?() : new Guid?(new Guid(value.InputUnit)),
           Name = value.Name
         };
       }
