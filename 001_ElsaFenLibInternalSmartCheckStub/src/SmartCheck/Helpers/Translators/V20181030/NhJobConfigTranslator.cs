@@ -53,8 +53,8 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
 		{
 			try
 			{
-				// Device and ParentCharacteristicValue have no null check here, unlike ChangeUser
-				// and CreateUser, so a null string for either makes the whole conversion fail.
+				// Device and ParentCharacteristicValue are checked for null here, like ChangeUser
+				// and CreateUser, so a null string for either yields a null identifier.
 				var newValue = new NhJobConfig
 				{
 					Active = value.Active,
@@ -64,12 +64,12 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
 					CreateDate = value.CreateDateSpecified ? value.CreateDate : (DateTime?)null,
 					CreateUser = value.CreateUser != null ? new Guid(value.CreateUser) : (Guid?)null,
 					CurrentUuid = new Guid(value.CurrentUuid),
-					DeviceGuid = new Guid(value.Device),
+					DeviceGuid = value.Device != null ? new Guid(value.Device) : (Guid?)null,
 					JobConfigDetailsObject = service.Translate<NhJobConfigDetails>(value.JobConfigDetails),
 					Name = OnTheFlyTranslator.CheckAndTranslate(value.Name),
 					JobType = (int)value.JobType,
 					ReadOnly = value.ReadOnly,
-					ParentCharacteristicValueGuid = new Guid(value.ParentCharacteristicValue)
+					ParentCharacteristicValueGuid = value.ParentCharacteristicValue != null ? new Guid(value.ParentCharacteristicValue) : (Guid?)null
 				};
 				return newValue;
 			}
