@@ -70,7 +70,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
                     Name = OnTheFlyTranslator.CheckAndTranslate(value.Name),
                     Offset = value.Offset,
                     Scale = value.Scale,
-                    LogicalInputChannelTypeGuid = new Guid(value.LogicalInputChannelType1),
+                    LogicalInputChannelTypeGuid = value.LogicalInputChannelType1 != null ? (Guid?)new Guid(value.LogicalInputChannelType1) : default(Guid?),
                     UnitGuid = value.DisplayUnit != null ? (Guid?) new Guid(value.DisplayUnit) : default(Guid?)
                 };
             }
