@@ -52,7 +52,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
 					BaseUuid = new Guid(value.BaseUuid),
 					ChangeDate = value.ChangeDateSpecified ? (DateTime?)value.ChangeDate : null,
 					ChangeUser = value.ChangeUser != null ? new Guid?(new Guid(value.ChangeUser)) : null,
-					ChannelGuid = new Guid(value.Channel),
+					ChannelGuid = value.Channel != null ? new Guid?(new Guid(value.Channel)) : null,
 					CharacteristicValueConfigGuid = value.CharacteristicValueConfig != null ? new Guid?(new Guid(value.CharacteristicValueConfig)) : null,
 					CreateDate = value.CreateDateSpecified ? (DateTime?)value.CreateDate : null,
 					CreateUser = value.CreateUser != null ? new Guid?(new Guid(value.CreateUser)) : null,
