@@ -75,7 +75,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
 
                     CurrentUuid = new Guid(value.CurrentUuid),
 
-                    MeasurementConfigGuid = new Guid(value.MeasurementConfig),
+                    MeasurementConfigGuid = value.MeasurementConfig != null ? (Guid?)new Guid(value.MeasurementConfig) : null,
                     
                     Name = value.Name,
 
