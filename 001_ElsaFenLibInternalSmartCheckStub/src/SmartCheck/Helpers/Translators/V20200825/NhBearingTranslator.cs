@@ -50,9 +50,8 @@ public class NhBearingTranslator : EntityMapperTranslator<NhBearing, BearingCach
     {
         try
         {
-            // The manufacturer is written out as null when absent, but is read back with new Guid
-            // without a null check, so an incoming bearing with no manufacturer is reported as a
-            // translation error.
+            // The manufacturer is written out as null when absent, and is read back as null in
+            // that case.
             return new NhBearing
             {
                 Active = value.Active,
@@ -66,7 +65,7 @@ public class NhBearingTranslator : EntityMapperTranslator<NhBearing, BearingCach
                 Comment = value.Comment,
                 FundamentalTrainFrequency = value.FundamentalTrainFrequency,
                 InnerRaceFrequency = value.InnerRaceFrequency,
-                BearingManufacturerGuid = new Guid(value.Manufacturer),
+                BearingManufacturerGuid = value.Manufacturer != null ? new Guid(value.Manufacturer) : null,
                 Name = value.Name,
                 OuterRaceFrequency = value.OuterRaceFrequency,
                 ReadOnly = value.ReadOnly
