@@ -71,7 +71,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
         {
             try
             {
-                // Reading back is not fully symmetric: Device and Unit are parsed without a null
+                // Reading back is not fully symmetric: Unit is parsed without a null
                 // check, so a missing one throws, while the other references may be absent.
                 return new NhCharacteristicValueConfig
                 {
@@ -88,7 +88,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
                     CreateDate = value.CreateDateSpecified ? (DateTime?)value.CreateDate : null,
                     CreateUser = value.CreateUser == null ? (Guid?)null : new Guid(value.CreateUser),
                     CurrentUuid = new Guid(value.CurrentUuid),
-                    DeviceGuid = new Guid(value.Device),
+                    DeviceGuid = value.Device == null ? (Guid?)null : new Guid(value.Device),
                     FixedOuterRace = value.FixedOuterRaceSpecified ? (bool?)value.FixedOuterRace : null,
                     MachineGuid = value.Machine == null ? (Guid?)null : new Guid(value.Machine),
                     Name = OnTheFlyTranslator.CheckAndTranslate(value.Name),
