@@ -51,9 +51,8 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
         {
             try
             {
-                // Device and ParentCharacteristicValue are parsed without a null check, so a
-                // missing or malformed value ends in the wrapped exception below. ChangeUser and
-                // CreateUser may be absent.
+                // A malformed Device or ParentCharacteristicValue ends in the wrapped exception
+                // below. Device, ParentCharacteristicValue, ChangeUser and CreateUser may be absent.
                 return new NhJobConfig
                 {
                     Active = value.Active,
@@ -63,13 +62,15 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
                     CreateDate = value.CreateDateSpecified ? value.CreateDate : default(DateTime?),
                     CreateUser = value.CreateUser != null ? new Guid(value.CreateUser) : default(Guid?),
                     CurrentUuid = new Guid(value.CurrentUuid),
-                    DeviceGuid = new Guid(value.Device),
+                    DeviceGuid = value.Device != null ? new Guid(value.Device) : default(Guid?),
                     JobConfigDetailsObject =
                         service.Translate<NhJobConfigDetails>(value.JobConfigDetails),
                     Name = OnTheFlyTranslator.CheckAndTranslate(value.Name),
                     JobType = (int) value.JobType,
                     ReadOnly = value.ReadOnly,
-                    ParentCharacteristicValueGuid = new Guid(value.ParentCharacteristicValue)
+                    ParentCharacteristicValueGuid = value.ParentCharacteristicValue != null
+                        ? new Guid(value.ParentCharacteristicValue)
+                        : default(Guid?)
                 };
             }
             catch (Exception e)
