@@ -62,7 +62,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
                     Name = OnTheFlyTranslator.CheckAndTranslate(value.Name),
                     Offset = value.Offset,
                     Scale = value.Scale,
-                    LogicalInputChannelTypeGuid = new Guid(value.LogicalInputChannelType1),
+                    LogicalInputChannelTypeGuid = ((value.LogicalInputChannelType1 == null) ? ((Guid?)null) : new Guid(value.LogicalInputChannelType1)),
                     UnitGuid = ((value.DisplayUnit == null) ? ((Guid?)null) : new Guid(value.DisplayUnit))
                 };
             }
