@@ -76,9 +76,9 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
             // a translation failure for the whole configuration.
             try
             {
-                // Optional references come back as null when their string is null. OutputFilter,
-                // LogicalInputChannel and Unit, however, are passed straight to new Guid, so a
-                // null or missing value on any of them makes the whole translation fail.
+                // Optional references come back as null when their string is null. Unit,
+                // however, is passed straight to new Guid, so a null or missing value on it
+                // makes the whole translation fail.
                 // ChangeDate and CreateDate are read only when their Specified flag is set.
                 return new NhMeasurementConfig
                            {
@@ -110,8 +110,12 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
                                                         ? new Guid(value.MeasuringPoint)
                                                         : default(Guid?),
                                Name = OnTheFlyTranslator.CheckAndTranslate(value.Name),
-                               FilterConfigOutputGuid = new Guid(value.OutputFilter),
-                               LogicalInputChannelGuid = new Guid(value.LogicalInputChannel),
+                               FilterConfigOutputGuid = value.OutputFilter != null
+                                                            ? new Guid(value.OutputFilter)
+                                                            : default(Guid?),
+                               LogicalInputChannelGuid = value.LogicalInputChannel != null
+                                                             ? new Guid(value.LogicalInputChannel)
+                                                             : default(Guid?),
                                Unit = new Guid(value.Unit)
                            };
             }
