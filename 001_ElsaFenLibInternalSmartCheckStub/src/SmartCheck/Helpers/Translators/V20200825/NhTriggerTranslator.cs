@@ -49,8 +49,8 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
         }
 
         /// <summary>
-        /// BaseUuid, CurrentUuid and MeasurementConfig must hold valid Guid text; null or malformed
-        /// values throw and surface as a translator exception.
+        /// BaseUuid and CurrentUuid must hold valid Guid text, and MeasurementConfig must be null or
+        /// valid Guid text; other values throw and surface as a translator exception.
         /// </summary>
         protected override BusinessT ServiceToBusiness(IEntityTranslatorService service, ServiceT value)
         {
@@ -67,7 +67,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
                     CreateDate = value.CreateDateSpecified ? value.CreateDate : default(DateTime?),
                     CreateUser = value.CreateUser != null ? new Guid(value.CreateUser) : default(Guid?),
                     CurrentUuid = new Guid(value.CurrentUuid),
-                    MeasurementConfigGuid = new Guid(value.MeasurementConfig),
+                    MeasurementConfigGuid = value.MeasurementConfig != null ? new Guid(value.MeasurementConfig) : default(Guid?),
                     Name = value.Name,
                     TriggerDetailsObject = service.Translate<BusinessDetailsT>(value.TriggerDetails),
                 };
