@@ -49,9 +49,9 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
         {
             try
             {
-                // Device and ParentCharacteristicValue are always parsed. A null or malformed
-                // string throws, and the exception is wrapped below. ChangeUser and CreateUser are
-                // parsed only when present. ReadOnly and JobType always come back non-null, even
+                // Device, ParentCharacteristicValue, ChangeUser and CreateUser are parsed only
+                // when present. A malformed string throws, and the exception is wrapped below.
+                // ReadOnly and JobType always come back non-null, even
                 // if they were null when sent.
                 return new NhJobConfig
                 {
@@ -62,12 +62,12 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
                     CreateDate = value.CreateDateSpecified ? new DateTime?(value.CreateDate) : null,
                     CreateUser = value.CreateUser != null ? new Guid?(new Guid(value.CreateUser)) : null,
                     CurrentUuid = new Guid(value.CurrentUuid),
-                    DeviceGuid = new Guid?(new Guid(value.Device)),
+                    DeviceGuid = value.Device != null ? new Guid?(new Guid(value.Device)) : null,
                     JobConfigDetailsObject = service.Translate<NhBusinessEntities.BusinessEntities.Details.Job.NhJobConfigDetails>(value.JobConfigDetails),
                     Name = OnTheFlyTranslator.CheckAndTranslate(value.Name),
                     JobType = new int?((int)value.JobType),
                     ReadOnly = new bool?(value.ReadOnly),
-                    ParentCharacteristicValueGuid = new Guid?(new Guid(value.ParentCharacteristicValue))
+                    ParentCharacteristicValueGuid = value.ParentCharacteristicValue != null ? new Guid?(new Guid(value.ParentCharacteristicValue)) : null
                 };
             }
             catch (Exception e)
