@@ -65,7 +65,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
                     Name = OnTheFlyTranslator.CheckAndTranslate(value.Name),
                     Offset = value.Offset,
                     Scale = value.Scale,
-                    LogicalInputChannelTypeGuid = new Guid(value.LogicalInputChannelType1),
+                    LogicalInputChannelTypeGuid = value.LogicalInputChannelType1 != null ? new Guid(value.LogicalInputChannelType1) : (Guid?)null,
                     UnitGuid = value.DisplayUnit != null ? new Guid(value.DisplayUnit) : (Guid?)null,
                 };
             }
