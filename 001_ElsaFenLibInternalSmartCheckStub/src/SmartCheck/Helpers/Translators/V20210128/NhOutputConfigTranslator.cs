@@ -45,8 +45,8 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
             }
         }
         /// <summary>
-        /// Channel, BaseUuid and CurrentUuid must hold parseable Guid strings; null or malformed
-        /// text throws and is wrapped below. Optional user and characteristic fields become null
+        /// BaseUuid and CurrentUuid must hold parseable Guid strings; null or malformed
+        /// text throws and is wrapped below. Optional channel, user and characteristic fields become null
         /// when absent.
         /// </summary>
         protected override NhOutputConfig ServiceToBusiness(IEntityTranslatorService service, OutputConfigType value)
@@ -61,7 +61,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
                     BaseUuid = new System.Guid(value.BaseUuid),
                     ChangeDate = value.ChangeDateSpecified ? new System.DateTime?(value.ChangeDate) : default(System.DateTime?),
                     ChangeUser = value.ChangeUser != null ? new System.Guid?(new System.Guid(value.ChangeUser)) : default(System.Guid?),
-                    ChannelGuid = new System.Guid(value.Channel),
+                    ChannelGuid = value.Channel != null ? new System.Guid?(new System.Guid(value.Channel)) : default(System.Guid?),
                     CharacteristicValueConfigGuid = value.CharacteristicValueConfig != null ? new System.Guid?(new System.Guid(value.CharacteristicValueConfig)) : default(System.Guid?),
                     CreateDate = value.CreateDateSpecified ? new System.DateTime?(value.CreateDate) : default(System.DateTime?),
                     CreateUser = value.CreateUser != null ? new System.Guid?(new System.Guid(value.CreateUser)) : default(System.Guid?),
