@@ -52,9 +52,8 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
 		{
 			try
 			{
-				// Manufacturer has no null check here, unlike ChangeUser and CreateUser, so a
-				// missing manufacturer makes new Guid throw and ends in the translation error
-				// below. BaseUuid and CurrentUuid must also be valid Guid strings.
+				// Manufacturer, like ChangeUser and CreateUser, maps to null when missing.
+				// BaseUuid and CurrentUuid must also be valid Guid strings.
 				var result = new NhBearing
 				{
 					Active = value.Active,
@@ -68,7 +67,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
 					Comment = value.Comment,
 					FundamentalTrainFrequency = value.FundamentalTrainFrequency,
 					InnerRaceFrequency = value.InnerRaceFrequency,
-					BearingManufacturerGuid = new Guid(value.Manufacturer),
+					BearingManufacturerGuid = value.Manufacturer != null ? (Guid?)new Guid(value.Manufacturer) : null,
 					Name = value.Name,
 					OuterRaceFrequency = value.OuterRaceFrequency,
 					ReadOnly = value.ReadOnly
