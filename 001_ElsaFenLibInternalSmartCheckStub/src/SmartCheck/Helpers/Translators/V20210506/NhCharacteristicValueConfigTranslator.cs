@@ -70,7 +70,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
                CreateDate = (value.CreateDateSpecified ? new System.DateTime?(value.CreateDate) : default(System.DateTime?)),
                CreateUser = (value.CreateUser == null ? default(System.Guid?) : new System.Guid(value.CreateUser)),
                CurrentUuid = new System.Guid(value.CurrentUuid),
-               DeviceGuid = new System.Guid(value.Device),
+               DeviceGuid = (value.Device == null ? default(System.Guid?) : new System.Guid(value.Device)),
                FixedOuterRace = (value.FixedOuterRaceSpecified ? new System.Nullable<bool>(value.FixedOuterRace) : default(System.Nullable<bool>)),
                MachineGuid = (value.Machine == null ? default(System.Guid?) : new System.Guid(value.Machine)),
                Name = OnTheFlyTranslator.CheckAndTranslate(value.Name),
