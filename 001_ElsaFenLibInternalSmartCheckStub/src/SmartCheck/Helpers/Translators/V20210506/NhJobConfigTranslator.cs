@@ -58,8 +58,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
         {
             try
             {
-                // Device and ParentCharacteristicValue are parsed without a null check, so a
-                // missing value fails the whole translation.
+                // A missing Device or ParentCharacteristicValue comes back as a null Guid.
                 NhJobConfig entity = new NhJobConfig()
                 {
                     Active = value.Active,
@@ -69,12 +68,13 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
                     CreateDate = value.CreateDateSpecified ? (DateTime?)value.CreateDate : null,
                     CreateUser = value.CreateUser != null ? (Guid?)new Guid(value.CreateUser) : null,
                     CurrentUuid = new Guid(value.CurrentUuid),
-                    DeviceGuid = new Guid?(new Guid(value.Device)),
+                    DeviceGuid = value.Device != null ? (Guid?)new Guid(value.Device) : null,
                     JobConfigDetailsObject = service.Translate<NhJobConfigDetails>(value.JobConfigDetails),
                     Name = OnTheFlyTranslator.CheckAndTranslate(value.Name),
                     JobType = (int?)value.JobType,
                     ReadOnly = new bool?(value.ReadOnly),
-                    ParentCharacteristicValueGuid = new Guid?(new Guid(value.ParentCharacteristicValue))
+                    ParentCharacteristicValueGuid = value.ParentCharacteristicValue != null
+                        ? (Guid?)new Guid(value.ParentCharacteristicValue) : null
                 };
 
                 return entity;
