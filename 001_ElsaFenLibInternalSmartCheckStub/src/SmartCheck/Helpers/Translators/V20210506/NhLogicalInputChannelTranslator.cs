@@ -52,8 +52,8 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
             NhLogicalInputChannel channel;
             try
             {
-                // BaseUuid, CurrentUuid and LogicalInputChannelType1 are parsed without a null
-                // check; if any is missing or malformed the whole channel fails to translate.
+                // BaseUuid and CurrentUuid are parsed without a null
+                // check; if either is missing or malformed the whole channel fails to translate.
                 NhLogicalInputChannel channel2 = new NhLogicalInputChannel {
                     Active = value.Active,
                     BaseUuid = new Guid(value.BaseUuid),
@@ -67,7 +67,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
                     Name = OnTheFlyTranslator.CheckAndTranslate(value.Name),
                     Offset = value.Offset,
                     Scale = value.Scale,
-                    LogicalInputChannelTypeGuid = new Guid(value.LogicalInputChannelType1),
+                    LogicalInputChannelTypeGuid = (value.LogicalInputChannelType1 != null) ? new Guid(value.LogicalInputChannelType1) : new Guid?(),
                     UnitGuid = (value.DisplayUnit != null) ? new Guid(value.DisplayUnit) : new Guid?()
                 };
                 channel = channel2;
