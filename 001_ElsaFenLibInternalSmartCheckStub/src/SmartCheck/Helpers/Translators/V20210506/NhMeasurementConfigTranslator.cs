@@ -93,8 +93,8 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
                             MeasurementConfigDetailsObject = service.Translate<ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Details.Measurement.NhMeasurementConfigDetails>(value.MeasurementConfigDetails),
                             MeasuringPointGuid = (value.MeasuringPoint != default) ? new System.Guid(value.MeasuringPoint) : default(Nullable<System.Guid>),
                             Name = OnTheFlyTranslator.CheckAndTranslate(value.Name),
-                            FilterConfigOutputGuid = new System.Nullable<System.Guid>(new System.Guid(value.OutputFilter)),
-                            LogicalInputChannelGuid = new System.Nullable<System.Guid>(new System.Guid(value.LogicalInputChannel)),
+                            FilterConfigOutputGuid = (value.OutputFilter != default) ? new System.Guid(value.OutputFilter) : default(Nullable<System.Guid>),
+                            LogicalInputChannelGuid = (value.LogicalInputChannel != default) ? new System.Guid(value.LogicalInputChannel) : default(Nullable<System.Guid>),
                             Unit = new System.Guid(value.Unit),
                         };
             }
