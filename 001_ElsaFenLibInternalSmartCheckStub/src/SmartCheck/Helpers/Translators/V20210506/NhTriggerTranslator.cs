@@ -80,9 +80,9 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
             try
             {
                 // Dates are only taken when their Specified flag is set, mirroring the forward
-                // direction. MeasurementConfig is parsed without a null check, so a trigger sent
-                // with no measurement configuration fails, even though the forward direction can
-                // produce one.
+                // direction. MeasurementConfig is null-checked, so a trigger sent with no
+                // measurement configuration yields a null MeasurementConfigGuid, as the forward
+                // direction can produce one.
                 var result = new NhTrigger
                              {
                                  Active            = value.Active,
@@ -92,7 +92,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
                                  CreateDate        = value.CreateDateSpecified ? value.CreateDate : (DateTime?)null,
                                  CreateUser        = value.CreateUser == null ? (Guid?)null : new Guid(value.CreateUser),
                                  CurrentUuid       = new Guid(value.CurrentUuid),
-                                 MeasurementConfigGuid = new Guid(value.MeasurementConfig),
+                                 MeasurementConfigGuid = value.MeasurementConfig == null ? (Guid?)null : new Guid(value.MeasurementConfig),
                                  Name              = value.Name,
                                  TriggerDetailsObject = service.Translate<NhTriggerDetails>(value.TriggerDetails)
                              };
