@@ -46,8 +46,8 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
         {
             try
             {
-                // BaseUuid, CurrentUuid and MeasurementConfig must be valid GUID strings; a null
-                // or malformed value throws and is wrapped below.
+                // BaseUuid and CurrentUuid must be valid GUID strings and MeasurementConfig null or a
+                // valid GUID string; any other value throws and is wrapped below.
                 var validator = new NhValidator
                 {
                     Active = value.Active,
@@ -57,7 +57,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
                     CreateDate = value.CreateDateSpecified ? value.CreateDate : (DateTime?)null,
                     CreateUser = (value.CreateUser != null) ? new Guid(value.CreateUser) : (Guid?)null,
                     CurrentUuid = new Guid(value.CurrentUuid),
-                    MeasurementConfigGuid = new Guid(value.MeasurementConfig),
+                    MeasurementConfigGuid = (value.MeasurementConfig != null) ? new Guid(value.MeasurementConfig) : (Guid?)null,
                     Name = value.Name,
                     ValidatorDetailsObject = service.Translate<NhValidatorDetails>(value.ValidatorDetails)
                 };
