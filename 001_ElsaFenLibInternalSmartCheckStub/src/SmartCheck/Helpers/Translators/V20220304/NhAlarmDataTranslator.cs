@@ -52,8 +52,8 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
             try
             {
                 // CharacteristicValueConfig must be a valid Guid string; null or malformed text
-                // throws and is reported as a translation failure. CurrentAlarmMapIndex is read
-                // even when its Specified flag is false, giving 0 rather than null.
+                // throws and is reported as a translation failure. CurrentAlarmMapIndex is null
+                // when its Specified flag is false.
                 return new NhAlarmData
                 {
                     AlarmType = (short)value.AlarmType,
@@ -67,7 +67,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
                     MainAlarmCount = (int)value.MainAlarmCount,
                     PreAlarmCount = (int)value.PreAlarmCount,
                     CurrentLowerPreAlarmLevel = value.CurrentLowerPreAlarmLevel,
-                    CurrentAlarmMapIndex = (int)value.CurrentAlarmMapIndex,
+                    CurrentAlarmMapIndex = value.CurrentAlarmMapIndexSpecified ? (int?)value.CurrentAlarmMapIndex : null,
                     IsTriggerValidator = value.IsTriggerValidator
                 };
             }
