@@ -67,7 +67,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
         }
 
         /// <summary>
-        /// Reverse mapping. BaseUuid, CurrentUuid, Device and Unit are always parsed, so a null or
+        /// Reverse mapping. BaseUuid, CurrentUuid and Unit are always parsed, so a null or
         /// malformed string in any of them fails the whole record. Optional references stay null
         /// when the string is null.
         /// </summary>
@@ -77,8 +77,8 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
             try
             {
                 // Dates and FixedOuterRace are taken only when their Specified flag is set;
-                // otherwise they stay null, whatever value the field holds. DeviceGuid is parsed
-                // unconditionally, even though the outgoing side allows a null device.
+                // otherwise they stay null, whatever value the field holds. DeviceGuid stays null
+                // when no device is given, matching the outgoing side.
                 return new NhCharacteristicValueConfig
                 {
                     Active = value.Active,
@@ -93,7 +93,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
                     CreateDate = value.CreateDateSpecified ? value.CreateDate : (DateTime?) null,
                     CreateUser = value.CreateUser!=null? new Guid(value.CreateUser):(Guid?) null,
                     CurrentUuid = new Guid(value.CurrentUuid),
-                    DeviceGuid = new Guid(value.Device),
+                    DeviceGuid = value.Device != null ? new Guid(value.Device) : (Guid?) null,
                     FixedOuterRace = value.FixedOuterRaceSpecified ? value.FixedOuterRace : (bool?) null,
                     MachineGuid = value.Machine != null ? new Guid(value.Machine) : (Guid?) null,
                     Name = OnTheFlyTranslator.CheckAndTranslate(value.Name),
