@@ -50,8 +50,8 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
         {
             try
             {
-                // ChangeUser and CreateUser may be absent and then stay null. BaseUuid,
-                // CurrentUuid, Device and ParentCharacteristicValue are always parsed, so a null
+                // ChangeUser, CreateUser, Device and ParentCharacteristicValue may be absent and
+                // then stay null. BaseUuid and CurrentUuid are always parsed, so a null
                 // or malformed string throws and is reported below.
                 return new NhJobConfig
                 {
@@ -62,12 +62,12 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
                     CreateDate = value.CreateDateSpecified ? value.CreateDate : null,
                     CreateUser = value.CreateUser is not null ? new Guid(value.CreateUser) : default(Guid?),
                     CurrentUuid = new Guid(value.CurrentUuid),
-                    DeviceGuid = new Guid(value.Device),
+                    DeviceGuid = value.Device is not null ? new Guid(value.Device) : default(Guid?),
                     JobConfigDetailsObject = service.Translate<NhJobConfigDetails>(value.JobConfigDetails),
                     Name = value.Name.CheckAndTranslate(),
                     JobType = (int)value.JobType,
                     ReadOnly = value.ReadOnly,
-                    ParentCharacteristicValueGuid = new Guid(value.ParentCharacteristicValue)
+                    ParentCharacteristicValueGuid = value.ParentCharacteristicValue is not null ? new Guid(value.ParentCharacteristicValue) : default(Guid?)
                 };
             }
             catch (Exception ex)
