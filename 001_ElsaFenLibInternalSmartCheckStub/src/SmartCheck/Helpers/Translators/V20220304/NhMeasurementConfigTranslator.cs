@@ -75,8 +75,8 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
         protected override NhMeasurementConfig ServiceToBusiness(Basics.Interfaces.EntityTranslator.IEntityTranslatorService service,
             MeasurementConfigType value)
         {
-            // InputFilter, JobConfig, MeasuringPoint and the user fields may be null.
-            // OutputFilter, LogicalInputChannel, Unit and both UUIDs are parsed without a null
+            // InputFilter, JobConfig, MeasuringPoint, OutputFilter, LogicalInputChannel and the user
+            // fields may be null. Unit and both UUIDs are parsed without a null
             // check, so a missing value fails the whole translation.
             try
             {
@@ -108,9 +108,9 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
 
                     Name = OnTheFlyTranslator.CheckAndTranslate(value.Name),
 
-                    FilterConfigOutputGuid = new Guid(value.OutputFilter),
+                    FilterConfigOutputGuid = value.OutputFilter != null ? new Guid(value.OutputFilter) : (Guid?)null,
 
-                    LogicalInputChannelGuid = new Guid(value.LogicalInputChannel),
+                    LogicalInputChannelGuid = value.LogicalInputChannel != null ? new Guid(value.LogicalInputChannel) : (Guid?)null,
 
                     Unit = new Guid(value.Unit),
                 };
