@@ -72,7 +72,9 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
                     ChangeUser = value.ChangeUser == null
                         ? (Guid?) null
                         : new Guid(value.ChangeUser),
-                    ChannelGuid = new Guid(value.Channel),
+                    ChannelGuid = value.Channel == null
+                        ? (Guid?) null
+                        : new Guid(value.Channel),
                     CharacteristicValueConfigGuid = value.CharacteristicValueConfig == null
                         ? (Guid?) null
                         : new Guid(value.CharacteristicValueConfig),
