@@ -64,7 +64,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
         {
             string result = address;
             bool first = true;
-            foreach (string part in address.Split('.'))
+            foreach (string part in address?.Split('.') ?? Array.Empty<string>())
             {
                 if (byte.TryParse(part, out byte partNumber))
                 {
