@@ -56,7 +56,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
                     CreateDate = value.CreateDateSpecified ? value.CreateDate : null,
                     CreateUser = value.CreateUser != null ? new Guid(value.CreateUser) : null,
                     CurrentUuid = new Guid(value.CurrentUuid),
-                    MeasurementConfigGuid = new Guid(value.MeasurementConfig),
+                    MeasurementConfigGuid = value.MeasurementConfig != null ? new Guid(value.MeasurementConfig) : null,
                     Name = value.Name,
                     TriggerDetailsObject =
                         service.Translate<NhTriggerDetails>(value.TriggerDetails)
