@@ -56,8 +56,8 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
         {
             try
             {
-                // Unlike the other optional references, Device is parsed unconditionally: a
-                // missing Device string throws and the whole record fails to translate.
+                // Like the other optional references, Device is parsed only when present, so a
+                // missing Device string stays null.
                 return new NhCharacteristicValueConfig
                 {
                     Active = value.Active,
@@ -70,7 +70,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
                     CreateDate = value.CreateDateSpecified ? value.CreateDate : null as DateTime?,
                     CreateUser = value.CreateUser != null ? new Guid(value.CreateUser) : null as Guid?,
                     CurrentUuid = new Guid(value.CurrentUuid),
-                    DeviceGuid = new Guid(value.Device),
+                    DeviceGuid = value.Device != null ? new Guid(value.Device) : null as Guid?,
                     FixedOuterRace = value.FixedOuterRaceSpecified ? value.FixedOuterRace : null as bool?,
                     MachineGuid = value.Machine != null ? new Guid(value.Machine) : null as Guid?,
                     Name = OnTheFlyTranslator.CheckAndTranslate(value.Name),
