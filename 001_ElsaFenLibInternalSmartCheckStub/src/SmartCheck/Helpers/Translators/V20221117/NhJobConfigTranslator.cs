@@ -48,8 +48,8 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
         }
 
         /// <summary>
-        /// BaseUuid, CurrentUuid and Device must hold valid Guid strings. A null or malformed value
-        /// throws, and the exception is wrapped below. A null ChangeUser, CreateUser or
+        /// BaseUuid and CurrentUuid must hold valid Guid strings. A null or malformed value
+        /// throws, and the exception is wrapped below. A null ChangeUser, CreateUser, Device or
         /// ParentCharacteristicValue gives a null Guid instead.
         /// </summary>
         protected override NhJobConfig ServiceToBusiness(IEntityTranslatorService service, JobConfigType value)
@@ -67,7 +67,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
                     CreateDate = value.CreateDateSpecified == false ? default(DateTime?) : value.CreateDate,
                     CreateUser = value.CreateUser == null ? default(Guid?) : new Guid(value.CreateUser),
                     CurrentUuid = new Guid(value.CurrentUuid),
-                    DeviceGuid = new Guid(value.Device),
+                    DeviceGuid = value.Device == null ? default(Guid?) : new Guid(value.Device),
                     JobConfigDetailsObject = service.Translate<NhJobConfigDetails>(value.JobConfigDetails),
                     Name = OnTheFlyTranslator.CheckAndTranslate(value.Name),
                     JobType = (int?)value.JobType,
