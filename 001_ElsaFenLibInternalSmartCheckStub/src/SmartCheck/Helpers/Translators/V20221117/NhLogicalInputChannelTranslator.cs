@@ -50,9 +50,9 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
         /// <inheritdoc />
         protected override NhLogicalInputChannel ServiceToBusiness(IEntityTranslatorService service, LogicalInputChannelType value)
         {
-            // Every optional Guid string is checked for null before parsing. BaseUuid, CurrentUuid
-            // and LogicalInputChannelType1 are parsed directly, so if any of them is missing or
-            // malformed the whole translation fails.
+            // Every optional Guid string is checked for null before parsing. BaseUuid and CurrentUuid
+            // are parsed directly, so if either of them is missing or malformed the whole
+            // translation fails.
             try
             {
                 // Name is passed through OnTheFlyTranslator.CheckAndTranslate instead of being
@@ -72,7 +72,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
                     Name = OnTheFlyTranslator.CheckAndTranslate(value.Name),
                     Offset = value.Offset,
                     Scale = value.Scale,
-                    LogicalInputChannelTypeGuid = new System.Guid(value.LogicalInputChannelType1),
+                    LogicalInputChannelTypeGuid = value.LogicalInputChannelType1 != null ? new System.Guid(value.LogicalInputChannelType1) : (System.Guid?)null,
                     UnitGuid = value.DisplayUnit != null ? new System.Guid(value.DisplayUnit) : (System.Guid?)null,
                 };
             }
