@@ -83,10 +83,10 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
                 retVal.MeasurementConfigDetailsObject = service.Translate<NhMeasurementConfigDetails>(value.MeasurementConfigDetails);
                 retVal.MeasuringPointGuid = value.MeasuringPoint != null ? new Guid(value.MeasuringPoint) : default(Guid?);
                 retVal.Name = value.Name.CheckAndTranslate();
-                // Unlike the input filter, the output filter, logical input channel and unit have
-                // no null check, so a missing value fails the whole conversion.
-                retVal.FilterConfigOutputGuid = new Guid(value.OutputFilter);
-                retVal.LogicalInputChannelGuid = new Guid(value.LogicalInputChannel);
+                // Unlike the optional Guids, the unit has no null check, so a missing value fails
+                // the whole conversion.
+                retVal.FilterConfigOutputGuid = value.OutputFilter != null ? new Guid(value.OutputFilter) : default(Guid?);
+                retVal.LogicalInputChannelGuid = value.LogicalInputChannel != null ? new Guid(value.LogicalInputChannel) : default(Guid?);
                 retVal.Unit = new Guid(value.Unit);
 
                 return retVal;
