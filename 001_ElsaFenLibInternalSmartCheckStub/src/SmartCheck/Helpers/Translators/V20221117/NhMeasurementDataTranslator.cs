@@ -54,10 +54,10 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
         binaryData.BinaryData = value.BinaryData;
         measurementData.BinaryData = binaryData;
         ((NhCurrentUuidEntity) measurementData).CurrentUuid = new Guid(value.CurrentUuid);
-        // JobData and MeasurementConfig must hold valid Guid text. An empty string, as produced by
-        // the opposite direction for a null id, does not parse back.
-        measurementData.JobDataGuid = new Guid?(new Guid(value.JobData));
-        measurementData.MeasurementConfigGuid = new Guid?(new Guid(value.MeasurementConfig));
+        // JobData and MeasurementConfig must hold valid Guid text or be empty. An empty string, as produced by
+        // the opposite direction for a null id, maps back to null.
+        measurementData.JobDataGuid = string.IsNullOrEmpty(value.JobData) ? (Guid?) null : new Guid?(new Guid(value.JobData));
+        measurementData.MeasurementConfigGuid = string.IsNullOrEmpty(value.MeasurementConfig) ? (Guid?) null : new Guid?(new Guid(value.MeasurementConfig));
         measurementData.MeasurementDataDetailsObject = service.Translate<NhMeasurementDataDetails>((object) value.MeasurementDataDetails);
         measurementData.TimeStamp = value.MeasurementTimeStamp;
         measurementData.SavedByAlarmStatusChange = value.SavedByAlarmStatusChange;
