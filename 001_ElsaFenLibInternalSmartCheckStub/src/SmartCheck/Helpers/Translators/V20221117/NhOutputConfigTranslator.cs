@@ -64,9 +64,8 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
         /// <returns>The business entity.</returns>
         protected override NhOutputConfig ServiceToBusiness(IEntityTranslatorService service, SCOutputConfigType value)
         {
-            // Reading is stricter than writing. BaseUuid, Channel and CurrentUuid must hold
-            // parseable Guid strings, or the Guid constructor throws and the catch reports a
-            // translation error.
+            // BaseUuid and CurrentUuid must hold parseable Guid strings, or the Guid constructor
+            // throws and the catch reports a translation error.
             try
             {
 
@@ -78,7 +77,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
                     BaseUuid = new Guid(value.BaseUuid),
                     ChangeDate = (value.ChangeDateSpecified ? value.ChangeDate : (DateTime?)null),
                     ChangeUser = value.ChangeUser != null ? new Guid(value.ChangeUser) : default(Guid?),
-                    ChannelGuid = new Guid(value.Channel),
+                    ChannelGuid = value.Channel != null ? new Guid(value.Channel) : default(Guid?),
                     CharacteristicValueConfigGuid = value.CharacteristicValueConfig != null ? (Guid?)new Guid(value.CharacteristicValueConfig) : default(Guid?),
                     CreateDate = (value.CreateDateSpecified ? value.CreateDate : (DateTime?)null),
                     CreateUser = value.CreateUser != null ? new Guid(value.CreateUser) : default(Guid?),
