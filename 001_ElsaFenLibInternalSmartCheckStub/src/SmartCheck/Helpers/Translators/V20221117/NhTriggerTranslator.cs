@@ -62,9 +62,8 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
             // Wraps failures, including Guid parse errors.
             try
             {
-                // Optional dates and users go back to null when absent. MeasurementConfig,
-                // however, is parsed without a null check, so a trigger without one fails to
-                // translate even though the writing side allows null.
+                // Optional dates, users and the measurement config go back to null when absent,
+                // matching the writing side, which allows null.
                 return new NhTrigger
                 {
                     Active = value.Active,
@@ -74,7 +73,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
                     CreateDate = value.CreateDateSpecified ? value.CreateDate : (DateTime?)null,
                     CreateUser = value.CreateUser != null ? new Guid(value.CreateUser) : (Guid?)null,
                     CurrentUuid = new Guid(value.CurrentUuid),
-                    MeasurementConfigGuid = new Guid(value.MeasurementConfig),
+                    MeasurementConfigGuid = value.MeasurementConfig != null ? new Guid(value.MeasurementConfig) : (Guid?)null,
                     Name = value.Name,
                     TriggerDetailsObject = service.Translate<NhTriggerDetails>(value.TriggerDetails)
                 };
