@@ -58,7 +58,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
                     MainAlarmCount = value.MainAlarmCount,
                     PreAlarmCount = value.PreAlarmCount,
                     CurrentLowerPreAlarmLevel = value.CurrentLowerPreAlarmLevel,
-                    CurrentAlarmMapIndex = value.CurrentAlarmMapIndex,
+                    CurrentAlarmMapIndex = value.CurrentAlarmMapIndexSpecified ? value.CurrentAlarmMapIndex : (ushort?)null,
                     IsTriggerValidator = value.IsTriggerValidator
                 };
             }
