@@ -9,9 +9,9 @@ using System;
 namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V20230919
 {
     /// <summary>
-    /// Maps a characteristic value config. Required Guids are BaseUuid, CurrentUuid, Unit and, on
-    /// the way in, Device. Other references are optional: null in the business model means absent
-    /// or null text in the contract.
+    /// Maps a characteristic value config. Required Guids are BaseUuid, CurrentUuid and Unit. Other
+    /// references are optional: null in the business model means absent or null text in the
+    /// contract.
     /// </summary>
     public class NhCharacteristicValueConfigTranslator : EntityMapperTranslator<NhCharacteristicValueConfig, CharacteristicValueConfigType>
     {
@@ -69,8 +69,6 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
         {
             try
             {
-                // Device is parsed without a null check, so a missing Device throws here even
-                // though BusinessToService allows a null DeviceGuid.
                 var characteristicValueConfig = new NhCharacteristicValueConfig
                 {
                     Active = value.Active,
@@ -83,7 +81,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
                     CreateDate = value.CreateDateSpecified ? value.CreateDate : (DateTime?)null,
                     CreateUser = value.CreateUser == null ? (Guid?)null : new Guid(value.CreateUser),
                     CurrentUuid = new Guid(value.CurrentUuid),
-                    DeviceGuid = new Guid(value.Device),
+                    DeviceGuid = value.Device == null ? (Guid?)null : new Guid(value.Device),
                     FixedOuterRace = value.FixedOuterRaceSpecified ? value.FixedOuterRace : (bool?)null,
                     MachineGuid = value.Machine == null ? (Guid?)null : new Guid(value.Machine),
                     Name = OnTheFlyTranslator.CheckAndTranslate(value.Name),
