@@ -55,15 +55,16 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
         {
             try
             {
-                // Only the nested objects and the certificate are read back. Enabled and Version
-                // keep whatever NhGarritixCloudConnector defaults to.
+                // The nested objects, the certificate, Enabled and Version are read back.
                 return new NhGarritixCloudConnector()
                 {
                     Proxy = (value.Proxy == null) ? null : service.Translate<NhProxySettings>(value.Proxy),
                     Server = (value.Server == null) ? null : service.Translate<NhServerSettings>(value.Server),
                     MqttClient = (value.MQTTClient == null) ? null : service.Translate<NhMqttDeviceSettings>(value.MQTTClient),
                     CloudDataSpecification = (value.DataSpecification == null) ? null : service.Translate<NhCloudDataSpecification>(value.DataSpecification),
-                    ClientCertificate = value.ClientCertificate
+                    ClientCertificate = value.ClientCertificate,
+                    Enabled = value.Enabled,
+                    Version = value.Version,
                 };
             }
             catch (Exception e)
