@@ -63,7 +63,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
             LogicalInputChannelType value)
         {
             // On the way back every optional GUID string is null-checked before parsing, but
-            // BaseUuid, CurrentUuid and LogicalInputChannelType1 are parsed directly, so a null or
+            // BaseUuid and CurrentUuid are parsed directly, so a null or
             // malformed value there fails the whole channel.
             try
             {
@@ -87,7 +87,8 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
                     Name = OnTheFlyTranslator.CheckAndTranslate(value.Name),
                     Offset = value.Offset,
                     Scale = value.Scale,
-                    LogicalInputChannelTypeGuid = new System.Guid(value.LogicalInputChannelType1),
+                    LogicalInputChannelTypeGuid =
+                        value.LogicalInputChannelType1 != null ? new System.Guid(value.LogicalInputChannelType1) : (System.Guid?)null,
                     UnitGuid = value.DisplayUnit == null ? (System.Guid?)null : new System.Guid(value.DisplayUnit),
                 };
             }
