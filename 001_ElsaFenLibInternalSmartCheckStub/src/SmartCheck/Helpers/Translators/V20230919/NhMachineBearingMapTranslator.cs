@@ -47,17 +47,16 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
         protected override NhMachineBearingMap ServiceToBusiness(IEntityTranslatorService service,
             MachineBearingCacheMapType value)
         {
-            // Both links are parsed without a null check, so a map record lacking either its
-            // bearing or its machine fails translation instead of producing a null link.
+            // A map record lacking either its bearing or its machine produces a null link.
             try
             {
-                // A record with a null or malformed GUID string throws here and is reported as a
+                // A record with a malformed GUID string throws here and is reported as a
                 // translation failure of MachineBearingCacheMapType.
                 return new NhMachineBearingMap
                 {
                     Active = value.Active,
-                    BearingGuid = new System.Guid(value.BearingCache),
-                    MachineGuid = new System.Guid(value.Machine),
+                    BearingGuid = value.BearingCache == null ? (System.Guid?)null : new System.Guid(value.BearingCache),
+                    MachineGuid = value.Machine == null ? (System.Guid?)null : new System.Guid(value.Machine),
                 };
             }
             catch (System.Exception ex)
