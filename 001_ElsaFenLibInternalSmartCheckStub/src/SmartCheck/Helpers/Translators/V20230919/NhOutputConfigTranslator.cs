@@ -48,7 +48,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
         }
 
         /// <summary>
-        /// Reverse mapping; BaseUuid, Channel and CurrentUuid are required here, and a null or
+        /// Reverse mapping; BaseUuid and CurrentUuid are required here, and a null or
         /// malformed string makes new Guid throw, which becomes a translation error.
         /// </summary>
         protected override NhOutputConfig ServiceToBusiness(IEntityTranslatorService service, OutputConfigType value)
@@ -61,7 +61,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
                     BaseUuid = new Guid(value.BaseUuid),
                     ChangeDate = value.ChangeDateSpecified ? (DateTime?)value.ChangeDate : null,
                     ChangeUser = value.ChangeUser != null ? (Guid?)new Guid(value.ChangeUser) : null,
-                    ChannelGuid = new Guid(value.Channel),
+                    ChannelGuid = value.Channel != null ? (Guid?)new Guid(value.Channel) : null,
                     CharacteristicValueConfigGuid = value.CharacteristicValueConfig != null ? (Guid?)new Guid(value.CharacteristicValueConfig) : null,
                     CreateDate = value.CreateDateSpecified ? (DateTime?)value.CreateDate : null,
                     CreateUser = value.CreateUser != null ? (Guid?)new Guid(value.CreateUser) : null,
