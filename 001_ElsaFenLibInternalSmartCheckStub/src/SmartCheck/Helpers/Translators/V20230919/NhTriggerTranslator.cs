@@ -63,7 +63,9 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
                                             ? (Guid?)Guid.Parse(value.CreateUser)
                                             : null,
                            CurrentUuid = Guid.Parse(value.CurrentUuid),
-                           MeasurementConfigGuid = Guid.Parse(value.MeasurementConfig),
+                           MeasurementConfigGuid = value.MeasurementConfig != null
+                                                       ? (Guid?)Guid.Parse(value.MeasurementConfig)
+                                                       : null,
                            Name = value.Name,
                            TriggerDetailsObject = service.Translate<ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Details.Measurement.
                                                                            NhTriggerDetails>(value.TriggerDetails)
