@@ -62,13 +62,13 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
                     CreateDate = (value.CreateDateSpecified == false ? null : (DateTime?)value.CreateDate),
                     CreateUser = (value.CreateUser == null ? null : (Guid?)new Guid(value.CreateUser)),
                     CurrentUuid = new Guid(value.CurrentUuid),
-                    DeviceGuid = new Guid(value.Device),
+                    DeviceGuid = (value.Device == null ? null : (Guid?)new Guid(value.Device)),
                     JobConfigDetailsObject = service.Translate<NhJobConfigDetails>(value.JobConfigDetails),
                     Name = OnTheFlyTranslator.CheckAndTranslate(value.Name),
                     JobType = value.JobType,
                     ReadOnly = value.ReadOnly,
                     Enabled = value.Enabled,
-                    ParentCharacteristicValueGuid = new Guid(value.ParentCharacteristicValue)
+                    ParentCharacteristicValueGuid = (value.ParentCharacteristicValue == null ? null : (Guid?)new Guid(value.ParentCharacteristicValue))
                 };
             }
             catch (Exception e)
