@@ -48,8 +48,8 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
         {
             try
             {
-                // CurrentAlarmMapIndex is read without checking CurrentAlarmMapIndexSpecified, so
-                // an absent index comes back as 0. A malformed CharacteristicValueConfig string
+                // CurrentAlarmMapIndex is read only when CurrentAlarmMapIndexSpecified is set, so
+                // an absent index comes back as null. A malformed CharacteristicValueConfig string
                 // throws during Guid parsing and is wrapped as a translation error.
                 return new NhAlarmData
                 {
@@ -64,7 +64,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
                     MainAlarmCount = (int)value.MainAlarmCount,
                     PreAlarmCount = (int)value.PreAlarmCount,
                     CurrentLowerPreAlarmLevel = value.CurrentLowerPreAlarmLevel,
-                    CurrentAlarmMapIndex = (int)value.CurrentAlarmMapIndex,
+                    CurrentAlarmMapIndex = value.CurrentAlarmMapIndexSpecified ? (int?)value.CurrentAlarmMapIndex : null,
                     IsTriggerValidator = value.IsTriggerValidator
                 };
             }
