@@ -69,7 +69,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
         {
             try
             {
-                // Reverse rules: BaseUuid, CurrentUuid, Device and Unit must hold valid GUID text,
+                // Reverse rules: BaseUuid, CurrentUuid and Unit must hold valid GUID text,
                 // while the other identifiers map null text to a null Guid.
                 return new NhCharacteristicValueConfig()
                 {
@@ -86,7 +86,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
                     CreateDate = value.CreateDateSpecified ? value.CreateDate : (DateTime?)null,
                     CreateUser = value.CreateUser != null ? new Guid(value.CreateUser) : (Guid?)null,
                     CurrentUuid = new Guid(value.CurrentUuid),
-                    DeviceGuid = new Guid(value.Device),
+                    DeviceGuid = value.Device != null ? new Guid(value.Device) : (Guid?)null,
                     FixedOuterRace = value.FixedOuterRaceSpecified ? value.FixedOuterRace : (bool?)null,
                     MachineGuid = value.Machine != null ? new Guid(value.Machine) : (Guid?)null,
                     Name = OnTheFlyTranslator.CheckAndTranslate(value.Name),
