@@ -41,9 +41,8 @@ public class NhJobConfigTranslator : Basics.EntityTranslator.Helpers.EntityMappe
     protected override NhBusinessEntities.BusinessEntities.NhJobConfig ServiceToBusiness(Basics.Interfaces.EntityTranslator.IEntityTranslatorService service, SmartCheckStub.SmartCheckV20250623.JobConfigType value)
     {
         try {
-            // Device and ParentCharacteristicValue are parsed with no null check, even though the
-            // outgoing side sends null for a missing GUID. A job with no device or parent
-            // therefore fails to translate back and ends in the catch below.
+            // Device and ParentCharacteristicValue are parsed only when present; the outgoing side
+            // sends null for a missing GUID, which maps back to a null GUID here.
             return new NhBusinessEntities.BusinessEntities.NhJobConfig {
                         Active = value.Active,
                         BaseUuid = new System.Guid(value.BaseUuid),
@@ -52,13 +51,13 @@ public class NhJobConfigTranslator : Basics.EntityTranslator.Helpers.EntityMappe
                         CreateDate = value.CreateDateSpecified ? value.CreateDate : default(System.DateTime?),
                         CreateUser = value.CreateUser != default(String) ? new System.Guid(value.CreateUser) : default(System.Guid?),
                         CurrentUuid = new System.Guid(value.CurrentUuid),
-                        DeviceGuid = new System.Guid(value.Device),
+                        DeviceGuid = value.Device != default(String) ? new System.Guid(value.Device) : default(System.Guid?),
                         JobConfigDetailsObject = service.Translate<NhBusinessEntities.BusinessEntities.Details.Job.NhJobConfigDetails>(value.JobConfigDetails),
                         Name = Tools.EntityTranslator.Helpers.OnTheFlyTranslator.CheckAndTranslate(value.Name),
                         JobType = ((int)(value.JobType)),
                         ReadOnly = value.ReadOnly,
                         Enabled = value.Enabled,
-                        ParentCharacteristicValueGuid = new System.Guid(value.ParentCharacteristicValue),
+                        ParentCharacteristicValueGuid = value.ParentCharacteristicValue != default(String) ? new System.Guid(value.ParentCharacteristicValue) : default(System.Guid?),
                     };
         }
         catch (System.Exception e)
