@@ -65,9 +65,9 @@ public class NhMeasurementConfigTranslator : EntityMapperTranslator<NhMeasuremen
         SmartCheckV20250623.MeasurementConfigType value
     )
     {
-        // new Guid throws on a null or malformed string. Here OutputFilter, LogicalInputChannel,
-        // Unit, BaseUuid and CurrentUuid are parsed without a null check, so a missing value in
-        // any of them fails the whole record.
+        // new Guid throws on a null or malformed string. Here Unit, BaseUuid and CurrentUuid
+        // are parsed without a null check, so a missing value in any of them fails the whole
+        // record.
         try
         {
             return new NhMeasurementConfig
@@ -85,8 +85,8 @@ public class NhMeasurementConfigTranslator : EntityMapperTranslator<NhMeasuremen
                 MeasurementConfigDetailsObject = service.Translate<NhMeasurementConfigDetails>(value.MeasurementConfigDetails),
                 MeasuringPointGuid = value.MeasuringPoint != null ? new Guid(value.MeasuringPoint) : null,
                 Name = OnTheFlyTranslator.CheckAndTranslate(value.Name),
-                FilterConfigOutputGuid = new Guid(value.OutputFilter),
-                LogicalInputChannelGuid = new Guid(value.LogicalInputChannel),
+                FilterConfigOutputGuid = value.OutputFilter != null ? new Guid(value.OutputFilter) : null,
+                LogicalInputChannelGuid = value.LogicalInputChannel != null ? new Guid(value.LogicalInputChannel) : null,
                 Unit = new Guid(value.Unit),
             };
         }
