@@ -53,7 +53,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
 					BaseUuid = new Guid(value.BaseUuid),
 					ChangeDate = value.ChangeDateSpecified ?  value.ChangeDate : (DateTime?)null,
 					ChangeUser = value.ChangeUser is null ? (Guid?)null : new Guid(value.ChangeUser),
-					ChannelGuid = new Guid(value.Channel),
+					ChannelGuid = value.Channel is null ? (Guid?)null : new Guid(value.Channel),
 					CharacteristicValueConfigGuid = value.CharacteristicValueConfig is null ? (Guid?)null : new Guid(value.CharacteristicValueConfig),
 					CreateDate = value.CreateDateSpecified ? value.CreateDate : (DateTime?)null,
 					CreateUser = value.CreateUser is null ? (Guid?)null : new Guid(value.CreateUser),
