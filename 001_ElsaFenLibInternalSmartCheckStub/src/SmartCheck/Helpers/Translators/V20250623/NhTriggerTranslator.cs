@@ -42,14 +42,14 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
         {
             try
             {
-                // Optional dates come back only when their Specified flag is set. Users are parsed
-                // only when present. BaseUuid, CurrentUuid and MeasurementConfig are parsed
+                // Optional dates come back only when their Specified flag is set. Users
+                // and MeasurementConfig are parsed only when present. BaseUuid and CurrentUuid are parsed
                 // unconditionally, so a null or malformed value fails the whole conversion.
                 return new NhTrigger
                 {
                     Active = value.Active, BaseUuid = new Guid(value.BaseUuid), ChangeDate = value.ChangeDateSpecified ? value.ChangeDate : (DateTime?)null, ChangeUser = value.ChangeUser != null ? new Guid(value.ChangeUser) : (Guid?)null,
                     CreateDate = value.CreateDateSpecified ? value.CreateDate : (DateTime?)null, CreateUser = value.CreateUser != null ? new Guid(value.CreateUser) : (Guid?)null, CurrentUuid = new Guid(value.CurrentUuid),
-                    MeasurementConfigGuid = new Guid(value.MeasurementConfig), Name = value.Name, TriggerDetailsObject = service.Translate<NhTriggerDetails>(value.TriggerDetails)
+                    MeasurementConfigGuid = value.MeasurementConfig != null ? new Guid(value.MeasurementConfig) : (Guid?)null, Name = value.Name, TriggerDetailsObject = service.Translate<NhTriggerDetails>(value.TriggerDetails)
                 };
             }
             catch (Exception ex)
