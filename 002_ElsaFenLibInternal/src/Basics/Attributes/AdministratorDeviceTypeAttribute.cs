@@ -38,6 +38,7 @@ namespace ElsaFen.LibInternal.Basics.Attributes
             // The field is found by the member name. An undefined numeric value has no matching
             // field, so fi is null.
             var fi  = value.GetType().GetField(value.ToString());
+            if (fi == null) return ret;
             var atr = fi.GetCustomAttributes(typeof (AdministratorDeviceTypeAttribute), false) as AdministratorDeviceTypeAttribute[];
 
             if (atr != null)
