@@ -200,12 +200,12 @@ namespace ElsaFen.LibInternal.Basics.Attributes
             List<Tuple<List<string>, Type>> returnList = new List<Tuple<List<string>, Type>>();
 
             // Sonderbehandlung, da hier früher nur jeweils die aktuelle aktuelle Generation existierte und keine Listen in den XmlNameAttributes existierten
-            if (typeof(NhCurrentUuidEntity).IsAssignableFrom(type))
+            if (typeof(NhCurrentUuidEntity).IsAssignableFrom(type) && attributes.Length != 0)
             {
                 // For entities the names come from the central table, but the Type still comes
                 // from the first XmlNameAttribute on the property, so such a property needs at
                 // least one attribute here even though its Names list is not used. Exactly one
-                // tuple is added for these entities, whatever the number of attributes.
+                // tuple is added for these entities when the property has at least one attribute.
                 returnList.Add(new Tuple<List<string>, Type>(XmlNameAttribute.GetCurrentUuidEntityPropertyNames(type, propertyName), ((XmlNameAttribute)attributes[0]).Type));
             }
             else 
