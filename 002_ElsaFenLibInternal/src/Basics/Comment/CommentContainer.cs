@@ -287,10 +287,11 @@ namespace ElsaFen.LibInternal.Basics.Comment
                     while ((bytesRead = fs.Read(buffer, 0, buffer.Length)) > 0)
                     {
                         // Write all available data
+                        long parsePosition = workerStream.Position;
                         workerStream.Write(buffer, 0, bytesRead);
 
                         // Read elements from buffer
-                        workerStream.Seek(0, SeekOrigin.Begin);
+                        workerStream.Seek(parsePosition, SeekOrigin.Begin);
 
                         // Matching headers are expected to sit next to each other; the first
                         // non-match after a match ends the search.
