@@ -121,9 +121,8 @@ namespace ElsaFen.LibInternal.Basics.Comment
                 deleted = new List<bool> { false };
             }
 
-            // Only the first match is returned. When nothing matches, result is empty and indexing
-            // it throws.
-            return result[0];
+            // Only the first match is returned. When nothing matches, null is returned.
+            return result.Count > 0 ? result[0] : null;
         }
 
         /// <summary>
@@ -177,10 +176,11 @@ namespace ElsaFen.LibInternal.Basics.Comment
                     while ((bytesRead = fs.Read(buffer, 0, buffer.Length)) > 0)
                     {
                         // Write all available data
+                        long parsePosition = workerStream.Position;
                         workerStream.Write(buffer, 0, bytesRead);
 
                         // Read elements from buffer
-                        workerStream.Seek(0, SeekOrigin.Begin);
+                        workerStream.Seek(parsePosition, SeekOrigin.Begin);
 
                         // Matching headers are expected to be contiguous; reading stops at the
                         // first non-match after a match.
