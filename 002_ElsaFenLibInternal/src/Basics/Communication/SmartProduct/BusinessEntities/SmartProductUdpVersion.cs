@@ -166,7 +166,7 @@ namespace ElsaFen.LibInternal.Basics.Communication.SmartProduct.BusinessEntities
 		public override int GetHashCode()
 		{
 			if( UdpVersion == null ) return 0;
-			return UdpVersion.GetHashCode();
+			return UdpVersionAsString.GetHashCode();
 		}
 
 		public bool LoadFromStream( System.IO.Stream data )
