@@ -51,15 +51,15 @@ namespace ElsaFen.LibInternal.Basics.Converter
         /// </exception>
         public override void WriteJson(JsonWriter writer, object value, JsonSerializer serializer)
         {
-            // Each value is written in the E format with the invariant culture, for example 1.5 as
-            // 1.500000E+000.
+            // Each value is written in the E format with the invariant culture and 17 significant
+            // digits, for example 1.5 as 1.5000000000000000E+000.
             if (value is List<double> list)
             {
                 writer.WriteStartArray();
 
                 foreach (double item in list)
                 {
-                    writer.WriteRawValue(item.ToString("E", CultureInfo.InvariantCulture));
+                    writer.WriteRawValue(item.ToString("E16", CultureInfo.InvariantCulture));
                 }
 
                 writer.WriteEndArray();
