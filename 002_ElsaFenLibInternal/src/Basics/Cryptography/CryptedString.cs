@@ -27,6 +27,10 @@ namespace ElsaFen.LibInternal.Basics.Cryptography
         {
             get
             {
+                if (Value == null)
+                {
+                    return null;
+                }
                 return SymetricCrypter.Crypt(typeof(DESCryptoServiceProvider), Key, Iv, Value, false);
             }
             set
