@@ -56,7 +56,7 @@ namespace ElsaFen.LibInternal.Basics.Enumerations
         {
             // The converter applies only to enums where the default value is a defined member of
             // that enum type.
-            return base.CanConvert(objectType) && objectType.GetTypeInfo().IsEnum && Enum.IsDefined(objectType, this.defaultValue);
+            return base.CanConvert(objectType) && objectType.GetTypeInfo().IsEnum && this.defaultValue.GetType() == objectType && Enum.IsDefined(objectType, this.defaultValue);
         }
     }
 }
