@@ -230,8 +230,8 @@ namespace ElsaFen.LibInternal.Basics.FileTools
         return true;
       int file1byte;
       int file2byte;
-      using(FileStream fs1 = new FileStream(file1, FileMode.Open))
-      using(FileStream fs2 = new FileStream(file2, FileMode.Open))
+      using(FileStream fs1 = new FileStream(file1, FileMode.Open, FileAccess.Read))
+      using(FileStream fs2 = new FileStream(file2, FileMode.Open, FileAccess.Read))
       {
         if(fs1.Length != fs2.Length)
           return false;
