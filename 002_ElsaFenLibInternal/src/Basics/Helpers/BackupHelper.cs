@@ -113,8 +113,9 @@ namespace ElsaFen.LibInternal.Basics.Helpers
                         return false;
                     }
                 }
+                return true;
             }
-            return true;
+            return false;
         }
 
         private bool CreateDirectory(string directory)
