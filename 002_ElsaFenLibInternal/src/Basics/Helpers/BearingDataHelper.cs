@@ -162,9 +162,12 @@ namespace ElsaFen.LibInternal.Basics.Helpers
           currentBearing.CharacteristicValueConfigs = new List<NhCharacteristicValueConfig>();
         }
 
-        // Configs are appended to whatever list the bearing already holds, so a list loaded
-        // earlier may get duplicates.
-        currentBearing.CharacteristicValueConfigs.Add(currentConfig);
+        // Configs are appended to whatever list the bearing already holds, skipping any that
+        // list already contains.
+        if (!currentBearing.CharacteristicValueConfigs.Contains(currentConfig))
+        {
+          currentBearing.CharacteristicValueConfigs.Add(currentConfig);
+        }
       }
 
       return bearings;
