@@ -13,10 +13,9 @@ namespace ElsaFen.LibInternal.Basics.Helpers
         {
             get
             {
-                // A cached value is returned directly. Otherwise the list is scanned, so an empty
-                // list rescans on every read.
-                if (this.maxResult != null)
-                    return this.maxResult;
+                // The list is rescanned on every read, so entries changed through inherited
+                // members are always reflected.
+                this.maxResult = null;
 
                 foreach (var result in this)
                 {
@@ -28,8 +27,8 @@ namespace ElsaFen.LibInternal.Basics.Helpers
         }
 
         /// <summary>
-        /// Hides List.Add, so calls made through a List&lt;SequenceResult&gt; reference skip the
-        /// cache update.
+        /// Hides List.Add; calls made through a List&lt;SequenceResult&gt; reference skip the cache
+        /// update, which MaxStateResult makes up for by rescanning the list.
         /// </summary>
         public new void Add(SequenceResult item)
         {
