@@ -118,8 +118,6 @@ namespace ElsaFen.LibInternal.Basics.MVVM.Commanding
 
         public void Execute(object parameter)
         {
-            parameter = (T)parameter;
-
             if (!CanExecute(parameter))
             {
                 return;
