@@ -281,7 +281,7 @@ namespace ElsaFen.LibInternal.Basics.ParseTools.BusinessEntities
             Dictionary<string, string> groups;
             string temp = GetGroupsAndReplace(optionString, out groups);
             int strt = temp.IndexOf(OptionSeparator);
-            var segements = temp.Substring(0, strt <= 0 ? 0 : strt - 1).Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
+            var segements = temp.Substring(0, strt < 0 ? temp.Length : strt).Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
             string sb = string.Empty;
             for (var i = 0; i < segements.Length; i++)
             {
