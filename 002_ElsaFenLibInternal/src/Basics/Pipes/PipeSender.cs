@@ -83,7 +83,16 @@ namespace ElsaFen.LibInternal.Basics.Pipes
                         
                         if (header.MessageLength > 0)
                         { 
-                            pipe.Read(responsePipeMessage.Message, 0, responsePipeMessage.Header.MessageLength);
+                            int totalRead = 0;
+                            while (totalRead < responsePipeMessage.Header.MessageLength)
+                            {
+                                int bytesRead = pipe.Read(responsePipeMessage.Message, totalRead, responsePipeMessage.Header.MessageLength - totalRead);
+                                if (bytesRead <= 0)
+                                {
+                                    throw new ApplicationException("Pipe not readable");
+                                }
+                                totalRead += bytesRead;
+                            }
                         }
 
                         if ((responsePipeMessage.Header.ProcessMessageCode & ProcessPipeMessageCode.CancelCurrentAction)
