@@ -53,8 +53,9 @@ namespace ElsaFen.LibInternal.Basics.StreamingHelper
             var result = input != null && output != null;
             if (result && input.Length > 0)
             {
-                // Output is rewound but not truncated, so older bytes past the copied length
+                // Output is truncated and rewound, so no older bytes past the copied length
                 // remain.
+                output.SetLength(0);
                 output.Seek(0, SeekOrigin.Begin);
                 input.Seek(0, SeekOrigin.Begin);
 
@@ -113,11 +114,8 @@ namespace ElsaFen.LibInternal.Basics.StreamingHelper
                 // the gzip trailer before the buffer is rewound and copied.
                 using (var compressStream = new GZipStream(intermediateMemoryStream, CompressionMode.Compress, true))
                 {
-                    // A single Read of Length bytes, starting at the input's current position.
-                    var buffer = new byte[input.Length];
-                    input.Read(buffer, 0, buffer.Length);
-
-                    compressStream.Write(buffer, 0, buffer.Length);
+                    // Reads until the end of the input, starting at the input's current position.
+                    CopyStreamInternalNewZlib(input, compressStream);
 
                     compressStream.Close();
 
