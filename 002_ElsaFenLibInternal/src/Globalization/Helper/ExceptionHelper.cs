@@ -34,9 +34,14 @@ namespace ElsaFen.LibInternal.Globalization.Helper
             }
 
             var text = exc2Key[key];
-            // The placeholders are counted so that {0} receives the object name, {1} the exception
-            // message and higher indexes an empty string; "{0}: {1}" gives two arguments.
-            var numberOfArguments = Regex.Matches(text, @"\{\d+\}").Count;
+            // The highest placeholder index sets the argument count, so that {0} receives the object
+            // name, {1} the exception message and higher indexes an empty string; "{0}: {1}" gives
+            // two arguments.
+            var numberOfArguments = 0;
+            foreach (Match match in Regex.Matches(text, @"\{([0-9]+)\}"))
+            {
+                numberOfArguments = Math.Max(numberOfArguments, int.Parse(match.Groups[1].Value) + 1);
+            }
             var args = new object[numberOfArguments];
             for (var i = 0; i < numberOfArguments; i++)
             {
