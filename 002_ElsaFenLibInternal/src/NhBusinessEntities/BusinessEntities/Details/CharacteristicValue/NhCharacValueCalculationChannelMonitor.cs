@@ -48,8 +48,7 @@ namespace ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Details.Charac
         #region Equals
 
         /// <summary>
-        /// Equality looks at Delay alone; two monitors with different intervals or calculation
-        /// types still compare equal.
+        /// Equality compares Delay, CalculationInterval and CalculationType.
         /// </summary>
         public bool Equals(NhCharacValueCalculationChannelMonitor other)
         {
@@ -57,7 +56,9 @@ namespace ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Details.Charac
                 return false;
             if (ReferenceEquals(this, other))
                 return true;
-            return Delay == other.Delay;
+            return Delay == other.Delay
+                && CalculationInterval == other.CalculationInterval
+                && CalculationType == other.CalculationType;
         }
 
         public override bool Equals(object obj)
@@ -74,7 +75,7 @@ namespace ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Details.Charac
         public override int GetHashCode()
         {
             // The hash is the Delay value itself, which stays consistent with Equals since Delay
-            // is the only field compared.
+            // is one of the fields compared.
             return Delay;
         }
 
