@@ -39,8 +39,8 @@ namespace ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Details.Charac
             if (ReferenceEquals(this, other))
                 return true;
 
-            // Only OilType decides equality; two records differing only in Mode compare equal.
-            return OilType == other.OilType;
+            // OilType and Mode together decide equality.
+            return OilType == other.OilType && Mode == other.Mode;
         }
 
         public override bool Equals(object obj)
