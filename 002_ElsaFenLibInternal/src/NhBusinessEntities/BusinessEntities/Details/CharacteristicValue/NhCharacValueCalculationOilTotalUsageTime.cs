@@ -212,8 +212,8 @@ namespace ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Details.Charac
                 nameHelper = new XmlNameHelper(typeof(NhCharacValueCalculationOilTotalUsageTime));
             
             writer.WriteStartElement("OilType");
-            // OilType is dereferenced here, so a null OilType throws NullReferenceException.
-            writer.WriteValue(OilType.ToString(CultureInfo.InvariantCulture));
+            // A null OilType writes an empty element.
+            writer.WriteString(OilType);
             writer.WriteEndElement();
 
             writer.WriteStartElement("RuntimeCorrection");
