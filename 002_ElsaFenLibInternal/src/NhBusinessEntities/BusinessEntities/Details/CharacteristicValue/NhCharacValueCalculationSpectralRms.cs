@@ -64,9 +64,14 @@ namespace ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Details.Charac
 
         public override int GetHashCode()
         {
-            // Hashes the array reference, not its contents, so two instances equal by Equals
-            // usually hash differently.
-            return RmsBands?.GetHashCode() ?? 0;
+            // Hashes the bands in order, matching the element-by-element comparison in Equals.
+            if ( null == RmsBands ) return 0;
+            unchecked
+            {
+                var hash = 17;
+                foreach ( var band in RmsBands ) hash = hash * 31 + ( band?.GetHashCode() ?? 0 );
+                return hash;
+            }
         }
         #endregion IEquatable<NhCharacValueCalculationSpectralRms>
 
