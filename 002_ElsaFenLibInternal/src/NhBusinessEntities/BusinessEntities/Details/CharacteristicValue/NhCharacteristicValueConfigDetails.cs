@@ -88,11 +88,12 @@ namespace ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Details.Charac
             if (other == null) { return false; }
             if (ReferenceEquals(this, other)) { return true; }
 
-            // Confidential and Variable take no part in equality or the hash, so two records that
-            // differ only there count as equal.
+            // Confidential and Variable take part in equality and the hash like the other values.
             return Equals(other.TrendSaveSettings, TrendSaveSettings) &&
                  Equals(other.CalculationType, CalculationType) &&
-                 other.IsNumericalValue.Equals(IsNumericalValue);
+                 other.IsNumericalValue.Equals(IsNumericalValue) &&
+                 Equals(other.Confidential, Confidential) &&
+                 string.Equals(other.Variable, Variable);
         }
 
         /// <summary>
@@ -124,6 +125,8 @@ namespace ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Details.Charac
                 var result = TrendSaveSettings != null ? TrendSaveSettings.GetHashCode() : 0;
                 result = result * 397 ^ (CalculationType != null ? CalculationType.GetHashCode() : 0);
                 result = result * 397 ^ IsNumericalValue.GetHashCode();
+                result = result * 397 ^ Confidential.GetHashCode();
+                result = result * 397 ^ (Variable != null ? Variable.GetHashCode() : 0);
                 return result;
             }
         }
