@@ -72,9 +72,8 @@ namespace ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Details.Device
                 return true;
             }
             // DataRateIn takes no part in the comparison, so two filters that differ only in their
-            // rate compare equal. Stage is compared by calling object.Equals on the arrays
-            // themselves.
-            return Equals(other.CreateComment, CreateComment) && Equals(other.Specification, Specification) && Equals(other.Stage, Stage);
+            // rate compare equal. Stage is compared element by element, in order.
+            return Equals(other.CreateComment, CreateComment) && Equals(other.Specification, Specification) && (other.Stage == null ? Stage == null : Stage != null && other.Stage.SequenceEqual(Stage));
         }
 
         /// <summary>
@@ -100,7 +99,7 @@ namespace ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Details.Device
         /// <para>Serves as a hash function for a particular type. </para>
         /// </summary>
         /// <returns>A hash code for the current <see cref="T:System.Object"/>.</returns>
-        public override int GetHashCode() => (((this.CreateComment?.GetHashCode() ?? 0) * 397) ^ (this.Specification?.GetHashCode() ?? 0)) * 397 ^ (this.Stage?.GetHashCode() ?? 0);
+        public override int GetHashCode() => (((this.CreateComment?.GetHashCode() ?? 0) * 397) ^ (this.Specification?.GetHashCode() ?? 0)) * 397 ^ (this.Stage?.Aggregate(0, (h, s) => unchecked(h * 397) ^ (s?.GetHashCode() ?? 0)) ?? 0);
 
         #endregion
 
