@@ -10,8 +10,8 @@ namespace ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Details.Device
 {
     /// <summary>
     /// A host and port pair. The XML class name is taken from the NhNtpConfig type and not from
-    /// this class, so the root element name and the accepted child names follow that type's
-    /// attributes.
+    /// this class, so the root element name follows that type's attribute; the accepted child
+    /// names follow this class's attributes.
     /// </summary>
     [Serializable]
     [System.Xml.Serialization.XmlType(Namespace = "http://entities.example/synergia/")]
@@ -99,9 +99,9 @@ namespace ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Details.Device
         /// <inheritdoc />
         public override void FromXml(XmlReader reader)
         {
-            // Whether an element matches HostName or Port is decided from NhNtpConfig's name
-            // mappings, so renaming the XmlName attributes on this class has no effect here.
-            var nameHelper = new XmlNameHelper(typeof(NhNtpConfig));
+            // Whether an element matches HostName or Port is decided from this class's name
+            // mappings, taken from the XmlName attributes on its properties.
+            var nameHelper = new XmlNameHelper(typeof(NhModuleTcpConnection));
             if (reader.NodeType == XmlNodeType.Element && !reader.IsEmptyElement)
             {
                 var currentNodeName = reader.LocalName;
