@@ -83,15 +83,16 @@ namespace ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Details.Device
             if (ReferenceEquals(this, other))
                 return true;
 
-            // Compares DhcpMode, Gateway, Hostname, IpAddress, MacAddress and Netmask. Static
-            // Equals treats two null strings as equal.
+            // Compares DhcpMode, Gateway, Hostname, IpAddress, MacAddress, Netmask and DnsServer.
+            // Static Equals treats two null strings as equal.
             return
                 Equals(other.DhcpMode, DhcpMode) 
                 && Equals(other.Gateway, Gateway) 
                 && Equals(other.Hostname, Hostname) 
                 && Equals(other.IpAddress, IpAddress) 
                 && Equals(other.MacAddress, MacAddress) 
-                && Equals(other.Netmask, Netmask);
+                && Equals(other.Netmask, Netmask)
+                && Equals(other.DnsServer, DnsServer);
         }
 
 
@@ -121,6 +122,7 @@ namespace ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Details.Device
                 hashCode = (hashCode * 397) ^ (IpAddress != null ? IpAddress.GetHashCode() : 0);
                 hashCode = (hashCode * 397) ^ (MacAddress != null ? MacAddress.GetHashCode() : 0);
                 hashCode = (hashCode * 397) ^ (Netmask != null ? Netmask.GetHashCode() : 0);
+                hashCode = (hashCode * 397) ^ (DnsServer != null ? DnsServer.GetHashCode() : 0);
 
                 return hashCode;
             }
