@@ -174,9 +174,8 @@ namespace ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Details.Device
                     if (item != null)
                     {
                         writer.WriteStartElement("VersionInfo");
-                        // Only each entry's CurrentUuid is written as plain text, while FromXml
-                        // hands the element to NhVersionInfo.FromXml, so the two forms differ.
-                        writer.WriteValue(item.CurrentUuid.ToString());
+                        // Each entry writes its own content, matching what NhVersionInfo.FromXml reads.
+                        item.ToXml(writer);
                         writer.WriteEndElement();
                     }
                 }
