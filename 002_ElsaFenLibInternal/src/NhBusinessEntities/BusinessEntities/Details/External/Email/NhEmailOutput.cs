@@ -68,8 +68,7 @@ namespace ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Details.Extern
     #region IEquatable<NhEmailOutput> Member
 
     /// <summary>
-    /// Recipients compare element by element, but MeasurementJob goes through the static Equals,
-    /// which for arrays compares references, not contents.
+    /// Recipients and MeasurementJob compare element by element.
     /// </summary>
     public bool Equals(NhEmailOutput other)
     {
@@ -86,7 +85,9 @@ namespace ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Details.Extern
           && string.Equals(Subject, other.Subject)
           && string.Equals(Body, other.Body)
           && Equals(Localization, other.Localization)
-          && Equals(MeasurementJob, other.MeasurementJob)
+          && (MeasurementJob == null
+              ? other.MeasurementJob == null
+              : other.MeasurementJob != null && MeasurementJob.SequenceEqual(other.MeasurementJob))
           && Equals(Timer, other.Timer)
           && Equals(AlarmTrigger, other.AlarmTrigger)
           && Equals(EventTrigger, other.EventTrigger)
@@ -114,13 +115,13 @@ namespace ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Details.Extern
     public override int GetHashCode()
     {
       return ((((((((((((Recipient != null
-          ? Recipient.GetHashCode()
+          ? Recipient.Aggregate(17, (hash, recipient) => hash*31 + (recipient != null ? recipient.GetHashCode() : 0))
           : 0)*397) ^ (Subject != null
               ? Subject.GetHashCode()
               : 0))*397) ^ (Body != null
               ? Body.GetHashCode()
               : 0))*397) ^ Localization.GetHashCode())*397) ^ (MeasurementJob != null
-          ? MeasurementJob.GetHashCode()
+          ? MeasurementJob.Length
           : 0))*397) ^ (Timer != null
           ? Timer.GetHashCode()
           : 0))*397
