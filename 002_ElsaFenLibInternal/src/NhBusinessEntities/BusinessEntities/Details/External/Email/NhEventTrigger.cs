@@ -85,10 +85,9 @@ namespace ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Details.Extern
         {
             unchecked
             {
-                // The array hash is by reference, so two triggers that Equals calls equal can
-                // still hash differently when their arrays are separate instances with the same
-                // events.
-                return ((Limit != null ? Limit.GetHashCode() : 0) * 397) ^ (EventType != null ? EventType.GetHashCode() : 0);
+                // The array hash is taken over the events in order, so triggers that Equals calls
+                // equal hash alike even when their arrays are separate instances.
+                return ((Limit != null ? Limit.GetHashCode() : 0) * 397) ^ (EventType != null ? EventType.Aggregate(17, (h, e) => h * 31 + e.GetHashCode()) : 0);
                 
             }
         }
