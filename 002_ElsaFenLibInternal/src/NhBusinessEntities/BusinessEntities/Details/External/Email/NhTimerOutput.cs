@@ -50,9 +50,10 @@ namespace ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Details.Extern
                 return true;
             }
 
-            // MinimumAlarmLevel is not compared, so records that differ only in alarm level count
-            // as equal and hash the same.
-            return StartTime.Equals(other.StartTime) && Equals(Repetition, other.Repetition);
+            // MinimumAlarmLevel is compared as well, so records that differ only in alarm level
+            // are not equal.
+            return StartTime.Equals(other.StartTime) && Equals(Repetition, other.Repetition) &&
+                   MinimumAlarmLevel == other.MinimumAlarmLevel;
         }
 
 
@@ -90,7 +91,8 @@ namespace ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Details.Extern
             {
                 // DateTime hashing covers the ticks only, so equal times with a different Kind
                 // still match, which agrees with DateTime.Equals.
-                return (StartTime.GetHashCode() * 397) ^ (Repetition != null ? Repetition.GetHashCode() : 0);
+                var hash = (StartTime.GetHashCode() * 397) ^ (Repetition != null ? Repetition.GetHashCode() : 0);
+                return (hash * 397) ^ MinimumAlarmLevel.GetHashCode();
             }
         }
 
