@@ -51,7 +51,7 @@ namespace ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Details.Extern
         /// <param name="reader">The xml reader of the given xml document.</param>
         public override void FromXml(XmlReader reader)
         {
-            XmlNameHelper hlpName = new XmlNameHelper(typeof(NhProfinetInfoType));
+            XmlNameHelper hlpName = new XmlNameHelper(typeof(NhEtherNetIPInfoType));
 
             // Only a non-empty element is read. A self-closing root or any other node sets
             // nothing. Nothing is reset first, so properties missing from the input keep their
