@@ -53,7 +53,7 @@ namespace ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Details.Extern
         #region Implementation of IEquatable<NhGarritixCloudOutput>
 
         /// <summary>
-        /// Each member is compared with Object.Equals, so a member that is null on both sides
+        /// Each member is compared with Object.Equals, and the job array item by item, so a member that is null on both sides
         /// counts as equal.
         /// </summary>
         public bool Equals(NhGarritixCloudOutput other)
@@ -67,7 +67,9 @@ namespace ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Details.Extern
             return Object.Equals(TimerOutput, other.TimerOutput) &&
                 Object.Equals(AlarmTrigger, other.AlarmTrigger) &&
                 Object.Equals(EventTrigger, other.EventTrigger) &&
-                Object.Equals(MeasurementJobOutput, other.MeasurementJobOutput);
+                (Object.Equals(MeasurementJobOutput, other.MeasurementJobOutput) ||
+                 (MeasurementJobOutput != null && other.MeasurementJobOutput != null &&
+                  MeasurementJobOutput.SequenceEqual(other.MeasurementJobOutput)));
         }
 
         #region Overrides of NhBaseEntity
