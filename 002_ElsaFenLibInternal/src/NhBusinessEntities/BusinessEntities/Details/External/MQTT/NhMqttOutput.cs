@@ -129,9 +129,11 @@ namespace ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Details.Extern
         {
             unchecked
             {
-                // The array's own hash is reference based, so two outputs that Equals reports
-                // equal through SequenceEqual on distinct arrays can get different hash codes.
-                var hashCode = (this.MeasurementJob != null ? this.MeasurementJob.GetHashCode() : 0);
+                // The jobs are hashed item by item in order, so two outputs that Equals reports
+                // equal through SequenceEqual on distinct arrays get the same hash code.
+                var hashCode = (this.MeasurementJob != null
+                    ? this.MeasurementJob.Aggregate(17, (h, job) => (h * 397) ^ (job != null ? job.GetHashCode() : 0))
+                    : 0);
                 hashCode = (hashCode * 397) ^ (this.AlarmTrigger != null ? this.AlarmTrigger.GetHashCode() : 0);
                 hashCode = (hashCode * 397) ^ (this.Timer != null ? this.Timer.GetHashCode() : 0);
                 // ArchivedData is mixed in last; the 397 multiply keeps field order significant in
