@@ -78,8 +78,8 @@ namespace ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Details.Extern
         #region Implementation of IEquatable<NhProfiNetConnector>
 
         /// <summary>
-        /// Equality rests on Enabled alone, and GetHashCode uses the same field. Change both
-        /// together.
+        /// Equality compares every setting. GetHashCode uses Enabled, which equal objects always
+        /// share.
         /// </summary>
         public bool Equals(NhProfiNetConnector other)
         {
@@ -89,7 +89,14 @@ namespace ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Details.Extern
             //! Are the same value types?
             if (ReferenceEquals(this, other)) return true;
 
-            return other.Enabled.Equals(this.Enabled);
+            return other.Enabled.Equals(this.Enabled)
+                && other.StationNameByController.Equals(this.StationNameByController)
+                && String.Equals(other.StationName, this.StationName)
+                && other.NetworkSettingsByController.Equals(this.NetworkSettingsByController)
+                && other.DhcpEnabled.Equals(this.DhcpEnabled)
+                && String.Equals(other.IpAddress, this.IpAddress)
+                && String.Equals(other.Netmask, this.Netmask)
+                && String.Equals(other.Gateway, this.Gateway);
         }
 
         #endregion
