@@ -242,7 +242,8 @@ namespace ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Details.InOutp
                 (other.DefaultUnit.Equals(DefaultUnit)) &&
                 (other.DefaultSensor.Equals(DefaultSensor)) &&
                 (other.DefaultReadOnly.Equals(DefaultReadOnly)) &&
-                (other.DefaultLogicalInputChannelType.Equals(DefaultLogicalInputChannelType));
+                (other.DefaultLogicalInputChannelType.Equals(DefaultLogicalInputChannelType)) &&
+                object.Equals(other.Item, Item);
         }
 
         public override bool Equals(object obj)
