@@ -237,7 +237,7 @@ namespace ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Details.Job
 			var stringBuilder = new System.Text.StringBuilder();
 			// A value of Kind Unspecified or Local is shifted by ToUniversalTime first, so the
 			// local-time result depends on the machine's offset.
-			var output = new DateTime(dateTime.ToUniversalTime().Ticks, DateTimeKind.Utc);
+			var output = new DateTime(dateTime.ToUniversalTime().Ticks, DateTimeKind.Utc).AddDays(1);
 			if (output.ToLocalTime().Hour < 10)
             {
 				stringBuilder.Append("0");
