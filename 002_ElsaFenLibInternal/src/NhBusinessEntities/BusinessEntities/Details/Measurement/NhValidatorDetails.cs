@@ -80,12 +80,11 @@ namespace ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Details.Measur
         }
 
         /// <summary>
-        /// Uses the array's reference hash, so two instances with equal but separate range arrays
-        /// can hash differently even though Equals returns true.
+        /// Combines the hashes of the range elements in order, matching what Equals compares.
         /// </summary>
         public override int GetHashCode()
         {
-            return ((ValidatorRange == null ? 0 : ValidatorRange.GetHashCode()) * 17) ^ ValidatorType.GetHashCode();
+            return ValidatorRange == null ? 0 : ValidatorRange.Aggregate(17, (h, r) => unchecked(h * 31 + (r == null ? 0 : r.GetHashCode())));
         }
 
         /// <summary>
