@@ -115,8 +115,8 @@ namespace ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Details.Measur
         public float RotationalFrequency { get; set; }
 
         /// <summary>
-        /// Nullable, but ToXml always writes an element: null becomes DateTime.MinValue in
-        /// round-trip form, so a null value reads back as a non-null minimum date.
+        /// Nullable; a null value is written as an empty element, which FromXml skips, so the
+        /// property keeps its current value on reading.
         /// </summary>
         [XmlElement]
         [XmlName("TimeStampFirstSample")]
@@ -487,7 +487,7 @@ namespace ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Details.Measur
             writer.WriteValue(RotationalFrequency.ToString());
             writer.WriteEndElement();
             writer.WriteStartElement("TimeStampFirstSample");
-            writer.WriteValue(TimeStampFirstSample.GetValueOrDefault().ToString("O", System.Globalization.CultureInfo.InvariantCulture));
+            writer.WriteValue(TimeStampFirstSample.HasValue ? TimeStampFirstSample.Value.ToString("O", System.Globalization.CultureInfo.InvariantCulture) : null);
             writer.WriteEndElement();
         }
     }
