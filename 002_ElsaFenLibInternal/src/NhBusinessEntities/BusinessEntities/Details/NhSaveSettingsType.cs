@@ -236,16 +236,22 @@ namespace ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Details
             switch (ItemElementName)
             {
                 case SaveSettingsChoice.AlwaysSave:
-                    writer.WriteStartElement("AlwaysSave");
-                    // Writes the bool text, "True" or "False", which bool.Parse reads back. The
-                    // Item must not be null here.
-                    writer.WriteValue(Item.ToString());
-                    writer.WriteEndElement();
+                    // Writes the bool text, "True" or "False", which bool.Parse reads back. A
+                    // null Item writes no element.
+                    if (Item != null)
+                    {
+                        writer.WriteStartElement("AlwaysSave");
+                        writer.WriteValue(Item.ToString());
+                        writer.WriteEndElement();
+                    }
                     break;
                 case SaveSettingsChoice.DoNotSave:
-                    writer.WriteStartElement("DoNotSave");
-                    writer.WriteValue(Item.ToString());
-                    writer.WriteEndElement();
+                    if (Item != null)
+                    {
+                        writer.WriteStartElement("DoNotSave");
+                        writer.WriteValue(Item.ToString());
+                        writer.WriteEndElement();
+                    }
                     break;
                 case SaveSettingsChoice.Time:
                     // A Time choice without a repetition writes no Time element, only
