@@ -7,6 +7,7 @@ namespace ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Details.Templa
     using System;
     using System.Collections.Generic;
     using System.IO;
+    using System.Linq;
     using System.Text;
     using System.Xml;
 
@@ -45,9 +46,9 @@ namespace ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Details.Templa
                 return true;
             }
 
-            // This compares array references, not contents, so two instances holding equal but
-            // separate arrays are not equal.
-            return Equals(other.Value, Value);
+            // This compares array contents, so two instances holding equal but separate arrays
+            // are equal.
+            return other.Value == null || Value == null ? other.Value == Value : other.Value.SequenceEqual(Value);
         }
 
         /// <inheritdoc />
@@ -67,7 +68,7 @@ namespace ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Details.Templa
         }
 
         /// <inheritdoc />
-        public override int GetHashCode() => this.Value == null ? 0 : this.Value.GetHashCode();
+        public override int GetHashCode() => this.Value == null ? 0 : this.Value.Aggregate(17, (hash, item) => unchecked((hash * 31) + (item == null ? 0 : item.GetHashCode())));
 
         #endregion
 
