@@ -106,7 +106,7 @@ namespace ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Details.Templa
 
         /// <inheritdoc />
         public override int GetHashCode() => ((IsValidFormula != null ? IsValidFormula.GetHashCode() : 0) * 397 ^
-               (ParameterMapping != null ? ParameterMapping.GetHashCode() : 0)) * 397 ^
+               (ParameterMapping != null ? ParameterMapping.Aggregate(17, (h, m) => unchecked(h * 31) ^ (m != null ? m.GetHashCode() : 0)) : 0)) * 397 ^
                (Repetition != null ? Repetition.GetHashCode() : 0);
 
         #endregion
