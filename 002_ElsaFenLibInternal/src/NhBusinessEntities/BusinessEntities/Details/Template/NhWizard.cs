@@ -82,7 +82,11 @@ namespace ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Details.Templa
             unchecked {
                 var result = Title != null ? Title.GetHashCode() : 0;
                 result = (result * 397) ^ (Description != null ? Description.GetHashCode() : 0);
-                result = (result * 397) ^ (WizardStep != null ? WizardStep.GetHashCode() : 0);
+                if (WizardStep != null) {
+                    foreach (var step in WizardStep) {
+                        result = (result * 397) ^ (step != null ? step.GetHashCode() : 0);
+                    }
+                }
                 return result;
             }
         }
