@@ -77,8 +77,7 @@ namespace ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Details.Templa
         #region IEquatable<NhWizardInput>
 
         /// <summary>
-        /// Every property takes part in equality. The two arrays go through object.Equals, not
-        /// element comparison.
+        /// Every property takes part in equality. The two arrays are compared element by element.
         /// </summary>
         public bool Equals(NhWizardInput other) {
             if (other == null)
@@ -94,10 +93,18 @@ namespace ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Details.Templa
                    && other.ExpertMode.Equals(ExpertMode)
                    && Equals(other.Restriction, Restriction)
                    && Equals(other.DefaultValue, DefaultValue)
-                   && Equals(other.ValidateFormula, ValidateFormula)
+                   && ArraysEqual(other.ValidateFormula, ValidateFormula)
                    && Equals(other.EnableFormula, EnableFormula)
-                   && Equals(other.Parameters, Parameters)
+                   && ArraysEqual(other.Parameters, Parameters)
                    && Equals(other.DisabledValueFormula, DisabledValueFormula);
+        }
+
+        private static bool ArraysEqual<T>(T[] a, T[] b) {
+            if (ReferenceEquals(a, b))
+                return true;
+            if (a == null || b == null)
+                return false;
+            return a.SequenceEqual(b);
         }
 
         public override bool Equals(object obj) {
@@ -123,9 +130,9 @@ namespace ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Details.Templa
                 result = (result * 397) ^ ExpertMode.GetHashCode();
                 result = (result * 397) ^ (Restriction != null ? Restriction.GetHashCode() : 0);
                 result = (result * 397) ^ (DefaultValue != null ? DefaultValue.GetHashCode() : 0);
-                result = (result * 397) ^ (ValidateFormula != null ? ValidateFormula.GetHashCode() : 0);
+                result = (result * 397) ^ (ValidateFormula != null ? ValidateFormula.Length : 0);
                 result = (result * 397) ^ (EnableFormula != null ? EnableFormula.GetHashCode() : 0);
-                result = (result * 397) ^ (Parameters != null ? Parameters.GetHashCode() : 0);
+                result = (result * 397) ^ (Parameters != null ? Parameters.Length : 0);
                 result = (result * 397) ^ (DisabledValueFormula != null ? DisabledValueFormula.GetHashCode() : 0);
                 return result;
             }
