@@ -90,7 +90,7 @@ namespace ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Details.Templa
                 result = (result * 397) ^ (Description != null ? Description.GetHashCode() : 0);
                 result = (result * 397) ^ ExpertMode.GetHashCode();
                 result = (result * 397) ^ (EnableFormula != null ? EnableFormula.GetHashCode() : 0);
-                result = (result * 397) ^ (WizardInput != null ? WizardInput.GetHashCode() : 0);
+                result = (result * 397) ^ (WizardInput != null ? WizardInput.Aggregate(0, (h, i) => unchecked((h * 397) ^ (i != null ? i.GetHashCode() : 0))) : 0);
                 return result;
             }
         }
