@@ -43,9 +43,10 @@ namespace ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Details.Unit
             if (ReferenceEquals(this, other))
                 return true;
 
-            // Locale is an array, so Equals here compares references, not contents: two instances
-            // with equal locale lists but separate arrays are unequal.
-            return Equals(other.ToSi, ToSi) && Equals(other.FromSi, FromSi) && Equals(other.Locale, Locale);
+            // Locale is an array, so its entries are compared in order rather than the array
+            // references: two instances with equal locale lists but separate arrays are equal.
+            return Equals(other.ToSi, ToSi) && Equals(other.FromSi, FromSi)
+                && (ReferenceEquals(other.Locale, Locale) || (other.Locale != null && Locale != null && other.Locale.SequenceEqual(Locale)));
         }
 
         public override bool Equals(object obj)
@@ -61,9 +62,9 @@ namespace ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Details.Unit
 
         public override int GetHashCode()
         {
-            // Hash mirrors Equals field by field; Locale contributes its array reference hash,
-            // consistent with the reference comparison above.
-            return ((ToSi != null ? ToSi.GetHashCode() : 0)*397 ^ (FromSi != null ? FromSi.GetHashCode() : 0))*397 ^ (Locale != null ? Locale.GetHashCode() : 0);
+            // Hash mirrors Equals field by field; Locale contributes its entry count,
+            // consistent with the content comparison above.
+            return ((ToSi != null ? ToSi.GetHashCode() : 0)*397 ^ (FromSi != null ? FromSi.GetHashCode() : 0))*397 ^ (Locale != null ? Locale.Length : 0);
         }
 
         public override void FromXml(string xml)
