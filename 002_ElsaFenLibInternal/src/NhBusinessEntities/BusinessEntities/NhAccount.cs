@@ -153,6 +153,7 @@ namespace ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities
             CurrentUuid = objectCopyFrom.CurrentUuid;
             Displayname = objectCopyFrom.Displayname;
             Server = objectCopyFrom.Server;
+            serverGuid = objectCopyFrom.serverGuid;
         }
 
         /// <summary>
