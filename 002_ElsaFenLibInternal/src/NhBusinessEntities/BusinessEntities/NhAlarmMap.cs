@@ -363,8 +363,8 @@ namespace ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities
 
         /// <summary>
         /// The byte arrays and the reference objects are shared, not cloned, so changing an array
-        /// in place affects both entities. The stored GUID fields are not copied, so a null
-        /// reference on the source leaves this entity's own GUID fallback as it was.
+        /// in place affects both entities. The source's reference GUIDs are copied into the
+        /// stored GUID fields, so references known only by GUID are kept.
         /// </summary>
         public virtual void CopyPropertiesFrom(NhAlarmMap objectCopyFrom)
         {
@@ -380,6 +380,9 @@ namespace ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities
             this.AlarmMap = objectCopyFrom.AlarmMap;
             this.AlarmMapDim1 = objectCopyFrom.AlarmMapDim1;
             this.AlarmMapDim2 = objectCopyFrom.AlarmMapDim2;
+            this.alarmMapGuid = objectCopyFrom.AlarmMapGuid;
+            this.alarmMapDim1Guid = objectCopyFrom.AlarmMapDim1Guid;
+            this.alarmMapDim2Guid = objectCopyFrom.AlarmMapDim2Guid;
         }
 
         public override void FromXml(string xml)
