@@ -295,9 +295,11 @@ namespace ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities
             CreateUser = objectCopyFrom.CreateUser;
             CurrentUuid = objectCopyFrom.CurrentUuid;
             IsCurrent = objectCopyFrom.IsCurrent;
-            // Linked objects are shared by reference, not cloned. The stored link GUIDs of this
-            // instance are not copied, so the Guid properties only follow the source while a
-            // linked object is present.
+            // Linked objects are shared by reference, not cloned. The link GUIDs of the source are
+            // copied as well, so links held only as GUIDs are kept.
+            additionalInfoGuid = objectCopyFrom.AdditionalInfoGuid;
+            characteristicValueDataGuid = objectCopyFrom.CharacteristicValueDataGuid;
+            trendDataGuid = objectCopyFrom.TrendDataGuid;
             AdditionalInfo = objectCopyFrom.AdditionalInfo;
             CharacteristicValueData = objectCopyFrom.CharacteristicValueData;
             TrendData = objectCopyFrom.TrendData;
