@@ -302,7 +302,12 @@ namespace ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities
 			Name = objectCopyFrom.Name;
 			OuterRaceFrequency = objectCopyFrom.OuterRaceFrequency;
 			ReadOnly = objectCopyFrom.ReadOnly;
+			ForceAngle = objectCopyFrom.ForceAngle;
+			PitchCircleDiameter = objectCopyFrom.PitchCircleDiameter;
+			RollerDiameter = objectCopyFrom.RollerDiameter;
+			RollerCount = objectCopyFrom.RollerCount;
 			BearingManufacturer = objectCopyFrom.BearingManufacturer;
+			bearingManufacturerGuid = objectCopyFrom.bearingManufacturerGuid;
 		}
 
 		#endregion
