@@ -272,6 +272,13 @@ namespace ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities
 			writer.WriteStartElement("CurrentUuid");
 			writer.WriteValue(CurrentUuid.ToString());
 			writer.WriteEndElement();
+
+			if (BinaryData != null)
+			{
+				writer.WriteStartElement("BinaryData");
+				writer.WriteBase64(BinaryData, 0, BinaryData.Length);
+				writer.WriteEndElement();
+			}
 		}
 		#endregion
 	}
