@@ -196,6 +196,8 @@ namespace ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities
             // config objects.
             this.ChildCharacteristicValueConfig = objectCopyFrom.ChildCharacteristicValueConfig;
             this.ParentCharacteristicValueConfig = objectCopyFrom.ParentCharacteristicValueConfig;
+            this.childCharacteristicValueConfigGuid = objectCopyFrom.ChildCharacteristicValueConfigGuid;
+            this.parentCharacteristicValueConfigGuid = objectCopyFrom.ParentCharacteristicValueConfigGuid;
         }
         #endregion // Kopieraktionen
         
