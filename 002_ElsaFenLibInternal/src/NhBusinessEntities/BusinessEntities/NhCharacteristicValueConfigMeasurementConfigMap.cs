@@ -178,6 +178,8 @@ namespace ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities
             // Both references are shared with the source, not cloned.
             this.CharacteristicValueConfig = objectCopyFrom.CharacteristicValueConfig;
             this.MeasurementConfig = objectCopyFrom.MeasurementConfig;
+            this.characteristicValueConfigGuid = objectCopyFrom.characteristicValueConfigGuid;
+            this.measurementConfigGuid = objectCopyFrom.measurementConfigGuid;
         }
         #endregion // Kopieraktionen
         
