@@ -38,7 +38,9 @@ namespace ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities
         public override void SetGuidOnlyReferences(XElement typeElement)
         {
             if (CharacteristicValueConfig == null) { if (CharacteristicValueConfigGuid.HasValue) { typeElement.Add(new XElement("CharacteristicValueConfig", CharacteristicValueConfigGuid)); } }
+            if (ImportIncident == null) { if (ImportIncidentGuid.HasValue) { typeElement.Add(new XElement("ImportIncident", ImportIncidentGuid)); } }
             if (JobData == null) { if (JobDataGuid.HasValue) { typeElement.Add(new XElement("JobData", JobDataGuid)); } }
+            if (Logbook == null) { if (LogbookGuid.HasValue) { typeElement.Add(new XElement("Logbook", LogbookGuid)); } }
         }
 
         #region constructors, destructors
@@ -221,6 +223,10 @@ namespace ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities
             this.ImportIncident = objectCopyFrom.ImportIncident;
             this.JobData = objectCopyFrom.JobData;
             this.Logbook = objectCopyFrom.Logbook;
+            this.characteristicValueConfigGuid = objectCopyFrom.characteristicValueConfigGuid;
+            this.importIncidentGuid = objectCopyFrom.importIncidentGuid;
+            this.jobDataGuid = objectCopyFrom.jobDataGuid;
+            this.logbookGuid = objectCopyFrom.logbookGuid;
         }
 
         /// <summary>
