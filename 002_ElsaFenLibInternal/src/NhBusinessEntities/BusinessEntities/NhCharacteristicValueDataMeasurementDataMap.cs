@@ -90,6 +90,8 @@ namespace ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities
             this.CurrentUuid = objectCopyFrom.CurrentUuid;
             this.CharacteristicValueData = objectCopyFrom.CharacteristicValueData;
             this.MeasurementData = objectCopyFrom.MeasurementData;
+            this.characteristicValueDataGuid = objectCopyFrom.characteristicValueDataGuid;
+            this.measurementDataGuid = objectCopyFrom.measurementDataGuid;
         }
 
         public override void FromXml(string xml)
