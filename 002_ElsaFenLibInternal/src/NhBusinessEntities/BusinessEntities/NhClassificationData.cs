@@ -255,6 +255,9 @@ namespace ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities
             this.StartTimeStamp = objectCopyFrom.StartTimeStamp;
             this.EndTimeStamp = objectCopyFrom.EndTimeStamp;
             this.BinaryData = objectCopyFrom.BinaryData;
+            this.characteristicValueConfigGuid = objectCopyFrom.characteristicValueConfigGuid;
+            this.binaryDataGuid = objectCopyFrom.binaryDataGuid;
+            this.fileGuid = objectCopyFrom.fileGuid;
         }
 
         /// <summary>
