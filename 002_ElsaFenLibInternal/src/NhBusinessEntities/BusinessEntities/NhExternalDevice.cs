@@ -254,9 +254,10 @@ namespace ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities
             this.Name = objectCopyFrom.Name;
             this.SortOrder = objectCopyFrom.SortOrder;
             this.VersionRegister = objectCopyFrom.VersionRegister;
-            // Assigned last, so DeviceGuid from here on follows the source's Device. It does not
-            // follow this record's earlier backing field.
+            // Device and its backing field are taken from the source, so DeviceGuid follows the
+            // source's.
             this.Device = objectCopyFrom.Device;
+            this.deviceGuid = objectCopyFrom.deviceGuid;
         }
 
         public override void FromXml(String xml)
@@ -433,6 +434,13 @@ namespace ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities
                                     propertyType = typeof(String);
                                     tmpString = reader.ReadElementContentAsString();
                                     this.Name = tmpString;
+                                }
+                                else if (nameHelper.IsProperty("SortOrder", tmpLocalName))
+                                {
+                                    propertyName = "SortOrder";
+                                    propertyType = typeof(int);
+                                    tmpString = reader.ReadElementContentAsString();
+                                    this.SortOrder = (String.IsNullOrWhiteSpace(tmpString)) ? null : (Int32?)Int32.Parse(tmpString);
                                 }
                                 else if (nameHelper.IsProperty("VersionRegister", tmpLocalName))
                                 {
