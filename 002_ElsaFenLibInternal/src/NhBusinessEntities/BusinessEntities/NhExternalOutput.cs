@@ -38,6 +38,12 @@ namespace ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities
           typeElement.Add(new XElement("CharacteristicValueConfig",
             CharacteristicValueConfigGuid));
       }
+      if (MeasurementConfig == null)
+      {
+        if (MeasurementConfigGuid.HasValue)
+          typeElement.Add(new XElement("MeasurementConfig",
+            MeasurementConfigGuid));
+      }
     }
 
     #region constructor
@@ -321,6 +327,9 @@ namespace ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities
       Name = objectCopyFrom.Name;
       CharacteristicValueConfig = objectCopyFrom.CharacteristicValueConfig;
       ExternalDevice = objectCopyFrom.ExternalDevice;
+      characteristicValueConfigGuid = objectCopyFrom.characteristicValueConfigGuid;
+      externalDeviceGuid = objectCopyFrom.externalDeviceGuid;
+      measurementConfigGuid = objectCopyFrom.measurementConfigGuid;
       }
 
     #endregion
@@ -515,6 +524,14 @@ namespace ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities
                       Name = temp;
                       if (AsciiName == null || AsciiName == string.Empty)
                         AsciiName = temp;
+                    }
+                    else if (helper.IsProperty("SortOrder", xmlname))
+                    {
+                      xmlattribute = "SortOrder";
+                      xmlattrtype = typeof(System.Int32);
+
+                      temp = reader.ReadElementContentAsString();
+                      SortOrder = string.IsNullOrWhiteSpace(temp) ? (int?)null : int.Parse(temp);
                     }
                     else if (helper.IsProperty("MeasurementConfig", xmlname))
                     {
