@@ -77,6 +77,10 @@ namespace ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities
 			this.ImportIncident = objectCopyFrom.ImportIncident;
 			this.Machine = objectCopyFrom.Machine;
 			this.Structure = objectCopyFrom.Structure;
+			this.deviceGuid = objectCopyFrom.deviceGuid;
+			this.importIncidentGuid = objectCopyFrom.importIncidentGuid;
+			this.machineGuid = objectCopyFrom.machineGuid;
+			this.structureGuid = objectCopyFrom.structureGuid;
 		}
 
 		#region IXmlObject Member
