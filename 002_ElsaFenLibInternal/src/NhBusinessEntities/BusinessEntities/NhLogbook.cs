@@ -267,11 +267,14 @@ namespace ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities
             this.ReadOnly = objectCopyFrom.ReadOnly;
             this.Server = objectCopyFrom.Server;
 
-            // References are shared, not cloned. The stored reference-identifier fields and the
-            // CharacteristicValueData list are not copied.
+            // References are shared, not cloned. The stored reference-identifier fields are copied,
+            // the CharacteristicValueData list is not.
             this.Device = objectCopyFrom.Device;
             this.ImportIncident = objectCopyFrom.ImportIncident;
             this.UserConfirmed = objectCopyFrom.UserConfirmed;
+            this.deviceGuid = objectCopyFrom.deviceGuid;
+            this.importIncidentGuid = objectCopyFrom.importIncidentGuid;
+            this.userConfirmedGuid = objectCopyFrom.userConfirmedGuid;
         }
 
         /// <summary>
