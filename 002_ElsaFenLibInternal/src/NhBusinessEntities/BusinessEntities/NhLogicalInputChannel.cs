@@ -310,7 +310,7 @@ namespace ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities
         }
 
         /// <summary>
-        /// Copies all writeable public properties without Guids from the parameter object to this object.
+        /// Copies all writeable public properties and the stored reference Guids from the parameter object to this object.
         /// </summary>
         /// <param name="objectCopyFrom">The object to copy from.</param>
         public virtual void CopyPropertiesFrom(NhLogicalInputChannel objectCopyFrom)
@@ -328,6 +328,7 @@ namespace ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities
             this.CurrentUuid = objectCopyFrom.CurrentUuid;
             this.FirmwareVersion = objectCopyFrom.FirmwareVersion;
             this.Name = objectCopyFrom.Name;
+            this.Offset = objectCopyFrom.Offset;
             this.Scale = objectCopyFrom.Scale;
             this.AdditionalInfo = objectCopyFrom.AdditionalInfo;
             this.Device = objectCopyFrom.Device;
@@ -335,6 +336,11 @@ namespace ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities
             this.InputConfig = objectCopyFrom.InputConfig;
             this.LogicalInputChannelType = objectCopyFrom.LogicalInputChannelType;
             this.Unit = objectCopyFrom.Unit;
+            this.additionalInfoGuid = objectCopyFrom.additionalInfoGuid;
+            this.deviceGuid = objectCopyFrom.deviceGuid;
+            this.externalSourceGuid = objectCopyFrom.externalSourceGuid;
+            this.inputConfigGuid = objectCopyFrom.inputConfigGuid;
+            this.logicalInputChannelTypeGuid = objectCopyFrom.logicalInputChannelTypeGuid;
         }
  
         /// <summary>
