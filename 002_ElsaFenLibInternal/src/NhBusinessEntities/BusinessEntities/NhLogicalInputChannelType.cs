@@ -198,6 +198,7 @@ namespace ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities {
             // Goes through the property setter so IsReadOnlyMode follows.
             this.ReadOnly=objectCopyFrom.ReadOnly;
             this.AdditionalInfo=objectCopyFrom.AdditionalInfo;
+            this.additionalInfoGuid=objectCopyFrom.additionalInfoGuid;
         }
         #endregion // CopyPropertiesFrom
         
