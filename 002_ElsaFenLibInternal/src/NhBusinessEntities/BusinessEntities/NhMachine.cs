@@ -331,6 +331,10 @@ namespace ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities {
             this.Parent = objectCopyFrom.Parent;
             this.Structure = objectCopyFrom.Structure;
             this.Template = objectCopyFrom.Template;
+            this.additionalInfoGuid = objectCopyFrom.additionalInfoGuid;
+            this.parentGuid = objectCopyFrom.parentGuid;
+            this.structureGuid = objectCopyFrom.structureGuid;
+            this.templateGuid = objectCopyFrom.templateGuid;
         }
 
         #endregion ObjectComparison
@@ -372,6 +376,7 @@ namespace ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities {
             // Holds the opening tag name so that the matching end tag can end the loop. Nested
             // Parent elements use their own name.
             string rockName = reader.LocalName;
+            int rockDepth = reader.Depth;
             string fromXmlPropName = String.Empty;
             string fromXmlPropValue = String.Empty;
             Type fromXmlType = null;
@@ -523,6 +528,13 @@ namespace ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities {
 							fromXmlPropValue = reader.ReadElementContentAsString();
 							this.ReadOnly=Boolean.Parse(fromXmlPropValue);          
 						}
+						else if(nameHelper.IsProperty("SortOrder", fromXmlClassType))
+						{
+							fromXmlPropName = "SortOrder";
+							fromXmlType = typeof(Int32);
+							fromXmlPropValue = reader.ReadElementContentAsString();
+							this.SortOrder = string.IsNullOrWhiteSpace(fromXmlPropValue) ? (Int32?)null : Int32.Parse(fromXmlPropValue);
+						}
 						else if(nameHelper.IsProperty("Structure", fromXmlClassType))
 						{
 							this.Structure = new NhStructure();
@@ -543,7 +555,8 @@ namespace ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities {
 					else
 					{
 						if (reader.NodeType == XmlNodeType.EndElement
-							&& reader.LocalName == rockName) return;  // end of tag
+							&& reader.LocalName == rockName
+							&& reader.Depth == rockDepth) return;  // end of tag
 
 						// Reaching the end of the input before the closing tag of the root counts
 						// as malformed input.
