@@ -139,6 +139,8 @@ namespace ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities
             CurrentUuid = objectCopyFrom.CurrentUuid;
             Bearing = objectCopyFrom.Bearing;
             Machine = objectCopyFrom.Machine;
+            bearingGuid = objectCopyFrom.bearingGuid;
+            machineGuid = objectCopyFrom.machineGuid;
         }
 
         public override void FromXml(string xml)
