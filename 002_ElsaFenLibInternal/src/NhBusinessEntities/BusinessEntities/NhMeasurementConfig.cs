@@ -71,6 +71,15 @@ namespace ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities
 				}
 			}
 
+			// set guid only references for FilterConfigOutput
+			if (this.FilterConfigOutput == null)
+			{
+				if (this.FilterConfigOutputGuid.HasValue)
+				{
+					typeElement.Add(new XElement("FilterConfigOutput", this.FilterConfigOutputGuid));
+				}
+			}
+
 			// set guid only references for MeasuringPoint
 			if (this.MeasuringPoint == null)
 			{
@@ -391,6 +400,12 @@ namespace ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities
 			JobConfig = objectCopyFrom.JobConfig;
 			LogicalInputChannel = objectCopyFrom.LogicalInputChannel;
 			MeasuringPoint = objectCopyFrom.MeasuringPoint;
+			additionalInfoGuid = objectCopyFrom.AdditionalInfoGuid;
+			filterConfigInputGuid = objectCopyFrom.FilterConfigInputGuid;
+			filterConfigOutputGuid = objectCopyFrom.FilterConfigOutputGuid;
+			jobConfigGuid = objectCopyFrom.JobConfigGuid;
+			logicalInputChannelGuid = objectCopyFrom.LogicalInputChannelGuid;
+			measuringPointGuid = objectCopyFrom.MeasuringPointGuid;
 			Unit = objectCopyFrom.Unit;
 
 		}
