@@ -163,6 +163,8 @@ namespace ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities
             SortOrder = objectCopyFrom.SortOrder;
             AdditionalInfo = objectCopyFrom.AdditionalInfo;
             Machine = objectCopyFrom.Machine;
+            _additionalInfoGuid = objectCopyFrom._additionalInfoGuid;
+            _machineGuid = objectCopyFrom._machineGuid;
         }
 
         #region Serialization
@@ -316,6 +318,13 @@ namespace ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities
                                     errorPropertyType = typeof(String);
                                     tmpVal = reader.ReadElementContentAsString();
                                     Name = tmpVal;
+                                }
+                                else if (helper.IsProperty("SortOrder", name))
+                                {
+                                    errorPropertyname = "SortOrder";
+                                    errorPropertyType = typeof(Int32);
+                                    tmpVal = reader.ReadElementContentAsString();
+                                    SortOrder = !string.IsNullOrWhiteSpace(tmpVal) ? (Int32?)Int32.Parse(tmpVal) : null;
                                 }
                                 else
                                 {
