@@ -363,6 +363,10 @@ namespace ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities
             Channel = objectCopyFrom.Channel;
             CharacteristicValueConfig = objectCopyFrom.CharacteristicValueConfig;
             Device = objectCopyFrom.Device;
+            additionalInfoGuid = objectCopyFrom.additionalInfoGuid;
+            channelGuid = objectCopyFrom.channelGuid;
+            characteristicValueConfigGuid = objectCopyFrom.characteristicValueConfigGuid;
+            deviceGuid = objectCopyFrom.deviceGuid;
         }
 
         #region Xml-De- and Serialization methodes
