@@ -354,6 +354,16 @@ namespace ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities
 
                                 }
                                 else
+                                    if (propertyNih.IsProperty("SortOrder", currentLocalName))
+                                {
+                                    parameterName = "SortOrder";
+                                    parameterType = typeof(System.Int32);
+                                    value = reader.ReadElementContentAsString();
+                                    this.SortOrder = string.IsNullOrWhiteSpace(value) ? default(System.Int32?) : System.Int32.Parse(value, System.Globalization.CultureInfo.InvariantCulture);
+
+
+                                }
+                                else
                                 {
                                     // An unknown, non-ignored child tag fails the whole read.
                                     throw new ElsaFen.LibInternal.NhBusinessEntities.Exceptions.NhXmlReaderException(ElsaFen.LibInternal.Basics.Enumerations.NhXmlReaderExceptionEnum.TagNotFound, this.GetType(), classLocalName, currentLocalName, "");
