@@ -223,6 +223,7 @@ namespace ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities {
 			this.Version = objectCopyFrom.Version;
 			this.UsableByDevice = objectCopyFrom.UsableByDevice;
 			this.AdditionalInfo = objectCopyFrom.AdditionalInfo;
+			this.additionalInfoGuid = objectCopyFrom.additionalInfoGuid;
 		}
     
 
