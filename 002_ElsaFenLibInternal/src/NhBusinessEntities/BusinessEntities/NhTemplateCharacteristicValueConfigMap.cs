@@ -211,6 +211,8 @@ namespace ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities
             Value = objectCopyFrom.Value;
             CharacteristicValueConfig = objectCopyFrom.CharacteristicValueConfig;
             Template = objectCopyFrom.Template;
+            characteristicValueConfigGuid = objectCopyFrom.characteristicValueConfigGuid;
+            templateGuid = objectCopyFrom.templateGuid;
         }
 
         #endregion METHODS
