@@ -18,8 +18,8 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
     /// <returns>Преобразованный объект</returns>
     protected override SmartCheckV20150930.UnitType BusinessToService(IEntityTranslatorService service, NhBusinessEntities.BusinessEntities.NhUnit value)
     {
-      // ChangeUser and CreateUser are null-propagated, so an absent user stays null on the wire,
-      // but CurrentUuid and UnitGroupGuid are always written as Guid strings.
+      // ChangeUser, CreateUser and UnitGroupGuid are null-propagated, so an absent one stays null on
+      // the wire, but CurrentUuid is always written as a Guid string.
       try
       {
         // A missing date is sent as default(DateTime) with its Specified flag false, so the
@@ -37,7 +37,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
           Name = value.Name,
           ReadOnly = value.ReadOnly,
           UnitDetails = service.Translate<SmartCheckV20150930.UnitDetailsXmlType>(value.UnitDetailsObject),
-          UnitGroup = value.UnitGroupGuid.ToString()
+          UnitGroup = value.UnitGroupGuid?.ToString()
         };
         return result;
       }
@@ -55,8 +55,8 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
     /// <returns>Преобразованный объект</returns>
     protected override NhBusinessEntities.BusinessEntities.NhUnit ServiceToBusiness(IEntityTranslatorService service, SmartCheckV20150930.UnitType value)
     {
-      // Malformed Guid text in any field throws FormatException and a null CurrentUuid or
-      // UnitGroup throws ArgumentNullException; both surface as the translation error below.
+      // Malformed Guid text in any field throws FormatException and a null CurrentUuid throws
+      // ArgumentNullException; both surface as the translation error below.
       try
       {
         // Dates are taken only when their Specified flag is set, so a default date from the wire
@@ -72,7 +72,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
           Name = value.Name,
           ReadOnly = value.ReadOnly,
           UnitDetailsObject = service.Translate<NhUnitDetails>(value.UnitDetails),
-          UnitGroupGuid = new Guid(value.UnitGroup)
+          UnitGroupGuid = value.UnitGroup == null ? (Guid?)null : new Guid(value.UnitGroup)
         };
         return result;
       }
