@@ -27,7 +27,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
                     Name = value.Name,
                     ReadOnly = value.ReadOnly,
                     UnitDetails = service.Translate<SmartCheckV20160713.UnitDetailsXmlType>(value.UnitDetailsObject),
-                    UnitGroup = value.UnitGroupGuid.ToString(),
+                    UnitGroup = value.UnitGroupGuid == null ? null : value.UnitGroupGuid.ToString(),
                 };
                 return xmlTyper;
             }
@@ -54,7 +54,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
                     Name = value.Name,
                     ReadOnly = value.ReadOnly,
                     UnitDetailsObject = service.Translate<NhBusinessEntities.BusinessEntities.Details.Unit.NhUnitDetails>(value.UnitDetails),
-                    UnitGroupGuid = new Guid(value.UnitGroup),
+                    UnitGroupGuid = value.UnitGroup == null ? new Guid?() : new Guid(value.UnitGroup),
                 };
                 return unit;
             }
