@@ -32,7 +32,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
                     Name = value.Name,
                     ReadOnly = value.ReadOnly,
                     UnitDetails = service.Translate<UnitDetailsXmlType>(value.UnitDetailsObject), 
-                    UnitGroup = value.UnitGroupGuid.ToString(),
+                    UnitGroup = value.UnitGroupGuid?.ToString(),
 
                 };
             }
@@ -46,8 +46,8 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
         {
             try
             {
-                // CurrentUuid and UnitGroup must hold parseable Guid strings; a null or malformed
-                // one throws and is wrapped, while null user pelrimex map to null.
+                // CurrentUuid must hold a parseable Guid string; a null or malformed one throws and
+                // is wrapped, while a null UnitGroup and null user pelrimex map to null.
                 return new NhUnit
                 {
                     Active = value.Active,
@@ -59,7 +59,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
                     Name = value.Name,
                     ReadOnly = value.ReadOnly,
                     UnitDetailsObject = service.Translate<NhUnitDetails>(value.UnitDetails),
-                    UnitGroupGuid = new Guid(value.UnitGroup),
+                    UnitGroupGuid = value.UnitGroup != null ? new Guid(value.UnitGroup) : (Guid?)null,
                 };
             }
             catch (Exception e)
