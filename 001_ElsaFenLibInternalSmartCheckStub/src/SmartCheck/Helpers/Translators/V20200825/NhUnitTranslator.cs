@@ -33,7 +33,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
                     Name = value.Name,
                     ReadOnly = value.ReadOnly,
                     UnitDetails = service.Translate<SmartCheckV20200825.UnitDetailsXmlType>(value.UnitDetailsObject),
-                    UnitGroup = value.UnitGroupGuid.ToString(),
+                    UnitGroup = value.UnitGroupGuid?.ToString(),
                 };
             }
             catch (Exception e)
@@ -43,8 +43,8 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
         }
 
         /// <summary>
-        /// CurrentUuid and UnitGroup must be valid Guid strings; a null or malformed value throws
-        /// and is reported as a translator exception.
+        /// CurrentUuid must be a valid Guid string and UnitGroup null or a valid Guid string; any
+        /// other value throws and is reported as a translator exception.
         /// </summary>
         protected override BusinessT ServiceToBusiness(IEntityTranslatorService service, ServiceT value)
         {
@@ -63,7 +63,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
                     Name = value.Name,
                     ReadOnly = value.ReadOnly,
                     UnitDetailsObject = service.Translate<NhUnitDetails>(value.UnitDetails),
-                    UnitGroupGuid = new Guid(value.UnitGroup)
+                    UnitGroupGuid = value.UnitGroup != null ? new Guid(value.UnitGroup) : default(Guid?)
                 };
             }
             catch (Exception e)
