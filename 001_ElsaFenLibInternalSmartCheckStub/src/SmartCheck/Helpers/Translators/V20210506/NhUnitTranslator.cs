@@ -30,7 +30,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
             // with its Specified flag false.
             try
             {
-                // UnitGroupGuid is always formatted, so every unit refers to a group. The nested
+                // A null UnitGroupGuid is sent as a null string, like the users. The nested
                 // details, including the locales, go through the service.
                 var result = new UnitType
                              {
@@ -45,7 +45,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
                                  Name              = value.Name,
                                  ReadOnly          = value.ReadOnly,
                                  UnitDetails       = service.Translate<UnitDetailsXmlType>(value.UnitDetailsObject),
-                                 UnitGroup         = value.UnitGroupGuid.ToString()
+                                 UnitGroup         = value.UnitGroupGuid == null ? null : value.UnitGroupGuid.ToString()
                              };
 
                 return result;
@@ -74,7 +74,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
             // failure for the whole unit.
             try
             {
-                // CurrentUuid and UnitGroup must be valid Guid strings. The user pelrimex may be null,
+                // CurrentUuid must be a valid Guid string. UnitGroup and the user pelrimex may be null,
                 // and the dates only count when their Specified flag is set.
                 var result = new NhUnit
                              {
@@ -87,7 +87,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
                                  Name         = value.Name,
                                  ReadOnly     = value.ReadOnly,
                                  UnitDetailsObject    = service.Translate<NhUnitDetails>(value.UnitDetails),
-                                 UnitGroupGuid = new Guid(value.UnitGroup)
+                                 UnitGroupGuid = value.UnitGroup == null ? (Guid?)null : new Guid(value.UnitGroup)
                              };
 
                 return result;
