@@ -33,7 +33,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
                     Name = value.Name,
                     ReadOnly = value.ReadOnly,
                     UnitDetails = service.Translate<SmartCheckV20220304.UnitDetailsXmlType>(value.UnitDetailsObject),
-                    UnitGroup = value.UnitGroupGuid.ToString(),
+                    UnitGroup = value.UnitGroupGuid?.ToString(),
                 };
             }
             catch (Exception exc)
@@ -43,7 +43,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
         }
 
         /// <summary>
-        /// CurrentUuid and UnitGroup must be valid Guid strings; null user strings map to null, but
+        /// CurrentUuid must be a valid Guid string; null group and user strings map to null, but
         /// an empty or malformed one throws and is reported as a translation error.
         /// </summary>
         protected override NhUnit ServiceToBusiness(IEntityTranslatorService service, SmartCheckV20220304.UnitType value)
@@ -61,7 +61,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
                     Name = value.Name,
                     ReadOnly = value.ReadOnly,
                     UnitDetailsObject = service.Translate<NhUnitDetails>(value.UnitDetails),
-                    UnitGroupGuid = new Guid(value.UnitGroup)
+                    UnitGroupGuid = value.UnitGroup == null ? (Guid?)null : new Guid(value.UnitGroup)
                 };
             }
             catch (Exception exc)
