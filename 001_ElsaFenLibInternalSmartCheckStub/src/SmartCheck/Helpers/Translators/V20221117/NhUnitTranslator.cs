@@ -32,7 +32,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
                     Name = value.Name,
                     ReadOnly = value.ReadOnly,
                     UnitDetails = service.Translate<UnitDetailsXmlType>(value.UnitDetailsObject),
-                    UnitGroup = value.UnitGroupGuid.ToString(),
+                    UnitGroup = value.UnitGroupGuid == null ? null : value.UnitGroupGuid.ToString(),
                 };
             }
             catch (System.Exception ex)
@@ -42,8 +42,8 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
         }
 
         /// <summary>
-        /// CurrentUuid and UnitGroup must be valid Guid strings. Null or malformed text throws and
-        /// becomes a translation error.
+        /// CurrentUuid must be a valid Guid string and UnitGroup null or a valid Guid string. Other
+        /// text throws and becomes a translation error.
         /// </summary>
         protected override NhUnit ServiceToBusiness(IEntityTranslatorService service, UnitType value)
         {
@@ -66,7 +66,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
                     Name = value.Name,
                     ReadOnly = value.ReadOnly,
                     UnitDetailsObject = service.Translate<NhUnitDetails>(value.UnitDetails),
-                    UnitGroupGuid = new System.Guid(value.UnitGroup),
+                    UnitGroupGuid = value.UnitGroup != null ? new System.Guid(value.UnitGroup) : (System.Guid?) null,
                 };
             }
             catch (System.Exception ex)
