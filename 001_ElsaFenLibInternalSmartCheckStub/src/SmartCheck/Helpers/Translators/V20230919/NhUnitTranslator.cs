@@ -29,7 +29,8 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
       try
       {
         // Null dates are sent as default(DateTime) with Specified false, and null users as null
-        // strings. UnitGroup holds the group's Guid text, which the receiving side parses back.
+        // strings. UnitGroup holds the group's Guid text, or null for none, which the receiving
+        // side parses back.
         var getData = new UnitType()
         {
             Active = value.Active,
@@ -43,7 +44,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
             Name = value.Name,
             ReadOnly = value.ReadOnly,
             UnitDetails = service.Translate<UnitDetailsXmlType>(value.UnitDetailsObject),
-            UnitGroup = value.UnitGroupGuid.ToString()
+            UnitGroup = value.UnitGroupGuid?.ToString()
         };
         return getData;
       }
@@ -68,8 +69,8 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
       // the service type name.
       try
       {
-        // A date counts only when its Specified flag is set. CurrentUuid and UnitGroup are
-        // required Guid strings, while ChangeUser and CreateUser may be null and then become null
+        // A date counts only when its Specified flag is set. CurrentUuid is a required Guid
+        // string, while UnitGroup, ChangeUser and CreateUser may be null and then become null
         // Guids.
         var getData = new NhUnit()
         {
@@ -82,7 +83,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
             Name = value.Name,
             ReadOnly = value.ReadOnly,
             UnitDetailsObject = service.Translate<ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Details.Unit.NhUnitDetails>(value.UnitDetails),
-            UnitGroupGuid = new Guid(value.UnitGroup)
+            UnitGroupGuid = value.UnitGroup != null ? new Guid(value.UnitGroup) : (Guid?)null
         };
         return getData;
       }
