@@ -19,13 +19,13 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
             try
             {
                 // Optional dates use DateTime.MinValue with the Specified flag false. Null users
-                // become null strings. UnitGroupGuid is always written, even when empty.
+                // and a null UnitGroupGuid become null strings.
                 return new UnitType()
                 {
                     Active = value.Active, ChangeDate = value.ChangeDate ?? DateTime.MinValue, ChangeDateSpecified = value.ChangeDate.HasValue,
                     ChangeUser = value.ChangeUser?.ToString(), CreateDate = value.CreateDate ?? DateTime.MinValue, CreateDateSpecified = value.CreateDate.HasValue,
                     CreateUser = value.CreateUser?.ToString(), CurrentUuid = value.CurrentUuid.ToString(), Name = value.Name, ReadOnly = value.ReadOnly,
-                    UnitDetails = service.Translate<UnitDetailsXmlType>(value.UnitDetailsObject), UnitGroup = value.UnitGroupGuid.ToString()
+                    UnitDetails = service.Translate<UnitDetailsXmlType>(value.UnitDetailsObject), UnitGroup = value.UnitGroupGuid?.ToString()
                 };
             }
             catch (Exception ex)
@@ -38,13 +38,13 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
         {
             try
             {
-                // Only the change and create users are checked for null. CurrentUuid and UnitGroup
-                // are parsed directly, so a missing value throws and ends as a translation error.
+                // The change and create users and the unit group are checked for null. CurrentUuid
+                // is parsed directly, so a missing value throws and ends as a translation error.
                 return new NhUnit
                 {
                     Active = value.Active, ChangeDate = value.ChangeDateSpecified ? value.ChangeDate : (DateTime?)null, ChangeUser = value.ChangeUser != null ? new Guid(value.ChangeUser) : (Guid?)null,
                     CreateDate = value.CreateDateSpecified ? value.CreateDate : (DateTime?)null, CreateUser = value.CreateUser != null ? new Guid(value.CreateUser) : (Guid?)null, CurrentUuid = new Guid(value.CurrentUuid),
-                    Name = value.Name, ReadOnly = value.ReadOnly, UnitDetailsObject = service.Translate<NhUnitDetails>(value.UnitDetails), UnitGroupGuid = new Guid(value.UnitGroup)
+                    Name = value.Name, ReadOnly = value.ReadOnly, UnitDetailsObject = service.Translate<NhUnitDetails>(value.UnitDetails), UnitGroupGuid = value.UnitGroup != null ? new Guid(value.UnitGroup) : (Guid?)null
                 };
             }
             catch (Exception ex)
