@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using System.Linq;
 using ElsaFen.LibInternal.Basics.Interfaces.EntityTranslator;
 using ElsaFen.LibInternal.Communication.SmartCheck.Helpers;
 using ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities;
@@ -17,6 +19,16 @@ namespace ElsaFen.Tests.Communication
     {
         private static readonly IEntityTranslatorService Translators = Register();
 
+        public static IEnumerable<object[]> Versions => new[]
+        {
+            "V160", "V20150930", "V20160713", "V20181030", "V20200825", "V20210128", "V20210506", "V20220304", "V20221117", "V20230919", "V20250623"
+        }.Select(version => new object[] { version });
+
+        /// <summary>
+        /// V20210128 has no unit translator of its own.
+        /// </summary>
+        public static IEnumerable<object[]> UnitVersions => Versions.Where(version => (string)version[0] != "V20210128");
+
         private static IEntityTranslatorService Register()
         {
             var service = new EntityTranslatorService();
@@ -31,17 +43,7 @@ namespace ElsaFen.Tests.Communication
         }
 
         [Theory]
-        [InlineData("V160")]
-        [InlineData("V20150930")]
-        [InlineData("V20160713")]
-        [InlineData("V20181030")]
-        [InlineData("V20200825")]
-        [InlineData("V20210128")]
-        [InlineData("V20210506")]
-        [InlineData("V20220304")]
-        [InlineData("V20221117")]
-        [InlineData("V20230919")]
-        [InlineData("V20250623")]
+        [MemberData(nameof(Versions))]
         public void CharacteristicValueConfigWithoutDeviceComesBack(string version)
         {
             var config = new NhCharacteristicValueConfig { CurrentUuid = Guid.NewGuid(), BaseUuid = Guid.NewGuid(), Unit = Guid.NewGuid(), Name = "RMS" };
@@ -53,16 +55,7 @@ namespace ElsaFen.Tests.Communication
         }
 
         [Theory]
-        [InlineData("V160")]
-        [InlineData("V20150930")]
-        [InlineData("V20160713")]
-        [InlineData("V20181030")]
-        [InlineData("V20200825")]
-        [InlineData("V20210506")]
-        [InlineData("V20220304")]
-        [InlineData("V20221117")]
-        [InlineData("V20230919")]
-        [InlineData("V20250623")]
+        [MemberData(nameof(UnitVersions))]
         public void UnitWithoutGroupComesBack(string version)
         {
             var unit = new NhUnit { CurrentUuid = Guid.NewGuid(), Name = "mm/s" };
