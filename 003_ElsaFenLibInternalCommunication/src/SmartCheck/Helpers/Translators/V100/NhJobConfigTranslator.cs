@@ -53,8 +53,8 @@ namespace ElsaFen.LibInternal.Communication.SmartCheck.Helpers.Translators.V100
             try
             {
                 // Identifier strings are parsed with the Guid constructor, so a null or malformed
-                // BaseUuid, CurrentUuid or Device throws and ends up wrapped below; unlike the
-                // user fields, Device has no null check here.
+                // BaseUuid or CurrentUuid, or a malformed Device, throws and ends up wrapped below;
+                // like the user fields, a null Device gives null.
                 var result = new NhJobConfig()
                 {
                     Active = value.Active,
@@ -64,7 +64,7 @@ namespace ElsaFen.LibInternal.Communication.SmartCheck.Helpers.Translators.V100
                     CreateDate = value.CreateDateSpecified ? new DateTime?(value.CreateDate) : null,
                     CreateUser = value.CreateUser == null ? null : new Guid?(new Guid(value.CreateUser)),
                     CurrentUuid = new Guid(value.CurrentUuid),
-                    DeviceGuid = new Guid(value.Device),
+                    DeviceGuid = value.Device == null ? null : new Guid?(new Guid(value.Device)),
                     JobConfigDetailsObject = service.Translate<NhJobConfigDetails>(value.JobConfigDetails),
                     Name = OnTheFlyTranslator.CheckAndTranslate(value.Name),
                 };
