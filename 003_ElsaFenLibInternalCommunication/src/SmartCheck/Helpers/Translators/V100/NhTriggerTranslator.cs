@@ -65,8 +65,8 @@ namespace ElsaFen.LibInternal.Communication.SmartCheck.Helpers.Translators.V100
         /// <param name="value">TriggerType Data</param>
         /// <returns>NhTrigger, transformiert aus TriggerType</returns>
         protected override NhTrigger ServiceToBusiness(IEntityTranslatorService service, TriggerType value) {
-            // MeasurementConfig must be present and parsable. A null value throws here, although
-            // the outgoing direction may send null.
+            // MeasurementConfig may be null, as the outgoing direction may send it; a malformed
+            // value throws here.
             try {
                 // A date is restored only when its Specified flag is set. Otherwise it stays null.
                 return new NhTrigger {
@@ -77,7 +77,7 @@ namespace ElsaFen.LibInternal.Communication.SmartCheck.Helpers.Translators.V100
                     CreateDate = value.CreateDateSpecified ? new DateTime?(value.CreateDate) : null,
                     CreateUser = value.CreateUser != null ? new Guid?(new Guid(value.CreateUser)) : null,
                     CurrentUuid = new Guid(value.CurrentUuid),
-                    MeasurementConfigGuid = new Guid(value.MeasurementConfig),
+                    MeasurementConfigGuid = value.MeasurementConfig != null ? new Guid?(new Guid(value.MeasurementConfig)) : null,
                     Name = value.Name,
                     TriggerDetailsObject = service.Translate<NhBusinessEntities.BusinessEntities.Details.Measurement.NhTriggerDetails>(value.TriggerDetails)
                 };
