@@ -52,15 +52,14 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V160
             try
             {
                 // Dates are read only when their Specified flag is set, so an omitted date comes
-                // back as null, not as default(DateTime). Channel has no null check here, so a
-                // missing channel fails the whole translation.
+                // back as null, not as default(DateTime).
                 return new NhOutputConfig()
                 {
                     Active = value.Active,
                     BaseUuid = new System.Guid(value.BaseUuid),
                     ChangeDate = value.ChangeDateSpecified ? new System.DateTime?(value.ChangeDate) : null,
                     ChangeUser = value.ChangeUser != null ? new System.Guid?(new System.Guid(value.ChangeUser)) : null,
-                    ChannelGuid = new System.Guid(value.Channel),
+                    ChannelGuid = value.Channel != null ? new System.Guid?(new System.Guid(value.Channel)) : null,
                     CharacteristicValueConfigGuid = value.CharacteristicValueConfig != null ? new System.Guid?(new System.Guid(value.CharacteristicValueConfig)) : null,
                     CreateDate = value.CreateDateSpecified ? new System.DateTime?(value.CreateDate) : null,
                     CreateUser = value.CreateUser != null ? new System.Guid?(new System.Guid(value.CreateUser)) : null,
