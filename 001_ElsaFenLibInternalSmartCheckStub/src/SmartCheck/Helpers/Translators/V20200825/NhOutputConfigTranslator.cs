@@ -48,8 +48,8 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
         }
 
         /// <summary>
-        /// BaseUuid, Channel and CurrentUuid are parsed unconditionally, so a null or malformed
-        /// string fails the whole translation, while ChangeUser, CreateUser and
+        /// BaseUuid and CurrentUuid are parsed unconditionally, so a null or malformed
+        /// string fails the whole translation, while Channel, ChangeUser, CreateUser and
         /// CharacteristicValueConfig may be null.
         /// </summary>
         protected override NhOutputConfig ServiceToBusiness(IEntityTranslatorService service, OutputConfigType value)
@@ -62,7 +62,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
                     BaseUuid = new Guid(value.BaseUuid),
                     ChangeDate = value.ChangeDateSpecified ? (DateTime?)value.ChangeDate : null,
                     ChangeUser = value.ChangeUser != null ? (Guid?)new Guid(value.ChangeUser) : null,
-                    ChannelGuid = new Guid(value.Channel),
+                    ChannelGuid = value.Channel != null ? (Guid?)new Guid(value.Channel) : null,
                     CharacteristicValueConfigGuid = value.CharacteristicValueConfig != null ? (Guid?)new Guid(value.CharacteristicValueConfig) : null,
                     CreateDate = value.CreateDateSpecified ? (DateTime?)value.CreateDate : null,
                     CreateUser = value.CreateUser != null ? (Guid?)new Guid(value.CreateUser) : null,
