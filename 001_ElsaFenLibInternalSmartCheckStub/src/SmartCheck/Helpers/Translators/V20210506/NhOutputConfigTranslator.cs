@@ -48,7 +48,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
         }
 
         /// <summary>
-        /// BaseUuid, Channel and CurrentUuid are required here: a null or malformed string makes
+        /// BaseUuid and CurrentUuid are required here: a null or malformed string makes
         /// the Guid constructor throw, and the conversion fails with a
         /// CommunicationTranslatorException.
         /// </summary>
@@ -56,7 +56,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
         {
             try
             {
-                // The optional user and characteristic fields stay null when the incoming string
+                // The optional channel, user and characteristic fields stay null when the incoming string
                 // is null, but a non-null malformed string still throws.
                 return new NhOutputConfig
                 {
@@ -64,7 +64,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
                     BaseUuid = new Guid(value.BaseUuid),
                     ChangeDate = value.ChangeDateSpecified ? (DateTime?)value.ChangeDate : null,
                     ChangeUser = value.ChangeUser != null ? (Guid?)new Guid(value.ChangeUser) : null,
-                    ChannelGuid = new Guid(value.Channel),
+                    ChannelGuid = value.Channel != null ? (Guid?)new Guid(value.Channel) : null,
                     CharacteristicValueConfigGuid = value.CharacteristicValueConfig != null ? (Guid?)new Guid(value.CharacteristicValueConfig) : null,
                     CreateDate = value.CreateDateSpecified ? (DateTime?)value.CreateDate : null,
                     CreateUser = value.CreateUser != null ? (Guid?)new Guid(value.CreateUser) : null,
