@@ -24,7 +24,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V160
       {
         // BinaryData is read through the business record's binary-data holder, so a null holder
         // throws, and that is reported as a translation error. Job and config identifiers are
-        // required Guids sent as text.
+        // sent as text, a missing one as an empty string.
         var result = new MeasurementDataType()
           {
             BinaryData = value.BinaryData.BinaryData,
@@ -64,8 +64,8 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V160
                 BinaryData = value.BinaryData
               },
             CurrentUuid = new Guid(value.CurrentUuid),
-            JobDataGuid = new Guid(value.JobData),
-            MeasurementConfigGuid = new Guid(value.MeasurementConfig),
+            JobDataGuid = string.IsNullOrEmpty(value.JobData) ? (Guid?)null : new Guid(value.JobData),
+            MeasurementConfigGuid = string.IsNullOrEmpty(value.MeasurementConfig) ? (Guid?)null : new Guid(value.MeasurementConfig),
             MeasurementDataDetailsObject = service.Translate<ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Details.MeasurementData.NhMeasurementDataDetails>(value.MeasurementDataDetails),
             TimeStamp = value.MeasurementTimeStamp,
             SavedByAlarmStatusChange = value.SavedByAlarmStatusChange
