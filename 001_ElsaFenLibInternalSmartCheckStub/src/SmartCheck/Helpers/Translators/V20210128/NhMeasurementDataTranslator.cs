@@ -41,8 +41,8 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
                 {
                     BinaryData = new NhBinaryData { CurrentUuid = Guid.NewGuid(), BinaryData = value.BinaryData },
                     CurrentUuid = new Guid(value.CurrentUuid),
-                    JobDataGuid = new Guid(value.JobData),
-                    MeasurementConfigGuid = new Guid(value.MeasurementConfig),
+                    JobDataGuid = string.IsNullOrEmpty(value.JobData) ? (Guid?)null : new Guid(value.JobData),
+                    MeasurementConfigGuid = string.IsNullOrEmpty(value.MeasurementConfig) ? (Guid?)null : new Guid(value.MeasurementConfig),
                     MeasurementDataDetailsObject = service.Translate<NhBusinessEntities.BusinessEntities.Details.MeasurementData.NhMeasurementDataDetails>(value.MeasurementDataDetails),
                     TimeStamp = value.MeasurementTimeStamp,
                     SavedByAlarmStatusChange = value.SavedByAlarmStatusChange
