@@ -59,11 +59,11 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
                     CurrentUuid = Guid.NewGuid(),
                     BinaryData = value.BinaryData,
                 };
-                // Each referenced identifier must parse as a Guid; the first failure aborts the
-                // whole record.
+                // Each referenced identifier must parse as a Guid, an empty job data or measurement
+                // config reference becomes null; the first failure aborts the whole record.
                 instance.CurrentUuid = new Guid(value.CurrentUuid);
-                instance.JobDataGuid = new Guid(value.JobData);
-                instance.MeasurementConfigGuid = new Guid(value.MeasurementConfig);
+                instance.JobDataGuid = string.IsNullOrEmpty(value.JobData) ? (Guid?)null : new Guid(value.JobData);
+                instance.MeasurementConfigGuid = string.IsNullOrEmpty(value.MeasurementConfig) ? (Guid?)null : new Guid(value.MeasurementConfig);
                 instance.MeasurementDataDetailsObject = service.Translate<BusinessTypes.Details.MeasurementData.NhMeasurementDataDetails>(value.MeasurementDataDetails);
                 instance.TimeStamp = value.MeasurementTimeStamp;
                 instance.SavedByAlarmStatusChange = value.SavedByAlarmStatusChange;
