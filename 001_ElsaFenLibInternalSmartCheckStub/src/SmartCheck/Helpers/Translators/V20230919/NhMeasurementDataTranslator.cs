@@ -44,8 +44,8 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
                         BinaryData = value.BinaryData
                     },
                     CurrentUuid = new Guid(value.CurrentUuid),
-                    JobDataGuid = new Guid(value.JobData),
-                    MeasurementConfigGuid = new Guid(value.MeasurementConfig),
+                    JobDataGuid = string.IsNullOrEmpty(value.JobData) ? (Guid?)null : new Guid(value.JobData),
+                    MeasurementConfigGuid = string.IsNullOrEmpty(value.MeasurementConfig) ? (Guid?)null : new Guid(value.MeasurementConfig),
                     MeasurementDataDetailsObject = service.Translate<NhMeasurementDataDetails>(value.MeasurementDataDetails),
                     TimeStamp = value.MeasurementTimeStamp,
                     SavedByAlarmStatusChange = value.SavedByAlarmStatusChange
