@@ -43,10 +43,11 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
                 businessData.BinaryData = new NhBinaryData { CurrentUuid = Guid.NewGuid(), BinaryData = value.BinaryData };
 
                 // new Guid throws on a null or malformed string, which the catch below turns into
-                // a translator exception.
+                // a translator exception. An empty job data or measurement config reference, as the
+                // outgoing direction sends a missing one, becomes null.
                 businessData.CurrentUuid = new Guid(value.CurrentUuid);
-                businessData.JobDataGuid = new Guid(value.JobData);
-                businessData.MeasurementConfigGuid = new Guid(value.MeasurementConfig);
+                businessData.JobDataGuid = string.IsNullOrEmpty(value.JobData) ? (Guid?)null : new Guid(value.JobData);
+                businessData.MeasurementConfigGuid = string.IsNullOrEmpty(value.MeasurementConfig) ? (Guid?)null : new Guid(value.MeasurementConfig);
                 // Details go through the translator service, so a failure there also surfaces as a
                 // failure of this whole type.
                 businessData.MeasurementDataDetailsObject = service.Translate<NhBusinessEntities.BusinessEntities.Details.MeasurementData.NhMeasurementDataDetails>(value.MeasurementDataDetails);
