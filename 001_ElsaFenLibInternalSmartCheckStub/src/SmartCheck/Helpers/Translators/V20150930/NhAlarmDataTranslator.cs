@@ -46,8 +46,8 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
         }
 
         /// <summary>
-        /// This direction reads CurrentAlarmMapIndex without checking its Specified flag, so an
-        /// absent index arrives as 0, not null.
+        /// This direction reads CurrentAlarmMapIndex only when its Specified flag is set, so an
+        /// absent index arrives as null.
         /// </summary>
         protected override NhAlarmData ServiceToBusiness(Basics.Interfaces.EntityTranslator.IEntityTranslatorService service, AlarmDataType value)
         {
@@ -68,7 +68,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
                     MainAlarmCount = (int) value.MainAlarmCount,
                     PreAlarmCount = (int) value.PreAlarmCount,
                     CurrentLowerPreAlarmLevel = value.CurrentLowerPreAlarmLevel,
-                    CurrentAlarmMapIndex = (int)value.CurrentAlarmMapIndex,
+                    CurrentAlarmMapIndex = value.CurrentAlarmMapIndexSpecified ? (int?)value.CurrentAlarmMapIndex : null,
                     IsTriggerValidator = value.IsTriggerValidator
                 };
             }
