@@ -56,7 +56,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
                     MainAlarmCount = (int)value.MainAlarmCount,
                     PreAlarmCount = (int)value.PreAlarmCount,
                     CurrentLowerPreAlarmLevel = value.CurrentLowerPreAlarmLevel,
-                    CurrentAlarmMapIndex = (int)value.CurrentAlarmMapIndex,
+                    CurrentAlarmMapIndex = value.CurrentAlarmMapIndexSpecified ? (int?)value.CurrentAlarmMapIndex : null,
                     IsTriggerValidator = value.IsTriggerValidator
                 };
             }
