@@ -50,8 +50,8 @@ public class NhAlarmDataTranslator : EntityMapperTranslator<NhAlarmData, AlarmDa
         try
         {
             // AlarmType values above 32767 wrap to negative numbers in the short cast, for example
-            // 40000 becomes -25536. CurrentAlarmMapIndex is copied without checking
-            // CurrentAlarmMapIndexSpecified, so an absent index arrives as 0, not null.
+            // 40000 becomes -25536. CurrentAlarmMapIndex is copied only when
+            // CurrentAlarmMapIndexSpecified is set, so an absent index arrives as null.
             return new NhAlarmData
             {
                 AlarmType = (short)value.AlarmType,
@@ -65,7 +65,7 @@ public class NhAlarmDataTranslator : EntityMapperTranslator<NhAlarmData, AlarmDa
                 MainAlarmCount = (int)value.MainAlarmCount,
                 PreAlarmCount = (int)value.PreAlarmCount,
                 CurrentLowerPreAlarmLevel = value.CurrentLowerPreAlarmLevel,
-                CurrentAlarmMapIndex = (int)value.CurrentAlarmMapIndex,
+                CurrentAlarmMapIndex = value.CurrentAlarmMapIndexSpecified ? (int?)value.CurrentAlarmMapIndex : null,
                 IsTriggerValidator = value.IsTriggerValidator
             };
         }
