@@ -58,7 +58,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
         {
             try
             {
-                // BaseUuid, CurrentUuid and LogicalInputChannelType1 are required: a null or
+                // BaseUuid and CurrentUuid are required: a null or
                 // malformed string makes the Guid constructor throw, which becomes a translation
                 // error. Other references map null to null.
                 return new NhLogicalInputChannel
@@ -74,7 +74,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
                     InputConfigGuid = value.InputConfig != null ? new Guid(value.InputConfig) : (Guid?)null,
                     Name = OnTheFlyTranslator.CheckAndTranslate(value.Name),
                     Scale = value.Scale,
-                    LogicalInputChannelTypeGuid = new Guid(value.LogicalInputChannelType1),
+                    LogicalInputChannelTypeGuid = value.LogicalInputChannelType1 != null ? new Guid(value.LogicalInputChannelType1) : (Guid?)null,
                     UnitGuid = value.DisplayUnit != null ? new Guid(value.DisplayUnit) : (Guid?)null
                 };
             }
