@@ -60,8 +60,8 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
         {
             try
             {
-                // BaseUuid, CurrentUuid and the channel type are required here; a missing or
-                // malformed value for any of them fails the whole channel.
+                // BaseUuid and CurrentUuid are required here; a missing or
+                // malformed value for either of them fails the whole channel.
                 NhBsEntities.NhLogicalInputChannel c = new NhBsEntities.NhLogicalInputChannel()
                 {
                     Active = value.Active,
@@ -76,7 +76,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
                     Name = Tools.EntityTranslator.Helpers.OnTheFlyTranslator.CheckAndTranslate(value.Name),
                     Offset = value.Offset,
                     Scale = value.Scale,
-                    LogicalInputChannelTypeGuid = new Guid(value.LogicalInputChannelType1),
+                    LogicalInputChannelTypeGuid = value.LogicalInputChannelType1 != null ? new Guid(value.LogicalInputChannelType1) : (Guid?)null,
                     UnitGuid = value.DisplayUnit != null ? new Guid(value.DisplayUnit) : (Guid?)null
                 };
 
