@@ -49,7 +49,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
         {
             try
             {
-                // BaseUuid, CurrentUuid and the channel type are required on the way in; a missing
+                // BaseUuid and CurrentUuid are required on the way in; a missing
                 // or malformed one aborts the whole translation.
                 return new NhLogicalInputChannel
                 {
@@ -65,7 +65,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
                     Name = OnTheFlyTranslator.CheckAndTranslate(value.Name),
                     Offset = value.Offset,
                     Scale = value.Scale,
-                    LogicalInputChannelTypeGuid = new Guid(value.LogicalInputChannelType1),
+                    LogicalInputChannelTypeGuid = value.LogicalInputChannelType1 != null? (Guid?)new Guid(value.LogicalInputChannelType1) : null,
                     UnitGuid = value.DisplayUnit == null? null : (Guid?)new Guid(value.DisplayUnit)
                 };
             }
