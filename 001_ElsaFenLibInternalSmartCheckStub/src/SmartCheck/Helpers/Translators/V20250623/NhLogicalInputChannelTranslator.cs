@@ -52,7 +52,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
         }
 
         /// <summary>
-        /// BaseUuid, CurrentUuid and LogicalInputChannelType1 are required here: a null or
+        /// BaseUuid and CurrentUuid are required here: a null or
         /// malformed string makes the Guid constructor throw, which surfaces as a translator
         /// exception.
         /// </summary>
@@ -76,7 +76,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
                                            Name = OnTheFlyTranslator.CheckAndTranslate(value.Name),
                                            Offset = value.Offset,
                                            Scale = value.Scale,
-                                           LogicalInputChannelTypeGuid = new Guid(value.LogicalInputChannelType1),
+                                           LogicalInputChannelTypeGuid = value.LogicalInputChannelType1 == null ? (Guid?)null : new Guid(value.LogicalInputChannelType1),
                                            UnitGuid = value.DisplayUnit == null ? (Guid?)null : new Guid(value.DisplayUnit)
                                        };
 
