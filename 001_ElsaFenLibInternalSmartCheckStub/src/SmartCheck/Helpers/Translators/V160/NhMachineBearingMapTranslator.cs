@@ -40,8 +40,8 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V160
         }
 
         /// <summary>
-        /// Unlike the outgoing direction, both ends are required here: a null BearingCache or
-        /// Machine makes the Guid constructor throw, and the failure surfaces as
+        /// As in the outgoing direction, a null BearingCache or Machine gives a null end; a
+        /// malformed one makes the Guid constructor throw, and the failure surfaces as
         /// CommunicationTranslatorException.
         /// </summary>
         protected override NhMachineBearingMap ServiceToBusiness(IEntityTranslatorService service, MachineBearingCacheMapType value)
@@ -52,8 +52,8 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V160
                     new NhMachineBearingMap
                     {
 						Active = value.Active,
-						BearingGuid = new Guid(value.BearingCache),
-						MachineGuid = new Guid(value.Machine)
+						BearingGuid = value.BearingCache != null ? new Guid(value.BearingCache) : new Guid?(),
+						MachineGuid = value.Machine != null ? new Guid(value.Machine) : new Guid?()
                     }   ;
                 return result;
             }
