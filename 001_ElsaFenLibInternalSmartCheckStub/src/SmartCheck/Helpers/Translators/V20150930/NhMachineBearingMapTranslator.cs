@@ -41,13 +41,13 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
         {
             try
             {
-                // Both references are required on the way in: a null BearingCache or Machine
-                // string throws, so an outgoing map with a missing Guid cannot be read back.
+                // A null BearingCache or Machine string gives a null reference, so an outgoing
+                // map with a missing Guid is read back as it was sent.
                 return new NhMachineBearingMap
                 {
                     Active = value.Active,
-                    BearingGuid = new Guid(value.BearingCache),
-                    MachineGuid = new Guid(value.Machine)
+                    BearingGuid = value.BearingCache != null ? new Guid(value.BearingCache) : (Guid?)null,
+                    MachineGuid = value.Machine != null ? new Guid(value.Machine) : (Guid?)null
                 };
             }
             catch (Exception e)
