@@ -46,13 +46,13 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
         {
             try
             {
-                // On the way in both Guids are required. A link missing either one fails to
-                // translate, so a link sent without one cannot be read back.
+                // On the way in a missing Guid gives null, so a link sent without one is read
+                // back as it was sent.
                 NhBsEntities.NhMachineBearingMap c = new NhBsEntities.NhMachineBearingMap()
                 {
                     Active = value.Active,
-                    BearingGuid = new Guid(value.BearingCache),
-                    MachineGuid = new Guid(value.Machine),
+                    BearingGuid = value.BearingCache != null ? new Guid(value.BearingCache) : (Guid?)null,
+                    MachineGuid = value.Machine != null ? new Guid(value.Machine) : (Guid?)null,
                 };
 
                 return c;
