@@ -36,13 +36,13 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
         {
             try
             {
-                // Both string pelrimex are required here: new Guid throws on a null or malformed
-                // string, which the catch turns into a translation error.
+                // A null string gives a null link end; new Guid throws on a malformed string,
+                // which the catch turns into a translation error.
                 return new NhMachineBearingMap()
                 {
                     Active = value.Active,
-                    BearingGuid = new Guid(value.BearingCache),
-                    MachineGuid = new Guid(value.Machine)
+                    BearingGuid = value.BearingCache == null ? (Guid?)null : new Guid(value.BearingCache),
+                    MachineGuid = value.Machine == null ? (Guid?)null : new Guid(value.Machine)
                 };
             }
             catch (Exception exception)
