@@ -38,14 +38,13 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
         {
             try
             {
-                // Unlike the outbound direction, both identifiers are required here: a null string
-                // makes the Guid constructor throw, and a malformed one throws a format error,
-                // both wrapped below.
+                // As in the outbound direction, a null string gives a null identifier; a malformed
+                // one throws a format error, wrapped below.
                 return new NhMachineBearingMap()
                        {
                            Active       = value.Active,
-                           BearingGuid  = new Guid(value.BearingCache),
-                           MachineGuid  = new Guid(value.Machine),
+                           BearingGuid  = value.BearingCache == null ? (Guid?)null : new Guid(value.BearingCache),
+                           MachineGuid  = value.Machine == null ? (Guid?)null : new Guid(value.Machine),
                        };
             }
             catch (Exception e)
