@@ -36,13 +36,13 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
         {
             try
             {
-                // Both GUID strings are required: new Guid throws on null or malformed text, which
+                // A null GUID string gives a null link; new Guid throws on malformed text, which
                 // surfaces as a translation error.
                 return new NhMachineBearingMap
                 {
                     Active = value.Active,
-                    BearingGuid = new Guid(value.BearingCache),
-                    MachineGuid = new Guid(value.Machine),
+                    BearingGuid = value.BearingCache != null ? new Guid(value.BearingCache) : (Guid?)null,
+                    MachineGuid = value.Machine != null ? new Guid(value.Machine) : (Guid?)null,
                 };
             }
             catch (Exception ex)
