@@ -33,8 +33,8 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
         }
 
         /// <summary>
-        /// Both Guid strings are required here: a null or malformed BearingCache or Machine makes
-        /// the Guid constructor throw, which surfaces as a CommunicationTranslatorException.
+        /// A null BearingCache or Machine gives a null Guid; a malformed one makes the Guid
+        /// constructor throw, which surfaces as a CommunicationTranslatorException.
         /// </summary>
         protected override NhMachineBearingMap ServiceToBusiness(IEntityTranslatorService service,
             MachineBearingCacheMapType value)
@@ -44,8 +44,8 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
                 return new NhMachineBearingMap
                 {
                     Active = value.Active,
-                    BearingGuid = new System.Guid(value.BearingCache),
-                    MachineGuid = new System.Guid(value.Machine)
+                    BearingGuid = value.BearingCache != null ? new System.Guid(value.BearingCache) : (System.Guid?)null,
+                    MachineGuid = value.Machine != null ? new System.Guid(value.Machine) : (System.Guid?)null
                 };
             }
             catch (System.Exception ex)
