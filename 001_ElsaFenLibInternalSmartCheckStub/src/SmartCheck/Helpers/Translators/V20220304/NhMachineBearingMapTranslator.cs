@@ -36,8 +36,8 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
         }
 
         /// <summary>
-        /// The Guid constructor throws on a null or malformed string, so a map missing either key
-        /// fails as a whole rather than yielding an empty Guid.
+        /// A null string gives a null Guid key, so a map missing either key is read back as sent;
+        /// the Guid constructor throws on a malformed string, so such a map fails as a whole.
         /// </summary>
         protected override NhMachineBearingMap ServiceToBusiness(IEntityTranslatorService service, MachineBearingCacheMapType value) {
             try {
@@ -46,10 +46,10 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
                     Active = value.Active,
 
                     // 02. Bearing
-                    BearingGuid = new Guid(value.BearingCache),
+                    BearingGuid = value.BearingCache != null ? new Guid?(new Guid(value.BearingCache)) : new Guid?(),
 
                     // 03. Machine
-                    MachineGuid = new Guid(value.Machine),
+                    MachineGuid = value.Machine != null ? new Guid?(new Guid(value.Machine)) : new Guid?(),
                 };
 
                 return localValue;
