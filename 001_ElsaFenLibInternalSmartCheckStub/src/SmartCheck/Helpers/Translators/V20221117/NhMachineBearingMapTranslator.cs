@@ -30,13 +30,13 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
         protected override NhMachineBearingMap ServiceToBusiness(IEntityTranslatorService service, MachineBearingCacheMapType value)
         {
             try {
-				// Unlike the outgoing direction, both Guids are required here: a null BearingCache
-				// or Machine throws and is reported as a translation failure.
+				// As in the outgoing direction, a null BearingCache or Machine gives a null Guid; a
+				// malformed one throws and is reported as a translation failure.
 				return new NhMachineBearingMap()
 				{
 					Active = value.Active,
-					BearingGuid = new Guid?(new Guid(value.BearingCache)),
-					MachineGuid = new Guid?(new Guid(value.Machine))
+					BearingGuid = value.BearingCache != null ? new Guid?(new Guid(value.BearingCache)) : new Guid?(),
+					MachineGuid = value.Machine != null ? new Guid?(new Guid(value.Machine)) : new Guid?()
 				};
 			} catch (Exception ex) {
 				throw new CommunicationTranslatorException(string.Format("Cannot translate {0}", (object) typeof (MachineBearingCacheMapType)), ex);
