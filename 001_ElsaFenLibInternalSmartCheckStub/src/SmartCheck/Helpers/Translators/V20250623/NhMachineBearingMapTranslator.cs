@@ -34,8 +34,8 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
         }
 
         /// <summary>
-        /// Both links are required on input: a null BearingCache or Machine string throws, so a
-        /// partial link is never produced.
+        /// A null BearingCache or Machine string gives a null link, as the outgoing direction
+        /// sends it; a malformed one throws.
         /// </summary>
         protected override NhMachineBearingMap ServiceToBusiness(IEntityTranslatorService service, MachineBearingCacheMapType value)
         {
@@ -44,8 +44,8 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
                 var businessValue = new NhMachineBearingMap
                                        {
                                            Active = value.Active,
-                                           BearingGuid = new Guid(value.BearingCache),
-                                           MachineGuid = new Guid(value.Machine)
+                                           BearingGuid = value.BearingCache == null ? (Guid?)null : new Guid(value.BearingCache),
+                                           MachineGuid = value.Machine == null ? (Guid?)null : new Guid(value.Machine)
                                        };
 
                 return businessValue;
