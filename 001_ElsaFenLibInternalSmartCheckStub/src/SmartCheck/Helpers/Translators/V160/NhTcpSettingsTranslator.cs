@@ -65,8 +65,8 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V160
             // If no part parses, the input is returned unchanged, e.g. "abc" stays "abc".
             var stripped = address;
             var first = true;
-            // A null address throws here, and the caller wraps that as a translation error.
-            foreach (var sub in address.Split('.')) {
+            // A null address gives no parts and is returned as null.
+            foreach (var sub in address?.Split('.') ?? Array.Empty<string>()) {
                 byte num;
                 if (byte.TryParse(sub, out num)) {
                     // The invariant culture keeps the digits plain whatever the thread culture.
