@@ -59,7 +59,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
             var stripedIP = address;
             var isFirstAddressFormatCorrect = true;
 
-            foreach (var ip in address.Split(new[] { '.' }))
+            foreach (var ip in address?.Split(new[] { '.' }) ?? Array.Empty<string>())
             {
                 byte octet;
                 if (byte.TryParse(ip, out octet))
