@@ -72,8 +72,8 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
             var result = address;
             var isFirstOctet = true;
 
-            // A null address throws here, and the exception is wrapped by the caller's catch.
-            foreach (string part in address.Split('.'))
+            // A null address gives no parts and is returned as null.
+            foreach (string part in address?.Split('.') ?? Array.Empty<string>())
             {
                 if (byte.TryParse(part, out var octet))
                 {
