@@ -71,8 +71,8 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
             string result = address;
             bool firstItem = true;
 
-            // Address must not be null, because Split would throw on it.
-            foreach (var field in address.Split('.'))
+            // A null address gives no fields and is returned as null.
+            foreach (var field in address?.Split('.') ?? Array.Empty<string>())
             {
                 // Fields that do not parse as 0 to 255 are left out without notice, so "10.x.0.1"
                 // becomes "10.0.1".
