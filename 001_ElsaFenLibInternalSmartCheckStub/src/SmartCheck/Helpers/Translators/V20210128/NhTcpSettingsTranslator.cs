@@ -83,7 +83,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
             var result = address;
             var first = true;
             
-            foreach (var octet in address.Split('.'))
+            foreach (var octet in address?.Split('.') ?? Array.Empty<string>())
             {
                 // byte.TryParse accepts leading zeros, so "010" gives 10, while "256" or an empty
                 // part fails and is skipped.
