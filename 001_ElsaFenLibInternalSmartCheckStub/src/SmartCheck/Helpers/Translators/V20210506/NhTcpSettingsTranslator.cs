@@ -65,7 +65,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
             string retVal = address;
 
             bool first = true;
-            foreach (string part in address.Split('.'))
+            foreach (string part in address?.Split('.') ?? Array.Empty<string>())
             {
                 if (byte.TryParse(part, out byte parsed))
                 {
