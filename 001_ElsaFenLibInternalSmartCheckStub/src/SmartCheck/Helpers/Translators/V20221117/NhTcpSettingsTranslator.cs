@@ -71,7 +71,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
         {
             var ret = address;
             bool first = true;
-            string[] quads = address.Split('.');
+            string[] quads = address?.Split('.') ?? Array.Empty<string>();
             foreach (var quad in quads)
             {
                 if (byte.TryParse(quad, out byte qByte))
