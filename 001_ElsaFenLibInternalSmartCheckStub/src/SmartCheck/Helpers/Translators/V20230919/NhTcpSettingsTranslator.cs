@@ -71,7 +71,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
             string strippedAddress = address;
             bool firstPartOfAddress = true;
 
-            foreach (string addressPart in address.Split('.'))
+            foreach (string addressPart in address?.Split('.') ?? Array.Empty<string>())
             {
                 if (byte.TryParse(addressPart, out byte result))
                 {
