@@ -57,12 +57,12 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
 
         private static string StripLeadingZeroesFromIpAddress(string address)
         {
-            // Stays the input unchanged when no octet parses, for example on an empty string. A
-            // null address throws at Split, and the caller's catch wraps it.
+            // Stays the input unchanged when no octet parses, for example on an empty string or
+            // null.
             string result = address;
             bool firstNumberFound = true;
 
-            foreach (var octet in address.Split('.'))
+            foreach (var octet in address?.Split('.') ?? Array.Empty<string>())
             {
                 byte octetNumber;
 
