@@ -55,18 +55,19 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
         {
             try
             {
-                // new Guid throws on a null or malformed string, so every id except the details
+                // new Guid throws on a null or malformed string, so every id except the details and
+                // the optional ChangeUser, CreateUser and Device (null for a null or empty string)
                 // must be present and valid, or the whole record fails as a translation error.
                 return new NhExternalDevice()
                 {
                     Active = value.Active,
                     BaseUuid = new Guid(value.BaseUuid),
                     ChangeDate = value.ChangeDateSpecified ? (DateTime?)value.ChangeDate : null,
-                    ChangeUser = new Guid(value.ChangeUser),
+                    ChangeUser = string.IsNullOrEmpty(value.ChangeUser) ? (Guid?)null : new Guid(value.ChangeUser),
                     CreateDate = value.CreateDateSpecified ? (DateTime?)value.CreateDate : null,
-                    CreateUser = new Guid(value.CreateUser),
+                    CreateUser = string.IsNullOrEmpty(value.CreateUser) ? (Guid?)null : new Guid(value.CreateUser),
                     CurrentUuid = new Guid(value.CurrentUuid),
-                    DeviceGuid = new Guid(value.Device),
+                    DeviceGuid = string.IsNullOrEmpty(value.Device) ? (Guid?)null : new Guid(value.Device),
                     ExternalDeviceDetailsObject = service.Translate<NhExternalDeviceDetails>(value.ExternalDeviceDetails),
                     Name = value.Name,
                 };
