@@ -58,19 +58,19 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
         {
             try
             {
-                // Every Guid string is required: a null or malformed BaseUuid, ChangeUser,
-                // CreateUser, CurrentUuid or Device makes the Guid constructor throw, which is
-                // reported as a translation error.
+                // A null or malformed BaseUuid or CurrentUuid makes the Guid constructor throw,
+                // which is reported as a translation error. ChangeUser, CreateUser and Device become
+                // null for a null or empty string, which the outbound side writes for a missing value.
                 return new NhExternalDevice
                        {
                            Active               = value.Active,
                            BaseUuid             = new Guid(value.BaseUuid),
                            ChangeDate           = value.ChangeDateSpecified ? value.ChangeDate : (DateTime?)null,
-                           ChangeUser           = new Guid(value.ChangeUser),
+                           ChangeUser           = string.IsNullOrEmpty(value.ChangeUser) ? (Guid?)null : new Guid(value.ChangeUser),
                            CreateDate           = value.CreateDateSpecified ? value.CreateDate : (DateTime?)null,
-                           CreateUser           = new Guid(value.CreateUser),
+                           CreateUser           = string.IsNullOrEmpty(value.CreateUser) ? (Guid?)null : new Guid(value.CreateUser),
                            CurrentUuid          = new Guid(value.CurrentUuid),
-                           DeviceGuid           = new Guid(value.Device),
+                           DeviceGuid           = string.IsNullOrEmpty(value.Device) ? (Guid?)null : new Guid(value.Device),
                            ExternalDeviceDetailsObject = service.Translate<NhExternalDeviceDetails>(value.ExternalDeviceDetails),
                            Name                 = value.Name
                        };
