@@ -55,18 +55,19 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
         {
             try
             {
-                // Each Guid string must parse; a null or malformed id throws and surfaces as
+                // Each Guid string must parse, except that ChangeUser, CreateUser and Device may be
+                // null or empty; a null or malformed id throws and surfaces as
                 // CommunicationTranslatorException.
                 return new NhExternalDevice
                 {
                     Active = value.Active,
                     BaseUuid = new System.Guid(value.BaseUuid),
                     ChangeDate = value.ChangeDateSpecified ? value.ChangeDate : default(System.DateTime?),
-                    ChangeUser = new System.Guid(value.ChangeUser),
+                    ChangeUser = string.IsNullOrEmpty(value.ChangeUser) ? (System.Guid?)null : new System.Guid(value.ChangeUser),
                     CreateDate = value.CreateDateSpecified ? value.CreateDate : default(System.DateTime?),
-                    CreateUser = new System.Guid( value.CreateUser),
+                    CreateUser = string.IsNullOrEmpty(value.CreateUser) ? (System.Guid?)null : new System.Guid(value.CreateUser),
                     CurrentUuid = new System.Guid( value.CurrentUuid),
-                    DeviceGuid = new System.Guid(value.Device),
+                    DeviceGuid = string.IsNullOrEmpty(value.Device) ? (System.Guid?)null : new System.Guid(value.Device),
                     ExternalDeviceDetailsObject = service.Translate<NhExternalDeviceDetails>(value.ExternalDeviceDetails),
                     Name = value.Name,
                 };
