@@ -56,7 +56,8 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
         protected override NhExternalDevice ServiceToBusiness(IEntityTranslatorService service, ExternalDeviceType value)
         {
             // Any of the Guid constructors below throws on a null or malformed string, and the
-            // error is wrapped.
+            // error is wrapped. ChangeUser, CreateUser and Device become null for a null or empty
+            // string.
             try
             {
                 return new NhExternalDevice()
@@ -64,11 +65,11 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
                     Active = value.Active,
                     BaseUuid = new Guid(value.BaseUuid),
                     ChangeDate = value.ChangeDateSpecified ? value.ChangeDate : (DateTime?)null,
-                    ChangeUser = new Guid(value.ChangeUser),
+                    ChangeUser = string.IsNullOrEmpty(value.ChangeUser) ? (Guid?)null : new Guid(value.ChangeUser),
                     CreateDate = value.CreateDateSpecified ? value.CreateDate : (DateTime?)null,
-                    CreateUser = new Guid(value.CreateUser),
+                    CreateUser = string.IsNullOrEmpty(value.CreateUser) ? (Guid?)null : new Guid(value.CreateUser),
                     CurrentUuid = new Guid(value.CurrentUuid),
-                    DeviceGuid = new Guid(value.Device),
+                    DeviceGuid = string.IsNullOrEmpty(value.Device) ? (Guid?)null : new Guid(value.Device),
                     ExternalDeviceDetailsObject =
                         service.Translate<NhBusinessEntities.BusinessEntities.Details.External.NhExternalDeviceDetails>(value.ExternalDeviceDetails),
                     Name = value.Name
