@@ -62,13 +62,13 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
                     ChangeDate = value.ChangeDateSpecified
                         ? value.ChangeDate
                         : null,
-                    ChangeUser = new Guid(value.ChangeUser),
+                    ChangeUser = string.IsNullOrEmpty(value.ChangeUser) ? (Guid?)null : new Guid(value.ChangeUser),
                     CreateDate = value.CreateDateSpecified
                         ? value.CreateDate
                         : null,
-                    CreateUser = new Guid(value.CreateUser),
+                    CreateUser = string.IsNullOrEmpty(value.CreateUser) ? (Guid?)null : new Guid(value.CreateUser),
                     CurrentUuid = new Guid(value.CurrentUuid),
-                    DeviceGuid = new Guid(value.Device),
+                    DeviceGuid = string.IsNullOrEmpty(value.Device) ? (Guid?)null : new Guid(value.Device),
                     ExternalDeviceDetailsObject = service.Translate<NhExternalDeviceDetails>(value.ExternalDeviceDetails),
                     Name = value.Name
                 };
