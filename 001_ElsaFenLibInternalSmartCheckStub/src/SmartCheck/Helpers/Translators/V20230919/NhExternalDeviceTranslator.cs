@@ -60,11 +60,11 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
 					Active = value.Active,
 					BaseUuid = new System.Guid(value.BaseUuid),
 					ChangeDate = (value.ChangeDateSpecified == false ? new DateTime?() : new DateTime?(value.ChangeDate)),
-					ChangeUser = new System.Guid(value.ChangeUser),
+					ChangeUser = string.IsNullOrEmpty(value.ChangeUser) ? (System.Guid?)null : new System.Guid(value.ChangeUser),
 					CreateDate = (value.CreateDateSpecified == false ? new DateTime?() : new DateTime?(value.CreateDate)),
-					CreateUser = new System.Guid(value.CreateUser),
+					CreateUser = string.IsNullOrEmpty(value.CreateUser) ? (System.Guid?)null : new System.Guid(value.CreateUser),
 					CurrentUuid = new System.Guid(value.CurrentUuid),
-					DeviceGuid = new System.Guid(value.Device),
+					DeviceGuid = string.IsNullOrEmpty(value.Device) ? (System.Guid?)null : new System.Guid(value.Device),
 					ExternalDeviceDetailsObject = service.Translate<NhBusinessEntities.BusinessEntities.Details.External.NhExternalDeviceDetails>(value.ExternalDeviceDetails),
 					Name = value.Name
 				};
