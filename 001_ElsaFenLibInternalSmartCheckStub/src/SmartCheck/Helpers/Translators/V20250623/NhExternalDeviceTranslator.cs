@@ -53,17 +53,17 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
             {
                 // new Guid throws on a null or malformed string, and that failure is rewrapped as
                 // a translator exception below, so every Guid field in the message must hold a
-                // valid Guid.
+                // valid Guid; ChangeUser, CreateUser and Device become null when null or empty.
                 return new NhExternalDevice
                 {
                     Active = value.Active,
                     BaseUuid = new Guid(value.BaseUuid),
                     ChangeDate = value.ChangeDateSpecified ? (DateTime?)value.ChangeDate : null,
-                    ChangeUser = new Guid(value.ChangeUser),
+                    ChangeUser = string.IsNullOrEmpty(value.ChangeUser) ? (Guid?)null : new Guid(value.ChangeUser),
                     CreateDate = value.CreateDateSpecified ? (DateTime?)value.CreateDate : null,
-                    CreateUser = new Guid(value.CreateUser),
+                    CreateUser = string.IsNullOrEmpty(value.CreateUser) ? (Guid?)null : new Guid(value.CreateUser),
                     CurrentUuid = new Guid(value.CurrentUuid),
-                    DeviceGuid = new Guid(value.Device),
+                    DeviceGuid = string.IsNullOrEmpty(value.Device) ? (Guid?)null : new Guid(value.Device),
                     ExternalDeviceDetailsObject = service.Translate<NhBusinessEntities.BusinessEntities.Details.External.NhExternalDeviceDetails>(value.ExternalDeviceDetails),
                     Name = value.Name,
                 };
