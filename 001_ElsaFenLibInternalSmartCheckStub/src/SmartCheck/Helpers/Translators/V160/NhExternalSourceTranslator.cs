@@ -19,8 +19,8 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V160
     {
       try
       {
-        // Null users become null strings, and null details stay null. UnitGuid is always sent as
-        // InputUnit. Missing dates are sent as DateTime.MinValue with a false Specified flag.
+        // Null users, device and unit become null strings, and null details stay null. UnitGuid is
+        // sent as InputUnit. Missing dates are sent as DateTime.MinValue with a false Specified flag.
         return new ExternalSourceType
                  {
                    Active = value.Active,
@@ -32,12 +32,12 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V160
                    CreateDateSpecified = value.CreateDate.HasValue,
                    CreateUser = value.CreateUser?.ToString(),
                    CurrentUuid = value.CurrentUuid.ToString(),
-                   ExternalDevice = value.ExternalDeviceGuid.ToString(),
+                   ExternalDevice = value.ExternalDeviceGuid?.ToString(),
                    ExternalSourceDetails =
                      value.ExternalSourceDetailsObject == null
                        ? null
                        : service.Translate<ExternalSourceDetailsXmlType>(value.ExternalSourceDetailsObject),
-                   InputUnit = value.UnitGuid.ToString(),
+                   InputUnit = value.UnitGuid?.ToString(),
                    Name = value.Name
                  };
       }
@@ -48,8 +48,8 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V160
     }
 
     /// <summary>
-    /// ChangeUser and CreateUser accept null and map to null Guids. BaseUuid, CurrentUuid,
-    /// ExternalDevice and InputUnit must be valid Guid strings, or the translation fails with the
+    /// ChangeUser, CreateUser, ExternalDevice and InputUnit accept null and map to null Guids.
+    /// BaseUuid and CurrentUuid must be valid Guid strings, or the translation fails with the
     /// wrapped error.
     /// </summary>
     protected override NhExternalSource ServiceToBusiness(IEntityTranslatorService service, ExternalSourceType value)
@@ -65,13 +65,13 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V160
                    CreateDate = value.CreateDateSpecified ? value.CreateDate : (DateTime?)null,
                    CreateUser = value.CreateUser != null ? new Guid(value.CreateUser) : (Guid?)null,
                    CurrentUuid = new Guid(value.CurrentUuid),
-                   ExternalDeviceGuid = new Guid(value.ExternalDevice),
+                   ExternalDeviceGuid = value.ExternalDevice != null ? new Guid(value.ExternalDevice) : (Guid?)null,
                    ExternalSourceDetailsObject =
                      value.ExternalSourceDetails == null
                        ? null
                        : service.Translate<NhBusinessEntities.BusinessEntities.Details.External.NhExternalSourceDetails>(
                          value.ExternalSourceDetails),
-                   UnitGuid = new Guid(value.InputUnit),
+                   UnitGuid = value.InputUnit != null ? new Guid(value.InputUnit) : (Guid?)null,
                    Name = value.Name
                  };
       }
