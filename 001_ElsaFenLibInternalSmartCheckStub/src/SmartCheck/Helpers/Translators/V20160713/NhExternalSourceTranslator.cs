@@ -40,9 +40,9 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
                     CreateDateSpecified   = value.CreateDate.HasValue,
                     CreateUser            = value.CreateUser == null ? null : value.CreateUser.ToString(),
                     CurrentUuid           = value.CurrentUuid.ToString(),
-                    ExternalDevice        = value.ExternalDeviceGuid.ToString(),
+                    ExternalDevice        = value.ExternalDeviceGuid?.ToString(),
                     ExternalSourceDetails = value.ExternalSourceDetailsObject == null ? null : service.Translate<ExternalSourceDetailsXmlType>(value.ExternalSourceDetailsObject),
-                    InputUnit             = value.UnitGuid.ToString(),
+                    InputUnit             = value.UnitGuid?.ToString(),
                     Name                  = value.Name
                 };
             }
@@ -63,9 +63,8 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
         /// <exception cref="CommunicationTranslatorException">On any error or exception thrown in this method.</exception>
         protected override NhExternalSource ServiceToBusiness(IEntityTranslatorService service, ExternalSourceType value)
         {
-            // new Guid throws on a null or malformed string. Because of that, BaseUuid,
-            // CurrentUuid, ExternalDevice and InputUnit must be present and valid, or the whole
-            // record fails.
+            // new Guid throws on a null or malformed string. Because of that, BaseUuid and
+            // CurrentUuid must be present and valid, or the whole record fails.
             try
             {
                 // The Specified flags decide the nullable dates, so a date the service sends
@@ -80,11 +79,11 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
                     CreateDate               = value.CreateDateSpecified ? new DateTime?(value.CreateDate) : default(DateTime?),
                     CreateUser               = value.CreateUser == null ? default(Guid?) : new Guid(value.CreateUser),
                     CurrentUuid              = new Guid(value.CurrentUuid),
-                    ExternalDeviceGuid       = new Guid(value.ExternalDevice),
+                    ExternalDeviceGuid       = value.ExternalDevice == null ? default(Guid?) : new Guid(value.ExternalDevice),
                     ExternalSourceDetailsObject = value.ExternalSourceDetails == null 
                         ? null 
                         : service.Translate<NhBusinessEntities.BusinessEntities.Details.External.NhExternalSourceDetails>(value.ExternalSourceDetails),
-                    UnitGuid                 = new Guid(value.InputUnit),
+                    UnitGuid                 = value.InputUnit == null ? default(Guid?) : new Guid(value.InputUnit),
                     Name                     = value.Name
                 };
             }
