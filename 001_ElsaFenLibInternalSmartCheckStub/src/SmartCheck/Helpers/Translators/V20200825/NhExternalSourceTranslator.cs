@@ -14,8 +14,8 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
     public class NhExternalSourceTranslator : EntityMapperTranslator<NhExternalSource, ExternalSourceType>
     {
         /// <summary>
-        /// BaseUuid, CurrentUuid, ExternalDeviceGuid and UnitGuid are always written out, while the
-        /// user and date fields are optional.
+        /// BaseUuid and CurrentUuid are always written out, while the user, device, unit and date
+        /// fields are optional.
         /// </summary>
         protected override ExternalSourceType BusinessToService(IEntityTranslatorService service, NhExternalSource value)
         {
@@ -32,9 +32,9 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
                     CreateDateSpecified = value.CreateDate != null,
                     CreateUser = value.CreateUser?.ToString(),
                     CurrentUuid = value.CurrentUuid.ToString(),
-                    ExternalDevice = value.ExternalDeviceGuid.ToString(),
+                    ExternalDevice = value.ExternalDeviceGuid?.ToString(),
                     ExternalSourceDetails = value.ExternalSourceDetailsObject == null ? null : service.Translate<ExternalSourceDetailsXmlType>(value.ExternalSourceDetailsObject),
-                    InputUnit = value.UnitGuid.ToString(),
+                    InputUnit = value.UnitGuid?.ToString(),
                     Name = value.Name
                 };
 
@@ -65,9 +65,9 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
                     CreateDate = value.CreateDateSpecified ? value.CreateDate : default(DateTime?),
                     CreateUser = value.CreateUser == null ? default(Guid?) : new Guid(value.CreateUser),
                     CurrentUuid = new Guid(value.CurrentUuid),
-                    ExternalDeviceGuid = new Guid(value.ExternalDevice),
+                    ExternalDeviceGuid = value.ExternalDevice == null ? default(Guid?) : new Guid(value.ExternalDevice),
                     ExternalSourceDetailsObject = value.ExternalSourceDetails == null ? null : service.Translate<NhExternalSourceDetails>(value.ExternalSourceDetails),
-                    UnitGuid = new Guid(value.InputUnit),
+                    UnitGuid = value.InputUnit == null ? default(Guid?) : new Guid(value.InputUnit),
                     Name = value.Name
                 };
 
