@@ -28,9 +28,9 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
                     CreateDateSpecified = value.CreateDate.HasValue,
                     CreateUser = value.CreateUser?.ToString(),
                     CurrentUuid = value.CurrentUuid.ToString(),
-                    ExternalDevice = value.ExternalDeviceGuid.ToString(),
+                    ExternalDevice = value.ExternalDeviceGuid?.ToString(),
                     ExternalSourceDetails = value.ExternalSourceDetailsObject == null ? null : service.Translate<ExternalSourceDetailsXmlType>(value.ExternalSourceDetailsObject),
-                    InputUnit = value.UnitGuid.ToString(),
+                    InputUnit = value.UnitGuid?.ToString(),
                     Name = value.Name
                 };
             }
@@ -54,9 +54,9 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
                     CreateDate = value.CreateDateSpecified ? (DateTime?)value.CreateDate : null,
                     CreateUser = value.CreateUser == null ? null : (Guid?)new Guid(value.CreateUser),
                     CurrentUuid = new Guid(value.CurrentUuid),
-                    ExternalDeviceGuid = new Guid(value.ExternalDevice),
+                    ExternalDeviceGuid = value.ExternalDevice == null ? null : (Guid?)new Guid(value.ExternalDevice),
                     ExternalSourceDetailsObject = value.ExternalSourceDetails == null ? null : service.Translate<NhExternalSourceDetails>(value.ExternalSourceDetails),
-                    UnitGuid = new Guid(value.InputUnit),
+                    UnitGuid = value.InputUnit == null ? null : (Guid?)new Guid(value.InputUnit),
                     Name = value.Name
                 };
             }
