@@ -16,8 +16,8 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
         {
             try
             {
-                // BaseUuid, CurrentUuid, ExternalDeviceGuid and UnitGuid are always written, while
-                // ChangeUser and CreateUser become null when absent and the dates fall back to
+                // BaseUuid and CurrentUuid are always written, while ChangeUser, CreateUser,
+                // ExternalDeviceGuid and UnitGuid become null when absent and the dates fall back to
                 // default with Specified false.
                 return new SmartCheckV20210506.ExternalSourceType()
                 {
@@ -30,9 +30,9 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
                     CreateDateSpecified = value.CreateDate.HasValue,
                     CreateUser = value.CreateUser.HasValue ? value.CreateUser.ToString() : null,
                     CurrentUuid = value.CurrentUuid.ToString(),
-                    ExternalDevice = value.ExternalDeviceGuid.ToString(),
+                    ExternalDevice = value.ExternalDeviceGuid?.ToString(),
                     ExternalSourceDetails = value.ExternalSourceDetailsObject==null? null: service.Translate<SmartCheckV20210506.ExternalSourceDetailsXmlType>(value.ExternalSourceDetailsObject),
-                    InputUnit = value.UnitGuid.ToString(),
+                    InputUnit = value.UnitGuid?.ToString(),
                     Name = value.Name,
                 };
             }
@@ -46,9 +46,8 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
         {
             try
             {
-                // new Guid throws on a null or malformed string, so missing BaseUuid, CurrentUuid,
-                // ExternalDevice or InputUnit fails the whole translation, while missing users or
-                // dates become null.
+                // new Guid throws on a null or malformed string, so missing BaseUuid or CurrentUuid
+                // fails the whole translation, while missing users, device, unit or dates become null.
                 return new NhBusinessEntities.NhExternalSource()
                 {
                     Active = value.Active,
@@ -58,9 +57,9 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
                     CreateDate = value.CreateDateSpecified ? new DateTime?(value.CreateDate) : null,
                     CreateUser = value.CreateUser != null ? new Guid?(new Guid(value.CreateUser)) : null,
                     CurrentUuid = new Guid(value.CurrentUuid),
-                    ExternalDeviceGuid = new Guid(value.ExternalDevice),
+                    ExternalDeviceGuid = value.ExternalDevice != null ? new Guid?(new Guid(value.ExternalDevice)) : null,
                     ExternalSourceDetailsObject = value.ExternalSourceDetails==null? null: service.Translate<NhBusinessEntities.Details.External.NhExternalSourceDetails>(value.ExternalSourceDetails),
-                    UnitGuid = new Guid(value.InputUnit),
+                    UnitGuid = value.InputUnit != null ? new Guid?(new Guid(value.InputUnit)) : null,
                     Name = value.Name,
                 };
             }
