@@ -30,9 +30,9 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
                     CreateDateSpecified = value.CreateDate != null,
                     CreateUser = value.CreateUser == null ? null : value.CreateUser.ToString(),
                     CurrentUuid = value.CurrentUuid.ToString(),
-                    ExternalDevice = value.ExternalDeviceGuid.ToString(),
+                    ExternalDevice = value.ExternalDeviceGuid?.ToString(),
                     ExternalSourceDetails = value.ExternalSourceDetailsObject == null ? null : service.Translate<ExternalSourceDetailsXmlType>(value.ExternalSourceDetailsObject),
-                    InputUnit = value.UnitGuid.ToString(),
+                    InputUnit = value.UnitGuid?.ToString(),
                     Name = value.Name,
                 };
 
@@ -45,8 +45,8 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
         }
 
         /// <summary>
-        /// new Guid throws on a null or malformed string for BaseUuid, CurrentUuid, ExternalDevice
-        /// and InputUnit, which surfaces as a translation error; only ChangeUser and CreateUser may
+        /// new Guid throws on a null or malformed string for BaseUuid and CurrentUuid, which
+        /// surfaces as a translation error; ChangeUser, CreateUser, ExternalDevice and InputUnit may
         /// be null.
         /// </summary>
         protected override NhExternalSource ServiceToBusiness(IEntityTranslatorService service, ExternalSourceType value)
@@ -62,9 +62,9 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
                     CreateDate = value.CreateDateSpecified ? value.CreateDate : (DateTime?)null,
                     CreateUser = value.CreateUser == null ? (Guid?)null : new Guid(value.CreateUser),
                     CurrentUuid = new Guid(value.CurrentUuid),
-                    ExternalDeviceGuid = new Guid(value.ExternalDevice),
+                    ExternalDeviceGuid = value.ExternalDevice == null ? (Guid?)null : new Guid(value.ExternalDevice),
                     ExternalSourceDetailsObject = value.ExternalSourceDetails == null ? null : service.Translate<NhBusinessEntities.BusinessEntities.Details.External.NhExternalSourceDetails>(value.ExternalSourceDetails),
-                    UnitGuid = new Guid(value.InputUnit),
+                    UnitGuid = value.InputUnit == null ? (Guid?)null : new Guid(value.InputUnit),
                     Name = value.Name,
                 };
 
