@@ -19,8 +19,8 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
         {
             try
             {
-                // Missing users become null strings instead of failing. Base, current, device and
-                // unit GUIDs are always written.
+                // Missing users, device and unit become null strings instead of failing. Base and
+                // current GUIDs are always written.
                 ExternalSourceType serviceEntity = new ExternalSourceType()
                 {
                     Active = value.Active,
@@ -32,9 +32,9 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
                     CreateDateSpecified = value.CreateDate.HasValue,
                     CreateUser = value.CreateUser?.ToString(),
                     CurrentUuid = value.CurrentUuid.ToString(),
-                    ExternalDevice = value.ExternalDeviceGuid.ToString(),
+                    ExternalDevice = value.ExternalDeviceGuid?.ToString(),
                     ExternalSourceDetails = value.ExternalSourceDetailsObject == null ? null : service.Translate<ExternalSourceDetailsXmlType>(value.ExternalSourceDetailsObject),
-                    InputUnit = value.UnitGuid.ToString(),
+                    InputUnit = value.UnitGuid?.ToString(),
                     Name = value.Name
                 };
                 return serviceEntity;
@@ -50,7 +50,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
         {
             try
             {
-                // The device and unit strings are required. Null or malformed input throws and is
+                // Null device and unit strings become null. Malformed input throws and is
                 // reported as a translation error.
                 NhExternalSource businessEntity = new NhExternalSource()
                 {
@@ -61,9 +61,9 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
                     CreateDate = value.CreateDateSpecified ? (DateTime?)value.CreateDate : default(DateTime?),
                     CreateUser = value.CreateUser != null ? (Guid?)(new Guid(value.CreateUser)) : null,
                     CurrentUuid = new Guid(value.CurrentUuid),
-                    ExternalDeviceGuid = new Guid(value.ExternalDevice),
+                    ExternalDeviceGuid = value.ExternalDevice != null ? (Guid?)(new Guid(value.ExternalDevice)) : null,
                     ExternalSourceDetailsObject = value.ExternalSourceDetails == null ? null : service.Translate<NhExternalSourceDetails>(value.ExternalSourceDetails),
-                    UnitGuid = new Guid(value.InputUnit),
+                    UnitGuid = value.InputUnit != null ? (Guid?)(new Guid(value.InputUnit)) : null,
                     Name = value.Name
                 };
                 return businessEntity;
