@@ -29,9 +29,9 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
                CreateDateSpecified = value.CreateDate != null,
                CreateUser = value.CreateUser?.ToString(),
                CurrentUuid = value.CurrentUuid.ToString(),
-               ExternalDevice = value.ExternalDeviceGuid.ToString(),
+               ExternalDevice = value.ExternalDeviceGuid?.ToString(),
                ExternalSourceDetails = value.ExternalSourceDetailsObject == null ? null : service.Translate<Smartcheck.ExternalSourceDetailsXmlType>(value.ExternalSourceDetailsObject),
-               InputUnit = value.UnitGuid.ToString(),
+               InputUnit = value.UnitGuid?.ToString(),
                Name = value.Name
             };
          }
@@ -56,9 +56,9 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
                CreateDate = value.CreateDateSpecified ? (DateTime?)value.CreateDate : null,
                CreateUser = value.CreateUser != null ? (Guid?)new Guid(value.CreateUser) : null,
                CurrentUuid = new Guid(value.CurrentUuid),
-               ExternalDeviceGuid = new Guid(value.ExternalDevice),
+               ExternalDeviceGuid = value.ExternalDevice != null ? (Guid?)new Guid(value.ExternalDevice) : null,
                ExternalSourceDetailsObject = value.ExternalSourceDetails == null ? null : service.Translate<NhExternalSourceDetails>(value.ExternalSourceDetails),
-               UnitGuid = new Guid(value.InputUnit),
+               UnitGuid = value.InputUnit != null ? (Guid?)new Guid(value.InputUnit) : null,
                Name = value.Name
             };
          }
