@@ -30,9 +30,9 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
                     CreateDateSpecified = value.CreateDate.HasValue,
                     CreateUser = (string)(value.CreateUser.HasValue ? value.CreateUser.ToString() : (object)null),
                     CurrentUuid = value.CurrentUuid.ToString(),
-                    ExternalDevice = (string)value.ExternalDeviceGuid.ToString(),
+                    ExternalDevice = (string)value.ExternalDeviceGuid?.ToString(),
                     ExternalSourceDetails = (object)value.ExternalSourceDetailsObject == null ? (ExternalSourceDetailsXmlType)null : service.Translate<ExternalSourceDetailsXmlType>((object)value.ExternalSourceDetailsObject),
-                    InputUnit = value.UnitGuid.ToString(),
+                    InputUnit = value.UnitGuid?.ToString(),
                     Name = value.Name
                 };
             }
@@ -43,7 +43,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
         }
 
         /// <summary>
-        /// BaseUuid, CurrentUuid, ExternalDevice and InputUnit must be valid Guid strings;
+        /// BaseUuid and CurrentUuid must be valid Guid strings, ExternalDevice and InputUnit null or valid;
         /// otherwise the parse error is wrapped as a translation exception.
         /// </summary>
         protected override NhExternalSource ServiceToBusiness(
@@ -61,9 +61,9 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
                     CreateDate = value.CreateDateSpecified ? new DateTime?(value.CreateDate) : new DateTime?(),
                     CreateUser = value.CreateUser != null ? new Guid?(new Guid(value.CreateUser)) : new Guid?(),
                     CurrentUuid = new Guid(value.CurrentUuid),
-                    ExternalDeviceGuid = new Guid?(new Guid(value.ExternalDevice)),
+                    ExternalDeviceGuid = value.ExternalDevice != null ? new Guid?(new Guid(value.ExternalDevice)) : new Guid?(),
                     ExternalSourceDetailsObject = value.ExternalSourceDetails == null ? (NhExternalSourceDetails)null : service.Translate<NhExternalSourceDetails>((object)value.ExternalSourceDetails),
-                    UnitGuid = new Guid?(new Guid(value.InputUnit)),
+                    UnitGuid = value.InputUnit != null ? new Guid?(new Guid(value.InputUnit)) : new Guid?(),
                     Name = value.Name
                 };
             }
