@@ -38,6 +38,7 @@ namespace ElsaFen.LibInternal.Basics.Attributes
             // The field is found by the enum member's name. Values that are not defined as members
             // give a null field.
             var fi  = value.GetType().GetField(value.ToString());
+            if (fi == null) return ret;
             var atr = fi.GetCustomAttributes(typeof (AdministratorFilterWindowAttribute), false) as AdministratorFilterWindowAttribute[];
 
             if (atr != null)
