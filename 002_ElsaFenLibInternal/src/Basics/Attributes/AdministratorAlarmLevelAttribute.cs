@@ -38,6 +38,7 @@ namespace ElsaFen.LibInternal.Basics.Attributes
             // The field is found by the member name. A value that matches no member, or a combined
             // value, has no field, so fi is null.
             var fi  = value.GetType().GetField(value.ToString());
+            if (fi == null) return ret;
             var atr = fi.GetCustomAttributes(typeof (AdministratorAlarmLevelAttribute), false) as AdministratorAlarmLevelAttribute[];
 
             if (atr != null)
