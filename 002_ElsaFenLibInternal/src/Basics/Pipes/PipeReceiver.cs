@@ -57,7 +57,16 @@ namespace ElsaFen.LibInternal.Basics.Pipes
                         var recivedPipeMessage = new PipeMessage(newMessageHeader);
                         if (recivedPipeMessage.Header.MessageLength > 0)
                         {
-                            server.Read(recivedPipeMessage.Message, 0, recivedPipeMessage.Header.MessageLength);
+                            int totalRead = 0;
+                            while (totalRead < recivedPipeMessage.Header.MessageLength)
+                            {
+                                int bytesRead = server.Read(recivedPipeMessage.Message, totalRead, recivedPipeMessage.Header.MessageLength - totalRead);
+                                if (bytesRead <= 0)
+                                {
+                                    break;
+                                }
+                                totalRead += bytesRead;
+                            }
                         }
 
                         var responsePipeMessage = ProcessPipeMessage(recivedPipeMessage);
