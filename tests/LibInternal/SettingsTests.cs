@@ -37,5 +37,29 @@ namespace ElsaFen.Tests.LibInternal
             settings.ClearAllSettings();
             settings.Save();
         }
+
+        [Fact]
+        public void SavesADeviceWhoseDecryptionPasswordWasNeverEntered()
+        {
+            // The options page stores the untouched decryption password (null) as the secret.
+            var settings = Settings.Instance;
+            settings.ClearAllSettings();
+            settings.Proto.SmartCheckOptions.DeviceInformations.Add(new DeviceInformation
+            {
+                SerialNumber = "SN-2",
+                Password = new CryptedString("secret"),
+                Secret = new CryptedString(null)
+            });
+
+            settings.Save();
+            settings.Proto = null;
+            settings.Refresh();
+
+            var device = settings.Proto.SmartCheckOptions.DeviceInformations.Single();
+            Assert.Equal("secret", device.Password.Value);
+            Assert.Null(device.Secret?.Value);
+            settings.ClearAllSettings();
+            settings.Save();
+        }
     }
 }
