@@ -188,6 +188,8 @@ namespace ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities
             /// NhOneToOneAttribute of property Trigger.
             /// </summary>
             this.Trigger = objectCopyFrom.Trigger;
+            this.jobConfigGuid = objectCopyFrom.jobConfigGuid;
+            this.triggerGuid = objectCopyFrom.triggerGuid;
          
             #endregion NhOneToOneAttributes
 
@@ -684,6 +686,8 @@ namespace ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities
             /// NhOneToOneAttribute of property Validator.
             /// </summary>
             this.Validator = objectCopyFrom.Validator;
+            this.jobConfigGuid = objectCopyFrom.jobConfigGuid;
+            this.validatorGuid = objectCopyFrom.validatorGuid;
          
             #endregion NhOneToOneAttributes
 
@@ -1184,6 +1188,7 @@ namespace ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities
             /// NhOneToOneAttribute of property JobConfig.
             /// </summary>
             this.JobConfig = objectCopyFrom.JobConfig;
+            this.jobConfigGuid = objectCopyFrom.jobConfigGuid;
          
             #endregion NhOneToOneAttributes
 
