@@ -313,6 +313,8 @@ namespace ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities
 			this.CurrentUuid = objectCopyFrom.CurrentUuid;
 			this.Comment = objectCopyFrom.Comment;
 			this.Picture = objectCopyFrom.Picture;
+			this.commentGuid = objectCopyFrom.commentGuid;
+			this.pictureGuid = objectCopyFrom.pictureGuid;
 		}
 
 		/// <summary>
