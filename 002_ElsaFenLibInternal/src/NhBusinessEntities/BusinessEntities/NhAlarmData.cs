@@ -145,8 +145,8 @@ namespace ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities
 
         /// <summary>
         /// Copies CurrentUuid too, so the target takes over the source's identity.
-        /// CharacteristicValueConfig is shared by reference, not cloned. The private guid field and
-        /// MustLoadFromDatabase are not copied.
+        /// CharacteristicValueConfig is shared by reference, not cloned, and its private guid field
+        /// is copied; MustLoadFromDatabase is not.
         /// </summary>
         public virtual void CopyPropertiesFrom(NhAlarmData objectCopyFrom)
         {
@@ -165,6 +165,7 @@ namespace ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities
             this.MainAlarmCount = objectCopyFrom.MainAlarmCount;
             this.PreAlarmCount = objectCopyFrom.PreAlarmCount;
             this.CharacteristicValueConfig = objectCopyFrom.CharacteristicValueConfig;
+            this.characteristicValueConfigGuid = objectCopyFrom.characteristicValueConfigGuid;
         }
 
         /// <summary>
