@@ -103,10 +103,12 @@ namespace ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities
         public virtual void CopyPropertiesFrom(NhBearingFavouriteBearingMap objectCopyFrom)
         {
             // Bearing and BearingFavourite are copied as references, so both objects end up
-            // sharing the same related instances. The private Guid fields are not copied.
+            // sharing the same related instances. The private Guid fields are copied as well.
             this.CurrentUuid = objectCopyFrom.CurrentUuid;
             this.Bearing = objectCopyFrom.Bearing;
             this.BearingFavourite = objectCopyFrom.BearingFavourite;
+            this.bearingGuid = objectCopyFrom.bearingGuid;
+            this.bearingFavouriteGuid = objectCopyFrom.bearingFavouriteGuid;
         }
 
         public NhBearingFavouriteBearingMap()
