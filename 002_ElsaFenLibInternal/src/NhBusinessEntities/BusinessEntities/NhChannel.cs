@@ -347,6 +347,9 @@ namespace ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities
 			AdditionalInfo = objectCopyFrom.AdditionalInfo;
 			ChannelType = objectCopyFrom.ChannelType;
 			Module = objectCopyFrom.Module;
+			additionalInfoGuid = objectCopyFrom.additionalInfoGuid;
+			channelTypeGuid = objectCopyFrom.channelTypeGuid;
+			moduleGuid = objectCopyFrom.moduleGuid;
 		}
 		#endregion
 
