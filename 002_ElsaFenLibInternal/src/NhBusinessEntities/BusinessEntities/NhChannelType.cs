@@ -143,6 +143,7 @@ namespace ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities
             // FilterConfig is shared by reference, not copied. Channels and ChannelGroup are not
             // copied.
             this.FilterConfig = objectCopyFrom.FilterConfig;
+            this.filterConfigGuid = objectCopyFrom.filterConfigGuid;
         }
 
         #region IXmlSerializable
