@@ -498,6 +498,14 @@ namespace ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities
             Machine = objectCopyFrom.Machine;
             SpeedSource = objectCopyFrom.SpeedSource;
             Template = objectCopyFrom.Template;
+            additionalInfoGuid = objectCopyFrom.additionalInfoGuid;
+            alarmMapFirstDimensionGuid = objectCopyFrom.alarmMapFirstDimensionGuid;
+            alarmMapSecondDimensionGuid = objectCopyFrom.alarmMapSecondDimensionGuid;
+            bearingGuid = objectCopyFrom.bearingGuid;
+            deviceGuid = objectCopyFrom.deviceGuid;
+            machineGuid = objectCopyFrom.machineGuid;
+            speedSourceGuid = objectCopyFrom.speedSourceGuid;
+            templateGuid = objectCopyFrom.templateGuid;
         }
 
         /// <summary>
