@@ -161,6 +161,9 @@ namespace ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities
 			this.CharacteristicValueConfig = objectCopyFrom.CharacteristicValueConfig;
 			this.MeasurementData = objectCopyFrom.MeasurementData;
 			this.Unit = objectCopyFrom.Unit;
+			this._characteristicValueConfigGuid = objectCopyFrom._characteristicValueConfigGuid;
+			this._measurementDataGuid = objectCopyFrom._measurementDataGuid;
+			this._unitGuid = objectCopyFrom._unitGuid;
 			}
 
 		#region Xml Parsing
