@@ -750,6 +750,12 @@ namespace ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities
             Parent = objectCopyFrom.Parent;
             RemoteSetting = objectCopyFrom.RemoteSetting;
             Structure = objectCopyFrom.Structure;
+            additionalInfoGuid = objectCopyFrom.additionalInfoGuid;
+            adminUserGuid = objectCopyFrom.adminUserGuid;
+            deviceTypeGuid = objectCopyFrom.deviceTypeGuid;
+            parentGuid = objectCopyFrom.parentGuid;
+            remoteSettingGuid = objectCopyFrom.remoteSettingGuid;
+            structureGuid = objectCopyFrom.structureGuid;
         }
 
         #endregion
