@@ -92,6 +92,8 @@ namespace ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities
             CurrentUuid = objectCopyFrom.CurrentUuid;
             Device = objectCopyFrom.Device;
             Machine = objectCopyFrom.Machine;
+            deviceGuid = objectCopyFrom.deviceGuid;
+            machineGuid = objectCopyFrom.machineGuid;
         }
 
         #region FromXml | ToXml
