@@ -111,6 +111,7 @@ namespace ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities
             this.DeviceTypeDetails = objectCopyFrom.DeviceTypeDetails;
             this.Name = objectCopyFrom.Name;
             this.AdditionalInfo = objectCopyFrom.AdditionalInfo;
+            this.additionalInfoGuid = objectCopyFrom.additionalInfoGuid;
         }
 
         #region FromXml | ToXml
