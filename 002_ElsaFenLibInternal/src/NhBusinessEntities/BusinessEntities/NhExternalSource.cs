@@ -301,6 +301,9 @@ namespace ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities
       this.AdditionalInfo = objectCopyFrom.AdditionalInfo;
       this.ExternalDevice = objectCopyFrom.ExternalDevice;
       this.Unit = objectCopyFrom.Unit;
+      this.additionalInfoGuid = objectCopyFrom.additionalInfoGuid;
+      this.externalDeviceGuid = objectCopyFrom.externalDeviceGuid;
+      this.unitGuid = objectCopyFrom.unitGuid;
       #endregion Virtual Properties
     }
 
