@@ -173,6 +173,8 @@ namespace ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities
 
 			AdditionalInfo = objectCopyFrom.AdditionalInfo;
 			DeviceType = objectCopyFrom.DeviceType;
+			additionalInfoGuid = objectCopyFrom.additionalInfoGuid;
+			deviceTypeGuid = objectCopyFrom.deviceTypeGuid;
 		}
 
 		public override void FromXml(string xml)
