@@ -83,6 +83,7 @@ namespace ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities
 			Version = objectCopyFrom.Version;
 
 			File = objectCopyFrom.File;
+			fileGuid = objectCopyFrom.fileGuid;
 		}
 
 		public override void FromXml(string xml)
