@@ -273,6 +273,10 @@ namespace ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities
             Channel = objectCopyFrom.Channel;
             Sensor = objectCopyFrom.Sensor;
             Unit = objectCopyFrom.Unit;
+            additionalInfoGuid = objectCopyFrom.additionalInfoGuid;
+            channelGuid = objectCopyFrom.channelGuid;
+            sensorGuid = objectCopyFrom.sensorGuid;
+            unitGuid = objectCopyFrom.unitGuid;
         }
 
         /// <summary>
