@@ -289,6 +289,9 @@ namespace ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities
             AdditionalInfo = objectCopyFrom.AdditionalInfo;
             Device = objectCopyFrom.Device;
             ParentCharacteristicValue = objectCopyFrom.ParentCharacteristicValue;
+            additionalInfoGuid = objectCopyFrom.additionalInfoGuid;
+            deviceGuid = objectCopyFrom.deviceGuid;
+            parentCharacteristicValueGuid = objectCopyFrom.parentCharacteristicValueGuid;
         }
 
         /// <summary>
