@@ -367,8 +367,8 @@ namespace ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities
 
         /// <summary>
         /// Copies identity, scalar values and references. The references are shared with the source
-        /// object, not cloned. The stored *Guid fields, Id, SpectrumCurrentId and the lists are not
-        /// copied, so a reference that is null in the source also loses its Guid-only link here.
+        /// object, not cloned, and the stored *Guid fields are copied, so a Guid-only link is kept.
+        /// Id, SpectrumCurrentId and the lists are not copied.
         /// </summary>
         public virtual void CopyPropertiesFrom(NhMeasurementData objectCopyFrom)
         {
@@ -394,6 +394,13 @@ namespace ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities
             this.MeasurementConfig = objectCopyFrom.MeasurementConfig;
             this.Spectrum = objectCopyFrom.Spectrum;
             this.Timesignal = objectCopyFrom.Timesignal;
+            this.binaryDataGuid = objectCopyFrom.binaryDataGuid;
+            this.commentGuid = objectCopyFrom.commentGuid;
+            this.commentSpectrumGuid = objectCopyFrom.commentSpectrumGuid;
+            this.jobDataGuid = objectCopyFrom.jobDataGuid;
+            this.measurementConfigGuid = objectCopyFrom.measurementConfigGuid;
+            this.spectrumGuid = objectCopyFrom.spectrumGuid;
+            this.timesignalGuid = objectCopyFrom.timesignalGuid;
         }
 
         public override void FromXml(string xml)
