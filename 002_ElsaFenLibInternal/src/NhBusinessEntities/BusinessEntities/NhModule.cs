@@ -218,6 +218,8 @@ namespace ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities
             Removable = objectCopyFrom.Removable;
             AdditionalInfo = objectCopyFrom.AdditionalInfo;
             Device = objectCopyFrom.Device;
+            additionalInfoGuid = objectCopyFrom.additionalInfoGuid;
+            deviceGuid = objectCopyFrom.deviceGuid;
         }
 
         /// <summary>
