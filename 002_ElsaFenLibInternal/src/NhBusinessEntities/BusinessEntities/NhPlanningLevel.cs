@@ -103,6 +103,7 @@ namespace ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities
 		public virtual void CopyPropertiesFrom(NhPlanningLevel objectCopyFrom)
 		{
 			Parent = objectCopyFrom.Parent;
+			parentGuid = objectCopyFrom.parentGuid;
 			Name = objectCopyFrom.Name;
 			AlarmLevel = objectCopyFrom.AlarmLevel;
         }
@@ -432,6 +433,8 @@ namespace ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities
             Visible = objectCopyFrom.Visible;
             PlanningLevel = objectCopyFrom.PlanningLevel;
             JobConfig = objectCopyFrom.JobConfig;
+            planningLevelGuid = objectCopyFrom.planningLevelGuid;
+            jobConfigGuid = objectCopyFrom.jobConfigGuid;
         }
 
         //Only writes the reference Guids into the object if the underlying object is never exported. Else INhGuidEntity.SetGuidOnlyReferences() completely as a customized method
