@@ -171,6 +171,7 @@ namespace ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities
             this.Name = objectCopyFrom.Name;
             this.ReportTemplateDetails = objectCopyFrom.ReportTemplateDetails;
             this.AdditionalInfo = objectCopyFrom.AdditionalInfo;
+            this.additionalInfoGuid = objectCopyFrom.additionalInfoGuid;
         }
 
 
