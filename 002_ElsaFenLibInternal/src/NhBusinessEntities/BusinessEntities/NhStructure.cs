@@ -306,6 +306,8 @@ namespace ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities
             this.TreeIcon = objectCopyFrom.TreeIcon;
             this.AdditionalInfo = objectCopyFrom.AdditionalInfo;
             this.Parent = objectCopyFrom.Parent;
+            this.additionalInfoGuid = objectCopyFrom.additionalInfoGuid;
+            this.parentGuid = objectCopyFrom.parentGuid;
         }
 
         /// <summary>
