@@ -227,6 +227,8 @@ namespace ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities
             VariableName = objectCopyFrom.VariableName;
             ChildTemplate = objectCopyFrom.ChildTemplate;
             ParentTemplate = objectCopyFrom.ParentTemplate;
+            childTemplateGuid = objectCopyFrom.childTemplateGuid;
+            parentTemplateGuid = objectCopyFrom.parentTemplateGuid;
         }
 
         #endregion METHODS
