@@ -258,6 +258,9 @@ namespace ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities
             BinaryData = objectCopyFrom.BinaryData;
             CharacteristicValueConfig = objectCopyFrom.CharacteristicValueConfig;
             File = objectCopyFrom.File;
+            binaryDataGuid = objectCopyFrom.binaryDataGuid;
+            characteristicValueConfigGuid = objectCopyFrom.characteristicValueConfigGuid;
+            fileGuid = objectCopyFrom.fileGuid;
         }
 
         public override void FromXml( string xml )
