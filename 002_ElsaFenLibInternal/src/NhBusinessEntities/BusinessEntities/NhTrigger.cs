@@ -404,6 +404,9 @@ namespace ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities
             this.AdditionalInfo = objectCopyFrom.AdditionalInfo;
             this.Device = objectCopyFrom.Device;
             this.MeasurementConfig = objectCopyFrom.MeasurementConfig;
+            this.additionalInfoGuid = objectCopyFrom.additionalInfoGuid;
+            this.deviceGuid = objectCopyFrom.deviceGuid;
+            this.measurementConfigGuid = objectCopyFrom.measurementConfigGuid;
         }
         #endregion [Methods]
 
