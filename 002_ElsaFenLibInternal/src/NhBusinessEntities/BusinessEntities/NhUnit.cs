@@ -255,6 +255,7 @@ namespace ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities
 			// a shared reference.
 			UnitDetails = objectCopyFrom.UnitDetails;
 			UnitGroup = objectCopyFrom.UnitGroup;
+			unitGroupGuid = objectCopyFrom.unitGroupGuid;
 		}
 
 		public override void FromXml(String xml)
