@@ -210,8 +210,8 @@ namespace ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities
 		#region public methods
 		/// <summary>
 		/// Copies by value except UnitType, which shares the same reference; details are copied
-		/// through their XML form, so a new details object results. Units and the Guid-only unit
-		/// type field are not copied.
+		/// through their XML form, so a new details object results. The Guid-only unit type field
+		/// is copied too; Units are not.
 		/// </summary>
 		public virtual void CopyPropertiesFrom(NhUnitGroup objectCopyFrom)
 		{
@@ -226,6 +226,7 @@ namespace ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities
 			ReadOnly = objectCopyFrom.ReadOnly;
 			UnitGroupDetails = objectCopyFrom.UnitGroupDetails;
 			UnitType = objectCopyFrom.UnitType;
+			unitTypeGuid = objectCopyFrom.unitTypeGuid;
 		}
 		#endregion 
 		
