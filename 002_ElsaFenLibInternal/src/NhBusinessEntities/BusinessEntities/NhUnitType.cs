@@ -211,6 +211,7 @@ namespace ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities
             // rather than shared.
             this.UnitTypeDetails = objectCopyFrom.UnitTypeDetails;
             this.AdditionalInfo = objectCopyFrom.AdditionalInfo;
+            this._AdditionalInfoGuid = objectCopyFrom._AdditionalInfoGuid;
         }
 
         public override void FromXml(string xml)
