@@ -230,6 +230,7 @@ namespace ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities
             // The Device object itself is shared, not duplicated. Changes through either user
             // affect the same NhDevice.
             this.Device = objectCopyFrom.Device;
+            this.deviceGuid = objectCopyFrom.deviceGuid;
         }
 
         /// <summary />
