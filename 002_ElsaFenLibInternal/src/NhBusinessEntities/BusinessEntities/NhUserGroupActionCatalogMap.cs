@@ -92,9 +92,8 @@ namespace ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities
         #endregion
         #region Public Methods
         /// <summary>
-        /// References are shared with the source, not copied. The stored Guid fields are not
-        /// copied, so if the source references are null, the Guids come from this object's own
-        /// state.
+        /// References are shared with the source, not copied. The stored Guid fields are copied
+        /// too, so if the source references are null, the Guids come from the source's state.
         /// </summary>
         public virtual void CopyPropertiesFrom(NhUserGroupActionCatalogMap objectCopyFrom)
         {
@@ -102,6 +101,8 @@ namespace ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities
             CurrentUuid = objectCopyFrom.CurrentUuid;
             ActionCatalog = objectCopyFrom.ActionCatalog;
             UserGroup = objectCopyFrom.UserGroup;
+            actionCatalogGuid = objectCopyFrom.actionCatalogGuid;
+            userGroupGuid = objectCopyFrom.userGroupGuid;
         }
         public override void FromXml(string xml)
         {
