@@ -64,13 +64,14 @@ namespace ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities
         #endregion
 
         /// <summary>
-        /// Copies identity and the device user reference only. User and the standalone device user
-        /// id are not copied.
+        /// Copies identity, the device user reference and the standalone device user id. User is not
+        /// copied.
         /// </summary>
         public virtual void CopyPropertiesFrom(NhUserUserMap objectCopyFrom)
         {
             CurrentUuid = objectCopyFrom.CurrentUuid;
             DeviceUser = objectCopyFrom.DeviceUser;
+            deviceUserGuid = objectCopyFrom.deviceUserGuid;
         }
 
         public override void FromXml(string xml)
