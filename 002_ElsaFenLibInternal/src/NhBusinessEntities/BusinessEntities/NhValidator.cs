@@ -227,6 +227,9 @@ namespace ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities
             AdditionalInfo = objectCopyFrom.AdditionalInfo;
             Device = objectCopyFrom.Device;
             MeasurementConfig = objectCopyFrom.MeasurementConfig;
+            additionalInfoGuid = objectCopyFrom.additionalInfoGuid;
+            deviceGuid = objectCopyFrom.deviceGuid;
+            measurementConfigGuid = objectCopyFrom.measurementConfigGuid;
         }
 
         public override void FromXml(string xml)
