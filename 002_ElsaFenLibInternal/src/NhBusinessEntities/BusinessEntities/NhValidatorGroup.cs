@@ -108,6 +108,9 @@ namespace ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities
             MeasurementData = objectCopyFrom.MeasurementData;
             Unit = objectCopyFrom.Unit;
             Validator = objectCopyFrom.Validator;
+            measurementDataGuid = objectCopyFrom.measurementDataGuid;
+            unitGuid = objectCopyFrom.unitGuid;
+            validatorGuid = objectCopyFrom.validatorGuid;
         }
 
         public override void FromXml(string xml)
