@@ -989,6 +989,13 @@ namespace ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities
                                 tmpCastFromString = reader.ReadElementContentAsString();
                                 SerialNumber = tmpCastFromString;
                             }
+                            else if (nameHelper.IsProperty("SortOrder", tmpTagName))
+                            {
+                                tmpPropertyName = "SortOrder";
+                                tmpPropertyType = typeof(Int32);
+                                tmpCastFromString = reader.ReadElementContentAsString();
+                                SortOrder = string.IsNullOrWhiteSpace(tmpCastFromString) ? null : (Int32?)Int32.Parse(tmpCastFromString);
+                            }
                             else if (nameHelper.IsProperty("Structure", tmpTagName))
                             {
                                 Structure = new NhStructure();
