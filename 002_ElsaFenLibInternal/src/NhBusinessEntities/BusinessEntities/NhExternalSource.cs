@@ -474,6 +474,13 @@ namespace ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities
                   valueOfXmlNode = reader.ReadElementContentAsString();
                   this.Name = valueOfXmlNode;
                 }
+                else if (xmlNameHelper.IsProperty("SortOrder", tempPropertyName))
+                {
+                  nameOfFailureProperty = "SortOrder";
+                  typeOfFailureProperty = typeof(Int32);
+                  valueOfXmlNode = reader.ReadElementContentAsString();
+                  this.SortOrder = String.IsNullOrWhiteSpace(valueOfXmlNode) ? (Int32?)null : Int32.Parse(valueOfXmlNode);
+                }
                 else if (xmlNameHelper.IsProperty("Unit", tempPropertyName))
                 {
                   this.Unit = new NhUnit();
