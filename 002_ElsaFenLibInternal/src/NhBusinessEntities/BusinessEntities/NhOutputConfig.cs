@@ -567,6 +567,13 @@ namespace ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities
                                         // IsReadOnlyMode.
                                         ReadOnly = Boolean.Parse(stringValueToParse);
                                     }
+                                    else if (nameHelper.IsProperty("SortOrder", localName))
+                                    {
+                                        currentPropertyType = "SortOrder";
+                                        typeOfXmlValue = typeof(Int32);
+                                        stringValueToParse = reader.ReadElementContentAsString();
+                                        SortOrder = string.IsNullOrWhiteSpace(stringValueToParse) ? (Int32?)null : Int32.Parse(stringValueToParse);
+                                    }
                                     else if (nameHelper.IsProperty("Unit", localName))
                                     {
                                         currentPropertyType = "Unit";
