@@ -499,6 +499,13 @@ namespace ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities
                                     value = reader.ReadElementContentAsString();
                                     this.ReadOnly = bool.Parse(value);
                                 }
+                                else if (nameHelper.IsProperty("SortOrder", runProperty))
+                                {
+                                    variableType = "SortOrder";
+                                    dataType = typeof(int);
+                                    value = reader.ReadElementContentAsString();
+                                    this.SortOrder = string.IsNullOrWhiteSpace(value) ? (int?)null : int.Parse(value);
+                                }
                                 else if (nameHelper.IsProperty("StructureDetailsObject", runProperty))
                                 {
                                     this.StructureDetailsObject = new NhStructureDetails();
