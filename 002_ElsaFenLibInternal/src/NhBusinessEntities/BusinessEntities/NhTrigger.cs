@@ -596,6 +596,13 @@ namespace ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities
                                     nodeValue = reader.ReadElementContentAsString();
                                     this.Name = nodeValue;
                                 }
+                                else if (xmlHelper.IsProperty("SortOrder", nodeName))
+                                {
+                                    currentPropName = "SortOrder";
+                                    currentPropType = typeof(int);
+                                    nodeValue = reader.ReadElementContentAsString();
+                                    this.SortOrder = string.IsNullOrWhiteSpace(nodeValue) ? (int?)null : int.Parse(nodeValue);
+                                }
                                 else if (xmlHelper.IsProperty("TriggerDetailsObject", nodeName))
                                 {
                                     this.TriggerDetailsObject = new NhTriggerDetails();
