@@ -382,6 +382,13 @@ namespace ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities
                                 value = reader.ReadElementContentAsString();
                                 Name = value;
                             }
+                            else if (nameHelper.IsProperty("SortOrder", localNameElementStart))
+                            {
+                                propertyName = "SortOrder";
+                                propertyType = typeof(int);
+                                value = reader.ReadElementContentAsString();
+                                SortOrder = string.IsNullOrWhiteSpace(value) ? (int?)null : int.Parse(value);
+                            }
                             else if (nameHelper.IsProperty("ValidatorDetailsObject", localNameElementStart))
                             {
                                 ValidatorDetailsObject = new NhValidatorDetails();
