@@ -805,6 +805,7 @@ namespace ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities
                 string tmpTagName = reader.LocalName;
                 string tmpCastFromString = string.Empty;
                 string tmpClassName = reader.LocalName;
+                int tmpClassDepth = reader.Depth;
                 string tmpPropertyName = string.Empty;
                 Type tmpPropertyType = null;
 
@@ -1022,10 +1023,9 @@ namespace ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities
                         }
                         else
                         {
-                            // The loop ends at the closing tag with this record's own name. Nested
-                            // objects read their own closing tags, so only this device's end tag
-                            // stops it here.
-                            if (reader.NodeType == XmlNodeType.EndElement && reader.LocalName == tmpClassName)
+                            // The loop ends at the closing tag with this record's own name and depth,
+                            // so the end tag of a nested Parent read as a bare Guid does not stop it.
+                            if (reader.NodeType == XmlNodeType.EndElement && reader.LocalName == tmpClassName && reader.Depth == tmpClassDepth)
                                 break;
                             else if (reader.EOF)
                                 throw new Exception("End of File in from xml method of ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.NhDevice reached.");
