@@ -353,6 +353,7 @@ namespace ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities
                 string runProperty = reader.LocalName;
                 string value = string.Empty;
                 string lastNode = reader.LocalName;
+                int lastNodeDepth = reader.Depth;
                 string variableType = string.Empty;
                 Type dataType = null;
 
@@ -535,9 +536,9 @@ namespace ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities
                         else
                         {
                             // The loop ends on the end tag that matches this entity's own start
-                            // tag. Nested elements with other names keep the loop going, and
-                            // running out of input before that tag is reported as an error.
-                            if (reader.NodeType == XmlNodeType.EndElement && reader.LocalName == lastNode)
+                            // tag and depth. Nested elements, also a nested Parent's, keep the loop
+                            // going, and running out of input before that tag is reported as an error.
+                            if (reader.NodeType == XmlNodeType.EndElement && reader.LocalName == lastNode && reader.Depth == lastNodeDepth)
                             {
                                 break;
                             }
