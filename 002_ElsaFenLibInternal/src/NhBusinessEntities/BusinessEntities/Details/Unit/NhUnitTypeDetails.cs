@@ -74,11 +74,11 @@ namespace ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Details.Unit
 				return true;
 
 			var comparison = true;
-      // Arrays are compared with static object.Equals, which falls back to reference equality, so
-      // two instances holding equal but separate Integration or Locale arrays are not equal.
-      comparison = comparison && Equals(other.Integration, Integration);
+      // Arrays are compared entry by entry, in order, so two instances holding equal but separate
+      // Integration or Locale arrays are equal.
+      comparison = comparison && (ReferenceEquals(other.Integration, Integration) || (other.Integration != null && Integration != null && other.Integration.SequenceEqual(Integration)));
       comparison = comparison && other.SiUnit.Equals(SiUnit);
-      comparison = comparison && Equals(other.Locale, Locale);
+      comparison = comparison && (ReferenceEquals(other.Locale, Locale) || (other.Locale != null && Locale != null && other.Locale.SequenceEqual(Locale)));
 
 			return comparison;
 		}
@@ -101,11 +101,11 @@ namespace ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Details.Unit
 			unchecked
 			{
 				var hash = 0;
-        // Array.GetHashCode is reference based, so the hash agrees with the reference comparison
+        // The arrays contribute their entry counts, consistent with the content comparison
         // of the arrays in Equals.
-        hash = (hash * 397) ^ (Integration != null ? Integration.GetHashCode() : 0);
+        hash = (hash * 397) ^ (Integration != null ? Integration.Length : 0);
         hash = (hash * 397) ^ SiUnit.GetHashCode();
-        hash = (hash * 397) ^ (Locale != null ? Locale.GetHashCode() : 0);
+        hash = (hash * 397) ^ (Locale != null ? Locale.Length : 0);
 				return hash;
 			}
 		}
