@@ -3,6 +3,7 @@ namespace ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Details.Templa
     #region Using
 
     using System;
+    using System.Linq;
     using System.Xml.Serialization;
 
     using ElsaFen.LibInternal.Basics.Attributes;
@@ -63,12 +64,12 @@ namespace ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Details.Templa
                 return true;
             }
 
-            // object.Equals on the arrays compares references, not contents, so two templates with
-            // equal but separately built arrays are unequal. TemplateVersion is boxed for the same
-            // call and compared by value.
-            return object.Equals(other.TemplateOutput, this.TemplateOutput) &&
+            // The arrays are compared element by element, in order, so two templates with equal
+            // but separately built arrays are equal. TemplateVersion is boxed for object.Equals
+            // and compared by value.
+            return (other.TemplateOutput == null || this.TemplateOutput == null ? other.TemplateOutput == this.TemplateOutput : other.TemplateOutput.SequenceEqual(this.TemplateOutput)) &&
                    object.Equals(other.TemplateVersion, this.TemplateVersion) &&
-                   object.Equals(other.UsableByDevice, this.UsableByDevice);
+                   (other.UsableByDevice == null || this.UsableByDevice == null ? other.UsableByDevice == this.UsableByDevice : other.UsableByDevice.SequenceEqual(this.UsableByDevice));
         }
 
         /// <inheritdoc/>
@@ -93,9 +94,9 @@ namespace ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Details.Templa
         /// <inheritdoc/>
         public override int GetHashCode()
         {
-            // Mirrors Equals: the array parts use reference hash codes, so equal-content arrays
-            // generally hash differently. A null array contributes 0.
-            return (((((this.TemplateOutput != null ? this.TemplateOutput.GetHashCode() : 0) * 397) ^ this.TemplateVersion.GetHashCode()) * 397) ^ (this.UsableByDevice != null ? this.UsableByDevice.GetHashCode() : 0));
+            // Mirrors Equals: the array parts contribute their lengths, so equal-content arrays
+            // hash alike. A null array contributes 0.
+            return (((((this.TemplateOutput != null ? this.TemplateOutput.Length : 0) * 397) ^ this.TemplateVersion.GetHashCode()) * 397) ^ (this.UsableByDevice != null ? this.UsableByDevice.Length : 0));
         }
 
         #endregion
