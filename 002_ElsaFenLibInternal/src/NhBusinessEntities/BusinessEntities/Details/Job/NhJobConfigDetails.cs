@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Xml;
 using System.Xml.Serialization;
 using ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Base;
@@ -93,7 +94,7 @@ namespace ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Details.Job
 				other.Timeout.Equals(Timeout) &&
 				Equals(other.TimerMeasurement, TimerMeasurement) &&
 				other.OneTimeMeasurement.Equals(OneTimeMeasurement) &&
-				Equals(other.DayTimeCondition, DayTimeCondition) 
+				(other.DayTimeCondition == null || DayTimeCondition == null ? other.DayTimeCondition == DayTimeCondition : other.DayTimeCondition.SequenceEqual(DayTimeCondition)) 
 				;
         }
 
@@ -112,12 +113,13 @@ namespace ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Details.Job
 		/// <inheritdoc cref="object.GetHashCode()" />
 		public override int GetHashCode()
 		{
-			// Hashes the list by reference, matching Equals; Timeout null and 0 hash alike.
+			// Hashes the list by its count, matching the element comparison in Equals; Timeout null
+			// and 0 hash alike.
 			return (((Priority.GetHashCode()*397 ^
 				        Timeout.GetValueOrDefault())*397 ^
 				        (TimerMeasurement != null ? TimerMeasurement.GetHashCode() : 0))*397 ^
 				        OneTimeMeasurement.GetHashCode())*397 ^
-				        (DayTimeCondition != null ? DayTimeCondition.GetHashCode() : 0);
+				        (DayTimeCondition != null ? DayTimeCondition.Count : 0);
 		}
 		#endregion
 
