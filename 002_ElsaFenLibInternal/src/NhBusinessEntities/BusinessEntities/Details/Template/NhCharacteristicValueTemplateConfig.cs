@@ -47,7 +47,7 @@ namespace ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Details.Templa
             }
 
             // The base comparison covers TemplateOutput, TemplateVersion and UsableByDevice, with
-            // their arrays compared by reference.
+            // their arrays compared element by element.
             return base.Equals(other) &&
                    object.Equals(other.DefaultConfig, this.DefaultConfig);
         }
