@@ -81,8 +81,6 @@ namespace ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Details.Job
         /// <inheritdoc cref="IEquatable{T}.Equals(T)" />
         public bool Equals(NhJobConfigDetails other)
         {
-			// Confidential is not compared here nor hashed below, so two objects differing only in
-			// it are equal.
 			if (other == null)
                 return false;
 
@@ -94,7 +92,8 @@ namespace ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Details.Job
 				other.Timeout.Equals(Timeout) &&
 				Equals(other.TimerMeasurement, TimerMeasurement) &&
 				other.OneTimeMeasurement.Equals(OneTimeMeasurement) &&
-				(other.DayTimeCondition == null || DayTimeCondition == null ? other.DayTimeCondition == DayTimeCondition : other.DayTimeCondition.SequenceEqual(DayTimeCondition)) 
+				(other.DayTimeCondition == null || DayTimeCondition == null ? other.DayTimeCondition == DayTimeCondition : other.DayTimeCondition.SequenceEqual(DayTimeCondition)) &&
+				other.Confidential.Equals(Confidential)
 				;
         }
 
@@ -115,11 +114,12 @@ namespace ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Details.Job
 		{
 			// Hashes the list by its count, matching the element comparison in Equals; Timeout null
 			// and 0 hash alike.
-			return (((Priority.GetHashCode()*397 ^
+			return ((((Priority.GetHashCode()*397 ^
 				        Timeout.GetValueOrDefault())*397 ^
 				        (TimerMeasurement != null ? TimerMeasurement.GetHashCode() : 0))*397 ^
 				        OneTimeMeasurement.GetHashCode())*397 ^
-				        (DayTimeCondition != null ? DayTimeCondition.Count : 0);
+				        (DayTimeCondition != null ? DayTimeCondition.Count : 0))*397 ^
+				        Confidential.GetHashCode();
 		}
 		#endregion
 
