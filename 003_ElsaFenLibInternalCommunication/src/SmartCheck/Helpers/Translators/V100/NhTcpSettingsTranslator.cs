@@ -39,8 +39,8 @@ namespace ElsaFen.LibInternal.Communication.SmartCheck.Helpers.Translators.V100
         /// <inheritdoc />
         protected override NhTcpSettings ServiceToBusiness(IEntityTranslatorService service, global::ElsaFen.LibInternal.Communication.SmartCheckV100.TcpSettingsType value)
         {
-            // Incoming addresses are normalised before storing. A null IpAddress or Netmask throws
-            // inside the helper, and the catch wraps it.
+            // Incoming addresses are normalised before storing. A null IpAddress or Netmask, as
+            // with DHCP, stays null.
             try
             {
                 return new NhTcpSettings
@@ -63,7 +63,7 @@ namespace ElsaFen.LibInternal.Communication.SmartCheck.Helpers.Translators.V100
         {
             var newAddress = address;
             var isFirst = true;
-            foreach (var item in address.Split('.'))
+            foreach (var item in address?.Split('.') ?? Array.Empty<string>())
             {
                 if (byte.TryParse(item, out var resultByte))
                 {
