@@ -53,8 +53,9 @@ namespace ElsaFen.LibInternal.Communication.SmartCheck.Helpers.Translators.V100
 		///<inheritdoc/>
 		protected override NhExternalDevice ServiceToBusiness(IEntityTranslatorService service, ExternalDeviceType value) 
 		{
-			// The Guid constructor throws on a null or badly formed BaseUuid, ChangeUser,
-			// CreateUser, CurrentUuid or Device string.
+			// The Guid constructor throws on a null or badly formed BaseUuid or CurrentUuid string.
+			// An empty or null ChangeUser, CreateUser or Device, as written for a missing one,
+			// becomes null.
 			try
 			{
 				// The ConfigVersionCounter expression parses as a conditional whose false branch
@@ -66,11 +67,11 @@ namespace ElsaFen.LibInternal.Communication.SmartCheck.Helpers.Translators.V100
 					Active = value.Active,
 					BaseUuid = new System.Guid(value.BaseUuid),
 					ChangeDate = value.ChangeDateSpecified ?  (System.DateTime?)value.ChangeDate : default(System.DateTime?),
-					ChangeUser = new System.Guid(value.ChangeUser),
+					ChangeUser = string.IsNullOrEmpty(value.ChangeUser) ? default(System.Guid?) : new System.Guid(value.ChangeUser),
 					CreateDate = value.CreateDateSpecified ?  (System.DateTime?)value.CreateDate : default(System.DateTime?),
-					CreateUser = new System.Guid(value.CreateUser),
+					CreateUser = string.IsNullOrEmpty(value.CreateUser) ? default(System.Guid?) : new System.Guid(value.CreateUser),
 					CurrentUuid = new System.Guid(value.CurrentUuid),
-					DeviceGuid = new System.Guid(value.Device),
+					DeviceGuid = string.IsNullOrEmpty(value.Device) ? default(System.Guid?) : new System.Guid(value.Device),
 					ExternalDeviceDetailsObject = service.Translate<global::ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Details.External.NhExternalDeviceDetails>(value.ExternalDeviceDetails),
 					Name = value.Name,
 					ConfigVersionCounter = value.OutputConfigVersionSpecified ? (ushort?)value.OutputConfigVersion : default(ushort?) is ushort x ? (int?)x : null,
