@@ -20,9 +20,10 @@ namespace ElsaFen.LibInternal.Communication.SmartCheck.Helpers.Translators.V100
             // NhExternalSource.
             try
             {
-                // Unlike external outputs, ChangeUser and CreateUser are optional here and become
-                // null strings. Dates follow the value-plus-Specified-flag pattern, so an absent
-                // date is not serialized. UnitGuid is sent as InputUnit.
+                // Unlike external outputs, ChangeUser, CreateUser, ExternalDeviceGuid and UnitGuid
+                // are optional here and become null strings. Dates follow the
+                // value-plus-Specified-flag pattern, so an absent date is not serialized. UnitGuid
+                // is sent as InputUnit.
                 return new ExternalSourceType
                 {
                     Active                  = value.Active,
@@ -34,11 +35,11 @@ namespace ElsaFen.LibInternal.Communication.SmartCheck.Helpers.Translators.V100
                     CreateDateSpecified     = value.CreateDate != null,
                     CreateUser              = value.CreateUser?.ToString(),
                     CurrentUuid             = value.CurrentUuid.ToString(),
-                    ExternalDevice          = value.ExternalDeviceGuid.ToString(),
+                    ExternalDevice          = value.ExternalDeviceGuid?.ToString(),
                     ExternalSourceDetails   = value.ExternalSourceDetailsObject == null
                                                 ? null
                                                 : service.Translate<ExternalSourceDetailsXmlType>(value.ExternalSourceDetailsObject),
-                    InputUnit               = value.UnitGuid.ToString(),
+                    InputUnit               = value.UnitGuid?.ToString(),
                     Name                    = value.Name
                 };
             }
@@ -51,12 +52,12 @@ namespace ElsaFen.LibInternal.Communication.SmartCheck.Helpers.Translators.V100
         /// <inheritdoc />
         protected override NhExternalSource ServiceToBusiness(IEntityTranslatorService service, ExternalSourceType value)
         {
-            // Malformed or missing required GUID strings (BaseUuid, CurrentUuid, ExternalDevice,
-            // InputUnit) throw inside Guid construction and are rethrown as translator errors.
+            // Malformed or missing required GUID strings (BaseUuid, CurrentUuid) throw inside Guid
+            // construction and are rethrown as translator errors.
             try
             {
-                // Optional user GUIDs stay null when absent. Dates are read only when their
-                // Specified flag is set. The same fields are optional as when writing, so a round
+                // Optional user, device and unit GUIDs stay null when absent. Dates are read only
+                // when their Specified flag is set. The same fields are optional as when writing, so a round
                 // trip keeps the missing values missing.
                 return new NhExternalSource
                 {
@@ -67,11 +68,11 @@ namespace ElsaFen.LibInternal.Communication.SmartCheck.Helpers.Translators.V100
                     CurrentUuid                 = new Guid(value.CurrentUuid),
                     CreateDate                  = value.CreateDateSpecified ? (DateTime?) value.CreateDate : null,
                     CreateUser                  = value.CreateUser != null ? new Guid(value.CreateUser) : (Guid?) null,
-                    ExternalDeviceGuid          = new Guid(value.ExternalDevice),
+                    ExternalDeviceGuid          = value.ExternalDevice != null ? new Guid(value.ExternalDevice) : (Guid?) null,
                     ExternalSourceDetailsObject = value.ExternalSourceDetails == null
                                                     ? null
                                                     : service.Translate<NhExternalSourceDetails>(value.ExternalSourceDetails),
-                    UnitGuid                    = new Guid(value.InputUnit),
+                    UnitGuid                    = value.InputUnit != null ? new Guid(value.InputUnit) : (Guid?) null,
                     Name                        = value.Name
                 };
             }
