@@ -31,7 +31,7 @@ namespace ElsaFen.LibInternal.Communication.SmartCheck.Helpers.Translators.V100
                     Name = value.Name,
                     ReadOnly = value.ReadOnly,
                     UnitDetails = service.Translate<UnitDetailsXmlType>(value.UnitDetailsObject),
-                    UnitGroup = value.UnitGroupGuid.ToString()
+                    UnitGroup = value.UnitGroupGuid?.ToString()
                 };
             }
             catch (Exception e)
@@ -55,7 +55,7 @@ namespace ElsaFen.LibInternal.Communication.SmartCheck.Helpers.Translators.V100
                     Name = value.Name,
                     ReadOnly = value.ReadOnly,
                     UnitDetailsObject = service.Translate<NhUnitDetails>(value.UnitDetails),
-                    UnitGroupGuid = new Guid?(new Guid(value.UnitGroup))
+                    UnitGroupGuid = value.UnitGroup != null ? (Guid?)new Guid(value.UnitGroup) : (Guid?)null
                 };
             }
             catch (Exception e)
