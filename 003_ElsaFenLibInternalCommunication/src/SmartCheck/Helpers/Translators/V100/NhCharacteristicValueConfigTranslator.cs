@@ -67,8 +67,8 @@ namespace ElsaFen.LibInternal.Communication.SmartCheck.Helpers.Translators.V100
     }
 
     /// <summary>
-    /// Device and Unit are parsed without a null check, so a null string throws and surfaces as a
-    /// translation error. The other optional links become null GUIDs instead.
+    /// Unit is parsed without a null check, so a null string throws and surfaces as a
+    /// translation error. The optional links, Device among them, become null GUIDs instead.
     /// </summary>
     protected override NhCharacteristicValueConfig ServiceToBusiness(IEntityTranslatorService service, CharacteristicValueConfigType value)
     {
@@ -89,7 +89,7 @@ namespace ElsaFen.LibInternal.Communication.SmartCheck.Helpers.Translators.V100
           CreateDate = (value.CreateDateSpecified) ? value.CreateDate : (DateTime?)null,
           CreateUser = (value.CreateUser != null) ? new Guid(value.CreateUser) : (Guid?)null,
           CurrentUuid = new Guid(value.CurrentUuid),
-          DeviceGuid = new Guid(value.Device),
+          DeviceGuid = (value.Device != null) ? new Guid(value.Device) : (Guid?)null,
           FixedOuterRace = (value.FixedOuterRaceSpecified) ? value.FixedOuterRace : (bool?)null,
           MachineGuid = ((value.Machine != null) ? new Guid(value.Machine) : (Guid?)null),
           Name = OnTheFlyTranslator.CheckAndTranslate(value.Name),
