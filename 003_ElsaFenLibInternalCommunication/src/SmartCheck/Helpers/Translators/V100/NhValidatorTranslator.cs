@@ -66,8 +66,8 @@ namespace ElsaFen.LibInternal.Communication.SmartCheck.Helpers.Translators.V100
         /// <param name="value">ValidatorType Data</param>
         /// <returns>NhValidator, transformiert aus ValidatorType</returns>
         protected override NhValidator ServiceToBusiness(IEntityTranslatorService service, ValidatorType value) {
-            // MeasurementConfig is parsed without a null check. A missing configuration throws,
-            // even though BusinessToService can send it as null.
+            // A null MeasurementConfig, as BusinessToService sends for a missing configuration,
+            // is read back as a null MeasurementConfigGuid.
             try {
                 // BaseUuid and CurrentUuid must be valid Guid strings. A null or malformed value
                 // throws and is wrapped below.
@@ -79,7 +79,7 @@ namespace ElsaFen.LibInternal.Communication.SmartCheck.Helpers.Translators.V100
                     CreateDate = value.CreateDateSpecified ? new DateTime?(value.CreateDate) : null,
                     CreateUser = value.CreateUser != null ? new Guid?(new Guid(value.CreateUser)) : null,
                     CurrentUuid = new Guid(value.CurrentUuid),
-                    MeasurementConfigGuid = new Guid(value.MeasurementConfig),
+                    MeasurementConfigGuid = value.MeasurementConfig != null ? new Guid?(new Guid(value.MeasurementConfig)) : null,
                     Name = value.Name,
                     ValidatorDetailsObject = service.Translate<NhBusinessEntities.BusinessEntities.Details.Measurement.NhValidatorDetails>(value.ValidatorDetails)
                 };
