@@ -35,9 +35,8 @@ namespace ElsaFen.LibInternal.Communication.SmartCheck.Helpers.Translators.V100
             try
             {
                 OutputConfigType translated;
-                // Channel is optional on the way out and is sent as null when unset, but the
-                // inbound side requires it. A missing date is sent as DateTime's default value
-                // with its Specified flag false.
+                // Channel is optional and is sent as null when unset. A missing date is sent as
+                // DateTime's default value with its Specified flag false.
                 translated = new OutputConfigType
                 {
                     Active = value.Active,
@@ -74,9 +73,9 @@ namespace ElsaFen.LibInternal.Communication.SmartCheck.Helpers.Translators.V100
         /// <returns>Translated Value as NhOutputConfig.</returns>
         protected override NhOutputConfig ServiceToBusiness(IEntityTranslatorService service, OutputConfigType value)
         {
-            // Channel, BaseUuid and CurrentUuid must be valid Guid strings. A null or malformed
-            // value makes the Guid constructor throw, and the whole record fails as a translation
-            // error.
+            // BaseUuid and CurrentUuid must be valid Guid strings. A null or malformed value makes
+            // the Guid constructor throw, and the whole record fails as a translation error. A
+            // null Channel gives a null ChannelGuid.
             try
             {
                 NhOutputConfig translated;
@@ -88,7 +87,7 @@ namespace ElsaFen.LibInternal.Communication.SmartCheck.Helpers.Translators.V100
                     BaseUuid = new Guid(value.BaseUuid),
                     ChangeDate = value.ChangeDateSpecified ? value.ChangeDate : null as DateTime?,
                     ChangeUser = value.ChangeUser != null ? new Guid(value.ChangeUser) : default(Guid?),
-                    ChannelGuid = new Guid(value.Channel),
+                    ChannelGuid = value.Channel != null ? new Guid(value.Channel) : default(Guid?),
                     CharacteristicValueConfigGuid = value.CharacteristicValueConfig != null ? new Guid(value.CharacteristicValueConfig) : default(Guid?),
                     CreateDate = value.CreateDateSpecified ? value.CreateDate : null as DateTime?,
                     CreateUser = value.CreateUser != null ? new Guid(value.CreateUser) : default(Guid?),
