@@ -52,8 +52,8 @@ namespace ElsaFen.LibInternal.Communication.SmartCheck.Helpers.Translators.V100
         }
 
         /// <summary>
-        /// Unlike the outgoing side, OutputFilter, LogicalInputChannel and Unit are parsed without
-        /// a null check, so an incoming record must carry all three or translation fails.
+        /// Unlike the outgoing side, Unit is parsed without a null check, so an incoming record
+        /// must carry it or translation fails.
         /// </summary>
         protected override NhMeasurementConfig ServiceToBusiness(IEntityTranslatorService service, MeasurementConfigType value)
         {
@@ -76,8 +76,8 @@ namespace ElsaFen.LibInternal.Communication.SmartCheck.Helpers.Translators.V100
                     MeasurementConfigDetailsObject = service.Translate<ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Details.Measurement.NhMeasurementConfigDetails>(value.MeasurementConfigDetails),
                     MeasuringPointGuid = value.MeasuringPoint != null ? new Guid(value.MeasuringPoint) : default(Guid?),
                     Name = OnTheFlyTranslator.CheckAndTranslate(value.Name),
-                    FilterConfigOutputGuid = new Guid(value.OutputFilter),
-                    LogicalInputChannelGuid = new Guid(value.LogicalInputChannel),
+                    FilterConfigOutputGuid = value.OutputFilter != null ? new Guid(value.OutputFilter) : default(Guid?),
+                    LogicalInputChannelGuid = value.LogicalInputChannel != null ? new Guid(value.LogicalInputChannel) : default(Guid?),
                     Unit = new Guid(value.Unit)
                 };
 
