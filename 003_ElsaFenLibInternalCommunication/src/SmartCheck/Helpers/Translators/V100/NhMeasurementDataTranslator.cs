@@ -26,8 +26,9 @@ namespace ElsaFen.LibInternal.Communication.SmartCheck.Helpers.Translators.V100
             // throws here and is reported as a translation error.
             try
             {
-                // The three identifiers become strings, and the details object is translated
-                // through the shared service by the translator registered for its type.
+                // The three identifiers become strings, a missing job or config an empty string, and
+                // the details object is translated through the shared service by the translator
+                // registered for its type.
                 return new MeasurementDataType
                 {
                     BinaryData = value.BinaryData.BinaryData,
@@ -66,8 +67,8 @@ namespace ElsaFen.LibInternal.Communication.SmartCheck.Helpers.Translators.V100
                         BinaryData = value.BinaryData
                     },
                     CurrentUuid = new Guid(value.CurrentUuid),
-                    JobDataGuid = new Guid(value.JobData),
-                    MeasurementConfigGuid = new Guid(value.MeasurementConfig),
+                    JobDataGuid = string.IsNullOrEmpty(value.JobData) ? (Guid?)null : new Guid(value.JobData),
+                    MeasurementConfigGuid = string.IsNullOrEmpty(value.MeasurementConfig) ? (Guid?)null : new Guid(value.MeasurementConfig),
                     MeasurementDataDetailsObject = service.Translate<NhMeasurementDataDetails>(value.MeasurementDataDetails),
                     TimeStamp = value.MeasurementTimeStamp,
                     SavedByAlarmStatusChange = value.SavedByAlarmStatusChange
