@@ -55,8 +55,8 @@ namespace ElsaFen.LibInternal.Communication.SmartCheck.Helpers.Translators.V100
     }
 
     /// <summary>
-    /// Manufacturer is parsed without a null check, so a bearing without a manufacturer fails here
-    /// even though the business side holds it as an optional GUID.
+    /// A null Manufacturer gives a null manufacturer, as the business side holds it as an optional
+    /// GUID.
     /// </summary>
     protected override NhBearing ServiceToBusiness(IEntityTranslatorService service, BearingCacheType value)
     {
@@ -78,7 +78,7 @@ namespace ElsaFen.LibInternal.Communication.SmartCheck.Helpers.Translators.V100
           Comment = value.Comment,
           FundamentalTrainFrequency = value.FundamentalTrainFrequency,
           InnerRaceFrequency = value.InnerRaceFrequency,
-          BearingManufacturerGuid = new Guid(value.Manufacturer),
+          BearingManufacturerGuid = (value.Manufacturer != null) ? new Guid(value.Manufacturer) : (Guid?)null,
           Name = value.Name,
           OuterRaceFrequency = value.OuterRaceFrequency,
           ReadOnly = value.ReadOnly,
