@@ -35,16 +35,15 @@ namespace ElsaFen.LibInternal.Communication.SmartCheck.Helpers.Translators.V100
         /// <inheritdoc />
         protected override NhMachineBearingMap ServiceToBusiness(IEntityTranslatorService service, global::ElsaFen.LibInternal.Communication.SmartCheckV100.MachineBearingCacheMapType value)
         {
-            // Unlike the outgoing direction, both references are required here. A null or
-            // malformed BearingCache or Machine string makes the Guid constructor throw, and the
-            // catch wraps it.
+            // As in the outgoing direction, a null BearingCache or Machine gives a null reference.
+            // A malformed one makes the Guid constructor throw, and the catch wraps it.
             try
             {
                 return new NhMachineBearingMap
                 {
                     Active = value.Active,
-                    BearingGuid = new Guid(value.BearingCache),
-                    MachineGuid = new Guid(value.Machine),
+                    BearingGuid = value.BearingCache != null ? new Guid(value.BearingCache) : (Guid?)null,
+                    MachineGuid = value.Machine != null ? new Guid(value.Machine) : (Guid?)null,
                 };
             }
             catch (Exception ex)
