@@ -72,8 +72,8 @@ namespace ElsaFen.LibInternal.Communication.SmartCheck.Helpers.Translators.V100
         /// <returns>Translated Value as NhLogicalInputChannel.</returns>
         protected override NhLogicalInputChannel ServiceToBusiness(IEntityTranslatorService service, LogicalInputChannelType value)
         {
-            // Unlike the other optional references, LogicalInputChannelType1 is parsed without a
-            // null check, so a message without a channel type fails the whole translation.
+            // Like the other optional references, a null LogicalInputChannelType1 gives a null
+            // channel type.
             try
             {
                 NhLogicalInputChannel translated;
@@ -93,7 +93,7 @@ namespace ElsaFen.LibInternal.Communication.SmartCheck.Helpers.Translators.V100
                     InputConfigGuid = value.InputConfig != null ? new Guid(value.InputConfig) : default(Guid?),
                     Name = OnTheFlyTranslator.CheckAndTranslate(value.Name),
                     Scale = value.Scale,
-                    LogicalInputChannelTypeGuid = new Guid(value.LogicalInputChannelType1),
+                    LogicalInputChannelTypeGuid = value.LogicalInputChannelType1 != null ? new Guid(value.LogicalInputChannelType1) : default(Guid?),
                     UnitGuid = value.DisplayUnit is null ? default(Guid?) : new Guid(value.DisplayUnit),
                 };
                 return translated;
