@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using ElsaFen.LibInternal.Basics.Communication;
 using ElsaFen.LibInternal.Basics.Enumerations;
+using ElsaFen.LibInternal.Communication.Basics.BusinessEntities;
 using ElsaFen.LibInternal.Communication.Services;
 using ElsaFen.LibInternal.Communication.SmartCheck.Helpers;
 using ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities;
@@ -12,7 +13,7 @@ namespace ElsaFen.Tests.Communication
 {
     /// <summary>
     /// A configuration the program sends to a device is read back from it by the next download,
-    /// its optional references left out as they were sent.
+    /// its optional references and values left out as they were sent.
     /// </summary>
     public class ConfigurationRoundTripTests
     {
@@ -47,6 +48,22 @@ namespace ElsaFen.Tests.Communication
                     Assert.Null(readMeasurement.FilterConfigOutputGuid);
                     Assert.Null(readMeasurement.LogicalInputChannelGuid);
                     Assert.Null(read.OutputConfigs.Single(config => config.Name == "No channel").ChannelGuid);
+                }
+            });
+        }
+
+        [Fact]
+        public void AlarmStatesSentWithoutAMapIndexAreDownloadedWithoutOne()
+        {
+            CommunicationServices.OnOwnThread(() =>
+            {
+                using (var device = new DeviceStandInProcess("--serial", "200031"))
+                {
+                    var information = CommunicationServices.AddDevice(device, "200031");
+                    var alarmStates = CommunicationServices.DownLoadActiveConfiguration(information).GetData<AlarmDataTypeContainer>().Datas.Values;
+
+                    Assert.NotEmpty(alarmStates);
+                    Assert.All(alarmStates, state => Assert.Null(state.CurrentAlarmMapIndex));
                 }
             });
         }
