@@ -39,12 +39,12 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V160
                     CreateUser = value.CreateUser?.ToString(),
                     CurrentUuid = value.CurrentUuid.ToString(),
                     DeviceDetails = service.Translate<DeviceDetailsXmlType>(value.DeviceDetailsObject),
-                    DeviceType1 = value.DeviceTypeGuid.ToString(),
+                    DeviceType1 = value.DeviceTypeGuid?.ToString(),
                     Name = value.Name,
                     Parent = value.ParentGuid?.ToString(),
                     ReadOnly = value.ReadOnly,
                     SerialNumber = value.SerialNumber,
-                    Structure = value.StructureGuid.ToString(),
+                    Structure = value.StructureGuid?.ToString(),
                 };
             }
             catch (Exception e)
@@ -64,14 +64,13 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V160
         protected override NhDevice ServiceToBusiness(IEntityTranslatorService service, DeviceType value)
         {
             // A Guid string that is malformed or missing throws from new Guid and is wrapped
-            // below. BaseUuid, CurrentUuid, DeviceType1 and Structure must therefore always be
-            // present.
+            // below. BaseUuid and CurrentUuid must therefore always be present.
             try
             {
                 // The Specified flag, not the DateTime value, decides whether a date was sent. A
                 // date of default(DateTime) with the flag true stays a real value. ChangeUser,
-                // CreateUser and Parent become null when their string is null. An empty string is
-                // not null, so it still goes to new Guid.
+                // CreateUser, DeviceType1, Parent and Structure become null when their string is
+                // null. An empty string is not null, so it still goes to new Guid.
                 return new NhDevice()
                 {
                     Active = value.Active,
@@ -86,14 +85,14 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V160
                     : default(Guid?),
                     CurrentUuid = new Guid(value.CurrentUuid),
                     DeviceDetailsObject = service.Translate<NhDeviceDetails>(value.DeviceDetails),
-                    DeviceTypeGuid = new Guid(value.DeviceType1),
+                    DeviceTypeGuid = value.DeviceType1 != null ? new Guid(value.DeviceType1) : (Guid?)null,
                     Name = value.Name,
                     ParentGuid = value.Parent != null
                     ? new Guid(value.Parent)
                     : default(Guid?),
                     ReadOnly = value.ReadOnly,
                     SerialNumber = value.SerialNumber,
-                    StructureGuid = new Guid(value.Structure)
+                    StructureGuid = value.Structure != null ? new Guid(value.Structure) : (Guid?)null
                 };
             }
             catch (Exception e)
