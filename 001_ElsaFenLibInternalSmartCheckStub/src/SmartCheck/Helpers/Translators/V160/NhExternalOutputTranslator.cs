@@ -29,13 +29,13 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V160
                    BaseUuid = value.BaseUuid.ToString(),
                    ChangeDate = value.ChangeDate ?? DateTime.MinValue,
                    ChangeDateSpecified = value.ChangeDate.HasValue,
-                   ChangeUser = value.ChangeUser.ToString(),
+                   ChangeUser = value.ChangeUser?.ToString(),
                    CharacteristicValueConfig = value.CharacteristicValueConfigGuid?.ToString(),
                    CreateDate = value.CreateDate ?? DateTime.MinValue,
                    CreateDateSpecified = value.CreateDate.HasValue,
-                   CreateUser = value.CreateUser.ToString(),
+                   CreateUser = value.CreateUser?.ToString(),
                    CurrentUuid = value.CurrentUuid.ToString(),
-                   ExternalDevice = value.ExternalDeviceGuid.ToString(),
+                   ExternalDevice = value.ExternalDeviceGuid?.ToString(),
                    ExternalOutputDetails = value.ExternalOutputDetailsObject == null
                                              ? null
                                              : service.Translate<ExternalOutputDetailsXmlType>(
@@ -51,9 +51,9 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V160
     }
 
     /// <summary>
-    /// Null checks mirror the outgoing direction, so an absent characteristic value config or
-    /// details object round-trips as null. The other Guid strings are required and throw, wrapped,
-    /// when null or malformed.
+    /// Null checks mirror the outgoing direction, so an absent characteristic value config, user,
+    /// external device or details object round-trips as null. The other Guid strings are required
+    /// and throw, wrapped, when null or malformed.
     /// </summary>
     protected override NhExternalOutput ServiceToBusiness(IEntityTranslatorService service, ExternalOutputType value)
     {
@@ -67,15 +67,15 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V160
                    AsciiName = value.AsciiName,
                    BaseUuid = new Guid(value.BaseUuid),
                    ChangeDate = value.ChangeDateSpecified ? value.ChangeDate : (DateTime?)null,
-                   ChangeUser = new Guid(value.ChangeUser),
+                   ChangeUser = value.ChangeUser != null ? new Guid(value.ChangeUser) : (Guid?)null,
                    CharacteristicValueConfigGuid =
                      value.CharacteristicValueConfig != null
                        ? new Guid(value.CharacteristicValueConfig)
                        : (Guid?)null,
                    CreateDate = value.CreateDateSpecified ? value.CreateDate : (DateTime?)null,
-                   CreateUser = new Guid(value.CreateUser),
+                   CreateUser = value.CreateUser != null ? new Guid(value.CreateUser) : (Guid?)null,
                    CurrentUuid = new Guid(value.CurrentUuid),
-                   ExternalDeviceGuid = new Guid(value.ExternalDevice),
+                   ExternalDeviceGuid = value.ExternalDevice != null ? new Guid(value.ExternalDevice) : (Guid?)null,
                    ExternalOutputDetailsObject = value.ExternalOutputDetails == null
                                                    ? null
                                                    : service.Translate<NhBusinessEntities.BusinessEntities.Details.External.NhExternalOutputDetails>(
