@@ -23,7 +23,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V160
                     CreateDate = value.CreateDate,
                     CreateDateSpecified = true,
                     CurrentUuid = ((NhCurrentUuidEntity)value).CurrentUuid.ToString(),
-                    DeviceType = value.DeviceTypeGuid.ToString(),
+                    DeviceType = value.DeviceTypeGuid?.ToString(),
                     FilterDetails = service.Translate<SmartCheckV160.FilterDetailsXmlType>(value.FilterDetailsObject),
                     Name = value.Name,
                 };
@@ -49,9 +49,8 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V160
                     CreateDate = value.CreateDateSpecified ? value.CreateDate : default(DateTime),
                 };
                 ((NhCurrentUuidEntity)nval).CurrentUuid = new Guid(value.CurrentUuid);
-                // The device type is a required Guid string; there is no fallback for a missing
-                // value.
-                nval.DeviceTypeGuid = new Guid(value.DeviceType);
+                // A missing device type string gives a null device type Guid.
+                nval.DeviceTypeGuid = value.DeviceType != null ? new Guid(value.DeviceType) : (Guid?)null;
                 nval.FilterDetailsObject = service.Translate<NhBusinessEntities.BusinessEntities.Details.Device.NhFilterDetails>(value.FilterDetails);
                 nval.Name = value.Name;
                 return nval;
