@@ -15,7 +15,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V160
   public class NhJobDataTranslator : EntityMapperTranslator<NhJobData, JobDataType>
   {
     /// <summary>
-    /// The cast reaches CurrentUuid through the base type. A null JobConfigGuid is sent as an empty
+    /// The cast reaches CurrentUuid through the base type. A null JobConfigGuid is sent as a null
     /// string.
     /// </summary>
     protected override JobDataType BusinessToService(IEntityTranslatorService service, NhJobData value)
@@ -25,7 +25,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V160
         return new JobDataType
         {
           CurrentUuid = ((NhCurrentUuidEntity) value).CurrentUuid.ToString(),
-          JobConfig = value.JobConfigGuid.ToString(),
+          JobConfig = value.JobConfigGuid?.ToString(),
           MeasurementTimeStamp = value.TimeStamp
         };
       }
@@ -42,7 +42,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V160
         NhJobData jobData = new NhJobData();
         ((NhCurrentUuidEntity) jobData).CurrentUuid = new Guid(value.CurrentUuid);
         jobData.TimeStamp = value.MeasurementTimeStamp;
-        jobData.JobConfigGuid = new Guid?(new Guid(value.JobConfig));
+        jobData.JobConfigGuid = value.JobConfig != null ? new Guid?(new Guid(value.JobConfig)) : null;
         return jobData;
       }
       catch (Exception ex)
