@@ -26,7 +26,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V160
                 {
                     Attached = value.Attached,
                     CurrentUuid = value.CurrentUuid.ToString(),
-                    Device = value.DeviceGuid.ToString(),
+                    Device = value.DeviceGuid?.ToString(),
                     Name = value.Name,
                     Removable = value.Removable,
                 };
@@ -45,13 +45,14 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V160
         {
             try
             {
-                // The current id and the device id must be parseable Guid strings. A null or
-                // malformed value makes the whole module fail as a translation error.
+                // The current id must be a parseable Guid string and a null device id gives no
+                // device. A null or malformed current id or a malformed device id makes the whole
+                // module fail as a translation error.
                 return new NhModule()
                 {
                     Attached = value.Attached,
                     CurrentUuid = new Guid(value.CurrentUuid),
-                    DeviceGuid = new Guid(value.Device),
+                    DeviceGuid = value.Device != null ? new Guid(value.Device) : (Guid?)null,
                     Name = value.Name,
                     Removable = value.Removable,
                 };
