@@ -20,8 +20,8 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V160
             {
                 return new UserGroupActionCatalogMapType()
                 {
-                    ActionCatalog = value.ActionCatalogGuid.ToString(),
-                    UserGroup = value.UserGroupGuid.ToString(),
+                    ActionCatalog = value.ActionCatalogGuid?.ToString(),
+                    UserGroup = value.UserGroupGuid?.ToString(),
                     Active = value.Active
 
                 };
@@ -33,8 +33,8 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V160
         }
 
         /// <summary>
-        /// Both identifiers are mandatory; null or non-Guid text throws and is wrapped as a
-        /// translation error.
+        /// A null identifier stays null; non-Guid text throws and is wrapped as a translation
+        /// error.
         /// </summary>
         protected override NhUserGroupActionCatalogMap ServiceToBusiness(IEntityTranslatorService service, UserGroupActionCatalogMapType value)
         {
@@ -42,8 +42,8 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V160
             {
                 return new NhUserGroupActionCatalogMap()
                 {
-                    ActionCatalogGuid = new Guid(value.ActionCatalog),
-                    UserGroupGuid = new Guid(value.UserGroup),
+                    ActionCatalogGuid = value.ActionCatalog != null ? new Guid(value.ActionCatalog) : (Guid?)null,
+                    UserGroupGuid = value.UserGroup != null ? new Guid(value.UserGroup) : (Guid?)null,
                     Active = value.Active
 
 
