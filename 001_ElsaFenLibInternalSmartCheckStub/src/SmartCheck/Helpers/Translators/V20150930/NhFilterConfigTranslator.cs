@@ -30,7 +30,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
                     CreateDate = value.CreateDate,
                     CreateDateSpecified = true,
                     CurrentUuid = value.CurrentUuid.ToString(),
-                    DeviceType = value.DeviceTypeGuid.ToString(),
+                    DeviceType = value.DeviceTypeGuid?.ToString(),
                     FilterDetails = service.Translate<FilterDetailsXmlType>(value.FilterDetailsObject),
                     Name = value.Name
                 };
@@ -55,13 +55,13 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
             try
             {
                 // An unspecified create date maps to default(DateTime), so a missing date and
-                // DateTime.MinValue cannot be told apart afterwards. CurrentUuid and DeviceType
-                // must be GUID text; null or malformed values make new Guid throw.
+                // DateTime.MinValue cannot be told apart afterwards. CurrentUuid must be GUID text
+                // and DeviceType GUID text or null; other values make new Guid throw.
                 return new NhFilterConfig
                 {
                     CreateDate = value.CreateDateSpecified ? value.CreateDate : default(DateTime),
                     CurrentUuid = new Guid(value.CurrentUuid),
-                    DeviceTypeGuid = new Guid(value.DeviceType),
+                    DeviceTypeGuid = value.DeviceType != null ? new Guid(value.DeviceType) : (Guid?)null,
                     FilterDetailsObject = service.Translate<NhBusinessEntities.BusinessEntities.Details.Device.NhFilterDetails>(value.FilterDetails),
                     Name = value.Name
                 };
