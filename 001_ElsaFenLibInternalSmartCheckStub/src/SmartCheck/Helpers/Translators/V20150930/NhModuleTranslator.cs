@@ -19,7 +19,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
                     {
                         Attached = value.Attached,
                         CurrentUuid = value.CurrentUuid.ToString(),
-                        Device = value.DeviceGuid.ToString(),
+                        Device = value.DeviceGuid?.ToString(),
                         Name = value.Name,
                         Removable = value.Removable
                     };
@@ -41,7 +41,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
                     {
                         Attached = value.Attached,
                         CurrentUuid = new Guid(value.CurrentUuid),
-                        DeviceGuid = new Guid(value.Device),
+                        DeviceGuid = value.Device != null ? new Guid(value.Device) : (Guid?)null,
                         Name = value.Name,
                         Removable = value.Removable
                     };
