@@ -20,7 +20,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
     /// <returns>Преобразованный объект</returns>
     protected override UserGroupActionCatalogMapType BusinessToService(IEntityTranslatorService service, NhUserGroupActionCatalogMap value)
     {
-      // Both references are plain Guids and always rendered as strings, so this direction fails
+      // Both references are rendered as strings, or null when missing, so this direction fails
       // only if the value itself is null.
       try
       {
@@ -28,8 +28,8 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
         // group plus the Active flag.
         var result = new UserGroupActionCatalogMapType
         {
-          ActionCatalog = value.ActionCatalogGuid.ToString(),
-          UserGroup = value.UserGroupGuid.ToString(),
+          ActionCatalog = value.ActionCatalogGuid?.ToString(),
+          UserGroup = value.UserGroupGuid?.ToString(),
           Active = value.Active
         };
         return result;
@@ -48,14 +48,14 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
     /// <returns>Преобразованный объект</returns>
     protected override NhUserGroupActionCatalogMap ServiceToBusiness(IEntityTranslatorService service, UserGroupActionCatalogMapType value)
     {
-      // Both Guid strings are required; a null or malformed ActionCatalog or UserGroup throws and
-      // is wrapped as a translation error for the contract type.
+      // A null ActionCatalog or UserGroup stays null; a malformed one throws and is wrapped as a
+      // translation error for the contract type.
       try
       {
         var result = new NhUserGroupActionCatalogMap
         {
-          ActionCatalogGuid = new Guid(value.ActionCatalog),
-          UserGroupGuid = new Guid(value.UserGroup),
+          ActionCatalogGuid = value.ActionCatalog != null ? new Guid(value.ActionCatalog) : (Guid?)null,
+          UserGroupGuid = value.UserGroup != null ? new Guid(value.UserGroup) : (Guid?)null,
           Active = value.Active
         };
         return result;
