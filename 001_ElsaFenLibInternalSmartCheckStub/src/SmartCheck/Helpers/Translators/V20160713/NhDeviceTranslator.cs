@@ -34,12 +34,12 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
                     CurrentUuid = value.CurrentUuid.ToString(),
                     DeviceDetails =
                         service.Translate<DeviceDetailsXmlType>(value.DeviceDetailsObject),
-                    DeviceType1 = value.DeviceTypeGuid.ToString(),
+                    DeviceType1 = value.DeviceTypeGuid?.ToString(),
                     Name = value.Name,
                     Parent = value.ParentGuid.HasValue ? value.ParentGuid.ToString() : null,
                     ReadOnly = value.ReadOnly,
                     SerialNumber = value.SerialNumber,
-                    Structure = value.StructureGuid.ToString()
+                    Structure = value.StructureGuid?.ToString()
                 };
                 return deviceType;
             }
@@ -59,9 +59,9 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
         {
             try
             {
-                // new Guid throws on a null or malformed string, so BaseUuid, CurrentUuid,
-                // DeviceType1 and Structure must always be present. The optional users and parent
-                // are parsed only when non-null.
+                // new Guid throws on a null or malformed string, so BaseUuid and CurrentUuid must
+                // always be present. The optional users, device type, parent and structure are
+                // parsed only when non-null.
                 var nhDevice = new NhDevice
                 {
                     Active = value.Active,
@@ -73,12 +73,12 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
                     CurrentUuid = new Guid(value.CurrentUuid),
                     DeviceDetailsObject =
                         service.Translate<NhDeviceDetails>(value.DeviceDetails),
-                    DeviceTypeGuid = new Guid(value.DeviceType1),
+                    DeviceTypeGuid = value.DeviceType1 != null ? new Guid(value.DeviceType1) : (Guid?)null,
                     Name = value.Name,
                     ParentGuid = (value.Parent != null) ? (Guid?)new Guid(value.Parent) : null,
                     ReadOnly = value.ReadOnly,
                     SerialNumber = value.SerialNumber,
-                    StructureGuid = new Guid(value.Structure)
+                    StructureGuid = value.Structure != null ? new Guid(value.Structure) : (Guid?)null
                 };
                 return nhDevice;
             }
