@@ -32,7 +32,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
                     CreateDate          = value.CreateDate,
                     CreateDateSpecified = true,
                     CurrentUuid         = value.CurrentUuid.ToString(),
-                    DeviceType          = value.DeviceTypeGuid.ToString(),
+                    DeviceType          = value.DeviceTypeGuid?.ToString(),
                     FilterDetails       = service.Translate<FilterDetailsXmlType>(value.FilterDetailsObject),
                     Name                = value.Name
                 };
@@ -53,8 +53,8 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
         /// <exception cref="CommunicationTranslatorException">On any error or exception thrown in this method.</exception>
         protected override NhFilterConfig ServiceToBusiness(IEntityTranslatorService service, FilterConfigType value)
         {
-            // A malformed or missing CurrentUuid or DeviceType string makes new Guid throw, and
-            // the record is rejected.
+            // A malformed CurrentUuid or DeviceType string, or a missing CurrentUuid, makes new
+            // Guid throw, and the record is rejected.
             try
             {
                 // If the service left CreateDate out, it becomes default(DateTime). After a round
@@ -63,7 +63,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
                 {
                     CreateDate          = value.CreateDateSpecified ? value.CreateDate : default(DateTime),
                     CurrentUuid         = new Guid(value.CurrentUuid),
-                    DeviceTypeGuid      = new Guid(value.DeviceType),
+                    DeviceTypeGuid      = value.DeviceType != null ? new Guid(value.DeviceType) : (Guid?)null,
                     FilterDetailsObject = service.Translate<NhBusinessEntities.BusinessEntities.Details.Device.NhFilterDetails>(value.FilterDetails),
                     Name                = value.Name
                 };
