@@ -26,7 +26,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
                 return new DS.JobDataType
                 {
                     CurrentUuid = value.CurrentUuid.ToString(),
-                    JobConfig = value.JobConfigGuid.ToString(),
+                    JobConfig = value.JobConfigGuid?.ToString(),
                     MeasurementTimeStamp = value.TimeStamp
                 };
             }
@@ -40,7 +40,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
         protected override DC.NhJobData ServiceToBusiness(DL.IEntityTranslatorService service, DS.JobDataType value)
         {
             // Both UUID strings must be well-formed GUIDs, or the parse error ends up in the
-            // catch.
+            // catch. A null JobConfig gives a null job config.
             try
             {
                 // No other job data fields are carried in this message.
@@ -48,7 +48,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
                 {
                     CurrentUuid = new Guid(value.CurrentUuid),
                     TimeStamp = value.MeasurementTimeStamp,
-                    JobConfigGuid = new Guid(value.JobConfig)
+                    JobConfigGuid = value.JobConfig != null ? new Guid(value.JobConfig) : (Guid?)null
                 };
             }
             catch (Exception ex)
