@@ -37,7 +37,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
 
                     CurrentUuid = value.CurrentUuid.ToString(),
 
-                    Device = value.DeviceGuid.ToString(),
+                    Device = value.DeviceGuid?.ToString(),
 
                     ModuleDetails = value.ModuleDetailsObject == null ?
                             null : service.Translate<ModuleDetailsXmlType>(value.ModuleDetailsObject),
@@ -76,7 +76,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
 
                     CurrentUuid = new Guid(value.CurrentUuid),
 
-                    DeviceGuid = new Guid(value.Device),
+                    DeviceGuid = value.Device != null ? new Guid(value.Device) : (Guid?)null,
 
                     ModuleDetailsObject = value.ModuleDetails == null ? null :
                             service.Translate<NhBusinessEntities.BusinessEntities.Details.Device.NhModuleDetails>(value.ModuleDetails),
