@@ -15,8 +15,8 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
             {
                 var xmlTyper = new SmartCheckV20160713.UserGroupActionCatalogMapType()
                 {
-                    ActionCatalog = value.ActionCatalogGuid.ToString(),
-                    UserGroup = value.UserGroupGuid.ToString(),
+                    ActionCatalog = value.ActionCatalogGuid?.ToString(),
+                    UserGroup = value.UserGroupGuid?.ToString(),
                     Active = value.Active
                 };
                 return xmlTyper;
@@ -33,8 +33,8 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
             {
                 var xmlTyper = new NhUserGroupActionCatalogMap()
                 {
-                    ActionCatalogGuid = new Guid(value.ActionCatalog),
-                    UserGroupGuid = new Guid(value.UserGroup),
+                    ActionCatalogGuid = value.ActionCatalog != null ? new Guid(value.ActionCatalog) : (Guid?)null,
+                    UserGroupGuid = value.UserGroup != null ? new Guid(value.UserGroup) : (Guid?)null,
                     Active = value.Active
                 };
                 return xmlTyper;
