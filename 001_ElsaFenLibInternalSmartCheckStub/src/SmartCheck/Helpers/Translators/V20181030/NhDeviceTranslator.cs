@@ -34,12 +34,12 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
                     CreateUser = value.CreateUser == null ? null : value.CreateUser.ToString(),
                     CurrentUuid = value.CurrentUuid.ToString(),
                     DeviceDetails = service.Translate<unv.DeviceDetailsXmlType>(value.DeviceDetailsObject),
-                    DeviceType1 = value.DeviceTypeGuid.ToString(),
+                    DeviceType1 = value.DeviceTypeGuid?.ToString(),
                     Name = value.Name,
                     Parent = value.ParentGuid == null ? null : value.ParentGuid.ToString(),
                     ReadOnly = value.ReadOnly,
                     SerialNumber = value.SerialNumber,
-                    Structure = value.StructureGuid.ToString(),
+                    Structure = value.StructureGuid?.ToString(),
                 };
 
                 return deviceType;
@@ -53,8 +53,9 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
         }
 
         /// <summary>
-        /// Every id string must parse as a Guid. A null BaseUuid, CurrentUuid, DeviceType1 or
-        /// Structure, or a malformed one, throws and ends up as a translation error.
+        /// Every id string must parse as a Guid. A null BaseUuid or CurrentUuid, or a malformed
+        /// id, throws and ends up as a translation error; a null DeviceType1 or Structure stays
+        /// null.
         /// </summary>
         protected override NhDevice ServiceToBusiness(IEntityTranslatorService service, unv.DeviceType value)
         {
@@ -72,12 +73,12 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
                     CreateUser = value.CreateUser != null ? new Guid?(new Guid(value.CreateUser)) : null,
                     CurrentUuid = new Guid(value.CurrentUuid),
                     DeviceDetailsObject = service.Translate<fag.Details.Device.NhDeviceDetails>(value.DeviceDetails),
-                    DeviceTypeGuid = new Guid?(new Guid(value.DeviceType1)),
+                    DeviceTypeGuid = value.DeviceType1 != null ? new Guid?(new Guid(value.DeviceType1)) : null,
                     Name = value.Name,
                     ParentGuid = value.Parent != null ? new Guid?(new Guid(value.Parent)) : null,
                     ReadOnly = value.ReadOnly,
                     SerialNumber = value.SerialNumber,
-                    StructureGuid = new Guid?(new Guid(value.Structure)),
+                    StructureGuid = value.Structure != null ? new Guid?(new Guid(value.Structure)) : null,
                 };
 
                 return nhDevice;
