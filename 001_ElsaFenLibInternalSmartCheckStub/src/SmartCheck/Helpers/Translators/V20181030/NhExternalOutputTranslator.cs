@@ -35,26 +35,25 @@ public class NhExternalOutputTranslator :
         // output, with the cause kept as the inner exception.
         try
         {
-            // Optional configuration references become null strings when absent so the XML element
-            // can be left out; ExternalDevice, ChangeUser and CreateUser have no such check and
-            // turn into an empty string when null. Details are translated only when present, since
-            // a null details object would otherwise reach the translator.
+            // Optional configuration references, ExternalDevice, ChangeUser and CreateUser become
+            // null strings when absent so the XML element can be left out. Details are translated
+            // only when present, since a null details object would otherwise reach the translator.
             return new SmartCheckType.ExternalOutputType
             {
                 Active = value.Active,
                 BaseUuid = value.BaseUuid.ToString(),
                 ChangeDate = value.ChangeDate.GetValueOrDefault(),
                 ChangeDateSpecified = value.ChangeDate.HasValue,
-                ChangeUser = value.ChangeUser.ToString(),
+                ChangeUser = value.ChangeUser?.ToString(),
                 CharacteristicValueConfig =
                     value.CharacteristicValueConfigGuid.HasValue
                         ? value.CharacteristicValueConfigGuid.ToString()
                         : null,
                 CreateDate = value.CreateDate.GetValueOrDefault(),
                 CreateDateSpecified = value.CreateDate.HasValue,
-                CreateUser = value.CreateUser.ToString(),
+                CreateUser = value.CreateUser?.ToString(),
                 CurrentUuid = value.CurrentUuid.ToString(),
-                ExternalDevice = value.ExternalDeviceGuid.ToString(),
+                ExternalDevice = value.ExternalDeviceGuid?.ToString(),
                 ExternalOutputDetails =
                     (value.ExternalOutputDetailsObject == null)
                         ? null
@@ -96,23 +95,24 @@ public class NhExternalOutputTranslator :
         // output, wrapped as a translation error below.
         try
         {
-            // The optional references, CharacteristicValueConfig and MeasurementConfig, are parsed
-            // only when they are non-null, so leaving them out is allowed. An empty string is not
-            // null and is still parsed, which fails.
+            // The optional references, CharacteristicValueConfig, MeasurementConfig,
+            // ExternalDevice, ChangeUser and CreateUser, are parsed only when they are non-null, so
+            // leaving them out is allowed. An empty string is not null and is still parsed, which
+            // fails.
             return new NhExternalOutput
             {
                 Active = value.Active,
                 BaseUuid = new Guid(value.BaseUuid),
                 ChangeDate = value.ChangeDateSpecified ? value.ChangeDate : null,
-                ChangeUser = new Guid?(new Guid(value.ChangeUser)),
+                ChangeUser = value.ChangeUser != null ? new Guid?(new Guid(value.ChangeUser)) : null,
                 CharacteristicValueConfigGuid =
                     (value.CharacteristicValueConfig != null)
                         ? new Guid?(new Guid(value.CharacteristicValueConfig))
                         : null,
                 CreateDate = value.CreateDateSpecified ? value.CreateDate : null,
-                CreateUser = new Guid?(new Guid(value.CreateUser)),
+                CreateUser = value.CreateUser != null ? new Guid?(new Guid(value.CreateUser)) : null,
                 CurrentUuid = new Guid(value.CurrentUuid),
-                ExternalDeviceGuid = new Guid?(new Guid(value.ExternalDevice)),
+                ExternalDeviceGuid = value.ExternalDevice != null ? new Guid?(new Guid(value.ExternalDevice)) : null,
                 ExternalOutputDetailsObject =
                     value.ExternalOutputDetails == null
                         ? null
