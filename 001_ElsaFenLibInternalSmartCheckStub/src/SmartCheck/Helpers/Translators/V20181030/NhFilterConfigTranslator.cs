@@ -23,7 +23,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
           CreateDate = value.CreateDate,
           CreateDateSpecified = true,
           CurrentUuid = value.CurrentUuid.ToString(),
-          DeviceType = value.DeviceTypeGuid.ToString(),
+          DeviceType = value.DeviceTypeGuid?.ToString(),
           FilterDetails = service.Translate<FilterDetailsXmlType>(value.FilterDetailsObject),
           Name = value.Name
         };
@@ -42,7 +42,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
         {
           CreateDate = value.CreateDateSpecified ? value.CreateDate : new DateTime(),
           CurrentUuid = new Guid(value.CurrentUuid),
-          DeviceTypeGuid = new Guid?(new Guid(value.DeviceType)),
+          DeviceTypeGuid = value.DeviceType != null ? new Guid?(new Guid(value.DeviceType)) : null,
           FilterDetailsObject = service.Translate<NhFilterDetails>((object) value.FilterDetails),
           Name = value.Name
         };
