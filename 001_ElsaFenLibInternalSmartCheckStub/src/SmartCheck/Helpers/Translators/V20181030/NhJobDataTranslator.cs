@@ -19,7 +19,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
 				return new JobDataType
 				{
 					CurrentUuid = value.CurrentUuid.ToString(),
-					JobConfig = value.JobConfigGuid.ToString(),
+					JobConfig = value.JobConfigGuid?.ToString(),
 					MeasurementTimeStamp = value.TimeStamp
 				};
 			}
@@ -33,13 +33,13 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
 		{
 			try
 			{
-				// CurrentUuid and JobConfig must be valid GUID strings, otherwise the conversion
-				// fails and the failure is wrapped below.
+				// CurrentUuid must be a valid GUID string and JobConfig one or null, otherwise the
+				// conversion fails and the failure is wrapped below.
 				var newValue = new NhJobData
 				{
 					CurrentUuid = new Guid(value.CurrentUuid),
 					TimeStamp = value.MeasurementTimeStamp,
-					JobConfigGuid = new Guid(value.JobConfig)
+					JobConfigGuid = value.JobConfig != null ? new Guid(value.JobConfig) : (Guid?)null
 				};
 				return newValue;
 			}
