@@ -28,7 +28,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
                     CreateDateSpecified = value.CreateDate.HasValue,
                     CreateUser = value.CreateUser?.ToString(),
                     CurrentUuid = ((NhBusinessEntities.BusinessEntities.Base.NhCurrentUuidEntity)value).CurrentUuid.ToString(),
-                    Device = value.DeviceGuid.ToString(),
+                    Device = value.DeviceGuid?.ToString(),
                     ModuleDetails = value.ModuleDetailsObject == null ? null : service.Translate<ModuleDetailsXmlType>(value.ModuleDetailsObject),
                     Name = value.Name,
                     Removable = value.Removable,
@@ -48,9 +48,9 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
         {
             try
             {
-                // Each Guid string must parse. A null Device or CurrentUuid, or a malformed user
+                // Each Guid string must parse. A null CurrentUuid, or a malformed user or device
                 // string, throws, and the catch turns that into a translation error. A null
-                // ChangeUser or CreateUser stays null.
+                // ChangeUser, CreateUser or Device stays null.
                 var instance = new NhModule
                 {
                     Attached = value.Attached,
@@ -58,7 +58,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
                     ChangeUser = value.ChangeUser != null ? (Guid?)new Guid(value.ChangeUser) : null,
                     CreateDate = value.CreateDateSpecified ? (DateTime?)value.CreateDate : null,
                     CreateUser = value.CreateUser != null ? (Guid?)new Guid(value.CreateUser) : null,
-                    DeviceGuid = new Guid(value.Device),
+                    DeviceGuid = value.Device != null ? new Guid(value.Device) : (Guid?)null,
                     ModuleDetailsObject = value.ModuleDetails == null ? null : service.Translate<NhBusinessEntities.BusinessEntities.Details.Device.NhModuleDetails>(value.ModuleDetails),
                     Name = value.Name,
                     Removable = value.Removable,
