@@ -35,12 +35,12 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
                     CreateUser = value.CreateUser?.ToString(),
                     CurrentUuid = value.CurrentUuid.ToString(),
                     DeviceDetails = service.Translate<ServiceEntities.DeviceDetailsXmlType>(value.DeviceDetailsObject),
-                    DeviceType1 = value.DeviceTypeGuid.ToString(),
+                    DeviceType1 = value.DeviceTypeGuid?.ToString(),
                     Name = value.Name,
                     Parent = value.ParentGuid?.ToString(),
                     ReadOnly = value.ReadOnly,
                     SerialNumber = value.SerialNumber,
-                    Structure = value.StructureGuid.ToString()
+                    Structure = value.StructureGuid?.ToString()
                 };
             }
             catch (Exception ex)
@@ -50,10 +50,10 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
         }
 
         /// <summary>
-        /// The guid fields other than ChangeUser, CreateUser and Parent are required here: a null
-        /// or malformed string makes new Guid throw, and the error is rewrapped below. Dates are
-        /// read only when their Specified flag is true, so a default date sent without the flag
-        /// becomes null.
+        /// The guid fields other than ChangeUser, CreateUser, DeviceType1, Parent and Structure
+        /// are required here: a null or malformed string makes new Guid throw, and the error is
+        /// rewrapped below. Dates are read only when their Specified flag is true, so a default
+        /// date sent without the flag becomes null.
         /// </summary>
         protected override BusinessEntities.NhDevice ServiceToBusiness(IEntityTranslatorService service, ServiceEntities.DeviceType value)
         {
@@ -69,12 +69,12 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
                     CreateUser = value.CreateUser != null ? (Guid?)new Guid(value.CreateUser) : null,
                     CurrentUuid = new Guid(value.CurrentUuid),
                     DeviceDetailsObject = service.Translate<NhDeviceDetails>(value.DeviceDetails),
-                    DeviceTypeGuid = new Guid(value.DeviceType1),
+                    DeviceTypeGuid = value.DeviceType1 != null ? new Guid(value.DeviceType1) : (Guid?)null,
                     Name = value.Name,
                     ParentGuid = value.Parent != null ? (Guid?)new Guid(value.Parent) : null,
                     ReadOnly = value.ReadOnly,
                     SerialNumber = value.SerialNumber,
-                    StructureGuid = new Guid(value.Structure)
+                    StructureGuid = value.Structure != null ? new Guid(value.Structure) : (Guid?)null
                 };
             }
             catch (Exception ex)
