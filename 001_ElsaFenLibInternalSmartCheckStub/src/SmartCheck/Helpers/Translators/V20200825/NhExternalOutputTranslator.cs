@@ -26,13 +26,13 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
                            BaseUuid                     = value.BaseUuid.ToString(),
                            ChangeDate                   = value.ChangeDate.GetValueOrDefault(),
                            ChangeDateSpecified          = value.ChangeDate != null,
-                           ChangeUser                   = value.ChangeUser.ToString(),
+                           ChangeUser                   = value.ChangeUser?.ToString(),
                            CharacteristicValueConfig    = value.CharacteristicValueConfigGuid?.ToString(),
                            CreateDate                   = value.CreateDate.GetValueOrDefault(),
                            CreateDateSpecified          = value.CreateDate != null,
-                           CreateUser                   = value.CreateUser.ToString(),
+                           CreateUser                   = value.CreateUser?.ToString(),
                            CurrentUuid                  = value.CurrentUuid.ToString(),
-                           ExternalDevice               = value.ExternalDeviceGuid.ToString(),
+                           ExternalDevice               = value.ExternalDeviceGuid?.ToString(),
                            ExternalOutputDetails        = value.ExternalOutputDetailsObject == null
                                                               ? null
                                                               : service.Translate<ExternalOutputDetailsXmlType>((object)value.ExternalOutputDetailsObject),
@@ -61,12 +61,12 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
                            Active                       = value.Active,
                            BaseUuid                     = new Guid(value.BaseUuid),
                            ChangeDate                   = value.ChangeDateSpecified ? value.ChangeDate : (DateTime?)null,
-                           ChangeUser                   = new Guid(value.ChangeUser),
+                           ChangeUser                   = value.ChangeUser != null ? new Guid(value.ChangeUser) : (Guid?)null,
                            CharacteristicValueConfigGuid = value.CharacteristicValueConfig != null ? new Guid(value.CharacteristicValueConfig) : (Guid?)null,
                            CreateDate                   = value.CreateDateSpecified ? value.CreateDate : (DateTime?)null,
-                           CreateUser                   = new Guid(value.CreateUser),
+                           CreateUser                   = value.CreateUser != null ? new Guid(value.CreateUser) : (Guid?)null,
                            CurrentUuid                  = new Guid(value.CurrentUuid),
-                           ExternalDeviceGuid           = new Guid(value.ExternalDevice),
+                           ExternalDeviceGuid           = value.ExternalDevice != null ? new Guid(value.ExternalDevice) : (Guid?)null,
                            ExternalOutputDetailsObject  = value.ExternalOutputDetails == null 
                                                               ? null
                                                               : service.Translate<NhExternalOutputDetails>((object)value.ExternalOutputDetails),
