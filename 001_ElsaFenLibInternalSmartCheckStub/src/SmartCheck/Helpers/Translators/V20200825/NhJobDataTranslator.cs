@@ -19,7 +19,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
                 return new JobDataType
                 {
                     CurrentUuid = value.CurrentUuid.ToString(),
-                    JobConfig = value.JobConfigGuid.ToString(),
+                    JobConfig = value.JobConfigGuid?.ToString(),
                     MeasurementTimeStamp = value.TimeStamp
                 };
             }
@@ -38,12 +38,12 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
                 {
                     CurrentUuid = new Guid(value.CurrentUuid),
                     TimeStamp = value.MeasurementTimeStamp,
-                    JobConfigGuid = new Guid(value.JobConfig)
+                    JobConfigGuid = value.JobConfig != null ? new Guid(value.JobConfig) : (Guid?)null
                 };
             }
             catch (Exception e)
             {
-                // Raised when CurrentUuid or JobConfig is missing or is not a valid Guid.
+                // Raised when CurrentUuid is missing or CurrentUuid or JobConfig is not a valid Guid.
                 throw new CommunicationTranslatorException($"Cannot translate {typeof(JobDataType)}", e);
             }
         }
