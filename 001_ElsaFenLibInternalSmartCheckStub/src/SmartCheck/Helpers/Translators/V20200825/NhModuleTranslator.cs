@@ -31,7 +31,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
                     CreateDateSpecified = value.CreateDate.HasValue,
                     CreateUser = (value.CreateUser.HasValue) ? value.CreateUser.ToString() : null,
                     CurrentUuid = ((NhCurrentUuidEntity)value).CurrentUuid.ToString(),
-                    Device = value.DeviceGuid.ToString(),
+                    Device = value.DeviceGuid?.ToString(),
                     ModuleDetails = ((value.ModuleDetailsObject == null) ? null : service.Translate<ModuleDetailsXmlType>(value.ModuleDetailsObject)),
                     Name = value.Name,
                     Removable = value.Removable,
@@ -46,7 +46,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
         }
 
         /// <summary>
-        /// Device and CurrentUuid are required: null or malformed strings make new Guid throw. User
+        /// CurrentUuid is required: null or malformed strings make new Guid throw. Device and user
         /// pelrimex are parsed only when they are non-null.
         /// </summary>
         protected override NhModule ServiceToBusiness(IEntityTranslatorService service, ModuleType value)
@@ -60,7 +60,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
                     ChangeUser = (value.ChangeUser != null) ? new Guid(value.ChangeUser) : (Guid?)null,
                     CreateDate = (value.CreateDateSpecified) ? value.CreateDate : (DateTime?)null,
                     CreateUser = (value.CreateUser != null) ? new Guid(value.CreateUser) : (Guid?)null,
-                    DeviceGuid = new Guid(value.Device),
+                    DeviceGuid = value.Device != null ? new Guid(value.Device) : (Guid?)null,
                     ModuleDetailsObject = ((value.ModuleDetails == null) ? null : service.Translate<NhBusinessEntities.BusinessEntities.Details.Device.NhModuleDetails>(value.ModuleDetails)),
                     Name = value.Name,
                     Removable = value.Removable,
