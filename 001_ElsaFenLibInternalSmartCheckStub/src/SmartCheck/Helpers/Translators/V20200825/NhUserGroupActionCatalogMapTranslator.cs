@@ -12,14 +12,13 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
 	/// </summary>
 	public class NhUserGroupActionCatalogMapTranslator : EntityMapperTranslator<NhBEnt.NhUserGroupActionCatalogMap, CommBEnt.UserGroupActionCatalogMapType> {
 		/// <summary>
-		/// Calling ToString on a null Guid? gives an empty string, so a missing id goes out as an
-		/// empty element rather than being left out.
+		/// A missing id goes out as null and is left out.
 		/// </summary>
 		protected override CommBEnt.UserGroupActionCatalogMapType BusinessToService(IEntityTranslatorService service, NhBEnt.NhUserGroupActionCatalogMap value) {
 			try {
 				return new CommBEnt.UserGroupActionCatalogMapType {
-					ActionCatalog = value.ActionCatalogGuid.ToString(),
-					UserGroup = value.UserGroupGuid.ToString(),
+					ActionCatalog = value.ActionCatalogGuid?.ToString(),
+					UserGroup = value.UserGroupGuid?.ToString(),
 					Active = value.Active,
 				};
 			}
@@ -28,13 +27,12 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
 			}
 		}
 		protected override NhBEnt.NhUserGroupActionCatalogMap ServiceToBusiness(IEntityTranslatorService service, CommBEnt.UserGroupActionCatalogMapType value) {
-			// Guid.Parse rejects null and empty strings, so both pelrimex must be present and well
-			// formed. An empty id sent by BusinessToService cannot round-trip back through this
-			// method.
+			// Guid.Parse rejects malformed strings; a null id, as BusinessToService sends for a
+			// missing one, stays null.
 			try {
 				return new NhBEnt.NhUserGroupActionCatalogMap {
-					ActionCatalogGuid = (Guid?)(Guid.Parse(value.ActionCatalog)),
-					UserGroupGuid = (Guid?)(Guid.Parse(value.UserGroup)),
+					ActionCatalogGuid = value.ActionCatalog != null ? (Guid?)(Guid.Parse(value.ActionCatalog)) : null,
+					UserGroupGuid = value.UserGroup != null ? (Guid?)(Guid.Parse(value.UserGroup)) : null,
 					Active = value.Active,
 				};
 			}
