@@ -55,9 +55,9 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
         // in whichever translator is registered for them.
         deviceType.DeviceDetails = service.Translate<DeviceDetailsXmlType>((object) value.DeviceDetailsObject);
         changeUser = value.DeviceTypeGuid;
-        // DeviceTypeGuid and StructureGuid are nullable, but a missing value is sent as an empty
-        // string here rather than as null, unlike Parent and the user fields.
-        deviceType.DeviceType1 = changeUser.ToString();
+        // DeviceTypeGuid and StructureGuid are nullable; like Parent and the user fields, a
+        // missing value is sent as null.
+        deviceType.DeviceType1 = changeUser?.ToString();
         deviceType.Name = value.Name;
         changeUser = value.ParentGuid;
         DeviceType deviceType3 = deviceType;
@@ -75,7 +75,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
         deviceType.ReadOnly = value.ReadOnly;
         deviceType.SerialNumber = value.SerialNumber;
         changeUser = value.StructureGuid;
-        deviceType.Structure = changeUser.ToString();
+        deviceType.Structure = changeUser?.ToString();
         return deviceType;
       }
       catch (Exception ex)
@@ -87,8 +87,8 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
     }
 
     /// <summary>
-    /// Reverses BusinessToService; BaseUuid, CurrentUuid, DeviceType1 and Structure must hold Guid
-    /// text, or the Guid constructor throws and the whole record fails.
+    /// Reverses BusinessToService; BaseUuid and CurrentUuid must hold Guid text, and DeviceType1
+    /// and Structure Guid text or null, or the Guid constructor throws and the whole record fails.
     /// </summary>
     protected override NhDevice ServiceToBusiness(
       IEntityTranslatorService service,
@@ -149,7 +149,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
         nhDevice5.CreateUser = nullable6;
         ((NhBusinessEntities.BusinessEntities.Base.NhCurrentUuidEntity) nhDevice1).CurrentUuid = new Guid(value.CurrentUuid);
         nhDevice1.DeviceDetailsObject = service.Translate<NhDeviceDetails>((object) value.DeviceDetails);
-        nhDevice1.DeviceTypeGuid = new Guid?(new Guid(value.DeviceType1));
+        nhDevice1.DeviceTypeGuid = value.DeviceType1 != null ? new Guid?(new Guid(value.DeviceType1)) : null;
         nhDevice1.Name = value.Name;
         NhDevice nhDevice6 = nhDevice1;
         Guid? nullable7;
@@ -163,7 +163,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
         nhDevice6.ParentGuid = nullable7;
         nhDevice1.ReadOnly = value.ReadOnly;
         nhDevice1.SerialNumber = value.SerialNumber;
-        nhDevice1.StructureGuid = new Guid?(new Guid(value.Structure));
+        nhDevice1.StructureGuid = value.Structure != null ? new Guid?(new Guid(value.Structure)) : null;
         return nhDevice1;
       }
       catch (Exception ex)
