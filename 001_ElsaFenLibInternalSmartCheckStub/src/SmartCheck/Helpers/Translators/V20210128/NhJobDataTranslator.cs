@@ -16,12 +16,12 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
         {
             try
             {
-                // A null JobConfigGuid becomes an empty string, which the reverse mapping cannot
-                // parse back into a Guid.
+                // A null JobConfigGuid becomes a null string, which the reverse mapping reads back
+                // as null.
                 return new JobDataType
                 {
                     CurrentUuid = value.CurrentUuid.ToString(),
-                    JobConfig = value.JobConfigGuid.ToString(),
+                    JobConfig = value.JobConfigGuid?.ToString(),
                     MeasurementTimeStamp = value.TimeStamp
                 };
             }
@@ -35,13 +35,13 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
         {
             try
             {
-                // CurrentUuid and JobConfig must be valid Guid strings, otherwise the exception is
-                // wrapped below.
+                // CurrentUuid must be a valid Guid string and JobConfig one or null, otherwise the
+                // exception is wrapped below.
                 return new NhJobData
                 {
                     CurrentUuid = new Guid(value.CurrentUuid),
                     TimeStamp = value.MeasurementTimeStamp,
-                    JobConfigGuid = new Guid?(new Guid(value.JobConfig))
+                    JobConfigGuid = value.JobConfig != null ? new Guid?(new Guid(value.JobConfig)) : null
                 };
             }
             catch (Exception e)
