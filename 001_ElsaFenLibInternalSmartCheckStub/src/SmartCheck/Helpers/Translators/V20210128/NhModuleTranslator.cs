@@ -28,7 +28,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
 					CreateDateSpecified = value.CreateDate != null,
 					CreateUser = value.CreateUser?.ToString(),
 					CurrentUuid = value.CurrentUuid.ToString(),
-					Device = value.DeviceGuid.ToString(),
+					Device = value.DeviceGuid?.ToString(),
 					ModuleDetails = value.ModuleDetailsObject == null ? null : service.Translate<ModuleDetailsXmlType>(value.ModuleDetailsObject),
 					Name = value.Name,
 					Removable = value.Removable,
@@ -46,7 +46,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
 		{
 			try
 			{
-				// A user string is parsed only when it is present. CurrentUuid and Device are
+				// A user or device string is parsed only when it is present. CurrentUuid is
 				// parsed without a null check, so a missing or malformed value fails the whole
 				// translation.
 				return new NhModule
@@ -57,7 +57,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
                     CreateDate = value.CreateDateSpecified ? (DateTime?)value.CreateDate : null,
                     CreateUser = value.CreateUser != null ? (Guid?)new Guid(value.CreateUser) : null,
                     CurrentUuid = new Guid(value.CurrentUuid),
-					DeviceGuid = new Guid(value.Device),
+					DeviceGuid = value.Device != null ? new Guid(value.Device) : (Guid?)null,
 					ModuleDetailsObject = value.ModuleDetails == null ? null : service.Translate<NhBusinessEntities.BusinessEntities.Details.Device.NhModuleDetails>(value.ModuleDetails),
 					Name = value.Name,
 					Removable = value.Removable,
