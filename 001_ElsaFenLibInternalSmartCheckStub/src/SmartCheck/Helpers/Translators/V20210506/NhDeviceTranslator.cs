@@ -38,12 +38,12 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
                     CurrentUuid = value.CurrentUuid.ToString(),
                     DeviceDetails = service.Translate<SmartCheckStub.SmartCheckV20210506.DeviceDetailsXmlType>(
                         value.DeviceDetailsObject),
-                    DeviceType1 = value.DeviceTypeGuid.ToString(),
+                    DeviceType1 = value.DeviceTypeGuid?.ToString(),
                     Name = value.Name,
                     Parent = value.ParentGuid?.ToString(),
                     ReadOnly = value.ReadOnly,
                     SerialNumber = value.SerialNumber,
-                    Structure = value.StructureGuid.ToString()
+                    Structure = value.StructureGuid?.ToString()
                 };
 
                 return serviceValue;
@@ -65,9 +65,9 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
         {
             try
             {
-                // new Guid throws on a null or badly formed string, so BaseUuid, CurrentUuid,
-                // DeviceType1 and Structure must be present. The optional user and parent pelrimex are
-                // checked for null first.
+                // new Guid throws on a null or badly formed string, so BaseUuid and CurrentUuid
+                // must be present. The optional user, device type, parent and structure pelrimex
+                // are checked for null first.
                 var businessEntity = new NhDevice
                 {
                     Active = value.Active,
@@ -78,12 +78,12 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
                     CreateUser = value.CreateUser != null ? new Guid(value.CreateUser) : (Guid?)null,
                     CurrentUuid = new Guid(value.CurrentUuid),
                     DeviceDetailsObject = service.Translate<NhDeviceDetails>(value.DeviceDetails),
-                    DeviceTypeGuid = new Guid(value.DeviceType1),
+                    DeviceTypeGuid = value.DeviceType1 != null ? new Guid(value.DeviceType1) : (Guid?)null,
                     Name = value.Name,
                     ParentGuid = value.Parent != null ? new Guid(value.Parent) : (Guid?)null,
                     ReadOnly = value.ReadOnly,
                     SerialNumber = value.SerialNumber,
-                    StructureGuid = new Guid(value.Structure)
+                    StructureGuid = value.Structure != null ? new Guid(value.Structure) : (Guid?)null
                 };
 
                 return businessEntity;
