@@ -25,13 +25,13 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
                     BaseUuid = value.BaseUuid.ToString(),
                     ChangeDate = value.ChangeDate ?? default,
                     ChangeDateSpecified = value.ChangeDate != null,
-                    ChangeUser = value.ChangeUser.ToString(),
+                    ChangeUser = value.ChangeUser?.ToString(),
                     CharacteristicValueConfig = value.CharacteristicValueConfigGuid?.ToString(),
                     CreateDate = value.CreateDate ?? default,
                     CreateDateSpecified = value.CreateDate != null,
-                    CreateUser = value.CreateUser.ToString(),
+                    CreateUser = value.CreateUser?.ToString(),
                     CurrentUuid = value.CurrentUuid.ToString(),
-                    ExternalDevice = value.ExternalDeviceGuid.ToString(),
+                    ExternalDevice = value.ExternalDeviceGuid?.ToString(),
                     ExternalOutputDetails = value.ExternalOutputDetailsObject == null ? null : service.Translate<ExternalOutputDetailsXmlType>(value.ExternalOutputDetailsObject),
                     MeasurementConfig = value.MeasurementConfigGuid?.ToString(),
                     Name = value.Name,
@@ -48,20 +48,20 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
         {
             try
             {
-                // Optional config pelrimex are only parsed when present; required pelrimex such as
-                // ExternalDevice throw on null or malformed strings and are reported as
-                // CommunicationTranslatorException.
+                // Optional config pelrimex, users and ExternalDevice are only parsed when present;
+                // required pelrimex such as BaseUuid throw on null or malformed strings and are
+                // reported as CommunicationTranslatorException.
                 return new NhExternalOutput
                 {
                     Active = value.Active,
                     BaseUuid = new System.Guid(value.BaseUuid),
                     ChangeDate = value.ChangeDateSpecified ? value.ChangeDate : default(System.DateTime?),
-                    ChangeUser = new System.Guid( value.ChangeUser),
+                    ChangeUser = value.ChangeUser != null ? new System.Guid( value.ChangeUser) : (System.Guid?)null,
                     CharacteristicValueConfigGuid = value.CharacteristicValueConfig != null ? new System.Guid(value.CharacteristicValueConfig) : (System.Guid?) null,
                     CreateDate = value.CreateDateSpecified ? value.CreateDate : default(System.DateTime?),
-                    CreateUser = new System.Guid( value.CreateUser),
+                    CreateUser = value.CreateUser != null ? new System.Guid( value.CreateUser) : (System.Guid?)null,
                     CurrentUuid = new System.Guid( value.CurrentUuid),
-                    ExternalDeviceGuid = new System.Guid(value.ExternalDevice),
+                    ExternalDeviceGuid = value.ExternalDevice != null ? new System.Guid(value.ExternalDevice) : (System.Guid?)null,
                     ExternalOutputDetailsObject = value.ExternalOutputDetails == null ? null : service.Translate<NhExternalOutputDetails>(value.ExternalOutputDetails),
                     MeasurementConfigGuid = value.MeasurementConfig != null ? new System.Guid(value.MeasurementConfig) : (System.Guid?) null,
                     Name = value.Name,
