@@ -22,7 +22,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
                     CreateDate = value.CreateDate,
                     CreateDateSpecified = true,
                     CurrentUuid = value.CurrentUuid.ToString(),
-                    DeviceType = value.DeviceTypeGuid.ToString(),
+                    DeviceType = value.DeviceTypeGuid?.ToString(),
                     FilterDetails = service.Translate<SmartCheckV20210506.FilterDetailsXmlType>(value.FilterDetailsObject),
                     Name = value.Name
                 };
@@ -38,12 +38,13 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
             try
             {
                 // An unspecified CreateDate becomes DateTime's default value, not the service
-                // value, and new Guid fails on a missing or malformed CurrentUuid or DeviceType.
+                // value, and new Guid fails on a missing CurrentUuid or a malformed CurrentUuid or
+                // DeviceType.
                 return new NhBusinessEntities.NhFilterConfig()
                 {
                     CreateDate = value.CreateDateSpecified ? value.CreateDate : new DateTime(),
                     CurrentUuid = new Guid(value.CurrentUuid),
-                    DeviceTypeGuid = new Guid(value.DeviceType),
+                    DeviceTypeGuid = value.DeviceType != null ? new Guid(value.DeviceType) : (Guid?)null,
                     FilterDetailsObject = service.Translate<NhBusinessEntities.Details.Device.NhFilterDetails>(value.FilterDetails),
                     Name = value.Name
                 };
