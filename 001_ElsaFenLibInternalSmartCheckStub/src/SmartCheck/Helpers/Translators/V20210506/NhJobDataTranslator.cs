@@ -28,7 +28,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
                 return new JobDataType()
                 {
                     CurrentUuid = value.CurrentUuid.ToString(),
-                    JobConfig = value.JobConfigGuid.ToString(),
+                    JobConfig = value.JobConfigGuid?.ToString(),
                     MeasurementTimeStamp = value.TimeStamp,
                 };
             }
@@ -48,7 +48,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
 
                 entity.CurrentUuid = new Guid(value.CurrentUuid);
                 entity.TimeStamp = value.MeasurementTimeStamp;
-                entity.JobConfigGuid = new Guid?(new Guid(value.JobConfig));
+                entity.JobConfigGuid = value.JobConfig != null ? new Guid?(new Guid(value.JobConfig)) : null;
 
                 return entity;
             }
