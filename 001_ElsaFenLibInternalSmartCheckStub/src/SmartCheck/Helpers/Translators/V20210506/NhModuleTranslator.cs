@@ -31,7 +31,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
                     CreateUser      = value.CreateUser?.ToString( ),
 
                     CurrentUuid     = value.CurrentUuid.ToString( ),//Guid
-                    Device          = value.DeviceGuid.ToString( ),
+                    Device          = value.DeviceGuid?.ToString( ),
 
                     ModuleDetails   = value.ModuleDetailsObject == null ? null : service.Translate<ModuleDetailsXmlType>( value.ModuleDetailsObject ),
                     Name            = value.Name,
@@ -51,8 +51,8 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
         /// </summary>
         protected override NhModule ServiceToBusiness( IEntityTranslatorService service, ModuleType value ) {
             try {
-                // CurrentUuid and Device are required: a null or malformed value makes new Guid
-                // throw, and the whole module translation fails.
+                // CurrentUuid is required: a null or malformed value makes new Guid throw, and the
+                // whole module translation fails. A null Device gives no device.
                 NhModule result = new NhModule {
                     Attached        = value.Attached,
 
@@ -62,7 +62,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
                     CreateUser      = value.CreateUser != null ? new Guid( value.CreateUser ) : ( Guid? ) null,
 
                     CurrentUuid     = new Guid( value.CurrentUuid ),//Guid
-                    DeviceGuid      = new Guid( value.Device ),
+                    DeviceGuid      = value.Device != null ? new Guid( value.Device ) : (Guid?)null,
 
                     ModuleDetailsObject = value.ModuleDetails == null ? null : service.Translate<NhModuleDetails>( value.ModuleDetails ),
                     Name            = value.Name,
