@@ -19,8 +19,8 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
             {
                 return new UserGroupActionCatalogMapType()
                 {
-                    ActionCatalog = value.ActionCatalogGuid.ToString(),
-                    UserGroup = value.UserGroupGuid.ToString(),
+                    ActionCatalog = value.ActionCatalogGuid?.ToString(),
+                    UserGroup = value.UserGroupGuid?.ToString(),
                     Active = value.Active
                 };
             }
@@ -37,8 +37,8 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
             {
                 return new NhUserGroupActionCatalogMap()
                 {
-                    ActionCatalogGuid = new Guid(value.ActionCatalog),
-                    UserGroupGuid = new Guid(value.UserGroup),
+                    ActionCatalogGuid = value.ActionCatalog != null ? new Guid(value.ActionCatalog) : (Guid?)null,
+                    UserGroupGuid = value.UserGroup != null ? new Guid(value.UserGroup) : (Guid?)null,
                     Active = value.Active
                 };
             }
