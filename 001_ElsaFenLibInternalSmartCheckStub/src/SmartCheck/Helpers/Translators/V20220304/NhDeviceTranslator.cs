@@ -33,12 +33,12 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
                     CreateUser = value.CreateUser?.ToString(),
                     CurrentUuid = value.CurrentUuid.ToString(),
                     DeviceDetails = service.Translate<SmartCheckStub.SmartCheckV20220304.DeviceDetailsXmlType>(value.DeviceDetailsObject),
-                    DeviceType1 = value.DeviceTypeGuid.ToString(),
+                    DeviceType1 = value.DeviceTypeGuid?.ToString(),
                     Name = value.Name,
                     Parent = value.ParentGuid?.ToString(),
                     ReadOnly = value.ReadOnly,
                     SerialNumber = value.SerialNumber,
-                    Structure = value.StructureGuid.ToString(),
+                    Structure = value.StructureGuid?.ToString(),
                 };
             }
             catch (Exception ex)
@@ -50,9 +50,9 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
         }
 
         /// <summary>
-        /// The required pelrimex (BaseUuid, CurrentUuid, DeviceType1, Structure) go through new
-        /// Guid(string). A null or malformed value throws, and the catch below turns that into a
-        /// translator error.
+        /// The required pelrimex (BaseUuid, CurrentUuid) go through new Guid(string). A null or
+        /// malformed value throws, and the catch below turns that into a translator error.
+        /// DeviceType1 and Structure, like the other optional ones, are parsed only when non-null.
         /// </summary>
         protected override NhBusinessEntities.BusinessEntities.NhDevice ServiceToBusiness(Basics.Interfaces.EntityTranslator.IEntityTranslatorService service, DeviceType value)
         {
@@ -71,12 +71,12 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
                     CreateUser = value.CreateUser != null ? new Guid(value.CreateUser) : (Guid?)null,
                     CurrentUuid = new Guid(value.CurrentUuid),
                     DeviceDetailsObject = service.Translate<NhBusinessEntities.BusinessEntities.Details.Device.NhDeviceDetails>(value.DeviceDetails),
-                    DeviceTypeGuid = new Guid(value.DeviceType1),
+                    DeviceTypeGuid = value.DeviceType1 != null ? new Guid(value.DeviceType1) : (Guid?)null,
                     Name = value.Name,
                     ParentGuid = value.Parent != null ? new Guid(value.Parent) : (Guid?)null,
                     ReadOnly = value.ReadOnly,
                     SerialNumber = value.SerialNumber,
-                    StructureGuid = new Guid(value.Structure),
+                    StructureGuid = value.Structure != null ? new Guid(value.Structure) : (Guid?)null,
                 };
             }
             catch (Exception ex)
