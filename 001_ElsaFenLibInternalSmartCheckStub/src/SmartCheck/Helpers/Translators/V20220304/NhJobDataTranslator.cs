@@ -20,7 +20,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
                 return new JobDataType
                 {
                     CurrentUuid = value.CurrentUuid.ToString(),
-                    JobConfig = value.JobConfigGuid.ToString(),
+                    JobConfig = value.JobConfigGuid?.ToString(),
                     MeasurementTimeStamp = value.TimeStamp
                 };
             }
@@ -36,13 +36,13 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
         {
             try
             {
-                // CurrentUuid and JobConfig must both be valid GUID strings. If either is null or
-                // malformed, the method throws and nothing partial is returned.
+                // CurrentUuid must be a valid GUID string and JobConfig one or null. If CurrentUuid
+                // is null or either is malformed, the method throws and nothing partial is returned.
                 return new NhJobData
                 {
                     CurrentUuid = new Guid(value.CurrentUuid),
                     TimeStamp = value.MeasurementTimeStamp,
-                    JobConfigGuid = new Guid(value.JobConfig)
+                    JobConfigGuid = value.JobConfig != null ? new Guid(value.JobConfig) : (Guid?)null
                 };
             }
             catch (Exception ex)
