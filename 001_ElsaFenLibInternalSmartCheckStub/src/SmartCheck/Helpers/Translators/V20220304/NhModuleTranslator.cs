@@ -29,7 +29,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
                     CreateDateSpecified = (value.CreateDate != null),
                     CreateUser = value.CreateUser?.ToString(),
                     CurrentUuid = value.CurrentUuid.ToString(),
-                    Device = value.DeviceGuid.ToString(),
+                    Device = value.DeviceGuid?.ToString(),
                     ModuleDetails = value.ModuleDetailsObject == null ? null : 
                             service.Translate<ModuleDetailsXmlType>(value.ModuleDetailsObject),
                     Name = value.Name,
@@ -49,7 +49,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
         {
             try
             {
-                // ChangeUser and CreateUser may be null, but CurrentUuid and Device are required:
+                // ChangeUser, CreateUser and Device may be null, but CurrentUuid is required:
                 // a null or malformed string there throws and the whole module fails to translate.
                 return new NhModule
                 {
@@ -59,7 +59,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
                     CreateDate = value.CreateDateSpecified ? (DateTime?)value.CreateDate : null,
                     CreateUser = value.CreateUser != null ? new Guid(value.CreateUser) : (Guid?)null,
                     CurrentUuid = new Guid(value.CurrentUuid),
-                    DeviceGuid = new Guid(value.Device),
+                    DeviceGuid = value.Device != null ? new Guid(value.Device) : (Guid?)null,
                     ModuleDetailsObject = value.ModuleDetails == null? null :
                             service.Translate<NhBusinessEntities.BusinessEntities.Details.Device.NhModuleDetails>(value.ModuleDetails),
                     Name = value.Name,
