@@ -17,8 +17,8 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
             {
                 return new SmartCheckV20220304.UserGroupActionCatalogMapType
                 {
-                    ActionCatalog = value.ActionCatalogGuid.ToString(),
-                    UserGroup = value.UserGroupGuid.ToString(),
+                    ActionCatalog = value.ActionCatalogGuid?.ToString(),
+                    UserGroup = value.UserGroupGuid?.ToString(),
                     Active = value.Active,
                 };
             }
@@ -29,7 +29,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
         }
 
         /// <summary>
-        /// Both ActionCatalog and UserGroup must be valid Guid strings; a null or malformed one
+        /// Both ActionCatalog and UserGroup must be valid Guid strings or null; a malformed one
         /// throws and is reported as a translation error, so the mapping is never half-built.
         /// </summary>
         protected override NhUserGroupActionCatalogMap ServiceToBusiness(IEntityTranslatorService service, SmartCheckV20220304.UserGroupActionCatalogMapType value)
@@ -38,8 +38,8 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
             {
                 return new NhUserGroupActionCatalogMap
                 {
-                    ActionCatalogGuid = new Guid(value.ActionCatalog),
-                    UserGroupGuid = new Guid(value.UserGroup),
+                    ActionCatalogGuid = value.ActionCatalog != null ? new Guid(value.ActionCatalog) : (Guid?)null,
+                    UserGroupGuid = value.UserGroup != null ? new Guid(value.UserGroup) : (Guid?)null,
                     Active = value.Active,
                 };
             }
