@@ -32,12 +32,12 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
                                           CreateUser = value.CreateUser?.ToString(),
                                           CurrentUuid = value.CurrentUuid.ToString(),
                                           DeviceDetails = service.Translate<SmartCheckStub.SmartCheckV20221117.DeviceDetailsXmlType>(value.DeviceDetailsObject),
-                                          DeviceType1 = value.DeviceTypeGuid.ToString(),
+                                          DeviceType1 = value.DeviceTypeGuid?.ToString(),
                                           Name = value.Name,
                                           Parent = value.ParentGuid?.ToString(),
                                           ReadOnly = value.ReadOnly,
                                           SerialNumber = value.SerialNumber,
-                                          Structure = value.StructureGuid.ToString()
+                                          Structure = value.StructureGuid?.ToString()
                                       };
                 return serviceType;
             }
@@ -55,9 +55,9 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
         {
             try
             {
-                // new Guid throws on a null or malformed string, so BaseUuid, CurrentUuid,
-                // DeviceType1 and Structure must always be present and well formed; only
-                // ChangeUser, CreateUser and Parent may be null.
+                // new Guid throws on a null or malformed string, so BaseUuid and CurrentUuid must
+                // always be present and well formed; only ChangeUser, CreateUser, DeviceType1,
+                // Parent and Structure may be null.
                 var nhDevice = new NhDevice
                                    {
                                        Active = value.Active,
@@ -68,12 +68,12 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
                                        CreateUser = value.CreateUser != null ? (Guid?)new Guid(value.CreateUser) : null,
                                        CurrentUuid = new Guid(value.CurrentUuid),
                                        DeviceDetailsObject = service.Translate<NhDeviceDetails>(value.DeviceDetails),
-                                       DeviceTypeGuid = new Guid(value.DeviceType1),
+                                       DeviceTypeGuid = value.DeviceType1 != null ? new Guid(value.DeviceType1) : (Guid?)null,
                                        Name = value.Name,
                                        ParentGuid = value.Parent != null ? (Guid?)new Guid(value.Parent) : null,
                                        ReadOnly = value.ReadOnly,
                                        SerialNumber = value.SerialNumber,
-                                       StructureGuid = new Guid(value.Structure)
+                                       StructureGuid = value.Structure != null ? new Guid(value.Structure) : (Guid?)null
                                    };
                 return nhDevice;
             }
