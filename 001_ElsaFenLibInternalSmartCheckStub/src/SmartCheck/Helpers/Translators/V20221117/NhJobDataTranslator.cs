@@ -20,7 +20,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
                 return new JobDataType
                 {
                     CurrentUuid = value.CurrentUuid.ToString(),
-                    JobConfig = value.JobConfigGuid.ToString(),
+                    JobConfig = value.JobConfigGuid?.ToString(),
                     MeasurementTimeStamp = value.TimeStamp
                 };
             }
@@ -31,8 +31,8 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
         }
 
         /// <summary>
-        /// CurrentUuid and JobConfig must parse as Guids, otherwise translation fails with the
-        /// wrapped exception.
+        /// CurrentUuid and a present JobConfig must parse as Guids, otherwise translation fails
+        /// with the wrapped exception.
         /// </summary>
         protected override NhJobData ServiceToBusiness(IEntityTranslatorService service, JobDataType value)
         {
@@ -42,7 +42,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
                 {
                     CurrentUuid = new Guid(value.CurrentUuid),
                     TimeStamp = value.MeasurementTimeStamp,
-                    JobConfigGuid = new Guid(value.JobConfig)
+                    JobConfigGuid = value.JobConfig != null ? new Guid(value.JobConfig) : (Guid?)null
                 };
             }
             catch (Exception e)
