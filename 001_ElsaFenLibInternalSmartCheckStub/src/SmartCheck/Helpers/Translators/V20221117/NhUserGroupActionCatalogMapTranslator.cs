@@ -21,8 +21,8 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
             {
                 return new UserGroupActionCatalogMapType
                 {
-                    ActionCatalog = value.ActionCatalogGuid.ToString(),
-                    UserGroup = value.UserGroupGuid.ToString(),
+                    ActionCatalog = value.ActionCatalogGuid?.ToString(),
+                    UserGroup = value.UserGroupGuid?.ToString(),
                     Active = value.Active,
                 };
             }
@@ -35,7 +35,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
         }
 
         /// <summary>
-        /// Both references must be valid Guid strings. A null or malformed one throws, which is
+        /// Both references must be valid Guid strings or null. A malformed one throws, which is
         /// reported as a translation error for this contract type.
         /// </summary>
         protected override NhUserGroupActionCatalogMap ServiceToBusiness(
@@ -47,8 +47,8 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
             {
                 return new NhUserGroupActionCatalogMap
                 {
-                    ActionCatalogGuid = new System.Guid(value.ActionCatalog),
-                    UserGroupGuid = new System.Guid(value.UserGroup),
+                    ActionCatalogGuid = value.ActionCatalog != null ? new System.Guid(value.ActionCatalog) : (System.Guid?)null,
+                    UserGroupGuid = value.UserGroup != null ? new System.Guid(value.UserGroup) : (System.Guid?)null,
                     Active = value.Active,
                 };
             }
