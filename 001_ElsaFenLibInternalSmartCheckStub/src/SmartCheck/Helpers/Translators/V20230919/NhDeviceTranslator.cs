@@ -16,7 +16,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
     {
         /// <summary>
         /// Guids go out in the default ToString format; nullable Guids (ChangeUser, CreateUser,
-        /// Parent) become null strings rather than empty ones.
+        /// DeviceTypeGuid, Parent, StructureGuid) become null strings rather than empty ones.
         /// </summary>
         protected override DeviceType BusinessToService(IEntityTranslatorService service, NhDevice value)
         {
@@ -34,12 +34,12 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
                     CreateUser = value.CreateUser?.ToString(),
                     CurrentUuid = value.CurrentUuid.ToString(),
                     DeviceDetails = service.Translate<DeviceDetailsXmlType>(value.DeviceDetailsObject),
-                    DeviceType1 = value.DeviceTypeGuid.ToString(),
+                    DeviceType1 = value.DeviceTypeGuid?.ToString(),
                     Name = value.Name,
                     Parent = value.ParentGuid?.ToString(),
                     ReadOnly = value.ReadOnly,
                     SerialNumber = value.SerialNumber,
-                    Structure = value.StructureGuid.ToString()
+                    Structure = value.StructureGuid?.ToString()
                 };
             }
             catch (Exception ex)
@@ -50,8 +50,8 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
 
         /// <summary>
         /// Parsing with new Guid throws FormatException on a malformed identifier and
-        /// ArgumentNullException on a null BaseUuid, CurrentUuid, DeviceType1 or Structure; both
-        /// end up in the wrapped exception.
+        /// ArgumentNullException on a null BaseUuid or CurrentUuid; both end up in the wrapped
+        /// exception. A null DeviceType1 or Structure stays null.
         /// </summary>
         protected override NhDevice ServiceToBusiness(IEntityTranslatorService service, DeviceType value)
         {
@@ -67,12 +67,12 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
                     CreateUser = value.CreateUser != null ? new Guid(value.CreateUser) : (Guid?)null,
                     CurrentUuid = new Guid(value.CurrentUuid),
                     DeviceDetailsObject = service.Translate<NhDeviceDetails>(value.DeviceDetails),
-                    DeviceTypeGuid = new Guid(value.DeviceType1),
+                    DeviceTypeGuid = value.DeviceType1 != null ? new Guid(value.DeviceType1) : (Guid?)null,
                     Name = value.Name,
                     ParentGuid = value.Parent != null ? new Guid(value.Parent) : (Guid?)null,
                     ReadOnly = value.ReadOnly,
                     SerialNumber = value.SerialNumber,
-                    StructureGuid = new Guid(value.Structure),
+                    StructureGuid = value.Structure != null ? new Guid(value.Structure) : (Guid?)null,
                 };
             }
             catch (Exception ex)
