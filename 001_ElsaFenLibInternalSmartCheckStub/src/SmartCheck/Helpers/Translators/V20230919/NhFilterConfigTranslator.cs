@@ -23,7 +23,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
                CreateDate = value.CreateDate,
                CreateDateSpecified = true,
                CurrentUuid = value.CurrentUuid.ToString(),
-               DeviceType = value.DeviceTypeGuid.ToString(),
+               DeviceType = value.DeviceTypeGuid?.ToString(),
                FilterDetails = service.Translate<Smartcheck.FilterDetailsXmlType>(value.FilterDetailsObject),
                Name = value.Name
             };
@@ -42,7 +42,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
             {
                CreateDate = value.CreateDateSpecified ? value.CreateDate : new DateTime(),
                CurrentUuid = new Guid(value.CurrentUuid),
-               DeviceTypeGuid = new Guid(value.DeviceType),
+               DeviceTypeGuid = value.DeviceType != null ? new Guid(value.DeviceType) : (Guid?)null,
                FilterDetailsObject = service.Translate<NhBusinessEntities.BusinessEntities.Details.Device.NhFilterDetails>(value.FilterDetails),
                Name = value.Name
             };
