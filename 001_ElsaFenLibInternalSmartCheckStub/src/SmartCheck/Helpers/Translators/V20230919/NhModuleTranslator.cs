@@ -33,7 +33,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
                     CreateDateSpecified = value.CreateDate != null,
                     CreateUser = value.CreateUser?.ToString(),
                     CurrentUuid = value.CurrentUuid.ToString(),
-                    Device = value.DeviceGuid.ToString(),
+                    Device = value.DeviceGuid?.ToString(),
                     ModuleDetails = value.ModuleDetailsObject == null ? null : service.Translate<ModuleDetailsXmlType>(value.ModuleDetailsObject),
                     Name = value.Name,
                     Removable = value.Removable,
@@ -48,7 +48,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
         }
 
         /// <summary>
-        /// Users are optional and parsed only when not null, but CurrentUuid and Device are
+        /// Users and Device are optional and parsed only when not null, but CurrentUuid is
         /// required: a null or malformed string throws and is wrapped below.
         /// </summary>
         protected override NhModule ServiceToBusiness(IEntityTranslatorService service, ModuleType value)
@@ -63,7 +63,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
                     CreateDate = value.CreateDateSpecified ? value.CreateDate : (DateTime?)null,
                     CreateUser = value.CreateUser != null ? new Guid(value.CreateUser) : (Guid?)null,
                     CurrentUuid = new Guid(value.CurrentUuid),
-                    DeviceGuid = new Guid(value.Device),
+                    DeviceGuid = value.Device != null ? new Guid(value.Device) : (Guid?)null,
                     ModuleDetailsObject = value.ModuleDetails == null ? null : service.Translate<NhModuleDetails>(value.ModuleDetails),
                     Name = value.Name,
                     Removable = value.Removable,
