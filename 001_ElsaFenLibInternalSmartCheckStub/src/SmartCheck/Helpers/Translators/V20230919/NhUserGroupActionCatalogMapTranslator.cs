@@ -31,8 +31,8 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
         // Both Guids are written in the default "D" format, which ServiceToBusiness parses back.
         var getData = new UserGroupActionCatalogMapType()
         {
-            ActionCatalog = value.ActionCatalogGuid.ToString(),
-            UserGroup = value.UserGroupGuid.ToString(),
+            ActionCatalog = value.ActionCatalogGuid?.ToString(),
+            UserGroup = value.UserGroupGuid?.ToString(),
             Active = value.Active
         };
         return getData;
@@ -54,15 +54,15 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
     /// <exception cref="CommunicationTranslatorException">Is thrown when the subclass implementation of this class throws.</exception>
     protected override NhUserGroupActionCatalogMap ServiceToBusiness(IEntityTranslatorService service, UserGroupActionCatalogMapType value)
     {
-      // Both identifiers are required; a null or malformed string throws and is rewrapped below.
+      // A null identifier stays null; a malformed string throws and is rewrapped below.
       try
       {
         // No check is made that the user group or the action catalog exists; the record is built
         // only from the two Guids.
         var getData = new NhUserGroupActionCatalogMap()
         {
-            ActionCatalogGuid = new Guid(value.ActionCatalog),
-            UserGroupGuid = new Guid(value.UserGroup),
+            ActionCatalogGuid = value.ActionCatalog != null ? new Guid(value.ActionCatalog) : (Guid?)null,
+            UserGroupGuid = value.UserGroup != null ? new Guid(value.UserGroup) : (Guid?)null,
             Active = value.Active
         };
         return getData;
