@@ -34,12 +34,12 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
 					CreateUser = value.CreateUser?.ToString(),
 					CurrentUuid = value.CurrentUuid.ToString(),
 					DeviceDetails = service.Translate<NsSmartCheckService20250623.DeviceDetailsXmlType>(value.DeviceDetailsObject),
-					DeviceType1 = value.DeviceTypeGuid.ToString(),
+					DeviceType1 = value.DeviceTypeGuid?.ToString(),
 					Name = value.Name,
 					Parent = value.ParentGuid?.ToString(),
 					ReadOnly = value.ReadOnly,
 					SerialNumber = value.SerialNumber,
-					Structure = value.StructureGuid.ToString(),
+					Structure = value.StructureGuid?.ToString(),
 				};
 			}
 			catch (Exception e)
@@ -50,8 +50,9 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
 
 		/// <summary>
 		/// Required identifier strings are parsed with new Guid. A null or malformed string throws,
-		/// and the exception is wrapped below. Optional user and parent identifiers become null
-		/// only when the string is null; an empty string still fails to parse.
+		/// and the exception is wrapped below. Optional user, device type, parent and structure
+		/// identifiers become null only when the string is null; an empty string still fails to
+		/// parse.
 		/// </summary>
 		protected override NhDevice ServiceToBusiness(IEntityTranslatorService service, NsSmartCheckService20250623.DeviceType value)
 		{
@@ -67,12 +68,12 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
 					CreateUser = value.CreateUser != null ? new Guid?(new Guid(value.CreateUser)) : null,
 					CurrentUuid = new Guid(value.CurrentUuid),
 					DeviceDetailsObject = service.Translate<NhDeviceDetails>(value.DeviceDetails),
-					DeviceTypeGuid = new Guid(value.DeviceType1),
+					DeviceTypeGuid = value.DeviceType1 != null ? new Guid(value.DeviceType1) : (Guid?)null,
 					Name = value.Name,
 					ParentGuid = value.Parent != null ? new Guid?(new Guid(value.Parent)) : null,
 					ReadOnly = value.ReadOnly,
 					SerialNumber = value.SerialNumber,
-					StructureGuid = new Guid(value.Structure),
+					StructureGuid = value.Structure != null ? new Guid(value.Structure) : (Guid?)null,
 
 				};
 			}
