@@ -27,13 +27,13 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
                     BaseUuid = value.BaseUuid.ToString(),
                     ChangeDate = value.ChangeDate.GetValueOrDefault(),
                     ChangeDateSpecified = value.ChangeDate.HasValue,
-                    ChangeUser = (string)value.ChangeUser.ToString(),
+                    ChangeUser = (string)value.ChangeUser?.ToString(),
                     CharacteristicValueConfig = (string)(value.CharacteristicValueConfigGuid.HasValue ? value.CharacteristicValueConfigGuid.ToString() : (object)null),
                     CreateDate = value.CreateDate.GetValueOrDefault(),
                     CreateDateSpecified = value.CreateDate.HasValue,
-                    CreateUser = (string)value.CreateUser.ToString(),
+                    CreateUser = (string)value.CreateUser?.ToString(),
                     CurrentUuid = value.CurrentUuid.ToString(),
-                    ExternalDevice = (string)value.ExternalDeviceGuid.ToString(),
+                    ExternalDevice = (string)value.ExternalDeviceGuid?.ToString(),
                     ExternalOutputDetails = (object)value.ExternalOutputDetailsObject == null ? (ExternalOutputDetailsXmlType)null : service.Translate<ExternalOutputDetailsXmlType>((object)value.ExternalOutputDetailsObject),
                     MeasurementConfig = (string)(value.MeasurementConfigGuid.HasValue ? value.MeasurementConfigGuid.GetValueOrDefault().ToString() : (object)null),
                     Name = value.Name
@@ -46,8 +46,8 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
         }
 
         /// <summary>
-        /// Every Guid string except the two optional configs must parse; a null or malformed string
-        /// throws and is wrapped as a translation error.
+        /// Every Guid string except the two optional configs, the users and the external device
+        /// must parse; a null or malformed string throws and is wrapped as a translation error.
         /// </summary>
         protected override NhExternalOutput ServiceToBusiness(
           IEntityTranslatorService service,
@@ -60,12 +60,12 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
                     Active = value.Active,
                     BaseUuid = new Guid(value.BaseUuid),
                     ChangeDate = value.ChangeDateSpecified ? new DateTime?(value.ChangeDate) : new DateTime?(),
-                    ChangeUser = new Guid?(new Guid(value.ChangeUser)),
+                    ChangeUser = value.ChangeUser != null ? new Guid?(new Guid(value.ChangeUser)) : null,
                     CharacteristicValueConfigGuid = value.CharacteristicValueConfig != null ? new Guid?(new Guid(value.CharacteristicValueConfig)) : new Guid?(),
                     CreateDate = value.CreateDateSpecified ? new DateTime?(value.CreateDate) : new DateTime?(),
-                    CreateUser = new Guid?(new Guid(value.CreateUser)),
+                    CreateUser = value.CreateUser != null ? new Guid?(new Guid(value.CreateUser)) : null,
                     CurrentUuid = new Guid(value.CurrentUuid),
-                    ExternalDeviceGuid = new Guid?(new Guid(value.ExternalDevice)),
+                    ExternalDeviceGuid = value.ExternalDevice != null ? new Guid?(new Guid(value.ExternalDevice)) : null,
                     ExternalOutputDetailsObject = value.ExternalOutputDetails == null ? (NhExternalOutputDetails)null : service.Translate<NhExternalOutputDetails>((object)value.ExternalOutputDetails),
                     MeasurementConfigGuid = value.MeasurementConfig != null ? new Guid?(new Guid(value.MeasurementConfig)) : new Guid?(),
                     Name = value.Name
