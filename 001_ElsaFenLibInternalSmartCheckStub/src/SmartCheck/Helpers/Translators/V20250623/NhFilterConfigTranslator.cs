@@ -20,7 +20,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
                     CreateDate = value.CreateDate,
                     CreateDateSpecified = true,
                     CurrentUuid = ((NhCurrentUuidEntity)value).CurrentUuid.ToString(),
-                    DeviceType = value.DeviceTypeGuid.ToString(),
+                    DeviceType = value.DeviceTypeGuid?.ToString(),
                     FilterDetails = service.Translate<FilterDetailsXmlType>(value.FilterDetailsObject),
                     Name = value.Name
                 };
@@ -42,7 +42,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
                 ((NhCurrentUuidEntity)nhFilterConfig).CurrentUuid = new Guid(value.CurrentUuid);
                 // new Guid throws on null or badly formed text, which surfaces as the wrapped
                 // translation error.
-                nhFilterConfig.DeviceTypeGuid = new Guid(value.DeviceType);
+                nhFilterConfig.DeviceTypeGuid = value.DeviceType != null ? new Guid(value.DeviceType) : (Guid?)null;
                 nhFilterConfig.FilterDetailsObject = service.Translate<NhFilterDetails>(value.FilterDetails);
                 nhFilterConfig.Name = value.Name;
                 return nhFilterConfig;
