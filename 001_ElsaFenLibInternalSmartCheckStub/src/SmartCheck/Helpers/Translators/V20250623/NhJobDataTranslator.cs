@@ -22,7 +22,7 @@ public class NhJobDataTranslator : EntityMapperTranslator<BusinessEntity, Servic
             return new ServiceEntity()
             {
                 CurrentUuid = value.CurrentUuid.ToString(),
-                JobConfig = value.JobConfigGuid.ToString(),
+                JobConfig = value.JobConfigGuid?.ToString(),
                 MeasurementTimeStamp = value.TimeStamp
             };
         }
@@ -33,8 +33,8 @@ public class NhJobDataTranslator : EntityMapperTranslator<BusinessEntity, Servic
     }
 
     /// <summary>
-    /// CurrentUuid and JobConfig must both be parseable Guid strings, otherwise a translation error
-    /// is thrown.
+    /// CurrentUuid and a present JobConfig must be parseable Guid strings, otherwise a translation
+    /// error is thrown.
     /// </summary>
     protected override BusinessEntity ServiceToBusiness(IEntityTranslatorService service, ServiceEntity value)
     {
@@ -44,7 +44,7 @@ public class NhJobDataTranslator : EntityMapperTranslator<BusinessEntity, Servic
             {
                 CurrentUuid = new Guid(value.CurrentUuid),
                 TimeStamp = value.MeasurementTimeStamp,
-                JobConfigGuid = new Guid(value.JobConfig)
+                JobConfigGuid = value.JobConfig != null ? new Guid(value.JobConfig) : (Guid?)null
             };
         }
         catch (Exception e)
