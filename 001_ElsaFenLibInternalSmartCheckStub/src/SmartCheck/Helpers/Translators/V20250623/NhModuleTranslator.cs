@@ -46,7 +46,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
                     CreateDateSpecified = value.CreateDate.HasValue,
                     CreateUser = value.CreateUser.HasValue ? value.CreateUser.ToString() : null,
                     CurrentUuid = ((NhCurrentUuidEntity)value).CurrentUuid.ToString(),
-                    Device = value.DeviceGuid.ToString(),
+                    Device = value.DeviceGuid?.ToString(),
                     ModuleDetails = value.ModuleDetailsObject == null ? null : service.Translate<ModuleDetailsXmlType>(value.ModuleDetailsObject),
                     Name = value.Name,
                     Removable = value.Removable,
@@ -83,8 +83,8 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
             try
             {
                 // The user fields are parsed only when non-null, but new Guid still throws on a
-                // malformed string; CurrentUuid and Device are parsed without a null check, so
-                // either one being null fails the whole translation.
+                // malformed string; CurrentUuid is parsed without a null check, so a null one fails
+                // the whole translation.
                 result = new NhModule
                 {
                     Attached = value.Attached,
@@ -94,8 +94,8 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
                     CreateUser = value.CreateUser != null ? (Guid?)new Guid(value.CreateUser) : null
                 };
                 ((NhCurrentUuidEntity)result).CurrentUuid = new Guid(value.CurrentUuid);
-                // Device carries the device identity as a Guid string and must parse.
-                result.DeviceGuid = new Guid(value.Device);
+                // Device carries the device identity as a Guid string; a null one gives no device.
+                result.DeviceGuid = value.Device != null ? new Guid(value.Device) : (Guid?)null;
                 // Details are optional in both directions; null is kept as null instead of being
                 // passed to the nested translator.
                 result.ModuleDetailsObject = value.ModuleDetails == null ? null : service.Translate<NhModuleDetails>(value.ModuleDetails);
