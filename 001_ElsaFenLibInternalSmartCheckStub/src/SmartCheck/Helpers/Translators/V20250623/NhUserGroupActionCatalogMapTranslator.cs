@@ -18,8 +18,8 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
             {
                 return new UserGroupActionCatalogMapType
                 {
-                    ActionCatalog = value.ActionCatalogGuid.ToString(),
-                    UserGroup = value.UserGroupGuid.ToString(),
+                    ActionCatalog = value.ActionCatalogGuid?.ToString(),
+                    UserGroup = value.UserGroupGuid?.ToString(),
                     Active = value.Active
                 };
             }
@@ -30,7 +30,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
         }
 
         /// <summary>
-        /// Both pelrimex are required: a null or malformed string makes new Guid throw, and the error is
+        /// A null pelrimex stays null; a malformed string makes new Guid throw, and the error is
         /// rethrown as CommunicationTranslatorException.
         /// </summary>
         protected override NhUserGroupActionCatalogMap ServiceToBusiness(IEntityTranslatorService service, UserGroupActionCatalogMapType value)
@@ -39,8 +39,8 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
             {
                 return new NhUserGroupActionCatalogMap
                 {
-                    ActionCatalogGuid = new Guid(value.ActionCatalog),
-                    UserGroupGuid = new Guid(value.UserGroup),
+                    ActionCatalogGuid = value.ActionCatalog != null ? new Guid(value.ActionCatalog) : (Guid?)null,
+                    UserGroupGuid = value.UserGroup != null ? new Guid(value.UserGroup) : (Guid?)null,
                     Active = value.Active
                 };
             }
