@@ -35,12 +35,12 @@ namespace ElsaFen.LibInternal.Communication.SmartCheck.Helpers.Translators.V100
 					CreateUser = value.CreateUser?.ToString(),
 					CurrentUuid = value.CurrentUuid.ToString(),
 					DeviceDetails = service.Translate<global::ElsaFen.LibInternal.Communication.SmartCheckV100.DeviceDetailsXmlType>(value.DeviceDetailsObject),
-					DeviceType1 = value.DeviceTypeGuid.ToString(),
+					DeviceType1 = value.DeviceTypeGuid?.ToString(),
 					Name = value.Name,
 					Parent = value.ParentGuid?.ToString(),
 					ReadOnly = value.ReadOnly,
 					SerialNumber = value.SerialNumber,
-					Structure = value.StructureGuid.ToString(),
+					Structure = value.StructureGuid?.ToString(),
 				};
 			}
 			catch(Exception e)
@@ -56,9 +56,9 @@ namespace ElsaFen.LibInternal.Communication.SmartCheck.Helpers.Translators.V100
 		///<inheritdoc/>
 		protected override NhDevice ServiceToBusiness(IEntityTranslatorService service, DeviceType value) 
 		{
-			// The Guid constructor throws on a null or badly formed BaseUuid, CurrentUuid,
-			// DeviceType1 or Structure string. Only ChangeUser, CreateUser and Parent may be null,
-			// and they map to null Guids.
+			// The Guid constructor throws on a null or badly formed BaseUuid or CurrentUuid string.
+			// ChangeUser, CreateUser, DeviceType1, Parent and Structure may be null, and they map
+			// to null Guids.
 			try
 			{
 				// A date whose Specified flag is false becomes null even if a date value is
@@ -73,12 +73,12 @@ namespace ElsaFen.LibInternal.Communication.SmartCheck.Helpers.Translators.V100
 					CreateUser = value.CreateUser != null ?  (System.Guid?)new System.Guid(value.CreateUser) : default(System.Guid?),
 					CurrentUuid = new System.Guid(value.CurrentUuid),
 					DeviceDetailsObject = service.Translate<global::ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Details.Device.NhDeviceDetails>(value.DeviceDetails),
-					DeviceTypeGuid = new System.Guid(value.DeviceType1),
+					DeviceTypeGuid = value.DeviceType1 != null ? new System.Guid(value.DeviceType1) : default(System.Guid?),
 					Name = value.Name,
 					ParentGuid = value.Parent != null ? (System.Guid?)new System.Guid(value.Parent) : default(System.Guid?),
 					ReadOnly = value.ReadOnly,
 					SerialNumber = value.SerialNumber,
-					StructureGuid = new System.Guid(value.Structure),
+					StructureGuid = value.Structure != null ? new System.Guid(value.Structure) : default(System.Guid?),
 				};
 			}
 			catch(Exception e)
