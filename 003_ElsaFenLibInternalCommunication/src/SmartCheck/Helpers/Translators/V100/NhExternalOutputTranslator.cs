@@ -21,8 +21,8 @@ namespace ElsaFen.LibInternal.Communication.SmartCheck.Helpers.Translators.V100
             try
             {
                 // Nullable dates map to a default DateTime plus a Specified flag set false, so an
-                // absent date is left out of the message. The optional config GUID becomes a null
-                // string. ChangeUser and CreateUser are always written as GUID strings.
+                // absent date is left out of the message. The optional config, user and device
+                // GUIDs become null strings.
                 return new ExternalOutputType
                 {
                     Active                     = value.Active,
@@ -30,13 +30,13 @@ namespace ElsaFen.LibInternal.Communication.SmartCheck.Helpers.Translators.V100
                     BaseUuid                   = value.BaseUuid.ToString(),
                     ChangeDate                 = value.ChangeDate ?? default(DateTime),
                     ChangeDateSpecified        = value.ChangeDate != null,
-                    ChangeUser                 = value.ChangeUser.ToString(),
+                    ChangeUser                 = value.ChangeUser?.ToString(),
                     CharacteristicValueConfig  = value.CharacteristicValueConfigGuid?.ToString(),
                     CreateDate                 = value.CreateDate ?? default(DateTime),
                     CreateDateSpecified        = value.CreateDate != null,
-                    CreateUser                 = value.CreateUser.ToString(),
+                    CreateUser                 = value.CreateUser?.ToString(),
                     CurrentUuid                = value.CurrentUuid.ToString(),
-                    ExternalDevice             = value.ExternalDeviceGuid.ToString(),
+                    ExternalDevice             = value.ExternalDeviceGuid?.ToString(),
                     ExternalOutputDetails      = value.ExternalOutputDetails == null
                                                     ? null
                                                     : service.Translate<ExternalOutputDetailsXmlType>(value.ExternalOutputDetailsObject),
@@ -54,27 +54,26 @@ namespace ElsaFen.LibInternal.Communication.SmartCheck.Helpers.Translators.V100
         protected override NhExternalOutput ServiceToBusiness(IEntityTranslatorService service, ExternalOutputType value)
         {
             // Guid construction throws on a null or malformed string. Because of the catch, a
-            // message with a missing or bad BaseUuid, ChangeUser, CreateUser, CurrentUuid or
-            // ExternalDevice fails as a translator error.
+            // message with a missing or bad BaseUuid or CurrentUuid, or a bad optional GUID, fails
+            // as a translator error.
             try
             {
                 // Dates are taken only when their Specified flag is set and are otherwise null.
-                // CharacteristicValueConfig is the only GUID field allowed to be absent here. The
-                // user GUIDs are required.
+                // CharacteristicValueConfig, the user GUIDs and ExternalDevice may be absent here.
                 return new NhExternalOutput
                 {
                     Active                         = value.Active,
                     AsciiName                      = value.AsciiName,
                     BaseUuid                       = new Guid(value.BaseUuid),
                     ChangeDate                     = value.ChangeDateSpecified ? (DateTime?) value.ChangeDate : null,
-                    ChangeUser                     = new Guid(value.ChangeUser),
+                    ChangeUser                     = value.ChangeUser != null ? new Guid(value.ChangeUser) : (Guid?)null,
                     CharacteristicValueConfigGuid  = value.CharacteristicValueConfig != null
                                                         ? new Guid(value.CharacteristicValueConfig)
                                                         : (Guid?) null,
                     CreateDate                     = value.CreateDateSpecified ? (DateTime?) value.CreateDate : null,
-                    CreateUser                     = new Guid(value.CreateUser),
+                    CreateUser                     = value.CreateUser != null ? new Guid(value.CreateUser) : (Guid?)null,
                     CurrentUuid                    = new Guid(value.CurrentUuid),
-                    ExternalDeviceGuid             = new Guid(value.ExternalDevice),
+                    ExternalDeviceGuid             = value.ExternalDevice != null ? new Guid(value.ExternalDevice) : (Guid?)null,
                     ExternalOutputDetailsObject    = value.ExternalOutputDetails == null
                                                         ? null
                                                         : service.Translate<NhExternalOutputDetails>(value.ExternalOutputDetails),
