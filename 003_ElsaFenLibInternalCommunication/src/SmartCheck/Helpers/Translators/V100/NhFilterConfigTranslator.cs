@@ -26,7 +26,7 @@ namespace ElsaFen.LibInternal.Communication.SmartCheck.Helpers.Translators.V100
                     CreateDate         = value.CreateDate,
                     CreateDateSpecified = true,
                     CurrentUuid        = value.CurrentUuid.ToString(),
-                    DeviceType         = value.DeviceTypeGuid.ToString(),
+                    DeviceType         = value.DeviceTypeGuid?.ToString(),
                     FilterDetails      = service.Translate<FilterDetailsXmlType>(value.FilterDetailsObject),
                     Name               = value.Name
                 };
@@ -50,7 +50,7 @@ namespace ElsaFen.LibInternal.Communication.SmartCheck.Helpers.Translators.V100
                 {
                     CreateDate          = value.CreateDateSpecified ? value.CreateDate : default(DateTime),
                     CurrentUuid         = new Guid(value.CurrentUuid),
-                    DeviceTypeGuid      = new Guid(value.DeviceType),
+                    DeviceTypeGuid      = value.DeviceType != null ? new Guid(value.DeviceType) : (Guid?)null,
                     FilterDetailsObject = service.Translate<NhBusinessEntities.BusinessEntities.Details.Device.NhFilterDetails>(value.FilterDetails),
                     Name                = value.Name
                 };
