@@ -23,7 +23,7 @@ namespace ElsaFen.LibInternal.Communication.SmartCheck.Helpers.Translators.V100
 				return new JobDataType
 				{
 					CurrentUuid = value.CurrentUuid.ToString(),
-					JobConfig = value.JobConfigGuid.ToString(),
+					JobConfig = value.JobConfigGuid?.ToString(),
 					MeasurementTimeStamp = value.TimeStamp,
 				};
 			}
@@ -40,7 +40,7 @@ namespace ElsaFen.LibInternal.Communication.SmartCheck.Helpers.Translators.V100
 				{
 					CurrentUuid = new Guid(value.CurrentUuid),
 					TimeStamp = value.MeasurementTimeStamp,
-					JobConfigGuid = new Guid(value.JobConfig)
+					JobConfigGuid = value.JobConfig != null ? new Guid(value.JobConfig) : (Guid?)null
 				};
 			}
 			catch (Exception ex)
