@@ -29,7 +29,7 @@ namespace ElsaFen.LibInternal.Communication.SmartCheck.Helpers.Translators.V100
                 {
                     Attached = value.Attached,
                     CurrentUuid = value.CurrentUuid.ToString(),
-                    Device = value.DeviceGuid.ToString(),
+                    Device = value.DeviceGuid?.ToString(),
                     Name = value.Name,
                     Removable = value.Removable
                 };
@@ -52,13 +52,13 @@ namespace ElsaFen.LibInternal.Communication.SmartCheck.Helpers.Translators.V100
         {
             try
             {
-                // CurrentUuid and Device must both be valid Guid strings, so a module record with
-                // a missing device reference fails to translate.
+                // CurrentUuid must be a valid Guid string; a module record with a missing device
+                // reference gets a null device.
                 return new NhModule
                 {
                     Attached = value.Attached,
                     CurrentUuid = new Guid(value.CurrentUuid),
-                    DeviceGuid = new Guid(value.Device),
+                    DeviceGuid = value.Device != null ? new Guid(value.Device) : (Guid?)null,
                     Name = value.Name,
                     Removable = value.Removable
                 };
