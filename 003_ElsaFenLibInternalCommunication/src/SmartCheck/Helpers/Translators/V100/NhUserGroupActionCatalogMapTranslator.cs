@@ -19,8 +19,8 @@ namespace ElsaFen.LibInternal.Communication.SmartCheck.Helpers.Translators.V100
             {
                 return new UserGroupActionCatalogMapType
                 {
-                    ActionCatalog = value.ActionCatalogGuid.ToString(),
-                    UserGroup = value.UserGroupGuid.ToString(),
+                    ActionCatalog = value.ActionCatalogGuid?.ToString(),
+                    UserGroup = value.UserGroupGuid?.ToString(),
                     Active = value.Active
                 };
             }
@@ -36,8 +36,8 @@ namespace ElsaFen.LibInternal.Communication.SmartCheck.Helpers.Translators.V100
             {
                 return new NhUserGroupActionCatalogMap
                 {
-                    ActionCatalogGuid = new Guid?(new Guid(value.ActionCatalog)),
-                    UserGroupGuid = new Guid?(new Guid(value.UserGroup)),
+                    ActionCatalogGuid = value.ActionCatalog != null ? new Guid?(new Guid(value.ActionCatalog)) : null,
+                    UserGroupGuid = value.UserGroup != null ? new Guid?(new Guid(value.UserGroup)) : null,
                     Active = value.Active
                 };
             }
