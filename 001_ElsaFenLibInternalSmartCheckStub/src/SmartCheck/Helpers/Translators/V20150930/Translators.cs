@@ -54,7 +54,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
 		protected override BusinessEntities.NhExternalDevice ServiceToBusiness(
 			Basics.Interfaces.EntityTranslator.IEntityTranslatorService service, SmartCheckV20150930.ExternalDeviceType value)
 		{
-			// Every Guid field except the optional ones is parsed with new Guid, so a null or
+			// Every Guid field except the users and the device is parsed with new Guid, so a null or
 			// malformed string throws and is reported as a translation error for the whole record.
 			try
 			{
@@ -64,11 +64,11 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
 
 					BaseUuid = new Guid(value.BaseUuid),
 					ChangeDate = value.ChangeDateSpecified ? value.ChangeDate : (DateTime?)null,
-					ChangeUser = new Guid(value.ChangeUser),
+					ChangeUser = string.IsNullOrEmpty(value.ChangeUser) ? (Guid?)null : new Guid(value.ChangeUser),
 					CreateDate = value.CreateDateSpecified ? value.CreateDate : (DateTime?)null,
-					CreateUser = new Guid(value.CreateUser),
+					CreateUser = string.IsNullOrEmpty(value.CreateUser) ? (Guid?)null : new Guid(value.CreateUser),
 					CurrentUuid = new Guid(value.CurrentUuid),
-					DeviceGuid = new Guid(value.Device),
+					DeviceGuid = string.IsNullOrEmpty(value.Device) ? (Guid?)null : new Guid(value.Device),
 					ExternalDeviceDetailsObject = service.Translate<NhExternalDeviceDetails>(value.ExternalDeviceDetails),
 					Name = value.Name,
 					ConfigVersionCounter = value.OutputConfigVersionSpecified ? value.OutputConfigVersion : (ushort?)null,
@@ -266,9 +266,9 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
 					CreateDateSpecified = value.CreateDate.HasValue,
 					CreateUser = value.CreateUser?.ToString(),
 					CurrentUuid = value.CurrentUuid.ToString(),
-					ExternalDevice = value.ExternalDeviceGuid.ToString(),
+					ExternalDevice = value.ExternalDeviceGuid?.ToString(),
 					ExternalSourceDetails = value.ExternalSourceDetailsObject == null ? null : service.Translate<SmartCheckV20150930.ExternalSourceDetailsXmlType>(value.ExternalSourceDetailsObject),
-					InputUnit = value.UnitGuid.ToString(),
+					InputUnit = value.UnitGuid?.ToString(),
 					Name = value.Name,
 				};
 			}
@@ -293,9 +293,9 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
 					CreateDate = value.CreateDateSpecified ? value.CreateDate : (DateTime?)null,
 					CreateUser = value.CreateUser != null ? new Guid(value.CreateUser) : default(Guid?),
 					CurrentUuid = new Guid(value.CurrentUuid),
-					ExternalDeviceGuid = new Guid(value.ExternalDevice),
+					ExternalDeviceGuid = value.ExternalDevice != null ? new Guid(value.ExternalDevice) : default(Guid?),
 					ExternalSourceDetailsObject = value.ExternalSourceDetails == null ? null : service.Translate<NhExternalSourceDetails>(value.ExternalSourceDetails),
-					UnitGuid = new Guid(value.InputUnit),
+					UnitGuid = value.InputUnit != null ? new Guid(value.InputUnit) : default(Guid?),
 					Name = value.Name
 				};
 			}
