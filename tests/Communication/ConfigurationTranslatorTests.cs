@@ -3,11 +3,12 @@ using System.Collections.Generic;
 using System.Linq;
 using ElsaFen.LibInternal.Basics.Enumerations;
 using ElsaFen.LibInternal.Basics.Interfaces.EntityTranslator;
+using ElsaFen.LibInternal.Communication.SmartCheck.Helpers;
 using ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities;
 using ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Details.Device;
 using ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Details.External.GarritixCloud;
 using ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Details.Measurement;
-using ElsaFen.LibInternal.Tools.Aggregators;
+using ElsaFen.LibInternal.Tools.EntityTranslator.Services;
 using Xunit;
 
 namespace ElsaFen.Tests.Communication
@@ -19,13 +20,11 @@ namespace ElsaFen.Tests.Communication
     /// </summary>
     public class ConfigurationTranslatorTests
     {
-        private readonly IEntityTranslatorService translators;
-
-        public ConfigurationTranslatorTests()
-        {
-            CommunicationServices.Register();
-            translators = ServiceAggregator.Get<IEntityTranslatorService>();
-        }
+        /// <summary>
+        /// A service of its own, registered as the program's CommonServices registers it: other
+        /// tests put another translator service into the aggregator.
+        /// </summary>
+        private static readonly IEntityTranslatorService Translators = Register();
 
         public static IEnumerable<object[]> Versions => new[]
         {
@@ -37,10 +36,17 @@ namespace ElsaFen.Tests.Communication
         /// </summary>
         public static IEnumerable<object[]> UnitVersions => Versions.Where(version => (string)version[0] != "V20210128");
 
-        private T RoundTrip<T>(string version, string contract, T value)
+        private static IEntityTranslatorService Register()
+        {
+            var service = new EntityTranslatorService();
+            TranslatorRegister.RegisterTranslators(service);
+            return service;
+        }
+
+        private static T RoundTrip<T>(string version, string contract, T value)
         {
             var contractType = Type.GetType($"ElsaFen.LibInternal.SmartCheckStub.SmartCheck{version}.{contract}, LibInternal.SmartCheckStub", true);
-            return (T)translators.Translate(typeof(T), translators.Translate(contractType, value));
+            return (T)Translators.Translate(typeof(T), Translators.Translate(contractType, value));
         }
 
         [Theory]
