@@ -57,16 +57,7 @@ namespace ElsaFen.LibInternal.Basics.Pipes
                         var recivedPipeMessage = new PipeMessage(newMessageHeader);
                         if (recivedPipeMessage.Header.MessageLength > 0)
                         {
-                            int totalRead = 0;
-                            while (totalRead < recivedPipeMessage.Header.MessageLength)
-                            {
-                                int bytesRead = server.Read(recivedPipeMessage.Message, totalRead, recivedPipeMessage.Header.MessageLength - totalRead);
-                                if (bytesRead <= 0)
-                                {
-                                    break;
-                                }
-                                totalRead += bytesRead;
-                            }
+                            StreamingHelper.StreamingHelper.ReadFully(server, recivedPipeMessage.Message, 0, recivedPipeMessage.Header.MessageLength);
                         }
 
                         var responsePipeMessage = ProcessPipeMessage(recivedPipeMessage);

@@ -83,15 +83,9 @@ namespace ElsaFen.LibInternal.Basics.Pipes
                         
                         if (header.MessageLength > 0)
                         { 
-                            int totalRead = 0;
-                            while (totalRead < responsePipeMessage.Header.MessageLength)
+                            if (StreamingHelper.StreamingHelper.ReadFully(pipe, responsePipeMessage.Message, 0, responsePipeMessage.Header.MessageLength) < responsePipeMessage.Header.MessageLength)
                             {
-                                int bytesRead = pipe.Read(responsePipeMessage.Message, totalRead, responsePipeMessage.Header.MessageLength - totalRead);
-                                if (bytesRead <= 0)
-                                {
-                                    throw new ApplicationException("Pipe not readable");
-                                }
-                                totalRead += bytesRead;
+                                throw new ApplicationException("Pipe not readable");
                             }
                         }
 

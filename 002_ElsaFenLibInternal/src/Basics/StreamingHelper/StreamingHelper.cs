@@ -37,6 +37,26 @@ namespace ElsaFen.LibInternal.Basics.StreamingHelper
 		    return result;
 	    }
 
+        /// <summary>
+        /// Reads until count bytes are in the buffer or the stream ends, and returns how many were read.
+        /// </summary>
+        public static int ReadFully(Stream stream, byte[] buffer, int offset, int count)
+        {
+            var total = 0;
+            while (total < count)
+            {
+                var read = stream.Read(buffer, offset + total, count - total);
+                if (read <= 0)
+                {
+                    break;
+                }
+
+                total += read;
+            }
+
+            return total;
+        }
+
         public static bool CopyStream(Stream input, Stream output)
         {
             var result = input != null && output != null;

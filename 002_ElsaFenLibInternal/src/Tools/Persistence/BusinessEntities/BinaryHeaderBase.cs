@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Text;
 using ElsaFen.LibInternal.Basics.Cryptography;
+using ElsaFen.LibInternal.Basics.StreamingHelper;
 using ElsaFen.LibInternal.Tools.Persistence.Helpers;
 
 namespace ElsaFen.LibInternal.Tools.Persistence.BusinessEntities
@@ -58,7 +59,7 @@ namespace ElsaFen.LibInternal.Tools.Persistence.BusinessEntities
             }
 
             var start = new byte[4];
-            if (ReadFully(stream, start, 0, start.Length) < start.Length)
+            if (StreamingHelper.ReadFully(stream, start, 0, start.Length) < start.Length)
             {
                 return false;
             }
@@ -72,7 +73,7 @@ namespace ElsaFen.LibInternal.Tools.Persistence.BusinessEntities
 
             var header = new byte[size];
             Buffer.BlockCopy(start, 0, header, 0, start.Length);
-            if (ReadFully(stream, header, start.Length, size - start.Length) < size - start.Length)
+            if (StreamingHelper.ReadFully(stream, header, start.Length, size - start.Length) < size - start.Length)
             {
                 return false;
             }
@@ -160,23 +161,6 @@ namespace ElsaFen.LibInternal.Tools.Persistence.BusinessEntities
             var bytes = Encoding.UTF8.GetBytes(text ?? string.Empty);
             Buffer.BlockCopy(bytes, 0, field, 0, Math.Min(bytes.Length, length));
             writer.Write(field);
-        }
-
-        private static int ReadFully(Stream stream, byte[] buffer, int offset, int count)
-        {
-            var total = 0;
-            while (total < count)
-            {
-                var read = stream.Read(buffer, offset + total, count - total);
-                if (read <= 0)
-                {
-                    break;
-                }
-
-                total += read;
-            }
-
-            return total;
         }
     }
 }
