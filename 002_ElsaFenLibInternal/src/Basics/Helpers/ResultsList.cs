@@ -4,7 +4,6 @@ namespace ElsaFen.LibInternal.Basics.Helpers
 {
     public class ResultsList : List<SequenceResult>
     {
-        private SequenceResult maxResult;
         /// <summary>
         /// Most severe entry by State, or null when the list is empty. On equal State the earliest
         /// entry wins, because only a strictly greater State replaces it.
@@ -13,27 +12,18 @@ namespace ElsaFen.LibInternal.Basics.Helpers
         {
             get
             {
-                // The list is rescanned on every read, so entries changed through inherited
-                // members are always reflected.
-                this.maxResult = null;
+                // The list is scanned on every read, so entries changed through any List member
+                // are always reflected.
+                SequenceResult maxResult = null;
 
                 foreach (var result in this)
                 {
-                    SetMaxStateResult(result);
+                    if (maxResult == null || result.State > maxResult.State)
+                        maxResult = result;
                 }
 
-                return this.maxResult;
+                return maxResult;
             }
-        }
-
-        /// <summary>
-        /// Hides List.Add; calls made through a List&lt;SequenceResult&gt; reference skip the cache
-        /// update, which MaxStateResult makes up for by rescanning the list.
-        /// </summary>
-        public new void Add(SequenceResult item)
-        {
-            base.Add(item);
-            SetMaxStateResult(item);
         }
 
         public new void AddRange(IEnumerable<SequenceResult> items)
@@ -45,37 +35,6 @@ namespace ElsaFen.LibInternal.Basics.Helpers
             {
                 Add(item);
             }
-        }
-
-        public new void Remove(SequenceResult item)
-        {
-            // Recomputes before removing so the scan can skip the outgoing item by reference.
-            ResetMaxStateResultByDeleteItem(item);
-            base.Remove(item);
-        }
-
-        private void ResetMaxStateResultByDeleteItem(SequenceResult result)
-        {
-            this.maxResult = null;
-            foreach (var itemToCheck in this)
-            {
-                if (ReferenceEquals(result, itemToCheck))
-                    continue;
-
-                SetMaxStateResult(itemToCheck);
-            }
-        }
-
-        private void SetMaxStateResult(SequenceResult result)
-        {
-            if (this.maxResult == null)
-            {
-                this.maxResult = result;
-                return;
-            }
-
-            if (result.State > this.maxResult.State)
-                this.maxResult = result;
         }
     }
 }
