@@ -71,7 +71,7 @@ namespace ElsaFen.LibInternal.NhBusinessEntities.Comparer
                 return 0;
             }
 
-            // GetHashCode mixes ChannelGuid while Equals compares Channel.ChannelTypeGuid; keep
+            // GetHashCode mixes Channel.ChannelTypeGuid, as Equals compares it; keep
             // both in mind if either changes.
             int hash = obj.IsConstantInput.GetHashCode() ^ obj.ReadOnly.GetHashCode() ^ obj.Active.GetHashCode();
 
@@ -85,9 +85,9 @@ namespace ElsaFen.LibInternal.NhBusinessEntities.Comparer
                 hash ^= obj.UnitGuid.GetHashCode();
             }
 
-            if (obj.ChannelGuid.HasValue)
+            if (obj.Channel != null)
             {
-                hash ^= obj.ChannelGuid.GetHashCode();
+                hash ^= obj.Channel.ChannelTypeGuid.GetHashCode();
             }
 
             return hash;
