@@ -49,9 +49,14 @@ namespace ElsaFen.LibInternal.NhBusinessEntities.Helper
                         var subCompareProperty = new Dictionary<string, object> { { splittedProperty[1], compareProperty.Value } };
                         if (item.GetValue(object1, null) != null)
                         {
-                            // The result of the first dotted key is returned at once, so any
-                            // remaining keys are not checked after it.
-                            return CompareEntityByProperties(item.GetValue(object1, null), subCompareProperty);
+                            // A failing dotted key returns false; a matching one lets the
+                            // remaining keys be checked.
+                            if (CompareEntityByProperties(item.GetValue(object1, null), subCompareProperty) == false)
+                            {
+                                return false;
+                            }
+
+                            continue;
                         }
 
                         // A null linked entity fails any dotted criterion.
