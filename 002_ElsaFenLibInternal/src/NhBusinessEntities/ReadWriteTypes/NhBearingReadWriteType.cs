@@ -68,9 +68,10 @@ namespace ElsaFen.LibInternal.NhBusinessEntities.ReadWriteTypes
             // The result is a new object, so neither input is changed.
             var unmountBearings = new NhBearingReadWriteType();
 
-            // If the configuration has no bearings, the result is empty even when it does have
-            // manufacturers.
-            if (bearingManufFromConfig?.Bearings == null || bearingManufFromConfig.Bearings.Count == 0)
+            // If the configuration has neither bearings nor manufacturers, the result is empty.
+            if (bearingManufFromConfig == null
+                || ((bearingManufFromConfig.Bearings == null || bearingManufFromConfig.Bearings.Count == 0)
+                    && (bearingManufFromConfig.Manufacturers == null || bearingManufFromConfig.Manufacturers.Count == 0)))
             {
                 return unmountBearings;
             }
@@ -80,10 +81,10 @@ namespace ElsaFen.LibInternal.NhBusinessEntities.ReadWriteTypes
             var currBearingManufCfgSet = new HashSet<NhBearingManufacturer>(bearingManufFromConfig.Manufacturers);
             // The HashSet removes duplicate bearings; all remaining bearings are returned, and the
             // backup is not consulted for them.
-            var currBearingCfgSet = new HashSet<NhBearing>(bearingManufFromConfig.Bearings);
+            var currBearingCfgSet = new HashSet<NhBearing>(bearingManufFromConfig.Bearings ?? new List<NhBearing>());
 
             // compareTo and its Manufacturers are not null-checked, so a null here throws once the
-            // configuration has bearings.
+            // configuration has bearings or manufacturers.
             var backupBearingSet = new HashSet<NhBearingManufacturer>(compareTo.Manufacturers);
 
             // Example: the configuration has {A, B, C} and the backup has {B}, so {A, C} is left
