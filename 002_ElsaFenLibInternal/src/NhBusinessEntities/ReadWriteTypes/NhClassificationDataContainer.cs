@@ -162,7 +162,7 @@ namespace ElsaFen.LibInternal.NhBusinessEntities.ReadWriteTypes
                                         this.ClassificationData.Add(inner);
                                     }
                                 }
-                                else if (helper.IsProperty("BinaryDatas", currentTag))
+                                else if (helper.IsProperty(nameof(this.BinaryData), currentTag))
                                 {
                                     NhBinaryData inner = new NhBinaryData();
                                     inner.FromXml(reader);
