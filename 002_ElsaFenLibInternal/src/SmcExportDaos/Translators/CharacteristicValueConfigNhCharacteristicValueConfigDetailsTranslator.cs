@@ -15,10 +15,11 @@ namespace ElsaFen.LibInternal.SmcExportDaos.Translators
         {
             try
             {
-                // Only the calculation type is written here; IsNumericalValue keeps its default
-                // and the detail Item stays unset.
+                // The calculation type and IsNumericalValue are written here;
+                // the detail Item stays unset.
                 var data = new NhCharacteristicValueConfigDetails
                            {
+                               IsNumericalValue = value.IsNumerical,
                                CalculationType = new NhCharacValueCalculation
                                                  {
                                                      ItemElementName = service.Translate<CharacteristicValueCalcChoice>(value.Type)
