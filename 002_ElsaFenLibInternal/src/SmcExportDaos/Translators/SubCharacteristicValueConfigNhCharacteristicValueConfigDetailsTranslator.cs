@@ -19,7 +19,7 @@ namespace ElsaFen.LibInternal.SmcExportDaos.Translators
                                                          {
                                                              CalculationType = service.Translate<NhCharacValueCalculation>(value),
                                                              IsNumericalValue = value.IsNumerical,
-                                                             Variable = value.Variable.Replace("$", string.Empty)
+                                                             Variable = value.Variable?.Replace("$", string.Empty)
                                                          };
                 return nhCharacteristicValueConfigDetails;
             }
