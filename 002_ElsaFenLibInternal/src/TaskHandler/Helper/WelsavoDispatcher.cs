@@ -102,6 +102,8 @@ namespace ElsaFen.LibInternal.TaskHandler.Helper
 
         public void Stop()
         {
+            if (canceltoken.IsCancellationRequested)
+                return;
             try
             {
                 canceltoken.Cancel();
@@ -129,7 +131,7 @@ namespace ElsaFen.LibInternal.TaskHandler.Helper
         {
             // Polls the waiting queue every 500 ms until cancellation; the delay observes the
             // token so Stop does not wait out a full interval.
-            manageTask = new Task(async () =>
+            var outerTask = new Task<Task>(async () =>
             {
                 while (!canceltoken.IsCancellationRequested)
                 {
@@ -146,15 +148,16 @@ namespace ElsaFen.LibInternal.TaskHandler.Helper
                     }
                 }
             }, canceltoken.Token);
+            manageTask = outerTask.Unwrap();
             manageTask.ConfigureAwait(false);
-            manageTask.Start();
+            outerTask.Start();
         }
 
         private void AfterTaskAction(Task<object> task)
         {
             // A task whose work item had no Dowork returns null, and a faulted task throws when
-            // Result is read; in both cases nothing is released here.
-            if (!(task?.Result is WelsavoDispatcherWorkItem obj))
+            // Result is read; the work item is therefore taken from the task state.
+            if (!(task?.AsyncState is WelsavoDispatcherWorkItem obj))
                 return;
             runningsTaks.TryRemove(obj.Identifier, out var value);
             runningJobList.TryRemove(obj.Identifier, out var bge);
@@ -166,7 +169,7 @@ namespace ElsaFen.LibInternal.TaskHandler.Helper
             });
             // The follow-up step goes back through Register and waits for a polling pass like any
             // new item.
-            if (obj.NextWorkStep != null)
+            if (task.Status == TaskStatus.RanToCompletion && task.Result != null && obj.NextWorkStep != null)
                 Register(obj.NextWorkStep);
         }
 
@@ -183,7 +186,7 @@ namespace ElsaFen.LibInternal.TaskHandler.Helper
             if (runningJobList.Count >= 10)
                 return;
 
-            var sortedQueue = SortWaitingQueue();
+            var sortedQueue = new Queue<WelsavoDispatcherWorkItem>(SortWaitingQueue().OrderBy(x => x, classificationTimeComparer));
             WelsavoDispatcherWorkItem item = null;
 
             var foundItem = false;
@@ -193,17 +196,16 @@ namespace ElsaFen.LibInternal.TaskHandler.Helper
                 // 3000 MB claimed leaves 1000 MB, so a 1200 MB item is skipped and the next
                 // candidate is tried.
                 var freePhysicalMemoryInMb = MemoryTool.GetFreePhysicalRam() - MemoryUsed;
-                // The bag is not guaranteed to hand items out in the sorted order it was filled
-                // with.
-                sortedQueue.TryTake(out item);
+                // Candidates are taken in sorted order.
+                item = sortedQueue.Dequeue();
                 // The comparison is strict; an item needing exactly the remaining memory is not
                 // started.
                 foundItem = item != null && item.MemoryUsageInMb < freePhysicalMemoryInMb;
                 await Task.Delay(100);
             }
 
-            // After an empty bag, item holds the last candidate taken, which may not have fitted.
-            if (item == null) return;
+            // Without a candidate that fitted, nothing is started.
+            if (!foundItem) return;
             runningJobList.GetOrAdd(item.Identifier, item);
             // The out parameter replaces item with the removed value, so it is null when another
             // thread already removed the identifier.
