@@ -84,9 +84,9 @@ namespace ElsaFen.LibInternal.Tools.ConfigurationTools.Constants
         /// The G and Pi patterns only replace standalone tokens. Neighbouring letters, digits or
         /// underscores keep a name such as "Gain" intact.
         /// </summary>
-        public const string ConstantGPattern = "([^A-Za-z0-9_])*(G)([^A-Za-z0-9_])*"; // Is a part of FormulaParser
+        public const string ConstantGPattern = "(^|[^A-Za-z0-9_])(G)([^A-Za-z0-9_]|$)"; // Is a part of FormulaParser
         public const string ConstantGValue = "9.80665"; // Part of a FormulaParser
-        public const string ConstantPiPattern = "([^A-Za-z0-9_])*(Pi)([^A-Za-z0-9_])*"; // Part of a FormulaParser
+        public const string ConstantPiPattern = "(^|[^A-Za-z0-9_])(Pi)([^A-Za-z0-9_]|$)"; // Part of a FormulaParser
         /// <summary>
         /// The 60-character variant below differs only by its length cap; both allow an empty
         /// input.
