@@ -142,7 +142,7 @@ namespace ElsaFen.LibInternal.Tools.FirmwareContainer {
                 if(!fileRead)
                     return;
 
-                using(FileStream fs = File.Open(fileName, FileMode.Open)) {
+                using(FileStream fs = File.Open(fileName, FileMode.Open, FileAccess.Read, FileShare.ReadWrite)) {
                     payload = new byte[binarySize];
                     fs.Position = MagicSize + KeystoreVersionSize + InitialVectorSize;
                     fs.Read(payload, 0, payload.Length);
