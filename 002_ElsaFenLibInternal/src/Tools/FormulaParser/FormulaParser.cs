@@ -336,8 +336,8 @@ namespace ElsaFen.LibInternal.Tools.FormulaParser
         private void InitOperators()
         {
             _operatorDescriptions.Add("+", new OperatorDescription(Association.Left, 3, typeof(Add)));
-            // "-" binds tighter than "+", so "1+2-3" parses as 1+(2-3). "-" is binary only, so a
-            // leading minus sign is not accepted.
+            // "-" binds tighter than "+", so "1+2-3" parses as 1+(2-3). A "-" where an operand is
+            // expected is read as a unary minus (see P).
             _operatorDescriptions.Add("-", new OperatorDescription(Association.Left, 4, typeof(Subtract)));
             _operatorDescriptions.Add("*", new OperatorDescription(Association.Left, 5, typeof(Multiply)));
             _operatorDescriptions.Add("/", new OperatorDescription(Association.Left, 5, typeof(Divide)));
@@ -353,11 +353,11 @@ namespace ElsaFen.LibInternal.Tools.FormulaParser
             _operatorDescriptions.Add("#", new OperatorDescription(Association.Left, 3, typeof(ExOr)));
 
             _operatorDescriptions.Add("=", new OperatorDescription(Association.Left, 2, typeof(Equals)));
-            _operatorDescriptions.Add("!=", new OperatorDescription(Association.Left, 3, typeof(EqualsNot)));
-            _operatorDescriptions.Add("<", new OperatorDescription(Association.Left, 3, typeof(Smaller)));
-            _operatorDescriptions.Add(">", new OperatorDescription(Association.Left, 3, typeof(Greater)));
-            _operatorDescriptions.Add("<=", new OperatorDescription(Association.Left, 3, typeof(SmallerOrEqual)));
-            _operatorDescriptions.Add(">=", new OperatorDescription(Association.Left, 3, typeof(GreaterOrEqual)));
+            _operatorDescriptions.Add("!=", new OperatorDescription(Association.Left, 2, typeof(EqualsNot)));
+            _operatorDescriptions.Add("<", new OperatorDescription(Association.Left, 2, typeof(Smaller)));
+            _operatorDescriptions.Add(">", new OperatorDescription(Association.Left, 2, typeof(Greater)));
+            _operatorDescriptions.Add("<=", new OperatorDescription(Association.Left, 2, typeof(SmallerOrEqual)));
+            _operatorDescriptions.Add(">=", new OperatorDescription(Association.Left, 2, typeof(GreaterOrEqual)));
         }
 
         /// <summary>
@@ -411,6 +411,18 @@ namespace ElsaFen.LibInternal.Tools.FormulaParser
                         }
                         Expect(tokens, ")");
                         node = root;
+                    }
+                    else if (tokens[0].Equals("-"))
+                    {
+                        // A minus sign in operand position is a unary minus: Subtract reads a
+                        // single operand as 0 - x, so "-2^2" is -4 and "1 - -2" is 3.
+                        var op = (OperatorBase)Activator.CreateInstance(operatorDescription.Type);
+                        tokens.Remove(tokens[0]);
+                        node = MakeNode(op, Exp(tokens, operatorDescription.Binding + 1), null);
+                    }
+                    else
+                    {
+                        throw new FormulaParserException(FormulaParserExceptionReasons.SyntaxError);
                     }
                 }
                 else if (tokens[0].Equals("("))
