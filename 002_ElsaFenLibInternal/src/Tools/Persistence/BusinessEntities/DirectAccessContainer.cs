@@ -84,10 +84,10 @@ namespace ElsaFen.LibInternal.Tools.Persistence.BusinessEntities
     public virtual bool FileSizeFitsOnDrive(string rootDir, ulong size, ulong numberOfElements = 1)
     {
       var maximumFileSize = GetMaximumFileSize(rootDir);
-      // Stays zero when Filename has no directory part, so the check then always fails.
+      // Stays zero when rootDir is null, so the check then always fails.
       ulong availableFreeSpace = 0;
 
-      var directory = Path.GetDirectoryName(Filename);
+      var directory = rootDir;
       if (directory != null)
       {
         var drive = new DriveInfo(directory);
