@@ -105,9 +105,9 @@ namespace ElsaFen.LibInternal.Tools.Persistence.BusinessEntities
 
 			foreach (var measData in nhReadWriteType.MeasurementDatas)
 			{
-				Sd2ContainerField.AddTimeSignal(measData, true);
-				// Measurement details are added without a duplicate check, while the time signal
-				// is added with one.
+				// Time signal and measurement details are both added with a duplicate check
+				// (doNotCheck false), so the index-paired lists stay aligned.
+				Sd2ContainerField.AddTimeSignal(measData, false);
 				MeasurementsContainerField.AddData(
 					new List<NhMeasurementDataDetails>() { measData.MeasurementDataDetailsObject },
 					measData.CurrentUuid, false);
