@@ -71,7 +71,7 @@ namespace ElsaFen.LibInternal.Tools.Persistence.BusinessEntities
             Array.Resize(ref tmp, baseIndex + itemLen * dataItems.Length);
             for (int index = 0; index < dataItems.Length; index++)
             {
-                byte[] bytes = DataContainerHelper.ConvertDoubleToSampleArray(binaryHeader.SampleType, dataItems[index] / binaryHeader.ScalingFactor - binaryHeader.Offset);
+                byte[] bytes = DataContainerHelper.ConvertDoubleToSampleArray(binaryHeader.SampleType, dataItems[index] / binaryHeader.ScalingFactor + binaryHeader.Offset);
                 System.Buffer.BlockCopy(bytes, 0, tmp, baseIndex + index * itemLen, bytes.Length);
                 binaryHeader.SampleCount++;
             }
