@@ -58,7 +58,7 @@ namespace ElsaFen.LibInternal.Tools.Persistence.BusinessEntities
             {
                 // The new batch is written at the old list position, so it lands where the
                 // previous end of data was.
-                WriteStream.Seek((int) TimeSignalListPosition, SeekOrigin.Begin);
+                WriteStream.Seek((long) TimeSignalListPosition, SeekOrigin.Begin);
                 WriteStream.Write(Encoding.ASCII.GetBytes(PayloadDelimiter), 0, PayloadDelimiter.Length);
                 Serializer.Serialize(WriteStream, data);
                 // Padding is the byte length of the serialized list alone, which the reader uses
