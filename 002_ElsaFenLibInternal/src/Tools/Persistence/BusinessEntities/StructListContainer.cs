@@ -198,7 +198,7 @@ namespace ElsaFen.LibInternal.Tools.Persistence.BusinessEntities
                     fileStream = null;
                     // The block overwrites the old index in place; Combine rewrites the index
                     // after the new end.
-                    writer.Seek((int)TimeSignalListPosition, SeekOrigin.Begin);
+                    writer.BaseStream.Seek((long)TimeSignalListPosition, SeekOrigin.Begin);
                     writer.Write(System.Text.Encoding.ASCII.GetBytes(PayloadDelimiter));
                     foreach (var item in data)
                     {
