@@ -86,12 +86,6 @@ namespace ElsaFen.LibInternal.Tools.Persistence.Helpers.Readers
                             needOldPreAlarmPatch = false;
                         }
                     }
-                    else
-                    {
-                        // A missing writer version always forces the patch here, overriding the
-                        // firmware check above.
-                        needOldPreAlarmPatch = true;
-                    }
                 }
                 catch (System.Exception e)
                 {
