@@ -24,10 +24,12 @@ namespace ElsaFen.LibInternal.Tools.Persistence.Helpers
             {
                 RemoveOldestDisplayContainer();
             }
-            // Dictionary.Add throws if the key is already cached, and SortedDictionary.Add throws
-            // if two adds get the same UtcNow value.
+            // Dictionary.Add throws if the key is already cached; a UtcNow value already in use
+            // is moved forward by one tick so that each stamp stays unique.
             DisplayContainers.Add(characValueBaseUuid, displayContainer);
-            TimeStamp.Add(DateTime.UtcNow, characValueBaseUuid);
+            DateTime stamp = DateTime.UtcNow;
+            while (TimeStamp.ContainsKey(stamp)) { stamp = stamp.AddTicks(1); }
+            TimeStamp.Add(stamp, characValueBaseUuid);
         }
 
         public static void RemoveDisplayContainer(Guid characValueBaseUuid)
