@@ -30,19 +30,23 @@ namespace ElsaFen.LibInternal.Tools.Persistence.Helpers.VhfDeviceInfo
             }
 
             long filenameYAsDateTicks = long.MaxValue;
+            if (x.AlarmCharacteristicValues != null)
             foreach (var alarmInfos in x.AlarmCharacteristicValues)
             {
                 filenameXAsDateTicks = Math.Min(filenameXAsDateTicks, GetSmallestTimeStamp(alarmInfos));
             }
+            if (x.CharacteristicValues != null)
             foreach (var alarmInfos in x.CharacteristicValues)
             {
                 filenameXAsDateTicks = Math.Min(filenameXAsDateTicks, GetSmallestTimeStamp(alarmInfos));
             }
 
+            if (y.AlarmCharacteristicValues != null)
             foreach (var item in y.AlarmCharacteristicValues)
             {
                 filenameYAsDateTicks = Math.Min(filenameYAsDateTicks, GetSmallestTimeStamp(item));
             }
+            if (y.CharacteristicValues != null)
             foreach (var item in y.CharacteristicValues)
             {
                 filenameYAsDateTicks = Math.Min(filenameYAsDateTicks, GetSmallestTimeStamp(item));
