@@ -93,11 +93,11 @@ namespace ElsaFen.LibInternal.Tools.Persistence.Helpers.VhfDeviceInfo
 
 
         /// <summary>
-        /// This uses the same XML element name "Name" as JobName, so the XML serializer cannot tell
-        /// the two apart.
+        /// This uses its own XML element name "JobType", so the XML serializer can tell it apart
+        /// from JobName.
         /// </summary>
         [ProtoMember(8)]
-        [XmlElement("Name", Order = 8)]
+        [XmlElement("JobType", Order = 8)]
         public int? JobType { get; set; }
 
 
@@ -218,6 +218,7 @@ namespace ElsaFen.LibInternal.Tools.Persistence.Helpers.VhfDeviceInfo
                     // below.
                     if (nhAlarmData == null)
                     {
+                        cur.SetAlarmStatus(alarmData);
                         continue;
                     }
                     cur.AlarmStatus = (AlarmStatus)nhAlarmData.AlarmType;
@@ -230,7 +231,7 @@ namespace ElsaFen.LibInternal.Tools.Persistence.Helpers.VhfDeviceInfo
             }
             foreach (var characteristicValue in CharacteristicValues)
             {
-                if (alarmData.TryGetValue(characteristicValue.CharacteristicValueCurrentUuid, out var value))
+                if (alarmData.TryGetValue(characteristicValue.CharacteristicValueCurrentUuid, out var value) && value != null)
                 {
                     characteristicValue.AlarmStatus = (AlarmStatus)value.AlarmType;
                     if ((int)AlarmStatus < (int)characteristicValue.AlarmStatus)
