@@ -152,13 +152,10 @@ namespace ElsaFen.LibInternal.Tools.Report.Engine.BusinessEntities
         /// </summary>
         public virtual void Clear()
         {
-            // The icon caches are emptied too and nothing refills them. After Clear,
-            // Image(AlarmStatus) and Image(StartEndMarker) throw until a new report is created.
+            // The icon caches hold only the fixed alarm and marker icons, so they are kept and
+            // Image(AlarmStatus) and Image(StartEndMarker) keep working after Clear.
             this.Document.Clear();
             this.ImageCache.Clear();
-            this.smallIconCache.Clear();
-            this.markerIconCache.Clear();
-            this.bigIconCache.Clear();
             // The level is reset without adding an UnIndent element, so only elements added after
             // this point see level 0.
             this.IndentLevel = 0;
@@ -332,8 +329,8 @@ namespace ElsaFen.LibInternal.Tools.Report.Engine.BusinessEntities
                 image = this.bigIconCache[internalAlarm];
             }
 
-            // This throws ArgumentNullException for a status in neither cache, including after
-            // Clear, even though the caller passed no null.
+            // This throws ArgumentNullException for a status in neither cache, even though the
+            // caller passed no null.
             if (image == null)
             {
                 throw new ArgumentNullException(nameof(image));
@@ -354,8 +351,7 @@ namespace ElsaFen.LibInternal.Tools.Report.Engine.BusinessEntities
                 image = this.markerIconCache[internalMarker];
             }
 
-            // A marker value missing from the cache, for example after Clear, ends up here as
-            // ArgumentNullException.
+            // A marker value missing from the cache ends up here as ArgumentNullException.
             if (image == null)
             {
                 throw new ArgumentNullException(nameof(image));
