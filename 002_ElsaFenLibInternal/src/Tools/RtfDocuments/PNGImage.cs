@@ -138,7 +138,10 @@ namespace ElsaFen.LibInternal.Tools.RtfDocuments
                 {
                     ms.Write(this.imageBytes, 0, this.imageBytes.Length);
                     ms.Seek(0, SeekOrigin.Begin);
-                    imx = (Bitmap)Image.FromStream(ms);
+                    using (Image img = Image.FromStream(ms))
+                    {
+                        imx = new Bitmap(img);
+                    }
                 }
 
                 return imx;
