@@ -133,6 +133,11 @@ namespace ElsaFen.LibInternal.Tools.RtfDocuments
                             CharToRtfBuffer(c);
                             OnChar = HandleControlValue;
                         }
+                        else
+                        {
+                            OnChar = HandleTag;
+                            HandleTag(c);
+                        }
                     }
                     break;
             }
@@ -175,8 +180,11 @@ namespace ElsaFen.LibInternal.Tools.RtfDocuments
                     HandleTag(c);
                 else
                 {
-                    CharToRtfBuffer(c);
                     OnChar = HandleTag;
+                    if (c == ' ')
+                        CharToRtfBuffer(c);
+                    else
+                        HandleTag(c);
                 }
             }
         }
@@ -197,7 +205,7 @@ namespace ElsaFen.LibInternal.Tools.RtfDocuments
                     tagTextBuilder.Append(s);
                 }
                 // A partial match continues as long as the handler returns a non-negative IsTag.
-                return ((exact && arg.IsTag > 0) || arg.IsTag >= 0);
+                return exact ? arg.IsTag > 0 : arg.IsTag >= 0;
             }
             return false;
         }
