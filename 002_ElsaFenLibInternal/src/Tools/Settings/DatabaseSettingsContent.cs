@@ -15,13 +15,13 @@ namespace ElsaFen.LibInternal.Tools.Settings
     /// Databases DependencyProperty.
     /// </summary>
     public static readonly DependencyProperty DatabasesProperty = DependencyProperty.Register(
-      "Databases", typeof(DirectoryList), typeof(DirectoriesSettingsContent), new PropertyMetadata(new DirectoryList()));
+      "Databases", typeof(DirectoryList), typeof(DatabaseSettingsContent), new PropertyMetadata(new DirectoryList()));
 
     /// <summary>
     /// SelectedDatabase DependencyProperty.
     /// </summary>
     public static readonly DependencyProperty SelectedDatabaseProperty = DependencyProperty.Register(
-      "SelectedDatabase", typeof(String), typeof(DirectoriesSettingsContent), new PropertyMetadata(String.Empty));
+      "SelectedDatabase", typeof(String), typeof(DatabaseSettingsContent), new PropertyMetadata(String.Empty));
 
     #region Properties
     /// <summary>
