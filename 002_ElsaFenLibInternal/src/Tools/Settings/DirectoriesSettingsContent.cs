@@ -20,31 +20,26 @@ namespace ElsaFen.LibInternal.Tools.Settings
                                         typeof (DirectoriesSettingsContent));
 
         /// <summary>
-        /// A single DirectoryList created here is the default value for every instance that never
-        /// sets this property, so adding to it through one instance changes what the others see.
+        /// A single DirectoryList created here is the registered default; each instance is given its
+        /// own lists in the constructor (also for the data and export folders), so adding to them
+        /// through one instance leaves the others alone.
         /// </summary>
         public static readonly DependencyProperty ConfigurationDirectoriesProperty =
             DependencyProperty.Register("ConfigurationDirectories", typeof (DirectoryList),
                                         typeof (DirectoriesSettingsContent), new PropertyMetadata(new DirectoryList()));
 
         /// <summary>
-        /// The registered name differs from the CLR property name, so bindings by path go through
-        /// the wrapper, not the registered name.
+        /// The registered name matches the CLR property name, so bindings by path find the
+        /// dependency property.
         /// </summary>
         public static readonly DependencyProperty ConfigurationDirectoryEnabledProperty =
-            DependencyProperty.Register("ConfigurationDirectoryEnabledyProperty", typeof (bool),
+            DependencyProperty.Register("ConfigurationDirectoryEnabled", typeof (bool),
                                         typeof (DirectoriesSettingsContent), new PropertyMetadata(true));
 
-        /// <summary>
-        /// Shares one default DirectoryList across instances, like ConfigurationDirectories.
-        /// </summary>
         public static readonly DependencyProperty DataDirectoriesProperty =
             DependencyProperty.Register("DataDirectories", typeof (DirectoryList), typeof (DirectoriesSettingsContent),
                                         new PropertyMetadata(new DirectoryList()));
 
-        /// <summary>
-        /// Shares one default DirectoryList across instances, like ConfigurationDirectories.
-        /// </summary>
         public static readonly DependencyProperty ExportDirectoriesProperty =
             DependencyProperty.Register("ExportDirectories", typeof (DirectoryList), typeof (DirectoriesSettingsContent),
                                         new PropertyMetadata(new DirectoryList()));
@@ -101,6 +96,13 @@ namespace ElsaFen.LibInternal.Tools.Settings
                                         typeof (DirectoriesSettingsContent), null);
 
         #endregion Constants
+
+        public DirectoriesSettingsContent()
+        {
+            SetValue(ConfigurationDirectoriesProperty, new DirectoryList());
+            SetValue(DataDirectoriesProperty, new DirectoryList());
+            SetValue(ExportDirectoriesProperty, new DirectoryList());
+        }
 
         #region Public Methods
 
