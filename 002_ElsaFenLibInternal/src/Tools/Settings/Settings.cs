@@ -261,10 +261,14 @@ namespace ElsaFen.LibInternal.Tools.Settings
                             this.IsMajorUpdate = currentVersion.Major > lastUsedVersion.Major || (currentVersion.Major == lastUsedVersion.Major && currentVersion.Minor > lastUsedVersion.Minor);
                             if (!this.IsMajorUpdate)
                             {
-                                // On a minor update the old folder is renamed to the current one,
-                                // so its other contents move too and the old folder no longer
-                                // exists. On a major update it is left in place and only read.
-                                Directory.Move(maxSubFolder.FullName, protoSettingsFolder);
+                                // On a minor update the old folder is renamed to the current one
+                                // when the current one does not exist yet, so its other contents
+                                // move too and the old folder no longer exists. Otherwise, and on
+                                // a major update, it is left in place and only read.
+                                if (!this.FilesAndFolders.DirectoryExists(protoSettingsFolder))
+                                {
+                                    Directory.Move(maxSubFolder.FullName, protoSettingsFolder);
+                                }
                             }
 
                             return;
