@@ -125,7 +125,7 @@ namespace ElsaFen.LibInternal.Tools.ToDoQueue
           return true;
         }
 
-        // Find returns the oldest entry with the same identifier, which may already be ignored.
+        // Find returns the oldest live entry with the same identifier.
         var existingItem = Find(item);
         if (existingItem == null)
         {
@@ -167,14 +167,14 @@ namespace ElsaFen.LibInternal.Tools.ToDoQueue
       {
         foreach (var todo in queue)
         {
-          if (string.Equals(todo.Identifier, item.Identifier, StringComparison.Ordinal))
+          if (!todo.Ignore && string.Equals(todo.Identifier, item.Identifier, StringComparison.Ordinal))
           {
             return todo;
           }
         }
       }
 
-      // Returns null when no entry matches. Ignored entries are not skipped, so a match may be a
+      // Returns null when no entry matches. Ignored entries are skipped, so a match is never a
       // logically removed item.
       return null;
     }
