@@ -507,7 +507,7 @@ namespace ElsaFen.LibInternal.Tools.UnitConverter
             {
                 // GetUnitByGuid never returns null, so the null check is always true; for an
                 // unmapped unit GetUnitType returns null.
-                result = this.GetUnitType(tempUnit).GUID.Equals(DefaultUnits.TurningFrequencyUnitType);
+                result = this.GetUnitType(tempUnit)?.GUID.Equals(DefaultUnits.TurningFrequencyUnitType) == true;
             }
 
             return result;
@@ -539,6 +539,7 @@ namespace ElsaFen.LibInternal.Tools.UnitConverter
                     catch (InvalidOperationException)
                     {
                         this.UnitsLoaded = false;
+                        return this.UnitsLoaded;
                     }
                 }
 
