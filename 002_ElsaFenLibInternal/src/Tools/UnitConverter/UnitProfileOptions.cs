@@ -57,13 +57,15 @@ namespace ElsaFen.LibInternal.Tools.UnitConverter
       // Enum.Parse throws if the stored name is no longer a UnitProfile member.
       SelectedProfile = (UnitProfile)Enum.Parse(typeof(UnitProfile), reader.ReadElementString(SelectedProfileElement));
       reader.ReadEndElement();
+      reader.MoveToContent();
+      var collectionIsEmpty = reader.IsEmptyElement;
       reader.ReadStartElement(CollectionElement);
       // Clearing first makes a read replace the dictionary instead of merging into it; a duplicate
       // key inside one document still throws on Add.
       preferredUnits.Clear();
       // Stops at the collection's end tag. An empty collection written as a self-closing element
-      // would not match the ReadStartElement above.
-      while (reader.NodeType != XmlNodeType.EndElement)
+      // has no items and no end tag of its own.
+      while (!collectionIsEmpty && reader.NodeType != XmlNodeType.EndElement)
       {
         reader.ReadStartElement(ItemElement);
         var guid = new Guid(reader.ReadElementString(KeyElement));
@@ -74,9 +76,12 @@ namespace ElsaFen.LibInternal.Tools.UnitConverter
         reader.ReadEndElement();
         reader.ReadEndElement();
       }
-      // The first end tag closes the collection and the second closes the wrapper opened at the
-      // start.
-      reader.ReadEndElement();
+      // The first end tag closes a non-empty collection and the second closes the wrapper opened
+      // at the start.
+      if (!collectionIsEmpty)
+      {
+        reader.ReadEndElement();
+      }
       reader.ReadEndElement();
     }
 
