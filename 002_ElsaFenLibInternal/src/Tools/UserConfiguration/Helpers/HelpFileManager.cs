@@ -98,10 +98,9 @@ namespace ElsaFen.LibInternal.Tools.UserConfiguration.Helpers
         public void ExecuteHelp(object sender, EventArgs e)
         {
             string helpFile = this.GetLanguageHelpFile();
-            // The existence check uses the relative name against the current directory, while the
-            // shown file is resolved against the application base folder; the two agree only when
-            // those folders match.
-            if (File.Exists(helpFile))
+            // The existence check and the shown file both resolve a relative name against the
+            // application base folder.
+            if (File.Exists(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, helpFile)))
             {
                 Help.ShowHelp(null, Path.Combine(AppDomain.CurrentDomain.BaseDirectory, helpFile));
             }
