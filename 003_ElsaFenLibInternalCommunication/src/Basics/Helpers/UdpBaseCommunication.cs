@@ -158,15 +158,34 @@ namespace ElsaFen.LibInternal.Communication.Basics.Helpers
 		{
 			// Close() also completes the pending receive, so this callback still runs after
 			// closing; returning here avoids calling EndReceive on a client that is gone.
-			if (Listening == false || udpClient == null) return;
+			var client = udpClient;
+			if (Listening == false || client == null) return;
 
 			var e = new IPEndPoint(IPAddress.Any, 0);
-			var data = udpClient.EndReceive(result, ref e);
+			byte[] data;
+			try
+			{
+				data = client.EndReceive(result, ref e);
+			}
+			catch (ObjectDisposedException)
+			{
+				return;
+			}
+			catch (SocketException) when (udpClient != client)
+			{
+				return;
+			}
 			CallOnNewUpdpacket(data);
 
 			// Only one receive is pending at a time; the next one is started only after this
 			// packet is delivered.
-			if (Listening) Receive();
+			try
+			{
+				if (Listening && udpClient == client) client.BeginReceive(ReceiveCallback, null);
+			}
+			catch (ObjectDisposedException)
+			{
+			}
 		}
 
 		private void CallOnNewUpdpacket(object data)
