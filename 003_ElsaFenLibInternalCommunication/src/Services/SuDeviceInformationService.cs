@@ -48,13 +48,14 @@ namespace ElsaFen.LibInternal.Communication.Services {
 						value = new ObservableCollectionExt<DeviceInformation>();
 					}
 
+					lock (deviceInformationSource?.SyncRoot ?? locallock)
 					lock (value.SyncRoot) {
 						knownDevices.Clear();
 
 						ObservableCollectionExt<DeviceInformation> oldInfos = value;
 						// The settings collection is copied into a fresh one, dropping duplicates,
 						// so this list and the settings list are separate instances from here on.
-						deviceInformationSource = new ObservableCollectionExt<DeviceInformation>();
+						ObservableCollectionExt<DeviceInformation> newInfos = new ObservableCollectionExt<DeviceInformation>();
 
 						foreach (DeviceInformation devInfo in oldInfos) {
 							if (knownDevices.ContainsKey(devInfo.SerialNumber)) {
@@ -62,14 +63,15 @@ namespace ElsaFen.LibInternal.Communication.Services {
 								ServiceAggregator.Get<LibInternal.Basics.Interfaces.LoggingWrapper.IMessageLogger>().Log(LibInternal.Basics.Enumerations.LoggerLevels.Warning, "Duplicate entry " + devInfo.SerialNumber + " in device list", null, 151, "ProtoBufferDeviceInformations");
 								continue;
 							}
-							deviceInformationSource.Add(devInfo);
+							newInfos.Add(devInfo);
 							devInfo.PropertyChanged += OnPropertyChanged;
 							knownDevices.Add(devInfo.SerialNumber, devInfo);
 						}
 						// Subscribed only after the loop, so the Adds above do not reach
 						// NotifyCollectionChanged and enter the same serial into knownDevices
 						// twice.
-						deviceInformationSource.CollectionChanged += NotifyCollectionChanged;
+						newInfos.CollectionChanged += NotifyCollectionChanged;
+						deviceInformationSource = newInfos;
 					}
 				}
 			}
@@ -153,6 +155,7 @@ namespace ElsaFen.LibInternal.Communication.Services {
 
 				if (!exists) {
 					ProtoBufferDeviceInformations.Add(deviceInfo);
+					Settings.Instance.Proto.SmartCheckOptions.DeviceInformations.Add(deviceInfo);
 				} else if (!equals) {
 					// Updates the existing instance in place, so its handlers and every reference
 					// held by observers stay valid.
@@ -282,6 +285,10 @@ namespace ElsaFen.LibInternal.Communication.Services {
 		}
 
 		private void OnDeviceInformationChanged() {
+			Settings.Instance.Proto.PropertyChanged -= OnProtoSmartCheckOptionsChanged;
+			Settings.Instance.Proto.PropertyChanged += OnProtoSmartCheckOptionsChanged;
+			Settings.Instance.Proto.SmartCheckOptions.PropertyChanged -= OnSmartCheckOptionsDeviceInformationChanged;
+			Settings.Instance.Proto.SmartCheckOptions.PropertyChanged += OnSmartCheckOptionsDeviceInformationChanged;
 			ProtoBufferDeviceInformations = Settings.Instance.Proto.SmartCheckOptions.DeviceInformations;
 		}
 
