@@ -90,7 +90,7 @@ namespace ElsaFen.LibInternal.Communication.SmartCheck.Helpers
                     // Reading the serial number can load the version infos. It also copies the
                     // value into ConnectionInfo, so ConnectionInfo must be set before the first
                     // read.
-                    foreach (NhVersionInfo versionInfo in NhVersionInfos)
+                    foreach (NhVersionInfo versionInfo in NhVersionInfos ?? new NhVersionInfo[0])
                     {
                         if (versionInfo.Name != VersionInfoHelper.SerialNumber)
                             continue;
@@ -309,7 +309,7 @@ namespace ElsaFen.LibInternal.Communication.SmartCheck.Helpers
                     }
                 }
 
-                return NhVersionInfos;
+                return nhversionInfos;
             }
 
             /// <summary>
