@@ -556,11 +556,10 @@ namespace ElsaFen.LibInternal.Communication.SmartCheck.Helpers
         internal string TranslateResult(string actionResult)
         {
             if (string.IsNullOrWhiteSpace(actionResult)) return Strings.UnknownErrorDuringCommunication;
+            // The success string is matched before trimming, so its trailing newline is still
+            // present in the reply.
+            if (actionResult.StartsWith(InstallSuccessString)) return actionResult.Replace(InstallSuccessString, string.Empty).Trim();
             actionResult = actionResult.Trim();
-
-            // The reply was trimmed above, so the newline in the success string can only match if
-            // it lies inside the text, not at its end.
-            if (actionResult.StartsWith(InstallSuccessString)) return actionResult.Replace(InstallSuccessString, string.Empty);
 
             // The first key found anywhere in the reply wins, so dictionary order decides which
             // key matches when one contains another.
