@@ -146,6 +146,11 @@ namespace ElsaFen.LibInternal.Communication.SmartCheck.Helpers
                 }
             }
 
+            if (configuration.ExternalOutput == null)
+            {
+                return;
+            }
+
             foreach (var extOutput in configuration.ExternalOutput)
             {
                 var extOutputConfigGuid = Guid.NewGuid();
