@@ -61,7 +61,8 @@ namespace ElsaFen.LibInternal.Communication.SmartCheck.Helpers
             {
                 foreach (var externalOutput in patchedConfiguration.ExternalOutput)
                 {
-                    if (externalOutput?.ExternalOutputDetailsObject?.Item is NhMitsubishiOutputType)
+                    if (externalOutput?.ExternalOutputDetailsObject != null &&
+                        (externalOutput.ExternalOutputDetailsObject.Item == null || externalOutput.ExternalOutputDetailsObject.Item is NhMitsubishiOutputType))
                     {
                         externalOutput.Name = externalOutput.AsciiName;
                         if (externalOutput.ExternalOutputDetailsObject?.Item == null)
