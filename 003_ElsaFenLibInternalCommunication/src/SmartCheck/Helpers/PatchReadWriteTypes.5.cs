@@ -25,6 +25,7 @@ public partial class PatchReadWriteTypes
         var oilTotalUsageTimeMissing = true;
         foreach (var charValue in configuration.CharacteristicValueConfigs)
         {
+            oilTotalUsageTimeMissing = true;
             // Only characteristic values built from this template are inspected; all others are
             // skipped.
             if (charValue.TemplateGuid != Guid.Parse("96724211-dd85-4bff-935c-ed8881cf0149")) { continue; }
@@ -248,6 +249,10 @@ public partial class PatchReadWriteTypes
                 charValueToMeas.MeasurementConfigGuid = replacementMap[(Guid)charValueToMeas.MeasurementConfigGuid];
             }
         }
+
+        // Merged measurement configs are now unreferenced by characteristic value maps and are
+        // removed so no duplicate remains on the survivor.
+        configuration.Configuration.MeasurementConfigs.RemoveAll(c => redundantMeasurementConfigs.Contains(c.CurrentUuid));
 
         foreach (var template in configuration.Configuration.TemplateCharacteristicValueConfigMaps)
         {
