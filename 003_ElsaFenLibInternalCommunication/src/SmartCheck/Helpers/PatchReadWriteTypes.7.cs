@@ -103,9 +103,9 @@ public partial class PatchReadWriteTypes
 					nhCharacValueCalculationAlarmFormula.MainAlarmFormula = nhCharacValueCalculationAlarmFormula.MainAlarmFormula.Replace("$belt_raw_sheave_main | ", string.Empty);
 					nhCharacValueCalculationAlarmFormula.MainAlarmFormula = nhCharacValueCalculationAlarmFormula.MainAlarmFormula.Replace("$belt_demodulation_sheave_main | ", string.Empty);
 					nhCharacValueCalculationAlarmFormula.MainAlarmFormula = nhCharacValueCalculationAlarmFormula.MainAlarmFormula.Replace("$imbalance_looseness_sheave_main | ", string.Empty);
-					nhCharacValueCalculationAlarmFormula.PreAlarmFormula = nhCharacValueCalculationAlarmFormula.PreAlarmFormula.Replace("$belt_raw_sheave_pre  | ", string.Empty);
-					nhCharacValueCalculationAlarmFormula.PreAlarmFormula = nhCharacValueCalculationAlarmFormula.PreAlarmFormula.Replace("$belt_demodulation_sheave_pre  | ", string.Empty);
-					nhCharacValueCalculationAlarmFormula.PreAlarmFormula = nhCharacValueCalculationAlarmFormula.PreAlarmFormula.Replace("$imbalance_looseness_sheave_pre  | ", string.Empty);
+					nhCharacValueCalculationAlarmFormula.PreAlarmFormula = nhCharacValueCalculationAlarmFormula.PreAlarmFormula.Replace("$belt_raw_sheave_pre | ", string.Empty);
+					nhCharacValueCalculationAlarmFormula.PreAlarmFormula = nhCharacValueCalculationAlarmFormula.PreAlarmFormula.Replace("$belt_demodulation_sheave_pre | ", string.Empty);
+					nhCharacValueCalculationAlarmFormula.PreAlarmFormula = nhCharacValueCalculationAlarmFormula.PreAlarmFormula.Replace("$imbalance_looseness_sheave_pre | ", string.Empty);
 				}
 			}
 		}
