@@ -297,7 +297,7 @@ namespace ElsaFen.LibInternal.Communication.SmartCheck.Helpers
                         if (e.JobType >= 1)
                         {
                             if (oldCharacteristicValuesOfTheReadOnlyJobs.ContainsKey(e.JobType.GetValueOrDefault()))
-                                break;
+                                continue;
 
                             oldCharacteristicValuesOfTheReadOnlyJobs.Add(e.JobType.GetValueOrDefault(),
                                 e.ParentCharacteristicValueGuid.GetValueOrDefault());
@@ -308,8 +308,9 @@ namespace ElsaFen.LibInternal.Communication.SmartCheck.Helpers
                 // Read-only jobs are removed here, but their parent characteristic value GUIDs are
                 // already held in the dictionary for the cleanup that follows.
                 configuration.JobConfigs.RemoveAll(x => x.ReadOnly == true);
-                configuration.CharacteristicValueConfigs.RemoveAll(x =>
-                    x.CurrentUuid.Equals(oldCharacteristicValuesOfTheReadOnlyJobs[1]));
+                if (oldCharacteristicValuesOfTheReadOnlyJobs.TryGetValue(1, out var readOnlyCharacteristicValueGuid))
+                    configuration.CharacteristicValueConfigs.RemoveAll(x =>
+                        x.CurrentUuid.Equals(readOnlyCharacteristicValueGuid));
 
                 if (configuration.MeasurementConfigs != null)
                 {
