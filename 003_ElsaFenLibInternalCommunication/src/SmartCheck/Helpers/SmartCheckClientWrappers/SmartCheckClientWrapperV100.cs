@@ -958,8 +958,8 @@ namespace ElsaFen.LibInternal.Communication.SmartCheck.Helpers.SmartCheckClientW
             storeConfigurationResponse1 response;
             try
             {
-                // Sends ReplaceAllExisting true in every case, so the configuration always
-                // replaces what is on the device.
+                // Sends ReplaceAllExisting true only when the caller asks for it. False or null
+                // merges the configuration with what is on the device.
                 response = client.storeConfiguration(
                     new storeConfigurationRequest1(new storeConfigurationRequest
                     {
@@ -967,7 +967,7 @@ namespace ElsaFen.LibInternal.Communication.SmartCheck.Helpers.SmartCheckClientW
                         Password = ConnectionInfo.Password.Value,
                         UserName = ConnectionInfo.User,
                         Configuration = translatorService.Translate<ConfigurationWriteType>(configurationToStore),
-                        ReplaceAllExisting = true,
+                        ReplaceAllExisting = replaceAllExisting == true,
                         ReplaceAllExistingSpecified = true
                     }));
             }
