@@ -318,7 +318,7 @@ namespace ElsaFen.LibInternal.Communication.SmartCheck.Helpers.SmartCheckClientW
                     // read its clock; with 400 ms elapsed, device time is compared against dt1 +
                     // 200 ms.
                     var calibrated = dt1.AddSeconds(transmission);
-                    // The latter minus the former is positive when our own clock runs ahead (and thus must be retarded)
+                    // The device time minus our own is positive when the device clock runs ahead of ours
                     return res.SystemTime.Subtract(calibrated);
                 }
             }
@@ -461,7 +461,7 @@ namespace ElsaFen.LibInternal.Communication.SmartCheck.Helpers.SmartCheckClientW
                         ++page;
 
                         // While this is written like this, it should not take too many cycles as usually it should not take pages that long...
-                    } while (res != null && res.TotalNumberOfItems > pageSize * page);
+                    } while (res != null && res.TotalNumberOfItems > (pageSize > 0 ? pageSize * page : response.Count));
 
                     // Translate our own types
                     return translatorService.Translate<NhBearing[]>(response.ToArray());
@@ -671,7 +671,7 @@ namespace ElsaFen.LibInternal.Communication.SmartCheck.Helpers.SmartCheckClientW
                         ++page;
 
                         // While this is written like this, it should not take too many cycles as usually it should not take pages that long...
-                    } while (res != null && res.TotalNumberOfItems > pageSize * page);
+                    } while (res != null && res.TotalNumberOfItems > (pageSize > 0 ? pageSize * page : response.Count));
 
                     // Translate our own types
                     return translatorService.Translate<NhJobData[]>(response.ToArray());
@@ -723,7 +723,7 @@ namespace ElsaFen.LibInternal.Communication.SmartCheck.Helpers.SmartCheckClientW
 
                         // While this is written like this, it should not take too many cycles as usually it should not take pages that long...
                         // ReSharper disable once PossibleNullReferenceException
-                    } while (res != null && res.TotalNumberOfItems > pageSize * page);
+                    } while (res != null && res.TotalNumberOfItems > (pageSize > 0 ? pageSize * page : response.Count));
 
                     // Translate our own types
                     return translatorService.Translate<NhLogbook[]>(response.ToArray());
@@ -789,7 +789,7 @@ namespace ElsaFen.LibInternal.Communication.SmartCheck.Helpers.SmartCheckClientW
 
                         // While this is written like this, it should not take too many cycles as usually it should not take pages that long...
                         // ReSharper disable once PossibleNullReferenceException
-                    } while (typedResponse != null && typedResponse.TotalNumberOfItems > pageSize * page);
+                    } while (typedResponse != null && typedResponse.TotalNumberOfItems > (pageSize > 0 ? pageSize * page : response.Count));
 
                     // Translate our own types
                     return translatorService.Translate<NhClassificationData[]>(response.ToArray());
@@ -841,7 +841,7 @@ namespace ElsaFen.LibInternal.Communication.SmartCheck.Helpers.SmartCheckClientW
 
                         // While this is written like this, it should not take too many cycles as usually it should not take pages that long...
                         // ReSharper disable once PossibleNullReferenceException
-                    } while (typedResponse != null && typedResponse.TotalNumberOfItems > pageSize * page);
+                    } while (typedResponse != null && typedResponse.TotalNumberOfItems > (pageSize > 0 ? pageSize * page : response.Count));
 
                     // Translate our own types
                     return translatorService.Translate<NhTrendData[]>(response.ToArray());
@@ -1637,8 +1637,8 @@ namespace ElsaFen.LibInternal.Communication.SmartCheck.Helpers.SmartCheckClientW
                     var pageSize = maxCharacteristicValuesPerCall;
                     var criteriaCount = searchCriteria.Length;
                     // Criteria are sent in chunks of at most min(pageSize, 384); pageSize 0 gives
-                    // chunk size 0.
-                    var chunkSize = Math.Min(pageSize, 384);
+                    // chunk size 384.
+                    var chunkSize = pageSize > 0 ? Math.Min(pageSize, 384) : 384;
                     var chunk = 0;
 
                     // Transfer our own search criteria into the respective Device's types...
@@ -1658,6 +1658,7 @@ namespace ElsaFen.LibInternal.Communication.SmartCheck.Helpers.SmartCheckClientW
                         ++chunk;
 
                         uint page = 0;
+                        var chunkStart = response.Count;
                         loadCharacteristicValueDataResponse res;
                         do
                         {
@@ -1674,7 +1675,7 @@ namespace ElsaFen.LibInternal.Communication.SmartCheck.Helpers.SmartCheckClientW
                             }
 
                             ++page;
-                        } while (res != null && res.TotalNumberOfItems > pageSize * page);
+                        } while (res != null && res.TotalNumberOfItems > (pageSize > 0 ? pageSize * page : response.Count - chunkStart));
                     } while (chunk * chunkSize < criteriaCount);
 
                     // Translate our own types
@@ -1711,7 +1712,7 @@ namespace ElsaFen.LibInternal.Communication.SmartCheck.Helpers.SmartCheckClientW
                     var criteriaCount = searchCriteria.Length;
                     // Criteria are sent in chunks of at most min(pageSize, 384); with 1000
                     // criteria that gives 384, 384, 232.
-                    var chunkSize = Math.Min(pageSize, 384);
+                    var chunkSize = pageSize > 0 ? Math.Min(pageSize, 384) : 384;
                     var chunk = 0;
 
                     // Transfer our own search criteria into the respective Device's types...
@@ -1730,6 +1731,7 @@ namespace ElsaFen.LibInternal.Communication.SmartCheck.Helpers.SmartCheckClientW
                         ++chunk;
 
                         uint page = 0;
+                        var chunkStart = response.Count;
                         loadCharacteristicValueDataMeasurementDataMapResponse res;
                         do
                         {
@@ -1746,7 +1748,7 @@ namespace ElsaFen.LibInternal.Communication.SmartCheck.Helpers.SmartCheckClientW
                             }
 
                             ++page;
-                        } while (res != null && res.TotalNumberOfItems > pageSize * page);
+                        } while (res != null && res.TotalNumberOfItems > (pageSize > 0 ? pageSize * page : response.Count - chunkStart));
                     } while (chunk * chunkSize < criteriaCount);
 
                     // Translate our own types
@@ -1783,7 +1785,7 @@ namespace ElsaFen.LibInternal.Communication.SmartCheck.Helpers.SmartCheckClientW
                     var criteriaCount = measurementDataSearchCriteria.Length;
                     // Measurement data criteria are chunked at up to 448; e.g. 1000 criteria with
                     // pageSize 500 gives 448, 448, 104.
-                    var chunkSize = Math.Min(pageSize, 448);
+                    var chunkSize = pageSize > 0 ? Math.Min(pageSize, 448) : 448;
                     var chunk = 0;
 
                     // Transfer our own search criteria into the respective Device's types...
@@ -1802,6 +1804,7 @@ namespace ElsaFen.LibInternal.Communication.SmartCheck.Helpers.SmartCheckClientW
                         ++chunk;
 
                         uint page = 0;
+                        var chunkStart = response.Count;
                         loadMeasurementDataResponse res;
                         do
                         {
@@ -1818,7 +1821,7 @@ namespace ElsaFen.LibInternal.Communication.SmartCheck.Helpers.SmartCheckClientW
                             }
 
                             ++page;
-                        } while (res != null && res.TotalNumberOfItems > pageSize * page);
+                        } while (res != null && res.TotalNumberOfItems > (pageSize > 0 ? pageSize * page : response.Count - chunkStart));
                     } while (chunk * chunkSize < criteriaCount);
 
                     // Translate our own types
