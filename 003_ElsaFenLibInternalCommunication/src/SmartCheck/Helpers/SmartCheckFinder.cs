@@ -77,7 +77,7 @@ namespace ElsaFen.LibInternal.Communication.SmartCheck.Helpers
                     {
                         // service was shut down while searching for devices.
                         // in that case all informations should be null
-                        return returnValue;
+                        continue;
                     }
                 }
 
@@ -236,6 +236,9 @@ namespace ElsaFen.LibInternal.Communication.SmartCheck.Helpers
 
                     //We do not allow automatic redirect to keep the code simple.
                     request.AllowAutoRedirect = false;
+
+                    //Sending the request and releasing the response.
+                    request.GetResponse().Close();
                 }
                 catch
                 {
