@@ -333,6 +333,15 @@ namespace ElsaFen.LibInternal.Communication.SmartCheck.Helpers
                         Server = null;
                     }
 
+                    StopSearchThread();
+                    StopCheckDeviceThread();
+
+                    var app = Application.Current;
+                    if (app != null && app.Dispatcher != null)
+                    {
+                        app.Dispatcher.ShutdownStarted -= DispatcherOnShutdownStarted;
+                    }
+
                     if (cancelTokenSource != null)
                     {
                         cancelTokenSource.Dispose();
@@ -638,6 +647,7 @@ namespace ElsaFen.LibInternal.Communication.SmartCheck.Helpers
             // Waits at most 2000 ms for the loop to end, then drops the reference regardless.
             Task.WaitAll(new[] { searchTask }, 2000);
             searchTask = null;
+            cancelTokenSource = new CancellationTokenSource();
         }
 
         private void OnExceptionRaise(object sender, OnExceptionEventArgs e)
