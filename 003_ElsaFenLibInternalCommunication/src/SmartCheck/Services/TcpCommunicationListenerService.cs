@@ -291,7 +291,7 @@ namespace ElsaFen.LibInternal.Communication.SmartCheck.Services
                     device.HardwareId = new Guid(versionInfo[VersionInfoHelper.HardwareId].Value);
                 }
 
-                if (versionInfo?[VersionInfoHelper.ProductId] != null)
+                if (versionInfo?[VersionInfoHelper.ProductId] != null && versionInfo[VersionInfoHelper.ProductId].Value != NotAvailable)
                 {
                     device.ProductId = new Guid(versionInfo[VersionInfoHelper.ProductId].Value);
                 }
