@@ -48,9 +48,8 @@ namespace ElsaFen.LibInternal.Database.Model.DatabaseManagement
         {
             this.sessionController = sessionController;
             this.DbType = sessionController.DatabaseType;
-            // Registered before the first session is created, so context changes from the
+            // CreateNewSession registers the handler, so context changes from the
             // controller replace currentSession from then on.
-            this.sessionController.Add(ContextChangeDelegate);
             currentSession = this.CreateNewSession(ContextChangeDelegate);
             // Fixed at construction. It stays empty if there is no session or the connection is
             // not a SQLiteConnection, and it does not follow later session replacements.
@@ -132,8 +131,11 @@ namespace ElsaFen.LibInternal.Database.Model.DatabaseManagement
             if (currentSession != null && currentSession.IsOpen)
             {
                 currentSession.Close();
+                currentSession.Dispose();
                 currentSession = null;
             }
+            // Removed first because CreateNewSession registers the same handler again.
+            sessionController.Remove(ContextChangeDelegate);
             currentSession = CreateNewSession(ContextChangeDelegate);
         }
 
