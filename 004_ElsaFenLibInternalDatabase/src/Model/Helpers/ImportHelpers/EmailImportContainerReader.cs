@@ -371,7 +371,9 @@ namespace ElsaFen.LibInternal.Database.Model.Helpers.ImportHelpers {
                         AlarmType = (short)datum.AlarmStatus,
                         CharacteristicValueConfig = characValueConfigAlarmEntries,
                         CurrentValue = datum.TrendValue,
-                        LastMeasurementTime = DataContainerHelper.ConvertSmartProductTicksToMaToolUtcDateTime(datum.TimeStampOfMeasurement)
+                        LastMeasurementTime = DataContainerHelper.ConvertSmartProductTicksToMaToolUtcDateTime(datum.TimeStampOfMeasurement),
+                        CurrentMainAlarmLevel = datum.MainAlarmLevel,
+                        CurrentPreAlarmLevel = datum.PreAlarmLevel
                     };
                 }
                 else {
