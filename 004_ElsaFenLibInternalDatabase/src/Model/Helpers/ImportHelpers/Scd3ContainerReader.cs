@@ -368,12 +368,12 @@ public class Scd3ContainerReader
             var isNewJobData = false;
             NhJobData jobData;
             // If the job config already has job data, its first entry is reused for every
-            // measurement, whatever the timestamp. That entry is still flagged as new and added to
-            // JobDatas once details are saved.
+            // measurement, whatever the timestamp. That entry is added to JobDatas once, when
+            // details are first saved.
             if (jobDataList != null && jobDataList.Count > 0)
             {
                 jobData = jobDataList[0];
-                isNewJobData = true;
+                isNewJobData = !measuredDataReadWriteType.JobDatas.Contains(jobData);
             }
             else
             {
@@ -536,11 +536,11 @@ public class Scd3ContainerReader
             return;
         }
 
-        // Existing alarm data is matched by its own CurrentUuid against the config's UUID. That
-        // match differs from the CharacteristicValueConfigGuid comparison used when replacing
-        // entries below.
+        // Existing alarm data is matched by its characteristic value config against the
+        // config's UUID.
         var currentAlarmDatas = measuredDataReadWriteType.AlarmDatas.Where(ad =>
-            ad.CurrentUuid == characValueConfigAlarmEntries.CurrentUuid).ToList();
+            ad.CharacteristicValueConfig == characValueConfigAlarmEntries ||
+            ad.CharacteristicValueConfigGuid == characValueConfigAlarmEntries.CurrentUuid).ToList();
         NhAlarmData alarmData = null;
         if (currentAlarmDatas.Count > 0)
         {
@@ -548,8 +548,8 @@ public class Scd3ContainerReader
         }
 
         // The alarm keeps the entry with the highest AlarmStatus. On ties the earliest entry wins,
-        // because the check uses a strict "<". An entry that creates a new alarm does not set the
-        // current pre and main alarm levels; only a later raise does.
+        // because the check uses a strict "<". Both creating and raising an alarm set the current
+        // pre and main alarm levels.
         foreach (var d in dataBinaryHeader.DataArray)
         {
             if (alarmData == null)
@@ -560,6 +560,8 @@ public class Scd3ContainerReader
                     AlarmType = (short)d.AlarmStatus,
                     CharacteristicValueConfig = characValueConfigAlarmEntries,
                     CurrentValue = d.TrendValue,
+                    CurrentMainAlarmLevel = d.MainAlarmLevel,
+                    CurrentPreAlarmLevel = d.PreAlarmLevel,
                     LastMeasurementTime =
                         DataContainerHelper.ConvertSmartProductTicksToMaToolUtcDateTime(d
                             .TimeStampOfMeasurement)
