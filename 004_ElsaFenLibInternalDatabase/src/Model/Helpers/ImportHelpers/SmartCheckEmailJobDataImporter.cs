@@ -54,7 +54,7 @@ namespace ElsaFen.LibInternal.Database.Model.Helpers.ImportHelpers
                                 IEntityTranslatorService entityTranslatorService = ServiceAggregator.Get<IEntityTranslatorService>();
                                 var trendEntity = trendDataContainer.SaveToNhTrendData();
                                 var trend = entityTranslatorService.Translate<Trend>(trendEntity);
-                                // The first failed save stops the whole import with SaveFailed;
+                                // The first failed save stops the whole import with Error;
                                 // files saved before it stay in place.
                                 if (!smcEmaiExportHelper.SaveProtobufFile<Trend>(trend, serialNumber, new DeviceInformation() {SerialNumber = serialnumberFromFilename})) return new ResultsList() { new Basics.Helpers.SequenceResult() { State = ResultState.Error } };
                                 if (characteristicValueData.SubCharacteristicValues != null)
@@ -81,7 +81,7 @@ namespace ElsaFen.LibInternal.Database.Model.Helpers.ImportHelpers
             catch (Exception ex)
             {
                 Console.WriteLine("Exception caught: " + ex.Message);
-
+                return new ResultsList() { new Basics.Helpers.SequenceResult() { State = ResultState.Error } };
             }
             return new ResultsList() { new Basics.Helpers.SequenceResult() { State = ResultState.Ok } };
         }
