@@ -419,6 +419,11 @@ namespace ElsaFen.LibInternal.Database.Model.Helpers.ImportHelpers
                 new CommentContainer(destinationCommentsPath);
 
             var loadedComments = sourceContainer.GetAllComments();
+            if (loadedComments == null)
+            {
+                return;
+            }
+
             var destinationComments = destinationContainer.GetAllComments();
 
             var existingCommentPelriMex = new HashSet<Guid>();
@@ -475,6 +480,11 @@ namespace ElsaFen.LibInternal.Database.Model.Helpers.ImportHelpers
             }
 
             var loadedComments = sourceContainer.GetAllComments();
+            if (loadedComments == null)
+            {
+                return;
+            }
+
             destinationContainer.BeginUpdate(FileMode.OpenOrCreate);
             foreach (var datasetComment in loadedComments)
             {
