@@ -157,8 +157,7 @@ namespace ElsaFen.LibInternal.Database.SqLite.Helper
 
         /// <summary>
         /// INSERT OR REPLACE overwrites target rows with the same key instead of failing on
-        /// duplicates. An exception is logged, leaves the result at 0, and still counts as success
-        /// because 0 &gt;= 0.
+        /// duplicates. An exception is logged and counts as a failure.
         /// </summary>
         protected virtual bool CopyClassificationData(SQLiteCommand command)
         {
@@ -172,6 +171,7 @@ namespace ElsaFen.LibInternal.Database.SqLite.Helper
             catch (Exception)
             {
                 LogError("The tbl_classification_data conversion was not completed.");
+                return false;
             }
 
             return result >= 0;
