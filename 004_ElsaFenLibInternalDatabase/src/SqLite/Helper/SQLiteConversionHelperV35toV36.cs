@@ -87,8 +87,8 @@ namespace ElsaFen.LibInternal.Database.SqLite.Helper
 
         protected virtual bool CopyPlanningLevelJobConfig(SQLiteCommand command)
         {
-            // In the copy methods, only an exception is turned into a log entry, and it still
-            // yields a result of 0, which counts as success.
+            // In the copy methods, only an exception is turned into a log entry, and it then
+            // yields a negative result, which counts as failure.
             command.CommandText = @"INSERT OR REPLACE INTO Target.tblc_planning_level_job_config_map (CurrentUuid, PlanningLevel, JobConfig, Visible, SortOrder) SELECT CurrentUuid, PlanningLevel, JobConfig, Visible, SortOrder FROM tblc_planning_level_job_config_map";
 
             var result = 0;
@@ -99,6 +99,7 @@ namespace ElsaFen.LibInternal.Database.SqLite.Helper
             catch (Exception)
             {
                 LogError("The tblc_planning_level_job_config_map conversion was not completed.");
+                result = -1;
             }
 
             return result >= 0;
@@ -116,6 +117,7 @@ namespace ElsaFen.LibInternal.Database.SqLite.Helper
             catch (Exception)
             {
                 LogError("The tbl_planning_level conversion was not completed.");
+                result = -1;
             }
 
             return result >= 0;
@@ -180,9 +182,10 @@ namespace ElsaFen.LibInternal.Database.SqLite.Helper
                 try
                 {
                     // The temp file is deleted only after the copy succeeded, so a failed copy
-                    // still leaves the converted data on disk. Success is reported from the table
-                    // copy alone, even if the file copy fails.
+                    // still leaves the converted data on disk. Success is reported only if the
+                    // file copy succeeds as well.
                     var copySucceeded = FilesAndFolders.CopyFile(tempTargetDatabase, fileName);
+                    isSuccessful = copySucceeded;
                     if (copySucceeded)
                     {
                         FilesAndFolders.DeleteFile(tempTargetDatabase);
@@ -191,6 +194,7 @@ namespace ElsaFen.LibInternal.Database.SqLite.Helper
                 catch
                 {
                     LogError("Final file operation for conversion failed");
+                    isSuccessful = false;
                 }
             }
             return isSuccessful;
