@@ -94,9 +94,10 @@ namespace ElsaFen.LibInternal.Database.SqLite.Helper
             {
                 try
                 {
-                    // The temp file is kept when the copy fails. The return value reflects only
-                    // the table copy.
+                    // The temp file is kept when the copy fails. The return value reflects both
+                    // the table copy and the final file copy.
                     var copySucceeded = FilesAndFolders.CopyFile(tempTargetDatabase, fileName);
+                    isSuccessful = copySucceeded;
                     if (copySucceeded)
                     {
                         FilesAndFolders.DeleteFile(tempTargetDatabase);
@@ -104,6 +105,7 @@ namespace ElsaFen.LibInternal.Database.SqLite.Helper
                 }
                 catch
                 {
+                    isSuccessful = false;
                     LogError("Final file operation for conversion failed");
                 }
             }
