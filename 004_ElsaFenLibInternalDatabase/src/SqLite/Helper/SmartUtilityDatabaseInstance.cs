@@ -83,6 +83,11 @@ namespace ElsaFen.LibInternal.Database.SqLite.Helper
         {
             get
             {
+                if (deviceInfo == null)
+                {
+                    return new List<VhfJobInfo>();
+                }
+
                 LazylyInitJobs();
                 // The lazy load runs before the null check, so callers never receive null.
                 return deviceInfo.Jobs ?? new List<VhfJobInfo>();
@@ -167,15 +172,16 @@ namespace ElsaFen.LibInternal.Database.SqLite.Helper
         }
 
         /// <summary>
-        /// Builds the job tree once, then on every call appends child values from the
-        /// characteristic value maps.
+        /// Builds the job tree once, with the child values from the characteristic value maps.
         /// </summary>
         private void LazylyInitJobs()
         {
             // Jobs and characteristic values are reloaded together, and only while no job was
             // found.
+            var jobsReloaded = false;
             if (jobConfigs == null || jobConfigs.Count == 0)
             {
+                jobsReloaded = true;
                 var criterias = new List<NhRelationalObject>
                 {
                     new NhRelationalObject("Device", device.CurrentUuid)
@@ -386,9 +392,8 @@ namespace ElsaFen.LibInternal.Database.SqLite.Helper
                 }
             }
 
-            // Runs on every Jobs access, including when nothing was reloaded, so each call may add
-            // the same children again.
-            if (deviceInfo.Jobs != null)
+            // Runs only after a reload, so the children are added once per load.
+            if (jobsReloaded && deviceInfo.Jobs != null)
             {
                 foreach (var job in deviceInfo.Jobs)
                 {
