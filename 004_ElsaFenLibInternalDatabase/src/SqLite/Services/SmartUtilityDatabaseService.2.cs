@@ -224,9 +224,9 @@ namespace ElsaFen.LibInternal.Database.SqLite.Services
                     using (var command = conn.CreateCommand())
                     {
                         // Every cache row that points at any duplicated manufacturer is redirected
-                        // to the lowest CurrentUuid among all duplicated names. Doing this before
+                        // to the lowest CurrentUuid among manufacturers of the same name. Doing this before
                         // the delete keeps the cache rows pointing at a manufacturer that remains.
-                        command.CommandText = command.CommandText = "UPDATE tbl_bearing_cache SET Manufacturer = (SELECT min(bm.CurrentUuid) FROM tbl_bearing_manufacturer bm WHERE bm.Name IN(SELECT Name FROM tbl_bearing_manufacturer GROUP BY Name HAVING COUNT(*) > 1)) WHERE Manufacturer IN(SELECT bm.CurrentUuid FROM tbl_bearing_manufacturer bm WHERE bm.Name IN(SELECT Name FROM tbl_bearing_manufacturer GROUP BY Name HAVING COUNT(*) > 1))";
+                        command.CommandText = command.CommandText = "UPDATE tbl_bearing_cache SET Manufacturer = (SELECT min(bm.CurrentUuid) FROM tbl_bearing_manufacturer bm WHERE bm.Name = (SELECT m2.Name FROM tbl_bearing_manufacturer m2 WHERE m2.CurrentUuid = tbl_bearing_cache.Manufacturer)) WHERE Manufacturer IN(SELECT bm.CurrentUuid FROM tbl_bearing_manufacturer bm WHERE bm.Name IN(SELECT Name FROM tbl_bearing_manufacturer GROUP BY Name HAVING COUNT(*) > 1))";
                         int rw = command.ExecuteNonQuery();
                         // Duplicates are deleted only when at least one cache row was redirected.
                         // If no cache row referenced a duplicate, the manufacturer table is left
