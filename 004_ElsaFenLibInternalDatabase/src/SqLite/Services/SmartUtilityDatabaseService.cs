@@ -380,7 +380,7 @@ namespace ElsaFen.LibInternal.Database.SqLite.Services
 						ServiceAggregator.Get<IMessageLogger>()?.Log(LoggerLevels.Debug, $"Added {rows} missing guids to tblc_template_characteristic_value_config");
 
 						cmd.CommandText = "UPDATE tbl_charac_value_config " +
-											"SET Template = (CASE " +
+											"SET Template = COALESCE((CASE " +
 
 											"WHEN((substr(CharacteristicValueConfigDetails, INSTR(CharacteristicValueConfigDetails, '<ItemElementName>') + 17, INSTR(CharacteristicValueConfigDetails, '</ItemElementName>') - INSTR(CharacteristicValueConfigDetails, '<ItemElementName>') - 17)) = 'WellhausenCounts') THEN(SELECT t.CurrentUuid FROM tbl_template t WHERE t.Name = '$translate(\"template_charval_template_name_broadband_rms\")' AND t.Active = 1) " +
 											"WHEN((substr(CharacteristicValueConfigDetails, INSTR(CharacteristicValueConfigDetails, '<ItemElementName>') + 17, INSTR(CharacteristicValueConfigDetails, '</ItemElementName>') - INSTR(CharacteristicValueConfigDetails, '<ItemElementName>') - 17)) = 'TimeSignalRms') THEN(SELECT t.CurrentUuid FROM tbl_template t WHERE t.Name = '$translate(\"template_charval_template_name_broadband_rms\")' AND t.Active = 1) " +
@@ -462,7 +462,7 @@ namespace ElsaFen.LibInternal.Database.SqLite.Services
 											" ELSE " +
 											" (SELECT Template) " +
 
-											" END ); ";
+											" END ), Template); ";
 
 						// There is no WHERE, so every row is written. The logged count is the
 						// number of rows in the table, not the number whose Template changed.
@@ -474,10 +474,10 @@ namespace ElsaFen.LibInternal.Database.SqLite.Services
 						// unqualified columns resolve to c, the innermost FROM. This must run
 						// after the update above: the ELSE falls back to c.Template, which by then
 						// already holds that update's result. A link row with no characteristic
-						// whose CurrentUuid equals its CharacteristicValueConfig gets a subquery
-						// with no row, which SQLite reads as NULL.
+						// whose CurrentUuid equals its CharacteristicValueConfig, or whose rules
+						// give no template, keeps its current Template.
 						cmd.CommandText = "UPDATE tblc_template_characteristic_value_config " +
-											"SET Template = (SELECT(CASE " +
+											"SET Template = COALESCE((SELECT(CASE " +
 
 											"WHEN((substr(c.CharacteristicValueConfigDetails, INSTR(c.CharacteristicValueConfigDetails, '<ItemElementName>') + 17, INSTR(c.CharacteristicValueConfigDetails, '</ItemElementName>') - INSTR(c.CharacteristicValueConfigDetails, '<ItemElementName>') - 17)) = 'WellhausenCounts') THEN(SELECT t.CurrentUuid FROM tbl_template t WHERE t.Name = '$translate(\"template_charval_template_name_broadband_rms\")' AND t.Active = 1) " +
 											"WHEN((substr(c.CharacteristicValueConfigDetails, INSTR(c.CharacteristicValueConfigDetails, '<ItemElementName>') + 17, INSTR(c.CharacteristicValueConfigDetails, '</ItemElementName>') - INSTR(c.CharacteristicValueConfigDetails, '<ItemElementName>') - 17)) = 'TimeSignalRms') THEN(SELECT t.CurrentUuid FROM tbl_template t WHERE t.Name = '$translate(\"template_charval_template_name_broadband_rms\")' AND t.Active = 1) " +
@@ -559,7 +559,7 @@ namespace ElsaFen.LibInternal.Database.SqLite.Services
 											" ELSE " +
 											"     (SELECT c.Template) " +
 
-											" END ) AS tt FROM tbl_charac_value_config c WHERE c.CurrentUuid = CharacteristicValueConfig AND tt IS NOT NULL); ";
+											" END ) AS tt FROM tbl_charac_value_config c WHERE c.CurrentUuid = CharacteristicValueConfig AND tt IS NOT NULL), Template); ";
 
 						// As above, every link row is written and counted, changed or not.
 						rows = cmd.ExecuteNonQuery();
