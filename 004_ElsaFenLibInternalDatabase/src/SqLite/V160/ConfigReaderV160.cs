@@ -220,7 +220,7 @@ namespace ElsaFen.LibInternal.Database.SqLite.V160
 			int num = 0;
 			StartTime("ReadMachine");
 			SQLiteCommand sQLiteCommand = new SQLiteCommand(connection);
-			Dictionary<long, NhMachine> dictionary = new Dictionary<long, NhMachine>();
+			List<KeyValuePair<long, NhMachine>> dictionary = new List<KeyValuePair<long, NhMachine>>();
 			sQLiteCommand.CommandText = string.Format("SELECT * FROM {0}", "TBL_MACHINE");
 			SQLiteDataReader sQLiteDataReader = sQLiteCommand.ExecuteReader();
 			try
@@ -265,9 +265,9 @@ namespace ElsaFen.LibInternal.Database.SqLite.V160
 						else
 						{
 							// The parent machine may come later in the table, so the child is
-							// remembered by the parent's id. Two children of the same unresolved
-							// parent make Dictionary.Add throw ArgumentException.
-							dictionary.Add((long)((DbDataReader)sQLiteDataReader)["PARENT_UUID"], nhMachine2);
+							// remembered by the parent's id. Several children may wait for the
+							// same unresolved parent.
+							dictionary.Add(new KeyValuePair<long, NhMachine>((long)((DbDataReader)sQLiteDataReader)["PARENT_UUID"], nhMachine2));
 						}
 					}
 					nhMachine2.Name = (string)((DbDataReader)sQLiteDataReader)["NAME"];
@@ -328,7 +328,7 @@ namespace ElsaFen.LibInternal.Database.SqLite.V160
 			int num = 0;
 			StartTime("ReadStructure");
 			SQLiteCommand sQLiteCommand = new SQLiteCommand(connection);
-			Dictionary<long, NhStructure> dictionary = new Dictionary<long, NhStructure>();
+			List<KeyValuePair<long, NhStructure>> dictionary = new List<KeyValuePair<long, NhStructure>>();
 			sQLiteCommand.CommandText = string.Format("SELECT * FROM {0}", "TBL_STRUCTURE");
 			SQLiteDataReader sQLiteDataReader = sQLiteCommand.ExecuteReader();
 			try
@@ -358,9 +358,8 @@ namespace ElsaFen.LibInternal.Database.SqLite.V160
 						else
 						{
 							// A structure may refer to a parent later in the table. Deferral
-							// allows only one pending child per missing parent id, because a
-							// second Add with the same key throws.
-							dictionary.Add((long)((DbDataReader)sQLiteDataReader)["PARENT"], nhStructure2);
+							// allows several pending children per missing parent id.
+							dictionary.Add(new KeyValuePair<long, NhStructure>((long)((DbDataReader)sQLiteDataReader)["PARENT"], nhStructure2));
 						}
 					}
 					if (!(((DbDataReader)sQLiteDataReader)["DETAILS"] is DBNull))
@@ -499,7 +498,7 @@ namespace ElsaFen.LibInternal.Database.SqLite.V160
 		{
 			int num = 0;
 			StartTime("ReadDevices");
-			Dictionary<long, NhDevice> dictionary = new Dictionary<long, NhDevice>();
+			List<KeyValuePair<long, NhDevice>> dictionary = new List<KeyValuePair<long, NhDevice>>();
 			SQLiteCommand sQLiteCommand = new SQLiteCommand(connection)
 			{
 				CommandText = string.Format("SELECT * FROM {0}", "TBL_DEVICE")
@@ -534,9 +533,9 @@ namespace ElsaFen.LibInternal.Database.SqLite.V160
 						}
 						else
 						{
-							// Deferred like machines and structures. A single pending child is
+							// Deferred like machines and structures. Several pending children are
 							// allowed per unresolved parent id.
-							dictionary.Add((long)((DbDataReader)sQLiteDataReader)["PARENT"], nhDevice2);
+							dictionary.Add(new KeyValuePair<long, NhDevice>((long)((DbDataReader)sQLiteDataReader)["PARENT"], nhDevice2));
 						}
 					}
 					if (!(((DbDataReader)sQLiteDataReader)["STRUCTURE"] is DBNull))
@@ -1377,7 +1376,7 @@ namespace ElsaFen.LibInternal.Database.SqLite.V160
 			StartTime("ReadCharacValueConfigs");
 			Dictionary<long, NhCharacteristicValueConfig> dictionary = new Dictionary<long, NhCharacteristicValueConfig>();
 			Dictionary<long, NhCharacteristicValueConfig> dictionary2 = new Dictionary<long, NhCharacteristicValueConfig>();
-			Dictionary<long, NhCharacteristicValueConfig> dictionary3 = new Dictionary<long, NhCharacteristicValueConfig>();
+			List<KeyValuePair<long, NhCharacteristicValueConfig>> dictionary3 = new List<KeyValuePair<long, NhCharacteristicValueConfig>>();
 			List<long> list = new List<long>();
 			SQLiteCommand sQLiteCommand = new SQLiteCommand(connection)
 			{
@@ -1425,10 +1424,9 @@ namespace ElsaFen.LibInternal.Database.SqLite.V160
 						else
 						{
 							// Speed sources may point to a config that comes later in the table,
-							// so the link is deferred. Unlike the alarm map pelrimex, a second config
-							// with the same pending id makes Dictionary.Add throw
-							// ArgumentException.
-							dictionary3.Add((long)((DbDataReader)sQLiteDataReader)["SPEED_SOURCE"], nhCharacteristicValueConfig2);
+							// so the link is deferred. Several configs may wait for the same
+							// pending id.
+							dictionary3.Add(new KeyValuePair<long, NhCharacteristicValueConfig>((long)((DbDataReader)sQLiteDataReader)["SPEED_SOURCE"], nhCharacteristicValueConfig2));
 						}
 					}
 					if (!(((DbDataReader)sQLiteDataReader)["ALARMMAP_FIRST_DIMENSION"] is DBNull))
