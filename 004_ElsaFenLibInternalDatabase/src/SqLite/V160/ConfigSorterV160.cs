@@ -271,9 +271,9 @@ namespace ElsaFen.LibInternal.Database.SqLite.V160
 
             foreach (var map in alarmmaplist)
             {
-                if (this.newContainer.Contains<NhCharacteristicValueConfig>(map.AlarmMap.CurrentUuid) ||
-                    this.newContainer.Contains<NhCharacteristicValueConfig>(map.AlarmMapDim1.CurrentUuid) ||
-                    this.newContainer.Contains<NhCharacteristicValueConfig>(map.AlarmMapDim2.CurrentUuid))
+                if ((map.AlarmMap != null && this.newContainer.Contains<NhCharacteristicValueConfig>(map.AlarmMap.CurrentUuid)) ||
+                    (map.AlarmMapDim1 != null && this.newContainer.Contains<NhCharacteristicValueConfig>(map.AlarmMapDim1.CurrentUuid)) ||
+                    (map.AlarmMapDim2 != null && this.newContainer.Contains<NhCharacteristicValueConfig>(map.AlarmMapDim2.CurrentUuid)))
                     this.AddAlarmMap(map);
             }
 
