@@ -367,6 +367,7 @@ namespace ElsaFen.LibInternal.Database.SqLite.V160
             aggregate.JobDatas.AddRange(jobDatasResult.Values);
 
             var mapValues = new ConcurrentBag<NhCharacteristicValueDataMeasurementDataMap>();
+            var addedMapGuids = new HashSet<Guid>();
 
             Task.WaitAll(characteristicValueDataMeasurementDataMapDictionary.Select(map => Task.Run(() =>
             {
@@ -386,7 +387,7 @@ namespace ElsaFen.LibInternal.Database.SqLite.V160
             // Maps whose details could not be read are not added to the aggregate.
             foreach (var map in mapValues)
             {
-                if (map.CharacteristicValueData?.CharacteristicValueDataDetailsObject != null)
+                if (map.CharacteristicValueData?.CharacteristicValueDataDetailsObject != null && addedMapGuids.Add(map.CurrentUuid))
                 {
                     aggregate.CharacteristicValueDataMeasurementDataMaps.Add(map);
                     aggregate.CharacteristicValueDatas.Add(map.CharacteristicValueData);
@@ -434,7 +435,7 @@ namespace ElsaFen.LibInternal.Database.SqLite.V160
 
                 foreach (var v in mapValues)
                 {
-                    if (v.CharacteristicValueData?.CharacteristicValueDataDetailsObject != null)
+                    if (v.CharacteristicValueData?.CharacteristicValueDataDetailsObject != null && addedMapGuids.Add(v.CurrentUuid))
                     {
                         aggregate.CharacteristicValueDataMeasurementDataMaps.Add(v);
                         aggregate.CharacteristicValueDatas.Add(v.CharacteristicValueData);
@@ -768,6 +769,7 @@ namespace ElsaFen.LibInternal.Database.SqLite.V160
             string xml = null;
             try
             {
+                lock (memoryStream)
                 using (var decompressStream = new MemoryStream())
                 {
                     // Decompression starts at byte 4 of the blob, not at byte 0. Position is set
