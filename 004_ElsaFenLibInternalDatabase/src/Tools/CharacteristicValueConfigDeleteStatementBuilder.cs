@@ -60,7 +60,7 @@ namespace ElsaFen.LibInternal.Database.Tools
             {
                 // Only the bottom builder emits the UPDATE. The builders above it, reached through
                 // parent, are built with forcedUpdate false, so they become SELECT subqueries.
-                return SqlOfThis(forDelete: true, null, null, forcedUpdate: true);
+                return SqlOfThis(forDelete: true, null, ParentIdColumn ?? currentUuidColumnName, forcedUpdate: true);
             }
         }
 
@@ -108,7 +108,7 @@ namespace ElsaFen.LibInternal.Database.Tools
             }
             else
             {
-                return SqlOfThis(forDelete: false, null, columnName, forcedUpdate: true);
+                return SqlOfThis(forDelete: false, null, columnName ?? ParentIdColumn ?? currentUuidColumnName, forcedUpdate: true);
             }
         }
 
