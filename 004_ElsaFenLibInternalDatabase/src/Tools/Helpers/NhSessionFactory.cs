@@ -338,7 +338,14 @@ namespace ElsaFen.LibInternal.Database.Tools.Helpers
             }
             finally
             {
-                CloseSession();
+                // The session is closed without a flush, so changes discarded by the rollback are
+                // not written to the database.
+                if (CurrentSession != null && CurrentSession.IsOpen)
+                {
+                    CurrentSession.Close();
+                }
+
+                CurrentSession = null;
             }
         }
 
