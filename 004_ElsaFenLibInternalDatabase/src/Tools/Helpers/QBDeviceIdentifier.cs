@@ -20,9 +20,13 @@ namespace ElsaFen.LibInternal.Database.Tools.Helpers
             {
                 return false;
             }
-            // Version.Parse throws on a null or malformed firmware string. It needs at least
-            // major.minor, so "3" fails while "3.1" parses.
-            var version = Version.Parse(device.FirmwareVersion);
+            // Version.TryParse fails on a null or malformed firmware string. It needs at least
+            // major.minor, so "3" fails while "3.1" parses. Such a firmware is unknown, so the
+            // device is flagged as possibly defective, like every version below the limit.
+            if (!Version.TryParse(device.FirmwareVersion, out var version))
+            {
+                return true;
+            }
             return version < DefectUntilVersion;
         }
     }
