@@ -513,16 +513,17 @@ namespace ElsaFen.LibInternal.Database.Tools
 
 							// Entries are removed only when the container loads the trend data.
 							// The second argument is passed as true here.
+							trendDataContainer = new NhTrendDataContainer();
 							if (trendDataContainer.LoadFromTrendDataType(trendData, true))
 							{
 								var timestmasps = timesignalsFromTrends.Select(x => x.TimeStamp).ToList();
 
 								trendDataContainer.RemoveTrendDataEntries(timestmasps);
 								trendDataContainer.SaveToNhTrendData();
-							}
 
-							var trendDataContainerWriter = new NhTrendDataContainerWriter();
-							trendDataContainerWriter.WriteBinaryData(trendDataContainer, filePath);
+								var trendDataContainerWriter = new NhTrendDataContainerWriter();
+								trendDataContainerWriter.WriteBinaryData(trendDataContainer, filePath);
+							}
 						}
 						
 						// The cached display container for this characteristic value is dropped,
