@@ -281,11 +281,11 @@ namespace ElsaFen.LibInternal.Database.Writer.DataLayer
         /// <returns>The transaction</returns>
         public ITransaction BeginTransaction()
         {
-            // Both buffers start empty for each transaction so dedup state never leaks between
-            // transactions. savedTemplateCharacValueConfigMaps is not cleared here, so its entries
-            // persist across transactions.
+            // All buffers start empty for each transaction so dedup state never leaks between
+            // transactions.
             savedData.Clear();
             savedMaps.Clear();
+            savedTemplateCharacValueConfigMaps.Clear();
 
             return DataLayerService.CurrentSession.BeginTransaction();
         }
