@@ -70,16 +70,15 @@ namespace ElsaFen.LibInternal.Database.Writer.Helper
 
             foreach (var jobConfig in config.Configuration.JobConfigs)
             {
-                // Enabled is defaulted only when ReadOnly was also null. A job that has ReadOnly
-                // set keeps a null Enabled.
+                // ReadOnly and Enabled are each defaulted to false when null.
                 if (jobConfig.ReadOnly == null)
                 {
                     jobConfig.ReadOnly = false;
+                }
 
-                    if (jobConfig.Enabled == null)
-                    {
-                        jobConfig.Enabled = false;
-                    }
+                if (jobConfig.Enabled == null)
+                {
+                    jobConfig.Enabled = false;
                 }
             }
         }
@@ -222,7 +221,7 @@ namespace ElsaFen.LibInternal.Database.Writer.Helper
             if (config.Configuration.MeasurementConfigs != null &&
                 config.Configuration.LogicalInputChannels != null &&
                 config.Configuration.InputConfigs != null &&
-                config.Features.Channels != null)
+                config.Features?.Channels != null)
             {
                 foreach (var measurementConfig in config.Configuration.MeasurementConfigs)
                 {
@@ -570,6 +569,7 @@ namespace ElsaFen.LibInternal.Database.Writer.Helper
                 }
             }
 
+            if (config.Features?.Devices != null)
             foreach (var device in config.Features.Devices)
             {
                 device.FirmwareVersion = firmwareVersion;
@@ -585,8 +585,8 @@ namespace ElsaFen.LibInternal.Database.Writer.Helper
             }
 
             // Every input, channel, output, job, measurement, value config, trigger, validator and
-            // external item is stamped with the same version, even though only the version info
-            // list was null-checked on entry.
+            // external item is stamped with the same version. Output, trigger, validator and
+            // external lists are skipped when null.
             foreach (var inputConfig in config.Configuration.InputConfigs)
             {
                 inputConfig.FirmwareVersion = firmwareVersion;
@@ -597,6 +597,7 @@ namespace ElsaFen.LibInternal.Database.Writer.Helper
                 logicalInputChannel.FirmwareVersion = firmwareVersion;
             }
 
+            if (config.Configuration.OutputConfigs != null)
             foreach (var outputConfig in config.Configuration.OutputConfigs)
             {
                 outputConfig.FirmwareVersion = firmwareVersion;
@@ -617,26 +618,31 @@ namespace ElsaFen.LibInternal.Database.Writer.Helper
                 characteristicValueConfig.FirmwareVersion = firmwareVersion;
             }
 
+            if (config.Configuration.Triggers != null)
             foreach (var trigger in config.Configuration.Triggers)
             {
                 trigger.FirmwareVersion = firmwareVersion;
             }
 
+            if (config.Configuration.Validators != null)
             foreach (var validator in config.Configuration.Validators)
             {
                 validator.FirmwareVersion = firmwareVersion;
             }
 
+            if (config.Configuration.ExternalDevices != null)
             foreach (var externalDevices in config.Configuration.ExternalDevices)
             {
                 externalDevices.FirmwareVersion = firmwareVersion;
             }
 
+            if (config.Configuration.ExternalSources != null)
             foreach (var externalSources in config.Configuration.ExternalSources)
             {
                 externalSources.FirmwareVersion = firmwareVersion;
             }
 
+            if (config.Configuration.ExternalOutput != null)
             foreach (var externalOutput in config.Configuration.ExternalOutput)
             {
                 externalOutput.FirmwareVersion = firmwareVersion;
