@@ -76,7 +76,7 @@ namespace ElsaFen.LibVisual.Wpf.Behaviours
         {
             // AbsoluteUri throws for a relative Uri, so the link must carry an absolute address to
             // be opened here.
-            if (!string.IsNullOrWhiteSpace(e.Uri.AbsoluteUri))
+            if (e.Uri.IsAbsoluteUri && !string.IsNullOrWhiteSpace(e.Uri.AbsoluteUri))
             {
                 try
                 {
@@ -112,6 +112,31 @@ namespace ElsaFen.LibVisual.Wpf.Behaviours
 
             hyperlink.RequestNavigate -= HyperlinkRequestNavigate;
             hyperlink.Unloaded -= HyperlinkUnloaded;
+            hyperlink.Loaded -= HyperlinkLoaded;
+            hyperlink.Loaded += HyperlinkLoaded;
+        }
+
+        /// <summary>
+        /// Handles the Loaded event of the Hyperlink control after it was unloaded.
+        /// </summary>
+        /// <param name="sender">The source of the event.</param>
+        /// <param name="e">The <see cref="RoutedEventArgs" /> instance containing the event data.</param>
+        private static void HyperlinkLoaded(object sender, RoutedEventArgs e)
+        {
+            Hyperlink hyperlink = sender as Hyperlink;
+            if (hyperlink == null)
+            {
+                return;
+            }
+
+            hyperlink.Loaded -= HyperlinkLoaded;
+            if (GetExecuteAutomaticly(hyperlink))
+            {
+                hyperlink.RequestNavigate -= HyperlinkRequestNavigate;
+                hyperlink.RequestNavigate += HyperlinkRequestNavigate;
+                hyperlink.Unloaded -= HyperlinkUnloaded;
+                hyperlink.Unloaded += HyperlinkUnloaded;
+            }
         }
 
         /// <summary>
@@ -130,7 +155,7 @@ namespace ElsaFen.LibVisual.Wpf.Behaviours
             if ((bool)args.NewValue)
             {
                 // Unloaded is hooked so the handlers are removed when the hyperlink leaves the
-                // tree; they do not return on reload while the property stays true.
+                // tree; they return on reload while the property stays true.
                 hyperlink.RequestNavigate += HyperlinkRequestNavigate;
                 hyperlink.Unloaded += HyperlinkUnloaded;
             }
@@ -138,6 +163,7 @@ namespace ElsaFen.LibVisual.Wpf.Behaviours
             {
                 hyperlink.RequestNavigate -= HyperlinkRequestNavigate;
                 hyperlink.Unloaded -= HyperlinkUnloaded;
+                hyperlink.Loaded -= HyperlinkLoaded;
             }
         }
     }
