@@ -274,10 +274,10 @@ namespace ElsaFen.LibVisual.Wpf.Behaviours
                 return;
             }
 
-            // Unloading drops every subscription, but the AutoFillColumns value stays true, so a
-            // reloaded ListView gets no Loaded handler from this behaviour unless the property is
-            // set again.
+            // Unloading drops every subscription except the Loaded handler, so a reloaded
+            // ListView subscribes again while the AutoFillColumns value stays true.
             RemoveResizeSubscription(listView);
+            listView.Loaded += ListViewLoaded;
         }
 
         /// <summary>
