@@ -51,7 +51,7 @@ namespace ElsaFen.LibVisual.Wpf.Behaviours
                 if (newValue)
                 {
                     // Unloaded is hooked as well so the static handlers are detached when the
-                    // button leaves the tree; the subscription does not return on reload while the
+                    // button leaves the tree; the subscription returns on reload while the
                     // property stays true.
                     button.Click += OnButtonClick;
                     button.Unloaded += ButtonOnUnloaded;
@@ -60,6 +60,7 @@ namespace ElsaFen.LibVisual.Wpf.Behaviours
                 {
                     button.Click -= OnButtonClick;
                     button.Unloaded -= ButtonOnUnloaded;
+                    button.Loaded -= ButtonOnLoaded;
                 }
             }
         }
@@ -97,6 +98,21 @@ namespace ElsaFen.LibVisual.Wpf.Behaviours
             Button button = (Button)sender;
             button.Click -= OnButtonClick;
             button.Unloaded -= ButtonOnUnloaded;
+            button.Loaded -= ButtonOnLoaded;
+            button.Loaded += ButtonOnLoaded;
+        }
+
+        private static void ButtonOnLoaded(object sender, RoutedEventArgs routedEventArgs)
+        {
+            Button button = (Button)sender;
+            button.Loaded -= ButtonOnLoaded;
+            if (GetAllowOpenContextMenu(button))
+            {
+                button.Click -= OnButtonClick;
+                button.Click += OnButtonClick;
+                button.Unloaded -= ButtonOnUnloaded;
+                button.Unloaded += ButtonOnUnloaded;
+            }
         }
     }
 }
