@@ -120,16 +120,30 @@ namespace ElsaFen.LibVisual.Wpf.Behaviours
             {
                 treeView.PreviewMouseRightButtonDown -= OnPreviewMouseRightButtonDown;
                 treeView.Unloaded -= TreeViewOnUnloaded;
+                treeView.Loaded -= TreeViewOnLoaded;
+            }
+        }
+
+        private static void TreeViewOnLoaded(object sender, RoutedEventArgs routedEventArgs)
+        {
+            TreeView treeView = (TreeView)sender;
+            treeView.Loaded -= TreeViewOnLoaded;
+
+            if (GetSelectItemOnRightClick(treeView))
+            {
+                treeView.PreviewMouseRightButtonDown += OnPreviewMouseRightButtonDown;
+                treeView.Unloaded += TreeViewOnUnloaded;
             }
         }
 
         private static void TreeViewOnUnloaded(object sender, RoutedEventArgs routedEventArgs)
         {
-            // A direct cast is used since this handler is attached only to TreeView instances in
-            // OnSelectItemOnRightClickChanged.
+            // A direct cast is used since this handler is attached only to TreeView instances.
             TreeView treeView = (TreeView)sender;
             treeView.PreviewMouseRightButtonDown -= OnPreviewMouseRightButtonDown;
             treeView.Unloaded -= TreeViewOnUnloaded;
+            treeView.Loaded -= TreeViewOnLoaded;
+            treeView.Loaded += TreeViewOnLoaded;
         }
     }
 }
