@@ -161,10 +161,10 @@ namespace ElsaFen.LibVisual.Wpf.Behaviours
         /// <returns>A value indicating the depth level.</returns>
         private static int GetDepth(TreeViewItem control)
         {
-            // Starting at -1 makes a top level item depth 0: the search counts only enclosing
+            // Starting at 0 makes a top level item depth 0: the search counts only enclosing
             // TreeViewItem ancestors and stops at the TreeView. An item not yet in a tree with a
             // TreeView ancestor still reaches the root and keeps its count.
-            int depth = -1;
+            int depth = 0;
 
             DependencyObject parent = VisualTreeHelper.GetParent(control);
 
@@ -222,17 +222,39 @@ namespace ElsaFen.LibVisual.Wpf.Behaviours
             TreeViewItem treeViewItem = (TreeViewItem)d;
             if (!((bool)e.NewValue))
             {
+                treeViewItem.Selected -= OnTreeViewItemSelected;
                 return;
             }
+
+            treeViewItem.Selected += OnTreeViewItemSelected;
 
             if (!treeViewItem.IsSelected)
             {
                 return;
             }
 
-            // Only the switch to true is handled, and only for an item already selected at that
-            // moment; later selection changes do not scroll by this behaviour.
+            // An item already selected when the property switches to true is brought into view
+            // at once; later selections are handled by the Selected event.
             treeViewItem.BringIntoView();
+        }
+
+        /// <summary>
+        /// Brings a tree view item into view when it is selected.
+        /// </summary>
+        /// <param name="sender">The sender.</param>
+        /// <param name="e">The <see cref="RoutedEventArgs"/> instance containing the event data.</param>
+        private static void OnTreeViewItemSelected(object sender, RoutedEventArgs e)
+        {
+            if (!ReferenceEquals(sender, e.OriginalSource))
+            {
+                return;
+            }
+
+            TreeViewItem item = e.OriginalSource as TreeViewItem;
+            if (item != null)
+            {
+                item.BringIntoView();
+            }
         }
     }
 }
