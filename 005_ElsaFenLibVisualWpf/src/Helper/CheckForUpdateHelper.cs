@@ -94,6 +94,7 @@ namespace ElsaFen.LibVisual.Wpf.Helper
 
             automaticCheck = automatic;
             checkedForUpdates = false;
+            checkForUpdatesDoneCalled = false;
 
             ViewModel.Options = Settings.Instance.Proto.CheckForUpdatesOptions;
 
@@ -518,14 +519,14 @@ namespace ElsaFen.LibVisual.Wpf.Helper
 
             if (smartMonitor != null)
             {
-                CheckForDeviceGroup(smartMonitor, devicesKNoon);
+                CheckForDeviceGroup(smartMonitor, devicesUsb);
             }
 
             var knoon = GetSpecificUpdateXmlElement(SmartProductId.KNoon.ToString(), xml);
 
             if (knoon != null)
             {
-                CheckForDeviceGroup(knoon, devicesUsb);
+                CheckForDeviceGroup(knoon, devicesKNoon);
             }
 
             Log(LoggerLevels.Debug, @"CheckForUpdates.ModuleController.FillUpdateDevices() end");
