@@ -338,7 +338,10 @@ namespace ElsaFen.LibVisual.Wpf
 
             // Dictionary.Add throws on a duplicate identifier. Queued jobs are recorded here too,
             // so the finish handler can release memory for every job.
-            threadList.Add(identifier, memoryNeededInMb);
+            lock (threadsLock)
+            {
+                threadList.Add(identifier, memoryNeededInMb);
+            }
 
             lock (threadsLock)
             {
@@ -531,8 +534,11 @@ namespace ElsaFen.LibVisual.Wpf
 
             // The identifier must still be in threadList, or the lookup throws.
             // InitMultipleProgressService clears this list.
-            MemoryUsed -= threadList[eventArgs.Data];
-            threadList.Remove(eventArgs.Data);
+            lock (threadsLock)
+            {
+                MemoryUsed -= threadList[eventArgs.Data];
+                threadList.Remove(eventArgs.Data);
+            }
 
             // This runs before the free-memory reading below, so that reading is taken after the
             // cleanup.
