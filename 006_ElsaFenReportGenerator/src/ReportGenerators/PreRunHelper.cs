@@ -245,6 +245,7 @@ namespace ElsaFen.ReportGenerator.ReportGenerators
                             // The trend is disposed here and again in the finally block, so
                             // Dispose must tolerate being called twice.
                             this.DisposeTrend(internalTrend);
+                            this.AddOrUpdateTrendOverCharacValue(charValues[i], false);
                             continue;
                         }
 
@@ -524,7 +525,7 @@ namespace ElsaFen.ReportGenerator.ReportGenerators
             }
 
             // Ok, we set the internalStopIndex the last "good" test or reference point...
-            var startIndex = Math.Max(internalStopIndex - (this.MeanWindowWidth - 1), 0);
+            var startIndex = Math.Max(internalStopIndex - (Math.Max(this.MeanWindowWidth, 1) - 1), 0);
             // The mean covers up to MeanWindowWidth samples ending at the stop index: with a stop
             // index of 10 and width 3, samples 10, 9 and 8 are used; with width 0 or 1 only sample
             // 10 is used, and the window start is never below 0.
