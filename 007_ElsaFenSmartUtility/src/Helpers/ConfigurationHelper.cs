@@ -281,7 +281,7 @@ namespace ElsaFen.SmartUtility.Helpers
     public DirectoryList Databases
     {
       [MethodImpl(MethodImplOptions.NoInlining)]
-      get => this.IntfSettings.Proto.SuCommunicationOptions.LastSelectedDataDirectories;
+      get => this.IntfSettings.Proto.DatabaseOptions.LastSelectedDatabases;
     }
 
     public DirectoryList ExportDirectories
