@@ -131,9 +131,9 @@ namespace ElsaFen.SmartUtility.Helpers
             // This sets up WPF interop for the Windows Forms viewer before the form is created or
             // shown.
             WindowsFormsHost.EnableWindowsFormsInterop();
-            // This replaces the list on every call, so a later call made while the viewer is open
-            // drops the earlier entries from the close-time disposal.
-            this.viewerDevivecDatabases = new List<MeasurementHelperBase>();
+            // The list is created only when absent, so a later call made while the viewer is open
+            // keeps the earlier entries for the close-time disposal.
+            this.viewerDevivecDatabases = this.viewerDevivecDatabases ?? new List<MeasurementHelperBase>();
 
             if (this.mustShowViewer)
             {
