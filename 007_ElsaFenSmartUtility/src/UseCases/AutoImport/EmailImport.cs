@@ -157,10 +157,12 @@ namespace ElsaFen.SmartUtility.UseCases.AutoImport
                 }
                 // Runs even when moving or deleting failed, because the attachments are already
                 // cached. Any failure still ends as ImportError.
-                if(!ImportEmailData()) errorType = EMailImportError.ImportError;
+                bool imported = ImportEmailData();
+                if(!imported) errorType = EMailImportError.ImportError;
                 // The cache is removed only on the Success path. If reading the mails failed, no
-                // cache was ever created.
-                DeleteCache();
+                // cache was ever created. It is kept when importing failed.
+                if (imported) DeleteCache();
+                else messageLogger.Log(LoggerLevels.Info, "Cached measurement data kept in " + measurementDataCachePath);
             }
         }
 
@@ -168,8 +170,7 @@ namespace ElsaFen.SmartUtility.UseCases.AutoImport
         {
             foreach (var rule in instantiatedRules)
             {
-                // A null destination means the rule deletes its mails instead of moving them. The
-                // same is true when the destination path could not be resolved.
+                // A null destination means the rule deletes its mails instead of moving them.
                 if (rule.DestinationFolder is null)
                 {
                     RemoveMails(rule);
@@ -249,6 +250,10 @@ namespace ElsaFen.SmartUtility.UseCases.AutoImport
                 if (!rule.DeleteImportedMails)
                 {
                     destinationFolder = repository.GetFolderItemByPath(rule.DestinationMailboxFolderPath);
+                    if (destinationFolder is null)
+                    {
+                        return false;
+                    }
                 }
                 instantiatedRules.Add(new ActiveMailImportRule(sourceFolder, destinationFolder));
             }
@@ -402,7 +407,16 @@ namespace ElsaFen.SmartUtility.UseCases.AutoImport
                         string zipFile = Path.Combine(mailFolder, zipFiles[0]);
                         // Only a folder with exactly one zip counts as one device import. The
                         // counter feeds the success message.
-                        importHelper.Import(zipFile, configurationHelper.DataDirectory, out deviceInformation);
+                        try
+                        {
+                            importHelper.Import(zipFile, configurationHelper.DataDirectory, out deviceInformation);
+                        }
+                        catch (Exception e)
+                        {
+                            success = false;
+                            messageLogger.LogEx("Error on importing smartCheck measurement data. " + mailFolder, e);
+                            continue;
+                        }
                         counterSmartChecks++;
                         messageLogger.Log(LoggerLevels.Info, zipFile + " imported.");
                         continue;
