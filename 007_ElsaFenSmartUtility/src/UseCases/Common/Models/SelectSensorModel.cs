@@ -449,7 +449,8 @@ namespace ElsaFen.SmartUtility.UseCases.Common.Models
                             lock(di.SyncRoot)
                             {
                                 if (FilterFunction(di))
-                                    Devices.Add(di);
+                                    lock(Devices.SyncRoot)
+                                        Devices.Add(di);
                             }
                         }
                     }
