@@ -88,10 +88,9 @@ namespace ElsaFen.SmartUtility.UseCases.Communication.ViewModels
         /// <summary>
         /// Guard for SelectionChangedCommand. It is false while the model changes the selection in
         /// bulk, so selection events raised during that time do not reach OnSelectedCommand. The
-        /// field starts out false, so the command stays disabled until one of the bulk commands or
-        /// OnSelectedCommand completes.
+        /// field starts out true, so the command is enabled as soon as the page is loaded.
         /// </summary>
-        private bool allowExecuteSelectedCommand;
+        private bool allowExecuteSelectedCommand = true;
 
         private RelayCommandGeneric<RoutedEventArgs> listViewLoadedCommand;
         #endregion
