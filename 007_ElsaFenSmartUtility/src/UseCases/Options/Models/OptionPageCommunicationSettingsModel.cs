@@ -789,7 +789,7 @@ namespace ElsaFen.SmartUtility.UseCases.Options.Models
                 new StringReader(children.Name).ReadBlock(readbuf, 0, 12);
                 if (new string(readbuf) != "removebutton")
                 {
-                    break;
+                    continue;
                 }
 
                 // The suffix is Contents.Count taken after the block was added, so subtracting 10
