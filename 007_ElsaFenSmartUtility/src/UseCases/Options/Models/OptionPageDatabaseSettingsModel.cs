@@ -178,6 +178,7 @@ namespace ElsaFen.SmartUtility.UseCases.Options.Models
       this.DatabaseSettingsContent ??= new DatabaseSettingsContent();
       this.directoriesSettingsContent ??= new DirectoriesSettingsContent();
       this.configurationHelper.GetContent(this.DatabaseSettingsContent);
+      this.configurationHelper.GetContent(this.directoriesSettingsContent);
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
