@@ -26,7 +26,7 @@ namespace ElsaFen.SmartUtility.BusinessEntities
                     result = (SortDirection == ListSortDirection.Ascending) ? string.Compare(x.SerialNumber, y.SerialNumber, StringComparison.Ordinal) : string.Compare(y.SerialNumber, x.SerialNumber, StringComparison.Ordinal);
                     break;
                 case "FirmwareVersion":
-                    result = SortDirection == ListSortDirection.Ascending ? (x.FirmwareVersion ?? new Version(0,0,0,0)).CompareTo(y.FirmwareVersion) : (y.FirmwareVersion ?? new Version(0, 0, 0, 0)).CompareTo(x.FirmwareVersion);
+                    result = SortDirection == ListSortDirection.Ascending ? (x.FirmwareVersion ?? new Version(0,0,0,0)).CompareTo(y.FirmwareVersion ?? new Version(0, 0, 0, 0)) : (y.FirmwareVersion ?? new Version(0, 0, 0, 0)).CompareTo(x.FirmwareVersion ?? new Version(0, 0, 0, 0));
                     break;
                 case "Address":                    
                     // Direction is passed to the comparer instead of swapping arguments.
