@@ -18,8 +18,7 @@ namespace ElsaFen.SmartUtility.Helpers
         private static readonly object lockObject = new object();
 
         /// <summary>
-        /// Created lazily on first access; only AddItem, Remove and Contains take the lock, so
-        /// GetResult and Clear run unsynchronized.
+        /// Created lazily on first access; every access to the list takes the lock.
         /// </summary>
         private static List<ActionResultItem> actionResultList;
 
@@ -33,12 +32,18 @@ namespace ElsaFen.SmartUtility.Helpers
         public static List<ActionResultItem> GetResult()
         {
             // Returns a copy, so callers can iterate while new results are added.
-            return new List<ActionResultItem>(ActionResultList);
+            lock (lockObject)
+            {
+                return new List<ActionResultItem>(ActionResultList);
+            }
         }
 
         public static void Clear()
         {
-            ActionResultList.Clear();
+            lock (lockObject)
+            {
+                ActionResultList.Clear();
+            }
         }
 
         /// <summary>
