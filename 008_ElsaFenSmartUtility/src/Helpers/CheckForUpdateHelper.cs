@@ -88,6 +88,7 @@ namespace ElsaFen.SmartUtility.Helpers
             this.Log(LoggerLevels.Debug, "CheckForUpdates method start");
             this.automaticCheck = automatic;
             this.checkedForUpdates = false;
+            this.checkForUpdatesDoneCalled = false;
             this.ViewModel.Options = Settings.Instance.Proto.CheckForUpdatesOptions;
 
             if (this.ViewModel.Options.CheckForUpdates == CheckForUpdatesInterval.Never
