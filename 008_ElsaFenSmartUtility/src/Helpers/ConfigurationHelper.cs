@@ -57,12 +57,12 @@ namespace ElsaFen.SmartUtility.Helpers
         }
 
         /// <summary>
-        /// Returns the data directory list, not the database list, and adds no default, so it can
+        /// Returns the stored database list and adds no default, so it can
         /// be empty.
         /// </summary>
         public DirectoryList Databases
         {
-            get { return IntfSettings.Proto.SuCommunicationOptions.LastSelectedDataDirectories; }
+            get { return IntfSettings.Proto.DatabaseOptions.LastSelectedDatabases; }
         }
 
         public DirectoryList ExportDirectories
