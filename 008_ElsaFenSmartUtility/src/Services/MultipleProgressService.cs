@@ -375,9 +375,9 @@ namespace ElsaFen.SmartUtility.Services
 
             // Add throws if the same identifier is started twice. The entry is read back when the
             // job finishes, to release its claimed memory.
-            threadList.Add(identifier, memoryNeededInMb);
             lock (threadsLock)
             {
+                threadList.Add(identifier, memoryNeededInMb);
                 // A MaxThreads of zero or less switches off both the thread cap and the memory
                 // check, and every job starts at once.
                 if (MaxThreads > 0)
@@ -564,8 +564,12 @@ namespace ElsaFen.SmartUtility.Services
 
             // Releases the memory claimed by this job before queued jobs are checked against free
             // RAM.
-            MemoryUsed -= threadList[eventArgs.Data];
-            threadList.Remove(eventArgs.Data);
+            lock (threadsLock)
+            {
+                MemoryUsed -= threadList[eventArgs.Data];
+                threadList.Remove(eventArgs.Data);
+            }
+
             CleaningHelper.CleanGarbage(1);
 
             lock (threadsLock)
