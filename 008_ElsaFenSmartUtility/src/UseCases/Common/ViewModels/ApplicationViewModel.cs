@@ -321,7 +321,7 @@ namespace ElsaFen.SmartUtility.UseCases.Common.ViewModels
 
                     // With su.db renamed away, the nested call finds no file and creates a fresh
                     // database, then probes it. Its result becomes this call's result.
-                    dbDamaged = SetupBearingStorage(path, false);
+                    dbDamaged = !SetupBearingStorage(path, false);
                 }
             }
             catch (Exception ex)
