@@ -327,12 +327,12 @@ namespace ElsaFen.SmartUtility.UseCases.Communication.Models
 
             // An empty, too short or too long name shows the length message together with the
             // character message. The character check runs only once the length is acceptable.
-            if (String.IsNullOrEmpty(ConfigureSensorContainer.Name) || ConfigureSensorContainer.Name.Length < 3 || ConfigureSensorContainer.Name.Length > 80)
+            if (ConfigureSensorContainer.ConfigureOneSensor && (String.IsNullOrEmpty(ConfigureSensorContainer.Name) || ConfigureSensorContainer.Name.Length < 3 || ConfigureSensorContainer.Name.Length > 80))
             {
                 ValidDeviceNameError = new ErrorObject(String.Format("{0}{1}{2}", Strings.ErrorLengthOfDeviceName, Environment.NewLine, Strings.ErrorCharacterOfDeviceName));
                 result = false;
             }
-            else if (!IsValidDeviceNameInput())
+            else if (ConfigureSensorContainer.ConfigureOneSensor && !IsValidDeviceNameInput())
             {
                 ValidDeviceNameError = new ErrorObject(Strings.ErrorCharacterOfDeviceName);
                 result = false;
@@ -552,8 +552,8 @@ namespace ElsaFen.SmartUtility.UseCases.Communication.Models
         private Boolean IsValidAdressInput()
         {
             // With any DHCP mode other than OFF, the address is set by the network, so the typed
-            // value is not checked.
-            if ((DhcpMode)ConfigureSensorContainer.SelectedMode.EnumKind != DhcpMode.NoDhcp)
+            // value is not checked. With several sensors the address is cleared and not sent.
+            if (!ConfigureSensorContainer.ConfigureOneSensor || (DhcpMode)ConfigureSensorContainer.SelectedMode.EnumKind != DhcpMode.NoDhcp)
             {
                 return true;
             }
@@ -591,7 +591,12 @@ namespace ElsaFen.SmartUtility.UseCases.Communication.Models
 
         private Boolean IsValidHostNameInput()
         {
-            // An empty host name is always rejected, whatever the DHCP mode.
+            if (!ConfigureSensorContainer.ConfigureOneSensor)
+            {
+                return true;
+            }
+
+            // For a single sensor, an empty host name is always rejected, whatever the DHCP mode.
             if (String.IsNullOrEmpty(ConfigureSensorContainer.Hostname))
             {
                 return false;
