@@ -700,6 +700,10 @@ namespace ElsaFen.SmartUtility.UseCases.Communication.Models
 
             var serials = new List<string>();
             devices.Clear();
+            lock (finishlock)
+            {
+                minimuDataPreserveGrade = DataPreserveGrade.Unknown;
+            }
             // Clears the rows of any earlier check so that the summary shows only this run.
             ActionResultHelper.Clear();
 
