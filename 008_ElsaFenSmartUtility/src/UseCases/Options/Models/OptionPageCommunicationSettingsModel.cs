@@ -134,6 +134,7 @@ namespace ElsaFen.SmartUtility.UseCases.Options.Models
         public static readonly DependencyProperty DevicesProperty = DependencyProperty.Register("Devices", typeof(SortableObservableCollection<DeviceInformation>), typeof(OptionPageCommunicationSettingsModel));
 
         private readonly System.Collections.Generic.List<DeviceInformation> alreadyFoundList = new System.Collections.Generic.List<DeviceInformation>();
+        private readonly System.Collections.Generic.List<SearchRangeOptions> savedRanges = new System.Collections.Generic.List<SearchRangeOptions>();
         private IMultipleProgressService progressService;
         private IDeviceInformationService getDeviceInfoService;
         private bool udpOptionsWereChanged;
@@ -654,10 +655,21 @@ namespace ElsaFen.SmartUtility.UseCases.Options.Models
                         UseDefaultUserPw = useDefaultUserNamePw
                     };
                     // Duplicates are only skipped as far as SearchRangeOptions equality recognises
-                    // them. Ranges are only added here; removal happens in RemoveChildren.
-                    if (!this.InternalSettings.Proto.SearchRangeOptions.Contains(range))
+                    // them. A row replaces the range it was loaded or last saved from; other
+                    // removal happens in RemoveChildren.
+                    var savedIndex = i < this.savedRanges.Count && this.savedRanges[i] != null ? this.InternalSettings.Proto.SearchRangeOptions.IndexOf(this.savedRanges[i]) : -1;
+                    if (savedIndex >= 0)
+                    {
+                        this.InternalSettings.Proto.SearchRangeOptions[savedIndex] = range;
+                    }
+                    else if (!this.InternalSettings.Proto.SearchRangeOptions.Contains(range))
                     {
                         this.InternalSettings.Proto.SearchRangeOptions.Add(range);
+                    }
+
+                    if (i < this.savedRanges.Count)
+                    {
+                        this.savedRanges[i] = range;
                     }
                 }
             }
@@ -934,6 +946,7 @@ namespace ElsaFen.SmartUtility.UseCases.Options.Models
             }
 
             this.UseDefaultUsernamePassword.Add(true);
+            this.savedRanges.Add(null);
             var tempControl1 = new ItemsControl { Name = uniqueKey };
             
             // Format placeholders {0}..{9} bind the ten Contents slots of the newest row, which
@@ -1048,6 +1061,7 @@ namespace ElsaFen.SmartUtility.UseCases.Options.Models
                     this.Contents.Add(username);
                     this.Contents.Add(password);
                     this.UseDefaultUsernamePassword.Add(useDefaultUserNamePw);
+                    this.savedRanges.Add(item);
 
                     // Unlike CreateChildren, the slot numbers here come from position, which
                     // advances by IndexCountConst only for loaded rows. {10} is still
@@ -1067,6 +1081,7 @@ namespace ElsaFen.SmartUtility.UseCases.Options.Models
                         // delete previously added settings
                         this.Contents.RemoveRange(this.Contents.Count - IndexCountConst, IndexCountConst);
                         this.UseDefaultUsernamePassword.RemoveAt(this.Contents.Count / IndexCountConst);
+                        this.savedRanges.RemoveAt(this.savedRanges.Count - 1);
                         return;
                     }
 
