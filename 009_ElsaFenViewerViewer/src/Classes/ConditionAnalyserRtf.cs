@@ -22,9 +22,9 @@ namespace ElsaFen.Viewer.Viewer.Classes
         public string CreateRtf(Interfaces.ISpectrum spectrum)
         {
             CreateTableMeasurementInformation(spectrum);
-            CreateTableBearingResults(spectrum.ConditonAnalyserResult.bearingResults, spectrum.ConditonAnalyserResult.CaBearingResults);
-            CreateTablesHsbanalysis(spectrum.ConditonAnalyserResult.hsbResults);
-            CreateTableCharacValues(spectrum.ConditonAnalyserResult.characteristicValues);
+            CreateTableBearingResults(spectrum.ConditonAnalyserResult?.bearingResults, spectrum.ConditonAnalyserResult?.CaBearingResults);
+            CreateTablesHsbanalysis(spectrum.ConditonAnalyserResult?.hsbResults);
+            CreateTableCharacValues(spectrum.ConditonAnalyserResult?.characteristicValues);
             return Document.Rtf;
         }
 
