@@ -88,8 +88,9 @@ namespace ElsaFen.Viewer.Viewer.Classes
         /// <param name="index">The index</param>
         public new void RemoveAt(int index)
         {
-            // The same index is used in both lists, which line up only while no filter is applied.
-            originalItems.RemoveAt(index);
+            // The index refers to the visible list; the same item is then removed from the full set.
+            T item = this[index];
+            originalItems.Remove(item);
             base.RemoveAt(index);
         }
 
