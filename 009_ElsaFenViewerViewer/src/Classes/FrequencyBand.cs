@@ -138,8 +138,8 @@ namespace ElsaFen.Viewer.Viewer.Classes
             {
                 // e.g. Start 2, End 3, minimum 0, factor 25 and normalize factor 0.01 give start
                 // 0.5 and width 0.25.
-                width = (float)((((End - minimum.X) * multiplicationFactor) - ((Start - minimum.X) * multiplicationFactor)) * normalizeFactors.X);
-                start = (float)(((Start - minimum.X) * multiplicationFactor) * normalizeFactors.X);
+                width = (float)((((End * multiplicationFactor) - minimum.X) - ((Start * multiplicationFactor) - minimum.X)) * normalizeFactors.X);
+                start = (float)(((Start * multiplicationFactor) - minimum.X) * normalizeFactors.X);
             }
 
             Scale = new Vector3(width, 1f, 1f);
