@@ -185,7 +185,10 @@ namespace ElsaFen.Viewer.Viewer.Classes
             List.Add(band);
             // A band that is already visible when added counts toward VisibleCount at once, and
             // VisibleChanged fires before ItemAddedOrRemoved.
-            UpdateVisibleCount(band.RenderInSpectrum);
+            if (band.RenderInSpectrum)
+            {
+                UpdateVisibleCount(true);
+            }
             UpdateItemsCount(true);
         }
 
