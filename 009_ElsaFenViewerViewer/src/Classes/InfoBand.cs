@@ -48,7 +48,7 @@ namespace ElsaFen.Viewer.Viewer.Classes
                 // The same as (End - Start) * multiplicator * normalizeFactors.X; the minimum
                 // cancels out and only matters for the translation.
                 scaleX = (float)(((End - minimum.X) * multiplicator - (Start - minimum.X) * multiplicator) * normalizeFactors.X);
-                translateX = (float)((Start - minimum.X) * multiplicator * normalizeFactors.X);
+                translateX = (float)((Start * multiplicator - minimum.X) * normalizeFactors.X);
             }
 
             Scale = new Vector3(
