@@ -103,9 +103,8 @@ namespace ElsaFen.Viewer.Viewer.Comments
 				// just nothing - no data found
 			}
 
-			// Only the first match is returned; with no match the list is empty and indexing it
-			// throws.
-			return temp[0];
+			// Only the first match is returned; with no match nothing is returned.
+			return temp.Count > 0 ? temp[0] : null;
 		}
 
 		public Dictionary<string, string> GetAllComments()
