@@ -280,6 +280,8 @@ namespace ElsaFen.Viewer.Viewer.Comments
 
             // to avoid conflicts with DX generated textures and buffers (the clone does not generate its own)
             scaleItem.Cleanup();
+            scaleItem.dx = DX.Instance;
+            scaleItem.signal = signal;
             scaleItem.EndUpdate();
 
             return scaleItem;
