@@ -54,7 +54,7 @@ namespace ElsaFen.Viewer.Viewer.Constants
 
     public static class BlackmanHarrisCorrectionFactor
     {
-        public const double Enbw = 1.0708538;
+        public const double Enbw = 1.708538;
         public const double FirstFactor = 0.42323;
         public const double SecondFactor = 0.49755;
         public const double ThirdFactor = 0.07922;
