@@ -8,6 +8,7 @@ namespace ElsaFen.Viewer.Viewer.Controls {
     public class WraparoundDatePicker : UserControl {
         private DateTime time;
         private int selected;
+        private const string TimeFormat = "dd.MM.yyyy HH:mm:ss";
         /// <summary>
         /// Repeat interval in milliseconds. Both timers share it, and releasing either button
         /// resets it to 100.
@@ -92,6 +93,8 @@ namespace ElsaFen.Viewer.Viewer.Controls {
 
             GetSelection();
 
+            if (DateTime.TryParseExact(maskedTextBox.Text, TimeFormat, System.Globalization.CultureInfo.InvariantCulture, System.Globalization.DateTimeStyles.None, out DateTime typed)) time = typed;
+
             switch (selected) {
                 case 0:
                     time = time.AddDays(-1);
@@ -168,6 +171,8 @@ namespace ElsaFen.Viewer.Viewer.Controls {
 
             GetSelection();
 
+            if (DateTime.TryParseExact(maskedTextBox.Text, TimeFormat, System.Globalization.CultureInfo.InvariantCulture, System.Globalization.DateTimeStyles.None, out DateTime typed)) time = typed;
+
             switch (selected) {
                 case 0:
                     time = time.AddDays(1);
@@ -205,7 +210,7 @@ namespace ElsaFen.Viewer.Viewer.Controls {
         }
 
         private void SetTime() {
-            maskedTextBox.Text = time.ToString(System.Globalization.CultureInfo.CurrentCulture);
+            maskedTextBox.Text = time.ToString(TimeFormat, System.Globalization.CultureInfo.InvariantCulture);
         }
 
         /// <summary>
