@@ -497,11 +497,14 @@ namespace ElsaFen.Viewer.Viewer.CoordinateSystems
                 }
                 // The source's signals go into the same list, so both containers together may hold
                 // at most one distinct signal type.
-                foreach (var signal in source.Signals)
+                if (source.Signals != null)
                 {
-                    if (signal is ISignalItem && !signalTypes.Contains(signal.SignalType))
+                    foreach (var signal in source.Signals)
                     {
-                        signalTypes.Add(signal.SignalType);
+                        if (signal is ISignalItem && !signalTypes.Contains(signal.SignalType))
+                        {
+                            signalTypes.Add(signal.SignalType);
+                        }
                     }
                 }
                 canSyncVertical = canSyncVertical && signalTypes.Count < 2;
