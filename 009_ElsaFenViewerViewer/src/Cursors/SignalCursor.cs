@@ -174,6 +174,7 @@ namespace ElsaFen.Viewer.Viewer.Cursors
                     if (!result2)
                     {
                         Values = valueOld;
+                        RefreshCoordinates();
                     }
                 }
             }
@@ -269,6 +270,7 @@ namespace ElsaFen.Viewer.Viewer.Cursors
                             if (!result2)
                             {
                                 Values = valueOld;
+                                RefreshCoordinates();
                             }
                         }
                     }
@@ -330,6 +332,7 @@ namespace ElsaFen.Viewer.Viewer.Cursors
                             if (!result2)
                             {
                                 Values = valueOld;
+                                RefreshCoordinates();
                             }
                         }
                     }
