@@ -157,6 +157,10 @@ namespace ElsaFen.Viewer.Viewer.Forms
             // Toggle the slider/box pair before reading the GUI, so the enabled state matches the
             // radio button the user just clicked.
             UpdateActions();
+            if (currentSignal == null)
+            {
+                return;
+            }
             // Pulls every control into AveragingOptions, so any single change also rewrites the
             // other fields from the current controls. This needs currentSignal and a selected unit
             // item, because the threshold conversion reads both.
@@ -202,8 +206,9 @@ namespace ElsaFen.Viewer.Viewer.Forms
             AveragingOptions = Options.Options.Instance.AveragingOptions.AveragingOptions.ContainsKey(currentSignal.Guid)
                                    ? Options.Options.Instance.AveragingOptions.AveragingOptions[currentSignal.Guid].Clone()
                                    : new AveragingOptions();
-            // The reloaded values are pushed to the signal from the controls, which still show the
-            // previous settings at this point.
+            // The reloaded values are shown in the controls first and then pushed to the signal
+            // from the controls.
+            SetOptionsToGui();
             PerformAveragingTasks();
         }
 
