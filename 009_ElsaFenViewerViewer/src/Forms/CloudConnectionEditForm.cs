@@ -183,8 +183,7 @@ namespace ElsaFen.Viewer.Viewer.Forms
 		private void UpdateActions()
 		{
 			// Enabled only when every field is filled and the host is an absolute https URL; this
-			// runs from TextChanged, so filling the fields in UpdateGui also sets the initial
-			// state.
+			// runs from TextChanged and at the end of UpdateGui, which sets the initial state.
 			this.okCancel.buttonOk.Enabled = !string.IsNullOrEmpty(this.textBoxConnectionName.Text)
 				&& this.IsValidUrl(this.textBoxHost.Text)
 				&& !string.IsNullOrEmpty(this.textBoxPassword.Text)
@@ -241,6 +240,8 @@ namespace ElsaFen.Viewer.Viewer.Forms
 					this.radioButtonChina.Checked = true;
 				}
 			}
+
+			this.UpdateActions();
 		}
 
 		/// <summary>
