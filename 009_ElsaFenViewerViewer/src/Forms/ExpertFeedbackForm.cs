@@ -218,8 +218,8 @@ namespace ElsaFen.Viewer.Viewer.Forms
                                 List<FeedbackBase> machineStatus,
                                 List<Case> cases)
         {
-            // allModels is rebuilt from the four lists on every call, while cases are appended to
-            // allCases. Cases must be added before AttachCasesToLabels, which resolves each item's
+            // allModels is rebuilt from the four lists on every call, and allCases from the given
+            // cases. Cases must be added before AttachCasesToLabels, which resolves each item's
             // CaseId against allCases.
             this.currentSignal = signal;
             this.allModels.Clear();
@@ -227,6 +227,7 @@ namespace ElsaFen.Viewer.Viewer.Forms
             this.allModels.AddRange(advice);
             this.allModels.AddRange(rpm);
             this.allModels.AddRange(machineStatus);
+            this.allCases.Clear();
             this.allCases.AddRange(cases);
 
             // Attaching cases must come before UpdateDisplayModel, because the grouping column
