@@ -39,6 +39,9 @@ namespace ElsaFen.Viewer.Viewer.Forms
         {
             this.titleResourceGetter = titleGetter;
             this.textResourceGetter = textGetter;
+            // Buttons and spacers from an earlier run are removed before the new set is added.
+            while (this.panelButtons.Controls.Count > 0)
+                this.panelButtons.Controls[0].Dispose();
             this.AddButtons(buttons);
             // DialogResult is reset because the same instance can be shown more than once and a
             // result left from an earlier run would end the new one.
