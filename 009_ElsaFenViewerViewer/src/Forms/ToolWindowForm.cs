@@ -126,9 +126,9 @@ namespace ElsaFen.Viewer.Viewer.Forms
 
         public void BringToFrontWithoutActivation()
         {
-            // The value 4 is passed as the insert-after handle and SWP_SHOWWINDOW is set, while
+            // HWND_TOP (0) is passed as the insert-after handle and SWP_SHOWWINDOW is set, while
             // size, position and focus are left unchanged.
-            int insertAfter = 4;
+            int insertAfter = 0;
             SWP flags = SWP.NOACTIVATE | SWP.NOSIZE | SWP.NOMOVE | SWP.SHOWWINDOW;
             SetWindowPos(Handle, insertAfter, 0, 0, 0, 0, (int)flags);
         }
