@@ -350,6 +350,8 @@ public class DataHelper : IDataHelper, IDisposable
             }
         }
 
+        isNewFavouriteList = false;
+
         //Actually delete bearings
         //IMPORTANT! Delete Items from Big Index to Small!!!!
         for (var i = 0; i < bearingsToRemove.Count; i++)
