@@ -401,7 +401,7 @@ namespace ElsaFen.Viewer.Viewer.InterOp.SmartUtility.Data {
     /// Performs application-defined tasks associated with freeing, releasing, or resetting unmanaged resources.
     /// </summary>
     public void Dispose() {
-      this.Dispose( false );
+      this.Dispose( true );
     }
 
     /// <summary>
