@@ -496,10 +496,10 @@ namespace ElsaFen.Viewer.Viewer.InterOp.SmartUtility.Data
                         }
                         else
                         {
-                            // The passed entity is evicted before the update so the session does
-                            // not hold two objects for the same row, the one loaded just above and
+                            // The copy loaded just above is evicted before the update so the
+                            // session does not hold two objects for the same row, that copy and
                             // the caller's.
-                            session.Evict(entity);
+                            session.Evict(loadedEntity);
                             layer.UpdateWithoutFlush(entity);
                         }
                     }
