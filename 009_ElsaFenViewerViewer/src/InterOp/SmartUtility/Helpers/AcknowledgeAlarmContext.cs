@@ -69,8 +69,9 @@ public class AcknowledgeAlarmContext : IAcknowledgeAlarmContext
 		}
 		catch (Exception)
 		{
-			// The exception is not rethrown, so the caller returns normally after the rollback.
+			// The exception is rethrown after the rollback, so the caller sees the failure.
 			transaction.Rollback();
+			throw;
 		}
 	}
 
