@@ -309,10 +309,10 @@ namespace ElsaFen.Viewer.Viewer.InterOp.SmartUtility.Helpers
                     foreach (var tempCharValue in charValue.CharacteristicValues)
                     {
                         CreateCharacNode(jobNode, tempCharValue, charValue1, true, false, true);
-                        jobNode.Children.Add(charValue1);
                     }
+                    jobNode.Children.Add(charValue1);
                 }
-                else if(job.JobType?.Equals((int)JobType.Turning) == true)
+                else if(job.JobType?.Equals((int)JobType.Turning) == true && ShouldCreateNode(createMode, charValue))
                 {
                     var charValue2 = CreateCharacNode(jobNode, charValue);
                     jobNode.Alarm = charValue2.Alarm;
