@@ -786,6 +786,7 @@ namespace ElsaFen.Viewer.Viewer.InterOp.ViewerBase
         }
         else
         {
+          gridHoverState = GridHover.Alarm;
           previewForm.ShowAtMousePosition(this);
         }
       }
