@@ -73,6 +73,8 @@ namespace ElsaFen.Viewer.Viewer.InterOp.ViewerBase
 			// The button is visible only while there is text; its image is reset to the up state
 			// so a stale hover image is not shown.
 			closeButtonPictureBox.Visible = TextLength > 0;
+			if (TextLength > 0)
+				labelHintText.Visible = false;
 			closeButtonPictureBox.Image   = ImageResourceHelper.GetCloseButtonUpResourceBitmap();
 		}
 
