@@ -856,9 +856,9 @@ namespace ElsaFen.Viewer.Viewer.InterOp.ViewerBase
             //TextHover beendet?
             if ((info.HitTestLocation != HitTestLocation.InCell) && (this.treeHover == GridHover.Color))
             {
-                // Only reached in TextHover mode, and that mode is set only after Highlight was
-                // invoked. Highlight is called here without a null check.
-                this.Highlight(null);
+                // Only reached in TextHover mode. Highlight may be unassigned by the host, so it
+                // is called here with a null check.
+                this.Highlight?.Invoke(null);
                 this.treeHover = GridHover.None;
                 return;
             }
@@ -884,7 +884,7 @@ namespace ElsaFen.Viewer.Viewer.InterOp.ViewerBase
 
         /// <summary>
         /// Terms are rebuilt before FilterAll because fc reads textFilterSearchTerms. An empty text
-        /// resets the filter, but the check-combo filters are not reapplied in that case.
+        /// clears only the text filter; the check-combo filters are still applied.
         /// </summary>
         protected virtual void OnComboBoxFilterTextChanged(string text)
         {
@@ -894,7 +894,7 @@ namespace ElsaFen.Viewer.Viewer.InterOp.ViewerBase
                 tree.BeginUpdate();
                 if (String.IsNullOrEmpty(text))
                 {
-                    rootList.ResetFilter();
+                    rootList.Filter(fc);
                     SetStructure(this.rootList);
                     tree.ExpandAll();
                 }
