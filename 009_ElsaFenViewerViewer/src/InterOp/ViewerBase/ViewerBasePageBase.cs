@@ -929,7 +929,7 @@ namespace ElsaFen.Viewer.Viewer.InterOp.ViewerBase
                         sqliteHelper = smartCheckPage.SqliteHelper;
                     }
 
-                    var databaseInstance = sqliteHelper.Instances?.FirstOrDefault(x => x.DataLayerService.CurrentSession.IsOpen);
+                    var databaseInstance = sqliteHelper?.Instances?.FirstOrDefault(x => x.DataLayerService.CurrentSession.IsOpen);
 
                     deleter.DeleteTimeSignals(sa, Tree.SelectedObject.Tag as VhfCharacteristicValueInfo, databaseInstance);
                 }
