@@ -48,9 +48,11 @@ namespace ElsaFen.Viewer.Viewer.InterOp.ViewerBase.Wave.BigTimeSignal
                 throw new ArgumentException("filename does not exist");
             }
 
-            FileStream stream = new FileStream(filename, FileMode.Open, FileAccess.Read, FileShare.Read);
             NhMeasurementDataContainer container = new NhMeasurementDataContainer();
-            container.LoadFromStream(stream);
+            using (FileStream stream = new FileStream(filename, FileMode.Open, FileAccess.Read, FileShare.Read))
+            {
+                container.LoadFromStream(stream);
+            }
             Guid = container.BinaryHeader.UuidMeasurement.ToString();
             ConfigurationGuid = container.BinaryHeader.UuidConfig.ToString();
             AlarmStatus = AlarmStatus.NotDefined;
