@@ -46,7 +46,7 @@ namespace ElsaFen.Viewer.Viewer.InterOp.ViewerBase.Wave.BigTimeSignal
             using (FileStream fs = new FileStream(path, FileMode.Open, FileAccess.Read, FileShare.Read))
             {
                 // read each chunk
-                while (fs.Position != fs.Length)
+                while (fs.Position < fs.Length)
                 {
                     // Each chunk starts with a four-character ASCII id, and the id decides how the
                     // rest of the chunk is read.
@@ -71,8 +71,9 @@ namespace ElsaFen.Viewer.Viewer.InterOp.ViewerBase.Wave.BigTimeSignal
                     {
                         LoadDataChunk(fs, scaleFactor);
                     }
-                    else if (id == "list" || id == "LIST")
+                    else
                     {
+                        // A list chunk and any other chunk are skipped by their size.
                         LoadFactChunk(fs);
                     }
                 }
@@ -102,8 +103,8 @@ namespace ElsaFen.Viewer.Viewer.InterOp.ViewerBase.Wave.BigTimeSignal
 
         private void LoadFmtChunk(Stream fs)
         {
-            // Only the first 16 bytes of the fmt chunk are read, so a larger FmtChunkSize leaves
-            // its extra bytes to be read as the next chunk id.
+            // Only the first 16 bytes of the fmt chunk are read; any extra bytes given by a larger
+            // FmtChunkSize are skipped.
             FmtChunkSize = ReadInt32(fs);
             AudioFormat = ReadInt16(fs);
             NumChannels = ReadInt16(fs);
@@ -111,6 +112,10 @@ namespace ElsaFen.Viewer.Viewer.InterOp.ViewerBase.Wave.BigTimeSignal
             ByteRate = ReadInt32(fs);
             BlockAlign = ReadInt16(fs);
             BitsPerSample = ReadInt16(fs);
+            if (FmtChunkSize > 16)
+            {
+                fs.Seek(FmtChunkSize - 16, SeekOrigin.Current);
+            }
         }
 
         private void LoadDataChunk(Stream fs, double scaleFactor)
