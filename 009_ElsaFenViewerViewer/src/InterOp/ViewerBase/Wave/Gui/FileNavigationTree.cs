@@ -228,11 +228,9 @@ namespace ElsaFen.Viewer.Viewer.InterOp.ViewerBase.Wave.Gui
                         var fileModels = new List<FileModel>();
                         foreach (var file in files)
                         {
-                            // This filter is case-sensitive while ListviewDoubleClick compares
-                            // ignoring case, so files with upper-case extensions are not listed.
-                            // "cmts.bin" here has no leading dot, unlike the ".cmts.bin" check on
-                            // open.
-                            if (file.EndsWith(".wav") || file.EndsWith("cmts.bin") || file.EndsWith(".tdms") || file.EndsWith(".pxiascii"))
+                            // This filter ignores case and uses the same suffixes as
+                            // ListviewDoubleClick, so every listed file can be opened there.
+                            if (file.EndsWith(".wav", StringComparison.InvariantCultureIgnoreCase) || file.EndsWith(".cmts.bin", StringComparison.InvariantCultureIgnoreCase) || file.EndsWith(".tdms", StringComparison.InvariantCultureIgnoreCase) || file.EndsWith(".pxiascii", StringComparison.InvariantCultureIgnoreCase))
                             {
                                 fileModels.Add(new FileModel { Text = Path.GetFileName(file), FullName=file});
                             }
