@@ -81,9 +81,8 @@ namespace ElsaFen.Viewer.Viewer.MathEnhanced
       // Keeps only the first half, since for real input the upper bins mirror the lower ones; 1024
       // points give 512 amplitudes.
       var powerSpectrum = new double[timesignal.Length / 2];
-      // Divides by the transformed length, which after padding is the padded length, not the
-      // original sample count.
-      double dl = timesignal.Length;
+      // Divides by the original sample count, since zero padding adds no signal energy.
+      double dl = sampleCount;
       double cg = FftCoherentGain.Get( windowType );
 
       // The DC bin has no mirrored partner, so it is not doubled like the other bins.
