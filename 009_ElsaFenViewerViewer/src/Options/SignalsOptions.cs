@@ -76,7 +76,7 @@ namespace ElsaFen.Viewer.Viewer.Options
 
         /// <summary>
         /// The arrays and the spectrogram list are shared with the original, not copied.
-        /// SignalsGradientNew is not set, so it stays null in the clone.
+        /// The signal gradient list is shared too, set through its field so the table is not refilled.
         /// </summary>
         public SignalsOptions Clone()
         {
@@ -86,7 +86,8 @@ namespace ElsaFen.Viewer.Viewer.Options
                 DotSeries = DotSeries,
                 DotSeriesPoints = DotSeriesPoints,
                 SpectogramGradientNew = SpectogramGradientNew,
-                ListColors = ListColors
+                ListColors = ListColors,
+                signalsGradientNew = signalsGradientNew
             };
         }
 
