@@ -19,10 +19,8 @@ namespace ElsaFen.Viewer.Viewer.Planes
             var md = float.MaxValue;
             for (var i = 0; i < Count; i++)
             {
-                // The hit result is ignored, so a missed ray still feeds its point into the inside
-                // test.
-                this[i].GetRawCoordinates(x, y, out var worldPoint);
-                if (this[i].IsInside(worldPoint))
+                // A missed ray is skipped before its point reaches the inside test.
+                if (this[i].GetRawCoordinates(x, y, out var worldPoint) && this[i].IsInside(worldPoint))
                 {
                     var distance = worldPoint.CalculateSquaredDistance(cameraPosition);
                     // With <= a later plane at equal distance replaces an earlier one; null if no
@@ -43,7 +41,10 @@ namespace ElsaFen.Viewer.Viewer.Planes
             var md = float.MaxValue;
             for (var i = 0; i < Count; i++)
             {
-                this[i].GetRawCoordinates(x, y, out var worldPoint);
+                if (!this[i].GetRawCoordinates(x, y, out var worldPoint))
+                {
+                    continue;
+                }
                 // GetAxis runs twice per winning plane; both calls see the same point and so
                 // return the same axis.
                 if (this[i].GetAxis(worldPoint) != null)
@@ -112,7 +113,10 @@ namespace ElsaFen.Viewer.Viewer.Planes
             var md = float.MaxValue;
             for (var i = 0; i < Count; i++)
             {
-                this[i].GetRawCoordinates(x, y, out var worldPoint);
+                if (!this[i].GetRawCoordinates(x, y, out var worldPoint))
+                {
+                    continue;
+                }
                 if (this[i].GetAxis(worldPoint) != null)
                 {
                     var distance = worldPoint.CalculateSquaredDistance(cameraPosition);
