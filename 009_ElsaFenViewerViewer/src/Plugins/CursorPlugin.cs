@@ -772,7 +772,7 @@ namespace ElsaFen.Viewer.Viewer.Plugins
             {
                 case SignalContainerChange _:
                     this.SetSignalContainer(this.SignalContainer);
-                    this.SetCursorVisiblity(!this.showCursors);
+                    this.SetCursorVisiblity(this.showCursors);
                     break;
                 case CurrentSignalChange _:
                     this.SetupCalcInfoNames();
@@ -1147,6 +1147,11 @@ namespace ElsaFen.Viewer.Viewer.Plugins
                 // ISignalItem in the view, whatever its type.
                 for (var index = 0; index < this.currentView.CoordinateSystemsCount; index++)
                 {
+                    if (this.currentView[index].Signals == null)
+                    {
+                        continue;
+                    }
+
                     foreach (IBaseData signal in this.currentView[index].Signals)
                     {
                         if (signal == signalItem || !this.currentView[index].Visible || !signal.Visible)
