@@ -279,7 +279,7 @@ namespace ElsaFen.Viewer.Viewer.Plugins
 
             // Same rule as the work order: before the last add-on of exactly this type, otherwise
             // appended below.
-            for (var i = this.renderList.Count - 1; i > 0; i--)
+            for (var i = this.renderList.Count - 1; i >= 0; i--)
             {
                 if (this.renderList[i].GetType() == insertBeforeRender)
                 {
@@ -488,7 +488,7 @@ namespace ElsaFen.Viewer.Viewer.Plugins
             // Scans from the end, so the plugin goes before the last add-on whose exact type
             // matches (subclasses don't match). Example: work order [A, B, C, B] with
             // insertBeforeWork B gives [A, B, C, X, B].
-            for (var i = this.pluginList.Count - 1; i > 0; i--)
+            for (var i = this.pluginList.Count - 1; i >= 0; i--)
             {
                 if (this.pluginList[i].GetType() == insertBeforeWork)
                 {
