@@ -589,7 +589,7 @@ namespace ElsaFen.Viewer.Viewer.Plugins
 				// Full unzoom falls back to the signal's own coordinate system, whatever the mouse
 				// selected.
 				currentCoordinateSystem = CurrentSignal.CoordinateSystem;
-				if (synchronous)
+				if (synchronous && currentView != null)
 				{
 					for (int i = 0; i < currentView.CoordinateSystemsCount; i++)
 					{
@@ -631,7 +631,7 @@ namespace ElsaFen.Viewer.Viewer.Plugins
 			bool result = false;
 			if (CanOperate)
 			{
-				if (synchronous)
+				if (synchronous && currentView != null)
 				{
 					for (int i = 0; i < currentView.CoordinateSystemsCount; i++)
 					{
@@ -655,7 +655,7 @@ namespace ElsaFen.Viewer.Viewer.Plugins
 			bool result = false;
 			if (CanOperate)
 			{
-				if (synchronous)
+				if (synchronous && currentView != null)
 				{
 					for (int i = 0; i < currentView.CoordinateSystemsCount; i++)
 					{
@@ -728,7 +728,7 @@ namespace ElsaFen.Viewer.Viewer.Plugins
 		{
 			if (CanOperate)
 			{
-				if (synchronous)
+				if (synchronous && currentView != null)
 				{
 					for (int i = 0; i < currentView.CoordinateSystemsCount; i++)
 					{
@@ -751,7 +751,7 @@ namespace ElsaFen.Viewer.Viewer.Plugins
 			if (CanOperate && currentCoordinateSystem.CanZoomIn)
 			{
 				zoomed = currentCoordinateSystem.ZoomIn(modifierKeys);
-				if (synchronous)
+				if (synchronous && currentView != null)
 				{
 					for (int i = 0; i < currentView.CoordinateSystemsCount; i++)
 					{
