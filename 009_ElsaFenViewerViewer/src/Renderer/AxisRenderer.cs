@@ -280,7 +280,7 @@ namespace ElsaFen.Viewer.Viewer.Renderer
             // (0,0,0) to (1,0,0).
             xTickDefinition = new MonochromePrimitive(PrimitiveTopology.LineList, VertexBuffer, 4, 2, axisColor);
             yTickDefinition = new MonochromePrimitive(PrimitiveTopology.LineList, VertexBuffer, 0, 2, axisColor);
-            zTickPrimitive = new MonochromePrimitive(PrimitiveTopology.LineList, VertexBuffer, 0, 2, axisColor);
+            zTickPrimitive = new MonochromePrimitive(PrimitiveTopology.LineList, VertexBuffer, 4, 2, axisColor);
 
             // The caption fill has a fixed light grey and the box outline is always black; only
             // the axis and inactive caption colours follow the options.
