@@ -182,7 +182,7 @@ namespace ElsaFen.Viewer.Viewer.Renderer {
         private static void BuildCircle(ref CursorDef def, ICollection<PositionColored> list, int outlineColor, int shapeColor, int lineColor) {
             // A fan of 32 triangles × 3 vertices = 96, matching the 32 steps of π/16 in
             // ComputeCircleShape.
-            def.Shape = new ColoredPrimitive(PrimitiveTopology.TriangleStripWithAdjacency, list.Count, 8 * 4 * 3);
+            def.Shape = new ColoredPrimitive(PrimitiveTopology.TriangleList, list.Count, 8 * 4 * 3);
             ComputeCircleShape(list, shapeColor);
 
             // 32 rim points plus one closing point. The extra (0, 0.5) equals the angle-0 point
@@ -358,7 +358,7 @@ namespace ElsaFen.Viewer.Viewer.Renderer {
             for (var angle = 0f; angle < 2 * Math.PI; angle += step) {
                 list.Add(new PositionColored(0, 0, 0, color));
                 list.Add(new PositionColored((float)Math.Sin(angle) * 0.5f, (float)Math.Cos(angle) * 0.5f, 0, color));
-                list.Add(new PositionColored((float)Math.Sin(angle + 1) * 0.5f, (float)Math.Cos(angle + 1) * 0.5f, 0, color));
+                list.Add(new PositionColored((float)Math.Sin(angle + step) * 0.5f, (float)Math.Cos(angle + step) * 0.5f, 0, color));
             }
         }
 
@@ -442,6 +442,7 @@ namespace ElsaFen.Viewer.Viewer.Renderer {
             // bound only once the single buffer built from the whole list exists.
             VertexBuffer = DX.Instance.CreateVertexBuffer(list);
             foreach (var c in cursors) {
+                if (c.Value.Shape == null) continue;
                 c.Value.Guide.BindBuffer(VertexBuffer);
                 c.Value.Outline.BindBuffer(VertexBuffer);
                 c.Value.Shape.BindBuffer(VertexBuffer);
@@ -476,6 +477,7 @@ namespace ElsaFen.Viewer.Viewer.Renderer {
 
             solidLinePrimitive.BindBuffer(VertexBuffer);
             foreach (var c in cursors) {
+                if (c.Value.Shape == null) continue;
                 c.Value.Guide.BindBuffer(VertexBuffer);
                 c.Value.Outline.BindBuffer(VertexBuffer);
                 c.Value.Shape.BindBuffer(VertexBuffer);
