@@ -121,7 +121,7 @@ namespace ElsaFen.Viewer.Viewer.SignalContainers
             // values is read at every index up to Count - 1, so it needs at least Count entries.
             for (int index = 0; index < this.Count; index++)
             {
-                color = color.NewAlpha((byte)(System.Math.Max(50, (this.ZValue(index) - this.MinZ) * factor * 255)));
+                color = color.NewAlpha((byte)(this.MaxZ > this.MinZ ? System.Math.Max(50, (this.ZValue(index) - this.MinZ) * factor * 255) : 255));
                 var v = VectorFromIndex(values, index, logarithm, normalize);
                 vertices.Add(new PositionColored(v, color));
             }
