@@ -132,8 +132,8 @@ namespace ElsaFen.Viewer.Viewer.SignalContainers
         /// </summary>
         public bool LoadData(ITrend xTrend, ITrend yTrend, List<DistributionFilterModel> filter, double startDate, double endDate)
         {
-            // Only as many pairs as the shorter trend has can be formed.
-            int nCount = Math.Min(xTrend.Count, yTrend.Count);
+            // Every x point is searched for a partner among all y points.
+            int nCount = xTrend.Count;
 
             List<Tuple<int, int>> tuples = new List<Tuple<int, int>>();
 
@@ -143,11 +143,11 @@ namespace ElsaFen.Viewer.Viewer.SignalContainers
             {
                 // The search restarts at the last matched j, so matching assumes both timestamp
                 // lists ascend. An index j may pair with more than one i.
-                for (int j = start; j < nCount; j++)
+                for (int j = start; j < yTrend.Count; j++)
                 {
                     // The first j whose timestamp difference falls below the tolerance is taken as
                     // the partner of i.
-                    if (i < xTrend.Count && j < yTrend.Count && (xTrend.XValues[i] - yTrend.XValues[j]) < 2.3148149921325967e-05)
+                    if (i < xTrend.Count && j < yTrend.Count && Math.Abs(xTrend.XValues[i] - yTrend.XValues[j]) < 2.3148149921325967e-05)
                     {
                         tuples.Add(new Tuple<int, int>(i, j));
                         start = j;
@@ -200,9 +200,8 @@ namespace ElsaFen.Viewer.Viewer.SignalContainers
                             y.Add(yTrend.YValues[index.Item2]);
                             z.Add(xTrend.XValues[index.Item1]);
 
-                            // LowerPreAlarmDefined reads this instance's current lower pre-alarm,
-                            // not yTrend's.
-                            if (LowerPreAlarmDefined)
+                            // The lower pre-alarm is copied only when yTrend defines one.
+                            if (yTrend.LowerPreAlarm != null && yTrend.LowerPreAlarm.Length > 0 && !double.IsNaN(yTrend.LowerPreAlarm[0]))
                             {
                                 lowerPreAlarm.Add(yTrend.LowerPreAlarm[index.Item2]);
                             }
@@ -217,7 +216,7 @@ namespace ElsaFen.Viewer.Viewer.SignalContainers
                         y.Add(yTrend.YValues[index.Item2]);
                         z.Add(xTrend.XValues[index.Item1]);
 
-                        if (LowerPreAlarmDefined)
+                        if (yTrend.LowerPreAlarm != null && yTrend.LowerPreAlarm.Length > 0 && !double.IsNaN(yTrend.LowerPreAlarm[0]))
                         {
                             lowerPreAlarm.Add(yTrend.LowerPreAlarm[index.Item2]);
                         }
