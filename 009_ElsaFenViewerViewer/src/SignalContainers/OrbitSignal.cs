@@ -468,7 +468,7 @@ namespace ElsaFen.Viewer.Viewer.SignalContainers {
         /// </summary>
         private void CreateOrbitValues(double x1, double x2, float orderFilterDelay) {
 
-            double orderFilterOverlapRad = orderFilterDelay;
+            double orderFilterOverlapRad = double.IsNaN(orderFilterDelay) ? 0 : orderFilterDelay;
             int lastUsed = 0;
             
             // With zero speed nothing is computed and the previous grid stays in place.
