@@ -130,8 +130,8 @@ namespace ElsaFen.Viewer.Viewer.SignalContainers
         }
 
         /// <summary>
-        /// Inverse of FromSpectrum: multiplies the step by the turning frequency to get back to
-        /// frequency, e.g. 0.02 times 25 Hz gives 0.5 Hz.
+        /// Inverse of FromSpectrum: Delta already holds the frequency step, so it is used
+        /// directly to get back to frequency, e.g. 0.5 Hz.
         /// </summary>
         public Spectrum ToFrequencySpectrum()
         {
@@ -162,9 +162,9 @@ namespace ElsaFen.Viewer.Viewer.SignalContainers
             result.UnitZ = this.CurrentDisplayType == DisplayTypes.Spectrogram2D ? this.UnitY : this.UnitZ;
             result.WindowType = this.WindowType;
             result.SignalType = this.SignalType;
-            // With no turning frequency the step stays as it is, matching the division skipped in
-            // FromSpectrum.
-            result.XValues = CreateValues(this.Count, 0, this.CurrentTurningFrequency.HasValue ? this.Delta * this.CurrentTurningFrequency.GetValueOrDefault() : this.Delta);
+            // Delta is the frequency step, so it is used as it is, with or without a turning
+            // frequency.
+            result.XValues = CreateValues(this.Count, 0, this.Delta);
             result.YValues = new double[this.Count];
 
             // Preventing divde by zero
