@@ -1237,11 +1237,11 @@ namespace ElsaFen.Viewer.Viewer.SignalContainers
                         vertices.Add(new PositionColored(x, 1, z, Color.DarkOrange));
                         if (hsbResultsItem.sideband1 != null)
                         {
-                           AddSidebands(logarithm, globalMinimum, normalize, hsbResultsItem.sideband1, x, vertices);
+                           AddSidebands(logarithm, globalMinimum, normalize, hsbResultsItem.sideband1, XValue(hsbIndex), vertices);
                         }
                         if (hsbResultsItem.sideband2 != null)
                         {
-                           AddSidebands(logarithm, globalMinimum, normalize, hsbResultsItem.sideband2, x, vertices);
+                           AddSidebands(logarithm, globalMinimum, normalize, hsbResultsItem.sideband2, XValue(hsbIndex), vertices);
                         }
                      }
                   }
