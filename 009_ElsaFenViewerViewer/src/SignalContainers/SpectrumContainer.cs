@@ -219,11 +219,15 @@ namespace ElsaFen.Viewer.Viewer.SignalContainers
             }
             else
             {
-                // The last spectrum has no successor, so in timestamp mode its Z values are left
-                // as they are.
+                // The last spectrum has no successor, so in timestamp mode it reuses the gap to
+                // its predecessor as step.
                 for (int i = 0; i < Count - 1; i++)
                 {
                     this[i].OverrideZValues(this[i].MeasureTime.ToOADate(), this[i + 1].MeasureTime.ToOADate() - this[i].MeasureTime.ToOADate());
+                }
+                if (Count > 1)
+                {
+                    this[Count - 1].OverrideZValues(this[Count - 1].MeasureTime.ToOADate(), this[Count - 1].MeasureTime.ToOADate() - this[Count - 2].MeasureTime.ToOADate());
                 }
             }
             UpdateAllMinMax();
