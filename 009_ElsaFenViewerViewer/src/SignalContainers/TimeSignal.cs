@@ -585,8 +585,14 @@ namespace ElsaFen.Viewer.Viewer.SignalContainers
                 list.Add(spectrum);
 
                 // Moves the next window start back by the overlap: 1024 samples at 25 % overlap
-                // advance by 1024 - 256 = 768. At 100 % overlap the start does not move.
-                start = start + sampleCount - (int)((percentOverlap / 100.0) * sampleCount);
+                // advance by 1024 - 256 = 768. At 100 % overlap the start does not move, so the
+                // loop stops after the current window.
+                var nextStart = start + sampleCount - (int)((percentOverlap / 100.0) * sampleCount);
+                if (nextStart <= start)
+                {
+                    break;
+                }
+                start = nextStart;
 
             }
             
