@@ -845,8 +845,8 @@ namespace ElsaFen.Viewer.Viewer.SignalContainers
                     }
                 }
 
-                // A period is emitted only when a sample at or past its end is seen.
-                if (xValue >= periodEnd)
+                // A period is emitted when a sample at or past its end is seen, or at the last sample.
+                if (xValue >= periodEnd || i == Count - 1)
                 {
                     if (samples.Count > 0)
                     {
@@ -979,7 +979,7 @@ namespace ElsaFen.Viewer.Viewer.SignalContainers
             double sum = 0;
             while (i < this.Count)
             {
-                if (sampleCounter < periodValues && this.YValue(i) > threshold)
+                if (sampleCounter < periodValues && this.YValue(i) > threshold && (AveragingOptions.RunningOnly != true || IsRunning(XValue(i))))
                 {
                     sum += YValue(i);
                     sampleCounter++;
