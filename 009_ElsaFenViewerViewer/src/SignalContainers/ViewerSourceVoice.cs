@@ -84,10 +84,10 @@ namespace ElsaFen.Viewer.Viewer.SignalContainers
             // Only the managed voice is released, and only on an explicit Dispose call.
             if (disposing)
             {
-                if (InternalSourceVoice != null)
+                if (internalSourceVoice != null)
                 {
-                    InternalSourceVoice.Dispose();
-                    InternalSourceVoice = null;
+                    internalSourceVoice.Dispose();
+                    internalSourceVoice = null;
                 }
             }
         }
