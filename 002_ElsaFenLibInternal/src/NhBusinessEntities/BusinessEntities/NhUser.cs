@@ -211,8 +211,8 @@ namespace ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities
         /// <summary />
         public virtual void CopyPropertiesFrom(NhUser objectCopyFrom)
         {
-            // Only scalar values and the Device reference are copied. The collections of this
-            // instance are kept as they are.
+            // Only scalar values, the Device reference and the cached device Guid are copied. The
+            // collections of this instance are kept as they are.
             this.ChangeDate = objectCopyFrom.ChangeDate;
             this.ChangeUser = objectCopyFrom.ChangeUser;
             this.CreateDate = objectCopyFrom.CreateDate;
