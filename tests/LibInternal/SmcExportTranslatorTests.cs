@@ -90,5 +90,17 @@ namespace ElsaFen.Tests.LibInternal
             Assert.Equal(Parent, DataContainerHelper.GetGuidFromBuffer(trend.CharacteristicValueConfigUuid));
             Assert.Equal(new byte[] { 7 }, trend.BinaryData);
         }
+
+        [Fact]
+        public void TheNumericalFlagOfACharacteristicValueIsImported()
+        {
+            ServiceAggregator.Add<IEntityTranslatorService>(new EntityTranslatorService());
+            SmcEmailTranslatorRegister.RegisterTranslators(ServiceAggregator.Get<IEntityTranslatorService>());
+            var device = ExportedDevice();
+            device.JobConfigs[0].CharacteristicValueConfigs[0].IsNumerical = true;
+
+            var configuration = ServiceAggregator.Get<IEntityTranslatorService>().Translate<NhConfigurationReadWriteType>(device);
+            Assert.True(configuration.CharacteristicValueConfigs[0].CharacteristicValueConfigDetailsObject.IsNumericalValue);
+        }
     }
 }

@@ -33,5 +33,30 @@ namespace ElsaFen.Tests.LibInternal
                 dispatcher.Stop();
             }
         }
+
+        [Fact]
+        public void AFailedJobGivesBackItsSlotAndMemory()
+        {
+            var dispatcher = new WelsavoDispatcher();
+            try
+            {
+                var finished = new TaskCompletionSource<bool>();
+                var item = new WelsavoDispatcherWorkItem
+                {
+                    MemoryUsageInMb = 1,
+                    Dowork = work => throw new InvalidOperationException("the job failed"),
+                    Progress = new Progress<ProgressWorkItem>(p => finished.TrySetResult(p.Finish)),
+                };
+
+                dispatcher.Register(item);
+                Assert.True(finished.Task.Wait(TimeSpan.FromSeconds(20)));
+                Assert.Equal(0, dispatcher.TasksInProgress);
+                Assert.Equal(0, dispatcher.MemoryUsed);
+            }
+            finally
+            {
+                dispatcher.Stop();
+            }
+        }
     }
 }
