@@ -260,11 +260,13 @@ namespace ElsaFen.LibInternal.Database.Model.Helpers.ImportHelpers {
                 NhJobData jobData;
 
                 // If the job config already carries job data, its first entry is used for every
-                // measurement of that config and is added again to JobDatas for each file.
+                // measurement of that config and is added to JobDatas once.
                 if (jobDatas != null && jobDatas.Count > 0) {
                     jobData = jobDatas[0];
 
-                    measuredDataReadWriteType.JobDatas.Add(jobData);
+                    if (!measuredDataReadWriteType.JobDatas.Contains(jobData)) {
+                        measuredDataReadWriteType.JobDatas.Add(jobData);
+                    }
                 }
                 else {
                     // Otherwise job data is shared by job config and exact timestamp, so time
@@ -356,7 +358,7 @@ namespace ElsaFen.LibInternal.Database.Model.Helpers.ImportHelpers {
                 return;
             }
 
-            List<NhAlarmData> alarmDatas = measuredDataReadWriteType.AlarmDatas.Where(ad => ad.CurrentUuid == characValueConfigAlarmEntries.CurrentUuid).ToList();
+            List<NhAlarmData> alarmDatas = measuredDataReadWriteType.AlarmDatas.Where(ad => ad.CharacteristicValueConfigGuid == characValueConfigAlarmEntries.CurrentUuid).ToList();
 
             NhAlarmData alarmData = null;
 
@@ -395,7 +397,7 @@ namespace ElsaFen.LibInternal.Database.Model.Helpers.ImportHelpers {
             if (alarmData != null) {
                 // Every alarm entry with the same characteristic value config is removed before
                 // adding, so at most one alarm per config survives. When the same config appears
-                // in several trend files, the last file processed wins.
+                // in several trend files, the alarm found above is merged with each of them.
                 if (measuredDataReadWriteType.AlarmDatas.FindAll(c => c.CharacteristicValueConfigGuid.GetValueOrDefault() == alarmData.CharacteristicValueConfigGuid.GetValueOrDefault()).Count > 0) {
                     measuredDataReadWriteType.AlarmDatas.RemoveAll(c => c.CharacteristicValueConfigGuid.GetValueOrDefault() == alarmData.CharacteristicValueConfigGuid.GetValueOrDefault());
                 }
