@@ -87,7 +87,9 @@ namespace ElsaFen.LibInternal.Database.SqLite.Helper
                 GC.WaitForPendingFinalizers();
             }
 
-            if (isSuccessful && FilesAndFolders.CopyFile(tempTargetDatabase, fileName))
+            // The file still holds the old data when the copy fails, which counts as failure.
+            isSuccessful = isSuccessful && FilesAndFolders.CopyFile(tempTargetDatabase, fileName);
+            if (isSuccessful)
             {
                 FilesAndFolders.DeleteFile(tempTargetDatabase);
             }
