@@ -2,6 +2,7 @@ using System;
 using System.Data.SQLite;
 using System.IO;
 using System.Linq;
+using ElsaFen.LibInternal.Basics.Interfaces.Vhf;
 using ElsaFen.LibInternal.Database;
 using ElsaFen.LibInternal.Database.SqLite.Helper;
 using Xunit;
@@ -47,6 +48,37 @@ namespace ElsaFen.Tests.Database
         }
 
         [Fact]
+        public void DuplicateManufacturersAreMergedPerName()
+        {
+            var file = CopyOfNewDatabase(out var service);
+            Execute(file,
+                "INSERT INTO tbl_id_guid (Id, Guid) VALUES (1, '6f1c2a9e-2d0b-4d43-9a55-0d7b2c1a4e01'), (2, '6f1c2a9e-2d0b-4d43-9a55-0d7b2c1a4e02');" +
+                "INSERT INTO tbl_bearing_manufacturer (CurrentUuid, Name) VALUES (10, 'FAG'), (11, 'FAG'), (20, 'SKF'), (21, 'SKF');" +
+                "INSERT INTO tbl_bearing_cache (CurrentUuid, Name, Manufacturer) VALUES (1, '6205', 11), (2, '6206', 21);");
+
+            service.GetDataManagementService(file);
+
+            Assert.Equal(10L, Scalar(file, "SELECT Manufacturer FROM tbl_bearing_cache WHERE CurrentUuid = 1"));
+            Assert.Equal(20L, Scalar(file, "SELECT Manufacturer FROM tbl_bearing_cache WHERE CurrentUuid = 2"));
+        }
+
+        [Fact]
+        public void RepairKeepsTheTemplateWhenTheRuleFindsNone()
+        {
+            var file = CopyOfNewDatabase(out var service);
+            Execute(file,
+                "INSERT INTO tbl_id_guid (Id, Guid) VALUES (50, '6f1c2a9e-2d0b-4d43-9a55-0d7b2c1a4e50');" +
+                "INSERT INTO tbl_template (CurrentUuid, BaseUuid, Name, Active) VALUES (50, 50, 'Own template', 1);" +
+                "INSERT INTO tbl_charac_value_config (CurrentUuid, Name, Unit, Template, CharacteristicValueConfigDetails) VALUES (7, 'ISO', 1, 50, '<ItemElementName>ISO10816</ItemElementName>');" +
+                "INSERT INTO tblc_template_characteristic_value_config (CurrentUuid, CharacteristicValueConfig, Template) VALUES (8, 7, 50);");
+
+            service.GetDataManagementService(file);
+
+            Assert.Equal(50L, Scalar(file, "SELECT Template FROM tbl_charac_value_config WHERE CurrentUuid = 7"));
+            Assert.Equal(50L, Scalar(file, "SELECT Template FROM tblc_template_characteristic_value_config WHERE CurrentUuid = 8"));
+        }
+
+        [Fact]
         public void FileThatIsNoDatabaseHasNoVersion()
         {
             var file = Path.Combine(DatabaseServices.NewFolder(), "notes.sqlite");
@@ -55,7 +87,20 @@ namespace ElsaFen.Tests.Database
             Assert.Equal(0, new SqliteHelper().CheckIfFileIsSqliteDatabase(file));
         }
 
-        private static void Execute(string file, string sql)
+        private static string CopyOfNewDatabase(out ISmartUtilityDatabaseService service)
+        {
+            service = DatabaseServices.Register();
+            var folder = DatabaseServices.NewFolder();
+            var template = Path.Combine(folder, "new.sqlite");
+            service.CreateNewInstances(template);
+            var file = Path.Combine(folder, "SmartUtility.sqlite");
+            File.Copy(template, file);
+            return file;
+        }
+
+        private static object Scalar(string file, string sql) => Execute(file, sql, true);
+
+        private static object Execute(string file, string sql, bool scalar = false)
         {
             using (var connection = new SQLiteConnection(new SQLiteConnectionStringBuilder { DataSource = file }.ConnectionString))
             {
@@ -63,7 +108,7 @@ namespace ElsaFen.Tests.Database
                 using (var command = connection.CreateCommand())
                 {
                     command.CommandText = sql;
-                    command.ExecuteNonQuery();
+                    return scalar ? command.ExecuteScalar() : command.ExecuteNonQuery();
                 }
             }
         }
