@@ -1,8 +1,10 @@
+using System;
 using System.Linq;
 using System.Windows.Forms;
 using ElsaFen.LibInternal.Basics.Enumerations.Viewer;
 using ElsaFen.LibInternal.Globalization.ResourceHelper;
 using ElsaFen.Viewer.Viewer.Forms;
+using ElsaFen.Viewer.Viewer.SignalContainers;
 using ElsaFen.Viewer.Viewer.UserControls;
 using Xunit;
 
@@ -52,6 +54,23 @@ namespace ElsaFen.Tests.Viewer
                 Assert.Contains("Sample rate 10 kHz", properties);
                 Assert.Contains("RMS", properties);
             }
+        }
+
+        [Fact]
+        public void RmsOfABlackmanHarrisSpectrumIsTheRmsOfItsSine()
+        {
+            const int count = 1024;
+            var signal = new TimeSignal
+            {
+                SampleRate = count,
+                Delta = 1.0 / count,
+                XValues = Enumerable.Range(0, count).Select(i => (double)i / count).ToArray(),
+                YValues = Enumerable.Range(0, count).Select(i => Math.Sin(2 * Math.PI * 64 * i / count)).ToArray()
+            };
+
+            var spectrum = signal.CalculateSpectrum(FftWindowType.BlackmanHarris);
+
+            Assert.Equal(Math.Sqrt(0.5), spectrum.GetRmsValue(0, count / 2, false), 3);
         }
     }
 }

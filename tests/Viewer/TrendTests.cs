@@ -41,6 +41,32 @@ namespace ElsaFen.Tests.Viewer
         }
 
         [Fact]
+        public void ReloadAppliesTheSavedAveragingOptions()
+        {
+            using (var window = new MeasurementWindow())
+            {
+                var trend = ViewerWindow.Shown(window.Trends).OfType<Trend>().Single();
+                var saved = ElsaFen.Viewer.Viewer.Options.Options.Instance.AveragingOptions.AveragingOptions;
+                saved[trend.Guid] = new AveragingOptions { PeriodType = PeriodType.Values };
+                try
+                {
+                    ViewerWindow.Command(window.Trends, "ViewerAveragingOptions");
+                    // The averaging form of an earlier window may still be open; this window's is the last.
+                    var form = Application.OpenForms.OfType<AveragingForm>().Last();
+                    ViewerWindow.Find<Button>(form).Single(b => b.Name == "svgButtonReload").PerformClick();
+                    Application.DoEvents();
+
+                    Assert.Equal(PeriodType.Values, trend.AveragingOptions.PeriodType);
+                    Assert.True(ViewerWindow.Find<RadioButton>(form).Single(b => b.Name == "radioButtonValues").Checked);
+                }
+                finally
+                {
+                    saved.Remove(trend.Guid);
+                }
+            }
+        }
+
+        [Fact]
         public void DistributionOfTwoTrendsOpensInItsTab()
         {
             using (var window = new MeasurementWindow())
