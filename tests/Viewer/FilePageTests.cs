@@ -45,6 +45,35 @@ namespace ElsaFen.Tests.Viewer
         }
 
         [Fact]
+        public void WaveFileWithAnEighteenByteFormatChunkOpens()
+        {
+            // Many programs write the format chunk with its 2-byte extension size (0) after the
+            // 16 bytes of a plain PCM header.
+            string file = files.Wave("pump.wav", 0.5);
+            var bytes = File.ReadAllBytes(file).ToList();
+            bytes.InsertRange(36, new byte[2]);
+            bytes.RemoveRange(16, 4);
+            bytes.InsertRange(16, BitConverter.GetBytes(18));
+            bytes.RemoveRange(4, 4);
+            bytes.InsertRange(4, BitConverter.GetBytes(bytes.Count - 8));
+            File.WriteAllBytes(file, bytes.ToArray());
+            var signals = Open("pump.wav", (UnitSelector dialog) => ChooseUnit(dialog, "g"));
+
+            var signal = Assert.Single(signals.TimeSignals);
+            Assert.Equal(ViewerFiles.SampleCount, signal.Count);
+            Assert.InRange(signal.YValues.Max(), 0.49, 0.51);
+        }
+
+        [Fact]
+        public void WaveFileWithAnUpperCaseExtensionIsListedAndOpens()
+        {
+            files.Wave("PUMP.WAV", 0.5);
+            var signals = Open("PUMP.WAV", (UnitSelector dialog) => ChooseUnit(dialog, "g"));
+
+            Assert.Equal(ViewerFiles.SampleCount, Assert.Single(signals.TimeSignals).Count);
+        }
+
+        [Fact]
         public void TdmsChannelsChosenOpenWithTheirSpectra()
         {
             files.Tdms("run.tdms", "Bearing", "Gear");
