@@ -113,6 +113,10 @@ namespace ElsaFen.Viewer.Viewer.UserControls
         private void OnTextChanged(object sender, EventArgs e)
         {
             this.closeButtonPictureBox.Visible = this.textBox.TextLength > 0;
+            if (this.textBox.TextLength > 0)
+            {
+                this.labelHintText.Visible = false;
+            }
             this.closeButtonPictureBox.BackgroundImage = ImageResourceHelper.GetCloseButtonUpResourceBitmap();
         }
 
