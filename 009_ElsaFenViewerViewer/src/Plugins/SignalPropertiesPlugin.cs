@@ -374,6 +374,11 @@ namespace ElsaFen.Viewer.Viewer.Plugins
 					// all other visible signals
 					for (var ci = 0; ci < currentView.CoordinateSystemsCount; ci++)
 					{
+						if (currentView[ci].Signals == null)
+						{
+							continue;
+						}
+
 						foreach (var bd in currentView[ci].Signals)
 						{
 							// The current signal was added above; skipping it here keeps the
