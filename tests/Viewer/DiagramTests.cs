@@ -93,6 +93,20 @@ namespace ElsaFen.Tests.Viewer
             }
         }
 
+        [Fact]
+        public void OrderSpectrumTurnsBackIntoItsFrequencies()
+        {
+            using (var window = new MeasurementWindow())
+            {
+                ViewerWindow.TypeTurningFrequency(window.Spectra, 25);
+                ViewerWindow.Command(window.Spectra, "ViewerOrderForm");
+
+                var orders = Assert.Single(ViewerWindow.Shown(window.Spectra).OfType<OrderSpectrum>());
+                var frequencies = orders.ToFrequencySpectrum();
+                Assert.InRange(Peak(frequencies, frequencies.YValue).Item1, 47.5, 52.5);
+            }
+        }
+
         /// <summary>Where a signal's <paramref name="amplitude"/> is highest (past the first value): x and amplitude.</summary>
         internal static Tuple<double, double> Peak(IBaseData signal, Func<int, double> amplitude)
         {

@@ -86,6 +86,19 @@ namespace ElsaFen.Tests.Viewer
         }
 
         [Fact]
+        public void DistributionPairsTheTrendsByTheirTimes()
+        {
+            double hour = 1 / 24.0, start = new DateTime(2024, 1, 1).ToOADate();
+            var x = new Trend { XValues = new[] { 0, 1, 2, 3 }.Select(h => start + h * hour).ToArray(), YValues = new double[] { 1, 2, 3, 4 } };
+            var y = new Trend { XValues = new[] { 0.5, 1, 1.5, 2, 2.5, 3 }.Select(h => start + h * hour).ToArray(), YValues = new double[] { 10, 20, 30, 40, 50, 60 } };
+            y.PreAlarm = y.MainAlarm = new double[6];
+            var distribution = new DistributionTrend();
+
+            Assert.True(distribution.LoadData(x, y, new System.Collections.Generic.List<DistributionFilterModel>(), start, start + 1));
+            Assert.Equal(new double[] { 20, 40, 60 }, Enumerable.Range(0, distribution.Count).Select(distribution.YValue));
+        }
+
+        [Fact]
         public void TrendsFilteredOpenInTheirTab()
         {
             using (var window = new MeasurementWindow())
