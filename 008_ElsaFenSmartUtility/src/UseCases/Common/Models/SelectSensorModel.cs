@@ -588,7 +588,10 @@ namespace ElsaFen.SmartUtility.UseCases.Common.Models
                                 // cannot change between the check and the add.
                                 if (FilterFunction(deviceInformation))
                                 {
-                                    Devices.Add(deviceInformation);
+                                    lock (Devices.SyncRoot)
+                                    {
+                                        Devices.Add(deviceInformation);
+                                    }
                                 }
                             }
                         }
