@@ -85,6 +85,7 @@ namespace ElsaFen.SmartUtility.UseCases.Options.Models
         /// keeps repeated searches from adding a device twice.
         /// </summary>
         private readonly List<DeviceInformation> alreadyFoundList = new List<DeviceInformation>();
+        private readonly List<SearchRangeOptions> savedRanges = new List<SearchRangeOptions>();
         private IMultipleProgressService progressService;
         private IDeviceInformationService getDeviceInfoService;
         private bool udpOptionsWereChanged;
@@ -605,10 +606,21 @@ namespace ElsaFen.SmartUtility.UseCases.Options.Models
                     };
 
                     // Duplicate detection here relies on how SearchRangeOptions defines equality.
-                    // Saving the same range twice adds it only once.
-                    if (!this.InternalSettings.Proto.SearchRangeOptions.Contains(rangeOptions))
+                    // Saving the same range twice adds it only once. A block replaces the range it
+                    // was loaded or last saved from.
+                    var savedIndex = i < this.savedRanges.Count && this.savedRanges[i] != null ? this.InternalSettings.Proto.SearchRangeOptions.IndexOf(this.savedRanges[i]) : -1;
+                    if (savedIndex >= 0)
+                    {
+                        this.InternalSettings.Proto.SearchRangeOptions[savedIndex] = rangeOptions;
+                    }
+                    else if (!this.InternalSettings.Proto.SearchRangeOptions.Contains(rangeOptions))
                     {
                         this.InternalSettings.Proto.SearchRangeOptions.Add(rangeOptions);
+                    }
+
+                    if (i < this.savedRanges.Count)
+                    {
+                        this.savedRanges[i] = rangeOptions;
                     }
                 }
             }
@@ -882,6 +894,7 @@ namespace ElsaFen.SmartUtility.UseCases.Options.Models
             }
 
             this.UseDefaultUsernamePassword.Add(true);
+            this.savedRanges.Add(null);
 
             var itemscontrol = new ItemsControl()
             {
@@ -1057,6 +1070,7 @@ namespace ElsaFen.SmartUtility.UseCases.Options.Models
                 this.Contents.Add(name);
                 this.Contents.Add(paswd);
                 this.UseDefaultUsernamePassword.Add(useDefault);
+                this.savedRanges.Add(iterator);
 
                 var xaml = $"<Grid xmlns=\"http://schemas.microsoft.com/winfx/2006/xaml/presentation\" xmlns:x=\"http://schemas.microsoft.com/winfx/2006/xaml\""
                            + "  xmlns:BehaviorsBinding=\"clr-namespace:ElsaFen.SmartUtility.UseCases.Common.BehaviorsBinding\""
@@ -1112,6 +1126,7 @@ namespace ElsaFen.SmartUtility.UseCases.Options.Models
                 {
                     this.Contents.RemoveRange(this.Contents.Count - 10, 10);
                     this.UseDefaultUsernamePassword.RemoveAt(this.Contents.Count / 10);
+                    this.savedRanges.RemoveAt(this.savedRanges.Count - 1);
                     return;
                 }
 
