@@ -79,6 +79,29 @@ namespace ElsaFen.Tests.SmartUtility
         }
 
         /// <summary>
+        /// A rule that moves its mails to a folder the mailbox does not have: the run fails and
+        /// the mails stay in the inbox.
+        /// </summary>
+        [Fact]
+        public void ScheduledRunLeavesTheMailsInTheInboxWhenTheRulesFolderIsMissing()
+        {
+            var root = Outlook(out var inbox, out _);
+            Settings.Instance.Proto.MailSettings.MailImportRules.Single().DestinationMailboxFolderPath = "\\\\Account\\Missing";
+            Mail(inbox, "part1", $"Data ({Guid.NewGuid()}:1/1)", "f43d80001122.txt");
+            try
+            {
+                RunScheduledImport(ScheduledEmailImportSettingsJobResultEnum.Failed);
+
+                Assert.Equal(new[] { "part1.mail" }, Directory.GetDirectories(inbox).Select(Path.GetFileName));
+            }
+            finally
+            {
+                Directory.Delete(root, true);
+                Settings.Instance.ClearAllSettings();
+            }
+        }
+
+        /// <summary>
         /// The Outlook stand-in's account with its inbox and the folder the import rule moves the
         /// imported mails to, and the services the e-mail import takes.
         /// </summary>
@@ -111,8 +134,8 @@ namespace ElsaFen.Tests.SmartUtility
             return root;
         }
 
-        /// <summary>Runs the scheduled e-mail import once and waits for its successful end.</summary>
-        private static void RunScheduledImport()
+        /// <summary>Runs the scheduled e-mail import once and waits for its end with the expected result.</summary>
+        private static void RunScheduledImport(ScheduledEmailImportSettingsJobResultEnum expected = ScheduledEmailImportSettingsJobResultEnum.Success)
         {
             var schedule = Settings.Instance.ScheduledEmailImportSettings;
             using (var done = new ManualResetEventSlim())
@@ -122,7 +145,7 @@ namespace ElsaFen.Tests.SmartUtility
                 Assert.True(done.Wait(TimeSpan.FromSeconds(30)));
             }
 
-            Assert.Equal(ScheduledEmailImportSettingsJobResultEnum.Success, schedule.ScheduledEmailImportSettingsLogs.First().JobResult);
+            Assert.Equal(expected, schedule.ScheduledEmailImportSettingsLogs.First().JobResult);
         }
 
         /// <summary>A mail in the Outlook stand-in: a folder with the subject and an attachment.</summary>
