@@ -23,6 +23,11 @@ namespace ElsaFen.LibInternal.Tools.Settings
     public static readonly DependencyProperty SelectedDatabaseProperty = DependencyProperty.Register(
       "SelectedDatabase", typeof(String), typeof(DatabaseSettingsContent), new PropertyMetadata(String.Empty));
 
+    public DatabaseSettingsContent()
+    {
+      SetValue(DatabasesProperty, new DirectoryList());
+    }
+
     #region Properties
     /// <summary>
     /// Gets or sets the databases.
