@@ -351,8 +351,9 @@ namespace ElsaFen.LibInternal.Tools.Persistence.Helpers.VhfDeviceInfo
                 if (alarmData.ContainsKey(subCharac.CharacteristicValueCurrentUuid))
                 {
                     NhAlarmData temp = alarmData[subCharac.CharacteristicValueCurrentUuid];
-                    // Alarm types above 3 are ignored for both the child status and the maximum.
-                    if (temp.AlarmType <= 3)
+                    // A null entry and alarm types above 3 are ignored for both the child status and
+                    // the maximum.
+                    if (temp != null && temp.AlarmType <= 3)
                     {
                         //Set highest alarm
                         if (HighestSubCharacAlarmStatus < (AlarmStatus)temp.AlarmType)
