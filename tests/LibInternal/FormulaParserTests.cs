@@ -16,6 +16,13 @@ namespace ElsaFen.Tests.LibInternal
             Assert.Equal(16.0, ((NumericOperand)result).Value, 6);
         }
 
+        [Fact]
+        public void ComparisonTakesTheWholeSumAndMinusMayStandForAnOperand()
+        {
+            Assert.False(((BooleanOperand)new FormulaParser().Calculate("5 > 2 + 4")).Value);
+            Assert.Equal(3.0, ((NumericOperand)new FormulaParser().Calculate("1 - -2")).Value, 6);
+        }
+
         [Theory]
         [InlineData("(1 + 2")]
         [InlineData("1 2")]

@@ -69,5 +69,15 @@ namespace ElsaFen.Tests.LibInternal
             stream.Position = 0;
             Assert.False(new NhMeasurementDataContainer().LoadFromStream(stream));
         }
+
+        [Fact]
+        public void SamplesAddedWithAnOffsetAreReadBackUnchanged()
+        {
+            var container = new NhMeasurementDataContainer();
+            container.BinaryHeader.ScalingFactor = 0.5;
+            container.BinaryHeader.Offset = 10;
+            container.AddDataItems(new[] { 1.0, -2.5 });
+            Assert.Equal(new[] { 1.0, -2.5 }, container.DoubleArray);
+        }
     }
 }
