@@ -285,8 +285,8 @@ namespace ElsaFen.LibInternal.Communication.SmartCheck.Helpers
                                 ConnectionInfo.UdpVersion = Version.TryParse(info.Value, out Version ver) ? ver : new Version(0, 0, 0, 0);
                             }
 
-                            // "N/A" leaves HardwareId unchanged. Any other value that is not a
-                            // GUID throws FormatException. ProductId has no such guard.
+                            // "N/A" leaves HardwareId and ProductId unchanged. Any other value
+                            // that is not a GUID throws FormatException.
                             if (info.Name.Equals(VersionInfoHelper.HardwareId) && info.Value != NotAvailable)
                             {
                                 ConnectionInfo.HardwareId = new Guid(info.Value);
@@ -301,7 +301,7 @@ namespace ElsaFen.LibInternal.Communication.SmartCheck.Helpers
                                 ConnectionInfo.BuildNumber = buildNumberDecimal;
                             }
 
-                            if (info.Name.Equals(VersionInfoHelper.ProductId))
+                            if (info.Name.Equals(VersionInfoHelper.ProductId) && info.Value != NotAvailable)
                             {
                                 ConnectionInfo.ProductId = new Guid(info.Value);
                             }
