@@ -97,6 +97,15 @@ namespace ElsaFen.Stubs.DeviceStandIn
 
         private void Serve(HttpListenerContext context)
         {
+            // The device's start page; the address search asks for it to tell a sensor's web
+            // server from other hosts.
+            if (context.Request.Url.AbsolutePath == "/html/index.html")
+            {
+                context.Response.ContentType = "text/html";
+                context.Response.Close();
+                return;
+            }
+
             Message request = null;
             Message reply;
             var status = 200;
