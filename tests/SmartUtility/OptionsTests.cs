@@ -172,6 +172,32 @@ namespace ElsaFen.Tests.SmartUtility
             }
         }
 
+        [Fact]
+        public void SavedDevicesOfTheAddressSearchAreStillKnownAfterTheSettingsAreReadAgain()
+        {
+            var settings = Settings.Instance;
+            settings.ClearAllSettings();
+            ServiceAggregator.Add<IMessageLogger>(new LoggerService().GetLogger("OptionsTests"));
+            ServiceAggregator.Add<IConfigurationHelper>(new ConfigurationHelper());
+            ServiceAggregator.Add<IDeviceInformationService>(SuDeviceInformationService.DeviceInformationService);
+            var communication = new OptionPageCommunicationSettingsViewModel(null).Model;
+            communication.Devices.Add(new DeviceInformation { SerialNumber = "200073", Name = "Fan", Address = "127.0.0.1", Selected = true });
+            try
+            {
+                communication.OnSaveDevices();
+                settings.Save();
+                settings.Proto = null;
+                settings.Refresh();
+
+                Assert.Equal("Fan", SuDeviceInformationService.DeviceInformationService.GetDeviceSpecificInformation("200073")?.Name);
+            }
+            finally
+            {
+                settings.ClearAllSettings();
+                settings.Save();
+            }
+        }
+
         /// <summary>The options dialog, as the options controller makes it.</summary>
         private static OptionsMainViewViewModel Dialog() => new OptionsMainViewViewModel { Model = new OptionMainModel() };
 
