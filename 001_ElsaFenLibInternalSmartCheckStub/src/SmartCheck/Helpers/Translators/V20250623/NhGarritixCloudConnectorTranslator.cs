@@ -49,7 +49,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
                     MqttClient = value.MQTTClient == null ? null : service.Translate<LibInternal.NhBusinessEntities.BusinessEntities.Details.External.MQTT.NhMqttDeviceSettings>(value.MQTTClient),
                     CloudDataSpecification = value.DataSpecification == null ? null : service.Translate<LibInternal.NhBusinessEntities.BusinessEntities.Details.External.GarritixCloud.NhCloudDataSpecification>(value.DataSpecification),
                     ClientCertificate = value.ClientCertificate,
-                    Enabled = value.Enabled == true,
+                    Enabled = value.Enabled,
                     Version = value.Version
                 };
             }
