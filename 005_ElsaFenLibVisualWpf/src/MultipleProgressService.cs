@@ -341,10 +341,7 @@ namespace ElsaFen.LibVisual.Wpf
             lock (threadsLock)
             {
                 threadList.Add(identifier, memoryNeededInMb);
-            }
 
-            lock (threadsLock)
-            {
                 if (MaxThreads > 0)
                 {
                     // Jobs are limited only when MaxThreads > 0; with the default of -1 every job
@@ -530,12 +527,9 @@ namespace ElsaFen.LibVisual.Wpf
             lock (threadsLock)
             {
                 startedThreads--;
-            }
 
-            // The identifier must still be in threadList, or the lookup throws.
-            // InitMultipleProgressService clears this list.
-            lock (threadsLock)
-            {
+                // The identifier must still be in threadList, or the lookup throws.
+                // InitMultipleProgressService clears this list.
                 MemoryUsed -= threadList[eventArgs.Data];
                 threadList.Remove(eventArgs.Data);
             }
