@@ -560,12 +560,9 @@ namespace ElsaFen.SmartUtility.Services
             lock (threadsLock)
             {
                 startedThreads--;
-            }
 
-            // Releases the memory claimed by this job before queued jobs are checked against free
-            // RAM.
-            lock (threadsLock)
-            {
+                // Releases the memory claimed by this job before queued jobs are checked against
+                // free RAM.
                 MemoryUsed -= threadList[eventArgs.Data];
                 threadList.Remove(eventArgs.Data);
             }
