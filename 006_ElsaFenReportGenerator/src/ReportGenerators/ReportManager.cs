@@ -212,16 +212,7 @@ namespace ElsaFen.ReportGenerator.ReportGenerators
 						{
 							CleaningHelper.CleanGarbage();
 
-							// The zip name comes from the run's ReportDate and the uppercased
-							// two-letter UI language, for example "de" becomes "DE".
-							var reportZipFile = FileAndFolderSyntaxHelper.CreateDeviceOutputPath(new FileAndFolderSyntaxDataObject
-								                                                                     {
-									                                                                     ZipReport = true,
-									                                                                     ReportTimestamp = CurrentReportOptions.ReportDate,
-									                                                                     ShortLanguage = ResourceHelperBase.Culture
-											                                                                     .TwoLetterISOLanguageName
-											                                                                     .ToUpperInvariant()
-								                                                                     });
+							var reportZipFile = FileAndFolderSyntaxHelper.CreateDeviceOutputPath(CreateZipFileNameData(CurrentReportOptions.ReportDate));
 
 							// The archive goes into the user's output folder, not into the
 							// temporary folder being zipped.
@@ -503,6 +494,22 @@ namespace ElsaFen.ReportGenerator.ReportGenerators
 			ReportMux = null;
 		}
 
+
+		/// <summary>
+		///     Creates what the name of a zipped run's archive is made of: the run's report date and
+		///     the uppercased two-letter UI language, for example "de" becomes "DE".
+		/// </summary>
+		/// <param name="reportDate">The run's report date.</param>
+		/// <returns>The name data of the archive, relative to the output folder.</returns>
+		internal static FileAndFolderSyntaxDataObject CreateZipFileNameData(DateTime reportDate)
+		{
+			return new FileAndFolderSyntaxDataObject
+			       {
+				       ZipReport = true,
+				       ReportTimestamp = reportDate,
+				       ShortLanguage = ResourceHelperBase.Culture.TwoLetterISOLanguageName.ToUpperInvariant()
+			       };
+		}
 
 		/// <summary>
 		///     Results the call back execute.

@@ -656,12 +656,7 @@ namespace ElsaFen.ReportGenerator.ReportGenerators
             // run's results name the archive, relative to the output folder, in the run's language
             // as the report manager names it.
             var resultName = options.ZipReport
-                                 ? FileAndFolderSyntaxHelper.CreateDeviceOutputPath(new FileAndFolderSyntaxDataObject
-                                                                                    {
-                                                                                        ZipReport = true,
-                                                                                        ReportTimestamp = options.ReportDate,
-                                                                                        ShortLanguage = ResourceHelperBase.Culture.TwoLetterISOLanguageName.ToUpperInvariant()
-                                                                                    })
+                                 ? FileAndFolderSyntaxHelper.CreateDeviceOutputPath(ReportManager.CreateZipFileNameData(options.ReportDate))
                                  : fileName;
             var timestamp = FileAndFolderSyntaxHelper.CreateTimestampString(options.ReportDate);
             foreach (var device in devices)
