@@ -242,6 +242,9 @@ namespace ElsaFen.LibVisual.Wpf.Behaviours
                 return;
             }
 
+            // A reloaded ListView gets back the size subscriptions that unloading dropped.
+            RemoveResizeSubscription(listView);
+            AddResizeSubscription(listView);
             UpdateColumnsWidth(listView);
         }
 
@@ -274,8 +277,8 @@ namespace ElsaFen.LibVisual.Wpf.Behaviours
                 return;
             }
 
-            // Unloading drops every subscription except the Loaded handler, so a reloaded
-            // ListView subscribes again while the AutoFillColumns value stays true.
+            // Unloading drops every subscription except the Loaded handler, which subscribes a
+            // reloaded ListView again while the AutoFillColumns value stays true.
             RemoveResizeSubscription(listView);
             listView.Loaded += ListViewLoaded;
         }
