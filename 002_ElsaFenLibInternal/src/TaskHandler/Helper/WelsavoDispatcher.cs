@@ -186,7 +186,7 @@ namespace ElsaFen.LibInternal.TaskHandler.Helper
             if (runningJobList.Count >= 10)
                 return;
 
-            var sortedQueue = new Queue<WelsavoDispatcherWorkItem>(SortWaitingQueue().OrderBy(x => x, classificationTimeComparer));
+            var sortedQueue = SortWaitingQueue();
             WelsavoDispatcherWorkItem item = null;
 
             var foundItem = false;
@@ -223,13 +223,13 @@ namespace ElsaFen.LibInternal.TaskHandler.Helper
             task.Start();
         }
 
-        private ConcurrentBag<WelsavoDispatcherWorkItem> SortWaitingQueue()
+        private Queue<WelsavoDispatcherWorkItem> SortWaitingQueue()
         {
             var ls = new List<WelsavoDispatcherWorkItem>(waitingJobList.Values);
             ls.Sort(classificationTimeComparer);
-            // The sorted list is copied into a bag so the selection loop can take candidates one
-            // at a time.
-            return new ConcurrentBag<WelsavoDispatcherWorkItem>(ls);
+            // The sorted list is copied into a queue so the selection loop can take candidates one
+            // at a time, in sorted order.
+            return new Queue<WelsavoDispatcherWorkItem>(ls);
         }
     }
 }
