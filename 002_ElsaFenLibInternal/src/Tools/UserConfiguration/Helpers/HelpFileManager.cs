@@ -98,11 +98,12 @@ namespace ElsaFen.LibInternal.Tools.UserConfiguration.Helpers
         public void ExecuteHelp(object sender, EventArgs e)
         {
             string helpFile = this.GetLanguageHelpFile();
-            // The existence check and the shown file both resolve a relative name against the
+            // The existence check and the shown file both use the name resolved against the
             // application base folder.
-            if (File.Exists(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, helpFile)))
+            string helpPath = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, helpFile);
+            if (File.Exists(helpPath))
             {
-                Help.ShowHelp(null, Path.Combine(AppDomain.CurrentDomain.BaseDirectory, helpFile));
+                Help.ShowHelp(null, helpPath);
             }
             else
             {
