@@ -87,10 +87,9 @@ namespace ElsaFen.LibInternal.Tools.Persistence.BusinessEntities
       // Stays zero when rootDir is null, so the check then always fails.
       ulong availableFreeSpace = 0;
 
-      var directory = rootDir;
-      if (directory != null)
+      if (rootDir != null)
       {
-        var drive = new DriveInfo(directory);
+        var drive = new DriveInfo(rootDir);
         availableFreeSpace = (ulong)drive.TotalFreeSpace;
       }
 
