@@ -84,14 +84,7 @@ namespace ElsaFen.LibInternal.Tools.Persistence.BusinessEntities
     public virtual bool FileSizeFitsOnDrive(string rootDir, ulong size, ulong numberOfElements = 1)
     {
       var maximumFileSize = GetMaximumFileSize(rootDir);
-      // Stays zero when rootDir is null, so the check then always fails.
-      ulong availableFreeSpace = 0;
-
-      if (rootDir != null)
-      {
-        var drive = new DriveInfo(rootDir);
-        availableFreeSpace = (ulong)drive.TotalFreeSpace;
-      }
+      var availableFreeSpace = (ulong)new DriveInfo(rootDir).TotalFreeSpace;
 
       var overallSize = GetSize(Filename) + size;
       overallSize += GetSize(TempFilename) + numberOfElements * SizeOfElement;
