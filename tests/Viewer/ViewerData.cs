@@ -38,19 +38,17 @@ namespace ElsaFen.Tests.Viewer
 
         public List<DateTime> Times { get; } = new List<DateTime>();
 
-        private Func<double, double> wave;
-
         /// <summary>The database; <paramref name="wave"/> (of the time in s) replaces the sine.</summary>
         public static ViewerDatabase Create(Func<double, double> wave = null)
         {
             var service = DatabaseServices.Register();
-            var database = new ViewerDatabase { File = Path.Combine(DatabaseServices.NewFolder(), "su.db"), wave = wave };
+            var database = new ViewerDatabase { File = Path.Combine(DatabaseServices.NewFolder(), "su.db") };
             service.CreateNewInstances(database.File);
-            database.Write(service.GetDataManagementService(database.File));
+            database.Write(service.GetDataManagementService(database.File), wave);
             return database;
         }
 
-        private void Write(ElsaFen.LibInternal.Basics.Interfaces.Database.IDataManagementService dataLayer)
+        private void Write(ElsaFen.LibInternal.Basics.Interfaces.Database.IDataManagementService dataLayer, Func<double, double> wave)
         {
             var start = DateTime.UtcNow.Date.AddDays(-3).AddHours(12);
             var deviceType = new NhDeviceType { CurrentUuid = Guid.NewGuid(), Name = "SmartCheck" };
