@@ -66,9 +66,10 @@ namespace ElsaFen.Tests.Database
             var service = DatabaseServices.Register();
             var file = Path.Combine(DatabaseServices.NewFolder(), "SmartUtility.sqlite");
             service.CreateNewInstances(file);
-            var result = new OrderedWriter().WriteAllTypes(null, null, service.GetDataManagementService(file), configuration, new NhMeasuredDataReadWriteType(), new NhClassificationDataContainer(), new NhTrendDataReadWriteType(), new List<NhLogbook>(), null);
+            var dataLayer = service.GetDataManagementService(file);
+            var result = new OrderedWriter().WriteAllTypes(null, null, dataLayer, configuration, new NhMeasuredDataReadWriteType(), new NhClassificationDataContainer(), new NhTrendDataReadWriteType(), new List<NhLogbook>(), null);
             Assert.Equal(ResultState.Ok, result.State);
-            return service.GetDataManagementService(file);
+            return dataLayer;
         }
     }
 }
