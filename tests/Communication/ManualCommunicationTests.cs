@@ -5,7 +5,6 @@ using System.Linq;
 using ElsaFen.LibInternal.Basics.Communication;
 using ElsaFen.LibInternal.Basics.Helpers;
 using ElsaFen.LibInternal.Basics.Enumerations;
-using ElsaFen.LibInternal.Basics.Interfaces.Communication;
 using ElsaFen.LibInternal.Basics.Services;
 using ElsaFen.LibInternal.Communication.Services;
 using ElsaFen.LibInternal.Communication.SmartCheck.Helpers;

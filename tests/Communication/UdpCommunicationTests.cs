@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Diagnostics;
 using System.Net.Sockets;
 using System.Threading;
 using System.Windows;
@@ -15,7 +14,6 @@ using ElsaFen.LibInternal.Communication.Services;
 using ElsaFen.LibInternal.Communication.SmartCheck.Helpers;
 using ElsaFen.LibInternal.Communication.SmartCheck.Services;
 using ElsaFen.LibInternal.Tools.Aggregators;
-using ElsaFen.LibInternal.Tools.Settings;
 using ElsaFen.Tests.SmartUtility;
 using Xunit;
 

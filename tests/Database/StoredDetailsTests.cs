@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.IO;
 using ElsaFen.LibInternal.Basics.Enumerations;
 using ElsaFen.LibInternal.Basics.Interfaces.Database;
-using ElsaFen.LibInternal.Basics.NhContainer;
 using ElsaFen.LibInternal.Database.Tools;
 using ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities;
 using ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Details.CharacteristicValue;

@@ -1,4 +1,3 @@
-using System;
 using System.IO;
 using ElsaFen.LibInternal.Basics.Enumerations;
 using ElsaFen.LibInternal.Basics.Helpers;

@@ -8,7 +8,6 @@ using System.Text;
 using System.Threading;
 using System.Windows.Threading;
 using ElsaFen.LibInternal.Basics.Communication;
-using ElsaFen.LibInternal.Basics.Constants;
 using ElsaFen.LibInternal.Basics.Cryptography;
 using ElsaFen.LibInternal.Basics.Enumerations;
 using ElsaFen.LibInternal.Basics.Generic;

@@ -16,10 +16,8 @@ using ElsaFen.LibInternal.Tools.MailboxRepository;
 using ElsaFen.LibInternal.Tools.Settings;
 using ElsaFen.LibVisual.Wpf.Interfaces;
 using ElsaFen.SmartUtility.Helpers;
-using ElsaFen.SmartUtility.MailboxRepository;
 using ElsaFen.SmartUtility.UseCases.Options.Models;
 using ElsaFen.SmartUtility.UseCases.Options.ViewModels;
-using ElsaFen.Stubs.OutlookStandIn;
 using Xunit;
 
 namespace ElsaFen.Tests.SmartUtility
