@@ -1,7 +1,7 @@
 // Stand-in for the sensor device (see README, "Device stand-in"). It serves the device's web service
 // of the newest contract version (and the older contract's version probe) at
-// http://{host}:{port}/smartcheck and its status service at /smcstatus, and answers the UDP discovery
-// telegrams, all on this machine only.
+// http://{host}:{port}/smartcheck, its status service at /smcstatus and an empty start page at
+// /html/index.html, and answers the UDP discovery telegrams, all on this machine only.
 using System;
 using System.Collections.Generic;
 using System.Threading;
