@@ -58,6 +58,11 @@ namespace ElsaFen.Viewer.Viewer.Interfaces
         bool LowerMainAlarmDefined { get; }
 
         /// <summary>
+        /// Tells whether a lower pre-alarm limit exists for this trend.
+        /// </summary>
+        bool LowerPreAlarmDefined { get; }
+
+        /// <summary>
         /// Averaging settings; they only apply when AllowAveraging is true.
         /// </summary>
         AveragingOptions AveragingOptions { get; set; }

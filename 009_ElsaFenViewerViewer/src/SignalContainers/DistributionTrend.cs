@@ -201,7 +201,7 @@ namespace ElsaFen.Viewer.Viewer.SignalContainers
                             z.Add(xTrend.XValues[index.Item1]);
 
                             // The lower pre-alarm is copied only when yTrend defines one.
-                            if (yTrend.LowerPreAlarm != null && yTrend.LowerPreAlarm.Length > 0 && !double.IsNaN(yTrend.LowerPreAlarm[0]))
+                            if (yTrend.LowerPreAlarmDefined)
                             {
                                 lowerPreAlarm.Add(yTrend.LowerPreAlarm[index.Item2]);
                             }
@@ -216,7 +216,7 @@ namespace ElsaFen.Viewer.Viewer.SignalContainers
                         y.Add(yTrend.YValues[index.Item2]);
                         z.Add(xTrend.XValues[index.Item1]);
 
-                        if (yTrend.LowerPreAlarm != null && yTrend.LowerPreAlarm.Length > 0 && !double.IsNaN(yTrend.LowerPreAlarm[0]))
+                        if (yTrend.LowerPreAlarmDefined)
                         {
                             lowerPreAlarm.Add(yTrend.LowerPreAlarm[index.Item2]);
                         }
