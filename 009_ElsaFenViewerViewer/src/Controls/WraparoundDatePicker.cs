@@ -93,7 +93,7 @@ namespace ElsaFen.Viewer.Viewer.Controls {
 
             GetSelection();
 
-            if (DateTime.TryParseExact(maskedTextBox.Text, TimeFormat, System.Globalization.CultureInfo.InvariantCulture, System.Globalization.DateTimeStyles.None, out DateTime typed)) time = typed;
+            GetTime();
 
             switch (selected) {
                 case 0:
@@ -171,7 +171,7 @@ namespace ElsaFen.Viewer.Viewer.Controls {
 
             GetSelection();
 
-            if (DateTime.TryParseExact(maskedTextBox.Text, TimeFormat, System.Globalization.CultureInfo.InvariantCulture, System.Globalization.DateTimeStyles.None, out DateTime typed)) time = typed;
+            GetTime();
 
             switch (selected) {
                 case 0:
@@ -211,6 +211,14 @@ namespace ElsaFen.Viewer.Viewer.Controls {
 
         private void SetTime() {
             maskedTextBox.Text = time.ToString(TimeFormat, System.Globalization.CultureInfo.InvariantCulture);
+        }
+
+        /// <summary>
+        /// Takes a date typed into the box as the time to step from; text that does not parse
+        /// leaves the time unchanged.
+        /// </summary>
+        private void GetTime() {
+            if (DateTime.TryParseExact(maskedTextBox.Text, TimeFormat, System.Globalization.CultureInfo.InvariantCulture, System.Globalization.DateTimeStyles.None, out DateTime typed)) time = typed;
         }
 
         /// <summary>
