@@ -776,17 +776,16 @@ namespace ElsaFen.Viewer.Viewer.InterOp.ViewerBase
       int i = b.Item.SubItems.IndexOf(b.SubItem);
       if (listview.GetColumn(i) == olvColumnAlarm)
       {
+        gridHoverState = GridHover.Alarm;
         // lastHovered stops the same row from re-fetching its preview data on every hover event.
         if (info.Item.RowObject is TimesignalsFromTrend model && model != lastHovered)
         {
-          gridHoverState = GridHover.Alarm;
           lastHovered = model;
 
           timerHover.Start();
         }
         else
         {
-          gridHoverState = GridHover.Alarm;
           previewForm.ShowAtMousePosition(this);
         }
       }
