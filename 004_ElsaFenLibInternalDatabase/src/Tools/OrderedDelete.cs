@@ -473,7 +473,6 @@ namespace ElsaFen.LibInternal.Database.Tools
 				var cache = ServiceAggregator.Get<ISmartUtilityDatabaseCacheService>();
 				databaseInstance.DataLayerService = cache.GetDataLayer(databaseInstance.DataLayerService.DatabasePath);
 
-				var trendDataContainer = new NhTrendDataContainer();
 				var session = databaseInstance.DataLayerService.CurrentSession;
 				var sessionFactory = session.SessionFactory;
 
@@ -513,7 +512,7 @@ namespace ElsaFen.LibInternal.Database.Tools
 
 							// Entries are removed only when the container loads the trend data.
 							// The second argument is passed as true here.
-							trendDataContainer = new NhTrendDataContainer();
+							var trendDataContainer = new NhTrendDataContainer();
 							if (trendDataContainer.LoadFromTrendDataType(trendData, true))
 							{
 								var timestmasps = timesignalsFromTrends.Select(x => x.TimeStamp).ToList();
