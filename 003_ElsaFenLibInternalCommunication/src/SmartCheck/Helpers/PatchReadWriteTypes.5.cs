@@ -22,10 +22,9 @@ public partial class PatchReadWriteTypes
     private static void CheckOilLifeTimeEstimationPatch(NhConfigurationReadWriteType configuration)
     {
         var theOilType = string.Empty;
-        var oilTotalUsageTimeMissing = true;
         foreach (var charValue in configuration.CharacteristicValueConfigs)
         {
-            oilTotalUsageTimeMissing = true;
+            var oilTotalUsageTimeMissing = true;
             // Only characteristic values built from this template are inspected; all others are
             // skipped.
             if (charValue.TemplateGuid != Guid.Parse("96724211-dd85-4bff-935c-ed8881cf0149")) { continue; }
