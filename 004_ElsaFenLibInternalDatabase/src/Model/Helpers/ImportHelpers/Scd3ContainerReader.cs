@@ -539,7 +539,6 @@ public class Scd3ContainerReader
         // Existing alarm data is matched by its characteristic value config against the
         // config's UUID.
         var currentAlarmDatas = measuredDataReadWriteType.AlarmDatas.Where(ad =>
-            ad.CharacteristicValueConfig == characValueConfigAlarmEntries ||
             ad.CharacteristicValueConfigGuid == characValueConfigAlarmEntries.CurrentUuid).ToList();
         NhAlarmData alarmData = null;
         if (currentAlarmDatas.Count > 0)
