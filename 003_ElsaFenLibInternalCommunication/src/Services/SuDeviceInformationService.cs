@@ -198,10 +198,7 @@ namespace ElsaFen.LibInternal.Communication.Services {
 			// Replacing Proto, SmartCheckOptions or DeviceInformations rebuilds the list and
 			// cache.
 			Settings.Instance.PropertyChanged += OnInstanceProtoChanged;
-			Settings.Instance.Proto.PropertyChanged += OnProtoSmartCheckOptionsChanged;
-			Settings.Instance.Proto.SmartCheckOptions.PropertyChanged += OnSmartCheckOptionsDeviceInformationChanged;
-
-			ProtoBufferDeviceInformations = Settings.Instance.Proto.SmartCheckOptions.DeviceInformations;
+			OnDeviceInformationChanged();
 		}
 
 		#endregion Protected .ctor Methods
