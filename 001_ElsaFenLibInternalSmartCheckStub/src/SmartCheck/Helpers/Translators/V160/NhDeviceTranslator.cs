@@ -26,7 +26,8 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V160
             {
                 // Nullable dates travel as a value plus a Specified flag, so a missing date goes
                 // out as default(DateTime) with the flag false rather than as a null. Optional
-                // Guids (ChangeUser, CreateUser, Parent) go out as null strings.
+                // Guids (ChangeUser, CreateUser, DeviceType1, Parent, Structure) go out as null
+                // strings.
                 return new DeviceType()
                 {
                     Active = value.Active,

@@ -52,8 +52,9 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V160
     }
 
     /// <summary>
-    /// Every Guid string must be present and well formed; null throws ArgumentNullException and bad
-    /// text throws FormatException, both surfacing as the wrapped translation error.
+    /// BaseUuid and CurrentUuid must be present and well formed; null throws ArgumentNullException
+    /// and bad text throws FormatException, both surfacing as the wrapped translation error.
+    /// ChangeUser, CreateUser and Device read a null or empty string back as null.
     /// </summary>
     protected override NhExternalDevice ServiceToBusiness(IEntityTranslatorService service, ExternalDeviceType value)
     {

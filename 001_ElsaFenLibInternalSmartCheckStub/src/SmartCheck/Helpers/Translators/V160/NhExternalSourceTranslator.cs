@@ -10,8 +10,8 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V160
   using SmartCheckV160;
 
   /// <summary>
-  /// Maps external sources; here the create and change users are optional Guids, unlike devices and
-  /// outputs.
+  /// Maps external sources; here, as for devices and outputs, the create and change users are
+  /// optional Guids.
   /// </summary>
   public class NhExternalSourceTranslator : EntityMapperTranslator<NhExternalSource, ExternalSourceType>
   {

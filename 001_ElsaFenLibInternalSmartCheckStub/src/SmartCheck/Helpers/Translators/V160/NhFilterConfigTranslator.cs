@@ -35,8 +35,9 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V160
         }
 
         /// <summary>
-        /// Reverses the mapping, parsing the Guid strings back; a null or malformed string throws
-        /// and ends up as a translation error.
+        /// Reverses the mapping, parsing the Guid strings back; a null or malformed CurrentUuid or
+        /// a malformed DeviceType throws and ends up as a translation error. A null DeviceType
+        /// reads back as null.
         /// </summary>
         protected override NhFilterConfig ServiceToBusiness(IEntityTranslatorService service, ServiceFilterConfig value)
         {

@@ -16,8 +16,9 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
     #endregion
 
     /// <summary>
-    /// Maps an external output record; the optional references to the measurement and
-    /// characteristic-value configurations become null strings when absent.
+    /// Maps an external output record; the optional references to the users, the external device
+    /// and the measurement and characteristic-value configurations become null strings when
+    /// absent.
     /// </summary>
     public class NhExternalOutputTranslator : EntityMapperTranslator<NhExternalOutput, ExternalOutputType>
     {

@@ -71,8 +71,8 @@ public class NhExternalDeviceTranslator :
     protected override NhExternalDevice ServiceToBusiness(IEntityTranslatorService service,
         SmartCheckType.ExternalDeviceType value)
     {
-        // Parsing the GUID strings throws for a null or badly formed value, and each such error is
-        // wrapped below as a translation failure of the device.
+        // Parsing the GUID strings throws for a null BaseUuid or CurrentUuid or a badly formed
+        // value, and each such error is wrapped below as a translation failure of the device.
         try
         {
             // The dates are taken only when their Specified flag is set, so a date sent without

@@ -33,8 +33,8 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
         {
             try
             {
-                // A null or malformed id string in either field throws, and the translation is
-                // reported as failed rather than producing a partial map.
+                // A null id string in either field stays null. A malformed one throws, and the
+                // translation is reported as failed rather than producing a partial map.
                 return new NhUserGroupActionCatalogMap()
                 {
                     ActionCatalogGuid = value.ActionCatalog != null ? new Guid(value.ActionCatalog) : (Guid?)null,

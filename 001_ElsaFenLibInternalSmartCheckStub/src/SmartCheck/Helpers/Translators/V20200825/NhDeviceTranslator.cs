@@ -17,7 +17,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
         /// <summary>
         /// Nullable dates are written as a value plus a matching Specified flag; a missing date
         /// goes out as default(DateTime) with the flag false. Guids go out as strings, and the
-        /// optional user and parent guids go out as null when absent.
+        /// optional user, device type, parent and structure guids go out as null when absent.
         /// </summary>
         protected override ServiceEntities.DeviceType BusinessToService(IEntityTranslatorService service, BusinessEntities.NhDevice value)
         {

@@ -47,8 +47,9 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
         }
 
         /// <summary>
-        /// new Guid throws on a missing or malformed identifier string, and that failure surfaces
-        /// as a translation error.
+        /// new Guid throws on a missing or malformed BaseUuid or CurrentUuid, or on a malformed
+        /// optional identifier string, and that failure surfaces as a translation error. A missing
+        /// user, ExternalDevice or InputUnit reads back as null.
         /// </summary>
         protected override NhExternalSource ServiceToBusiness(IEntityTranslatorService service, ExternalSourceType value)
         {

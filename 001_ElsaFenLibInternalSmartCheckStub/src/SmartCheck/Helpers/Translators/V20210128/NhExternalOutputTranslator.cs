@@ -8,8 +8,8 @@ using System;
 namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V20210128
 {
     /// <summary>
-    /// Maps an external output record, which points to its device and optionally to a measurement
-    /// config and a characteristic value config by Guid.
+    /// Maps an external output record, which optionally points to its device, a measurement config
+    /// and a characteristic value config by Guid.
     /// </summary>
     public class NhExternalOutputTranslator : EntityMapperTranslator<NhExternalOutput, ExternalOutputType>
     {

@@ -16,8 +16,8 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
 			try
 			{
 				// A null date is sent as default(DateTime) with its Specified flag false. Null
-				// user Guids become null strings, and the module and device Guids are sent as
-				// strings.
+				// user and device Guids become null strings, and the module Guid is sent as a
+				// string.
 				return new ModuleType
 				{
 					Attached = value.Attached,

@@ -7,7 +7,7 @@ using ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210506;
 namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V20210506
 {
     /// <summary>
-    /// Maps an external output record with its owning device and optional links to a measurement
+    /// Maps an external output record with optional links to its owning device, a measurement
     /// and a characteristic value configuration.
     /// </summary>
     public class NhExternalOutputTranslator : EntityMapperTranslator<NhExternalOutput, ExternalOutputType>

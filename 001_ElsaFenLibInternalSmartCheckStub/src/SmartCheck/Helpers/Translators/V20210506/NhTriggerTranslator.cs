@@ -75,8 +75,8 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
         /// </returns>
         protected override NhTrigger ServiceToBusiness(IEntityTranslatorService service, TriggerType value)
         {
-            // Any missing or malformed identifier string makes the Guid constructor throw, which
-            // surfaces here as a translation error.
+            // A missing BaseUuid or CurrentUuid, or any malformed identifier string, makes the
+            // Guid constructor throw, which surfaces here as a translation error.
             try
             {
                 // Dates are only taken when their Specified flag is set, mirroring the forward

@@ -40,8 +40,8 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
 
         /// <summary>
         /// A missing service CreateDate becomes default(DateTime), so absent and minimum dates
-        /// can't be told apart afterwards. Null or malformed Guid strings make the translation
-        /// fail.
+        /// can't be told apart afterwards. A null or malformed CurrentUuid or a malformed
+        /// DeviceType makes the translation fail; a null DeviceType reads back as null.
         /// </summary>
         protected override NhFilterConfig ServiceToBusiness(IEntityTranslatorService service, FilterConfigType value)
         {

@@ -70,7 +70,8 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
 
         /// <summary>
         /// Each string GUID is parsed with new Guid. A malformed string throws a FormatException,
-        /// and a null throws ArgumentNullException, both wrapped below.
+        /// and a null Unit, BaseUuid or CurrentUuid throws ArgumentNullException, both wrapped
+        /// below. A null optional reference reads back as null.
         /// </summary>
         protected override NhMeasurementConfig ServiceToBusiness(Basics.Interfaces.EntityTranslator.IEntityTranslatorService service,
             MeasurementConfigType value)

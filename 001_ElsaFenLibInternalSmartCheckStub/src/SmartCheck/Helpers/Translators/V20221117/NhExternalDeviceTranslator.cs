@@ -48,8 +48,9 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
         }
 
         /// <summary>
-        /// Every identifier string must parse as a Guid; a null or malformed value throws here and
-        /// becomes a translation error.
+        /// BaseUuid and CurrentUuid must parse as Guids; a null or malformed value throws here and
+        /// becomes a translation error. ChangeUser, CreateUser and Device read a null or empty
+        /// string back as null.
         /// </summary>
         protected override NhExternalDevice ServiceToBusiness(IEntityTranslatorService service, ExternalDeviceType value)
         {

@@ -8,7 +8,7 @@ using System;
 namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V20221117
 {
     /// <summary>
-    /// Maps an external source between business and service records. Unlike the output record, the
+    /// Maps an external source between business and service records. As in the output record, the
     /// change and create users are optional here.
     /// </summary>
     public class NhExternalSourceTranslator : EntityMapperTranslator<NhExternalSource, ExternalSourceType>

@@ -48,8 +48,9 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
 		}
 
 		/// <summary>
-		/// Every Guid string must be parseable; a null or malformed key makes the Guid constructor
-		/// throw, which surfaces as a translation error.
+		/// BaseUuid and CurrentUuid must be parseable; a null or malformed key makes the Guid
+		/// constructor throw, which surfaces as a translation error. ChangeUser, CreateUser and
+		/// Device read a null or empty string back as null.
 		/// </summary>
 		protected override NhExternalDevice ServiceToBusiness(IEntityTranslatorService service, ExternalDeviceType value)
 		{

@@ -8,7 +8,7 @@ using ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20250623;
 namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V20250623
 {
     /// <summary>
-    /// Translates an external source record; unlike outputs, the create and change users are
+    /// Translates an external source record; as with outputs, the create and change users are
     /// optional in both directions.
     /// </summary>
     public class NhExternalSourceTranslator : EntityMapperTranslator<NhExternalSource, ExternalSourceType>

@@ -40,8 +40,8 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
                     CreateDate = (value.CreateDateSpecified ? value.CreateDate : default(DateTime))
                 };
                 ((NhCurrentUuidEntity)nhFilterConfig).CurrentUuid = new Guid(value.CurrentUuid);
-                // new Guid throws on null or badly formed text, which surfaces as the wrapped
-                // translation error.
+                // new Guid throws on badly formed text, which surfaces as the wrapped translation
+                // error. A null DeviceType reads back as null.
                 nhFilterConfig.DeviceTypeGuid = value.DeviceType != null ? new Guid(value.DeviceType) : (Guid?)null;
                 nhFilterConfig.FilterDetailsObject = service.Translate<NhFilterDetails>(value.FilterDetails);
                 nhFilterConfig.Name = value.Name;

@@ -9,7 +9,8 @@ namespace ElsaFen.LibInternal.Communication.SmartCheck.Helpers.Translators.V100
 {
 	/// <summary>
 	/// Maps an attached external device. Unlike NhDevice, both ChangeUser and CreateUser are always
-	/// converted.
+	/// converted on the way out, a missing one to an empty string; on the way in, an empty or null
+	/// one reads back as null.
 	/// </summary>
 	public class NhExternalDeviceTranslator : EntityMapperTranslator<NhExternalDevice,ExternalDeviceType>
 	{

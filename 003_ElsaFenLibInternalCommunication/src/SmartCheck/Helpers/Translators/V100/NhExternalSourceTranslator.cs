@@ -20,8 +20,8 @@ namespace ElsaFen.LibInternal.Communication.SmartCheck.Helpers.Translators.V100
             // NhExternalSource.
             try
             {
-                // Unlike external outputs, ChangeUser, CreateUser, ExternalDeviceGuid and UnitGuid
-                // are optional here and become null strings. Dates follow the
+                // As with external outputs, ChangeUser, CreateUser and ExternalDeviceGuid are
+                // optional here, and so is UnitGuid; they become null strings. Dates follow the
                 // value-plus-Specified-flag pattern, so an absent date is not serialized. UnitGuid
                 // is sent as InputUnit.
                 return new ExternalSourceType
