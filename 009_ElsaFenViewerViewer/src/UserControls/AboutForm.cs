@@ -260,9 +260,9 @@ namespace ElsaFen.Viewer.Viewer.UserControls
 
         private void LinkLabelMailSupport_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            // Unlike the general mail link, this text is passed as it stands without a "mailto:"
-            // prefix.
-            RunProcess(linkLabelMailSupport.Text);
+            // Like the general mail link, this label holds a bare address, so "mailto:" is
+            // prefixed.
+            RunProcess("mailto:" + linkLabelMailSupport.Text);
         }
 
         private void SetLicenseInfo()
