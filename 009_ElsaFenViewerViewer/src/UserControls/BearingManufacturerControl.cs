@@ -223,7 +223,8 @@ namespace ElsaFen.Viewer.Viewer.UserControls
                 // Example: with initialItemIndex 2 and 3 items, after the delete 2 items remain,
                 // so index 1 is selected. If the list becomes empty the result is -1, which means
                 // no selection.
-                currentIndex = initialItemIndex >= 0 ? initialItemIndex : currentIndex;
+                currentIndex = Math.Min(initialItemIndex >= 0 ? initialItemIndex : currentIndex,
+                                        manufacturerNames.Items.Count);
                 manufacturerNames.SelectedIndex = currentIndex < manufacturerNames.Items.Count
                                                       ? currentIndex
                                                       : currentIndex - 1;
