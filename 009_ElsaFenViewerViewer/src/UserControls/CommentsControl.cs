@@ -224,6 +224,7 @@ namespace ElsaFen.Viewer.Viewer.UserControls {
             // A null container leaves the list empty, and UpdateActions then disables the list
             // view and the add button.
             if (this.signals == null) {
+                this.ListViewComments.SetObjects(this.commentsModel);
                 this.UpdateActions();
                 return;
             }
@@ -231,7 +232,9 @@ namespace ElsaFen.Viewer.Viewer.UserControls {
             foreach (IBaseData data in this.signals) {
                 // Comments are gathered across all signals into one flat model; grouping by signal
                 // is done by the list view.
-                this.commentsModel.AddRange(data.Comments);
+                if (data.Comments != null) {
+                    this.commentsModel.AddRange(data.Comments);
+                }
             }
 
             this.ListViewComments.BeginUpdate();
