@@ -79,6 +79,7 @@ namespace ElsaFen.Viewer.Viewer.UserControls
         private static readonly Color LoColor = Color.FromArgb(255, 255, 255, 255);
         private readonly InnerPanel innerPanel;
         private int oldSize;
+        private int oldParentSize;
 
         #endregion
 
@@ -223,8 +224,9 @@ namespace ElsaFen.Viewer.Viewer.UserControls
                 // HandleSize must run before the flag changes because it reads the current state.
                 // While unfolded it stores the size and shrinks; while folded it restores the
                 // stored size.
-                HandleSize();
+                if (value != this.retracted) HandleSize();
                 this.retracted = value;
+                InnerPanel.Visible = !this.retracted;
                 SetRetractRect();
                 CreateGradientBrush();
                 // Listeners receive the header height and the new folded state.
@@ -598,7 +600,8 @@ namespace ElsaFen.Viewer.Viewer.UserControls
 
         /// <summary>
         /// Resizes for the state about to be left. When unfolded, it saves the current height or
-        /// width in oldSize and shrinks to the header strip. When folded, it restores oldSize.
+        /// width in oldSize, and the RetractParent's in oldParentSize, and shrinks to the header
+        /// strip. When folded, it restores both.
         /// Nothing changes when Retract is None.
         /// </summary>
         private void HandleSize()
@@ -610,7 +613,7 @@ namespace ElsaFen.Viewer.Viewer.UserControls
                     Height = oldSize;
                     if (RetractParent != null)
                     {
-                        Parent.Height = oldSize;
+                        Parent.Height = oldParentSize;
                     }
                 }
                 else if (retract == RetractMode.Horizontal)
@@ -618,7 +621,7 @@ namespace ElsaFen.Viewer.Viewer.UserControls
                     Width = oldSize;
                     if (RetractParent != null)
                     {
-                        Parent.Width = oldSize;
+                        Parent.Width = oldParentSize;
                     }
                 }
             }
@@ -633,6 +636,7 @@ namespace ElsaFen.Viewer.Viewer.UserControls
                     int newHeight = this.headerHeight + Margin.Top + Margin.Bottom + this.ParentPadding;
                     if (RetractParent != null)
                     {
+                        this.oldParentSize = Parent.Height;
                         Parent.Height = newHeight;
                     }
                     else
@@ -648,6 +652,7 @@ namespace ElsaFen.Viewer.Viewer.UserControls
                     int newWidth = this.headerHeight + Margin.Left + Margin.Right + this.ParentPadding;
                     if (RetractParent != null)
                     {
+                        this.oldParentSize = Parent.Width;
                         Parent.Width = newWidth;
                     }
                     else
