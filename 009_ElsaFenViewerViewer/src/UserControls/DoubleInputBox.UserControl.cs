@@ -143,7 +143,7 @@ namespace ElsaFen.Viewer.Viewer.UserControls
             {
                 if (Mode == DoubleInputBoxMode.DateTime)
                 {
-                    ignoreValueChanged = true;
+                    ignoreValueChanged = !double.IsNaN(value) && dateTimePicker.Value != DateTime.FromOADate(value);
                     originalValue = value;
                     currentValue = value;
 
@@ -204,7 +204,7 @@ namespace ElsaFen.Viewer.Viewer.UserControls
             {
                 if (!double.IsNaN(currentValue))
                 {
-                    ignoreValueChanged = true;
+                    ignoreValueChanged = dateTimePicker.Value != DateTime.FromOADate(currentValue);
                     dateTimePicker.Value = DateTime.FromOADate(currentValue);
                 }
             }
@@ -403,7 +403,8 @@ namespace ElsaFen.Viewer.Viewer.UserControls
             {
                 currentValue = originalValue;
                 // A NaN originalValue cannot be shown by the picker: FromOADate throws on it.
-                dateTimePicker.Value = DateTime.FromOADate(currentValue);
+                if (!double.IsNaN(currentValue))
+                    dateTimePicker.Value = DateTime.FromOADate(currentValue);
             }
         }
 
