@@ -176,7 +176,7 @@ namespace ElsaFen.Viewer.Viewer.UserControls
 		{
 			// Only the lower bound is checked here, so a start later than the end date is accepted
 			// and shows up only through HasValidInput.
-			e.Data.Accept = e.Data.DateTimeValue >= FilterSettings.MinimumDate;
+			e.Data.Accept = e.Data.DateTimeValue >= FilterSettings.MinimumDate.ToLocalTime();
 			if(e.Data.Accept)
 			{
 				// The box holds local time, so the value is turned back to UTC before storing,
@@ -188,7 +188,7 @@ namespace ElsaFen.Viewer.Viewer.UserControls
 
 		private void OnDoubleInputBoxEndDateValueEdited(object sender, EventArgs<DoubleEdited> e)
 		{
-			e.Data.Accept = e.Data.DateTimeValue <= FilterSettings.MaximumDate;
+			e.Data.Accept = e.Data.DateTimeValue <= FilterSettings.MaximumDate.ToLocalTime();
 			if(e.Data.Accept)
 			{
 				FilterSettings.EndDate = e.Data.DateTimeValue.ToUniversalTime().ToOADate();
