@@ -222,6 +222,14 @@ namespace ElsaFen.Viewer.Viewer.UserControls
                 {
                     SetCurrentSignal(signal);
                 }
+                else
+                {
+                    SetCurrentSignal(null);
+                }
+            }
+            else
+            {
+                SetCurrentSignal(null);
             }
 
             BuildTree(LastView);
@@ -859,8 +867,9 @@ namespace ElsaFen.Viewer.Viewer.UserControls
 
                         if (editExisting)
                         {
-                            // When editing, the stored object itself is given to the dialog, so
-                            // its changes reach the bearing even before it is saved.
+                            // When editing, the stored object itself is given to the dialog,
+                            // which edits a copy of it, so the stored bearing only changes when
+                            // the dialog is confirmed.
                             ebv.Bearing = ((Bearings)item.Tag).Source;
                         }
                         else
@@ -1097,6 +1106,11 @@ namespace ElsaFen.Viewer.Viewer.UserControls
         private List<FrequencyBandsModel> BuildSignalsTree()
         {
             var signalsList = new List<FrequencyBandsModel>();
+            if (this.spectrums == null)
+            {
+                return signalsList;
+            }
+
             foreach (Spectrum containerSpectrum in this.spectrums)
             {
                 if (containerSpectrum != null)
