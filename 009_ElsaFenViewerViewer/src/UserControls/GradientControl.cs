@@ -148,7 +148,7 @@ namespace ElsaFen.Viewer.Viewer.UserControls
                         // Each button is centred on its stop, and the stops lie Width/(n-1) apart.
                         // With a 220 pixel strip and three colours, stop 1 is 110 pixels from the
                         // first.
-                        button.Left = (int)Math.Round(ScaleX(GradientSize) + buttons.IndexOf(button) * ((double)gradientOptions.Width / (ColorCount - 1)) - button.Width / 2.0);
+                        button.Left = (int)Math.Round(ScaleX(GradientSize) + buttons.IndexOf(button) * ((double)gradientOptions.Width / Math.Max(ColorCount - 1, 1)) - button.Width / 2.0);
                     }
                 }
                 else
@@ -162,7 +162,7 @@ namespace ElsaFen.Viewer.Viewer.UserControls
                     foreach (ColorButton button in buttons)
                     {
                         // Buttons are square, so half the width also centres them vertically.
-                        button.Top = (int)Math.Round(GradientOffset + buttons.IndexOf(button) * ((double)gradientOptions.Height / (ColorCount - 1)) - button.Width / 2.0);
+                        button.Top = (int)Math.Round(GradientOffset + buttons.IndexOf(button) * ((double)gradientOptions.Height / Math.Max(ColorCount - 1, 1)) - button.Width / 2.0);
                         button.Left = gradientOptions.Left + gradientOptions.Width + GradientOffset;
                     }
                 }
