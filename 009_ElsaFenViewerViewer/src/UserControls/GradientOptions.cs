@@ -55,16 +55,18 @@ namespace ElsaFen.Viewer.Viewer.UserControls
         }
 
         /// <summary>
-        /// Unlike the indexer and ClearColors, adding colours does not invalidate.
+        /// Like the indexer and ClearColors, adding colours invalidates.
         /// </summary>
         public void AddColor(Color color)
         {
             gradientColors.Add(color);
+            Invalidate();
         }
 
         public void AddColors(Color[] colors)
         {
             gradientColors.AddRange(colors);
+            Invalidate();
         }
 
         public void ClearColors()
