@@ -29,9 +29,12 @@ namespace ElsaFen.Viewer.Viewer.UserControls.OptionControls
 
         public void SaveOptions()
         {
-            // Throws if no listed language matched the saved one and the user made no selection,
-            // since selectedLanguage stays null.
-            Options.Options.Instance.StartupOptions.Language = selectedLanguage.Name;
+            // Keeps the stored language if no listed language matched the saved one and the user
+            // made no selection, since selectedLanguage stays null.
+            if (selectedLanguage != null)
+            {
+                Options.Options.Instance.StartupOptions.Language = selectedLanguage.Name;
+            }
         }
 
         /// <summary>
