@@ -145,8 +145,8 @@ namespace ElsaFen.Viewer.Viewer.UserControls.OptionControls {
 
             //Mouse wheel seems to trigger "J" keypresses. Control for those too.
             var textBox = sender as TextBox;
-            if (textBox != null && !string.IsNullOrEmpty(textBox.Text)) {
-                var oldValue = Int32.Parse(textBox.Text);
+            int oldValue;
+            if (textBox != null && !string.IsNullOrEmpty(textBox.Text) && Int32.TryParse(textBox.Text, out oldValue)) {
                 // Key names for top-row digits are "D0" to "D9"; trimming 'D' leaves the digit, so
                 // "D5" becomes "5".
                 var keypress = e.KeyData.ToString().Trim('D');
