@@ -160,6 +160,7 @@ namespace ElsaFen.Viewer.Viewer.UserControls
                 {
                     radioButton.CheckedChanged -= StateChanged;
                     Controls.Remove(radioButton);
+                    radioButton.Dispose();
                 }
 
                 radioButtons.Clear();
