@@ -120,6 +120,7 @@ namespace ElsaFen.Viewer.Viewer.UserControls
                 // example, with HeaderSize 25 and SplitterSize 5, the minimum is 30 x 30.
                 MinimumSize = value ? new Size(HeaderSize + SplitterSize, HeaderSize + SplitterSize) : new Size(0, 0);
                 retractable = value;
+                UpdatePaddingRect();
                 Invalidate();
             }
         }
@@ -346,9 +347,10 @@ namespace ElsaFen.Viewer.Viewer.UserControls
             // size applied.
             if (resizing)
             {
-                // Dropping the edge within two header heights of the left side retracts the panel.
-                // For example, with HeaderSize 25 any drop at X below 50 retracts it.
-                Retracted = e.Location.X < 2 * HeaderSize;
+                // Dropping the edge of a retractable left panel within two header heights of the
+                // left side retracts it. For example, with HeaderSize 25 any drop at X below 50
+                // retracts it.
+                Retracted = Retractable && Dock == DockStyle.Left && e.Location.X < 2 * HeaderSize;
                 UpdateRetraction();
                 UpdateAndDrawReversibleSplitter(e.Location, drawBefore: true, drawAfter: false);
                 UpdateSplitterAndRetractRect();
@@ -1029,7 +1031,7 @@ namespace ElsaFen.Viewer.Viewer.UserControls
             {
                 splitterCoordinates.Y = location.Y - mouseOffset;
 
-                if (Height - location.Y + mouseOffset > MaximumSize.Height)
+                if (MaximumSize.Height > 0 && Height - location.Y + mouseOffset > MaximumSize.Height)
                 {
                     splitterCoordinates.Y = Height - MaximumSize.Height;
                 }
@@ -1048,7 +1050,7 @@ namespace ElsaFen.Viewer.Viewer.UserControls
             {
                 splitterCoordinates.X = location.X - mouseOffset;
 
-                if (Width - location.X + mouseOffset > MaximumSize.Width)
+                if (MaximumSize.Width > 0 && Width - location.X + mouseOffset > MaximumSize.Width)
                 {
                     splitterCoordinates.X = Width - MaximumSize.Width;
                 }
@@ -1135,7 +1137,7 @@ namespace ElsaFen.Viewer.Viewer.UserControls
 
         /// <summary>
         /// Padding keeps child controls out of the header and splitter areas. It must be recomputed
-        /// whenever Dock, Resizable or the retraction state changes.
+        /// whenever Dock, Resizable, Retractable or the retraction state changes.
         /// </summary>
         private void UpdatePaddingRect()
         {
