@@ -149,7 +149,7 @@ namespace ElsaFen.Viewer.Viewer.UserControls
         }
 
         /// <summary>
-        /// Runs before validation. A filename that already passes validation is left as it is.
+        /// Runs before validation. A filename with invalid characters is left as it is.
         /// Otherwise ".rtf" is appended when the extension is present and differs from ".rtf",
         /// case-insensitively. For example, "report.txt" becomes "report.txt.rtf". A name with no
         /// extension gets an empty extension, which also differs, so "report" becomes "report.rtf".
@@ -157,7 +157,7 @@ namespace ElsaFen.Viewer.Viewer.UserControls
         protected override void DoStuffBeforeValidate()
         {
             var validationResult = FilesAndFolders.IsFilenameValid(this.Filename);
-            if (validationResult == FilenameValidationResult.Valid)
+            if (validationResult == FilenameValidationResult.InvalidCharacters)
             {
                 return;
             }
