@@ -304,7 +304,7 @@ namespace ElsaFen.Viewer.Viewer.UserControls
         private void OnEditBearingButtonClick(object sender, EventArgs e)
         {
             var evnt = EditBearingButtonClick;
-            if (evnt == null || treeListView.Objects.First() == null)
+            if (evnt == null || treeListView.Objects.Cast<object>().FirstOrDefault() == null)
             {
                 return;
             }
@@ -620,9 +620,9 @@ namespace ElsaFen.Viewer.Viewer.UserControls
 
             if (CbxManufacturer.Text != Strings.CaptionAllManufacturers)
             {
-                // The manufacturer text goes into the pattern as regex text, just as the combo
+                // The manufacturer text goes into the pattern as literal text, just as the combo
                 // shows it.
-                allManufacturer = CbxManufacturer.Text;
+                allManufacturer = Regex.Escape(CbxManufacturer.Text);
             }
 
             allManufacturer += @"\s/\s";
@@ -655,9 +655,11 @@ namespace ElsaFen.Viewer.Viewer.UserControls
             }
             catch (Exception)
             {
-                // An invalid pattern throws here. It is swallowed, and the tree is not refreshed
-                // and the search list is not reloaded.
+                // An invalid pattern throws here. It is swallowed, filtering is switched off and
+                // the search list is not reloaded.
                 FilterRegex = null;
+                treeListView.ModelFilter = null;
+                treeListView.UseFiltering = false;
             }
         }
 
