@@ -257,9 +257,8 @@ public partial class SpectrogramPropertiesForm : ToolWindowForm, ISpectrogramPro
         // the value will be accepted if it doesn't cross the next value (cause this would be logically nonsense)...
         if (sender == gradientColorEditorHigh)
         {
-            // High is bounded only by the upper limit; its lower neighbour UpperMid is not checked
-            // here, so raising UpperMid is the only way that neighbour can collide with it.
-            e.Data.Accept = e.Data.Value <= gradient.UpperLimit;
+            // High is bounded by the upper limit and by its lower neighbour UpperMid.
+            e.Data.Accept = e.Data.Value >= gradient.UpperMidLevel && e.Data.Value <= gradient.UpperLimit;
             if (e.Data.Accept)
             {
                 gradient.HighLevel = e.Data.Value;
@@ -294,8 +293,8 @@ public partial class SpectrogramPropertiesForm : ToolWindowForm, ISpectrogramPro
         }
         else if (sender == gradientColorEditorLow)
         {
-            // Low is bounded only by the lower limit, not by LowerMid above it.
-            e.Data.Accept = e.Data.Value >= gradient.LowerLimit;
+            // Low is bounded by the lower limit and by LowerMid above it.
+            e.Data.Accept = e.Data.Value >= gradient.LowerLimit && e.Data.Value <= gradient.LowerMidLevel;
             if (e.Data.Accept)
             {
                 gradient.LowLevel = e.Data.Value;
