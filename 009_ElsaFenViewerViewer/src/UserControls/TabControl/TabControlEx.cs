@@ -200,9 +200,8 @@ namespace ElsaFen.Viewer.Viewer.UserControls.TabControl
 
 		public void ClearTabs()
 		{
-			// Stops at index 1, so the tab at index 0 is never removed, and removed pages are not
-			// disposed.
-			for (int i = TabPages.Count - 1; i > 0; i--)
+			// Removes every real tab down to index 0; removed pages are not disposed.
+			for (int i = TabPages.Count - 1; i >= 0; i--)
 			{
 				if (TabPages[i] != addButtonTab)
 				{
