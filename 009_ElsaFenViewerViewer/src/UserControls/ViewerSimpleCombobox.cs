@@ -26,6 +26,7 @@ namespace ElsaFen.Viewer.Viewer.UserControls
                 // Raises SelectionChanged on every set, even when the value is unchanged or null;
                 // SelectedIndex does not raise it.
                 selectedObject = value;
+                selectedIndex = Objects.IndexOf(value);
 
                 SetSelectedObject(value);
                 Invalidate();
