@@ -6,6 +6,7 @@ using System.Windows.Forms;
 using BrightIdeasSoftware;
 using ElsaFen.LibInternal.Basics.Enumerations.Viewer;
 using ElsaFen.LibInternal.Globalization.ResourceHelper;
+using ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities;
 using ElsaFen.Viewer.Viewer.Classes;
 using ElsaFen.Viewer.Viewer.Controls;
 using ElsaFen.Viewer.Viewer.Forms;
@@ -99,6 +100,26 @@ namespace ElsaFen.Tests.Viewer
 
                 var roots = ViewerWindow.Shown(window.Spectra).OfType<Spectrum>().Single().FrequencyRoots;
                 Assert.Contains(Enumerable.Range(0, roots.Count).Select(i => roots[i]), root => root.Description == row.Text && root.Checked == true);
+            }
+        }
+
+        [Fact]
+        public void DeletingOtherManufacturersKeepsThePreselectedOneSelected()
+        {
+            using (var form = new Form())
+            {
+                var makers = new BearingManufacturerControl { Manufacturers = new[] { "A", "B", "C", "D", "E" }.Select(n => new NhBearingManufacturer { Name = n }) };
+                form.Controls.Add(makers);
+                form.Show();
+                makers.CurrentManufacturer = "E";
+                for (int i = 0; i < 2; i++)
+                {
+                    ViewerWindow.Find<ComboBox>(makers).Single().SelectedIndex = 0;
+                    ViewerWindow.Answer((FormMessage dialog) => ViewerWindow.Click(dialog, DialogResult.Yes));
+                    ViewerWindow.Find<Button>(makers).Single(b => b.Name == "deleteButton").PerformClick();
+                }
+
+                Assert.Equal("E", makers.CurrentManufacturer);
             }
         }
 
