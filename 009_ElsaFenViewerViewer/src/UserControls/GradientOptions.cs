@@ -227,7 +227,7 @@ namespace ElsaFen.Viewer.Viewer.UserControls
                         // Ticks are spaced by the control width, and the last one is clamped to
                         // Width - 1 to stay visible. With Width 220 and three colours, the ticks
                         // fall at 0, 110 and 219.
-                        int gradientX = Math.Min(Width - 1, (int)Math.Round(rectangle.Left + i * Width / (ColorCount - 1.0)));
+                        int gradientX = Math.Min(Width - 1, (int)Math.Round(rectangle.Left + i * Width / Math.Max(ColorCount - 1.0, 1)));
                         graphics.DrawLine(forePen, gradientX, rectangle.Top, gradientX, rectangle.Top + rectangle.Height);
                     }
                 }
@@ -235,7 +235,7 @@ namespace ElsaFen.Viewer.Viewer.UserControls
                 {
                     for (int i = 0; i < gradientColors.Count; i++)
                     {
-                        int gradientY = Math.Min(Height - 1, (int)Math.Round(rectangle.Top + i * Height / (ColorCount - 1.0)));
+                        int gradientY = Math.Min(Height - 1, (int)Math.Round(rectangle.Top + i * Height / Math.Max(ColorCount - 1.0, 1)));
                         graphics.DrawLine(forePen, rectangle.Left, gradientY, rectangle.Left + rectangle.Width, gradientY);
                     }
                 }
