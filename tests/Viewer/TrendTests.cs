@@ -12,6 +12,7 @@ using ElsaFen.Viewer.Viewer.Forms;
 using ElsaFen.Viewer.Viewer.InterOp.ViewerBase;
 using ElsaFen.Viewer.Viewer.Interfaces;
 using ElsaFen.Viewer.Viewer.SignalContainers;
+using ElsaFen.Viewer.Viewer.UserControls;
 using Xunit;
 
 namespace ElsaFen.Tests.Viewer
@@ -118,6 +119,34 @@ namespace ElsaFen.Tests.Viewer
                 var filtered = ViewerWindow.Find<Viewer<ITrend>>(window.Page.TabPage).ToList();
                 Assert.Equal(before + 1, filtered.Count);
                 Assert.Equal(3, ViewerWindow.Shown(filtered.Last()).OfType<ITrend>().Single(t => t.CharacValueName == "RMS").Count);
+            }
+        }
+
+        [Fact]
+        public void StartDateEditedInTheFilterIsTakenFirstAndAfterResets()
+        {
+            using (var window = new MeasurementWindow())
+            {
+                var starts = new System.Collections.Generic.List<double>();
+                double expected = 0;
+                ViewerWindow.Answer((TrendFilterForm dialog) =>
+                {
+                    var filter = ViewerWindow.Find<FilterControl>(dialog).Single();
+                    var picker = ViewerWindow.Find<DateTimePicker>(ViewerWindow.Find<DoubleInputBox>(filter).Single(b => b.Name == "doubleInputBoxStartDate")).Single();
+                    expected = dialog.FilterSettings.MinimumDate.AddMinutes(1).ToOADate();
+                    picker.Value = picker.Value.AddMinutes(1);
+                    starts.Add(dialog.FilterSettings.StartDate);
+                    // The second reset finds the box already at the minimum.
+                    var reset = ViewerWindow.Find<Button>(filter).Single(b => b.Name == "buttonResetStartDate");
+                    reset.PerformClick();
+                    reset.PerformClick();
+                    picker.Value = picker.Value.AddMinutes(1);
+                    starts.Add(dialog.FilterSettings.StartDate);
+                    dialog.DialogResult = DialogResult.Cancel;
+                });
+                ViewerWindow.Menu(window.Tree, "Job", "filterTrendsToolStripMenuItem");
+
+                Assert.Equal(new[] { expected, expected }, starts);
             }
         }
 
