@@ -30,6 +30,18 @@ namespace ElsaFen.Tests.Viewer
             }
         }
 
+        [Fact]
+        public void RtfExportAppendsTheRtfExtensionToANameWithoutOne()
+        {
+            string folder = DatabaseServices.NewFolder();
+            using (var window = new MeasurementWindow())
+            {
+                Export<RtfExportOptionsControl>(window, "ViewerSaveRtfToFile", Path.Combine(folder, "signal"));
+            }
+
+            Assert.True(File.Exists(Path.Combine(folder, "signal.rtf")));
+        }
+
         private static void Export<T>(MeasurementWindow window, string command, string file) where T : ExportControlBase
         {
             ViewerWindow.Answer((T dialog) =>
