@@ -30,6 +30,21 @@ namespace ElsaFen.Tests.Viewer
         }
 
         [Fact]
+        public void TrendRowDraggedNearTheLeftEdgeKeepsTheHeightItIsDraggedTo()
+        {
+            using (var window = new MeasurementWindow())
+            {
+                var row = ViewerWindow.Find<ElsaFen.Viewer.Viewer.UserControls.ResizePanel>(window.Page.TabPage).First(p => p.Dock == DockStyle.Top && p.Retractable);
+                var grip = new Point(row.Width / 2, row.Height - 2);
+                Cursor.Position = row.PointToScreen(grip);
+                ViewerWindow.Raise(row, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, grip.X, grip.Y, 0));
+                ViewerWindow.Raise(row, "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, 10, grip.Y - 40, 0));
+
+                Assert.Equal(grip.Y - 40 + 2, row.Height);
+            }
+        }
+
+        [Fact]
         public void TrendTimeAxisIsLabelledWithTheTrendsDates()
         {
             using (var window = new MeasurementWindow())
