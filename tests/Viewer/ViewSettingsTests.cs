@@ -123,6 +123,21 @@ namespace ElsaFen.Tests.Viewer
             }
         }
 
+        [Fact]
+        public void EditWhenTheLastBearingIsGoneDoesNothing()
+        {
+            using (var view = new SelectBearingFrequenciesTreeView { ShowEdit = true })
+            {
+                bool raised = false;
+                view.EditBearingButtonClick += (sender, e) => raised = true;
+                // Deleting the last bearing leaves the edit button enabled on an empty list.
+                var edit = ViewerWindow.Find<Button>(view).Single(b => b.Name == "editButton");
+                edit.Enabled = true;
+                ViewerWindow.Raise(edit, "OnClick", EventArgs.Empty);
+                Assert.False(raised);
+            }
+        }
+
         private static T Open<T>() where T : Form
         {
             return Application.OpenForms.OfType<T>().Single(form => form.Visible);
