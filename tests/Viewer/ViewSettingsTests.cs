@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
 using System.Linq;
@@ -135,6 +136,28 @@ namespace ElsaFen.Tests.Viewer
                 edit.Enabled = true;
                 ViewerWindow.Raise(edit, "OnClick", EventArgs.Empty);
                 Assert.False(raised);
+            }
+        }
+
+        [Fact]
+        public void BearingSearchFindsTheManufacturersBearingAndAnUnbalancedBracketStopsFiltering()
+        {
+            using (var view = new SelectBearingFrequenciesTreeView { ShowBearingSearch = true })
+            {
+                var row = new FrequencyBandsModel { Text = "6205", Tag = new Bearings(new NhBearing { Name = "6205", BearingManufacturer = new NhBearingManufacturer { Name = "A+B" } }) };
+                view.Objects = new List<FrequencyBandsModel> { row };
+                view.TreeListView.Objects = view.Objects;
+                view.RefreshManufacturers();
+                ViewerWindow.Find<ComboBox>(view).Single(c => c.Name == "CbxManufacturer").SelectedItem = "A+B";
+                var search = ViewerWindow.Find<ComboBox>(view).Single(c => c.Name == "CbxSearchCrit");
+                var button = ViewerWindow.Find<Button>(view).Single(b => b.Name == "ButtonSearch");
+                foreach (string text in new[] { "62*", "62(" })
+                {
+                    search.Text = text;
+                    ViewerWindow.Raise(button, "OnClick", EventArgs.Empty);
+                    view.TreeListView.Objects = view.Objects;
+                    Assert.Contains(row, view.TreeListView.FilteredObjects.Cast<object>());
+                }
             }
         }
 
