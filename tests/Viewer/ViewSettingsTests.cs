@@ -13,6 +13,7 @@ using ElsaFen.Viewer.Viewer.Controls;
 using ElsaFen.Viewer.Viewer.Forms;
 using ElsaFen.Viewer.Viewer.Interfaces;
 using ElsaFen.Viewer.Viewer.SignalContainers;
+using ElsaFen.Viewer.Viewer.Structs;
 using ElsaFen.Viewer.Viewer.UserControls;
 using Xunit;
 
@@ -158,6 +159,19 @@ namespace ElsaFen.Tests.Viewer
                     view.TreeListView.Objects = view.Objects;
                     Assert.Contains(row, view.TreeListView.FilteredObjects.Cast<object>());
                 }
+            }
+        }
+
+        [Fact]
+        public void SpectrogramHighLevelBelowUpperMidIsRefused()
+        {
+            using (var form = new SpectrogramPropertiesForm())
+            {
+                form.InitGradientTexture(new GradientTextureProps { UpperLimit = 8, HighLevel = 8, UpperMidLevel = 6, MidLevel = 4, LowerMidLevel = 2 });
+                TextBox text = ViewerWindow.Find<TextBox>(ViewerWindow.Find<GradientColorEditor>(form).Single(c => c.Name == "gradientColorEditorHigh")).Single();
+                text.Text = 5.ToString(CultureInfo.CurrentCulture);
+                ViewerWindow.Raise(text, "OnKeyDown", new KeyEventArgs(Keys.Enter));
+                Assert.Equal(8, form.CurrentTextureSettings.HighLevel);
             }
         }
 
