@@ -2,6 +2,7 @@ using System;
 using System.Drawing;
 using ElsaFen.LibInternal.Globalization.ResourceHelper;
 using ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities;
+using ElsaFen.Viewer.Viewer.InterOp.SmartUtility.Data;
 
 namespace ElsaFen.Viewer.Viewer.Classes
 {
@@ -31,7 +32,7 @@ namespace ElsaFen.Viewer.Viewer.Classes
 
         public bool ReadOnly => Source != null && Source.ReadOnly;
 
-        public override string Description => string.IsNullOrEmpty(Manufacturer) ? Name : Manufacturer + " " + Name;
+        public override string Description => string.IsNullOrEmpty(Manufacturer) ? Name : MeasurementHelperBase.MakeDescription(Manufacturer, Name);
 
         public override Image Image => ImageResourceHelper.GetViewerBearingSmallResourceImage();
 
