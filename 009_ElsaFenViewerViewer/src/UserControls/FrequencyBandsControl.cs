@@ -209,30 +209,13 @@ namespace ElsaFen.Viewer.Viewer.UserControls
         {
             spectrums = signalContainer;
 
-            if (signal != null)
-            {
-                // The current signal is cleared so SetCurrentSignal below cannot return early when
-                // the same signal comes again with a new container.
-                currentSpectrum = null;
+            // The current signal is cleared so SetCurrentSignal below cannot return early when
+            // the same signal comes again with a new container.
+            currentSpectrum = null;
 
-                // A signal that is not in the container is not made current, so the active-signal
-                // tab ends up empty.
-                if (signalContainer != null
-                        && signalContainer.Contains(signal))
-                {
-                    SetCurrentSignal(signal);
-                }
-                else
-                {
-                    SetCurrentSignal(null);
-                }
-            }
-            else
-            {
-                SetCurrentSignal(null);
-            }
-
-            BuildTree(LastView);
+            // A signal that is not in the container is not made current, so the active-signal
+            // tab ends up empty. SetCurrentSignal also rebuilds the tree.
+            SetCurrentSignal(signal != null && signalContainer != null && signalContainer.Contains(signal) ? signal : null);
         }
 
         /// <summary>
