@@ -894,9 +894,7 @@ namespace ElsaFen.Viewer.Viewer.InterOp.ViewerBase
                 tree.BeginUpdate();
                 if (String.IsNullOrEmpty(text))
                 {
-                    rootList.Filter(fc);
-                    SetStructure(this.rootList);
-                    tree.ExpandAll();
+                    FilterAll();
                 }
                 else
                 {
