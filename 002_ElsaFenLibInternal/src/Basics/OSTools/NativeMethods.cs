@@ -79,6 +79,10 @@ namespace ElsaFen.LibInternal.Basics.OSTools
         [DllImport("gdiplus.dll")]
         public static extern uint GdipEmfToWmfBits(IntPtr hEmf, uint bufferSize, byte[] buffer, int mappingMode, EmfToWmfBitsFlags flags);
 
+        [DllImport("gdi32.dll")]
+        [return: MarshalAs(UnmanagedType.Bool)]
+        public static extern bool DeleteEnhMetaFile(IntPtr hemf);
+
         [DllImport("shlwapi.dll", CharSet = CharSet.Unicode)]
         public static extern bool PathCompactPathExW([Out] StringBuilder pszOut, string szPath, int cchMax, int dwFlags);
 

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
-using System.Runtime.InteropServices;
 using System.Text;
 using System.Xml.Serialization;
 using ElsaFen.LibInternal.Basics.Enumerations;
@@ -647,7 +646,7 @@ namespace ElsaFen.LibInternal.Tools.RtfDocuments
 
                         var buffer = new byte[bufferSize];
                         NativeMethods.GdipEmfToWmfBits(enhMetafileHandle, bufferSize, buffer, MmAnisotropic, EmfToWmfBitsFlags.EmfToWmfBitsFlagsDefault);
-                        DeleteEnhMetaFile(enhMetafileHandle);
+                        NativeMethods.DeleteEnhMetaFile(enhMetafileHandle);
 
                         var hexdata = BitConverter.ToString(buffer);
                         hexdata = hexdata.Replace("-", string.Empty);
@@ -705,10 +704,6 @@ namespace ElsaFen.LibInternal.Tools.RtfDocuments
             // entries of another document; with offset 3 the first colour becomes \cf4.
             return colorTable.IndexOf(color) + 1 + colorTableIndex;
         }
-
-        [DllImport("gdi32.dll")]
-        [return: MarshalAs(UnmanagedType.Bool)]
-        private static extern bool DeleteEnhMetaFile(IntPtr hemf);
 
         private int ToTwips(int value)
         {
