@@ -212,15 +212,10 @@ namespace ElsaFen.LibInternal.Tools.Persistence.Helpers.VhfDeviceInfo
             }
             foreach (var cur in AlarmCharacteristicValues)
             {
-                if (alarmData.TryGetValue(cur.CharacteristicValueCurrentUuid, out var nhAlarmData))
+                // A null entry leaves this value unchanged, but its children are still updated
+                // below.
+                if (alarmData.TryGetValue(cur.CharacteristicValueCurrentUuid, out var nhAlarmData) && nhAlarmData != null)
                 {
-                    // A null entry leaves this value unchanged, but its children are still updated
-                    // below.
-                    if (nhAlarmData == null)
-                    {
-                        cur.SetAlarmStatus(alarmData);
-                        continue;
-                    }
                     cur.AlarmStatus = (AlarmStatus)nhAlarmData.AlarmType;
                     if ((int)AlarmStatus < (int)cur.AlarmStatus)
                     {
