@@ -195,12 +195,6 @@ namespace ElsaFen.LibVisual.Wpf.Behaviours
             // A non int value falls back to 0, giving zero margins rather than an exception.
             int base16 = (e.NewValue as int?).GetValueOrDefault();
 
-            // A depth below 0 leaves the existing margins untouched.
-            if (depth < 0)
-            {
-                return;
-            }
-
             // Each level is indented by one more step. With a step of 16 an item at depth 2 gets a
             // left margin of 32 and its children container 48.
             Thickness itemMargin = new Thickness(depth * base16, 0, 0, 0);
