@@ -452,8 +452,7 @@ namespace ElsaFen.LibInternal.Tools.FormulaParser
                 }
                 else
                 {
-                    // Unknown words, such as a variable without '$', are rejected here, as is a
-                    // binary operator in operand position.
+                    // Unknown words, such as a variable without '$', are rejected here.
                     throw new FormulaParserException(FormulaParserExceptionReasons.SyntaxError);
                 }
             }

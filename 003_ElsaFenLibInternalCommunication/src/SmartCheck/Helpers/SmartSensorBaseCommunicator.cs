@@ -61,7 +61,7 @@ namespace ElsaFen.LibInternal.Communication.SmartCheck.Helpers
             StartCheckDeviceThread(cancelTokenSourceForSend.Token);
 
             // Outside a running WPF application there is no dispatcher shutdown hook, so the
-            // threads stop only through Close.
+            // threads stop only through Close or Dispose.
             if (Application.Current == null)
             {
                 return;

@@ -174,7 +174,7 @@ namespace ElsaFen.SmartUtility.UseCases.Options.Models
     {
       this.configurationHelper ??= ServiceAggregator.Get<IConfigurationHelper>();
       // The ??= operators make repeated calls keep the existing objects, but GetContent still
-      // reloads the stored values into DatabaseSettingsContent each time.
+      // reloads the stored values into both contents each time.
       this.DatabaseSettingsContent ??= new DatabaseSettingsContent();
       this.directoriesSettingsContent ??= new DirectoriesSettingsContent();
       this.configurationHelper.GetContent(this.DatabaseSettingsContent);
