@@ -95,8 +95,10 @@ namespace ElsaFen.Tests.Communication
                 Password = new CryptedString(password),
                 ManuallSensor = true
             };
+            // A sensor of that serial already known, say read back from the settings file of an
+            // earlier run, takes the values in place and stays the instance the services update.
             SuDeviceInformationService.DeviceInformationService.SetDeviceSpecificInformation(information);
-            return information;
+            return SuDeviceInformationService.DeviceInformationService.GetDeviceSpecificInformation(serialNumber);
         }
 
         /// <summary>
