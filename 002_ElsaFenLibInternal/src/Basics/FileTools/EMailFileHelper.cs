@@ -121,27 +121,27 @@ namespace ElsaFen.LibInternal.Basics.FileTools
       long parts = fileInfo.Length / size + (fileInfo.Length % size > 0 ? 1 : 0);
       int bufferSize = Math.Min(size, 1024 * 1024 * 10);
       byte[] buffer = new byte[bufferSize];
-      int num = 0;
+      int partNumber = 0;
       using(FileStream sourceStream = new FileStream(fileInfo.FullName, FileMode.Open, FileAccess.Read))
       {
-        // Each part reads wholeITS full buffers plus the remainder, so every part except the last
+        // Each part reads wholeBuffers full buffers plus the remainder, so every part except the last
         // holds exactly size bytes.
-        int wholeITS = size / bufferSize;
+        int wholeBuffers = size / bufferSize;
         int remainder = size % bufferSize;
         while(sourceStream.Position < fileInfo.Length)
         {
-          num++;
+          partNumber++;
           // destFolderName is used as a format string, so a "{0}" in it receives the part
           // extension and gives each part its own folder.
-          string splittedFolder = string.Format(destFolderName, DefaultSplitExtension(num, parts));
+          string splittedFolder = string.Format(destFolderName, DefaultSplitExtension(partNumber, parts));
           if(!Directory.Exists(splittedFolder))
             Directory.CreateDirectory(splittedFolder);
-          string newName = string.Format("{0}\\{1}{2}", splittedFolder, fileInfo.Name, DefaultSplitExtension(num, parts));
+          string newName = string.Format("{0}\\{1}{2}", splittedFolder, fileInfo.Name, DefaultSplitExtension(partNumber, parts));
           fileInfos.Add(new FileInfo(newName));
           using(FileStream fs = new FileStream(newName, FileMode.Create, FileAccess.Write))
           {
             int bytesRead;
-            for(int j = 0; j < wholeITS; j++)
+            for(int j = 0; j < wholeBuffers; j++)
             {
               bytesRead = sourceStream.Read(buffer, 0, bufferSize);
               fs.Write(buffer, 0, bytesRead);

@@ -107,19 +107,19 @@ namespace ElsaFen.LibInternal.Tools.Settings
             // place, including ports outside 0 to 65535. The result replaces the stored options
             // but is not saved to disk here.
             UdpCommunicationOptions udpOptions = new UdpCommunicationOptions(true);
-            if (UInt16.TryParse(configureListenPort, out UInt16 value))
+            if (UInt16.TryParse(configureListenPort, out UInt16 port))
             {
-                udpOptions.ConfigureListenPort = value;
+                udpOptions.ConfigureListenPort = port;
             }
 
-            if (UInt16.TryParse(udpQueryListenPort, out value))
+            if (UInt16.TryParse(udpQueryListenPort, out port))
             {
-                udpOptions.QueryListenPort = value;
+                udpOptions.QueryListenPort = port;
             }
 
-            if (Int32.TryParse(searchInterval, out int value2))
+            if (Int32.TryParse(searchInterval, out int searchIntervalMs))
             {
-                udpOptions.SearchIntervalMs = value2;
+                udpOptions.SearchIntervalMs = searchIntervalMs;
             }
 
             Settings.Instance.Proto.UdpCommunicationOptions = udpOptions;

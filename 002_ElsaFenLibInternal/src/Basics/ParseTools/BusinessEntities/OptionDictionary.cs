@@ -280,32 +280,32 @@ namespace ElsaFen.LibInternal.Basics.ParseTools.BusinessEntities
         {
             Dictionary<string, string> groups;
             string temp = GetGroupsAndReplace(optionString, out groups);
-            int strt = temp.IndexOf(OptionSeparator);
-            var segements = temp.Substring(0, strt < 0 ? temp.Length : strt).Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
-            string sb = string.Empty;
+            int firstSeparatorIndex = temp.IndexOf(OptionSeparator);
+            var segements = temp.Substring(0, firstSeparatorIndex < 0 ? temp.Length : firstSeparatorIndex).Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
+            string positionalOptions = string.Empty;
             for (var i = 0; i < segements.Length; i++)
             {
-                sb +=  OptionSeparator + i.ToString(CultureInfo.InvariantCulture) + KeyValueSeparator + segements[i] + " ";
+                positionalOptions +=  OptionSeparator + i.ToString(CultureInfo.InvariantCulture) + KeyValueSeparator + segements[i] + " ";
             }
 
-            temp = sb + (strt >= 0 ? temp.Substring(strt) : string.Empty);
+            temp = positionalOptions + (firstSeparatorIndex >= 0 ? temp.Substring(firstSeparatorIndex) : string.Empty);
 
             var args = temp.Split(new[] { OptionSeparator }, StringSplitOptions.RemoveEmptyEntries);
             Clear();
             foreach (string arg in args)
             {
-                var temp2 = arg.Trim().Split(new[] { KeyValueSeparator }, 2, StringSplitOptions.RemoveEmptyEntries);
-                if (temp2.Length == 1)
+                var keyAndValue = arg.Trim().Split(new[] { KeyValueSeparator }, 2, StringSplitOptions.RemoveEmptyEntries);
+                if (keyAndValue.Length == 1)
                 {
-                    Add(temp2[0], string.Empty);
+                    Add(keyAndValue[0], string.Empty);
                 }
-                else if (groups.ContainsKey(temp2[1]))
+                else if (groups.ContainsKey(keyAndValue[1]))
                 {
-                    Add(temp2[0], UnMaskOption(groups[temp2[1]]));
+                    Add(keyAndValue[0], UnMaskOption(groups[keyAndValue[1]]));
                 }
                 else
                 {
-                    Add(temp2[0], UnMaskOption(temp2[1]));
+                    Add(keyAndValue[0], UnMaskOption(keyAndValue[1]));
                 }
             }
         }

@@ -82,15 +82,15 @@ namespace ElsaFen.LibInternal.Tools.Report.Helper
             {
                 throw new ArgumentOutOfRangeException(nameof(portions));
             }
-            List<IReportOptions> reportOptions1 = new List<IReportOptions>();
+            List<IReportOptions> portionOptions = new List<IReportOptions>();
             if (reportOptions.SelectedDevices == null)
             {
-                return reportOptions1;
+                return portionOptions;
             }
 
             if (reportOptions.SelectedDevices.Count == 0)
             {
-                return reportOptions1;
+                return portionOptions;
             }
 
             // Capping portions at the device count keeps every portion non-empty, so 3 devices
@@ -109,19 +109,19 @@ namespace ElsaFen.LibInternal.Tools.Report.Helper
                 // caller's options untouched, and all other settings carry over.
                 IReportOptions option = reportOptions.DeepCopy();
                 option.SelectedDevices.Clear();
-                reportOptions1.Add(option);
+                portionOptions.Add(option);
 
                 // The post-decrement makes only the first "rest" portions take one extra device;
                 // after that rest goes negative and every later portion takes baseCount.
-                var num = (rest-- > 0) ? baseCount + 1 : baseCount;
+                var portionSize = (rest-- > 0) ? baseCount + 1 : baseCount;
 
-                for (int y = 0; y < num; y++)
+                for (int y = 0; y < portionSize; y++)
                 {
                     option.SelectedDevices.Add(reportOptions.SelectedDevices[index++]);
                 }
             }
 
-            return reportOptions1;
+            return portionOptions;
         }
 
         /// <summary>

@@ -278,9 +278,9 @@ namespace ElsaFen.LibInternal.Basics.Communication.SmartProduct.BusinessEntities
             // This overload returns -1 for null, while the typed overload returns 1.
             if (obj == null) return -1;
 
-            var sPObj1 = obj as SmartProductIpAdress;
-            if (sPObj1 != null)
-                return CompareTo(sPObj1);
+            var other = obj as SmartProductIpAdress;
+            if (other != null)
+                return CompareTo(other);
 
 #pragma warning disable CA1303 // Literals must be localized
             throw new ArgumentException("objwrong class type " + obj.GetType());

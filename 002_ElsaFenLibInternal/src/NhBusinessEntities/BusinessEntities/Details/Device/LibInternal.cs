@@ -106,8 +106,8 @@ namespace ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Details.Device
                 var parentNodeName = reader.LocalName;
                 var value = string.Empty;
                 string internalName = reader.LocalName;
-                string type = string.Empty;
-                Type type1 = null;
+                string propertyName = string.Empty;
+                Type propertyType = null;
 
                 try
                 {
@@ -130,8 +130,8 @@ namespace ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Details.Device
 
                                 if (localNameHelper.IsProperty("Parameters", parentNodeName))
                                 {
-                                    type = "Parameters";
-                                    type1 = typeof(String);
+                                    propertyName = "Parameters";
+                                    propertyType = typeof(String);
                                     // ReadElementContentAsString consumes the whole child element
                                     // and leaves the reader on the next node, so the loop
                                     // continues without another Read.
@@ -171,7 +171,7 @@ namespace ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Details.Device
                 }
                 catch (Exception ex) when (!(ex is NhXmlReaderException))
                 {
-                    throw new NhXmlReaderException(NhXmlReaderExceptionEnum.InvalidCast, this.GetType(), internalName, parentNodeName, value, ex, type, type1);
+                    throw new NhXmlReaderException(NhXmlReaderExceptionEnum.InvalidCast, this.GetType(), internalName, parentNodeName, value, ex, propertyName, propertyType);
                 }
             }
         }
@@ -354,8 +354,8 @@ namespace ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Details.Device
                 var parentNodeName = reader.LocalName;
                 var value = string.Empty;
                 string internalName = reader.LocalName;
-                string type = string.Empty;
-                Type type1 = null;
+                string propertyName = string.Empty;
+                Type propertyType = null;
 
                 try
                 {
@@ -376,8 +376,8 @@ namespace ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Details.Device
 
                                 if (localNameHelper.IsProperty("HighpassCornerFrequency", parentNodeName))
                                 {
-                                    type = "HighpassCornerFrequency";
-                                    type1 = typeof(int);
+                                    propertyName = "HighpassCornerFrequency";
+                                    propertyType = typeof(int);
                                     value = reader.ReadElementContentAsString();
                                     
                                     // int.Parse accepts only integers in Int32 range; a fractional
@@ -390,8 +390,8 @@ namespace ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Details.Device
 
                                 if (localNameHelper.IsProperty("LowpassCornerFrequency", parentNodeName))
                                 {
-                                    type = "LowpassCornerFrequency";
-                                    type1 = typeof(int);
+                                    propertyName = "LowpassCornerFrequency";
+                                    propertyType = typeof(int);
                                     value = reader.ReadElementContentAsString();
                                     
                                     // Both frequencies are optional in the input; a missing tag
@@ -424,7 +424,7 @@ namespace ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Details.Device
                 }
                 catch (Exception ex) when (!(ex is NhXmlReaderException))
                 {
-                    throw new NhXmlReaderException(NhXmlReaderExceptionEnum.InvalidCast, this.GetType(), internalName, parentNodeName, value, ex, type, type1);
+                    throw new NhXmlReaderException(NhXmlReaderExceptionEnum.InvalidCast, this.GetType(), internalName, parentNodeName, value, ex, propertyName, propertyType);
                 }
             }
         }
@@ -563,8 +563,8 @@ namespace ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Details.Device
                 var parentNodeName = reader.LocalName;
                 var value = string.Empty;
                 string internalName = reader.LocalName;
-                string type = string.Empty;
-                Type type1 = null;
+                string propertyName = string.Empty;
+                Type propertyType = null;
 
                 try
                 {
@@ -608,7 +608,7 @@ namespace ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Details.Device
                 }
                 catch (Exception ex) when (!(ex is NhXmlReaderException))
                 {
-                    throw new NhXmlReaderException(NhXmlReaderExceptionEnum.InvalidCast, this.GetType(), internalName, parentNodeName, value, ex, type, type1);
+                    throw new NhXmlReaderException(NhXmlReaderExceptionEnum.InvalidCast, this.GetType(), internalName, parentNodeName, value, ex, propertyName, propertyType);
                 }
             }
         }

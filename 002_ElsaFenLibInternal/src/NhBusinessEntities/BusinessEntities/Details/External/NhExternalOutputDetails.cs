@@ -118,8 +118,8 @@ namespace ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Details.Extern
             // UpdateInterval, the middle value is 1 + (397 ^ h). Overflow wraps, which is fine for
             // a hash.
             var hashCode = this.OutputType != null ? this.OutputType.GetHashCode() : 0;
-            var int32   = hashCode + ((hashCode * 397) ^ this.UpdateInterval.GetHashCode());
-            return int32 + ((int32 * 397) ^ (this.Item != null ? this.Item.GetHashCode() : 0));
+            var outputAndIntervalHash = hashCode + ((hashCode * 397) ^ this.UpdateInterval.GetHashCode());
+            return outputAndIntervalHash + ((outputAndIntervalHash * 397) ^ (this.Item != null ? this.Item.GetHashCode() : 0));
         }
 
       #endregion

@@ -77,12 +77,12 @@ namespace ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Details.InOutp
       // An empty root element leaves every property at its current value instead of clearing it.
       if (reader.NodeType != XmlNodeType.Element || reader.IsEmptyElement)
         return;
-      // The root name is kept separately because the loop overwrites localName1 with each child's
+      // The root name is kept separately because the loop overwrites currentTag with each child's
       // name and has to stop at the root's end tag.
-      string localName1 = reader.LocalName;
-      string str1 = string.Empty;
-      string localName2 = reader.LocalName;
-      string str2 = string.Empty;
+      string currentTag = reader.LocalName;
+      string content = string.Empty;
+      string rootTag = reader.LocalName;
+      string propertyName = string.Empty;
       Type type = (Type) null;
       try
       {
@@ -99,10 +99,10 @@ namespace ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Details.InOutp
             // value unchanged.
             if (!reader.IsEmptyElement)
             {
-              localName1 = reader.LocalName;
-              if (nameHelper.IsProperty("Item", localName1))
+              currentTag = reader.LocalName;
+              if (nameHelper.IsProperty("Item", currentTag))
               {
-                switch (nameHelper.GetPropertyName("Item", localName1))
+                switch (nameHelper.GetPropertyName("Item", currentTag))
                 {
                   case "Current":
                     Item = (object) new NhOutputCurrent();
@@ -118,26 +118,26 @@ namespace ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Details.InOutp
                     continue;
                 }
               }
-              else if (nameHelper.IsProperty("Offset", localName1))
+              else if (nameHelper.IsProperty("Offset", currentTag))
               {
                 // Field name and target type are recorded before parsing so a failing parse is
                 // reported with them in the wrapping exception.
-                str2 = "Offset";
+                propertyName = "Offset";
                 type = typeof (double);
-                str1 = reader.ReadElementContentAsString();
+                content = reader.ReadElementContentAsString();
                 // Parsed with the invariant culture and rounded to six decimals, matching what
                 // ToXml writes, so a value survives a round trip; 1.23456789 becomes 1.234568.
-                Offset = Math.Round(double.Parse(str1, (IFormatProvider) CultureInfo.InvariantCulture), 6);
+                Offset = Math.Round(double.Parse(content, (IFormatProvider) CultureInfo.InvariantCulture), 6);
               }
-              else if (nameHelper.IsProperty("Scaling", localName1))
+              else if (nameHelper.IsProperty("Scaling", currentTag))
               {
-                str2 = "Scaling";
+                propertyName = "Scaling";
                 type = typeof (double);
-                str1 = reader.ReadElementContentAsString();
-                Scaling = Math.Round(double.Parse(str1, (IFormatProvider) CultureInfo.InvariantCulture), 6);
+                content = reader.ReadElementContentAsString();
+                Scaling = Math.Round(double.Parse(content, (IFormatProvider) CultureInfo.InvariantCulture), 6);
               }
               else
-                throw new NhXmlReaderException(Basics.Enumerations.NhXmlReaderExceptionEnum.TagNotFound, this.GetType(), localName2, localName1, "", (Exception) null, "", (Type) null);
+                throw new NhXmlReaderException(Basics.Enumerations.NhXmlReaderExceptionEnum.TagNotFound, this.GetType(), rootTag, currentTag, "", (Exception) null, "", (Type) null);
             }
             else
               reader.Read();
@@ -146,7 +146,7 @@ namespace ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Details.InOutp
           {
             // Only the end tag with the root's name ends the loop; other end tags are stepped
             // over.
-            if (reader.NodeType == XmlNodeType.EndElement && reader.LocalName == localName2)
+            if (reader.NodeType == XmlNodeType.EndElement && reader.LocalName == rootTag)
               break;
             if (reader.EOF)
               throw new Exception("End of File in from xml method of ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Details.InOutput.NhAnalogOutput reached.");
@@ -161,7 +161,7 @@ namespace ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Details.InOutp
         if (ex is NhXmlReaderException)
           throw;
         else
-          throw new NhXmlReaderException(Basics.Enumerations.NhXmlReaderExceptionEnum.InvalidCast, this.GetType(), localName2, localName1, str1, ex, str2, type);
+          throw new NhXmlReaderException(Basics.Enumerations.NhXmlReaderExceptionEnum.InvalidCast, this.GetType(), rootTag, currentTag, content, ex, propertyName, type);
       }
     }
 
@@ -171,11 +171,11 @@ namespace ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Details.InOutp
     public override string ToXml()
     {
       XmlNameHelper xmlNameHelper = new XmlNameHelper(typeof (NhAnalogOutput));
-      string tmpName = xmlNameHelper.GetXmlClassname();
+      string className = xmlNameHelper.GetXmlClassname();
       // A missing class element name would give invalid XML, so it fails before anything is
       // written.
-      if (string.IsNullOrWhiteSpace(tmpName))
-        throw new NhXmlReaderException(this.GetType(), tmpName);
+      if (string.IsNullOrWhiteSpace(className))
+        throw new NhXmlReaderException(this.GetType(), className);
       StringBuilder output = new StringBuilder();
       using (XmlWriter writer = XmlWriter.Create(output))
       {

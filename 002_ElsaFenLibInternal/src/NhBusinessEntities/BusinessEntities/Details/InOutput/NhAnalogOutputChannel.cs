@@ -72,10 +72,10 @@ namespace ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Details.InOutp
       // unchanged.
       if (reader.NodeType != XmlNodeType.Element || reader.IsEmptyElement)
         return;
-      string localName1 = reader.LocalName;
-      string str1 = string.Empty;
-      string localName2 = reader.LocalName;
-      string str2 = string.Empty;
+      string currentTag = reader.LocalName;
+      string content = string.Empty;
+      string rootTag = reader.LocalName;
+      string propertyName = string.Empty;
       Type type = (Type) null;
       try
       {
@@ -88,10 +88,10 @@ namespace ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Details.InOutp
           {
             if (!reader.IsEmptyElement)
             {
-              localName1 = reader.LocalName;
+              currentTag = reader.LocalName;
               // DefaultOutputConfig is the only child allowed; any other non-empty element throws
               // TagNotFound.
-              if (nameHelper.IsProperty("DefaultOutputConfig", localName1))
+              if (nameHelper.IsProperty("DefaultOutputConfig", currentTag))
               {
                 // A fresh instance is created per element, so a repeated DefaultOutputConfig
                 // replaces the earlier one instead of merging into it.
@@ -99,7 +99,7 @@ namespace ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Details.InOutp
                 this.DefaultOutputConfig.FromXml(reader);
               }
               else
-                throw new NhXmlReaderException(Basics.Enumerations.NhXmlReaderExceptionEnum.TagNotFound, this.GetType(), localName2, localName1, "", (Exception) null, "", (Type) null);
+                throw new NhXmlReaderException(Basics.Enumerations.NhXmlReaderExceptionEnum.TagNotFound, this.GetType(), rootTag, currentTag, "", (Exception) null, "", (Type) null);
             }
             else
               reader.Read();
@@ -108,7 +108,7 @@ namespace ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Details.InOutp
           {
             // Parsing ends at the root's own end tag, identified by the name saved before the
             // loop.
-            if (reader.NodeType == XmlNodeType.EndElement && reader.LocalName == localName2)
+            if (reader.NodeType == XmlNodeType.EndElement && reader.LocalName == rootTag)
               break;
             if (reader.EOF)
               throw new Exception("End of File in from xml method of ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Details.InOutput.NhAnalogOutputChannel reached.");
@@ -123,16 +123,16 @@ namespace ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Details.InOutp
         if (ex is NhXmlReaderException)
           throw;
         else
-          throw new NhXmlReaderException(Basics.Enumerations.NhXmlReaderExceptionEnum.InvalidCast, this.GetType(), localName2, localName1, str1, ex, str2, type);
+          throw new NhXmlReaderException(Basics.Enumerations.NhXmlReaderExceptionEnum.InvalidCast, this.GetType(), rootTag, currentTag, content, ex, propertyName, type);
       }
     }
 
     public override string ToXml()
     {
       XmlNameHelper xmlNameHelper = new XmlNameHelper(typeof (NhAnalogOutputChannel));
-      string tmpName = xmlNameHelper.GetXmlClassname();
-      if (string.IsNullOrWhiteSpace(tmpName))
-        throw new NhXmlReaderException(this.GetType(), tmpName);
+      string className = xmlNameHelper.GetXmlClassname();
+      if (string.IsNullOrWhiteSpace(className))
+        throw new NhXmlReaderException(this.GetType(), className);
       StringBuilder output = new StringBuilder();
       using (XmlWriter writer = XmlWriter.Create(output))
       {
