@@ -70,7 +70,7 @@ namespace ElsaFen.LibInternal.NhBusinessEntities.ReadWriteTypes {
             // each machine's StructureGuid before the machines themselves are reallocated.
             var ret = ReplaceRoot(structureToPatch.Structures, newStructureRoot);
 
-            // synergia duplicates readwritetype UUIDs if imported twice #1040
+            // synergia duplicates readwritetype UUIDs if imported twice
             // Necessary because there were some khop with identical StructureGuids in their data.
             foreach (var structurePair in ret) {
                 foreach (var item in structureToPatch.Machines) {
