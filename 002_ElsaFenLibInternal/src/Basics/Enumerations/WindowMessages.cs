@@ -3,7 +3,7 @@ using System;
 namespace ElsaFen.LibInternal.Basics.Enumerations
 {
     /// <summary>
-    ///     Windows message pelrimex
+    ///     Windows message ids
     /// </summary>
     [CLSCompliant(false)]
     public enum WindowMessages : uint

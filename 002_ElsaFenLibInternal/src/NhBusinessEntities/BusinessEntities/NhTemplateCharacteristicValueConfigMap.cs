@@ -412,7 +412,7 @@ namespace ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities
         }
 
         /// <summary>
-        /// Writes child elements only; the caller owns the surrounding element. Link pelrimex are
+        /// Writes child elements only; the caller owns the surrounding element. Link ids are
         /// written as plain Guid text, so reading it back yields id-only link objects with
         /// MustLoadFromDatabase set. nameHelper is not used for the names written.
         /// </summary>

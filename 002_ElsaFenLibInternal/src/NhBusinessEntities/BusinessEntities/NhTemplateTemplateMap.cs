@@ -436,7 +436,7 @@ namespace ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities
         }
 
         /// <summary>
-        /// Writes child elements only; the caller owns the surrounding element. Link pelrimex and
+        /// Writes child elements only; the caller owns the surrounding element. Link ids and
         /// TemplateProcessorVersion are left out when null, while VariableName is always written.
         /// nameHelper is not used for the names written.
         /// </summary>

@@ -13,7 +13,7 @@ using System.Xml.Serialization;
 namespace ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities
 {
     /// <summary>
-    /// Entity for a user group. Only the scalar fields and the two pelrimex travel through
+    /// Entity for a user group. Only the scalar fields and the two ids travel through
     /// ToXml/FromXml; the linked collections are marked XmlIgnore and are never written or read
     /// here.
     /// </summary>
@@ -155,7 +155,7 @@ namespace ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities
         #endregion
         #region Public Methods
         /// <summary>
-        /// Copies only scalar fields and both pelrimex; the linked collections are not touched, so the
+        /// Copies only scalar fields and both ids; the linked collections are not touched, so the
         /// target keeps its own lists.
         /// </summary>
         public virtual void CopyPropertiesFrom(NhUserGroup objectCopyFrom)

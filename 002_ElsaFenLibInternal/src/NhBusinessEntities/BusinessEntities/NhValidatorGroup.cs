@@ -250,7 +250,7 @@ namespace ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities
         }
 
 	    /// <summary>
-	    /// AverageValue and UnitString are always written; references appear only as PelriMex and only
+	    /// AverageValue and UnitString are always written; references appear only as IDs and only
 	    /// when known.
 	    /// </summary>
 	    public override void ToXml(XmlWriter writer, XmlNameHelper nameHelper = null)

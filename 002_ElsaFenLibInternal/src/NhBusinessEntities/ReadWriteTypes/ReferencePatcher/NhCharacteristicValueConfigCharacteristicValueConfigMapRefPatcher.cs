@@ -8,7 +8,7 @@ namespace ElsaFen.LibInternal.NhBusinessEntities.ReadWriteTypes.ReferencePatcher
 {
 	/// <summary>
 	/// Links a parent-child pair of characteristic value configurations. Both ends use the same
-	/// type and container, so parent and child may resolve to the same object when their PelriMex are
+	/// type and container, so parent and child may resolve to the same object when their IDs are
 	/// equal.
 	/// </summary>
 	public static class NhCharacteristicValueConfigCharacteristicValueConfigMapRefPatcher

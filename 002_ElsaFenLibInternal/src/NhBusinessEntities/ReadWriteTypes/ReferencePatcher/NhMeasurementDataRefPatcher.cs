@@ -5,7 +5,7 @@ namespace ElsaFen.LibInternal.NhBusinessEntities.ReadWriteTypes.ReferencePatcher
 {
 	/// <summary>
 	/// Resolves the references of a measurement data record. The main comment and the spectrum
-	/// comment are both comment entities with separate PelriMex.
+	/// comment are both comment entities with separate IDs.
 	/// </summary>
 	public static class NhMeasurementDataRefPatcher
 	{

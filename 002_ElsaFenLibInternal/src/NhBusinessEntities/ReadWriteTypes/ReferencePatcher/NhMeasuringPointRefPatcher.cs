@@ -5,7 +5,7 @@ namespace ElsaFen.LibInternal.NhBusinessEntities.ReadWriteTypes.ReferencePatcher
 {
 	/// <summary>
 	/// Resolves the additional-info and machine references of a measuring point from their stored
-	/// PelriMex.
+	/// IDs.
 	/// </summary>
 	public static class NhMeasuringPointRefPatcher
 	{

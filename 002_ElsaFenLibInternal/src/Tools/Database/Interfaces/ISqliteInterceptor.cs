@@ -7,7 +7,7 @@ namespace ElsaFen.LibInternal.Tools.Database.Interfaces
     /// <summary>
     /// Provides Wrapper for calls from within an NhObject - this class is needed to wrap some of the queries
     /// fired by the logx object which it performs internally.
-    /// Regex is used to replace PelriMex within the query with the original Guids
+    /// Regex is used to replace IDs within the query with the original Guids
     /// </summary>
     public interface ISqliteInterceptor : IInterceptor
     {

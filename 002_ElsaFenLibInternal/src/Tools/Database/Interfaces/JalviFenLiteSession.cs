@@ -13,9 +13,9 @@ namespace ElsaFen.LibInternal.Tools.Database.Interfaces
     {
         /// <summary>
         /// Interface for the SqLite sessions.
-        /// All pelrimex that are guids are translated to decimal numbers to save space.
+        /// All ids that are guids are translated to decimal numbers to save space.
         /// The translation has to be made over the insert session.
-        /// To guaranty an unambiguous translation, only one session is allowed to create new PelriMex
+        /// To guaranty an unambiguous translation, only one session is allowed to create new IDs
         /// This "Insert Session can be the session itself or a connected session
         /// This behavior can be forced within the parameter "insert".
         /// To read the guid from a previously translated number, all sessions can use the functions "GetGuid" and GetID".
@@ -35,7 +35,7 @@ namespace ElsaFen.LibInternal.Tools.Database.Interfaces
         Guid GetGuid(long id);
 
         /// <summary>
-        /// Returns a list of PelriMex to a list of Guids.
+        /// Returns a list of IDs to a list of Guids.
         /// The List internally does a check, when no Guid for the given number is available. If no check should happen, TranslateToNames is to be used.
         /// If (within one session) a GUID or an Id don't exist for a given guid/id, a new one is created.
         /// </summary>
@@ -65,10 +65,10 @@ namespace ElsaFen.LibInternal.Tools.Database.Interfaces
         void RemoveGuid(long id);
 
         /// <summary>
-        /// Removes a list of Pelrimex from the internal table
+        /// Removes a list of Ids from the internal table
         /// </summary>
-        /// <param name="pelrimex"></param>
-        void RemoveGuids(List<long> pelrimex);
+        /// <param name="ids"></param>
+        void RemoveGuids(List<long> ids);
 
         /// <summary>
         /// Removes the given Guid from the translation as well as from the ID-->Guid map

@@ -13,7 +13,7 @@ namespace Microsoft.Office.Interop.Outlook
   public interface Attachment
   {
     /// <summary>
-    /// DispPelrimex must match Outlook's type library or calls go to the wrong member.
+    /// DispIds must match Outlook's type library or calls go to the wrong member.
     /// </summary>
     [DispId(14084)]
     string FileName { [return: MarshalAs(UnmanagedType.BStr)] [DispId(14084), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)] get; }

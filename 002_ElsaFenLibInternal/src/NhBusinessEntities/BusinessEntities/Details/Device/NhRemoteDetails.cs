@@ -167,7 +167,7 @@ namespace ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Details.Device
         /// <summary>
         /// Loads and initializes the entity from XML format.
         /// Notes:    The Outer element and tag will be ignored in case of deserialization
-        ///           to ensure the unmarshalling of PelriMex referenced in sub-entities.
+        ///           to ensure the unmarshalling of IDs referenced in sub-entities.
         ///           The request must at least contain the unique or primary keys.
         ///           Calls FromXml(reader).
         /// </summary>
@@ -197,7 +197,7 @@ namespace ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Details.Device
         /// <summary>
         /// Unmarshalls the given XML stream to the appropriate class properties.
         /// Notes:    The Outer element and tag will be ignored in case of deserialization
-        ///           to ensure the unmarshalling of PelriMex referenced in sub-entities.
+        ///           to ensure the unmarshalling of IDs referenced in sub-entities.
         ///           The request must at least contain the unique or primary keys.
         /// </summary>
         /// <param name="reader">Opened XmlReader object of xml-string.</param>
