@@ -243,7 +243,7 @@ namespace ElsaFen.LibInternal.Database.Tools
 
 				// The job's BaseUuid is turned into the numeric row id that the generated
 				// statements compare against.
-				var jobConfigPelrimex = jobUuids.Select(x => ((JalviFenLiteSession)databaseInstance.DataLayerService.CurrentSession).GetId((Guid)x.Value)).ToList();
+				var jobConfigPelrimex = jobUuids.Select(x => ((ISqLiteSession)databaseInstance.DataLayerService.CurrentSession).GetId((Guid)x.Value)).ToList();
 
 				foreach (var id in jobConfigPelrimex)
 				{
@@ -345,7 +345,7 @@ namespace ElsaFen.LibInternal.Database.Tools
 
 			// GetIdList maps the BaseUuid to numeric row pelrimex. Each id gets its own statement set
 			// and transaction.
-			var pelrimex = ((JalviFenLiteSession)databaseInstance.DataLayerService.CurrentSession).GetIdList(guids);
+			var pelrimex = ((ISqLiteSession)databaseInstance.DataLayerService.CurrentSession).GetIdList(guids);
 
 			var trendsFilesGuids = GetTrendDataGuidsByCharacteristicValueConfig(
 				characteristicValue, 
@@ -567,7 +567,7 @@ namespace ElsaFen.LibInternal.Database.Tools
 			var sqlId = databaseInstance.DataLayerService.CurrentSession.CreateSQLQuery(sqlIdResult);
 			sqlId.SetParameter("DeviceBaseUuid", device.BaseId);
 
-			return sqlId.List<long>().Select(((JalviFenLiteSession)databaseInstance.DataLayerService.CurrentSession).GetGuid).ToList();
+			return sqlId.List<long>().Select(((ISqLiteSession)databaseInstance.DataLayerService.CurrentSession).GetGuid).ToList();
 		}
 
 		private void AddJobConfigDeleteStatement(Dictionary<Type, string> deleteStatements, IJobConfigDeleteStatementBuilder deleteStatementBuilder)
@@ -592,9 +592,9 @@ namespace ElsaFen.LibInternal.Database.Tools
 			var sqlIdResult = characteristicValueConfigDeleteStatementBuilder.SelectSql(columnName);
 
 			var sqlId = databaseInstance.DataLayerService.CurrentSession.CreateSQLQuery(sqlIdResult);
-			sqlId.SetParameter("BaseUuid", ((JalviFenLiteSession)databaseInstance.DataLayerService.CurrentSession).GetId((Guid)characteristicValue.CharacteristicValueBaseUuid));
+			sqlId.SetParameter("BaseUuid", ((ISqLiteSession)databaseInstance.DataLayerService.CurrentSession).GetId((Guid)characteristicValue.CharacteristicValueBaseUuid));
 
-			return sqlId.List<long>().Select(((JalviFenLiteSession)databaseInstance.DataLayerService.CurrentSession).GetGuid).ToList();
+			return sqlId.List<long>().Select(((ISqLiteSession)databaseInstance.DataLayerService.CurrentSession).GetGuid).ToList();
 		}
 
 		/// <summary>

@@ -70,7 +70,7 @@ namespace ElsaFen.LibInternal.Database.Tools
 
             // The raw SQLite session is needed for the guid table lookups and the guid mapping
             // cache, which the data layer does not expose.
-            var jalvifenLiteSession = (JalviFenLiteSession)service!.CurrentSession;
+            var jalvifenLiteSession = (ISqLiteSession)service!.CurrentSession;
             jalvifenLiteSession.RefreshGuidIpMappings();
 
             if (features != null)

@@ -187,7 +187,7 @@ namespace ElsaFen.LibInternal.Database.SqLite.Helper
                     new NhRelationalObject("Device", device.CurrentUuid)
                 };
 
-                (DataLayerService.CurrentSession as JalviFenLiteSession)?.RefreshGuidIpMappings(false);
+                (DataLayerService.CurrentSession as ISqLiteSession)?.RefreshGuidIpMappings(false);
                 // Ordered by name, so jobs are added to the tree in that order.
                 jobConfigs = DataLayerService.LoadEntities<NhJobConfig>(criterias, NhSortOrder.Ascending, orderBy: "Name");
 
@@ -442,7 +442,7 @@ namespace ElsaFen.LibInternal.Database.SqLite.Helper
                 return;
             }
 
-            if (!(DataLayerService.CurrentSession is JalviFenLiteSession sqLiteSession))
+            if (!(DataLayerService.CurrentSession is ISqLiteSession sqLiteSession))
             {
                 return;
             }

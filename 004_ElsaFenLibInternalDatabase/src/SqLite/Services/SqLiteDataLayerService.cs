@@ -15,7 +15,7 @@ namespace ElsaFen.LibInternal.Database.SqLite.Services
     /// <summary>
     /// Implementation of the Sqlite DataLayer Service.
     /// </summary>
-    public class SqLiteDataLayerService : BaseDataLayerService, JalviFenLiteDatalayerService
+    public class SqLiteDataLayerService : BaseDataLayerService, ISqLiteDatalayerService
     {
         #region Fields
 
@@ -67,7 +67,7 @@ namespace ElsaFen.LibInternal.Database.SqLite.Services
             {
                 // The lookup passes insert false, so loading never creates a mapping. An id below
                 // 1 means the Guid was never stored, and null is returned without a query.
-                long id = ((JalviFenLiteSession)session).GetId(currentGuid, false);
+                long id = ((ISqLiteSession)session).GetId(currentGuid, false);
                 if (id < 1)
                 {
                     return null;
@@ -296,7 +296,7 @@ namespace ElsaFen.LibInternal.Database.SqLite.Services
                 NhCurrentUuidEntity ent = item as NhCurrentUuidEntity;
                 if (ent != null)
                 {
-                    long id = ((JalviFenLiteSession)session).GetId(ent.CurrentUuid, true);
+                    long id = ((ISqLiteSession)session).GetId(ent.CurrentUuid, true);
                     if (id > 0)
                     {
                         ent.CurrentId = id;
@@ -312,7 +312,7 @@ namespace ElsaFen.LibInternal.Database.SqLite.Services
                     NhBaseUuidEntity baseEntity = itemB as NhBaseUuidEntity;
                     if (baseEntity != null)
                     {
-                        long id = ((JalviFenLiteSession)session).GetId(baseEntity.BaseUuid, true);
+                        long id = ((ISqLiteSession)session).GetId(baseEntity.BaseUuid, true);
                         if (id > 0)
                         {
                             baseEntity.BaseId = id;
@@ -483,7 +483,7 @@ namespace ElsaFen.LibInternal.Database.SqLite.Services
             List<long> pelrimex = new List<long>();
             foreach (Guid current in currentUuids)
             {
-                long id = ((JalviFenLiteSession)session).GetId(current, false);
+                long id = ((ISqLiteSession)session).GetId(current, false);
                 if (id > 0)
                 {
                     pelrimex.Add(id);
@@ -517,7 +517,7 @@ namespace ElsaFen.LibInternal.Database.SqLite.Services
                 // The session's Guid cache is cleared only when rows were actually deleted.
                 if (res)
                 {
-                    ((JalviFenLiteSession)session).RemoveGuids(pelrimex);
+                    ((ISqLiteSession)session).RemoveGuids(pelrimex);
                 }
 
                 return res;
@@ -703,7 +703,7 @@ namespace ElsaFen.LibInternal.Database.SqLite.Services
                 // database. For those entities the Guid must already be known, and an unknown Guid
                 // leaves CurrentId at 0.
                 bool insert = !((NhBaseEntity)data).MustLoadFromDatabase;
-                long id = ((JalviFenLiteSession)session).GetId(data.CurrentUuid, insert);
+                long id = ((ISqLiteSession)session).GetId(data.CurrentUuid, insert);
                 if (id > 0)
                 {
                     data.CurrentId = id;
@@ -712,7 +712,7 @@ namespace ElsaFen.LibInternal.Database.SqLite.Services
 
             if (data.CurrentUuid == Guid.Empty && data.CurrentId > 0)
             {
-                Guid guid = ((JalviFenLiteSession)session).GetGuid(data.CurrentId);
+                Guid guid = ((ISqLiteSession)session).GetGuid(data.CurrentId);
                 if (guid != Guid.Empty)
                 {
                     data.CurrentUuid = guid;
@@ -724,7 +724,7 @@ namespace ElsaFen.LibInternal.Database.SqLite.Services
         /// To reduce the database size.
         /// </summary>
         /// <param name="session">The session.</param>
-        public void CleanUp(JalviFenLiteSession session)
+        public void CleanUp(ISqLiteSession session)
         {
             // VACUUM rebuilds the whole file to reclaim free pages. SQLite refuses it inside an
             // open transaction.
@@ -910,7 +910,7 @@ namespace ElsaFen.LibInternal.Database.SqLite.Services
             // result of GetId is stored even when the Guid is unknown.
             if (ent.CurrentId == 0)
             {
-                long id = ((JalviFenLiteSession)session).GetId(ent.CurrentUuid, insert);
+                long id = ((ISqLiteSession)session).GetId(ent.CurrentUuid, insert);
                 ent.CurrentId = id;
             }
 
@@ -919,7 +919,7 @@ namespace ElsaFen.LibInternal.Database.SqLite.Services
             {
                 if (entBase.BaseId == 0)
                 {
-                    long id = ((JalviFenLiteSession)session).GetId(entBase.BaseUuid, insert);
+                    long id = ((ISqLiteSession)session).GetId(entBase.BaseUuid, insert);
                     entBase.BaseId = id;
                 }
             }
@@ -929,7 +929,7 @@ namespace ElsaFen.LibInternal.Database.SqLite.Services
             {
                 if (nhTrendData.CharacteristicValueConfigBaseId == 0)
                 {
-                    long id = ((JalviFenLiteSession)session).GetId(nhTrendData.CharacteristicValueConfigBaseUuid, insert);
+                    long id = ((ISqLiteSession)session).GetId(nhTrendData.CharacteristicValueConfigBaseUuid, insert);
                     nhTrendData.CharacteristicValueConfigBaseId = id;
                 }
             }
@@ -939,7 +939,7 @@ namespace ElsaFen.LibInternal.Database.SqLite.Services
             {
                 if (nhClassificationData.CharacteristicValueConfigBaseId == 0)
                 {
-                    long id = ((JalviFenLiteSession)session).GetId(nhClassificationData.CharacteristicValueConfigBaseUuid, insert);
+                    long id = ((ISqLiteSession)session).GetId(nhClassificationData.CharacteristicValueConfigBaseUuid, insert);
                     nhClassificationData.CharacteristicValueConfigBaseId = id;
                 }
             }
@@ -950,7 +950,7 @@ namespace ElsaFen.LibInternal.Database.SqLite.Services
                 // Nullable keys count as missing when they are null or 0.
                 if (nhMeasurementData.SpectrumCurrentId == null || nhMeasurementData.SpectrumCurrentId == 0)
                 {
-                    long id = ((JalviFenLiteSession)session).GetId(nhMeasurementData.SpectrumCurrentUuid, insert);
+                    long id = ((ISqLiteSession)session).GetId(nhMeasurementData.SpectrumCurrentUuid, insert);
                     nhMeasurementData.SpectrumCurrentId = id;
                 }
             }
@@ -964,7 +964,7 @@ namespace ElsaFen.LibInternal.Database.SqLite.Services
                     // Guid.Empty.
                     if (nhDevice.LastFetchedJobDataUuid != null)
                     {
-                        long id = ((JalviFenLiteSession)session).GetId(nhDevice.LastFetchedJobDataUuid.GetValueOrDefault(), insert);
+                        long id = ((ISqLiteSession)session).GetId(nhDevice.LastFetchedJobDataUuid.GetValueOrDefault(), insert);
                         nhDevice.LastFetchedJobDataId = id;
                     }
                 }
@@ -977,7 +977,7 @@ namespace ElsaFen.LibInternal.Database.SqLite.Services
                 {
                     if (nhOutputConfig.Unit != null)
                     {
-                        long id = ((JalviFenLiteSession)session).GetId(nhOutputConfig.Unit.GetValueOrDefault(), insert);
+                        long id = ((ISqLiteSession)session).GetId(nhOutputConfig.Unit.GetValueOrDefault(), insert);
                         nhOutputConfig.UnitId = id;
                     }
                 }
@@ -989,7 +989,7 @@ namespace ElsaFen.LibInternal.Database.SqLite.Services
                 // Guid.Empty means no unit is referenced, so no lookup is made.
                 if (nhCharacteristicValueConfig.UnitId == 0 && nhCharacteristicValueConfig.Unit != Guid.Empty)
                 {
-                    long id = ((JalviFenLiteSession)session).GetId(nhCharacteristicValueConfig.Unit, insert);
+                    long id = ((ISqLiteSession)session).GetId(nhCharacteristicValueConfig.Unit, insert);
                     nhCharacteristicValueConfig.UnitId = id;
                 }
             }
@@ -999,7 +999,7 @@ namespace ElsaFen.LibInternal.Database.SqLite.Services
             {
                 if (nhMeasurementConfig.UnitId == 0 && nhMeasurementConfig.Unit != Guid.Empty)
                 {
-                    long id = ((JalviFenLiteSession)session).GetId(nhMeasurementConfig.Unit, insert);
+                    long id = ((ISqLiteSession)session).GetId(nhMeasurementConfig.Unit, insert);
                     nhMeasurementConfig.UnitId = id;
                 }
             }
@@ -1009,7 +1009,7 @@ namespace ElsaFen.LibInternal.Database.SqLite.Services
             {
                 if (nhLogicalInputChannel.UnitId == 0 && nhLogicalInputChannel.Unit != Guid.Empty)
                 {
-                    long id = ((JalviFenLiteSession)session).GetId(nhLogicalInputChannel.Unit, insert);
+                    long id = ((ISqLiteSession)session).GetId(nhLogicalInputChannel.Unit, insert);
                     nhLogicalInputChannel.UnitId = id;
                 }
             }
@@ -1043,7 +1043,7 @@ namespace ElsaFen.LibInternal.Database.SqLite.Services
                     int delNo = DeleteGuidId(newCriteria, TransactionMode.UseSessionTransaction, session);
                     if (delNo == 1)
                     {
-                        ((JalviFenLiteSession)session).RemoveGuid(id);
+                        ((ISqLiteSession)session).RemoveGuid(id);
                         check -= delNo;
                     }
                 }
@@ -1100,7 +1100,7 @@ namespace ElsaFen.LibInternal.Database.SqLite.Services
                 // created here.
                 if (criteriaProperties[n].Value is Guid)
                 {
-                    long id = ((JalviFenLiteSession)session).GetId((Guid)criteriaProperties[n].Value, false);
+                    long id = ((ISqLiteSession)session).GetId((Guid)criteriaProperties[n].Value, false);
                     if (id > 0)
                     {
                         criteriaProperties[n].PropertyName = criteriaProperties[n].PropertyName.Replace("Uuid", "Id");
@@ -1164,7 +1164,7 @@ namespace ElsaFen.LibInternal.Database.SqLite.Services
             {
                 if (prop.Key == "CurrentUuid")
                 {
-                    long id = ((JalviFenLiteSession)session).GetId((Guid)properties["CurrentUuid"], insert);
+                    long id = ((ISqLiteSession)session).GetId((Guid)properties["CurrentUuid"], insert);
                     // The key keeps the name "CurrentUuid", but its value becomes the numeric id.
                     // An unknown Guid gives 0 when not inserting. When inserting, an id below 1
                     // throws.
@@ -1183,7 +1183,7 @@ namespace ElsaFen.LibInternal.Database.SqLite.Services
                 }
                 else if (prop.Key == "BaseUuid")
                 {
-                    long id = ((JalviFenLiteSession)session).GetId((Guid)prop.Value, insert);
+                    long id = ((ISqLiteSession)session).GetId((Guid)prop.Value, insert);
                     properties["BaseUuid"] = 0;
                     if (id < 1)
                     {
@@ -1218,7 +1218,7 @@ namespace ElsaFen.LibInternal.Database.SqLite.Services
                     if (prop.Value is Guid)
                     {
                         guid = (Guid)prop.Value;
-                        long id = ((JalviFenLiteSession)session).GetId(guid, insert);
+                        long id = ((ISqLiteSession)session).GetId(guid, insert);
                         if (id < 1)
                         {
                             properties[prop.Key] = 0;
@@ -1277,7 +1277,7 @@ namespace ElsaFen.LibInternal.Database.SqLite.Services
                 List<long> guids = new List<long>();
                 foreach (Guid value in values)
                 {
-                    long id = ((JalviFenLiteSession)session).GetId(value, insert);
+                    long id = ((ISqLiteSession)session).GetId(value, insert);
                     if (id < 1)
                     {
                         if (insert)
@@ -1296,7 +1296,7 @@ namespace ElsaFen.LibInternal.Database.SqLite.Services
 
             // A single value must be a Guid, otherwise the cast throws InvalidCastException. An
             // unknown Guid gives 0 without insert and throws with insert.
-            long valueId = ((JalviFenLiteSession)session).GetId((Guid)obj, insert);
+            long valueId = ((ISqLiteSession)session).GetId((Guid)obj, insert);
             if (valueId < 1)
             {
                 if (insert)
@@ -1325,13 +1325,13 @@ namespace ElsaFen.LibInternal.Database.SqLite.Services
                 if (ret.Key.Contains("CurrentId"))
                 {
                     long currentId = (long)ret.Value;
-                    Guid guid = ((JalviFenLiteSession)session).GetGuid(currentId);
+                    Guid guid = ((ISqLiteSession)session).GetGuid(currentId);
                     res.Add(ret.Key.Replace("CurrentId", "CurrentUuid"), guid);
                     res.Remove(ret.Key);
                 }
                 else if (ret.Key.Contains("BaseId"))
                 {
-                    Guid guid = ((JalviFenLiteSession)session).GetGuid((long)ret.Value);
+                    Guid guid = ((ISqLiteSession)session).GetGuid((long)ret.Value);
                     res.Add(ret.Key.Replace("BaseId", "BaseUuid"), guid);
                     res.Remove(ret.Key);
                 }

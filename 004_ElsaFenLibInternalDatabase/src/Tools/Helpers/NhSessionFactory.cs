@@ -185,13 +185,13 @@ namespace ElsaFen.LibInternal.Database.Tools.Helpers
             else
             {
                 newSession = sessionFactory.OpenSession(interceptor);
-                // With SQLite and an interceptor, the session is wrapped as an JalviFenLiteSession, and
+                // With SQLite and an interceptor, the session is wrapped as an ISqLiteSession, and
                 // the interceptor is given that wrapper to use.
                 if (Dialect == typeof(SQLiteDialect))
                 {
-                    // A session that already implements JalviFenLiteSession is used as it is and not
+                    // A session that already implements ISqLiteSession is used as it is and not
                     // wrapped a second time.
-                    if (!(newSession is JalviFenLiteSession sqliteSession))
+                    if (!(newSession is ISqLiteSession sqliteSession))
                     {
                         sqliteSession = new SqLiteSession(newSession);
                         newSession = sqliteSession;

@@ -15,7 +15,7 @@ namespace ElsaFen.LibInternal.Tools.Database.Interfaces
         /// Used to set a reference to the corresponding session due to parameter insertion accessing an already opened
         /// session (NHibernate does not work with "multiple" open sessions).
         /// </summary>
-        JalviFenLiteSession Session
+        ISqLiteSession Session
         {
             // The property is set-only because the interceptor must reuse an already open session
             // rather than opening a second one.

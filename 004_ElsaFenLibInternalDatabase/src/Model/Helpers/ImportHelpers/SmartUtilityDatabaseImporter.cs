@@ -261,7 +261,7 @@ namespace ElsaFen.LibInternal.Database.Model.Helpers.ImportHelpers
                 DestinationDataLayer = smartUtilityDatabaseService.GetDataManagementService(destinationDbPath, true, true);
 
                 DatabaseDataLayer = new Writer.DataLayer.NhDatabaseDataLayer { DataLayerService = DestinationDataLayer };
-                ((JalviFenLiteSession)DatabaseDataLayer.DataLayerService.CurrentSession).RefreshGuidIpMappings(true);
+                ((ISqLiteSession)DatabaseDataLayer.DataLayerService.CurrentSession).RefreshGuidIpMappings(true);
 
                 var destinationDevices = DestinationDataLayer.LoadEntities<NhDevice>(LoadActiveOptions.OnlyActive);
 

@@ -199,7 +199,7 @@ namespace ElsaFen.LibInternal.Database.Model.Helpers.NhSession
 
 	public class SqLiteInterceptor : EmptyInterceptor, ISqliteInterceptor
 	{
-		public JalviFenLiteSession Session { get; set; }
+		public ISqLiteSession Session { get; set; }
 
 		public override bool OnLoad(object entity, object id, object[] state, string[] propertyNames, IType[] types)
 		{

@@ -20,7 +20,7 @@ namespace ElsaFen.LibInternal.Database.Model.Helpers.NhSession
     /// kept in <see cref="DictionaryCache"/> per connection string, so all sessions of one
     /// database share it. Every <see cref="ISession"/> member is handed to the wrapped session.
     /// </summary>
-    public class SqLiteSession : JalviFenLiteSession
+    public class SqLiteSession : ISqLiteSession
     {
         /// <summary>
         /// The translation is read again from the database after this time, unless forced.
@@ -38,7 +38,7 @@ namespace ElsaFen.LibInternal.Database.Model.Helpers.NhSession
             this.inner = inner ?? throw new ArgumentNullException(nameof(inner));
         }
 
-        #region JalviFenLiteSession
+        #region ISqLiteSession
 
         /// <inheritdoc />
         public long GetId(Guid guid, bool insert = false)

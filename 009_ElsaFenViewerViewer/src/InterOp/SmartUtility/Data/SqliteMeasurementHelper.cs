@@ -471,7 +471,7 @@ namespace ElsaFen.Viewer.Viewer.InterOp.SmartUtility.Data
                 {
                     sqlExecuted = true;
 
-                    var session = (JalviFenLiteSession)layer.DataLayerService.CurrentSession;
+                    var session = (ISqLiteSession)layer.DataLayerService.CurrentSession;
                     // The database id is looked up by CurrentUuid rather than trusting
                     // entity.CurrentId, so an entity built in memory with a uuid already stored in
                     // the file is updated instead of inserted twice.

@@ -261,7 +261,7 @@ namespace ElsaFen.LibInternal.Database.Model.Helpers.ImportHelpers.Base
         /// </summary>
         private void PatchReferences(NhCurrentUuidEntity entity, HashSet<Type> typesToPatch, bool resetIds)
         {
-            var session = DestinationDataLayer?.CurrentSession as JalviFenLiteSession;
+            var session = DestinationDataLayer?.CurrentSession as ISqLiteSession;
             foreach (var property in entity.GetType().GetProperties(BindingFlags.Public | BindingFlags.Instance))
             {
                 if (!typeof(NhCurrentUuidEntity).IsAssignableFrom(property.PropertyType) || !property.CanWrite || property.GetIndexParameters().Length > 0)

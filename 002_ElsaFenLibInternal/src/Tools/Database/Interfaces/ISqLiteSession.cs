@@ -9,7 +9,7 @@ namespace ElsaFen.LibInternal.Tools.Database.Interfaces
     /// <summary>
     /// 
     /// </summary>
-    public interface JalviFenLiteSession : ISession
+    public interface ISqLiteSession : ISession
     {
         /// <summary>
         /// Interface for the SqLite sessions.

@@ -6,11 +6,11 @@ namespace ElsaFen.LibInternal.Basics.Interfaces.Database
     /// <summary>
     /// Wrapper interface for session cleanup.
     /// </summary>
-    public interface JalviFenLiteDatalayerService : IDataLayerService, IDisposable {
+    public interface ISqLiteDatalayerService : IDataLayerService, IDisposable {
         /// <summary>
         /// Cleanups the given session.
         /// </summary>
         /// <param name="session">The session.</param>
-        void CleanUp(JalviFenLiteSession session);
+        void CleanUp(ISqLiteSession session);
     }
 }
