@@ -115,7 +115,7 @@ namespace ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities
 									propertyValue = reader.ReadElementContentAsString();
 									// Invariant culture matches ToXml, so "0.5" parses the same on
 									// any machine culture.
-									BallSpinFrequency = double.Parse(propertyValue, (IFormatProvider) CultureInfo.InvariantCulture);
+									BallSpinFrequency = double.Parse(propertyValue, CultureInfo.InvariantCulture);
 								}
 								else if (YYXmlName.IsProperty("BaseUuid", propertyName))
 								{
@@ -199,14 +199,14 @@ namespace ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities
 									rdoName = "FundamentalTrainFrequency";
 									rdoPropertyType = typeof (double);
 									propertyValue = reader.ReadElementContentAsString();
-									FundamentalTrainFrequency = double.Parse(propertyValue, (IFormatProvider) CultureInfo.InvariantCulture);
+									FundamentalTrainFrequency = double.Parse(propertyValue, CultureInfo.InvariantCulture);
 								}
 								else if (YYXmlName.IsProperty("InnerRaceFrequency", propertyName))
 								{
 									rdoName = "InnerRaceFrequency";
 									rdoPropertyType = typeof (double);
 									propertyValue = reader.ReadElementContentAsString();
-									InnerRaceFrequency = double.Parse(propertyValue, (IFormatProvider) CultureInfo.InvariantCulture);
+									InnerRaceFrequency = double.Parse(propertyValue, CultureInfo.InvariantCulture);
 								}
 								else if (YYXmlName.IsProperty("Name", propertyName))
 								{
@@ -220,7 +220,7 @@ namespace ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities
 									rdoName = "OuterRaceFrequency";
 									rdoPropertyType = typeof (double);
 									propertyValue = reader.ReadElementContentAsString();
-									OuterRaceFrequency = double.Parse(propertyValue, (IFormatProvider) CultureInfo.InvariantCulture);
+									OuterRaceFrequency = double.Parse(propertyValue, CultureInfo.InvariantCulture);
 								}
 								else if (YYXmlName.IsProperty("ReadOnly", propertyName))
 								{

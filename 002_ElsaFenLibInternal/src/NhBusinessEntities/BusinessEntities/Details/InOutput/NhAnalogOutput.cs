@@ -83,7 +83,7 @@ namespace ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Details.InOutp
       string content = string.Empty;
       string rootTag = reader.LocalName;
       string propertyName = string.Empty;
-      Type type = (Type) null;
+      Type type = null;
       try
       {
         reader.Read();
@@ -105,13 +105,13 @@ namespace ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Details.InOutp
                 switch (nameHelper.GetPropertyName("Item", currentTag))
                 {
                   case "Current":
-                    Item = (object) new NhOutputCurrent();
+                    Item = new NhOutputCurrent();
                     ((NhOutputCurrent) Item).FromXml(reader);
                     // The nested reader leaves the cursor after the child, so the loop continues
                     // without another Read.
                     continue;
                   case "Voltage":
-                    Item = (object) new NhOutputVoltage();
+                    Item = new NhOutputVoltage();
                     ((NhOutputVoltage) Item).FromXml(reader);
                     continue;
                   default:
@@ -127,17 +127,17 @@ namespace ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Details.InOutp
                 content = reader.ReadElementContentAsString();
                 // Parsed with the invariant culture and rounded to six decimals, matching what
                 // ToXml writes, so a value survives a round trip; 1.23456789 becomes 1.234568.
-                Offset = Math.Round(double.Parse(content, (IFormatProvider) CultureInfo.InvariantCulture), 6);
+                Offset = Math.Round(double.Parse(content, CultureInfo.InvariantCulture), 6);
               }
               else if (nameHelper.IsProperty("Scaling", currentTag))
               {
                 propertyName = "Scaling";
                 type = typeof (double);
                 content = reader.ReadElementContentAsString();
-                Scaling = Math.Round(double.Parse(content, (IFormatProvider) CultureInfo.InvariantCulture), 6);
+                Scaling = Math.Round(double.Parse(content, CultureInfo.InvariantCulture), 6);
               }
               else
-                throw new NhXmlReaderException(Basics.Enumerations.NhXmlReaderExceptionEnum.TagNotFound, this.GetType(), rootTag, currentTag, "", (Exception) null, "", (Type) null);
+                throw new NhXmlReaderException(Basics.Enumerations.NhXmlReaderExceptionEnum.TagNotFound, this.GetType(), rootTag, currentTag, "", null, "", null);
             }
             else
               reader.Read();
@@ -181,12 +181,12 @@ namespace ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Details.InOutp
       {
         writer.WriteProcessingInstruction("xml", "version=\"1.0\"");
         writer.WriteStartElement(xmlNameHelper.GetXmlClassname());
-        this.ToXml(writer, (XmlNameHelper) null);
+        this.ToXml(writer, null);
         writer.WriteEndElement();
         writer.WriteEndDocument();
       }
       string str = output.ToString();
-      return string.IsNullOrWhiteSpace(str) ? (string) null : str;
+      return string.IsNullOrWhiteSpace(str) ? null : str;
     }
 
     public override void ToXml(XmlWriter writer, XmlNameHelper nameHelper = null)
@@ -195,23 +195,23 @@ namespace ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Details.InOutp
         nameHelper = new XmlNameHelper(typeof (NhAnalogOutput));
       // Offset is written before Scaling; FromXml accepts either order.
       writer.WriteStartElement("Offset");
-      writer.WriteValue(Math.Round(Offset, 6).ToString((IFormatProvider) CultureInfo.InvariantCulture));
+      writer.WriteValue(Math.Round(Offset, 6).ToString(CultureInfo.InvariantCulture));
       writer.WriteEndElement();
       writer.WriteStartElement("Scaling");
-      writer.WriteValue(Math.Round(Scaling, 6).ToString((IFormatProvider) CultureInfo.InvariantCulture));
+      writer.WriteValue(Math.Round(Scaling, 6).ToString(CultureInfo.InvariantCulture));
       writer.WriteEndElement();
       // At most one of Current or Voltage is written, chosen by Item's runtime type; any other
       // type is left out.
       if (Item is NhOutputCurrent && Item != null)
       {
         writer.WriteStartElement("Current");
-        ((NhOutputCurrent) Item).ToXml(writer, (XmlNameHelper) null);
+        ((NhOutputCurrent) Item).ToXml(writer, null);
         writer.WriteEndElement();
       }
       if (!(Item is NhOutputVoltage) || Item == null)
         return;
       writer.WriteStartElement("Voltage");
-      ((NhOutputVoltage) Item).ToXml(writer, (XmlNameHelper) null);
+      ((NhOutputVoltage) Item).ToXml(writer, null);
       writer.WriteEndElement();
     }
   }

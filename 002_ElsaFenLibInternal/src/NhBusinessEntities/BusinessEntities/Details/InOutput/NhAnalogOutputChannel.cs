@@ -76,7 +76,7 @@ namespace ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Details.InOutp
       string content = string.Empty;
       string rootTag = reader.LocalName;
       string propertyName = string.Empty;
-      Type type = (Type) null;
+      Type type = null;
       try
       {
         reader.Read();
@@ -99,7 +99,7 @@ namespace ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Details.InOutp
                 this.DefaultOutputConfig.FromXml(reader);
               }
               else
-                throw new NhXmlReaderException(Basics.Enumerations.NhXmlReaderExceptionEnum.TagNotFound, this.GetType(), rootTag, currentTag, "", (Exception) null, "", (Type) null);
+                throw new NhXmlReaderException(Basics.Enumerations.NhXmlReaderExceptionEnum.TagNotFound, this.GetType(), rootTag, currentTag, "", null, "", null);
             }
             else
               reader.Read();
@@ -138,12 +138,12 @@ namespace ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Details.InOutp
       {
         writer.WriteProcessingInstruction("xml", "version=\"1.0\"");
         writer.WriteStartElement(xmlNameHelper.GetXmlClassname());
-        this.ToXml(writer, (XmlNameHelper) null);
+        this.ToXml(writer, null);
         writer.WriteEndElement();
         writer.WriteEndDocument();
       }
       string str = output.ToString();
-      return string.IsNullOrWhiteSpace(str) ? (string) null : str;
+      return string.IsNullOrWhiteSpace(str) ? null : str;
     }
 
     public override void ToXml(XmlWriter writer, XmlNameHelper nameHelper = null)
@@ -155,7 +155,7 @@ namespace ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Details.InOutp
       if (this.DefaultOutputConfig == null)
         return;
       writer.WriteStartElement("DefaultOutputConfig");
-      this.DefaultOutputConfig.ToXml(writer, (XmlNameHelper) null);
+      this.DefaultOutputConfig.ToXml(writer, null);
       writer.WriteEndElement();
     }
   }
