@@ -588,7 +588,7 @@ namespace ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities
 
             // The result is empty only if nothing was written. A filled entity always produces at
             // least the root element.
-            return string.IsNullOrWhiteSpace(result) ? (string)null : result;
+            return string.IsNullOrWhiteSpace(result) ? null : result;
         }
 
         /// <summary>

@@ -37,7 +37,7 @@ namespace ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Details.InOutp
     {
       if (other == null)
         return false;
-      if ((object) this == (object) other)
+      if (this == other)
         return true;
       return other.Scaling.Equals(Scaling) && other.Offset.Equals(Offset) && object.Equals(other.Item, Item);
     }
@@ -46,7 +46,7 @@ namespace ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Details.InOutp
     {
       if (obj == null)
         return false;
-      if ((object) this == obj)
+      if (this == obj)
         return true;
       return Equals(obj as NhAnalogOutput);
     }

@@ -25,18 +25,18 @@ namespace ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Details.InOutp
     {
       if (other == null)
         return false;
-      if ((object) this == (object) other)
+      if (this == other)
         return true;
       // object.Equals treats two null configurations as equal and otherwise defers to the
       // configuration's own Equals.
-      return object.Equals((object) other.DefaultOutputConfig, (object) this.DefaultOutputConfig);
+      return object.Equals(other.DefaultOutputConfig, this.DefaultOutputConfig);
     }
 
     public override bool Equals(object obj)
     {
       if (obj == null)
         return false;
-      if ((object) this == obj)
+      if (this == obj)
         return true;
       return this.Equals(obj as NhAnalogOutputChannel);
     }
