@@ -200,8 +200,7 @@ namespace ElsaFen.LibInternal.Basics.FileTools
 
     public string GetCombinedExtension(FileInfo splittedFileInfo)
     {
-      var ext = GetOriginalExtension(splittedFileInfo) + splittedFileInfo.Extension;
-      return ext;
+      return GetOriginalExtension(splittedFileInfo) + splittedFileInfo.Extension;
     }
 
     public List<string> GetCombinedExtensions(List<FileInfo> splittedFileInfos)

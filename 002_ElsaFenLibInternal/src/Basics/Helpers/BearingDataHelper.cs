@@ -179,8 +179,7 @@ namespace ElsaFen.LibInternal.Basics.Helpers
       // ReadOnly only and so also returns inactive ones.
       List<NhRelationalObject> whereStatment = new List<NhRelationalObject>{new NhRelationalObject("Active",true, SqlRelationalOperator.Eq),new NhRelationalObject("ReadOnly",false,SqlRelationalOperator.Eq)};
 
-      List<NhBearing> loadedBearings = DataManagementService.LoadEntities<NhBearing>(whereStatment);
-      return loadedBearings;
+      return DataManagementService.LoadEntities<NhBearing>(whereStatment);
     }
 
     public List<NhBearingManufacturer> GetUserDefinedManufacturers()

@@ -22,8 +22,7 @@ namespace ElsaFen.LibInternal.Tools.Report.Helper
                 // deserialization reads from the current position.
                 ms.Write(input, 0, input.Length);
                 ms.Seek(0, SeekOrigin.Begin);
-                var readObject = Serializer.Deserialize<ReportResultHelper>(ms);
-                return readObject;
+                return Serializer.Deserialize<ReportResultHelper>(ms);
             }
         }
     }

@@ -39,8 +39,7 @@ namespace ElsaFen.LibInternal.Tools.UserConfiguration.BusinessEntities
                     return string.Empty;
                 }
 
-                string csAppName = Path.GetFileNameWithoutExtension((new FileInfo(csArgs)).Name);
-                return csAppName;
+                return Path.GetFileNameWithoutExtension((new FileInfo(csArgs)).Name);
             }
         }
 

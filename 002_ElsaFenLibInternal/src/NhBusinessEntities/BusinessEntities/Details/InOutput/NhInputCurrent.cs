@@ -81,8 +81,7 @@ namespace ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Details.InOutp
             {
                 // Hashes only Range, matching Equals, so equal instances always give the same
                 // hash.
-                Int32 result = this.Range.GetHashCode();
-                return result;
+                return this.Range.GetHashCode();
             }
         }
 

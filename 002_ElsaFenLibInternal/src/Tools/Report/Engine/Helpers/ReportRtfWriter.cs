@@ -50,8 +50,7 @@ namespace ElsaFen.LibInternal.Tools.Report.Engine.Helpers
             // the previous output.
             rtf.Clear();
             IterateReport(report);
-            string result = rtf.Rtf;
-            return result;
+            return rtf.Rtf;
         }
 
         public RawRtf ToRawRtf(Report report)
