@@ -3,6 +3,7 @@ using System.IO;
 using System.Text;
 using ElsaFen.LibInternal.Basics.Cryptography;
 using ElsaFen.LibInternal.Basics.StreamingHelper;
+using ElsaFen.LibInternal.Tools.Persistence.Constants;
 using ElsaFen.LibInternal.Tools.Persistence.Helpers;
 
 namespace ElsaFen.LibInternal.Tools.Persistence.BusinessEntities
@@ -137,7 +138,7 @@ namespace ElsaFen.LibInternal.Tools.Persistence.BusinessEntities
 
         protected static Guid ReadGuid(BinaryReader reader)
         {
-            return DataContainerHelper.GetGuidFromBuffer(reader.ReadBytes(16), 0);
+            return DataContainerHelper.GetGuidFromBuffer(reader.ReadBytes(DataFormatConstants.LengthOfAGuid), 0);
         }
 
         protected static void WriteGuid(BinaryWriter writer, Guid guid)

@@ -2,6 +2,7 @@ using System;
 using System.Text;
 using System.Text.RegularExpressions;
 using ElsaFen.LibInternal.Basics.Enumerations;
+using ElsaFen.LibInternal.Tools.Persistence.Constants;
 
 namespace ElsaFen.LibInternal.Tools.Persistence.Helpers
 {
@@ -287,10 +288,10 @@ namespace ElsaFen.LibInternal.Tools.Persistence.Helpers
         /// </summary>
         public static Guid GetGuidFromBuffer(byte[] buffer, int index)
         {
-            byte[] guidBuffer = new Byte[16];
+            byte[] guidBuffer = new Byte[DataFormatConstants.LengthOfAGuid];
 
             // Copy to a new buffer
-            Buffer.BlockCopy(buffer, index, guidBuffer, 0, 16);
+            Buffer.BlockCopy(buffer, index, guidBuffer, 0, DataFormatConstants.LengthOfAGuid);
 
             // Revert bytes
             RevertBytes(4, guidBuffer, 0);
@@ -306,7 +307,7 @@ namespace ElsaFen.LibInternal.Tools.Persistence.Helpers
         /// </summary>
         public static Guid GetGuidFromBuffer(byte[] buffer)
         {
-            return buffer == null || buffer.Length < 16 ? Guid.Empty : GetGuidFromBuffer(buffer, 0);
+            return buffer == null || buffer.Length < DataFormatConstants.LengthOfAGuid ? Guid.Empty : GetGuidFromBuffer(buffer, 0);
         }
 
         /// <summary>
