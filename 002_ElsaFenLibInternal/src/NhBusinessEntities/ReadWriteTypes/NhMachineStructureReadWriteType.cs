@@ -389,50 +389,50 @@ namespace ElsaFen.LibInternal.NhBusinessEntities.ReadWriteTypes {
             // entries than the lists; each entry is wrapped in an element named after its list,
             // which is the name FromXml checks for.
             if (DeviceMachineMaps != null) {
-                foreach (var tmp in DeviceMachineMaps) {
-                    if (tmp != null) {
+                foreach (var deviceMachineMap in DeviceMachineMaps) {
+                    if (deviceMachineMap != null) {
                         writer.WriteStartElement("DeviceMachineMaps");
-                        tmp.ToXml(writer);
+                        deviceMachineMap.ToXml(writer);
                         writer.WriteEndElement();
                     }
                 }
             }
 
             if (ExternalSources != null) {
-                foreach (var tmp in ExternalSources) {
-                    if (tmp != null) {
+                foreach (var externalSource in ExternalSources) {
+                    if (externalSource != null) {
                         writer.WriteStartElement("ExternalSources");
-                        tmp.ToXml(writer);
+                        externalSource.ToXml(writer);
                         writer.WriteEndElement();
                     }
                 }
             }
 
             if (MachineBearingMaps != null) {
-                foreach (var tmp in MachineBearingMaps) {
-                    if (tmp != null) {
+                foreach (var machineBearingMap in MachineBearingMaps) {
+                    if (machineBearingMap != null) {
                         writer.WriteStartElement("MachineBearingMaps");
-                        tmp.ToXml(writer);
+                        machineBearingMap.ToXml(writer);
                         writer.WriteEndElement();
                     }
                 }
             }
 
             if (Machines != null) {
-                foreach (var tmp in Machines) {
-                    if (tmp != null) {
+                foreach (var machine in Machines) {
+                    if (machine != null) {
                         writer.WriteStartElement("Machines");
-                        tmp.ToXml(writer);
+                        machine.ToXml(writer);
                         writer.WriteEndElement();
                     }
                 }
             }
 
             if (Structures != null) {
-                foreach (var tmp in Structures) {
-                    if (tmp != null) {
+                foreach (var structure in Structures) {
+                    if (structure != null) {
                         writer.WriteStartElement("Structures");
-                        tmp.ToXml(writer);
+                        structure.ToXml(writer);
                         writer.WriteEndElement();
                     }
                 }

@@ -65,20 +65,20 @@ namespace ElsaFen.LibInternal.Tools.Persistence.BusinessEntities
             int baseIndex = dataArray.Length;
             // Each sample takes this many bytes, so item i starts at baseIndex + i * itemLen.
             int itemLen = DataContainerHelper.GetLengthOfSampleType(binaryHeader.SampleType);
-            byte[] tmp = dataArray;
+            byte[] grownData = dataArray;
             // Array.Resize copies the existing bytes into a larger array. The field is replaced
             // only after every new sample has been written.
-            Array.Resize(ref tmp, baseIndex + itemLen * dataItems.Length);
+            Array.Resize(ref grownData, baseIndex + itemLen * dataItems.Length);
             for (int index = 0; index < dataItems.Length; index++)
             {
                 byte[] bytes = DataContainerHelper.ConvertDoubleToSampleArray(binaryHeader.SampleType, dataItems[index] / binaryHeader.ScalingFactor + binaryHeader.Offset);
-                System.Buffer.BlockCopy(bytes, 0, tmp, baseIndex + index * itemLen, bytes.Length);
+                System.Buffer.BlockCopy(bytes, 0, grownData, baseIndex + index * itemLen, bytes.Length);
                 binaryHeader.SampleCount++;
             }
-            dataArray = tmp;
+            dataArray = grownData;
             // ByteCount here is the uncompressed length. SaveToStream overwrites it with the
             // length actually written.
-            binaryHeader.ByteCount = tmp.Length;
+            binaryHeader.ByteCount = grownData.Length;
         }
 
         public void Clear()
