@@ -35,58 +35,58 @@ public partial class PatchReadWriteTypes
 		// the characteristic values to stay consistent with them.
 		foreach (NhTemplateCharacteristicValueConfigMap templateCharacteristicValueConfigMap in configuration.Configuration.TemplateCharacteristicValueConfigMaps)
 		{
-			Guid? templateGuid4 = templateCharacteristicValueConfigMap.TemplateGuid;
-			if (templateGuid4.GetValueOrDefault() == new Guid("96724211-DD85-4BFF-935C-ED8881CE011C") || templateGuid4.GetValueOrDefault() == new Guid("96724211-DD85-4BFF-935C-ED8881CF0134"))
+			Guid? mapTemplateGuid = templateCharacteristicValueConfigMap.TemplateGuid;
+			if (mapTemplateGuid.GetValueOrDefault() == new Guid("96724211-DD85-4BFF-935C-ED8881CE011C") || mapTemplateGuid.GetValueOrDefault() == new Guid("96724211-DD85-4BFF-935C-ED8881CF0134"))
 			{
 				templateCharacteristicValueConfigMap.TemplateGuid = (Guid?)new Guid("96724211-DD85-4BFF-935C-ED8881CF0163");
 			}
-			templateGuid4 = templateCharacteristicValueConfigMap.TemplateGuid;
-			if (templateGuid4.GetValueOrDefault() == new Guid("96724211-dd85-4bff-935c-ed8881ce0033"))
+			mapTemplateGuid = templateCharacteristicValueConfigMap.TemplateGuid;
+			if (mapTemplateGuid.GetValueOrDefault() == new Guid("96724211-dd85-4bff-935c-ed8881ce0033"))
 			{
 				templateCharacteristicValueConfigMap.TemplateGuid = (Guid?)new Guid("96724211-dd85-4bff-935c-ed8881cf0165");
 			}
 		}
-		using List<NhJobConfig>.Enumerator enumerator5 = configuration.Configuration.JobConfigs.GetEnumerator();
-		while (enumerator5.MoveNext())
+		using List<NhJobConfig>.Enumerator jobConfigEnumerator = configuration.Configuration.JobConfigs.GetEnumerator();
+		while (jobConfigEnumerator.MoveNext())
 		{
-			NhJobConfig jobConfig = enumerator5.Current;
+			NhJobConfig jobConfig = jobConfigEnumerator.Current;
 			Console.WriteLine("Parent: " + jobConfig.ParentCharacteristicValue.Name + " template: " + jobConfig.ParentCharacteristicValue.TemplateGuid.GetValueOrDefault().ToString());
-			Guid? templateGuid7 = jobConfig.ParentCharacteristicValue.TemplateGuid;
-			Guid valueOrDefault = templateGuid7.GetValueOrDefault();
+			Guid? parentTemplateGuid = jobConfig.ParentCharacteristicValue.TemplateGuid;
+			Guid parentTemplateGuidValue = parentTemplateGuid.GetValueOrDefault();
 			// Only jobs whose parent characteristic value now uses the ...0163 replacement
 			// template are handled. This includes values just remapped above, so this loop has to
 			// run after the remap.
-			if (!templateGuid7.HasValue || !(valueOrDefault == new Guid("96724211-DD85-4BFF-935C-ED8881CF0163")))
+			if (!parentTemplateGuid.HasValue || !(parentTemplateGuidValue == new Guid("96724211-DD85-4BFF-935C-ED8881CF0163")))
 			{
 				continue;
 			}
-			List<NhTemplateCharacteristicValueConfigMap> list = new List<NhTemplateCharacteristicValueConfigMap>();
-			string text = string.Empty;
-			string text2 = string.Empty;
+			List<NhTemplateCharacteristicValueConfigMap> parentMaps = new List<NhTemplateCharacteristicValueConfigMap>();
+			string pulleyDiameter = string.Empty;
+			string sheaveDiameter = string.Empty;
 			// Collects the pulley and sheave diameters from the maps that belong to this parent
 			// characteristic value.
-			foreach (NhTemplateCharacteristicValueConfigMap templateCharacteristicValueConfigMap2 in configuration.Configuration.TemplateCharacteristicValueConfigMaps)
+			foreach (NhTemplateCharacteristicValueConfigMap templateMap in configuration.Configuration.TemplateCharacteristicValueConfigMaps)
 			{
-				Guid? characteristicValueConfigGuid = templateCharacteristicValueConfigMap2.CharacteristicValueConfigGuid;
-				Guid valueOrDefault2 = characteristicValueConfigGuid.GetValueOrDefault();
-				if (!characteristicValueConfigGuid.HasValue || !(valueOrDefault2 == ((NhCurrentUuidEntity)jobConfig.ParentCharacteristicValue).CurrentUuid))
+				Guid? characteristicValueConfigGuid = templateMap.CharacteristicValueConfigGuid;
+				Guid mapCharacteristicValueConfigGuid = characteristicValueConfigGuid.GetValueOrDefault();
+				if (!characteristicValueConfigGuid.HasValue || !(mapCharacteristicValueConfigGuid == ((NhCurrentUuidEntity)jobConfig.ParentCharacteristicValue).CurrentUuid))
 				{
 					continue;
 				}
-				if (templateCharacteristicValueConfigMap2.TemplateInputId.Contains("pulley_diameter"))
+				if (templateMap.TemplateInputId.Contains("pulley_diameter"))
 				{
-					text = templateCharacteristicValueConfigMap2.Value;
+					pulleyDiameter = templateMap.Value;
 				}
-				if (templateCharacteristicValueConfigMap2.TemplateInputId.Contains("sheave_diameter"))
+				if (templateMap.TemplateInputId.Contains("sheave_diameter"))
 				{
-					text2 = templateCharacteristicValueConfigMap2.Value;
+					sheaveDiameter = templateMap.Value;
 				}
-				list.Add(templateCharacteristicValueConfigMap2);
+				parentMaps.Add(templateMap);
 			}
 			// Sheave inputs are dropped only when both diameters are equal, e.g. "120" and "120".
 			// When neither input exists, both stay string.Empty and also count as equal. Different
 			// values keep the job unchanged.
-			if (!(text2 == text))
+			if (!(sheaveDiameter == pulleyDiameter))
 			{
 				continue;
 			}
@@ -371,8 +371,8 @@ public partial class PatchReadWriteTypes
 
 	private void Handle14Config(NhConfigurationReadWriteType configuration, Guid triggerValidatorJobCurrentGuid, Guid theDevice, NhCharacteristicValueConfig theCharacteristicValueOfTheTriggerValidatorJob)
 	{
-		List<Tuple<NhMeasurementConfig, IGeneratesNhMeasurement>> list = new List<Tuple<NhMeasurementConfig, IGeneratesNhMeasurement>>();
-		Dictionary<Guid, IGeneratesNhMeasurement> dictionary = new Dictionary<Guid, IGeneratesNhMeasurement>();
+		List<Tuple<NhMeasurementConfig, IGeneratesNhMeasurement>> measurementConfigsWithGenerator = new List<Tuple<NhMeasurementConfig, IGeneratesNhMeasurement>>();
+		Dictionary<Guid, IGeneratesNhMeasurement> generatorsByMeasurementConfig = new Dictionary<Guid, IGeneratesNhMeasurement>();
 		if (configuration.Triggers != null)
 		{
 			foreach (NhTrigger trigger in configuration.Triggers)
@@ -380,23 +380,23 @@ public partial class PatchReadWriteTypes
 				// Dictionary.Add throws ArgumentException on a duplicate key. That happens if two
 				// triggers or validators share a measurement config, including a trigger and a
 				// validator together, or if two have a null guid, which reads as Guid.Empty.
-				dictionary.Add(trigger.MeasurementConfigGuid.GetValueOrDefault(), trigger);
+				generatorsByMeasurementConfig.Add(trigger.MeasurementConfigGuid.GetValueOrDefault(), trigger);
 			}
 		}
 		if (configuration.Validators != null)
 		{
 			foreach (NhValidator validator in configuration.Validators)
 			{
-				dictionary.Add(validator.MeasurementConfigGuid.GetValueOrDefault(), validator);
+				generatorsByMeasurementConfig.Add(validator.MeasurementConfigGuid.GetValueOrDefault(), validator);
 			}
 		}
 		if (configuration.MeasurementConfigs != null)
 		{
 			foreach (NhMeasurementConfig measurementConfig in configuration.MeasurementConfigs)
 			{
-				if (dictionary.TryGetValue(((NhCurrentUuidEntity)measurementConfig).CurrentUuid, out var value))
+				if (generatorsByMeasurementConfig.TryGetValue(((NhCurrentUuidEntity)measurementConfig).CurrentUuid, out var value))
 				{
-					list.Add(new Tuple<NhMeasurementConfig, IGeneratesNhMeasurement>(measurementConfig, value));
+					measurementConfigsWithGenerator.Add(new Tuple<NhMeasurementConfig, IGeneratesNhMeasurement>(measurementConfig, value));
 				}
 			}
 		}
@@ -406,7 +406,7 @@ public partial class PatchReadWriteTypes
 		{
 			return;
 		}
-		foreach (Tuple<NhMeasurementConfig, IGeneratesNhMeasurement> item in list)
+		foreach (Tuple<NhMeasurementConfig, IGeneratesNhMeasurement> item in measurementConfigsWithGenerator)
 		{
 			// The measurement config is moved to the trigger/validator job even when no
 			// characteristic value is generated for it.
@@ -417,10 +417,10 @@ public partial class PatchReadWriteTypes
 			if (nhCharacteristicValueConfig != null)
 			{
 				configuration.CharacteristicValueConfigs.Add(nhCharacteristicValueConfig);
-				NhCharacteristicValueConfigMeasurementConfigMap item2 = GenerateCvMeasMapping(nhCharacteristicValueConfig, item.Item1);
-				configuration.CharacteristicValueConfigMeasurementConfigMaps.Add(item2);
-				NhCharacteristicValueConfigCharacteristicValueConfigMap item3 = GenerateCvCvMapping(nhCharacteristicValueConfig, theCharacteristicValueOfTheTriggerValidatorJob);
-				configuration.CharacteristicValueConfigCharacteristicValueConfigMaps.Add(item3);
+				NhCharacteristicValueConfigMeasurementConfigMap measurementMap = GenerateCvMeasMapping(nhCharacteristicValueConfig, item.Item1);
+				configuration.CharacteristicValueConfigMeasurementConfigMaps.Add(measurementMap);
+				NhCharacteristicValueConfigCharacteristicValueConfigMap parentMap = GenerateCvCvMapping(nhCharacteristicValueConfig, theCharacteristicValueOfTheTriggerValidatorJob);
+				configuration.CharacteristicValueConfigCharacteristicValueConfigMaps.Add(parentMap);
 			}
 		}
 	}
