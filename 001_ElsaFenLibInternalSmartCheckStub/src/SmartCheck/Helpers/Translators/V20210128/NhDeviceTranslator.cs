@@ -19,63 +19,59 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
         {
           Active = value.Active
         };
-        Guid baseUuid = ((NhBusinessEntities.BusinessEntities.Base.NhBaseUuidEntity) value).BaseUuid;
-        deviceType.BaseUuid = baseUuid.ToString();
-        DateTime? changeDate = value.ChangeDate;
+        Guid uuid = ((NhBusinessEntities.BusinessEntities.Base.NhBaseUuidEntity) value).BaseUuid;
+        deviceType.BaseUuid = uuid.ToString();
+        DateTime? optionalDate = value.ChangeDate;
         // A null ChangeDate goes out as DateTime.MinValue; the Specified flag on the next step is
         // what tells the contract to leave the field out.
-        deviceType.ChangeDate = changeDate.GetValueOrDefault();
-        changeDate = value.ChangeDate;
-        deviceType.ChangeDateSpecified = changeDate.HasValue;
-        DeviceType service1 = deviceType;
-        Guid? changeUser = value.ChangeUser;
+        deviceType.ChangeDate = optionalDate.GetValueOrDefault();
+        optionalDate = value.ChangeDate;
+        deviceType.ChangeDateSpecified = optionalDate.HasValue;
+        Guid? optionalGuid = value.ChangeUser;
         // A missing change user is sent as a null string rather than an empty Guid text.
-        string str1 = changeUser?.ToString();
-        service1.ChangeUser = str1;
-        changeDate = value.CreateDate;
-        deviceType.CreateDate = changeDate.GetValueOrDefault();
-        changeDate = value.CreateDate;
-        deviceType.CreateDateSpecified = changeDate.HasValue;
-        changeUser = value.CreateUser;
-        DeviceType deviceType2 = deviceType;
-        string str2;
-        if (!changeUser.HasValue)
+        deviceType.ChangeUser = optionalGuid?.ToString();
+        optionalDate = value.CreateDate;
+        deviceType.CreateDate = optionalDate.GetValueOrDefault();
+        optionalDate = value.CreateDate;
+        deviceType.CreateDateSpecified = optionalDate.HasValue;
+        optionalGuid = value.CreateUser;
+        string createUserText;
+        if (!optionalGuid.HasValue)
         {
-          str2 = (string) null;
+          createUserText = (string) null;
         }
         else
         {
-          changeUser = value.CreateUser;
-          str2 = changeUser.ToString();
+          optionalGuid = value.CreateUser;
+          createUserText = optionalGuid.ToString();
         }
-        deviceType2.CreateUser = str2;
-        baseUuid = ((NhBusinessEntities.BusinessEntities.Base.NhCurrentUuidEntity) value).CurrentUuid;
-        deviceType.CurrentUuid = baseUuid.ToString();
+        deviceType.CreateUser = createUserText;
+        uuid = ((NhBusinessEntities.BusinessEntities.Base.NhCurrentUuidEntity) value).CurrentUuid;
+        deviceType.CurrentUuid = uuid.ToString();
         // Device details go through the shared translation service, so their conversion rules live
         // in whichever translator is registered for them.
         deviceType.DeviceDetails = service.Translate<DeviceDetailsXmlType>((object) value.DeviceDetailsObject);
-        changeUser = value.DeviceTypeGuid;
+        optionalGuid = value.DeviceTypeGuid;
         // DeviceTypeGuid and StructureGuid are nullable; like Parent and the user fields, a
         // missing value is sent as null.
-        deviceType.DeviceType1 = changeUser?.ToString();
+        deviceType.DeviceType1 = optionalGuid?.ToString();
         deviceType.Name = value.Name;
-        changeUser = value.ParentGuid;
-        DeviceType deviceType3 = deviceType;
-        string str3;
-        if (!changeUser.HasValue)
+        optionalGuid = value.ParentGuid;
+        string parentText;
+        if (!optionalGuid.HasValue)
         {
-          str3 = (string) null;
+          parentText = (string) null;
         }
         else
         {
-          changeUser = value.ParentGuid;
-          str3 = changeUser.ToString();
+          optionalGuid = value.ParentGuid;
+          parentText = optionalGuid.ToString();
         }
-        deviceType3.Parent = str3;
+        deviceType.Parent = parentText;
         deviceType.ReadOnly = value.ReadOnly;
         deviceType.SerialNumber = value.SerialNumber;
-        changeUser = value.StructureGuid;
-        deviceType.Structure = changeUser?.ToString();
+        optionalGuid = value.StructureGuid;
+        deviceType.Structure = optionalGuid?.ToString();
         return deviceType;
       }
       catch (Exception ex)
@@ -96,75 +92,70 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
     {
       try
       {
-        NhDevice nhDevice1 = new NhDevice()
+        NhDevice nhDevice = new NhDevice()
         {
           Active = value.Active
         };
-        ((NhBusinessEntities.BusinessEntities.Base.NhBaseUuidEntity) nhDevice1).BaseUuid = new Guid(value.BaseUuid);
-        NhDevice nhDevice2 = nhDevice1;
-        DateTime? nullable1;
-        DateTime? nullable2;
+        ((NhBusinessEntities.BusinessEntities.Base.NhBaseUuidEntity) nhDevice).BaseUuid = new Guid(value.BaseUuid);
+        DateTime? noDate;
+        DateTime? changeDate;
         // Only the Specified flag decides whether the date counts; a ChangeDate sent without the
         // flag is dropped to null.
         if (!value.ChangeDateSpecified)
         {
-          nullable1 = new DateTime?();
-          nullable2 = nullable1;
+          noDate = new DateTime?();
+          changeDate = noDate;
         }
         else
-          nullable2 = new DateTime?(value.ChangeDate);
-        nhDevice2.ChangeDate = nullable2;
-        NhDevice nhDevice3 = nhDevice1;
-        Guid? nullable3;
-        Guid? nullable4;
+          changeDate = new DateTime?(value.ChangeDate);
+        nhDevice.ChangeDate = changeDate;
+        Guid? parsedGuid;
+        Guid? changeUser;
         // Null user or parent text maps to a null Guid, but an empty string still goes to the Guid
         // constructor and fails.
         if (value.ChangeUser != null)
         {
-          nullable3 = new Guid?(new Guid(value.ChangeUser));
-          nullable4 = nullable3;
+          parsedGuid = new Guid?(new Guid(value.ChangeUser));
+          changeUser = parsedGuid;
         }
         else
-          nullable4 = new Guid?();
-        nhDevice3.ChangeUser = nullable4;
-        NhDevice nhDevice4 = nhDevice1;
-        DateTime? nullable5;
+          changeUser = new Guid?();
+        nhDevice.ChangeUser = changeUser;
+        DateTime? createDate;
         if (!value.CreateDateSpecified)
         {
-          nullable1 = new DateTime?();
-          nullable5 = nullable1;
+          noDate = new DateTime?();
+          createDate = noDate;
         }
         else
-          nullable5 = new DateTime?(value.CreateDate);
-        nhDevice4.CreateDate = nullable5;
-        NhDevice nhDevice5 = nhDevice1;
-        Guid? nullable6;
+          createDate = new DateTime?(value.CreateDate);
+        nhDevice.CreateDate = createDate;
+        Guid? createUser;
         if (value.CreateUser != null)
         {
-          nullable3 = new Guid?(new Guid(value.CreateUser));
-          nullable6 = nullable3;
+          parsedGuid = new Guid?(new Guid(value.CreateUser));
+          createUser = parsedGuid;
         }
         else
-          nullable6 = new Guid?();
-        nhDevice5.CreateUser = nullable6;
-        ((NhBusinessEntities.BusinessEntities.Base.NhCurrentUuidEntity) nhDevice1).CurrentUuid = new Guid(value.CurrentUuid);
-        nhDevice1.DeviceDetailsObject = service.Translate<NhDeviceDetails>((object) value.DeviceDetails);
-        nhDevice1.DeviceTypeGuid = value.DeviceType1 != null ? new Guid?(new Guid(value.DeviceType1)) : null;
-        nhDevice1.Name = value.Name;
-        NhDevice nhDevice6 = nhDevice1;
-        Guid? nullable7;
+          createUser = new Guid?();
+        nhDevice.CreateUser = createUser;
+        ((NhBusinessEntities.BusinessEntities.Base.NhCurrentUuidEntity) nhDevice).CurrentUuid = new Guid(value.CurrentUuid);
+        nhDevice.DeviceDetailsObject = service.Translate<NhDeviceDetails>((object) value.DeviceDetails);
+        nhDevice.DeviceTypeGuid = value.DeviceType1 != null ? new Guid?(new Guid(value.DeviceType1)) : null;
+        nhDevice.Name = value.Name;
+        Guid? parentGuid;
         if (value.Parent != null)
         {
-          nullable3 = new Guid?(new Guid(value.Parent));
-          nullable7 = nullable3;
+          parsedGuid = new Guid?(new Guid(value.Parent));
+          parentGuid = parsedGuid;
         }
         else
-          nullable7 = new Guid?();
-        nhDevice6.ParentGuid = nullable7;
-        nhDevice1.ReadOnly = value.ReadOnly;
-        nhDevice1.SerialNumber = value.SerialNumber;
-        nhDevice1.StructureGuid = value.Structure != null ? new Guid?(new Guid(value.Structure)) : null;
-        return nhDevice1;
+          parentGuid = new Guid?();
+        nhDevice.ParentGuid = parentGuid;
+        nhDevice.ReadOnly = value.ReadOnly;
+        nhDevice.SerialNumber = value.SerialNumber;
+        nhDevice.StructureGuid = value.Structure != null ? new Guid?(new Guid(value.Structure)) : null;
+        return nhDevice;
       }
       catch (Exception ex)
       {

@@ -12,38 +12,31 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
     public class NhLogicalInputChannelTypeTranslator : EntityMapperTranslator<NhLogicalInputChannelType, LogicalInputChannelTypeType> {
         protected override LogicalInputChannelTypeType BusinessToService(IEntityTranslatorService service, NhLogicalInputChannelType value) {
             try {
-                LogicalInputChannelTypeType logicalInputChannelTypeV2 = new LogicalInputChannelTypeType();
-                logicalInputChannelTypeV2.Active = value.Active;
+                LogicalInputChannelTypeType logicalInputChannelType = new LogicalInputChannelTypeType();
+                logicalInputChannelType.Active = value.Active;
                 // The cast selects the BaseUuid declared on NhBaseUuidEntity; the Guid is sent as
                 // its default string form with hyphens.
                 Guid guid = ((NhBaseUuidEntity) value).BaseUuid;
-                logicalInputChannelTypeV2.BaseUuid = guid.ToString();
-                DateTime? changeDate1 = value.ChangeDate;
+                logicalInputChannelType.BaseUuid = guid.ToString();
+                DateTime? changeDate = value.ChangeDate;
                 // The service type holds a plain DateTime, so a missing date is sent as DateTime's
                 // default and ChangeDateSpecified tells the receiver whether to read it.
-                logicalInputChannelTypeV2.ChangeDate = changeDate1.GetValueOrDefault();
-                int num1 = value.ChangeDate.HasValue ? 1 : 0;
-                logicalInputChannelTypeV2.ChangeDateSpecified = num1 != 0;
-                LogicalInputChannelTypeType inputChannelTypeType = logicalInputChannelTypeV2;
+                logicalInputChannelType.ChangeDate = changeDate.GetValueOrDefault();
+                logicalInputChannelType.ChangeDateSpecified = value.ChangeDate.HasValue;
                 Guid? user = value.ChangeUser;
                 // A missing user becomes null rather than an empty Guid string, so the reverse
                 // mapping can restore null.
-                inputChannelTypeType.ChangeUser = user.HasValue ? user.ToString() : null;
-                DateTime? changeDate2 = value.CreateDate;
-                logicalInputChannelTypeV2.CreateDate = changeDate2.GetValueOrDefault();
-                int num2 = value.CreateDate.HasValue ? 1 : 0;
-                logicalInputChannelTypeV2.CreateDateSpecified = num2 != 0;
-                LogicalInputChannelTypeType logicalInputChannelTypeV3 = logicalInputChannelTypeV2;
+                logicalInputChannelType.ChangeUser = user.HasValue ? user.ToString() : null;
+                DateTime? createDate = value.CreateDate;
+                logicalInputChannelType.CreateDate = createDate.GetValueOrDefault();
+                logicalInputChannelType.CreateDateSpecified = value.CreateDate.HasValue;
                 user = value.CreateUser;
-                logicalInputChannelTypeV3.CreateUser = user.HasValue ? user.ToString() : null;
-                LogicalInputChannelTypeType logicalInputChannelTypeV4 = logicalInputChannelTypeV3;
+                logicalInputChannelType.CreateUser = user.HasValue ? user.ToString() : null;
                 guid = ((NhCurrentUuidEntity) value).CurrentUuid;
-                string str1 = guid.ToString();
-                logicalInputChannelTypeV4.CurrentUuid = str1;
-                string name = value.Name;
-                logicalInputChannelTypeV4.Name = name;
-                logicalInputChannelTypeV4.ReadOnly = value.ReadOnly;
-                return logicalInputChannelTypeV4;
+                logicalInputChannelType.CurrentUuid = guid.ToString();
+                logicalInputChannelType.Name = value.Name;
+                logicalInputChannelType.ReadOnly = value.ReadOnly;
+                return logicalInputChannelType;
             } catch (Exception ex) {
                 throw new CommunicationTranslatorException(string.Format("Cannot translate {0}", (object) typeof (NhLogicalInputChannelType)), ex);
             }

@@ -23,42 +23,32 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
                 // both are always sent as strings.
                 Guid guid = ((NhBaseUuidEntity)value).BaseUuid;
                 machineType.BaseUuid = guid.ToString();
-                DateTime? nullable = value.ChangeDate;
+                DateTime? optionalDate = value.ChangeDate;
                 // When ChangeDate is null the default DateTime is still written, and
                 // ChangeDateSpecified being false marks it as absent.
-                machineType.ChangeDate = nullable.GetValueOrDefault();
-                int num1 = value.ChangeDate.HasValue ? 1 : 0;
-                machineType.ChangeDateSpecified = num1 != 0;
-                MachineType machineType1 = machineType;
-                Guid? nullable1 = value.ChangeUser;
-                machineType1.ChangeUser = nullable1.HasValue ? nullable1.ToString() : null;
-                nullable = value.CreateDate;
-                machineType.CreateDate = nullable.GetValueOrDefault();
-                int num2 = value.CreateDate.HasValue ? 1 : 0;
-                machineType.CreateDateSpecified = num2 != 0;
-                MachineType machineType2 = machineType;
-                nullable1 = value.CreateUser;
-                machineType2.CreateUser = nullable1.HasValue ? nullable1.ToString() : null;
-                MachineType machineType3 = machineType;
+                machineType.ChangeDate = optionalDate.GetValueOrDefault();
+                machineType.ChangeDateSpecified = value.ChangeDate.HasValue;
+                Guid? optionalGuid = value.ChangeUser;
+                machineType.ChangeUser = optionalGuid.HasValue ? optionalGuid.ToString() : null;
+                optionalDate = value.CreateDate;
+                machineType.CreateDate = optionalDate.GetValueOrDefault();
+                machineType.CreateDateSpecified = value.CreateDate.HasValue;
+                optionalGuid = value.CreateUser;
+                machineType.CreateUser = optionalGuid.HasValue ? optionalGuid.ToString() : null;
                 guid = ((NhCurrentUuidEntity)value).CurrentUuid;
-                string str1 = guid.ToString();
-                machineType3.CurrentUuid = str1;
+                machineType.CurrentUuid = guid.ToString();
                 // Details are translated through the service so the registered details translator
                 // is used; null details stay null.
                 machineType.MachineDetails = value.MachineDetailsObject != null ? service.Translate<MachineDetailsXmlType>((object)value.MachineDetailsObject) : (MachineDetailsXmlType)null;
-                string name = value.Name;
-                machineType.Name = name;
-                MachineType machineType4 = machineType;
-                nullable1 = value.ParentGuid;
+                machineType.Name = value.Name;
+                optionalGuid = value.ParentGuid;
                 // Optional references are sent as null when unset, which the reverse direction
                 // turns back into null Guids.
-                machineType4.Parent = nullable1.HasValue ? nullable1.ToString() : null;
-                MachineType machineType5 = machineType;
-                nullable1 = value.StructureGuid;
-                machineType5.Structure = nullable1.HasValue ? nullable1.ToString() : null;
-                MachineType machineType6 = machineType;
-                nullable1 = value.TemplateGuid;
-                machineType6.Template = nullable1.HasValue ? nullable1.ToString() : null;
+                machineType.Parent = optionalGuid.HasValue ? optionalGuid.ToString() : null;
+                optionalGuid = value.StructureGuid;
+                machineType.Structure = optionalGuid.HasValue ? optionalGuid.ToString() : null;
+                optionalGuid = value.TemplateGuid;
+                machineType.Template = optionalGuid.HasValue ? optionalGuid.ToString() : null;
                 machineType.ReadOnly = value.ReadOnly;
                 return machineType;
             }

@@ -33,18 +33,18 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
         // real date.
         type.ChangeDateSpecified = nullable.HasValue;
         Guid? changeUser = value.ChangeUser;
-        string str1;
+        string changeUserText;
         // A missing user becomes null rather than an empty or zero Guid string.
         if (!changeUser.HasValue)
         {
-          str1 = (string) null;
+          changeUserText = (string) null;
         }
         else
         {
           changeUser = value.ChangeUser;
-          str1 = changeUser.ToString();
+          changeUserText = changeUser.ToString();
         }
-        type.ChangeUser = str1;
+        type.ChangeUser = changeUserText;
         // The nullable local is reused for CreateDate, and changeUser is reused for CreateUser
         // below.
         nullable = value.CreateDate;
@@ -52,17 +52,17 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
         nullable = value.CreateDate;
         type.CreateDateSpecified = nullable.HasValue;
         changeUser = value.CreateUser;
-        string str2;
+        string createUserText;
         if (!changeUser.HasValue)
         {
-          str2 = (string) null;
+          createUserText = (string) null;
         }
         else
         {
           changeUser = value.CreateUser;
-          str2 = changeUser.ToString();
+          createUserText = changeUser.ToString();
         }
-        type.CreateUser = str2;
+        type.CreateUser = createUserText;
         type.CurrentUuid = ((NhCurrentUuidEntity) value).CurrentUuid.ToString();
         type.Name = value.Name;
         return type;
