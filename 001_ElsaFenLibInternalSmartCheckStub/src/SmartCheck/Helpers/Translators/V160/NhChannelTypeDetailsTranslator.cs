@@ -21,14 +21,14 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V160
         // valid.
         ChannelTypeDetailsXmlType serviceToBusiness = new ChannelTypeDetailsXmlType()
         {
-          Product = service.Translate<ProductType>((object) value.Product)
+          Product = service.Translate<ProductType>(value.Product)
         };
         // Only input and output channels are supported; any other Item type, or a null Item, is
         // rejected.
         if (value.Item is ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Details.InOutput.NhInputChannel)
-          serviceToBusiness.Item = (object) service.Translate<InputChannelType>((object) value.Item);
+          serviceToBusiness.Item = (object) service.Translate<InputChannelType>(value.Item);
         else if (value.Item is ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Details.InOutput.NhOutputChannel)
-          serviceToBusiness.Item = (object) service.Translate<OutputChannelType>((object) value.Item);
+          serviceToBusiness.Item = (object) service.Translate<OutputChannelType>(value.Item);
         else
           throw new CommunicationTranslatorException(string.Format("No choice for translator: {0}", (object) typeof (ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Details.InOutput.NhChannelTypeDetails)));
         // The returned object always has both Product and Item set.
@@ -36,7 +36,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V160
       }
       catch (Exception ex)
       {
-        throw new CommunicationTranslatorException(string.Format("Cannot translate {0}", (object) typeof (ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Details.InOutput.NhChannelTypeDetails)), ex);
+        throw new CommunicationTranslatorException(string.Format("Cannot translate {0}", typeof (ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Details.InOutput.NhChannelTypeDetails)), ex);
       }
     }
 
@@ -50,7 +50,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V160
         // direct cast.
         ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Details.InOutput.NhChannelTypeDetails businessTypeDetails = new ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Details.InOutput.NhChannelTypeDetails()
         {
-          Product = service.Translate<ElsaFen.LibInternal.Basics.Enumerations.Product>((object) value.Product)
+          Product = service.Translate<ElsaFen.LibInternal.Basics.Enumerations.Product>(value.Product)
         };
         // The service Item's runtime type selects the business channel class, mirroring the
         // outbound branches.
@@ -64,7 +64,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V160
       }
       catch (Exception ex)
       {
-        throw new CommunicationTranslatorException(string.Format("Cannot translate {0}", (object) typeof (ElsaFen.LibInternal.SmartCheckStub.SmartCheckV160.ChannelTypeDetailsXmlType)), ex);
+        throw new CommunicationTranslatorException(string.Format("Cannot translate {0}", typeof (ElsaFen.LibInternal.SmartCheckStub.SmartCheckV160.ChannelTypeDetailsXmlType)), ex);
       }
     }
   }

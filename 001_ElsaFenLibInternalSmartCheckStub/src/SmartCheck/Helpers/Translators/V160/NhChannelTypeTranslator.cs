@@ -14,7 +14,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V160
         // names the channel type with the details error as its cause.
         return new ElsaFen.LibInternal.SmartCheckStub.SmartCheckV160.ChannelTypeType()
         {
-          ChannelTypeDetails = service.Translate<ElsaFen.LibInternal.SmartCheckStub.SmartCheckV160.ChannelTypeDetailsXmlType>((object) value.ChannelTypeDetailsObject),
+          ChannelTypeDetails = service.Translate<ElsaFen.LibInternal.SmartCheckStub.SmartCheckV160.ChannelTypeDetailsXmlType>(value.ChannelTypeDetailsObject),
           CurrentUuid = ((ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Base.NhCurrentUuidEntity) value).CurrentUuid.ToString(),
           IsInput = value.IsInput,
           IsDigital = value.IsDigital,
@@ -37,7 +37,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V160
         // Permanent maps to IsPermanent.
         return new ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.NhChannelType()
         {
-          ChannelTypeDetailsObject = service.Translate<ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Details.InOutput.NhChannelTypeDetails>((object) value.ChannelTypeDetails),
+          ChannelTypeDetailsObject = service.Translate<ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Details.InOutput.NhChannelTypeDetails>(value.ChannelTypeDetails),
           CurrentUuid = new System.Guid(value.CurrentUuid),
           IsInput = value.IsInput,
           IsDigital = value.IsDigital,

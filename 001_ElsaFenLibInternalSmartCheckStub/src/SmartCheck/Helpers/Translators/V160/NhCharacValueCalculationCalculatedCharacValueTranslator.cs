@@ -19,12 +19,12 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V160
         if (value.Item is ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Details.CharacteristicValue.NhCharacValueCalculationAlarmFormula)
           return new ElsaFen.LibInternal.SmartCheckStub.SmartCheckV160.CalculatedCharacteristicValueType()
           {
-            Item = service.Translate<AlarmFormulaType>((object) value.Item)
+            Item = service.Translate<AlarmFormulaType>(value.Item)
           };
         if (value.Item is ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Details.CharacteristicValue.NhCharacValueCalculationNumericFormula)
           return new ElsaFen.LibInternal.SmartCheckStub.SmartCheckV160.CalculatedCharacteristicValueType()
           {
-            Item = service.Translate<NumericFormulaType>((object) value.Item)
+            Item = service.Translate<NumericFormulaType>(value.Item)
           };
         // A null Item or any other type is rejected here; the catch below then wraps this error in
         // a "Cannot translate" error.
@@ -32,7 +32,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V160
       }
       catch (Exception ex)
       {
-        throw new CommunicationTranslatorException(string.Format("Cannot translate {0}", (object) typeof (ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Details.CharacteristicValue.NhCharacValueCalculationCalculatedCharacValue)), ex);
+        throw new CommunicationTranslatorException(string.Format("Cannot translate {0}", typeof (ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Details.CharacteristicValue.NhCharacValueCalculationCalculatedCharacValue)), ex);
       }
     }
 
@@ -57,7 +57,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V160
       }
       catch (Exception ex)
       {
-        throw new CommunicationTranslatorException(string.Format("Cannot translate {0}", (object) typeof (ElsaFen.LibInternal.SmartCheckStub.SmartCheckV160.CalculatedCharacteristicValueType)), ex);
+        throw new CommunicationTranslatorException(string.Format("Cannot translate {0}", typeof (ElsaFen.LibInternal.SmartCheckStub.SmartCheckV160.CalculatedCharacteristicValueType)), ex);
       }
     }
   }

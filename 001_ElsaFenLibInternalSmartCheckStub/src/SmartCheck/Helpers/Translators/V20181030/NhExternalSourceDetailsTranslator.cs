@@ -29,16 +29,16 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
           MinRegisterValue = value.MinRegisterValue,
           MaxValue = value.MaxValue,
           MinValue = value.MinValue,
-          DefaultCalculationType = !value.DefaultCalculationType.HasValue ? TriggerValidatorCalculationType.calculation_type_dc : service.Translate<TriggerValidatorCalculationType>((object) value.DefaultCalculationType.GetValueOrDefault()),
+          DefaultCalculationType = !value.DefaultCalculationType.HasValue ? TriggerValidatorCalculationType.calculation_type_dc : service.Translate<TriggerValidatorCalculationType>(value.DefaultCalculationType.GetValueOrDefault()),
           DefaultCalculationTypeSpecified = value.DefaultCalculationType.HasValue
         };
         // The runtime type of Item picks the target type, so any other item type leaves
         // result.Item unset. The null check can never fire, because an "is" test already fails for
         // null.
         if (value.Item is NhMitsubishiSource)
-          result.Item = value.Item == null ? (MitsubishiSourceType) null : service.Translate<MitsubishiSourceType>((object) value.Item);
+          result.Item = value.Item == null ? (MitsubishiSourceType) null : service.Translate<MitsubishiSourceType>(value.Item);
         if (value.Item is NhOpcuaSource)
-          result.Item = value.Item == null ? (OPCUAType) null : service.Translate<OPCUAType>((object) value.Item);
+          result.Item = value.Item == null ? (OPCUAType) null : service.Translate<OPCUAType>(value.Item);
         return result;
       }
       catch (Exception ex)
@@ -46,7 +46,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
         // Every failure, including one from a nested translation, is rethrown as
         // CommunicationTranslatorException, with the original exception kept as the inner
         // exception.
-        throw new CommunicationTranslatorException(string.Format("Cannot translate {0}", (object) typeof (NhExternalSourceDetails)), ex);
+        throw new CommunicationTranslatorException(string.Format("Cannot translate {0}", typeof (NhExternalSourceDetails)), ex);
       }
     }
 
@@ -63,7 +63,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
           MinRegisterValue = value.MinRegisterValue,
           MaxValue = value.MaxValue,
           MinValue = value.MinValue,
-          DefaultCalculationType = value.DefaultCalculationTypeSpecified ? new TriggerValidatorCalculation?(service.Translate<TriggerValidatorCalculation>((object) value.DefaultCalculationType)) : new TriggerValidatorCalculation?()
+          DefaultCalculationType = value.DefaultCalculationTypeSpecified ? new TriggerValidatorCalculation?(service.Translate<TriggerValidatorCalculation>(value.DefaultCalculationType)) : new TriggerValidatorCalculation?()
         };
         // Item type drives the business type here too. An unrecognised item type leaves
         // result.Item null.
@@ -75,7 +75,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
       }
       catch (Exception ex)
       {
-        throw new CommunicationTranslatorException(string.Format("Cannot translate {0}", (object) typeof (ExternalSourceDetailsXmlType)), ex);
+        throw new CommunicationTranslatorException(string.Format("Cannot translate {0}", typeof (ExternalSourceDetailsXmlType)), ex);
       }
     }
   }

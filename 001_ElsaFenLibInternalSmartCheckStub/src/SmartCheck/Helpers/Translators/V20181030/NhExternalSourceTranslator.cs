@@ -38,7 +38,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
       }
       catch (Exception ex)
       {
-        throw new CommunicationTranslatorException(string.Format("Cannot translate {0}", (object) typeof (NhExternalSource)), ex);
+        throw new CommunicationTranslatorException(string.Format("Cannot translate {0}", typeof (NhExternalSource)), ex);
       }
     }
 
@@ -67,7 +67,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
       }
       catch (Exception ex)
       {
-        throw new CommunicationTranslatorException(string.Format("Cannot translate {0}", (object) typeof (ExternalSourceType)), ex);
+        throw new CommunicationTranslatorException(string.Format("Cannot translate {0}", typeof (ExternalSourceType)), ex);
       }
     }
   }

@@ -31,7 +31,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
       }
       catch (Exception ex)
       {
-        throw new CommunicationTranslatorException(string.Format("Cannot translate {0}", (object) typeof (NhFeaturesReadWriteType)), ex);
+        throw new CommunicationTranslatorException(string.Format("Cannot translate {0}", typeof (NhFeaturesReadWriteType)), ex);
       }
     }
 
@@ -54,7 +54,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
       }
       catch (Exception ex)
       {
-        throw new CommunicationTranslatorException(string.Format("Cannot translate {0}", (object) typeof (FeaturesReadType)), ex);
+        throw new CommunicationTranslatorException(string.Format("Cannot translate {0}", typeof (FeaturesReadType)), ex);
       }
     }
   }

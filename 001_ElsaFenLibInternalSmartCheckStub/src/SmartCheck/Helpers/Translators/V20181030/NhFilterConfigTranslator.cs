@@ -30,7 +30,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
       }
       catch (Exception ex)
       {
-        throw new CommunicationTranslatorException(string.Format("Cannot translate {0}", (object) typeof (NhFilterConfig)), ex);
+        throw new CommunicationTranslatorException(string.Format("Cannot translate {0}", typeof (NhFilterConfig)), ex);
       }
     }
 
@@ -43,13 +43,13 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
           CreateDate = value.CreateDateSpecified ? value.CreateDate : new DateTime(),
           CurrentUuid = new Guid(value.CurrentUuid),
           DeviceTypeGuid = value.DeviceType != null ? new Guid?(new Guid(value.DeviceType)) : null,
-          FilterDetailsObject = service.Translate<NhFilterDetails>((object) value.FilterDetails),
+          FilterDetailsObject = service.Translate<NhFilterDetails>(value.FilterDetails),
           Name = value.Name
         };
       }
       catch (Exception ex)
       {
-        throw new CommunicationTranslatorException(string.Format("Cannot translate {0}", (object) typeof (FilterConfigType)), ex);
+        throw new CommunicationTranslatorException(string.Format("Cannot translate {0}", typeof (FilterConfigType)), ex);
       }
     }
   }

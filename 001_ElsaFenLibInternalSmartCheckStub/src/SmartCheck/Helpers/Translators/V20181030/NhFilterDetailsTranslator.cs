@@ -20,14 +20,14 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
         return new FilterDetailsXmlType()
         {
           CreateComment = value.CreateComment,
-          Specification = service.Translate<SpecificationType>((object) value.Specification)
+          Specification = service.Translate<SpecificationType>(value.Specification)
         };
       }
       catch (Exception ex)
       {
         // The message names the source type, so a nested failure shows which level of the filter
         // tree it came from.
-        throw new CommunicationTranslatorException(string.Format("Cannot translate {0}", (object) typeof (NhFilterDetails)), ex);
+        throw new CommunicationTranslatorException(string.Format("Cannot translate {0}", typeof (NhFilterDetails)), ex);
       }
     }
 
@@ -38,12 +38,12 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
         return new NhFilterDetails()
         {
           CreateComment = value.CreateComment,
-          Specification = service.Translate<NhSpecification>((object) value.Specification)
+          Specification = service.Translate<NhSpecification>(value.Specification)
         };
       }
       catch (Exception ex)
       {
-        throw new CommunicationTranslatorException(string.Format("Cannot translate {0}", (object) typeof (FilterDetailsXmlType)), ex);
+        throw new CommunicationTranslatorException(string.Format("Cannot translate {0}", typeof (FilterDetailsXmlType)), ex);
       }
     }
   }

@@ -22,13 +22,13 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
         {
           maxBias = value.MaxBias,
           minBias = value.MinBias,
-          Range = service.Translate<InputVoltageRangeType>((object) value.Range),
-          supplyCurrent = service.Translate<SupplyCurrentType>((object) value.SupplyCurrent)
+          Range = service.Translate<InputVoltageRangeType>(value.Range),
+          supplyCurrent = service.Translate<SupplyCurrentType>(value.SupplyCurrent)
         };
       }
       catch (Exception ex)
       {
-        throw new CommunicationTranslatorException(string.Format("Cannot translate {0}", (object) typeof (NhIcp)), ex);
+        throw new CommunicationTranslatorException(string.Format("Cannot translate {0}", typeof (NhIcp)), ex);
       }
     }
 
@@ -42,13 +42,13 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
         {
           MaxBias = value.maxBias,
           MinBias = value.minBias,
-          Range = service.Translate<InputVoltageRange>((object) value.Range),
-          SupplyCurrent = service.Translate<SupplyCurrent>((object) value.supplyCurrent)
+          Range = service.Translate<InputVoltageRange>(value.Range),
+          SupplyCurrent = service.Translate<SupplyCurrent>(value.supplyCurrent)
         };
       }
       catch (Exception ex)
       {
-        throw new CommunicationTranslatorException(string.Format("Cannot translate {0}", (object) typeof (IcpType)), ex);
+        throw new CommunicationTranslatorException(string.Format("Cannot translate {0}", typeof (IcpType)), ex);
       }
     }
   }

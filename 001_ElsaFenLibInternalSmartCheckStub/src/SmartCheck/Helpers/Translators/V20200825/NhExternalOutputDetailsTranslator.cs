@@ -111,7 +111,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
                            {
                                Item = value.Item == null
                                           ? null
-                                          : service.Translate<NhMitsubishiOutputType>((object)value.Item)
+                                          : service.Translate<NhMitsubishiOutputType>(value.Item)
                            };
                 }
 
@@ -121,7 +121,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
                            {
                                Item = value.Item == null
                                           ? null
-                                          : service.Translate<NhEmailOutput>((object)value.Item)
+                                          : service.Translate<NhEmailOutput>(value.Item)
                            };
                 }
                     
@@ -131,7 +131,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
                            {
                                Item = value.Item == null
                                           ? null
-                                          : service.Translate<NhOpcUaOutput>((object)value.Item)
+                                          : service.Translate<NhOpcUaOutput>(value.Item)
                            };
                 }
 
@@ -141,7 +141,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
                            {
                                Item = value.Item == null
                                           ? null
-                                          : service.Translate<NhMqttOutput>((object)value.Item)
+                                          : service.Translate<NhMqttOutput>(value.Item)
                            };
                 }
                 
@@ -151,7 +151,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
                            {
                                Item = value.Item == null
                                           ? null
-                                          : service.Translate<NhGarritixCloudOutput>((object)value.Item)
+                                          : service.Translate<NhGarritixCloudOutput>(value.Item)
                            };
                 }
 

@@ -35,7 +35,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
                            ExternalDevice               = value.ExternalDeviceGuid?.ToString(),
                            ExternalOutputDetails        = value.ExternalOutputDetailsObject == null
                                                               ? null
-                                                              : service.Translate<ExternalOutputDetailsXmlType>((object)value.ExternalOutputDetailsObject),
+                                                              : service.Translate<ExternalOutputDetailsXmlType>(value.ExternalOutputDetailsObject),
                            MeasurementConfig            = value.MeasurementConfigGuid?.ToString(),
                            Name                         = value.Name
                        };
@@ -69,7 +69,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
                            ExternalDeviceGuid           = value.ExternalDevice != null ? new Guid(value.ExternalDevice) : (Guid?)null,
                            ExternalOutputDetailsObject  = value.ExternalOutputDetails == null 
                                                               ? null
-                                                              : service.Translate<NhExternalOutputDetails>((object)value.ExternalOutputDetails),
+                                                              : service.Translate<NhExternalOutputDetails>(value.ExternalOutputDetails),
                            MeasurementConfigGuid        = value.MeasurementConfig != null ? new Guid(value.MeasurementConfig) : (Guid?)null,
                            Name                         = value.Name
                        };

@@ -50,7 +50,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
         deviceType.CurrentUuid = uuid.ToString();
         // Device details go through the shared translation service, so their conversion rules live
         // in whichever translator is registered for them.
-        deviceType.DeviceDetails = service.Translate<DeviceDetailsXmlType>((object) value.DeviceDetailsObject);
+        deviceType.DeviceDetails = service.Translate<DeviceDetailsXmlType>(value.DeviceDetailsObject);
         optionalGuid = value.DeviceTypeGuid;
         // DeviceTypeGuid and StructureGuid are nullable; like Parent and the user fields, a
         // missing value is sent as null.
@@ -78,7 +78,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
       {
         // Every failure, including a null value or a nested translation error, is rethrown as one
         // translation exception naming NhDevice, with the cause kept as the inner exception.
-        throw new CommunicationTranslatorException(string.Format("Cannot translate {0}", (object) typeof (NhDevice)), ex);
+        throw new CommunicationTranslatorException(string.Format("Cannot translate {0}", typeof (NhDevice)), ex);
       }
     }
 
@@ -140,7 +140,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
           createUser = new Guid?();
         nhDevice.CreateUser = createUser;
         ((NhBusinessEntities.BusinessEntities.Base.NhCurrentUuidEntity) nhDevice).CurrentUuid = new Guid(value.CurrentUuid);
-        nhDevice.DeviceDetailsObject = service.Translate<NhDeviceDetails>((object) value.DeviceDetails);
+        nhDevice.DeviceDetailsObject = service.Translate<NhDeviceDetails>(value.DeviceDetails);
         nhDevice.DeviceTypeGuid = value.DeviceType1 != null ? new Guid?(new Guid(value.DeviceType1)) : null;
         nhDevice.Name = value.Name;
         Guid? parentGuid;
@@ -159,7 +159,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
       }
       catch (Exception ex)
       {
-        throw new CommunicationTranslatorException(string.Format("Cannot translate {0}", (object) typeof (DeviceType)), ex);
+        throw new CommunicationTranslatorException(string.Format("Cannot translate {0}", typeof (DeviceType)), ex);
       }
     }
   }

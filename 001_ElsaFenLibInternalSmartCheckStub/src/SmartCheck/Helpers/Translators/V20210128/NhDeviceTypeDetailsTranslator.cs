@@ -22,14 +22,14 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
         // depends on that service.
         return new DeviceTypeDetailsXmlType()
         {
-          DefaultValues = service.Translate<DefaultValuesType>((object) value.DefaultValues),
-          Limits = service.Translate<LimitsType>((object) value.Limits)
+          DefaultValues = service.Translate<DefaultValuesType>(value.DefaultValues),
+          Limits = service.Translate<LimitsType>(value.Limits)
         };
       }
       catch (Exception ex)
       {
         // Wraps any failure so the caller sees one error type naming the details record.
-        throw new CommunicationTranslatorException(string.Format("Cannot translate {0}", (object) typeof (NhDeviceTypeDetails)), ex);
+        throw new CommunicationTranslatorException(string.Format("Cannot translate {0}", typeof (NhDeviceTypeDetails)), ex);
       }
     }
 
@@ -41,13 +41,13 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
       {
         return new NhDeviceTypeDetails()
         {
-          DefaultValues = service.Translate<NhDefaultValues>((object) value.DefaultValues),
-          Limits = service.Translate<NhLimits>((object) value.Limits)
+          DefaultValues = service.Translate<NhDefaultValues>(value.DefaultValues),
+          Limits = service.Translate<NhLimits>(value.Limits)
         };
       }
       catch (Exception ex)
       {
-        throw new CommunicationTranslatorException(string.Format("Cannot translate {0}", (object) typeof (DeviceTypeDetailsXmlType)), ex);
+        throw new CommunicationTranslatorException(string.Format("Cannot translate {0}", typeof (DeviceTypeDetailsXmlType)), ex);
       }
     }
   }

@@ -22,13 +22,13 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
         return new DeviceTypeType()
         {
           CurrentUuid = ((NhBusinessEntities.BusinessEntities.Base.NhCurrentUuidEntity) value).CurrentUuid.ToString(),
-          DeviceTypeDetails = service.Translate<DeviceTypeDetailsXmlType>((object) value.DeviceTypeDetailsObject),
+          DeviceTypeDetails = service.Translate<DeviceTypeDetailsXmlType>(value.DeviceTypeDetailsObject),
           Name = value.Name
         };
       }
       catch (Exception ex)
       {
-        throw new CommunicationTranslatorException(string.Format("Cannot translate {0}", (object) typeof (NhDeviceType)), ex);
+        throw new CommunicationTranslatorException(string.Format("Cannot translate {0}", typeof (NhDeviceType)), ex);
       }
     }
 
@@ -40,13 +40,13 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
       {
         NhDeviceType nhDeviceType = new NhDeviceType();
         ((NhBusinessEntities.BusinessEntities.Base.NhCurrentUuidEntity) nhDeviceType).CurrentUuid = new Guid(value.CurrentUuid);
-        nhDeviceType.DeviceTypeDetailsObject = service.Translate<NhDeviceTypeDetails>((object) value.DeviceTypeDetails);
+        nhDeviceType.DeviceTypeDetailsObject = service.Translate<NhDeviceTypeDetails>(value.DeviceTypeDetails);
         nhDeviceType.Name = value.Name;
         return nhDeviceType;
       }
       catch (Exception ex)
       {
-        throw new CommunicationTranslatorException(string.Format("Cannot translate {0}", (object) typeof (DeviceTypeType)), ex);
+        throw new CommunicationTranslatorException(string.Format("Cannot translate {0}", typeof (DeviceTypeType)), ex);
       }
     }
   }

@@ -26,13 +26,13 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
           PulsesPerRevolution = value.PulsesPerRevolution ?? 0,
           PulsesPerRevolutionSpecified = value.PulsesPerRevolution.HasValue,
           SignalThreshold = value.SignalThreshold,
-          SpeedType = value.SpeedType == SpeedTypeEnum.Disabled ? SpeedTypeType.DISABLED : service.Translate<SpeedTypeType>((object) value.SpeedType),
+          SpeedType = value.SpeedType == SpeedTypeEnum.Disabled ? SpeedTypeType.DISABLED : service.Translate<SpeedTypeType>(value.SpeedType),
           SpeedTypeSpecified = value.SpeedType != SpeedTypeEnum.Disabled
         };
       }
       catch (Exception ex)
       {
-        throw new CommunicationTranslatorException(string.Format("Cannot translate {0}", (object) typeof (NhDigitalInputConfig)), ex);
+        throw new CommunicationTranslatorException(string.Format("Cannot translate {0}", typeof (NhDigitalInputConfig)), ex);
       }
     }
 
@@ -48,12 +48,12 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
           Logic = value.Logic,
           PulsesPerRevolution = value.PulsesPerRevolutionSpecified ? new int?(value.PulsesPerRevolution) : new int?(),
           SignalThreshold = value.SignalThreshold,
-          SpeedType = value.SpeedTypeSpecified ? service.Translate<SpeedTypeEnum>((object) value.SpeedType) : SpeedTypeEnum.Disabled
+          SpeedType = value.SpeedTypeSpecified ? service.Translate<SpeedTypeEnum>(value.SpeedType) : SpeedTypeEnum.Disabled
         };
       }
       catch (Exception ex)
       {
-        throw new CommunicationTranslatorException(string.Format("Cannot translate {0}", (object) typeof (DigitalInputConfigType)), ex);
+        throw new CommunicationTranslatorException(string.Format("Cannot translate {0}", typeof (DigitalInputConfigType)), ex);
       }
     }
   }

@@ -20,12 +20,12 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
       {
         return new DigitalOutputChannelType()
         {
-          DefaultOutputConfig = service.Translate<OutputConfigDetailsXmlType>((object) value.DefaultOutputConfig)
+          DefaultOutputConfig = service.Translate<OutputConfigDetailsXmlType>(value.DefaultOutputConfig)
         };
       }
       catch (Exception ex)
       {
-        throw new CommunicationTranslatorException(string.Format("Cannot translate {0}", (object) typeof (NhDigitalOutputChannel)), ex);
+        throw new CommunicationTranslatorException(string.Format("Cannot translate {0}", typeof (NhDigitalOutputChannel)), ex);
       }
     }
 
@@ -37,14 +37,14 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
       {
         return new NhDigitalOutputChannel()
         {
-          DefaultOutputConfig = service.Translate<NhOutputConfigDetails>((object) value.DefaultOutputConfig)
+          DefaultOutputConfig = service.Translate<NhOutputConfigDetails>(value.DefaultOutputConfig)
         };
       }
       catch (Exception ex)
       {
         // Any inner failure is reported against the contract type, with the cause kept as the
         // inner exception.
-        throw new CommunicationTranslatorException(string.Format("Cannot translate {0}", (object) typeof (DigitalOutputChannelType)), ex);
+        throw new CommunicationTranslatorException(string.Format("Cannot translate {0}", typeof (DigitalOutputChannelType)), ex);
       }
     }
   }

@@ -22,12 +22,12 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
         return new DigitalOutputType()
         {
           Logic = value.Logic,
-          OutputType = service.Translate<DigitalOutputTypeType>((object) value.OutputType)
+          OutputType = service.Translate<DigitalOutputTypeType>(value.OutputType)
         };
       }
       catch (Exception ex)
       {
-        throw new CommunicationTranslatorException(string.Format("Cannot translate {0}", (object) typeof (NhDigitalOutput)), ex);
+        throw new CommunicationTranslatorException(string.Format("Cannot translate {0}", typeof (NhDigitalOutput)), ex);
       }
     }
 
@@ -40,12 +40,12 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
         return new NhDigitalOutput()
         {
           Logic = value.Logic,
-          OutputType = service.Translate<DigitalOutput>((object) value.OutputType)
+          OutputType = service.Translate<DigitalOutput>(value.OutputType)
         };
       }
       catch (Exception ex)
       {
-        throw new CommunicationTranslatorException(string.Format("Cannot translate {0}", (object) typeof (DigitalOutputType)), ex);
+        throw new CommunicationTranslatorException(string.Format("Cannot translate {0}", typeof (DigitalOutputType)), ex);
       }
     }
   }

@@ -21,9 +21,9 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
       {
         return new EmailConnectorType()
         {
-          Proxy = value.Proxy == null ? (ProxyType) null : service.Translate<ProxyType>((object) value.Proxy),
-          Server = value.Server == null ? (ServerType) null : service.Translate<ServerType>((object) value.Server),
-          SMTP = value.Smtp == null ? (SMTPType) null : service.Translate<SMTPType>((object) value.Smtp),
+          Proxy = value.Proxy == null ? (ProxyType) null : service.Translate<ProxyType>(value.Proxy),
+          Server = value.Server == null ? (ServerType) null : service.Translate<ServerType>(value.Server),
+          SMTP = value.Smtp == null ? (SMTPType) null : service.Translate<SMTPType>(value.Smtp),
           MaxMessageSize = value.MaxMessageSize ?? 0U,
           MaxMessageSizeSpecified = value.MaxMessageSize.HasValue,
           MaxNumberOfAttachments = value.MaxNumberOfAttachments
@@ -31,7 +31,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
       }
       catch (Exception ex)
       {
-        throw new CommunicationTranslatorException(string.Format("Cannot translate {0}", (object) typeof (NhEMailConnector)), ex);
+        throw new CommunicationTranslatorException(string.Format("Cannot translate {0}", typeof (NhEMailConnector)), ex);
       }
     }
 
@@ -43,16 +43,16 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
       {
         return new NhEMailConnector()
         {
-          Proxy = value.Proxy == null ? (NhProxySettings) null : service.Translate<NhProxySettings>((object) value.Proxy),
-          Server = value.Server == null ? (NhServerSettings) null : service.Translate<NhServerSettings>((object) value.Server),
-          Smtp = value.SMTP == null ? (NhSmtpSettings) null : service.Translate<NhSmtpSettings>((object) value.SMTP),
+          Proxy = value.Proxy == null ? (NhProxySettings) null : service.Translate<NhProxySettings>(value.Proxy),
+          Server = value.Server == null ? (NhServerSettings) null : service.Translate<NhServerSettings>(value.Server),
+          Smtp = value.SMTP == null ? (NhSmtpSettings) null : service.Translate<NhSmtpSettings>(value.SMTP),
           MaxMessageSize = value.MaxMessageSizeSpecified ? new uint?(value.MaxMessageSize) : new uint?(),
           MaxNumberOfAttachments = value.MaxNumberOfAttachments
         };
       }
       catch (Exception ex)
       {
-        throw new CommunicationTranslatorException(string.Format("Cannot translate {0}", (object) typeof (EmailConnectorType)), ex);
+        throw new CommunicationTranslatorException(string.Format("Cannot translate {0}", typeof (EmailConnectorType)), ex);
       }
     }
   }

@@ -25,16 +25,16 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
           MeasurementJob = value.MeasurementJob == null ? (MeasurementJobOutputType[]) null : service.Translate<MeasurementJobOutputType[]>((object) value.MeasurementJob),
           Recipient = value.Recipient,
           Subject = value.Subject,
-          Timer = value.Timer == null ? (TimerOuputType) null : service.Translate<TimerOuputType>((object) value.Timer),
-          Localization = service.Translate<LocalizationType>((object) value.Localization),
-          AlarmTrigger = value.AlarmTrigger == null ? (AlarmTriggerType) null : service.Translate<AlarmTriggerType>((object) value.AlarmTrigger),
+          Timer = value.Timer == null ? (TimerOuputType) null : service.Translate<TimerOuputType>(value.Timer),
+          Localization = service.Translate<LocalizationType>(value.Localization),
+          AlarmTrigger = value.AlarmTrigger == null ? (AlarmTriggerType) null : service.Translate<AlarmTriggerType>(value.AlarmTrigger),
           ArchivedData = value.ArchivedData,
-          EventTrigger = value.EventTrigger == null ? (EventTriggerType) null : service.Translate<EventTriggerType>((object) value.EventTrigger)
+          EventTrigger = value.EventTrigger == null ? (EventTriggerType) null : service.Translate<EventTriggerType>(value.EventTrigger)
         };
       }
       catch (Exception ex)
       {
-        throw new CommunicationTranslatorException(string.Format("Cannot translate {0}", (object) typeof (NhEmailOutput)), ex);
+        throw new CommunicationTranslatorException(string.Format("Cannot translate {0}", typeof (NhEmailOutput)), ex);
       }
     }
 
@@ -50,18 +50,18 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
           MeasurementJob = value.MeasurementJob == null ? (NhMeasurementJobOutput[]) null : service.Translate<NhMeasurementJobOutput[]>((object) value.MeasurementJob),
           Recipient = value.Recipient,
           Subject = value.Subject,
-          Timer = value.Timer == null ? (NhTimerOutput) null : service.Translate<NhTimerOutput>((object) value.Timer),
-          Localization = service.Translate<NhEmailOutputLocalization>((object) value.Localization),
-          AlarmTrigger = value.AlarmTrigger == null ? (NhAlarmTrigger) null : service.Translate<NhAlarmTrigger>((object) value.AlarmTrigger),
+          Timer = value.Timer == null ? (NhTimerOutput) null : service.Translate<NhTimerOutput>(value.Timer),
+          Localization = service.Translate<NhEmailOutputLocalization>(value.Localization),
+          AlarmTrigger = value.AlarmTrigger == null ? (NhAlarmTrigger) null : service.Translate<NhAlarmTrigger>(value.AlarmTrigger),
           ArchivedData = value.ArchivedData,
-          EventTrigger = value.EventTrigger == null ? (NhEventTrigger) null : service.Translate<NhEventTrigger>((object) value.EventTrigger)
+          EventTrigger = value.EventTrigger == null ? (NhEventTrigger) null : service.Translate<NhEventTrigger>(value.EventTrigger)
         };
       }
       catch (Exception ex)
       {
         // Any failure in the nested translations is reported as a failure of the whole
         // EmailOutputType.
-        throw new CommunicationTranslatorException(string.Format("Cannot translate {0}", (object) typeof (EmailOutputType)), ex);
+        throw new CommunicationTranslatorException(string.Format("Cannot translate {0}", typeof (EmailOutputType)), ex);
       }
     }
   }

@@ -18,14 +18,14 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
       {
         return new AnalogOutputChannelType()
         {
-          DefaultOutputConfig = service.Translate<OutputConfigDetailsXmlType>((object) value.DefaultOutputConfig)
+          DefaultOutputConfig = service.Translate<OutputConfigDetailsXmlType>(value.DefaultOutputConfig)
         };
       }
       catch (Exception ex)
       {
         // Any failure, including one from the nested translation, is rethrown wrapped with the
         // business type name, so the inner exception holds the real cause.
-        throw new CommunicationTranslatorException(string.Format("Cannot translate {0}", (object) typeof (NhAnalogOutputChannel)), ex);
+        throw new CommunicationTranslatorException(string.Format("Cannot translate {0}", typeof (NhAnalogOutputChannel)), ex);
       }
     }
 
@@ -37,13 +37,13 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
       {
         return new NhAnalogOutputChannel()
         {
-          DefaultOutputConfig = service.Translate<NhOutputConfigDetails>((object) value.DefaultOutputConfig)
+          DefaultOutputConfig = service.Translate<NhOutputConfigDetails>(value.DefaultOutputConfig)
         };
       }
       catch (Exception ex)
       {
         // Wrapped with the service type name, so the message shows which direction failed.
-        throw new CommunicationTranslatorException(string.Format("Cannot translate {0}", (object) typeof (AnalogOutputChannelType)), ex);
+        throw new CommunicationTranslatorException(string.Format("Cannot translate {0}", typeof (AnalogOutputChannelType)), ex);
       }
     }
   }

@@ -18,14 +18,14 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
         if (value.Item is NhOutputCurrent)
           return new AnalogOutputType()
           {
-            Item = service.Translate<OutputCurrentType>((object) value.Item),
+            Item = service.Translate<OutputCurrentType>(value.Item),
             Offset = value.Offset,
             Scaling = value.Scaling
           };
         if (value.Item is NhOutputVoltage)
           return new AnalogOutputType()
           {
-            Item = service.Translate<OutputVoltageType>((object) value.Item),
+            Item = service.Translate<OutputVoltageType>(value.Item),
             Offset = value.Offset,
             Scaling = value.Scaling
           };
@@ -35,7 +35,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
       }
       catch (Exception ex)
       {
-        throw new CommunicationTranslatorException(string.Format("Cannot translate {0}", (object) typeof (NhAnalogOutput)), ex);
+        throw new CommunicationTranslatorException(string.Format("Cannot translate {0}", typeof (NhAnalogOutput)), ex);
       }
     }
 
@@ -66,7 +66,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
       }
       catch (Exception ex)
       {
-        throw new CommunicationTranslatorException(string.Format("Cannot translate {0}", (object) typeof (AnalogOutputType)), ex);
+        throw new CommunicationTranslatorException(string.Format("Cannot translate {0}", typeof (AnalogOutputType)), ex);
       }
     }
   }

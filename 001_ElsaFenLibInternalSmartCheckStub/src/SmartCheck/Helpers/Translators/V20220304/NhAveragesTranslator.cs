@@ -26,7 +26,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
       }
       catch (Exception ex)
       {
-        throw new CommunicationTranslatorException(string.Format("Cannot translate {0}", (object) typeof (NhAverages)), ex);
+        throw new CommunicationTranslatorException(string.Format("Cannot translate {0}", typeof (NhAverages)), ex);
       }
     }
 
@@ -43,7 +43,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
       }
       catch (Exception ex)
       {
-        throw new CommunicationTranslatorException(string.Format("Cannot translate {0}", (object) typeof (AveragesType)), ex);
+        throw new CommunicationTranslatorException(string.Format("Cannot translate {0}", typeof (AveragesType)), ex);
       }
     }
   }

@@ -34,7 +34,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
       }
       catch (Exception ex)
       {
-        throw new CommunicationTranslatorException(string.Format("Cannot translate {0}", (object) typeof (NhBearingManufacturer)), ex);
+        throw new CommunicationTranslatorException(string.Format("Cannot translate {0}", typeof (NhBearingManufacturer)), ex);
       }
     }
 
@@ -60,7 +60,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
       }
       catch (Exception ex)
       {
-        throw new CommunicationTranslatorException(string.Format("Cannot translate {0}", (object) typeof (BearingManufacturerType)), ex);
+        throw new CommunicationTranslatorException(string.Format("Cannot translate {0}", typeof (BearingManufacturerType)), ex);
       }
     }
   }

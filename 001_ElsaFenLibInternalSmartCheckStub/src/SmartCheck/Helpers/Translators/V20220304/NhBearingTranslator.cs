@@ -42,7 +42,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
       }
       catch (Exception ex)
       {
-        throw new CommunicationTranslatorException(string.Format("Cannot translate {0}", (object) typeof (NhBearing)), ex);
+        throw new CommunicationTranslatorException(string.Format("Cannot translate {0}", typeof (NhBearing)), ex);
       }
     }
 
@@ -74,7 +74,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
       }
       catch (Exception ex)
       {
-        throw new CommunicationTranslatorException(string.Format("Cannot translate {0}", (object) typeof (BearingCacheType)), ex);
+        throw new CommunicationTranslatorException(string.Format("Cannot translate {0}", typeof (BearingCacheType)), ex);
       }
     }
   }

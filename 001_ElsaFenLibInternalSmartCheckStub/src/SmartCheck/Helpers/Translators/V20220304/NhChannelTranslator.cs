@@ -38,7 +38,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
       }
       catch (Exception ex)
       {
-        throw new CommunicationTranslatorException(string.Format("Cannot translate {0}", (object) typeof (NhChannel)), ex);
+        throw new CommunicationTranslatorException(string.Format("Cannot translate {0}", typeof (NhChannel)), ex);
       }
     }
 
@@ -69,7 +69,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
       }
       catch (Exception ex)
       {
-        throw new CommunicationTranslatorException(string.Format("Cannot translate {0}", (object) typeof (ChannelType)), ex);
+        throw new CommunicationTranslatorException(string.Format("Cannot translate {0}", typeof (ChannelType)), ex);
       }
     }
   }

@@ -61,7 +61,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
         // Any failure in any section, including a null value, is wrapped with only the business
         // type name. The failing section can be found only from the inner exception. No partly
         // filled service object is ever returned.
-        throw new CommunicationTranslatorException(string.Format("Cannot translate {0}", (object) typeof (NhConfigurationReadWriteType)), ex);
+        throw new CommunicationTranslatorException(string.Format("Cannot translate {0}", typeof (NhConfigurationReadWriteType)), ex);
       }
     }
 
@@ -109,7 +109,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
       {
         // This has the same wrapping as the reverse direction but names the service type. No
         // partially built business entity escapes when a later section fails.
-        throw new CommunicationTranslatorException(string.Format("Cannot translate {0}", (object) typeof (ConfigurationReadType)), ex);
+        throw new CommunicationTranslatorException(string.Format("Cannot translate {0}", typeof (ConfigurationReadType)), ex);
       }
     }
   }

@@ -38,7 +38,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
                 logicalInputChannelType.ReadOnly = value.ReadOnly;
                 return logicalInputChannelType;
             } catch (Exception ex) {
-                throw new CommunicationTranslatorException(string.Format("Cannot translate {0}", (object) typeof (NhLogicalInputChannelType)), ex);
+                throw new CommunicationTranslatorException(string.Format("Cannot translate {0}", typeof (NhLogicalInputChannelType)), ex);
             }
         }
         /// <summary>
@@ -63,7 +63,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
                 logicalInputChannelType.ReadOnly = value.ReadOnly;
                 return logicalInputChannelType;
             } catch (Exception ex) {
-                throw new CommunicationTranslatorException(string.Format("Cannot translate {0}", (object) typeof (LogicalInputChannelTypeType)), ex);
+                throw new CommunicationTranslatorException(string.Format("Cannot translate {0}", typeof (LogicalInputChannelTypeType)), ex);
             }
         }
     }

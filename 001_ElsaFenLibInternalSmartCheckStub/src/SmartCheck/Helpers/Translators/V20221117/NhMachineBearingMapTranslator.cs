@@ -23,7 +23,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
 				bearingCacheMapType1.Machine = bearingGuid.HasValue ? bearingGuid.ToString() : null;
 				return bearingCacheMapType1;
 			} catch (Exception ex) {
-				throw new CommunicationTranslatorException(string.Format("Cannot translate {0}", (object) typeof (NhMachineBearingMap)), ex);
+				throw new CommunicationTranslatorException(string.Format("Cannot translate {0}", typeof (NhMachineBearingMap)), ex);
 			}
         }
 
@@ -39,7 +39,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
 					MachineGuid = value.Machine != null ? new Guid?(new Guid(value.Machine)) : new Guid?()
 				};
 			} catch (Exception ex) {
-				throw new CommunicationTranslatorException(string.Format("Cannot translate {0}", (object) typeof (MachineBearingCacheMapType)), ex);
+				throw new CommunicationTranslatorException(string.Format("Cannot translate {0}", typeof (MachineBearingCacheMapType)), ex);
 			}
 		}
     }

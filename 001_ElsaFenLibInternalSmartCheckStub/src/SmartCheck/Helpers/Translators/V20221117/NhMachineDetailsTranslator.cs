@@ -22,7 +22,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
             }
             catch (Exception ex)
             {
-                throw new CommunicationTranslatorException(string.Format("Cannot translate {0}", (object)typeof(NhMachineDetails)), ex);
+                throw new CommunicationTranslatorException(string.Format("Cannot translate {0}", typeof(NhMachineDetails)), ex);
             }
         }
 
@@ -37,7 +37,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
             }
             catch (Exception ex)
             {
-                throw new CommunicationTranslatorException(string.Format("Cannot translate {0}", (object)typeof(MachineDetailsXmlType)), ex);
+                throw new CommunicationTranslatorException(string.Format("Cannot translate {0}", typeof(MachineDetailsXmlType)), ex);
             }
         }
     }

@@ -21,7 +21,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
                     Structure = value.Structures != null ? service.Translate<StructureType[]>((object) value.Structures.ToArray()) : (StructureType[]) null
                 };
             } catch (Exception ex) {
-                throw new CommunicationTranslatorException(string.Format("Cannot translate {0}", (object) typeof (NhMachineStructureReadWriteType)), ex);
+                throw new CommunicationTranslatorException(string.Format("Cannot translate {0}", typeof (NhMachineStructureReadWriteType)), ex);
             }
         }
         /// <summary>
@@ -37,7 +37,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
                     Structures = value.Structure != null ? service.Translate<NhStructure[]>((object) value.Structure).ToList<NhStructure>() : (System.Collections.Generic.List<NhStructure>) null
                 };
             } catch (Exception ex) {
-                throw new CommunicationTranslatorException(string.Format("Cannot translate {0}", (object) typeof (MachineStructureReadType)), ex);
+                throw new CommunicationTranslatorException(string.Format("Cannot translate {0}", typeof (MachineStructureReadType)), ex);
             }
         }
     }

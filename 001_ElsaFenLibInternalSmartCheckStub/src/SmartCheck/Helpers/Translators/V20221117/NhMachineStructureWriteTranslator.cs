@@ -22,7 +22,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
                     Structure = service.Translate<StructureType[]>((object) value.Structures.ToArray())
                 };
             } catch (Exception ex) {
-                throw new CommunicationTranslatorException(string.Format("Cannot translate {0}", (object) typeof (NhMachineStructureReadWriteType)), ex);
+                throw new CommunicationTranslatorException(string.Format("Cannot translate {0}", typeof (NhMachineStructureReadWriteType)), ex);
             }
         }
         /// <summary>
@@ -39,7 +39,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
                     Structures = value.Structure != null ? service.Translate<NhStructure[]>((object) value.Structure).ToList<NhStructure>() : new List<NhStructure>()
                 };
             } catch (Exception ex) {
-                throw new CommunicationTranslatorException(string.Format("Cannot translate {0}", (object) typeof (ConfigurationWriteType)), ex);
+                throw new CommunicationTranslatorException(string.Format("Cannot translate {0}", typeof (ConfigurationWriteType)), ex);
             }
         }
     }

@@ -39,7 +39,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
                 machineType.CurrentUuid = guid.ToString();
                 // Details are translated through the service so the registered details translator
                 // is used; null details stay null.
-                machineType.MachineDetails = value.MachineDetailsObject != null ? service.Translate<MachineDetailsXmlType>((object)value.MachineDetailsObject) : (MachineDetailsXmlType)null;
+                machineType.MachineDetails = value.MachineDetailsObject != null ? service.Translate<MachineDetailsXmlType>(value.MachineDetailsObject) : (MachineDetailsXmlType)null;
                 machineType.Name = value.Name;
                 optionalGuid = value.ParentGuid;
                 // Optional references are sent as null when unset, which the reverse direction
@@ -54,7 +54,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
             }
             catch (Exception ex)
             {
-                throw new CommunicationTranslatorException(string.Format("Cannot translate {0}", (object)typeof(NhMachine)), ex);
+                throw new CommunicationTranslatorException(string.Format("Cannot translate {0}", typeof(NhMachine)), ex);
             }
         }
 
@@ -76,7 +76,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
                 nhMachine.CreateDate = value.CreateDateSpecified ? new DateTime?(value.CreateDate) : new DateTime?();
                 nhMachine.CreateUser = value.CreateUser != null ? new Guid?(new Guid(value.CreateUser)) : new Guid?();
                 ((NhCurrentUuidEntity)nhMachine).CurrentUuid = new Guid(value.CurrentUuid);
-                nhMachine.MachineDetailsObject = value.MachineDetails != null ? service.Translate<NhMachineDetails>((object)value.MachineDetails) : (NhMachineDetails)null;
+                nhMachine.MachineDetailsObject = value.MachineDetails != null ? service.Translate<NhMachineDetails>(value.MachineDetails) : (NhMachineDetails)null;
                 nhMachine.Name = value.Name;
                 // Parent, Structure and Template are optional: null gives a null Guid, while any
                 // other string must parse as a Guid.
@@ -88,7 +88,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
             }
             catch (Exception ex)
             {
-                throw new CommunicationTranslatorException(string.Format("Cannot translate {0}", (object)typeof(MachineType)), ex);
+                throw new CommunicationTranslatorException(string.Format("Cannot translate {0}", typeof(MachineType)), ex);
             }
         }
     }

@@ -22,7 +22,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
 					Percentage = value.Percentage
 				};
 			} catch (Exception ex) {
-				throw new CommunicationTranslatorException(string.Format("Cannot translate {0}", (object) typeof (NhMaxDeviation)), ex);
+				throw new CommunicationTranslatorException(string.Format("Cannot translate {0}", typeof (NhMaxDeviation)), ex);
 			}
         }
 
@@ -35,7 +35,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
 					Percentage = value.Percentage
 				};
 			} catch (Exception ex) {
-				throw new CommunicationTranslatorException(string.Format("Cannot translate {0}", (object) typeof (MaxDeviationType)), ex);
+				throw new CommunicationTranslatorException(string.Format("Cannot translate {0}", typeof (MaxDeviationType)), ex);
 			}
 		}
     }

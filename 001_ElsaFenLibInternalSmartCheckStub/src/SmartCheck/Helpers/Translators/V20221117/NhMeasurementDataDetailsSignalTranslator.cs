@@ -25,8 +25,8 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
           BinaryFileHash = value.BinaryFileHash,
           BinaryFileName = value.BinaryFileName,
           CharacteristicValueGroup = service.Translate<MeasurementDataDetailsXmlTypeSignalCharacteristicValue[]>((object) value.CharacteristicValueGroup),
-          HeaderInfo = service.Translate<MeasuredDataHeaderInfoType>((object) value.HeaderInfo),
-          Trigger = value.Trigger == null ? (MeasurementDataDetailsXmlTypeSignalTrigger) null : service.Translate<MeasurementDataDetailsXmlTypeSignalTrigger>((object) value.Trigger),
+          HeaderInfo = service.Translate<MeasuredDataHeaderInfoType>(value.HeaderInfo),
+          Trigger = value.Trigger == null ? (MeasurementDataDetailsXmlTypeSignalTrigger) null : service.Translate<MeasurementDataDetailsXmlTypeSignalTrigger>(value.Trigger),
           ValidatorGroup = service.Translate<MeasurementDataDetailsXmlTypeSignalValidator[]>((object) value.ValidatorGroup)
         };
       }
@@ -34,7 +34,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
       {
         // Any failure, including one from a nested translation, is rethrown as a translation error
         // that keeps the cause as the inner exception.
-        throw new CommunicationTranslatorException(string.Format("Cannot translate {0}", (object) typeof (NhMeasurementDataDetailsSignal)), ex);
+        throw new CommunicationTranslatorException(string.Format("Cannot translate {0}", typeof (NhMeasurementDataDetailsSignal)), ex);
       }
     }
 
@@ -51,14 +51,14 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
           BinaryFileHash = value.BinaryFileHash,
           BinaryFileName = value.BinaryFileName,
           CharacteristicValueGroup = service.Translate<NhMeasurementDataDetailsSignalCharacteristicValue[]>((object) value.CharacteristicValueGroup),
-          HeaderInfo = service.Translate<NhMeasurementDataHeaderInfo>((object) value.HeaderInfo),
-          Trigger = value.Trigger == null ? (NhMeasurementDataDetailsSignalTrigger) null : service.Translate<NhMeasurementDataDetailsSignalTrigger>((object) value.Trigger),
+          HeaderInfo = service.Translate<NhMeasurementDataHeaderInfo>(value.HeaderInfo),
+          Trigger = value.Trigger == null ? (NhMeasurementDataDetailsSignalTrigger) null : service.Translate<NhMeasurementDataDetailsSignalTrigger>(value.Trigger),
           ValidatorGroup = service.Translate<NhMeasurementDataDetailsSignalValidator[]>((object) value.ValidatorGroup)
         };
       }
       catch (Exception ex)
       {
-        throw new CommunicationTranslatorException(string.Format("Cannot translate {0}", (object) typeof (MeasurementDataDetailsXmlTypeSignal)), ex);
+        throw new CommunicationTranslatorException(string.Format("Cannot translate {0}", typeof (MeasurementDataDetailsXmlTypeSignal)), ex);
       }
     }
   }

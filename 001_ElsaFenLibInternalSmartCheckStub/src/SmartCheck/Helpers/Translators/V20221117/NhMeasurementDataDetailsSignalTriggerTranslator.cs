@@ -30,7 +30,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
       }
       catch (Exception ex)
       {
-        throw new CommunicationTranslatorException(string.Format("Cannot translate {0}", (object) typeof (NhMeasurementDataDetailsSignalTrigger)), ex);
+        throw new CommunicationTranslatorException(string.Format("Cannot translate {0}", typeof (NhMeasurementDataDetailsSignalTrigger)), ex);
       }
     }
 
@@ -52,7 +52,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
       }
       catch (Exception ex)
       {
-        throw new CommunicationTranslatorException(string.Format("Cannot translate {0}", (object) typeof (MeasurementDataDetailsXmlTypeSignalTrigger)), ex);
+        throw new CommunicationTranslatorException(string.Format("Cannot translate {0}", typeof (MeasurementDataDetailsXmlTypeSignalTrigger)), ex);
       }
     }
   }

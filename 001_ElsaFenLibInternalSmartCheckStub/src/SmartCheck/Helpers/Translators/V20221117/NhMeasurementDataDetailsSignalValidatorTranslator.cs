@@ -28,7 +28,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
       }
       catch (Exception ex)
       {
-        throw new CommunicationTranslatorException(string.Format("Cannot translate {0}", (object) typeof (NhMeasurementDataDetailsSignalValidator)), ex);
+        throw new CommunicationTranslatorException(string.Format("Cannot translate {0}", typeof (NhMeasurementDataDetailsSignalValidator)), ex);
       }
     }
 
@@ -50,7 +50,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
       }
       catch (Exception ex)
       {
-        throw new CommunicationTranslatorException(string.Format("Cannot translate {0}", (object) typeof (MeasurementDataDetailsXmlTypeSignalValidator)), ex);
+        throw new CommunicationTranslatorException(string.Format("Cannot translate {0}", typeof (MeasurementDataDetailsXmlTypeSignalValidator)), ex);
       }
     }
   }

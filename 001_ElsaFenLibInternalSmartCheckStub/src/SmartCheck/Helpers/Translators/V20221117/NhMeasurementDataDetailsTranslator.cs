@@ -23,12 +23,12 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
         return new MeasurementDataDetailsXmlType()
         {
           FileVersionXml = value.FileVersionXml,
-          Signal = service.Translate<MeasurementDataDetailsXmlTypeSignal>((object) value.Signal)
+          Signal = service.Translate<MeasurementDataDetailsXmlTypeSignal>(value.Signal)
         };
       }
       catch (Exception ex)
       {
-        throw new CommunicationTranslatorException(string.Format("Cannot translate {0}", (object) typeof (NhMeasurementDataDetails)), ex);
+        throw new CommunicationTranslatorException(string.Format("Cannot translate {0}", typeof (NhMeasurementDataDetails)), ex);
       }
     }
 
@@ -43,12 +43,12 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
         return new NhMeasurementDataDetails()
         {
           FileVersionXml = value.FileVersionXml,
-          Signal = service.Translate<NhMeasurementDataDetailsSignal>((object) value.Signal)
+          Signal = service.Translate<NhMeasurementDataDetailsSignal>(value.Signal)
         };
       }
       catch (Exception ex)
       {
-        throw new CommunicationTranslatorException(string.Format("Cannot translate {0}", (object) typeof (MeasurementDataDetailsXmlType)), ex);
+        throw new CommunicationTranslatorException(string.Format("Cannot translate {0}", typeof (MeasurementDataDetailsXmlType)), ex);
       }
     }
   }

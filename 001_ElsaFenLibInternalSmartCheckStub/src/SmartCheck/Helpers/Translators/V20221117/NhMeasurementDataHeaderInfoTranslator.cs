@@ -24,14 +24,14 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
         return new MeasuredDataHeaderInfoType()
         {
           BinaryHeaderVersion = value.BinaryHeaderVersion,
-          Compression = service.Translate<CompressionType>((object) value.Compression),
+          Compression = service.Translate<CompressionType>(value.Compression),
           DataArrayByteCount = value.DataArrayByteCount,
           HeaderSize = value.HeaderSize,
           MeasurementConfigUuid = value.MeasurementConfigUuid.ToString(),
           MeasurementUuid = value.MeasurementUuid.ToString(),
           SampleCount = value.SampleCount,
-          SampleType = service.Translate<SampleType>((object) value.SampleType),
-          SignalType = service.Translate<ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117.SignalType>((object) value.SignalType),
+          SampleType = service.Translate<SampleType>(value.SampleType),
+          SignalType = service.Translate<ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117.SignalType>(value.SignalType),
           TimeStamp = value.TimeStamp,
           UnitString = value.UnitString,
           UnitUuid = value.UnitUuid.ToString()
@@ -39,7 +39,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
       }
       catch (Exception ex)
       {
-        throw new CommunicationTranslatorException(string.Format("Cannot translate {0}", (object) typeof (NhMeasurementDataHeaderInfo)), ex);
+        throw new CommunicationTranslatorException(string.Format("Cannot translate {0}", typeof (NhMeasurementDataHeaderInfo)), ex);
       }
     }
 
@@ -54,14 +54,14 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
         return new NhMeasurementDataHeaderInfo()
         {
           BinaryHeaderVersion = value.BinaryHeaderVersion,
-          Compression = service.Translate<Compression>((object) value.Compression),
+          Compression = service.Translate<Compression>(value.Compression),
           DataArrayByteCount = value.DataArrayByteCount,
           HeaderSize = value.HeaderSize,
           MeasurementConfigUuid = new Guid(value.MeasurementConfigUuid),
           MeasurementUuid = new Guid(value.MeasurementUuid),
           SampleCount = value.SampleCount,
-          SampleType = service.Translate<Sample>((object) value.SampleType),
-          SignalType = service.Translate<ElsaFen.LibInternal.Basics.Enumerations.SignalType>((object) value.SignalType),
+          SampleType = service.Translate<Sample>(value.SampleType),
+          SignalType = service.Translate<ElsaFen.LibInternal.Basics.Enumerations.SignalType>(value.SignalType),
           TimeStamp = value.TimeStamp,
           UnitString = value.UnitString,
           UnitUuid = new Guid(value.UnitUuid)
@@ -69,7 +69,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
       }
       catch (Exception ex)
       {
-        throw new CommunicationTranslatorException(string.Format("Cannot translate {0}", (object) typeof (MeasuredDataHeaderInfoType)), ex);
+        throw new CommunicationTranslatorException(string.Format("Cannot translate {0}", typeof (MeasuredDataHeaderInfoType)), ex);
       }
     }
   }

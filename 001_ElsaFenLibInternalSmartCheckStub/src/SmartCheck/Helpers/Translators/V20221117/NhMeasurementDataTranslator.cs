@@ -29,14 +29,14 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
           CurrentUuid = ((NhCurrentUuidEntity) value).CurrentUuid.ToString(),
           JobData = value.JobDataGuid.ToString(),
           MeasurementConfig = value.MeasurementConfigGuid.ToString(),
-          MeasurementDataDetails = service.Translate<MeasurementDataDetailsXmlType>((object) value.MeasurementDataDetailsObject),
+          MeasurementDataDetails = service.Translate<MeasurementDataDetailsXmlType>(value.MeasurementDataDetailsObject),
           MeasurementTimeStamp = value.TimeStamp,
           SavedByAlarmStatusChange = value.SavedByAlarmStatusChange
         };
       }
       catch (Exception ex)
       {
-        throw new CommunicationTranslatorException(string.Format("Cannot translate {0}", (object) typeof (NhMeasurementData)), ex);
+        throw new CommunicationTranslatorException(string.Format("Cannot translate {0}", typeof (NhMeasurementData)), ex);
       }
     }
 
@@ -58,14 +58,14 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
         // the opposite direction for a null id, maps back to null.
         measurementData.JobDataGuid = string.IsNullOrEmpty(value.JobData) ? (Guid?) null : new Guid?(new Guid(value.JobData));
         measurementData.MeasurementConfigGuid = string.IsNullOrEmpty(value.MeasurementConfig) ? (Guid?) null : new Guid?(new Guid(value.MeasurementConfig));
-        measurementData.MeasurementDataDetailsObject = service.Translate<NhMeasurementDataDetails>((object) value.MeasurementDataDetails);
+        measurementData.MeasurementDataDetailsObject = service.Translate<NhMeasurementDataDetails>(value.MeasurementDataDetails);
         measurementData.TimeStamp = value.MeasurementTimeStamp;
         measurementData.SavedByAlarmStatusChange = value.SavedByAlarmStatusChange;
         return measurementData;
       }
       catch (Exception ex)
       {
-        throw new CommunicationTranslatorException(string.Format("Cannot translate {0}", (object) typeof (MeasurementDataType)), ex);
+        throw new CommunicationTranslatorException(string.Format("Cannot translate {0}", typeof (MeasurementDataType)), ex);
       }
     }
   }

@@ -30,7 +30,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
       }
       catch (Exception ex)
       {
-        throw new CommunicationTranslatorException(string.Format("Cannot translate {0}", (object) typeof (NhMeasurementJobOutput)), ex);
+        throw new CommunicationTranslatorException(string.Format("Cannot translate {0}", typeof (NhMeasurementJobOutput)), ex);
       }
     }
 
@@ -51,7 +51,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
       }
       catch (Exception ex)
       {
-        throw new CommunicationTranslatorException(string.Format("Cannot translate {0}", (object) typeof (NhMeasurementJobOutput)), ex);
+        throw new CommunicationTranslatorException(string.Format("Cannot translate {0}", typeof (NhMeasurementJobOutput)), ex);
       }
     }
   }

@@ -56,13 +56,13 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
                     };
                 // Any Item type not listed here is rejected; a new output kind needs a branch in
                 // both directions.
-                throw new CommunicationTranslatorException(string.Format("Cannot translate {0}", (object)typeof(NhExternalOutputDetails)));
+                throw new CommunicationTranslatorException(string.Format("Cannot translate {0}", typeof(NhExternalOutputDetails)));
             }
             catch (Exception ex)
             {
                 // This catch also wraps the exception thrown just above, so an unknown kind
                 // surfaces as an outer exception with an inner one of the same message.
-                throw new CommunicationTranslatorException(string.Format("Cannot translate {0}", (object)typeof(NhExternalOutputDetails)), ex);
+                throw new CommunicationTranslatorException(string.Format("Cannot translate {0}", typeof(NhExternalOutputDetails)), ex);
             }
         }
 
@@ -79,34 +79,34 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
                 if (value.Item is MitsubishiOutputType)
                     return new NhExternalOutputDetails()
                     {
-                        Item = (object)(value.Item == null ? (INhExternalOutputDetails)null : (INhExternalOutputDetails)service.Translate<NhMitsubishiOutputType>((object)value.Item))
+                        Item = (object)(value.Item == null ? (INhExternalOutputDetails)null : (INhExternalOutputDetails)service.Translate<NhMitsubishiOutputType>(value.Item))
                     };
                 if (value.Item is EmailOutputType)
                     return new NhExternalOutputDetails()
                     {
-                        Item = (object)(value.Item == null ? (INhExternalOutputDetails)null : (INhExternalOutputDetails)service.Translate<NhEmailOutput>((object)value.Item))
+                        Item = (object)(value.Item == null ? (INhExternalOutputDetails)null : (INhExternalOutputDetails)service.Translate<NhEmailOutput>(value.Item))
                     };
                 if (value.Item is OPCUAOutputType)
                     return new NhExternalOutputDetails()
                     {
-                        Item = (object)(value.Item == null ? (INhExternalOutputDetails)null : (INhExternalOutputDetails)service.Translate<NhOpcUaOutput>((object)value.Item))
+                        Item = (object)(value.Item == null ? (INhExternalOutputDetails)null : (INhExternalOutputDetails)service.Translate<NhOpcUaOutput>(value.Item))
                     };
                 if (value.Item is MQTTOutputType)
                     return new NhExternalOutputDetails()
                     {
-                        Item = (object)(value.Item == null ? (INhExternalOutputDetails)null : (INhExternalOutputDetails)service.Translate<NhMqttOutput>((object)value.Item))
+                        Item = (object)(value.Item == null ? (INhExternalOutputDetails)null : (INhExternalOutputDetails)service.Translate<NhMqttOutput>(value.Item))
                     };
                 if (value.Item is GarritixCloudOutputType)
                     return new NhExternalOutputDetails()
                     {
-                        Item = (object)(value.Item == null ? (INhExternalOutputDetails)null : (INhExternalOutputDetails)service.Translate<NhGarritixCloudOutput>((object)value.Item))
+                        Item = (object)(value.Item == null ? (INhExternalOutputDetails)null : (INhExternalOutputDetails)service.Translate<NhGarritixCloudOutput>(value.Item))
                     };
                 // Reached for a null Item as well as for an unknown service type.
-                throw new CommunicationTranslatorException(string.Format("Cannot translate {0}", (object)typeof(ExternalOutputDetailsXmlType)));
+                throw new CommunicationTranslatorException(string.Format("Cannot translate {0}", typeof(ExternalOutputDetailsXmlType)));
             }
             catch (Exception ex)
             {
-                throw new CommunicationTranslatorException(string.Format("Cannot translate {0}", (object)typeof(ExternalOutputDetailsXmlType)), ex);
+                throw new CommunicationTranslatorException(string.Format("Cannot translate {0}", typeof(ExternalOutputDetailsXmlType)), ex);
             }
         }
     }

@@ -34,14 +34,14 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
                     CreateUser = (string)value.CreateUser?.ToString(),
                     CurrentUuid = value.CurrentUuid.ToString(),
                     ExternalDevice = (string)value.ExternalDeviceGuid?.ToString(),
-                    ExternalOutputDetails = (object)value.ExternalOutputDetailsObject == null ? (ExternalOutputDetailsXmlType)null : service.Translate<ExternalOutputDetailsXmlType>((object)value.ExternalOutputDetailsObject),
+                    ExternalOutputDetails = (object)value.ExternalOutputDetailsObject == null ? (ExternalOutputDetailsXmlType)null : service.Translate<ExternalOutputDetailsXmlType>(value.ExternalOutputDetailsObject),
                     MeasurementConfig = (string)(value.MeasurementConfigGuid.HasValue ? value.MeasurementConfigGuid.GetValueOrDefault().ToString() : (object)null),
                     Name = value.Name
                 };
             }
             catch (Exception ex)
             {
-                throw new CommunicationTranslatorException(string.Format("Cannot translate {0}", (object)typeof(NhExternalOutput)), ex);
+                throw new CommunicationTranslatorException(string.Format("Cannot translate {0}", typeof(NhExternalOutput)), ex);
             }
         }
 
@@ -66,14 +66,14 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
                     CreateUser = value.CreateUser != null ? new Guid?(new Guid(value.CreateUser)) : null,
                     CurrentUuid = new Guid(value.CurrentUuid),
                     ExternalDeviceGuid = value.ExternalDevice != null ? new Guid?(new Guid(value.ExternalDevice)) : null,
-                    ExternalOutputDetailsObject = value.ExternalOutputDetails == null ? (NhExternalOutputDetails)null : service.Translate<NhExternalOutputDetails>((object)value.ExternalOutputDetails),
+                    ExternalOutputDetailsObject = value.ExternalOutputDetails == null ? (NhExternalOutputDetails)null : service.Translate<NhExternalOutputDetails>(value.ExternalOutputDetails),
                     MeasurementConfigGuid = value.MeasurementConfig != null ? new Guid?(new Guid(value.MeasurementConfig)) : new Guid?(),
                     Name = value.Name
                 };
             }
             catch (Exception ex)
             {
-                throw new CommunicationTranslatorException(string.Format("Cannot translate {0}", (object)typeof(ExternalOutputType)), ex);
+                throw new CommunicationTranslatorException(string.Format("Cannot translate {0}", typeof(ExternalOutputType)), ex);
             }
         }
     }

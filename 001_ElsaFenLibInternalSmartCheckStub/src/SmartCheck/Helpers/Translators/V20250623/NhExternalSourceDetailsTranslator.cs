@@ -32,22 +32,22 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
                     MinRegisterValue = value.MinRegisterValue,
                     MaxValue = value.MaxValue,
                     MinValue = value.MinValue,
-                    DefaultCalculationType = value.DefaultCalculationType.HasValue ? service.Translate<TriggerValidatorCalculationType>((object)value.DefaultCalculationType.GetValueOrDefault()) : (TriggerValidatorCalculationType)1,
+                    DefaultCalculationType = value.DefaultCalculationType.HasValue ? service.Translate<TriggerValidatorCalculationType>(value.DefaultCalculationType.GetValueOrDefault()) : (TriggerValidatorCalculationType)1,
                     DefaultCalculationTypeSpecified = value.DefaultCalculationType.HasValue
                 };
                 // An Item of an unlisted type, or a null Item, is silently left null here rather
                 // than rejected as in the output details translator.
                 if (value.Item is NhMitsubishiSource)
-                    sourceDetailsXmlType.Item = (object)value.Item == null ? (object)null : (object)service.Translate<MitsubishiSourceType>((object)value.Item);
+                    sourceDetailsXmlType.Item = (object)value.Item == null ? (object)null : (object)service.Translate<MitsubishiSourceType>(value.Item);
                 if (value.Item is NhOpcuaSource)
-                    sourceDetailsXmlType.Item = (object)value.Item == null ? (object)null : (object)service.Translate<OPCUAType>((object)value.Item);
+                    sourceDetailsXmlType.Item = (object)value.Item == null ? (object)null : (object)service.Translate<OPCUAType>(value.Item);
                 if (value.Item is NhProfiNetSource)
-                    sourceDetailsXmlType.Item = (object)value.Item == null ? (object)null : (object)service.Translate<PROFINETType>((object)value.Item);
+                    sourceDetailsXmlType.Item = (object)value.Item == null ? (object)null : (object)service.Translate<PROFINETType>(value.Item);
                 return sourceDetailsXmlType;
             }
             catch (Exception ex)
             {
-                throw new CommunicationTranslatorException(string.Format("Cannot translate {0}", (object)typeof(NhExternalSourceDetails)), ex);
+                throw new CommunicationTranslatorException(string.Format("Cannot translate {0}", typeof(NhExternalSourceDetails)), ex);
             }
         }
 
@@ -66,20 +66,20 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
                     MinRegisterValue = value.MinRegisterValue,
                     MaxValue = value.MaxValue,
                     MinValue = value.MinValue,
-                    DefaultCalculationType = value.DefaultCalculationTypeSpecified ? new TriggerValidatorCalculation?(service.Translate<TriggerValidatorCalculation>((object)value.DefaultCalculationType)) : new TriggerValidatorCalculation?()
+                    DefaultCalculationType = value.DefaultCalculationTypeSpecified ? new TriggerValidatorCalculation?(service.Translate<TriggerValidatorCalculation>(value.DefaultCalculationType)) : new TriggerValidatorCalculation?()
                 };
                 // An unrecognised service Item leaves the business Item null without an error.
                 if (value.Item is MitsubishiSourceType)
-                    externalSourceDetails.Item = (INhExternalSourceDetails)service.Translate<NhMitsubishiSource>((object)value.Item);
+                    externalSourceDetails.Item = (INhExternalSourceDetails)service.Translate<NhMitsubishiSource>(value.Item);
                 if (value.Item is OPCUAType)
-                    externalSourceDetails.Item = (INhExternalSourceDetails)service.Translate<NhOpcuaSource>((object)value.Item);
+                    externalSourceDetails.Item = (INhExternalSourceDetails)service.Translate<NhOpcuaSource>(value.Item);
                 if (value.Item is PROFINETType)
-                    externalSourceDetails.Item = (INhExternalSourceDetails)service.Translate<NhProfiNetSource>((object)value.Item);
+                    externalSourceDetails.Item = (INhExternalSourceDetails)service.Translate<NhProfiNetSource>(value.Item);
                 return externalSourceDetails;
             }
             catch (Exception ex)
             {
-                throw new CommunicationTranslatorException(string.Format("Cannot translate {0}", (object)typeof(ExternalSourceDetailsXmlType)), ex);
+                throw new CommunicationTranslatorException(string.Format("Cannot translate {0}", typeof(ExternalSourceDetailsXmlType)), ex);
             }
         }
     }

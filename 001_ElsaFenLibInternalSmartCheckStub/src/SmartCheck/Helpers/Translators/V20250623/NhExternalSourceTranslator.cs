@@ -31,14 +31,14 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
                     CreateUser = (string)(value.CreateUser.HasValue ? value.CreateUser.ToString() : (object)null),
                     CurrentUuid = value.CurrentUuid.ToString(),
                     ExternalDevice = (string)value.ExternalDeviceGuid?.ToString(),
-                    ExternalSourceDetails = (object)value.ExternalSourceDetailsObject == null ? (ExternalSourceDetailsXmlType)null : service.Translate<ExternalSourceDetailsXmlType>((object)value.ExternalSourceDetailsObject),
+                    ExternalSourceDetails = (object)value.ExternalSourceDetailsObject == null ? (ExternalSourceDetailsXmlType)null : service.Translate<ExternalSourceDetailsXmlType>(value.ExternalSourceDetailsObject),
                     InputUnit = value.UnitGuid?.ToString(),
                     Name = value.Name
                 };
             }
             catch (Exception ex)
             {
-                throw new CommunicationTranslatorException(string.Format("Cannot translate {0}", (object)typeof(NhExternalSource)), ex);
+                throw new CommunicationTranslatorException(string.Format("Cannot translate {0}", typeof(NhExternalSource)), ex);
             }
         }
 
@@ -62,14 +62,14 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
                     CreateUser = value.CreateUser != null ? new Guid?(new Guid(value.CreateUser)) : new Guid?(),
                     CurrentUuid = new Guid(value.CurrentUuid),
                     ExternalDeviceGuid = value.ExternalDevice != null ? new Guid?(new Guid(value.ExternalDevice)) : new Guid?(),
-                    ExternalSourceDetailsObject = value.ExternalSourceDetails == null ? (NhExternalSourceDetails)null : service.Translate<NhExternalSourceDetails>((object)value.ExternalSourceDetails),
+                    ExternalSourceDetailsObject = value.ExternalSourceDetails == null ? (NhExternalSourceDetails)null : service.Translate<NhExternalSourceDetails>(value.ExternalSourceDetails),
                     UnitGuid = value.InputUnit != null ? new Guid?(new Guid(value.InputUnit)) : new Guid?(),
                     Name = value.Name
                 };
             }
             catch (Exception ex)
             {
-                throw new CommunicationTranslatorException(string.Format("Cannot translate {0}", (object)typeof(ExternalSourceType)), ex);
+                throw new CommunicationTranslatorException(string.Format("Cannot translate {0}", typeof(ExternalSourceType)), ex);
             }
         }
     }

@@ -48,7 +48,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
                 // cast back to int unchecked.
                 return new NhTemplate
                 {
-                    Active = value.Active, BaseUuid = new Guid(value.BaseUuid), ChangeDate = value.ChangeDateSpecified?value.ChangeDate:(DateTime?)null, ChangeUser = value.ChangeUser!=null?(Guid?)new Guid(value.ChangeUser):(Guid?)null, CreateDate = value.CreateDateSpecified?value.CreateDate:(DateTime?)null, CreateUser = value.CreateUser!=null?(Guid?)new Guid(value.CreateUser):(Guid?)null, CurrentUuid = new Guid(value.CurrentUuid), Description = value.Description, Name = value.Name, TemplateDetailsObject = value.TemplateDetails == null ? null : service.Translate<NhBusinessEntities.BusinessEntities.Details.Template.NhTemplateDetails>((object)value.TemplateDetails), Type = (int)value.Type, TemplateProcessorVersion = (int)value.TemplateProcessorVersion
+                    Active = value.Active, BaseUuid = new Guid(value.BaseUuid), ChangeDate = value.ChangeDateSpecified?value.ChangeDate:(DateTime?)null, ChangeUser = value.ChangeUser!=null?(Guid?)new Guid(value.ChangeUser):(Guid?)null, CreateDate = value.CreateDateSpecified?value.CreateDate:(DateTime?)null, CreateUser = value.CreateUser!=null?(Guid?)new Guid(value.CreateUser):(Guid?)null, CurrentUuid = new Guid(value.CurrentUuid), Description = value.Description, Name = value.Name, TemplateDetailsObject = value.TemplateDetails == null ? null : service.Translate<NhBusinessEntities.BusinessEntities.Details.Template.NhTemplateDetails>(value.TemplateDetails), Type = (int)value.Type, TemplateProcessorVersion = (int)value.TemplateProcessorVersion
 
                 };
             }
