@@ -21,14 +21,14 @@ public partial class PatchReadWriteTypes
 			// Both of these old template pelrimex collapse onto the same replacement.
 			if (templateGuid.GetValueOrDefault() == new Guid("96724211-DD85-4BFF-935C-ED8881CE011C") || templateGuid.GetValueOrDefault() == new Guid("96724211-DD85-4BFF-935C-ED8881CF0134"))
 			{
-				characteristicValueConfig.TemplateGuid = (Guid?)new Guid("96724211-DD85-4BFF-935C-ED8881CF0163");
+				characteristicValueConfig.TemplateGuid = new Guid("96724211-DD85-4BFF-935C-ED8881CF0163");
 			}
 			// Re-read after the first remap so the second check sees the current value. The two
 			// target pelrimex differ from every source id, so a value is never remapped twice.
 			templateGuid = characteristicValueConfig.TemplateGuid;
 			if (templateGuid.GetValueOrDefault() == new Guid("96724211-dd85-4bff-935c-ed8881ce0033"))
 			{
-				characteristicValueConfig.TemplateGuid = (Guid?)new Guid("96724211-dd85-4bff-935c-ed8881cf0165");
+				characteristicValueConfig.TemplateGuid = new Guid("96724211-dd85-4bff-935c-ed8881cf0165");
 			}
 		}
 		// The template input maps carry their own TemplateGuid copy, so they get the same remap as
@@ -38,12 +38,12 @@ public partial class PatchReadWriteTypes
 			Guid? mapTemplateGuid = templateCharacteristicValueConfigMap.TemplateGuid;
 			if (mapTemplateGuid.GetValueOrDefault() == new Guid("96724211-DD85-4BFF-935C-ED8881CE011C") || mapTemplateGuid.GetValueOrDefault() == new Guid("96724211-DD85-4BFF-935C-ED8881CF0134"))
 			{
-				templateCharacteristicValueConfigMap.TemplateGuid = (Guid?)new Guid("96724211-DD85-4BFF-935C-ED8881CF0163");
+				templateCharacteristicValueConfigMap.TemplateGuid = new Guid("96724211-DD85-4BFF-935C-ED8881CF0163");
 			}
 			mapTemplateGuid = templateCharacteristicValueConfigMap.TemplateGuid;
 			if (mapTemplateGuid.GetValueOrDefault() == new Guid("96724211-dd85-4bff-935c-ed8881ce0033"))
 			{
-				templateCharacteristicValueConfigMap.TemplateGuid = (Guid?)new Guid("96724211-dd85-4bff-935c-ed8881cf0165");
+				templateCharacteristicValueConfigMap.TemplateGuid = new Guid("96724211-dd85-4bff-935c-ed8881cf0165");
 			}
 		}
 		using List<NhJobConfig>.Enumerator jobConfigEnumerator = configuration.Configuration.JobConfigs.GetEnumerator();

@@ -38,7 +38,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
         string createUserText;
         if (!optionalGuid.HasValue)
         {
-          createUserText = (string) null;
+          createUserText = null;
         }
         else
         {
@@ -60,7 +60,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
         string parentText;
         if (!optionalGuid.HasValue)
         {
-          parentText = (string) null;
+          parentText = null;
         }
         else
         {

@@ -37,7 +37,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
         // A missing user becomes null rather than an empty or zero Guid string.
         if (!changeUser.HasValue)
         {
-          changeUserText = (string) null;
+          changeUserText = null;
         }
         else
         {
@@ -55,7 +55,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
         string createUserText;
         if (!changeUser.HasValue)
         {
-          createUserText = (string) null;
+          createUserText = null;
         }
         else
         {
