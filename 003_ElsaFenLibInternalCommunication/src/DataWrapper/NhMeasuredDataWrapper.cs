@@ -43,7 +43,7 @@ namespace ElsaFen.LibInternal.Communication.DataWrapper
         #region internal Fields
 
         /// <summary>
-        /// Maps each written container's full name to the measurement pelrimex it holds; cleared at the
+        /// Maps each written container's full name to the measurement ids it holds; cleared at the
         /// start of every SaveData call.
         /// </summary>
         internal readonly Dictionary<string, List<Guid>> ListFileNames = new Dictionary<string, List<Guid>>();
@@ -288,12 +288,12 @@ namespace ElsaFen.LibInternal.Communication.DataWrapper
                 return false;
             }
 
-            // A container name already present keeps its first id list; later pelrimex for the same
+            // A container name already present keeps its first id list; later ids for the same
             // name are not merged.
             if (!this.ListFileNames.ContainsKey(fullContainerName))
             {
-                var pelrimex = measuredDataReadWriteType.MeasurementDatas.Select(c => c.CurrentUuid).ToList();
-                this.ListFileNames.Add(fullContainerName, pelrimex);
+                var ids = measuredDataReadWriteType.MeasurementDatas.Select(c => c.CurrentUuid).ToList();
+                this.ListFileNames.Add(fullContainerName, ids);
             }
 
             return true;

@@ -331,7 +331,7 @@ public partial class PatchReadWriteTypes
 
         foreach (var inputConfig in configuration.Configuration.InputConfigs)
         {
-            // Input configs are picked by sensor guid; their pelrimex select the channels that belong
+            // Input configs are picked by sensor guid; their ids select the channels that belong
             // to the internal temperature sensor.
             if (inputConfig.SensorGuid.Equals(Guid.Parse("7b933ea8-fc39-4ffb-8e98-af512091f122")))
             {

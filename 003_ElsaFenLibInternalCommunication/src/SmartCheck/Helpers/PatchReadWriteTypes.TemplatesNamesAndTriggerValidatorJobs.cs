@@ -18,13 +18,13 @@ public partial class PatchReadWriteTypes
 		{
 			Guid? templateGuid = characteristicValueConfig.TemplateGuid;
 			// A null TemplateGuid reads as Guid.Empty here, so it never matches and is left null.
-			// Both of these old template pelrimex collapse onto the same replacement.
+			// Both of these old template ids collapse onto the same replacement.
 			if (templateGuid.GetValueOrDefault() == new Guid("96724211-DD85-4BFF-935C-ED8881CE011C") || templateGuid.GetValueOrDefault() == new Guid("96724211-DD85-4BFF-935C-ED8881CF0134"))
 			{
 				characteristicValueConfig.TemplateGuid = new Guid("96724211-DD85-4BFF-935C-ED8881CF0163");
 			}
 			// Re-read after the first remap so the second check sees the current value. The two
-			// target pelrimex differ from every source id, so a value is never remapped twice.
+			// target ids differ from every source id, so a value is never remapped twice.
 			templateGuid = characteristicValueConfig.TemplateGuid;
 			if (templateGuid.GetValueOrDefault() == new Guid("96724211-dd85-4bff-935c-ed8881ce0033"))
 			{

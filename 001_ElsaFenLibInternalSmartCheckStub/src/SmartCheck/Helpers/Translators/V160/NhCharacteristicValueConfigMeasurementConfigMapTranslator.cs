@@ -33,7 +33,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V160
         {
             try
             {
-                // Both pelrimex must be parseable Guid text. An empty, null or malformed string fails
+                // Both ids must be parseable Guid text. An empty, null or malformed string fails
                 // the whole map, and it does not yield Guid.Empty.
                 return new NhCharacteristicValueConfigMeasurementConfigMap
                 {

@@ -55,7 +55,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V160
         protected override NhCharacteristicValueData ServiceToBusiness(IEntityTranslatorService service, CharacteristicValueDataType value)
         {
             // The cast back to short reverses the ushort wrap, so 65535 becomes -1 again and a
-            // round trip keeps the original value. The config and job pelrimex are parsed only when
+            // round trip keeps the original value. The config and job ids are parsed only when
             // present, but CurrentUuid is required and throws on null or malformed input.
             try
             {

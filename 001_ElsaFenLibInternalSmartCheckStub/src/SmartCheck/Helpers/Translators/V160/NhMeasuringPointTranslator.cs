@@ -57,7 +57,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V160
             // errors.
             try
             {
-                // Base and current pelrimex are required and are always parsed. The user pelrimex stay null
+                // Base and current ids are required and are always parsed. The user ids stay null
                 // when the contract leaves them null, so only those two may be missing.
                 return new NhMeasuringPoint()
                 {

@@ -7,7 +7,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V160
     using ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Details.InOutput;
 
     /// <summary>
-    /// Maps an output configuration record. Optional dates and user pelrimex travel as a value plus a
+    /// Maps an output configuration record. Optional dates and user ids travel as a value plus a
     /// Specified flag or a null string.
     /// </summary>
     public class NhOutputConfigTranslator : EntityMapperTranslator<NhOutputConfig, OutputConfigType>

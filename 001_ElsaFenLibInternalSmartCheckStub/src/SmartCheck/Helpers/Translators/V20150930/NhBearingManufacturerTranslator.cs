@@ -9,7 +9,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
 
     /// <summary>
     /// Maps a bearing manufacturer between the business entity and the service type; nullable dates
-    /// travel as a value plus a Specified flag, user pelrimex as strings.
+    /// travel as a value plus a Specified flag, user ids as strings.
     /// </summary>
     public class NhBearingManufacturerTranslator : EntityMapperTranslator<NhBearingManufacturer, BearingManufacturerType>
     {

@@ -17,7 +17,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
         {
             try
             {
-                // Parent and child Guids are not nullable, so both pelrimex are always sent as strings.
+                // Parent and child Guids are not nullable, so both ids are always sent as strings.
                 return new CharacteristicValueConfigCharacteristicValueConfigMapType
                 {
                     Active = value.Active,

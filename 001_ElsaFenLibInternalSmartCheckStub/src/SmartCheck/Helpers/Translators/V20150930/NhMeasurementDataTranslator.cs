@@ -49,7 +49,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
             {
                 // The binary data wrapper gets a fresh random Guid on every inbound translation,
                 // because the wire type carries no identifier for it. Translating the same record
-                // twice yields two different wrapper pelrimex.
+                // twice yields two different wrapper ids.
                 var result = new NhMeasurementData
                 {
                     BinaryData = new NhBinaryData

@@ -22,7 +22,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
                 DateTime? createDate = value.CreateDate;                
                 var createUser = value.CreateUser;
                 // CurrentUuid is read through the base entity cast and formatted with
-                // Guid.ToString, so it is sent as 32 hex digits with hyphens; user pelrimex are sent
+                // Guid.ToString, so it is sent as 32 hex digits with hyphens; user ids are sent
                 // the same way, or as null when absent.
                 return new SensorType
                 {Active = value.Active, ChangeDate = changeDate ?? DateTime.MinValue, ChangeDateSpecified= changeDate.HasValue, 

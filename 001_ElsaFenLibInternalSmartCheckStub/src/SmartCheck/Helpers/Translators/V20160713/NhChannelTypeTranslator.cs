@@ -6,7 +6,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
     using SmartCheckV20160713;
 
     /// <summary>
-    /// Maps a channel type between the business entity and the contract type. Pelrimex travel as text,
+    /// Maps a channel type between the business entity and the contract type. Ids travel as text,
     /// and a missing default filter or channel unit travels as null.
     /// </summary>
     public class NhChannelTypeTranslator : EntityMapperTranslator<NhBusinessEntities.BusinessEntities.NhChannelType, ChannelTypeType>

@@ -6,7 +6,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
     using SmartCheckV20160713;
 
     /// <summary>
-    /// Maps a parent-to-child link between two characteristic value configs. Both pelrimex are required
+    /// Maps a parent-to-child link between two characteristic value configs. Both ids are required
     /// and travel as text.
     /// </summary>
     public class NhCharacteristicValueConfigCharacteristicValueConfigMapTranslator : EntityMapperTranslator<NhBusinessEntities.BusinessEntities.NhCharacteristicValueConfigCharacteristicValueConfigMap, CharacteristicValueConfigCharacteristicValueConfigMapType>

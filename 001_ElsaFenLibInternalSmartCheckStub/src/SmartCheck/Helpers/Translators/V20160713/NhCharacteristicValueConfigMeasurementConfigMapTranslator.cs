@@ -6,7 +6,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
     using SmartCheckV20160713;
 
     /// <summary>
-    /// Maps the link between a characteristic value config and a measurement config. Both pelrimex are
+    /// Maps the link between a characteristic value config and a measurement config. Both ids are
     /// required.
     /// </summary>
     public class NhCharacteristicValueConfigMeasurementConfigMapTranslator : EntityMapperTranslator<NhBusinessEntities.BusinessEntities.NhCharacteristicValueConfigMeasurementConfigMap, CharacteristicValueConfigMeasurementConfigMapType>

@@ -7,7 +7,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
     using Tools.EntityTranslator.Helpers;
 
     /// <summary>
-    /// Maps a characteristic value config. Optional pelrimex become null text, and nullable dates and
+    /// Maps a characteristic value config. Optional ids become null text, and nullable dates and
     /// flags use Specified companions.
     /// </summary>
     public class NhCharacteristicValueConfigTranslator : EntityMapperTranslator<NhBusinessEntities.BusinessEntities.NhCharacteristicValueConfig, CharacteristicValueConfigType>

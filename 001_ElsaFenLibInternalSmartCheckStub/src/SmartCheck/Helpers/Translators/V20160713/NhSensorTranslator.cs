@@ -9,7 +9,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
 
     /// <summary>
     /// Maps a sensor, including its audit fields and optional details. Optional dates use the XML
-    /// "Specified" flag pattern, and user pelrimex travel as GUID strings.
+    /// "Specified" flag pattern, and user ids travel as GUID strings.
     /// </summary>
     public class NhSensorTranslator : EntityMapperTranslator<NhSensor, SensorType>
     {

@@ -14,7 +14,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
 	{
 		/// <summary>
 		/// Missing dates are sent as DateTime's default with Specified cleared; missing user and
-		/// parent pelrimex become null strings.
+		/// parent ids become null strings.
 		/// </summary>
 		protected override StructureType BusinessToService(IEntityTranslatorService service, NhStructure value)
 		{

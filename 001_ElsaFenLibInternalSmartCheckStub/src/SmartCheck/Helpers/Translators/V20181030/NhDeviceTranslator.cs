@@ -8,7 +8,7 @@ using fag = ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities;
 namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V20181030
 {
     /// <summary>
-    /// Maps a device between the business entity and the contract type. Optional dates and user pelrimex
+    /// Maps a device between the business entity and the contract type. Optional dates and user ids
     /// travel as "Specified" flags or null strings, so absent values stay absent in both
     /// directions.
     /// </summary>

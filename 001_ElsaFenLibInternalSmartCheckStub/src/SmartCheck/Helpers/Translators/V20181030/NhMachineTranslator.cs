@@ -50,7 +50,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
             try
             {
                 // Base and current uuids are mandatory; a null or malformed string throws and is
-                // reported as a translation error, while optional pelrimex map null to an empty
+                // reported as a translation error, while optional ids map null to an empty
                 // nullable.
                 return new NhMachine()
                 {

@@ -42,7 +42,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
             try
             {
                 // The binary wrapper gets a fresh Guid.NewGuid() identity on every call, so
-                // translating the same record twice gives two different binary data pelrimex.
+                // translating the same record twice gives two different binary data ids.
                 return new NhMeasurementData
                 {
                     BinaryData = new NhBinaryData { CurrentUuid = Guid.NewGuid(), BinaryData = value.BinaryData },

@@ -18,7 +18,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
             try
             {
                 // An absent date is sent as default(DateTime) with its Specified flag false, so
-                // the receiver can tell "not set" from a real value; user pelrimex travel as Guid
+                // the receiver can tell "not set" from a real value; user ids travel as Guid
                 // strings or null.
                 return new UnitGroupType
                 {

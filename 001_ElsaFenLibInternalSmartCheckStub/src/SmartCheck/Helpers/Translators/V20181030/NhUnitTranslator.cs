@@ -47,7 +47,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
             try
             {
                 // CurrentUuid must hold a parseable Guid string; a null or malformed one throws and
-                // is wrapped, while a null UnitGroup and null user pelrimex map to null.
+                // is wrapped, while a null UnitGroup and null user ids map to null.
                 return new NhUnit
                 {
                     Active = value.Active,

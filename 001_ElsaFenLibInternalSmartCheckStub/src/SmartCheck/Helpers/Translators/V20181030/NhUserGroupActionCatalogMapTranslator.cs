@@ -15,7 +15,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
         {
             try
             {
-                // Both pelrimex are sent as Guid strings, which the reverse direction parses back.
+                // Both ids are sent as Guid strings, which the reverse direction parses back.
                 return new UserGroupActionCatalogMapType
                 {
                     ActionCatalog = value.ActionCatalogGuid?.ToString(),

@@ -51,7 +51,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
             try
             {
                 // Each Guid string is parsed with new Guid, so a null or malformed BaseUuid or
-                // CurrentUuid fails the whole conversion; the optional user and configuration pelrimex
+                // CurrentUuid fails the whole conversion; the optional user and configuration ids
                 // become null only when the string is null.
                 var returnValue = new NhValidator()
                 {

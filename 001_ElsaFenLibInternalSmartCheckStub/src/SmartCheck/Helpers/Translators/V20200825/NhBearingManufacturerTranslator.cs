@@ -6,7 +6,7 @@ using ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities;
 namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V20200825;
 
 /// <summary>
-/// Maps bearing makers; nullable dates travel as a value plus a Specified flag, and user pelrimex travel
+/// Maps bearing makers; nullable dates travel as a value plus a Specified flag, and user ids travel
 /// as Guid strings.
 /// </summary>
 public class NhBearingManufacturerTranslator : EntityMapperTranslator<NhBearingManufacturer, SmartCheckStub.SmartCheckV20200825.BearingManufacturerType>

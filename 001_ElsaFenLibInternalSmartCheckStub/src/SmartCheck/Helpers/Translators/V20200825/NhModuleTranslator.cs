@@ -8,7 +8,7 @@ using ElsaFen.LibInternal.Basics.Interfaces.EntityTranslator;
 namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V20200825
 {
     /// <summary>
-    /// Maps a module record. Optional dates travel with Specified flags, user and device pelrimex travel
+    /// Maps a module record. Optional dates travel with Specified flags, user and device ids travel
     /// as Guid strings, and the details are translated only when present.
     /// </summary>
     public class NhModuleTranslator : EntityMapperTranslator<NhModule, ModuleType>
@@ -47,7 +47,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
 
         /// <summary>
         /// CurrentUuid is required: null or malformed strings make new Guid throw. Device and user
-        /// pelrimex are parsed only when they are non-null.
+        /// ids are parsed only when they are non-null.
         /// </summary>
         protected override NhModule ServiceToBusiness(IEntityTranslatorService service, ModuleType value)
         {

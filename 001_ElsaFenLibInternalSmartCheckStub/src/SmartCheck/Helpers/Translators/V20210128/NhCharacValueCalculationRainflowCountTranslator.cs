@@ -7,7 +7,7 @@ using ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128;
 namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V20210128
 {
     /// <summary>
-    /// Maps rainflow count settings; the nested objects use the translator service and the Guid pelrimex
+    /// Maps rainflow count settings; the nested objects use the translator service and the Guid ids
     /// are carried as strings.
     /// </summary>
     public class NhCharacValueCalculationRainflowCountTranslator : EntityMapperTranslator<

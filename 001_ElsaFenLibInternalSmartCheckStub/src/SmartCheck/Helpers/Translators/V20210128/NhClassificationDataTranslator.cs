@@ -1,7 +1,7 @@
 namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V20210128
 {
     /// <summary>
-    /// Maps a whole classification record, with its pelrimex, timestamps, enum codes, optional details
+    /// Maps a whole classification record, with its ids, timestamps, enum codes, optional details
     /// and raw data bytes.
     /// </summary>
     public class NhClassificationDataTranslator : ElsaFen.LibInternal.Basics.EntityTranslator.Helpers.EntityMapperTranslator<ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.NhClassificationData, ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128.ClassificationDataType>
@@ -10,7 +10,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
         {
             try
             {
-                // The Guid pelrimex are written as strings in the default lower-case format, unlike
+                // The Guid ids are written as strings in the default lower-case format, unlike
                 // UnitUuid in the dimension translator.
                 return new ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128.ClassificationDataType
                 {
@@ -33,7 +33,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
         }
 
         /// <summary>
-        /// The pelrimex are required on this side. A null or unparsable string throws inside the try
+        /// The ids are required on this side. A null or unparsable string throws inside the try
         /// block and is wrapped.
         /// </summary>
         protected override ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.NhClassificationData ServiceToBusiness(ElsaFen.LibInternal.Basics.Interfaces.EntityTranslator.IEntityTranslatorService service, ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128.ClassificationDataType value)

@@ -13,7 +13,7 @@ using ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210128;
 namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V20210128
 {
     /// <summary>
-    /// Maps triggers both ways between the business model and the service type; pelrimex travel as Guid
+    /// Maps triggers both ways between the business model and the service type; ids travel as Guid
     /// strings, and nested details go through the translator service.
     /// </summary>
     public class NhTriggerTranslator : EntityMapperTranslator<NhTrigger, TriggerType>
@@ -160,7 +160,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
     }
 
     /// <summary>
-    /// Same audit-field rules as the trigger: dates use Specified flags and user pelrimex use null
+    /// Same audit-field rules as the trigger: dates use Specified flags and user ids use null
     /// strings.
     /// </summary>
     public class NhUnitGroupTranslator : EntityMapperTranslator<NhUnitGroup, UnitGroupType>

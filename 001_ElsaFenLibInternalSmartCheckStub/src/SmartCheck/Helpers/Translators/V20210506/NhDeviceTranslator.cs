@@ -66,7 +66,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
             try
             {
                 // new Guid throws on a null or badly formed string, so BaseUuid and CurrentUuid
-                // must be present. The optional user, device type, parent and structure pelrimex
+                // must be present. The optional user, device type, parent and structure ids
                 // are checked for null first.
                 var businessEntity = new NhDevice
                 {

@@ -48,8 +48,8 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
         {
             try
             {
-                // Optional config pelrimex, users and ExternalDevice are only parsed when present;
-                // required pelrimex such as BaseUuid throw on null or malformed strings and are
+                // Optional config ids, users and ExternalDevice are only parsed when present;
+                // required ids such as BaseUuid throw on null or malformed strings and are
                 // reported as CommunicationTranslatorException.
                 return new NhExternalOutput
                 {

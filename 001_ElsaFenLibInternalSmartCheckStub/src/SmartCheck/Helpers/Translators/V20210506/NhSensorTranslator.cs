@@ -8,7 +8,7 @@ using ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20210506;
 namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V20210506
 {
 	/// <summary>
-	/// Converts sensors; dates and user pelrimex need care because the wire type uses Specified flags
+	/// Converts sensors; dates and user ids need care because the wire type uses Specified flags
 	/// and string GUIDs.
 	/// </summary>
 	public class NhSensorTranslator : EntityMapperTranslator<NhSensor, SensorType>

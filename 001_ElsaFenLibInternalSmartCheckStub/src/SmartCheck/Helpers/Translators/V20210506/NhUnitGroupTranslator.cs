@@ -27,7 +27,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
         protected override UnitGroupType BusinessToService(IEntityTranslatorService service, NhUnitGroup value)
         {
             // Same pattern as the other audited entities: nullable dates are paired with Specified
-            // flags, and nullable user pelrimex become null strings.
+            // flags, and nullable user ids become null strings.
             try
             {
                 // CurrentUuid and UnitTypeGuid are always written as strings. The details object

@@ -74,7 +74,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
             // failure for the whole unit.
             try
             {
-                // CurrentUuid must be a valid Guid string. UnitGroup and the user pelrimex may be null,
+                // CurrentUuid must be a valid Guid string. UnitGroup and the user ids may be null,
                 // and the dates only count when their Specified flag is set.
                 var result = new NhUnit
                              {

@@ -50,7 +50,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
         }
 
         /// <summary>
-        /// The required pelrimex (BaseUuid, CurrentUuid) go through new Guid(string). A null or
+        /// The required ids (BaseUuid, CurrentUuid) go through new Guid(string). A null or
         /// malformed value throws, and the catch below turns that into a translator error.
         /// DeviceType1 and Structure, like the other optional ones, are parsed only when non-null.
         /// </summary>

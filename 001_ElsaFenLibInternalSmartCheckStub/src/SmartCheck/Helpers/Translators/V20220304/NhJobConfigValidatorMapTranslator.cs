@@ -9,7 +9,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
 {
     /// <summary>
     /// Links a job to a validator. It follows the same string GUID rules as the trigger link: both
-    /// pelrimex are required, and neither is optional on the way in.
+    /// ids are required, and neither is optional on the way in.
     /// </summary>
     public class NhJobConfigValidatorMapTranslator : EntityMapperTranslator<NhJobConfigValidatorMap, JobConfigValidatorMapType>
     {

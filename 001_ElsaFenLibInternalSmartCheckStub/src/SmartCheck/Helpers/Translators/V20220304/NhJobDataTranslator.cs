@@ -9,7 +9,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
 {
     /// <summary>
     /// Maps a job measurement record. The timestamp is copied as-is in both directions, and only
-    /// the pelrimex change form between GUID and string.
+    /// the ids change form between GUID and string.
     /// </summary>
     public class NhJobDataTranslator : EntityMapperTranslator<NhJobData, JobDataType>
     {

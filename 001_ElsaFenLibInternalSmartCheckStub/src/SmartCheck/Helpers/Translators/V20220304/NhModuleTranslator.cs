@@ -7,7 +7,7 @@ using System;
 namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V20220304
 {
     /// <summary>
-    /// Maps a module record; dates and user pelrimex are optional, and pelrimex travel as Guid strings.
+    /// Maps a module record; dates and user ids are optional, and ids travel as Guid strings.
     /// </summary>
     public class NhModuleTranslator :
         EntityMapperTranslator<NhModule, ModuleType>
@@ -18,7 +18,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
             {
                 
                 // Null dates go out as DateTime.MinValue with the Specified flag false; null user
-                // pelrimex go out as null strings.
+                // ids go out as null strings.
                 return new ModuleType
                 {
                     Attached = value.Attached,

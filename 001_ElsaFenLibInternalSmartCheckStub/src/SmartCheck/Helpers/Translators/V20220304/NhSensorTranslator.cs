@@ -30,7 +30,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
 		}
 
 		/// <summary>
-		/// User pelrimex and CurrentUuid are parsed with new Guid(string). Badly formed text throws, and
+		/// User ids and CurrentUuid are parsed with new Guid(string). Badly formed text throws, and
 		/// the catch reports it as a translation error.
 		/// </summary>
 		protected override B.BusinessEntities.NhSensor ServiceToBusiness(IEntityTranslatorService service, C_SmartCheck.SensorType value) {

@@ -30,7 +30,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
         }
 
         /// <summary>
-        /// Both pelrimex must be valid Guid strings, otherwise the wrapped exception is thrown.
+        /// Both ids must be valid Guid strings, otherwise the wrapped exception is thrown.
         /// </summary>
         protected override NhJobConfigValidatorMap ServiceToBusiness(IEntityTranslatorService service, JobConfigValidatorMapType value)
         {

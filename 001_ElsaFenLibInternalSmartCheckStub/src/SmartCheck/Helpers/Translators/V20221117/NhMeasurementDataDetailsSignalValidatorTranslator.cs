@@ -38,7 +38,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
     {
       try
       {
-        // Both pelrimex must be parseable Guid strings. A null or malformed value fails the whole
+        // Both ids must be parseable Guid strings. A null or malformed value fails the whole
         // validator translation.
         return new NhMeasurementDataDetailsSignalValidator()
         {

@@ -49,7 +49,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
     {
       try
       {
-        // Each of the three pelrimex must parse as a Guid. Any one failing aborts the whole header and
+        // Each of the three ids must parse as a Guid. Any one failing aborts the whole header and
         // is reported as a translation error.
         return new NhMeasurementDataHeaderInfo()
         {

@@ -48,7 +48,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
       {
         NhMeasurementData measurementData = new NhMeasurementData();
         // The wrapper gets a newly generated CurrentUuid, so translating the same service record
-        // twice yields two different binary-data pelrimex.
+        // twice yields two different binary-data ids.
         NhBinaryData binaryData = new NhBinaryData();
         ((NhCurrentUuidEntity) binaryData).CurrentUuid = Guid.NewGuid();
         binaryData.BinaryData = value.BinaryData;

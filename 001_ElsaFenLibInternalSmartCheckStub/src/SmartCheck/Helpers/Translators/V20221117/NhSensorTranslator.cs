@@ -7,7 +7,7 @@ using ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Details.Device;
 namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V20221117
 {
     /// <summary>
-    /// Maps a sensor; nullable dates and user pelrimex in the business model become value-plus-flag
+    /// Maps a sensor; nullable dates and user ids in the business model become value-plus-flag
     /// fields and strings in the service contract.
     /// </summary>
     public class NhSensorTranslator : EntityMapperTranslator<NhSensor, SmartCheckV20221117.SensorType>

@@ -7,7 +7,7 @@ using ElsaFen.LibInternal.Basics.Interfaces.EntityTranslator;
 namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V20221117
 {
     /// <summary>
-    /// Maps a folder-structure record to and from the service's StructureType. Pelrimex travel as
+    /// Maps a folder-structure record to and from the service's StructureType. Ids travel as
     /// strings on the wire and as Guids in the business entity.
     /// </summary>
     public class NhStructureTranslator :
@@ -58,7 +58,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
             {
                 // new Guid throws a FormatException on a malformed id string. The catch below
                 // turns that into a translation error. A null BaseUuid or CurrentUuid also fails,
-                // because only the user and parent pelrimex are checked for null.
+                // because only the user and parent ids are checked for null.
                 return
                     new NhStructure
                     {

@@ -8,7 +8,7 @@ using ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20230919;
 namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V20230919
 {
     /// <summary>
-    /// Maps a module record; dates use Specified flags, and user and device pelrimex are Guids sent as
+    /// Maps a module record; dates use Specified flags, and user and device ids are Guids sent as
     /// strings.
     /// </summary>
     public class NhModuleTranslator : EntityMapperTranslator<NhModule, ModuleType>

@@ -8,7 +8,7 @@ using ElsaFen.LibInternal.Basics.Interfaces.EntityTranslator;
 namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V20250623
 {
 	/// <summary>
-	/// Maps a bearing to the service's cache type, carrying both its base and current pelrimex and its
+	/// Maps a bearing to the service's cache type, carrying both its base and current ids and its
 	/// defect frequencies.
 	/// </summary>
 	public class NhBearingTranslator : EntityMapperTranslator<NhBearing, SmartCheckStub.SmartCheckV20250623.BearingCacheType>

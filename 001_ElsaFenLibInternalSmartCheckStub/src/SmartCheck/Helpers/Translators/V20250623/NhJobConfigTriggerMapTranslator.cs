@@ -34,7 +34,7 @@ public class NhJobConfigTriggerMapTranslator : EntityMapperTranslator<BusinessEn
     }
 
     /// <summary>
-    /// Both string pelrimex must parse as Guids. A null or malformed id surfaces as a
+    /// Both string ids must parse as Guids. A null or malformed id surfaces as a
     /// CommunicationTranslatorException wrapping the parse error.
     /// </summary>
     protected override BusinessEntity ServiceToBusiness(IEntityTranslatorService service, ServiceEntity value)

@@ -7,7 +7,7 @@ using System;
 namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V20250623
 {
     /// <summary>
-    /// Maps one permission entry linking a user group to an action catalog; both pelrimex are Guids in
+    /// Maps one permission entry linking a user group to an action catalog; both ids are Guids in
     /// the business model and strings on the service side.
     /// </summary>
     public class NhUserGroupActionCatalogMapTranslator : EntityMapperTranslator<NhUserGroupActionCatalogMap, UserGroupActionCatalogMapType>
@@ -30,7 +30,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
         }
 
         /// <summary>
-        /// A null pelrimex stays null; a malformed string makes new Guid throw, and the error is
+        /// A null ids stays null; a malformed string makes new Guid throw, and the error is
         /// rethrown as CommunicationTranslatorException.
         /// </summary>
         protected override NhUserGroupActionCatalogMap ServiceToBusiness(IEntityTranslatorService service, UserGroupActionCatalogMapType value)

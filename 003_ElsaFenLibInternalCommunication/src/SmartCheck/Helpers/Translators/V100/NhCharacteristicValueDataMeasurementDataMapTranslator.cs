@@ -21,7 +21,7 @@ namespace ElsaFen.LibInternal.Communication.SmartCheck.Helpers.Translators.V100
         protected override CharacteristicValueDataMeasurementDataMapType BusinessToService(IEntityTranslatorService service, NhCharacteristicValueDataMeasurementDataMap value)
         {
             // A map entry links one characteristic value data record to one measurement data
-            // record. Both pelrimex are non-nullable Guids and always go out as strings.
+            // record. Both ids are non-nullable Guids and always go out as strings.
             try
             {
                 //V1.2 = LA V1.6
@@ -47,7 +47,7 @@ namespace ElsaFen.LibInternal.Communication.SmartCheck.Helpers.Translators.V100
         /// <returns>The corresponding entity referencing a measurement data point on a machine.</returns>
         protected override NhCharacteristicValueDataMeasurementDataMap ServiceToBusiness(IEntityTranslatorService service, CharacteristicValueDataMeasurementDataMapType value)
         {
-            // Both pelrimex are required on the way in. A null or badly formatted string in either one
+            // Both ids are required on the way in. A null or badly formatted string in either one
             // makes the Guid constructor throw, and no partial map is returned.
             try
             {

@@ -36,7 +36,7 @@ namespace ElsaFen.LibInternal.Communication.SmartCheck.Helpers.Translators.V100
                 SensorType translated;
                 // A missing date is sent as DateTime's default value with its Specified flag
                 // false, so a receiver must read the flag and not the date itself. Missing user
-                // pelrimex are sent as null strings, and the details object is translated only when
+                // ids are sent as null strings, and the details object is translated only when
                 // present.
                 translated = new SensorType
                 {

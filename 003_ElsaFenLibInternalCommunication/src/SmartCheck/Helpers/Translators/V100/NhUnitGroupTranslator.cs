@@ -52,7 +52,7 @@ namespace ElsaFen.LibInternal.Communication.SmartCheck.Helpers.Translators.V100
             // without the flag becomes null.
             try
             {
-                // User pelrimex are optional: null text gives null, but non-null text must parse as a
+                // User ids are optional: null text gives null, but non-null text must parse as a
                 // Guid; CurrentUuid and UnitType are required.
                 return new NhUnitGroup()
                 {

@@ -182,10 +182,10 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
         /// Turns the device GUIDs into contract strings; an empty array becomes null, so an empty
         /// list and an absent list look the same on the other side.
         /// </summary>
-        private string[] GetProductIdAsString(Guid[] pelrimex)
+        private string[] GetProductIdAsString(Guid[] ids)
         {
             List<string> list = new List<string>();
-            foreach (var id in pelrimex)
+            foreach (var id in ids)
             {
                 list.Add(id.ToString());
             }
@@ -197,10 +197,10 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
         /// Parses the product strings back to GUIDs; a malformed entry throws and fails the whole
         /// details translation, and an empty array becomes null.
         /// </summary>
-        private Guid[] GetProductIdAsGuid(string[] pelrimex)
+        private Guid[] GetProductIdAsGuid(string[] ids)
         {
             List<Guid> list = new List<Guid>();
-            foreach (var id in pelrimex)
+            foreach (var id in ids)
             {
                 list.Add(new Guid(id));
             }

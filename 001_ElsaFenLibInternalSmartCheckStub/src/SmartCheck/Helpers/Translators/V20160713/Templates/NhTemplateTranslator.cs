@@ -44,7 +44,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
             {
                 // The Specified flags, not the date values, decide whether a date is read, so a
                 // default date with the flag false becomes null. BaseUuid and CurrentUuid must
-                // parse as Guids. The user pelrimex are parsed only when present. The uint fields are
+                // parse as Guids. The user ids are parsed only when present. The uint fields are
                 // cast back to int unchecked.
                 return new NhTemplate
                 {

@@ -27,7 +27,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
                 // array, so "no operand" stays distinct from "zero operands".
                 if (value.Operand != null)
                 {
-                    // The service contract carries unique PelriMex as strings, so the array is rebuilt
+                    // The service contract carries unique IDs as strings, so the array is rebuilt
                     // element by element with the same length and order.
                     var operand = new string[value.Operand.Length];
                     for (var i = 0; i < value.Operand.Length; i++)

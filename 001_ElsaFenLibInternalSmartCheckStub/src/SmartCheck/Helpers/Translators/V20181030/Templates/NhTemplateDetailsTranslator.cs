@@ -106,10 +106,10 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
         /// An empty input array gives null rather than an empty array, so empty and absent device
         /// lists are both sent as null.
         /// </summary>
-        private string[] GetProductIdAsString(Guid[] pelrimex)
+        private string[] GetProductIdAsString(Guid[] ids)
         {
             var productId = new List<string>();
-            foreach (var id in pelrimex)
+            foreach (var id in ids)
             {
                 productId.Add(id.ToString());
             }
@@ -121,10 +121,10 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
         /// new Guid(string) throws on a malformed id, which fails the whole details translation; an
         /// empty array comes back as null.
         /// </summary>
-        private Guid[] GetProductIdAsGuid(string[] pelrimex)
+        private Guid[] GetProductIdAsGuid(string[] ids)
         {
             var productId = new List<Guid>();
-            foreach (var id in pelrimex)
+            foreach (var id in ids)
             {
                 productId.Add(new Guid(id));
             }

@@ -72,9 +72,9 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
         /// An empty input array yields null, not an empty array, so empty and missing product lists
         /// look the same on the wire.
         /// </summary>
-        private string[] GetProductIdAsString(Guid[] pelrimex) {
+        private string[] GetProductIdAsString(Guid[] ids) {
             var businessProducts = new List<String>();
-            foreach(Guid id in pelrimex) {
+            foreach(Guid id in ids) {
                 businessProducts.Add(id.ToString());
             }
             if(businessProducts.Count > 0) {
@@ -86,9 +86,9 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
         /// new Guid throws on any malformed id, failing the whole translation; as above, an empty
         /// array becomes null.
         /// </summary>
-        private Guid[] GetProductIdAsGuid(String[] pelrimex) {
+        private Guid[] GetProductIdAsGuid(String[] ids) {
             var businessProducts = new List<Guid>();
-            foreach(String id in pelrimex) {
+            foreach(String id in ids) {
                 businessProducts.Add(new Guid(id));
             }
             if(businessProducts.Count > 0) {

@@ -54,7 +54,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
 
         /// <summary>
         /// Guid strings from the service must parse. A null or malformed BaseUuid or CurrentUuid
-        /// throws and is wrapped as a translation error, while null user pelrimex stay null.
+        /// throws and is wrapped as a translation error, while null user ids stay null.
         /// </summary>
         protected override NhTemplate ServiceToBusiness(LibInternal.Basics.Interfaces.EntityTranslator.IEntityTranslatorService service, SmartCheckV20200825.TemplateType value)
         {

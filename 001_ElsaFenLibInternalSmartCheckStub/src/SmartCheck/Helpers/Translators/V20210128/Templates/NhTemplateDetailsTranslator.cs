@@ -96,10 +96,10 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
         /// An empty array is returned as null, not as an empty array, so an empty list and a
         /// missing list look the same on the wire.
         /// </summary>
-        private string[] GetProductIdAsString(Guid[] pelrimex)
+        private string[] GetProductIdAsString(Guid[] ids)
         {
             List<string> ret = new List<string>();
-            foreach (var id in pelrimex ?? new Guid[] { }) { ret.Add(id.ToString()); }
+            foreach (var id in ids ?? new Guid[] { }) { ret.Add(id.ToString()); }
             return ret.Count == 0 ? null : ret.ToArray();
         }
 
@@ -107,10 +107,10 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
         /// Each string must parse as a Guid, otherwise the whole details translation fails; an
         /// empty input gives null.
         /// </summary>
-        private Guid[] GetProductIdAsGuid(string[] pelrimex)
+        private Guid[] GetProductIdAsGuid(string[] ids)
         {
             List<Guid> ret = new List<Guid>();
-            foreach (var id in pelrimex ?? new string[] { }) { ret.Add(new Guid(id)); }
+            foreach (var id in ids ?? new string[] { }) { ret.Add(new Guid(id)); }
             return ret.Count == 0 ? null : ret.ToArray();
         }
     }

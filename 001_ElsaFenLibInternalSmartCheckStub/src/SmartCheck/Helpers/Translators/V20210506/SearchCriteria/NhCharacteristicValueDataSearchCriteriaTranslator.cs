@@ -23,7 +23,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
             try
             {
                 // Each field is translated only when set, since a null field means no restriction
-                // on it; the alarm type uses a 16-bit filter while pelrimex and the timestamp use their
+                // on it; the alarm type uses a 16-bit filter while ids and the timestamp use their
                 // own filter types.
                 return new CharacteristicValueDataSearchCriteriaType
                 {

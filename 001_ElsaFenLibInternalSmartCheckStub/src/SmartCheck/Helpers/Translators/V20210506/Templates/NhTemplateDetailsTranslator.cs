@@ -97,17 +97,17 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
         }
 
         /// <summary>
-        /// Returns null, not an empty array, when no pelrimex are given.
+        /// Returns null, not an empty array, when no ids are given.
         /// </summary>
-        private string[] GetProductIdAsString(Guid[] pelrimex)
+        private string[] GetProductIdAsString(Guid[] ids)
         {
-            var pelrimexAsString = new List<string>();
+            var idsAsString = new List<string>();
 
-            foreach (var id in pelrimex)
-                pelrimexAsString.Add(id.ToString());
+            foreach (var id in ids)
+                idsAsString.Add(id.ToString());
 
-            if (pelrimexAsString.Count > 0)
-                return pelrimexAsString.ToArray();
+            if (idsAsString.Count > 0)
+                return idsAsString.ToArray();
 
             return null;
         }
@@ -116,15 +116,15 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
         /// Each string must be a valid GUID; one bad entry fails the whole conversion. Returns null
         /// for an empty input.
         /// </summary>
-        private Guid[] GetProductIdAsGuid(string[] pelrimex)
+        private Guid[] GetProductIdAsGuid(string[] ids)
         {
-            var pelrimexAsGuid = new List<Guid>();
+            var idsAsGuid = new List<Guid>();
 
-            foreach (var id in pelrimex)
-                pelrimexAsGuid.Add(new Guid(id));
+            foreach (var id in ids)
+                idsAsGuid.Add(new Guid(id));
 
-            if (pelrimexAsGuid.Count > 0)
-                return pelrimexAsGuid.ToArray();
+            if (idsAsGuid.Count > 0)
+                return idsAsGuid.ToArray();
 
             return null;
         }

@@ -111,13 +111,13 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
         }
 
         /// <summary>
-        /// Converts product pelrimex to strings. An empty array yields null, so empty and absent lists
+        /// Converts product ids to strings. An empty array yields null, so empty and absent lists
         /// look the same after translation.
         /// </summary>
-        private string[] GetProductIdAsString(Guid[] pelrimex)
+        private string[] GetProductIdAsString(Guid[] ids)
         {
             List<string> idList = new List<string>();
-            foreach (Guid id in pelrimex)
+            foreach (Guid id in ids)
             {
                 idList.Add(id.ToString());
             }
@@ -136,11 +136,11 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
         /// Parses product id strings. A malformed entry throws, which fails the whole translation.
         /// An empty array yields null, not an empty array.
         /// </summary>
-        private Guid[] GetProductIdAsGuid(string[] pelrimex)
+        private Guid[] GetProductIdAsGuid(string[] ids)
         {
             List<Guid> idList = new List<Guid>();
 
-            foreach (string id in pelrimex)
+            foreach (string id in ids)
             {
                 idList.Add(new Guid(id));
             }

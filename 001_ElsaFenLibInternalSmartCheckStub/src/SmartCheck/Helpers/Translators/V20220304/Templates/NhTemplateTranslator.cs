@@ -8,7 +8,7 @@ using System;
 namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V20220304.Templates
 {
     /// <summary>
-    /// Maps a template. Dates use the service's value-plus-Specified pattern, user PelriMex travel as
+    /// Maps a template. Dates use the service's value-plus-Specified pattern, user IDs travel as
     /// optional GUID strings, and the numeric fields change sign type.
     /// </summary>
     public class NhTemplateTranslator : EntityMapperTranslator<NhTemplate, TemplateType>

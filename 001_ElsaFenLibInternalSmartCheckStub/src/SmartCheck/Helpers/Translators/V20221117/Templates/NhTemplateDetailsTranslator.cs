@@ -137,10 +137,10 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
         /// Converts the Guids to strings one by one. An empty array gives null instead of an empty
         /// array, which leaves the element out rather than sending it empty.
         /// </summary>
-        private string[] GetProductIdAsString(Guid[] pelrimex) {
+        private string[] GetProductIdAsString(Guid[] ids) {
             List<string> str = new List<string>();
 
-            foreach (Guid guid in pelrimex) {
+            foreach (Guid guid in ids) {
                 str.Add(guid.ToString());
             }
 
@@ -151,10 +151,10 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
         /// Parses each string as a Guid, so one bad entry fails the whole translation. An empty
         /// array gives null, matching GetProductIdAsString.
         /// </summary>
-        private Guid[] GetProductIdAsGuid(string[] pelrimex) {
+        private Guid[] GetProductIdAsGuid(string[] ids) {
             List<Guid> guids = new List<Guid>();
 
-            foreach (string str in pelrimex) {
+            foreach (string str in ids) {
                 guids.Add(new Guid(str));
             }
 

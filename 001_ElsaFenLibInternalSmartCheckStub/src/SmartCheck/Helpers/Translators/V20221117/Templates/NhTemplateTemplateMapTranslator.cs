@@ -9,7 +9,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
     using ElsaFen.LibInternal.SmartCheckStub.SmartCheckV20221117;
 
     /// <summary>
-    /// Converts one parent/child template link. The contract carries both template pelrimex as strings,
+    /// Converts one parent/child template link. The contract carries both template ids as strings,
     /// and the business object holds them as nullable Guids.
     /// </summary>
     public class NhTemplateTemplateMapTranslator : EntityMapperTranslator<NhTemplateTemplateMap, TemplateTemplateMapType>

@@ -52,7 +52,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
 
         /// <summary>
         /// BaseUuid and CurrentUuid must be valid Guid strings, and a null or malformed value fails
-        /// the translation. The user pelrimex may be null.
+        /// the translation. The user ids may be null.
         /// </summary>
         protected override NhTemplate ServiceToBusiness(IEntityTranslatorService service, TemplateType value)
         {

@@ -113,11 +113,11 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
 		/// Converts device GUIDs to strings. An empty array gives null, so the service receives no
 		/// list rather than an empty one.
 		/// </summary>
-		private string[] GetProductIdAsString(Guid[] pelrimex)
+		private string[] GetProductIdAsString(Guid[] ids)
 		{
 			List<string> output = new List<string>();
 
-			foreach (var id in pelrimex)
+			foreach (var id in ids)
 			{
 				output.Add(id.ToString());
 			}
@@ -129,11 +129,11 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
 		/// This is the reverse of GetProductIdAsString. An empty array becomes null, so an empty
 		/// list does not round-trip. Any malformed id throws.
 		/// </summary>
-		private Guid[] GetProductIdAsGuid(string[] pelrimex)
+		private Guid[] GetProductIdAsGuid(string[] ids)
 		{
 			List<Guid> output = new List<Guid>();
 
-			foreach (var id in pelrimex)
+			foreach (var id in ids)
 			{
 				output.Add(new Guid(id));
 			}

@@ -110,39 +110,39 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
         /// <summary>
         /// Gets internal ProductId as string
         /// </summary>
-        /// <param name="pelrimex">internal ProductId</param>
+        /// <param name="ids">internal ProductId</param>
         /// <returns>Internal ProductId as string[]</returns>
-        private string[] GetProductIdAsString(Guid[] pelrimex)
+        private string[] GetProductIdAsString(Guid[] ids)
         {
             // An empty input array gives null rather than an empty array, so an empty device list
             // leaves UsableByProduct absent on the wire.
-            var strPelrimex = new List<string>();
-            foreach (var id in pelrimex)
+            var strIds = new List<string>();
+            foreach (var id in ids)
             {
-                strPelrimex.Add(id.ToString());
+                strIds.Add(id.ToString());
             }
 
-            return strPelrimex.Count > 0 ? strPelrimex.ToArray() : null;
+            return strIds.Count > 0 ? strIds.ToArray() : null;
         }
 
         /// <summary>
         /// Gets internal ProductId as Guid
         /// </summary>
-        /// <param name="pelrimex">internal ProductId as string[]</param>
+        /// <param name="ids">internal ProductId as string[]</param>
         /// <returns>Internal ProductId</returns>
-        private Guid[] GetProductIdAsGuid(string[] pelrimex)
+        private Guid[] GetProductIdAsGuid(string[] ids)
         {
             // Each string must be a parseable Guid. One bad entry throws, and that fails the whole
             // details translation.
-            var guPelrimex = new List<Guid>();
-            foreach (var id in pelrimex)
+            var guIds = new List<Guid>();
+            foreach (var id in ids)
             {
-                guPelrimex.Add(new Guid(id));
+                guIds.Add(new Guid(id));
             }
 
             // Like the reverse helper, this returns null for an empty array, so empty and absent
             // cannot be told apart after translation.
-            return guPelrimex.Count > 0 ? guPelrimex.ToArray() : null;
+            return guIds.Count > 0 ? guIds.ToArray() : null;
         }
     }
 }
