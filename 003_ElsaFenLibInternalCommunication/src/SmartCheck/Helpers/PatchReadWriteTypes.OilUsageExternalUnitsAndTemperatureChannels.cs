@@ -294,16 +294,16 @@ public partial class PatchReadWriteTypes
 
     private static List<NhLogicalInputChannel> FindLogicalInputChannelsForInternalTemperatureSensor(NhConfigurationSaveType configuration, List<Guid> inputConfigList)
     {
-        var temp = new List<NhLogicalInputChannel>();
+        var channels = new List<NhLogicalInputChannel>();
         // With no channels or no input config list an empty list is returned instead of null.
         if (configuration?.Configuration?.LogicalInputChannels == null)
         {
-            return temp;
+            return channels;
         }
 
         if (inputConfigList == null)
         {
-            return temp;
+            return channels;
         }
 
         foreach (var channel in configuration.Configuration.LogicalInputChannels)
@@ -315,18 +315,18 @@ public partial class PatchReadWriteTypes
 
             if (inputConfigList.Contains((Guid)channel.InputConfigGuid))
             {
-                temp.Add(channel);
+                channels.Add(channel);
             }
         }
-        return temp;
+        return channels;
     }
 
     private static List<Guid> FindInputConfigsForInternalTemperatureSensor(NhConfigurationSaveType configuration)
     {
-        var temp = new List<Guid>();
+        var inputConfigGuids = new List<Guid>();
         if (configuration?.Configuration?.InputConfigs == null)
         {
-            return temp;
+            return inputConfigGuids;
         }
 
         foreach (var inputConfig in configuration.Configuration.InputConfigs)
@@ -335,10 +335,10 @@ public partial class PatchReadWriteTypes
             // to the internal temperature sensor.
             if (inputConfig.SensorGuid.Equals(Guid.Parse("7b933ea8-fc39-4ffb-8e98-af512091f122")))
             {
-                temp.Add(inputConfig.CurrentUuid);
+                inputConfigGuids.Add(inputConfig.CurrentUuid);
             }
         }
-        return temp;
+        return inputConfigGuids;
     }
 
     private static RemoveSuperfluousTemperatureChannelResult HandleScaledWrong(NhConfigurationSaveType configuration, List<NhLogicalInputChannel> scaledWrong)

@@ -197,20 +197,20 @@ public partial class PatchReadWriteTypes
 	/// </summary>
 	private string CheckAndGetUniqueExternalSourceName(IList<NhExternalSource> externalSources, string defaultExternalName, Guid currentUuid, int index)
 	{
-		string text = defaultExternalName;
+		string uniqueName = defaultExternalName;
 		foreach (NhExternalSource externalSource in externalSources)
 		{
 			// Skips the source being renamed and any source whose name differs, ignoring case
 			// under the current culture.
-			if (((NhCurrentUuidEntity)externalSource).CurrentUuid.Equals(currentUuid) || (externalSource.Name != null && !externalSource.Name.Equals(text, StringComparison.CurrentCultureIgnoreCase)))
+			if (((NhCurrentUuidEntity)externalSource).CurrentUuid.Equals(currentUuid) || (externalSource.Name != null && !externalSource.Name.Equals(uniqueName, StringComparison.CurrentCultureIgnoreCase)))
 			{
 				continue;
 			}
 			index++;
-			text = $"{text}{index}";
-			text = CheckAndGetUniqueExternalSourceName(externalSources, text, currentUuid, index);
+			uniqueName = $"{uniqueName}{index}";
+			uniqueName = CheckAndGetUniqueExternalSourceName(externalSources, uniqueName, currentUuid, index);
 		}
-		return text;
+		return uniqueName;
 	}
 
 	private void CorrectLearningModeForDcCharacteristicValues(NhConfigurationReadWriteType configuration)
@@ -230,24 +230,24 @@ public partial class PatchReadWriteTypes
 		{
 			return;
 		}
-		List<NhLogicalInputChannel> list = new List<NhLogicalInputChannel>();
+		List<NhLogicalInputChannel> activeChannels = new List<NhLogicalInputChannel>();
 		foreach (NhLogicalInputChannel logicalInputChannel in configuration.LogicalInputChannels)
 		{
 			// Only active channels get a default name. Inactive ones keep a null or empty name.
 			if (logicalInputChannel.Active)
 			{
-				list.Add(logicalInputChannel);
+				activeChannels.Add(logicalInputChannel);
 			}
 		}
-		if (list.Count == 0)
+		if (activeChannels.Count == 0)
 		{
 			return;
 		}
-		foreach (NhLogicalInputChannel item in list)
+		foreach (NhLogicalInputChannel activeChannel in activeChannels)
 		{
-			if (string.IsNullOrEmpty(item.Name))
+			if (string.IsNullOrEmpty(activeChannel.Name))
 			{
-				item.Name = "_log";
+				activeChannel.Name = "_log";
 			}
 		}
 		// Every channel is renamed, inactive ones included, but
@@ -262,20 +262,20 @@ public partial class PatchReadWriteTypes
 
 	private string CheckAndGetUniqueLogicalInputChannelName(IList<NhLogicalInputChannel> logicalInputChannels, string defaultName, Guid currentUuid, int index)
 	{
-		string text = defaultName;
+		string uniqueName = defaultName;
 		foreach (NhLogicalInputChannel logicalInputChannel in logicalInputChannels)
 		{
 			// Clash means another active channel with the same name ignoring case, or another
 			// active channel with a null name. Suffixes accumulate as in
 			// CheckAndGetUniqueExternalSourceName.
-			if (!((NhCurrentUuidEntity)logicalInputChannel).CurrentUuid.Equals(currentUuid) && logicalInputChannel.Active && (logicalInputChannel.Name == null || logicalInputChannel.Name.Equals(text, StringComparison.CurrentCultureIgnoreCase)))
+			if (!((NhCurrentUuidEntity)logicalInputChannel).CurrentUuid.Equals(currentUuid) && logicalInputChannel.Active && (logicalInputChannel.Name == null || logicalInputChannel.Name.Equals(uniqueName, StringComparison.CurrentCultureIgnoreCase)))
 			{
 				index++;
-				text = $"{text}{index}";
-				text = CheckAndGetUniqueLogicalInputChannelName(logicalInputChannels, text, currentUuid, index);
+				uniqueName = $"{uniqueName}{index}";
+				uniqueName = CheckAndGetUniqueLogicalInputChannelName(logicalInputChannels, uniqueName, currentUuid, index);
 			}
 		}
-		return text;
+		return uniqueName;
 	}
 
 	private void SetPulsesPerRevolutionOfDigitalInputToNullIfUnknownUnit(NhConfigurationReadWriteType configuration)

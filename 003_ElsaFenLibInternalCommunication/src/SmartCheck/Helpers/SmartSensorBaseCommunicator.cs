@@ -414,8 +414,8 @@ namespace ElsaFen.LibInternal.Communication.SmartCheck.Helpers
             var responseStatus = new SmartProductUdpStatus();
 
             // Packets that cannot be read as a status message are dropped without notice.
-            var flag = responseStatus.LoadFromStream(memoryStream);
-            if (!flag)
+            var isStatusMessage = responseStatus.LoadFromStream(memoryStream);
+            if (!isStatusMessage)
             {
                 return;
             }
