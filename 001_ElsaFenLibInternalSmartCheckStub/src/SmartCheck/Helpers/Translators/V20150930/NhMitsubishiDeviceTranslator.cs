@@ -19,25 +19,25 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
             try
             {
                 // Both checks run independently; the later match wins, and an Item of neither kind
-                // leaves temp null.
-                object temp = null;
+                // leaves translatedItem null.
+                object translatedItem = null;
                 if (value.Item is NhEthernet)
                 {
-                    temp = service.Translate<EthernetType>(value.Item);
+                    translatedItem = service.Translate<EthernetType>(value.Item);
                 }
                 if (value.Item is NhMitsubishiDeviceRs485)
                 {
-                    temp = service.Translate<RS485Type>(value.Item);
+                    translatedItem = service.Translate<RS485Type>(value.Item);
                 }
                 // An unknown or null link type is rejected; the ArgumentException is rewrapped as
                 // a translation error below.
-                if (temp == null)
+                if (translatedItem == null)
                 {
                     throw new ArgumentException("value.item");
                 }
                 return new MitsubishiDeviceType
                            {
-                               Item = temp,
+                               Item = translatedItem,
                                StationNumber = Convert.ToUInt32(value.StationNumber.GetValueOrDefault()),
                                StationNumberSpecified = value.StationNumber.HasValue,
                                NetworkNumber = value.NetworkNumber.GetValueOrDefault(),
@@ -55,22 +55,22 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
         {
             try
             {
-                object temp = null;
+                object translatedItem = null;
                 if (value.Item is EthernetType)
                 {
-                    temp = service.Translate<NhEthernet>(value.Item);
+                    translatedItem = service.Translate<NhEthernet>(value.Item);
                 }
                 if (value.Item is RS485Type)
                 {
-                    temp = service.Translate<NhMitsubishiDeviceRs485>(value.Item);
+                    translatedItem = service.Translate<NhMitsubishiDeviceRs485>(value.Item);
                 }
-                if (temp == null)
+                if (translatedItem == null)
                 {
                     throw new ArgumentException("value.item");
                 }
                 NhMitsubishiDevice result = new NhMitsubishiDevice
                                                 {
-                                                    Item = temp,
+                                                    Item = translatedItem,
                                                     StationNumber = value.StationNumberSpecified ? (int?) Convert.ToUInt16(value.StationNumber) : null,
                                                     NetworkNumber = value.NetworkNumberSpecified ? (int?) value.NetworkNumber : null,
                                                     TransferMode = service.Translate<Basics.Enumerations.TransferMode>(value.TransferMode)

@@ -20,8 +20,8 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
                 // The service field is a non-nullable uint, so a template without a processor
                 // version cannot be sent. The explicit throw turns that case into a translation
                 // error instead of a silent zero.
-                var temp = (int?)value.TemplateProcessorVersion;
-                if (!temp.HasValue)
+                var processorVersion = (int?)value.TemplateProcessorVersion;
+                if (!processorVersion.HasValue)
                 {
                     throw new ArgumentNullException();
                 }
@@ -43,7 +43,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
                     Name = value.Name,
                     TemplateDetails = value.TemplateDetailsObject == null ? null : service.Translate<SmartCheckV20200825.TemplateDetailsXmlType>(value.TemplateDetailsObject),
                     Type = (uint) value.Type,
-                    TemplateProcessorVersion = (uint) temp.Value,
+                    TemplateProcessorVersion = (uint) processorVersion.Value,
                 };
             }
             catch (Exception e)
