@@ -20,7 +20,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
                 // The service field is a non-nullable uint, so a template without a processor
                 // version cannot be sent. The explicit throw turns that case into a translation
                 // error instead of a silent zero.
-                var processorVersion = (int?)value.TemplateProcessorVersion;
+                var processorVersion = value.TemplateProcessorVersion;
                 if (!processorVersion.HasValue)
                 {
                     throw new ArgumentNullException();
