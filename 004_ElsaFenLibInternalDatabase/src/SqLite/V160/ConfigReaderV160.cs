@@ -128,7 +128,7 @@ namespace ElsaFen.LibInternal.Database.SqLite.V160
 
 		private void ReadTemplateTemplateMaps()
 		{
-			int num = 0;
+			int count = 0;
 			StartTime("ReadTemplateTemplateMaps");
 			SQLiteCommand sQLiteCommand = new SQLiteCommand(connection)
 			{
@@ -151,7 +151,7 @@ namespace ElsaFen.LibInternal.Database.SqLite.V160
 					// Template-to-template links have no row id of their own and are stored under
 					// -1.
 					container.Add(-1L, nhTemplateTemplateMap);
-					num++;
+					count++;
 				}
 			}
 			finally
@@ -160,13 +160,13 @@ namespace ElsaFen.LibInternal.Database.SqLite.V160
 				((Component)sQLiteCommand).Dispose();
 				// StopTime sits in finally, so the timing line is logged even when a row throws.
 				// The count then covers only the rows finished before the failure.
-				StopTime("ReadTemplateTemplateMaps", num);
+				StopTime("ReadTemplateTemplateMaps", count);
 			}
 		}
 
 		private void ReadTemplates()
 		{
-			int num = 0;
+			int count = 0;
 			StartTime("ReadTemplates");
 			SQLiteCommand sQLiteCommand = new SQLiteCommand(connection)
 			{
@@ -204,23 +204,23 @@ namespace ElsaFen.LibInternal.Database.SqLite.V160
 						nhTemplate2.Name = name;
 					}
 					container.Add((long)((DbDataReader)sQLiteDataReader)["CURRENT_UUID"], nhTemplate2);
-					num++;
+					count++;
 				}
 			}
 			finally
 			{
 				((DbDataReader)sQLiteDataReader).Dispose();
 				((Component)sQLiteCommand).Dispose();
-				StopTime("ReadTemplates", num);
+				StopTime("ReadTemplates", count);
 			}
 		}
 
 		private void ReadMachine()
 		{
-			int num = 0;
+			int count = 0;
 			StartTime("ReadMachine");
 			SQLiteCommand sQLiteCommand = new SQLiteCommand(connection);
-			List<KeyValuePair<long, NhMachine>> dictionary = new List<KeyValuePair<long, NhMachine>>();
+			List<KeyValuePair<long, NhMachine>> pendingParents = new List<KeyValuePair<long, NhMachine>>();
 			sQLiteCommand.CommandText = string.Format("SELECT * FROM {0}", "TBL_MACHINE");
 			SQLiteDataReader sQLiteDataReader = sQLiteCommand.ExecuteReader();
 			try
@@ -257,17 +257,17 @@ namespace ElsaFen.LibInternal.Database.SqLite.V160
 					}
 					if (!(((DbDataReader)sQLiteDataReader)["PARENT_UUID"] is DBNull))
 					{
-						NhMachine nhMachine3 = container.Get<NhMachine>(((DbDataReader)sQLiteDataReader)["PARENT_UUID"]);
-						if (nhMachine3 != null)
+						NhMachine parent = container.Get<NhMachine>(((DbDataReader)sQLiteDataReader)["PARENT_UUID"]);
+						if (parent != null)
 						{
-							nhMachine2.Parent = nhMachine3;
+							nhMachine2.Parent = parent;
 						}
 						else
 						{
 							// The parent machine may come later in the table, so the child is
 							// remembered by the parent's id. Several children may wait for the
 							// same unresolved parent.
-							dictionary.Add(new KeyValuePair<long, NhMachine>((long)((DbDataReader)sQLiteDataReader)["PARENT_UUID"], nhMachine2));
+							pendingParents.Add(new KeyValuePair<long, NhMachine>((long)((DbDataReader)sQLiteDataReader)["PARENT_UUID"], nhMachine2));
 						}
 					}
 					nhMachine2.Name = (string)((DbDataReader)sQLiteDataReader)["NAME"];
@@ -287,48 +287,48 @@ namespace ElsaFen.LibInternal.Database.SqLite.V160
 						}
 						else
 						{
-							string table2 = "TBL_TEMPLATE";
+							string table = "TBL_TEMPLATE";
 							long dbId = (long)((DbDataReader)sQLiteDataReader)["TEMPLATE"];
-							throw new SqLiteReaderException(table2, dbId);
+							throw new SqLiteReaderException(table, dbId);
 						}
 					}
 					// The key is column 0, not CURRENT_UUID as in most readers. Lookups by other
 					// tables therefore rely on column 0 holding the id they refer to.
 					container.Add((long)((DbDataReader)sQLiteDataReader)[0], nhMachine2);
-					num++;
+					count++;
 				}
 				// Pending parents are resolved only after every machine row is in the container. A
 				// parent that is still missing aborts the whole read.
-				foreach (KeyValuePair<long, NhMachine> item in dictionary)
+				foreach (KeyValuePair<long, NhMachine> item in pendingParents)
 				{
-					NhMachine nhMachine4 = container.Get<NhMachine>(item.Key);
-					if (nhMachine4 != null)
+					NhMachine parent = container.Get<NhMachine>(item.Key);
+					if (parent != null)
 					{
-						item.Value.Parent = nhMachine4;
+						item.Value.Parent = parent;
 					}
 					else
 					{
-						string table3 = "TBL_MACHINE";
-						long num2 = item.Key;
-						throw new SqLiteReaderException(table3, num2);
+						string table = "TBL_MACHINE";
+						long dbId = item.Key;
+						throw new SqLiteReaderException(table, dbId);
 					}
 				}
-				dictionary.Clear();
+				pendingParents.Clear();
 			}
 			finally
 			{
 				((DbDataReader)sQLiteDataReader).Dispose();
 				((Component)sQLiteCommand).Dispose();
-				StopTime("ReadMachine", num);
+				StopTime("ReadMachine", count);
 			}
 		}
 
 		private void ReadStructure()
 		{
-			int num = 0;
+			int count = 0;
 			StartTime("ReadStructure");
 			SQLiteCommand sQLiteCommand = new SQLiteCommand(connection);
-			List<KeyValuePair<long, NhStructure>> dictionary = new List<KeyValuePair<long, NhStructure>>();
+			List<KeyValuePair<long, NhStructure>> pendingParents = new List<KeyValuePair<long, NhStructure>>();
 			sQLiteCommand.CommandText = string.Format("SELECT * FROM {0}", "TBL_STRUCTURE");
 			SQLiteDataReader sQLiteDataReader = sQLiteCommand.ExecuteReader();
 			try
@@ -350,16 +350,16 @@ namespace ElsaFen.LibInternal.Database.SqLite.V160
 					NhStructure nhStructure2 = nhStructure;
 					if (!(((DbDataReader)sQLiteDataReader)["PARENT"] is DBNull))
 					{
-						NhStructure nhStructure3 = container.Get<NhStructure>(((DbDataReader)sQLiteDataReader)["PARENT"]);
-						if (nhStructure3 != null)
+						NhStructure parent = container.Get<NhStructure>(((DbDataReader)sQLiteDataReader)["PARENT"]);
+						if (parent != null)
 						{
-							nhStructure2.Parent = nhStructure3;
+							nhStructure2.Parent = parent;
 						}
 						else
 						{
 							// A structure may refer to a parent later in the table. Deferral
 							// allows several pending children per missing parent id.
-							dictionary.Add(new KeyValuePair<long, NhStructure>((long)((DbDataReader)sQLiteDataReader)["PARENT"], nhStructure2));
+							pendingParents.Add(new KeyValuePair<long, NhStructure>((long)((DbDataReader)sQLiteDataReader)["PARENT"], nhStructure2));
 						}
 					}
 					if (!(((DbDataReader)sQLiteDataReader)["DETAILS"] is DBNull))
@@ -368,29 +368,29 @@ namespace ElsaFen.LibInternal.Database.SqLite.V160
 						nhStructure2.StructureDetailsObject.FromXml((string)((DbDataReader)sQLiteDataReader)["DETAILS"]);
 					}
 					container.Add((long)((DbDataReader)sQLiteDataReader)["CURRENT_UUID"], nhStructure2);
-					num++;
+					count++;
 				}
 				// Structures whose parent is still unknown after the full scan cause
 				// SqLiteReaderException naming TBL_STRUCTURE.
-				foreach (KeyValuePair<long, NhStructure> item in dictionary)
+				foreach (KeyValuePair<long, NhStructure> item in pendingParents)
 				{
-					NhStructure nhStructure4 = container.Get<NhStructure>(item.Key);
-					if (nhStructure4 != null)
+					NhStructure parent = container.Get<NhStructure>(item.Key);
+					if (parent != null)
 					{
-						item.Value.Parent = nhStructure4;
+						item.Value.Parent = parent;
 						continue;
 					}
 					string table = "TBL_STRUCTURE";
-					long num2 = item.Key;
-					throw new SqLiteReaderException(table, num2);
+					long dbId = item.Key;
+					throw new SqLiteReaderException(table, dbId);
 				}
-				dictionary.Clear();
+				pendingParents.Clear();
 			}
 			finally
 			{
 				((DbDataReader)sQLiteDataReader).Dispose();
 				((Component)sQLiteCommand).Dispose();
-				StopTime("ReadStructure", num);
+				StopTime("ReadStructure", count);
 			}
 		}
 
@@ -401,7 +401,7 @@ namespace ElsaFen.LibInternal.Database.SqLite.V160
 		/// </summary>
 		private void ReadBearings()
 		{
-			int num = 0;
+			int count = 0;
 			StartTime("ReadBearings");
 			SQLiteCommand sQLiteCommand = new SQLiteCommand(connection)
 			{
@@ -437,7 +437,7 @@ namespace ElsaFen.LibInternal.Database.SqLite.V160
 						}
 						nhBearing2.ReadOnly = ((long)((DbDataReader)sQLiteDataReader)["READ_ONLY"] == 1);
 						container.Add((long)((DbDataReader)sQLiteDataReader)["CURRENT_UUID"], nhBearing2);
-						num++;
+						count++;
 					}
 					catch (KeyNotFoundException)
 					{
@@ -448,7 +448,7 @@ namespace ElsaFen.LibInternal.Database.SqLite.V160
 			{
 				((DbDataReader)sQLiteDataReader).Dispose();
 				((Component)sQLiteCommand).Dispose();
-				StopTime("ReadBearings", num);
+				StopTime("ReadBearings", count);
 			}
 		}
 
@@ -459,7 +459,7 @@ namespace ElsaFen.LibInternal.Database.SqLite.V160
 		/// </summary>
 		private void ReadBearingManufacturer()
 		{
-			int num = 0;
+			int count = 0;
 			StartTime("ReadBearingManufacturer");
 			using (SQLiteCommand sQLiteCommand = SqlHelper.GetSimpleSelectCommand(connection, "TBL_BEARING_MANUFACTURER"))
 			{
@@ -488,17 +488,17 @@ namespace ElsaFen.LibInternal.Database.SqLite.V160
 						}
 					}
 					container.Add((long)((DbDataReader)sQLiteDataReader)["CURRENT_UUID"], nhBearingManufacturer2);
-					num++;
+					count++;
 				}
 			}
-			StopTime("ReadBearingManufacturer", num);
+			StopTime("ReadBearingManufacturer", count);
 		}
 
 		private void ReadDevices()
 		{
-			int num = 0;
+			int count = 0;
 			StartTime("ReadDevices");
-			List<KeyValuePair<long, NhDevice>> dictionary = new List<KeyValuePair<long, NhDevice>>();
+			List<KeyValuePair<long, NhDevice>> pendingParents = new List<KeyValuePair<long, NhDevice>>();
 			SQLiteCommand sQLiteCommand = new SQLiteCommand(connection)
 			{
 				CommandText = string.Format("SELECT * FROM {0}", "TBL_DEVICE")
@@ -526,16 +526,16 @@ namespace ElsaFen.LibInternal.Database.SqLite.V160
 					nhDevice2.DeviceDetailsObject.FromXml((string)((DbDataReader)sQLiteDataReader)["DETAILS"]);
 					if (!(((DbDataReader)sQLiteDataReader)["PARENT"] is DBNull))
 					{
-						NhDevice nhDevice3 = container.Get<NhDevice>(((DbDataReader)sQLiteDataReader)["PARENT"]);
-						if (nhDevice3 != null)
+						NhDevice parent = container.Get<NhDevice>(((DbDataReader)sQLiteDataReader)["PARENT"]);
+						if (parent != null)
 						{
-							nhDevice2.Parent = nhDevice3;
+							nhDevice2.Parent = parent;
 						}
 						else
 						{
 							// Deferred like machines and structures. Several pending children are
 							// allowed per unresolved parent id.
-							dictionary.Add(new KeyValuePair<long, NhDevice>((long)((DbDataReader)sQLiteDataReader)["PARENT"], nhDevice2));
+							pendingParents.Add(new KeyValuePair<long, NhDevice>((long)((DbDataReader)sQLiteDataReader)["PARENT"], nhDevice2));
 						}
 					}
 					if (!(((DbDataReader)sQLiteDataReader)["STRUCTURE"] is DBNull))
@@ -561,39 +561,39 @@ namespace ElsaFen.LibInternal.Database.SqLite.V160
 					}
 					else
 					{
-						string table2 = "TBL_DEVICE_TYPE";
+						string table = "TBL_DEVICE_TYPE";
 						long dbId = (long)((DbDataReader)sQLiteDataReader)["DEVICE_TYPE"];
-						throw new SqLiteReaderException(table2, dbId);
+						throw new SqLiteReaderException(table, dbId);
 					}
 					container.Add((long)((DbDataReader)sQLiteDataReader)["CURRENT_UUID"], nhDevice2);
-					num++;
+					count++;
 				}
 				// Forward parent references between devices are resolved here. A missing parent
 				// aborts the read.
-				foreach (KeyValuePair<long, NhDevice> item in dictionary)
+				foreach (KeyValuePair<long, NhDevice> item in pendingParents)
 				{
-					NhDevice nhDevice4 = container.Get<NhDevice>(item.Key);
-					if (nhDevice4 != null)
+					NhDevice parent = container.Get<NhDevice>(item.Key);
+					if (parent != null)
 					{
-						item.Value.Parent = nhDevice4;
+						item.Value.Parent = parent;
 						continue;
 					}
-					string table3 = "TBL_DEVICE";
-					long num2 = item.Key;
-					throw new SqLiteReaderException(table3, num2);
+					string table = "TBL_DEVICE";
+					long dbId = item.Key;
+					throw new SqLiteReaderException(table, dbId);
 				}
 			}
 			finally
 			{
 				((DbDataReader)sQLiteDataReader).Dispose();
 				((Component)sQLiteCommand).Dispose();
-				StopTime("ReadDevices", num);
+				StopTime("ReadDevices", count);
 			}
 		}
 
 		private void ReadChannels()
 		{
-			int num = 0;
+			int count = 0;
 			StartTime("ReadChannels");
 			SQLiteCommand sQLiteCommand = new SQLiteCommand(connection)
 			{
@@ -635,25 +635,25 @@ namespace ElsaFen.LibInternal.Database.SqLite.V160
 					}
 					else
 					{
-						string table2 = "TBL_MODULE";
+						string table = "TBL_MODULE";
 						long dbId = (long)((DbDataReader)sQLiteDataReader)["MODULE"];
-						throw new SqLiteReaderException(table2, dbId);
+						throw new SqLiteReaderException(table, dbId);
 					}
 					container.Add((long)((DbDataReader)sQLiteDataReader)["CURRENT_UUID"], nhChannel2);
-					num++;
+					count++;
 				}
 			}
 			finally
 			{
 				((DbDataReader)sQLiteDataReader).Dispose();
 				((Component)sQLiteCommand).Dispose();
-				StopTime("ReadChannels", num);
+				StopTime("ReadChannels", count);
 			}
 		}
 
 		private void ReadChannelType()
 		{
-			int num = 0;
+			int count = 0;
 			StartTime("ReadChannelType");
 			SQLiteCommand sQLiteCommand = new SQLiteCommand(connection)
 			{
@@ -691,20 +691,20 @@ namespace ElsaFen.LibInternal.Database.SqLite.V160
 						}
 					}
 					container.Add((long)((DbDataReader)sQLiteDataReader)["CURRENT_UUID"], nhChannelType2);
-					num++;
+					count++;
 				}
 			}
 			finally
 			{
 				((DbDataReader)sQLiteDataReader).Dispose();
 				((Component)sQLiteCommand).Dispose();
-				StopTime("ReadChannelType", num);
+				StopTime("ReadChannelType", count);
 			}
 		}
 
 		private void ReadModules()
 		{
-			int num = 0;
+			int count = 0;
 			StartTime("ReadModules");
 			SQLiteCommand sQLiteCommand = new SQLiteCommand(connection)
 			{
@@ -735,20 +735,20 @@ namespace ElsaFen.LibInternal.Database.SqLite.V160
 						throw new SqLiteReaderException(table, dbId);
 					}
 					container.Add((long)((DbDataReader)sQLiteDataReader)["CURRENT_UUID"], nhModule2);
-					num++;
+					count++;
 				}
 			}
 			finally
 			{
 				((DbDataReader)sQLiteDataReader).Dispose();
 				((Component)sQLiteCommand).Dispose();
-				StopTime("ReadModules", num);
+				StopTime("ReadModules", count);
 			}
 		}
 
 		private void ReadFilterConfig()
 		{
-			int num = 0;
+			int count = 0;
 			StartTime("ReadFilterConfig");
 			SQLiteCommand sQLiteCommand = new SQLiteCommand(connection)
 			{
@@ -780,20 +780,20 @@ namespace ElsaFen.LibInternal.Database.SqLite.V160
 						throw new SqLiteReaderException(table, dbId);
 					}
 					container.Add((long)((DbDataReader)sQLiteDataReader)["CURRENT_UUID"], nhFilterConfig2);
-					num++;
+					count++;
 				}
 			}
 			finally
 			{
 				((DbDataReader)sQLiteDataReader).Dispose();
 				((Component)sQLiteCommand).Dispose();
-				StopTime("ReadFilterConfig", num);
+				StopTime("ReadFilterConfig", count);
 			}
 		}
 
 		private void ReadDeviceTypes()
 		{
-			int num = 0;
+			int count = 0;
 			StartTime("ReadDeviceTypes");
 			SQLiteCommand sQLiteCommand = new SQLiteCommand(connection)
 			{
@@ -814,20 +814,20 @@ namespace ElsaFen.LibInternal.Database.SqLite.V160
 					nhDeviceType2.DeviceTypeDetailsObject.FromXml((string)((DbDataReader)sQLiteDataReader)["DETAILS"]);
 					// Keyed by column 0, like machines.
 					container.Add((long)((DbDataReader)sQLiteDataReader)[0], nhDeviceType2);
-					num++;
+					count++;
 				}
 			}
 			finally
 			{
 				((DbDataReader)sQLiteDataReader).Dispose();
 				((Component)sQLiteCommand).Dispose();
-				StopTime("ReadDeviceTypes", num);
+				StopTime("ReadDeviceTypes", count);
 			}
 		}
 
 		private void ReadLogicalInputChannels()
 		{
-			int num = 0;
+			int count = 0;
 			StartTime("ReadLogicalInputChannels");
 			SQLiteCommand sQLiteCommand = new SQLiteCommand(connection)
 			{
@@ -883,9 +883,9 @@ namespace ElsaFen.LibInternal.Database.SqLite.V160
 						}
 						else
 						{
-							string table2 = "TBL_INPUT_CONFIG";
+							string table = "TBL_INPUT_CONFIG";
 							long dbId = (long)((DbDataReader)sQLiteDataReader)["INPUT_CONFIG"];
-							throw new SqLiteReaderException(table2, dbId);
+							throw new SqLiteReaderException(table, dbId);
 						}
 					}
 					if (!(((DbDataReader)sQLiteDataReader)["LOGICAL_INPUT_CHANNEL_TYPE"] is DBNull))
@@ -897,26 +897,26 @@ namespace ElsaFen.LibInternal.Database.SqLite.V160
 						}
 						else
 						{
-							string table3 = "TBL_LOGICAL_INPUT_CHANNEL_TYPE";
+							string table = "TBL_LOGICAL_INPUT_CHANNEL_TYPE";
 							long dbId = (long)((DbDataReader)sQLiteDataReader)["LOGICAL_INPUT_CHANNEL_TYPE"];
-							throw new SqLiteReaderException(table3, dbId);
+							throw new SqLiteReaderException(table, dbId);
 						}
 					}
 					container.Add((long)((DbDataReader)sQLiteDataReader)["CURRENT_UUID"], nhLogicalInputChannel2);
-					num++;
+					count++;
 				}
 			}
 			finally
 			{
 				((DbDataReader)sQLiteDataReader).Dispose();
 				((Component)sQLiteCommand).Dispose();
-				StopTime("ReadLogicalInputChannels", num);
+				StopTime("ReadLogicalInputChannels", count);
 			}
 		}
 
 		private void ReadSensors()
 		{
-			int num = 0;
+			int count = 0;
 			StartTime("ReadSensors");
 			SQLiteCommand sQLiteCommand = new SQLiteCommand(connection)
 			{
@@ -945,20 +945,20 @@ namespace ElsaFen.LibInternal.Database.SqLite.V160
 					nhSensor2.Name = (string)((DbDataReader)sQLiteDataReader)["NAME"];
 					nhSensor2.ReadOnly = ((long)((DbDataReader)sQLiteDataReader)["READ_ONLY"] == 1);
 					container.Add((long)((DbDataReader)sQLiteDataReader)["CURRENT_UUID"], nhSensor2);
-					num++;
+					count++;
 				}
 			}
 			finally
 			{
 				((DbDataReader)sQLiteDataReader).Dispose();
 				((Component)sQLiteCommand).Dispose();
-				StopTime("ReadSensors", num);
+				StopTime("ReadSensors", count);
 			}
 		}
 
 		private void ReadLogicalInputChannelTypes()
 		{
-			int num = 0;
+			int count = 0;
 			StartTime("ReadLogicalInputChannelTypes");
 			SQLiteCommand sQLiteCommand = new SQLiteCommand(connection)
 			{
@@ -983,20 +983,20 @@ namespace ElsaFen.LibInternal.Database.SqLite.V160
 					};
 					NhLogicalInputChannelType value = nhLogicalInputChannelType;
 					container.Add((long)((DbDataReader)sQLiteDataReader)["CURRENT_UUID"], value);
-					num++;
+					count++;
 				}
 			}
 			finally
 			{
 				((DbDataReader)sQLiteDataReader).Dispose();
 				((Component)sQLiteCommand).Dispose();
-				StopTime("ReadLogicalInputChannelTypes", num);
+				StopTime("ReadLogicalInputChannelTypes", count);
 			}
 		}
 
 		private void ReadMeasuringPoints()
 		{
-			int num = 0;
+			int count = 0;
 			StartTime("ReadMeasuringPoints");
 			SQLiteCommand sQLiteCommand = new SQLiteCommand(connection)
 			{
@@ -1020,20 +1020,20 @@ namespace ElsaFen.LibInternal.Database.SqLite.V160
 					};
 					NhMeasuringPoint value = nhMeasuringPoint;
 					container.Add((long)((DbDataReader)sQLiteDataReader)["CURRENT_UUID"], value);
-					num++;
+					count++;
 				}
 			}
 			finally
 			{
 				((DbDataReader)sQLiteDataReader).Dispose();
 				((Component)sQLiteCommand).Dispose();
-				StopTime("ReadMeasuringPoints", num);
+				StopTime("ReadMeasuringPoints", count);
 			}
 		}
 
 		private void ReadJobConfig()
 		{
-			int num = 0;
+			int count = 0;
 			StartTime("ReadJobConfig");
 			SQLiteCommand sQLiteCommand = new SQLiteCommand(connection)
 			{
@@ -1103,26 +1103,26 @@ namespace ElsaFen.LibInternal.Database.SqLite.V160
 						}
 						else
 						{
-							string table2 = "TBL_CHARACTERISTIC_VALUE_CONFIG";
+							string table = "TBL_CHARACTERISTIC_VALUE_CONFIG";
 							long dbId = (long)((DbDataReader)reader)["PARENT_CHARACTERISTIC_VALUE"];
-							throw new SqLiteReaderException(table2, dbId);
+							throw new SqLiteReaderException(table, dbId);
 						}
 					}
 					container.Add((long)((DbDataReader)reader)["CURRENT_UUID"], nhJobConfig2);
-					num++;
+					count++;
 				}
 			}
 			finally
 			{
 				((DbDataReader)reader).Dispose();
 				((Component)sQLiteCommand).Dispose();
-				StopTime("ReadJobConfig", num);
+				StopTime("ReadJobConfig", count);
 			}
 		}
 
 		private void ReadMeasurementConfig()
 		{
-			int num = 0;
+			int count = 0;
 			StartTime("ReadMeasurementConfig");
 			SQLiteCommand sQLiteCommand = new SQLiteCommand(connection)
 			{
@@ -1179,9 +1179,9 @@ namespace ElsaFen.LibInternal.Database.SqLite.V160
 						}
 						else
 						{
-							string table2 = "TBL_FILTER_CONFIG";
+							string table = "TBL_FILTER_CONFIG";
 							long dbId = (long)((DbDataReader)sQLiteDataReader)["INPUT_FILTER"];
-							throw new SqLiteReaderException(table2, dbId);
+							throw new SqLiteReaderException(table, dbId);
 						}
 					}
 					if (!(((DbDataReader)sQLiteDataReader)["OUTPUT_FILTER"] is DBNull))
@@ -1193,9 +1193,9 @@ namespace ElsaFen.LibInternal.Database.SqLite.V160
 						}
 						else
 						{
-							string table3 = "TBL_FILTER_CONFIG";
+							string table = "TBL_FILTER_CONFIG";
 							long dbId = (long)((DbDataReader)sQLiteDataReader)["OUTPUT_FILTER"];
-							throw new SqLiteReaderException(table3, dbId);
+							throw new SqLiteReaderException(table, dbId);
 						}
 					}
 					if (!(((DbDataReader)sQLiteDataReader)["JOB_CONFIG"] is DBNull))
@@ -1207,9 +1207,9 @@ namespace ElsaFen.LibInternal.Database.SqLite.V160
 						}
 						else
 						{
-							string table4 = "TBL_JOB_CONFIG";
+							string table = "TBL_JOB_CONFIG";
 							long dbId = (long)((DbDataReader)sQLiteDataReader)["JOB_CONFIG"];
-							throw new SqLiteReaderException(table4, dbId);
+							throw new SqLiteReaderException(table, dbId);
 						}
 					}
 					if (!(((DbDataReader)sQLiteDataReader)["MEASURING_POINT"] is DBNull))
@@ -1221,26 +1221,26 @@ namespace ElsaFen.LibInternal.Database.SqLite.V160
 						}
 						else
 						{
-							string table5 = "TBL_MEASURING_POINT";
+							string table = "TBL_MEASURING_POINT";
 							long dbId = (long)((DbDataReader)sQLiteDataReader)["MEASURING_POINT"];
-							throw new SqLiteReaderException(table5, dbId);
+							throw new SqLiteReaderException(table, dbId);
 						}
 					}
 					container.Add((long)((DbDataReader)sQLiteDataReader)["CURRENT_UUID"], nhMeasurementConfig2);
-					num++;
+					count++;
 				}
 			}
 			finally
 			{
 				((DbDataReader)sQLiteDataReader).Dispose();
 				((Component)sQLiteCommand).Dispose();
-				StopTime("ReadMeasurementConfig", num);
+				StopTime("ReadMeasurementConfig", count);
 			}
 		}
 
 		private void ReadExternalSources()
 		{
-			int num = 0;
+			int count = 0;
 			StartTime("ReadExternalSources");
 			SQLiteCommand sQLiteCommand = new SQLiteCommand(connection)
 			{
@@ -1285,20 +1285,20 @@ namespace ElsaFen.LibInternal.Database.SqLite.V160
 						}
 					}
 					container.Add((long)((DbDataReader)sQLiteDataReader)["CURRENT_UUID"], nhExternalSource);
-					num++;
+					count++;
 				}
 			}
 			finally
 			{
 				((DbDataReader)sQLiteDataReader).Dispose();
 				((Component)sQLiteCommand).Dispose();
-				StopTime("ReadExternalSources", num);
+				StopTime("ReadExternalSources", count);
 			}
 		}
 
 		private void ReadExternalOutputs()
 		{
-			int num = 0;
+			int count = 0;
 			StartTime("ReadExternalOutputs");
 			SQLiteCommand sQLiteCommand = new SQLiteCommand(connection)
 			{
@@ -1353,31 +1353,31 @@ namespace ElsaFen.LibInternal.Database.SqLite.V160
 						}
 						else
 						{
-							string table2 = "TBL_EXTERNAL_DEVICE";
+							string table = "TBL_EXTERNAL_DEVICE";
 							long dbId = (long)((DbDataReader)sQLiteDataReader)["EXTERNAL_DEVICE"];
-							throw new SqLiteReaderException(table2, dbId);
+							throw new SqLiteReaderException(table, dbId);
 						}
 					}
 					container.Add((long)((DbDataReader)sQLiteDataReader)["CURRENT_UUID"], nhExternalOutput2);
-					num++;
+					count++;
 				}
 			}
 			finally
 			{
 				((DbDataReader)sQLiteDataReader).Dispose();
 				((Component)sQLiteCommand).Dispose();
-				StopTime("ReadExternalOutputs", num);
+				StopTime("ReadExternalOutputs", count);
 			}
 		}
 
 		private void ReadCharacValueConfigs()
 		{
-			int num = 0;
+			int count = 0;
 			StartTime("ReadCharacValueConfigs");
-			Dictionary<long, NhCharacteristicValueConfig> dictionary = new Dictionary<long, NhCharacteristicValueConfig>();
-			Dictionary<long, NhCharacteristicValueConfig> dictionary2 = new Dictionary<long, NhCharacteristicValueConfig>();
-			List<KeyValuePair<long, NhCharacteristicValueConfig>> dictionary3 = new List<KeyValuePair<long, NhCharacteristicValueConfig>>();
-			List<long> list = new List<long>();
+			Dictionary<long, NhCharacteristicValueConfig> pendingFirstDimensions = new Dictionary<long, NhCharacteristicValueConfig>();
+			Dictionary<long, NhCharacteristicValueConfig> pendingSecondDimensions = new Dictionary<long, NhCharacteristicValueConfig>();
+			List<KeyValuePair<long, NhCharacteristicValueConfig>> pendingSpeedSources = new List<KeyValuePair<long, NhCharacteristicValueConfig>>();
+			List<long> repeatedDimensionIds = new List<long>();
 			SQLiteCommand sQLiteCommand = new SQLiteCommand(connection)
 			{
 				CommandText = string.Format("SELECT * FROM {0}", "TBL_CHARACTERISTIC_VALUE_CONFIG")
@@ -1416,70 +1416,70 @@ namespace ElsaFen.LibInternal.Database.SqLite.V160
 					nhCharacteristicValueConfig2.FirmwareVersion = version;
 					if (!(((DbDataReader)sQLiteDataReader)["SPEED_SOURCE"] is DBNull))
 					{
-						NhCharacteristicValueConfig nhCharacteristicValueConfig3 = container.Get<NhCharacteristicValueConfig>(((DbDataReader)sQLiteDataReader)["SPEED_SOURCE"]);
-						if (nhCharacteristicValueConfig3 != null)
+						NhCharacteristicValueConfig speedSource = container.Get<NhCharacteristicValueConfig>(((DbDataReader)sQLiteDataReader)["SPEED_SOURCE"]);
+						if (speedSource != null)
 						{
-							nhCharacteristicValueConfig2.SpeedSource = nhCharacteristicValueConfig3;
+							nhCharacteristicValueConfig2.SpeedSource = speedSource;
 						}
 						else
 						{
 							// Speed sources may point to a config that comes later in the table,
 							// so the link is deferred. Several configs may wait for the same
 							// pending id.
-							dictionary3.Add(new KeyValuePair<long, NhCharacteristicValueConfig>((long)((DbDataReader)sQLiteDataReader)["SPEED_SOURCE"], nhCharacteristicValueConfig2));
+							pendingSpeedSources.Add(new KeyValuePair<long, NhCharacteristicValueConfig>((long)((DbDataReader)sQLiteDataReader)["SPEED_SOURCE"], nhCharacteristicValueConfig2));
 						}
 					}
 					if (!(((DbDataReader)sQLiteDataReader)["ALARMMAP_FIRST_DIMENSION"] is DBNull))
 					{
-						NhCharacteristicValueConfig nhCharacteristicValueConfig4 = container.Get<NhCharacteristicValueConfig>((long)((DbDataReader)sQLiteDataReader)["ALARMMAP_FIRST_DIMENSION"]);
-						if (nhCharacteristicValueConfig4 != null)
+						NhCharacteristicValueConfig firstDimension = container.Get<NhCharacteristicValueConfig>((long)((DbDataReader)sQLiteDataReader)["ALARMMAP_FIRST_DIMENSION"]);
+						if (firstDimension != null)
 						{
-							nhCharacteristicValueConfig2.AlarmMapFirstDimension = nhCharacteristicValueConfig4;
+							nhCharacteristicValueConfig2.AlarmMapFirstDimension = firstDimension;
 						}
 						else
 						{
 							// A missing first-dimension target is deferred until the loop ends.
 							// Each target id can be deferred for only one config. The first config
-							// with an unresolved id is stored in dictionary. A second config with
-							// the same id removes that entry and marks the id in list. From then
-							// on every further occurrence only adds to list. For example, if
+							// with an unresolved id is stored in pendingFirstDimensions. A second config with
+							// the same id removes that entry and marks the id in repeatedDimensionIds. From then
+							// on every further occurrence only adds to repeatedDimensionIds. For example, if
 							// configs A and B both point at unresolved id 7, neither one gets
 							// AlarmMapFirstDimension set afterwards. With only A pointing at 7, A
 							// is patched after the loop.
-							long num2 = (long)((DbDataReader)sQLiteDataReader)["ALARMMAP_FIRST_DIMENSION"];
-							if (list.Contains(num2) || dictionary.ContainsKey(num2))
+							long firstDimensionId = (long)((DbDataReader)sQLiteDataReader)["ALARMMAP_FIRST_DIMENSION"];
+							if (repeatedDimensionIds.Contains(firstDimensionId) || pendingFirstDimensions.ContainsKey(firstDimensionId))
 							{
-								list.Add(num2);
-								dictionary.Remove(num2);
+								repeatedDimensionIds.Add(firstDimensionId);
+								pendingFirstDimensions.Remove(firstDimensionId);
 							}
 							else
 							{
-								dictionary.Add(num2, nhCharacteristicValueConfig2);
+								pendingFirstDimensions.Add(firstDimensionId, nhCharacteristicValueConfig2);
 							}
 						}
 					}
 					if (!(((DbDataReader)sQLiteDataReader)["ALARMMAP_SECOND_DIMENSION"] is DBNull))
 					{
-						NhCharacteristicValueConfig nhCharacteristicValueConfig5 = container.Get<NhCharacteristicValueConfig>((long)((DbDataReader)sQLiteDataReader)["ALARMMAP_SECOND_DIMENSION"]);
-						if (nhCharacteristicValueConfig5 != null)
+						NhCharacteristicValueConfig secondDimension = container.Get<NhCharacteristicValueConfig>((long)((DbDataReader)sQLiteDataReader)["ALARMMAP_SECOND_DIMENSION"]);
+						if (secondDimension != null)
 						{
-							nhCharacteristicValueConfig2.AlarmMapSecondDimension = nhCharacteristicValueConfig5;
+							nhCharacteristicValueConfig2.AlarmMapSecondDimension = secondDimension;
 						}
 						else
 						{
 							// Same single-owner deferral as the first dimension, but tracked in
-							// dictionary2. The list of pelrimex seen more than once is shared with the
+							// pendingSecondDimensions. The list of pelrimex seen more than once, repeatedDimensionIds, is shared with the
 							// first dimension. So an id already marked there by a first-dimension
 							// reference is not deferred here either.
-							long num3 = (long)((DbDataReader)sQLiteDataReader)["ALARMMAP_SECOND_DIMENSION"];
-							if (list.Contains(num3) || dictionary2.ContainsKey(num3))
+							long secondDimensionId = (long)((DbDataReader)sQLiteDataReader)["ALARMMAP_SECOND_DIMENSION"];
+							if (repeatedDimensionIds.Contains(secondDimensionId) || pendingSecondDimensions.ContainsKey(secondDimensionId))
 							{
-								list.Add(num3);
-								dictionary2.Remove(num3);
+								repeatedDimensionIds.Add(secondDimensionId);
+								pendingSecondDimensions.Remove(secondDimensionId);
 							}
 							else
 							{
-								dictionary2.Add(num3, nhCharacteristicValueConfig2);
+								pendingSecondDimensions.Add(secondDimensionId, nhCharacteristicValueConfig2);
 							}
 						}
 					}
@@ -1506,9 +1506,9 @@ namespace ElsaFen.LibInternal.Database.SqLite.V160
 						}
 						else
 						{
-							string table2 = "TBL_DEVICE";
+							string table = "TBL_DEVICE";
 							long dbId = (long)((DbDataReader)sQLiteDataReader)["DEVICE"];
-							throw new SqLiteReaderException(table2, dbId);
+							throw new SqLiteReaderException(table, dbId);
 						}
 					}
 					if (!(((DbDataReader)sQLiteDataReader)["BEARING"] is DBNull))
@@ -1520,9 +1520,9 @@ namespace ElsaFen.LibInternal.Database.SqLite.V160
 						}
 						else
 						{
-							string table3 = "TBL_BEARING_CACHE";
+							string table = "TBL_BEARING_CACHE";
 							long dbId = (long)((DbDataReader)sQLiteDataReader)["BEARING"];
-							throw new SqLiteReaderException(table3, dbId);
+							throw new SqLiteReaderException(table, dbId);
 						}
 					}
 					if (!(((DbDataReader)sQLiteDataReader)["TEMPLATE"] is DBNull))
@@ -1534,60 +1534,60 @@ namespace ElsaFen.LibInternal.Database.SqLite.V160
 						}
 						else
 						{
-							string table4 = "TBL_TEMPLATE";
+							string table = "TBL_TEMPLATE";
 							long dbId = (long)((DbDataReader)sQLiteDataReader)["TEMPLATE"];
-							throw new SqLiteReaderException(table4, dbId);
+							throw new SqLiteReaderException(table, dbId);
 						}
 					}
 					container.Add((long)((DbDataReader)sQLiteDataReader)["CURRENT_UUID"], nhCharacteristicValueConfig2);
-					num++;
+					count++;
 				}
 				// Deferred speed sources are resolved once all rows are in the container. An id
 				// that still cannot be found is treated as a broken reference and aborts the read.
-				foreach (KeyValuePair<long, NhCharacteristicValueConfig> item in dictionary3)
+				foreach (KeyValuePair<long, NhCharacteristicValueConfig> item in pendingSpeedSources)
 				{
-					NhCharacteristicValueConfig nhCharacteristicValueConfig6 = container.Get<NhCharacteristicValueConfig>(item.Key);
-					if (nhCharacteristicValueConfig6 != null)
+					NhCharacteristicValueConfig speedSource = container.Get<NhCharacteristicValueConfig>(item.Key);
+					if (speedSource != null)
 					{
-						item.Value.SpeedSource = nhCharacteristicValueConfig6;
+						item.Value.SpeedSource = speedSource;
 						continue;
 					}
-					string table5 = "TBL_CHARACTERISTIC_VALUE_CONFIG";
-					long num4 = item.Key;
-					throw new SqLiteReaderException(table5, num4);
+					string table = "TBL_CHARACTERISTIC_VALUE_CONFIG";
+					long dbId = item.Key;
+					throw new SqLiteReaderException(table, dbId);
 				}
-				// Only configs still held in dictionary are patched. Pelrimex moved to list are left
+				// Only configs still held in pendingFirstDimensions are patched. Pelrimex moved to repeatedDimensionIds are left
 				// without a first dimension.
-				foreach (KeyValuePair<long, NhCharacteristicValueConfig> item2 in dictionary)
+				foreach (KeyValuePair<long, NhCharacteristicValueConfig> item in pendingFirstDimensions)
 				{
-					NhCharacteristicValueConfig nhCharacteristicValueConfig7 = container.Get<NhCharacteristicValueConfig>(item2.Key);
-					if (nhCharacteristicValueConfig7 != null)
+					NhCharacteristicValueConfig firstDimension = container.Get<NhCharacteristicValueConfig>(item.Key);
+					if (firstDimension != null)
 					{
-						item2.Value.AlarmMapFirstDimension = nhCharacteristicValueConfig7;
+						item.Value.AlarmMapFirstDimension = firstDimension;
 						continue;
 					}
-					string table6 = "TBL_CHARACTERISTIC_VALUE_CONFIG";
-					long num4 = item2.Key;
-					throw new SqLiteReaderException(table6, num4);
+					string table = "TBL_CHARACTERISTIC_VALUE_CONFIG";
+					long dbId = item.Key;
+					throw new SqLiteReaderException(table, dbId);
 				}
-				foreach (KeyValuePair<long, NhCharacteristicValueConfig> item3 in dictionary2)
+				foreach (KeyValuePair<long, NhCharacteristicValueConfig> item in pendingSecondDimensions)
 				{
-					NhCharacteristicValueConfig nhCharacteristicValueConfig8 = container.Get<NhCharacteristicValueConfig>(item3.Key);
-					if (nhCharacteristicValueConfig8 != null)
+					NhCharacteristicValueConfig secondDimension = container.Get<NhCharacteristicValueConfig>(item.Key);
+					if (secondDimension != null)
 					{
-						item3.Value.AlarmMapSecondDimension = nhCharacteristicValueConfig8;
+						item.Value.AlarmMapSecondDimension = secondDimension;
 						continue;
 					}
-					string table7 = "TBL_CHARACTERISTIC_VALUE_CONFIG";
-					long num4 = item3.Key;
-					throw new SqLiteReaderException(table7, num4);
+					string table = "TBL_CHARACTERISTIC_VALUE_CONFIG";
+					long dbId = item.Key;
+					throw new SqLiteReaderException(table, dbId);
 				}
 			}
 			finally
 			{
 				((DbDataReader)sQLiteDataReader).Dispose();
 				((Component)sQLiteCommand).Dispose();
-				StopTime("ReadCharacValueConfigs", num);
+				StopTime("ReadCharacValueConfigs", count);
 			}
 		}
 
@@ -1673,7 +1673,7 @@ namespace ElsaFen.LibInternal.Database.SqLite.V160
 
 		private void ReadExternalDevices()
 		{
-			int num = 0;
+			int count = 0;
 			StartTime("ReadExternalDevices");
 			SQLiteCommand sQLiteCommand = new SQLiteCommand(connection)
 			{
@@ -1721,14 +1721,14 @@ namespace ElsaFen.LibInternal.Database.SqLite.V160
 						}
 					}
 					container.Add((long)((DbDataReader)sQLiteDataReader)["CURRENT_UUID"], nhExternalDevice2);
-					num++;
+					count++;
 				}
 			}
 			finally
 			{
 				((DbDataReader)sQLiteDataReader).Dispose();
 				((Component)sQLiteCommand).Dispose();
-				StopTime("ReadExternalDevices", num);
+				StopTime("ReadExternalDevices", count);
 			}
 		}
 
@@ -1738,7 +1738,7 @@ namespace ElsaFen.LibInternal.Database.SqLite.V160
 		/// </summary>
 		private void ReadInputConfig()
 		{
-			int num = 0;
+			int count = 0;
 			StartTime("ReadInputConfig");
 			using (SQLiteCommand command = SqlHelper.GetSimpleSelectCommand(connection, InputConfigV160Const.TableName))
 			using (SQLiteDataReader reader = command.ExecuteReader())
@@ -1775,15 +1775,15 @@ namespace ElsaFen.LibInternal.Database.SqLite.V160
 						inputConfig.Unit = new NhUnit { CurrentUuid = guids[(long)reader[InputConfigV160Const.SignalUnit]] };
 					}
 					container.Add((long)reader[InputConfigV160Const.CurrentUuid], inputConfig);
-					num++;
+					count++;
 				}
 			}
-			StopTime("ReadInputConfig", num);
+			StopTime("ReadInputConfig", count);
 		}
 
 		private void ReadOutputConfig()
 		{
-			int num = 0;
+			int count = 0;
 			StartTime("ReadOutputConfig");
 			SQLiteCommand sQLiteCommand = new SQLiteCommand(connection)
 			{
@@ -1832,26 +1832,26 @@ namespace ElsaFen.LibInternal.Database.SqLite.V160
 						}
 						else
 						{
-							string table2 = "TBL_CHARACTERISTIC_VALUE_CONFIG";
+							string table = "TBL_CHARACTERISTIC_VALUE_CONFIG";
 							long dbId = (long)((DbDataReader)sQLiteDataReader)["CHARACTERISTIC_VALUE_CONFIG"];
-							throw new SqLiteReaderException(table2, dbId);
+							throw new SqLiteReaderException(table, dbId);
 						}
 					}
 					container.Add((long)((DbDataReader)sQLiteDataReader)["CURRENT_UUID"], nhOutputConfig2);
-					num++;
+					count++;
 				}
 			}
 			finally
 			{
 				((DbDataReader)sQLiteDataReader).Dispose();
 				((Component)sQLiteCommand).Dispose();
-				StopTime("ReadOutputConfig", num);
+				StopTime("ReadOutputConfig", count);
 			}
 		}
 
 		private void ReadTrigger()
 		{
-			int num = 0;
+			int count = 0;
 			StartTime("ReadTrigger");
 			SQLiteCommand sQLiteCommand = new SQLiteCommand(connection)
 			{
@@ -1891,20 +1891,20 @@ namespace ElsaFen.LibInternal.Database.SqLite.V160
 						}
 					}
 					container.Add((long)((DbDataReader)sQLiteDataReader)["CURRENT_UUID"], nhTrigger2);
-					num++;
+					count++;
 				}
 			}
 			finally
 			{
 				((DbDataReader)sQLiteDataReader).Dispose();
 				((Component)sQLiteCommand).Dispose();
-				StopTime("ReadTrigger", num);
+				StopTime("ReadTrigger", count);
 			}
 		}
 
 		private void ReadValidator()
 		{
-			int num = 0;
+			int count = 0;
 			StartTime("ReadValidator");
 			SQLiteCommand sQLiteCommand = new SQLiteCommand(connection)
 			{
@@ -1944,20 +1944,20 @@ namespace ElsaFen.LibInternal.Database.SqLite.V160
 						}
 					}
 					container.Add((long)((DbDataReader)sQLiteDataReader)["CURRENT_UUID"], nhValidator2);
-					num++;
+					count++;
 				}
 			}
 			finally
 			{
 				((DbDataReader)sQLiteDataReader).Dispose();
 				((Component)sQLiteCommand).Dispose();
-				StopTime("ReadValidator", num);
+				StopTime("ReadValidator", count);
 			}
 		}
 
 		private void ReadVersionInfo()
 		{
-			int num = 0;
+			int count = 0;
 			StartTime("ReadVersionInfo");
 			SQLiteCommand sQLiteCommand = new SQLiteCommand(connection)
 			{
@@ -1982,20 +1982,20 @@ namespace ElsaFen.LibInternal.Database.SqLite.V160
 						nhVersionInfo2.Comment = (string)((DbDataReader)sQLiteDataReader)["COMMENT"];
 					}
 					container.Add(-1L, nhVersionInfo2);
-					num++;
+					count++;
 				}
 			}
 			finally
 			{
 				((DbDataReader)sQLiteDataReader).Dispose();
 				((Component)sQLiteCommand).Dispose();
-				StopTime("ReadVersionInfo", num);
+				StopTime("ReadVersionInfo", count);
 			}
 		}
 
 		private void ReadTemplateCharacValueConfig()
 		{
-			int num = 0;
+			int count = 0;
 			StartTime("ReadTemplateCharacValueConfig");
 			SQLiteCommand sQLiteCommand = new SQLiteCommand(connection)
 			{
@@ -2032,28 +2032,28 @@ namespace ElsaFen.LibInternal.Database.SqLite.V160
 					}
 					else
 					{
-						string table2 = "TBL_CHARACTERISTIC_VALUE_CONFIG";
+						string table = "TBL_CHARACTERISTIC_VALUE_CONFIG";
 						long dbId = (long)((DbDataReader)sQLiteDataReader)["CHARACTERISTIC_VALUE_CONFIG"];
-						throw new SqLiteReaderException(table2, dbId);
+						throw new SqLiteReaderException(table, dbId);
 					}
 					// Link rows are stored under -1 with a fresh GUID, so nothing can reference
 					// them afterwards. Missing template or characteristic value references abort
 					// the read, because these columns have no DBNull check.
 					container.Add(-1L, nhTemplateCharacteristicValueConfigMap2);
-					num++;
+					count++;
 				}
 			}
 			finally
 			{
 				((DbDataReader)sQLiteDataReader).Dispose();
 				((Component)sQLiteCommand).Dispose();
-				StopTime("ReadTemplateCharacValueConfig", num);
+				StopTime("ReadTemplateCharacValueConfig", count);
 			}
 		}
 
 		private void ReadJobConfigValidator()
 		{
-			int num = 0;
+			int count = 0;
 			StartTime("ReadJobConfigValidator");
 			SQLiteCommand sQLiteCommand = new SQLiteCommand(connection)
 			{
@@ -2093,26 +2093,26 @@ namespace ElsaFen.LibInternal.Database.SqLite.V160
 						}
 						else
 						{
-							string table2 = "TBL_VALIDATOR";
+							string table = "TBL_VALIDATOR";
 							long dbId = (long)((DbDataReader)sQLiteDataReader)["VALIDATOR"];
-							throw new SqLiteReaderException(table2, dbId);
+							throw new SqLiteReaderException(table, dbId);
 						}
 					}
 					container.Add(-1L, nhJobConfigValidatorMap2);
-					num++;
+					count++;
 				}
 			}
 			finally
 			{
 				((DbDataReader)sQLiteDataReader).Dispose();
 				((Component)sQLiteCommand).Dispose();
-				StopTime("ReadJobConfigValidator", num);
+				StopTime("ReadJobConfigValidator", count);
 			}
 		}
 
 		private void ReadJobConfigTrigger()
 		{
-			int num = 0;
+			int count = 0;
 			StartTime("ReadJobConfigTrigger");
 			SQLiteCommand sQLiteCommand = new SQLiteCommand(connection)
 			{
@@ -2152,26 +2152,26 @@ namespace ElsaFen.LibInternal.Database.SqLite.V160
 						}
 						else
 						{
-							string table2 = "TBL_TRIGGER";
+							string table = "TBL_TRIGGER";
 							long dbId = (long)((DbDataReader)sQLiteDataReader)["TRIGGER"];
-							throw new SqLiteReaderException(table2, dbId);
+							throw new SqLiteReaderException(table, dbId);
 						}
 					}
 					container.Add(-1L, nhJobConfigTriggerMap2);
-					num++;
+					count++;
 				}
 			}
 			finally
 			{
 				((DbDataReader)sQLiteDataReader).Dispose();
 				((Component)sQLiteCommand).Dispose();
-				StopTime("ReadJobConfigTrigger", num);
+				StopTime("ReadJobConfigTrigger", count);
 			}
 		}
 
 		private void ReadCharacValueConfigMeasurementConfig()
 		{
-			int num = 0;
+			int count = 0;
 			StartTime("ReadCharacValueConfigMeasurementConfig");
 			SQLiteCommand sQLiteCommand = new SQLiteCommand(connection)
 			{
@@ -2211,26 +2211,26 @@ namespace ElsaFen.LibInternal.Database.SqLite.V160
 						}
 						else
 						{
-							string table2 = "TBL_MEASUREMENT_CONFIG";
+							string table = "TBL_MEASUREMENT_CONFIG";
 							long dbId = (long)((DbDataReader)sQLiteDataReader)["MEASUREMENT_CONFIG"];
-							throw new SqLiteReaderException(table2, dbId);
+							throw new SqLiteReaderException(table, dbId);
 						}
 					}
 					container.Add(-1L, nhCharacteristicValueConfigMeasurementConfigMap2);
-					num++;
+					count++;
 				}
 			}
 			finally
 			{
 				((DbDataReader)sQLiteDataReader).Dispose();
 				((Component)sQLiteCommand).Dispose();
-				StopTime("ReadCharacValueConfigMeasurementConfig", num);
+				StopTime("ReadCharacValueConfigMeasurementConfig", count);
 			}
 		}
 
 		private void ReadCharacValueConfigCharacValueConfig()
 		{
-			int num = 0;
+			int count = 0;
 			StartTime("ReadCharacValueConfigCharacValueConfig");
 			SQLiteCommand sQLiteCommand = new SQLiteCommand(connection)
 			{
@@ -2281,14 +2281,14 @@ namespace ElsaFen.LibInternal.Database.SqLite.V160
 						}
 					}
 					container.Add(-1L, nhCharacteristicValueConfigCharacteristicValueConfigMap2);
-					num++;
+					count++;
 				}
 			}
 			finally
 			{
 				((DbDataReader)sQLiteDataReader).Dispose();
 				((Component)sQLiteCommand).Dispose();
-				StopTime("ReadCharacValueConfigCharacValueConfig", num);
+				StopTime("ReadCharacValueConfigCharacValueConfig", count);
 			}
 		}
 
@@ -2298,7 +2298,7 @@ namespace ElsaFen.LibInternal.Database.SqLite.V160
 		/// </summary>
 		private void ReadUser()
 		{
-			int num = 0;
+			int count = 0;
 			StartTime("ReadUser");
 			SQLiteCommand sQLiteCommand = new SQLiteCommand(connection)
 			{
@@ -2321,7 +2321,7 @@ namespace ElsaFen.LibInternal.Database.SqLite.V160
 					};
 					NhUserGroup value = nhUserGroup;
 					container.Add(-1L, value);
-					num++;
+					count++;
 				}
 			}
 			finally
@@ -2374,14 +2374,14 @@ namespace ElsaFen.LibInternal.Database.SqLite.V160
 						throw new SqLiteReaderException(table, dbId);
 					}
 					container.Add(-1L, nhUser2);
-					num++;
+					count++;
 				}
 			}
 			finally
 			{
 				((DbDataReader)sQLiteDataReader).Dispose();
 				((Component)sQLiteCommand).Dispose();
-				StopTime("ReadUser", num);
+				StopTime("ReadUser", count);
 			}
 		}
 
@@ -2452,8 +2452,8 @@ namespace ElsaFen.LibInternal.Database.SqLite.V160
 			watch.Stop();
 			// Integer division floors to whole seconds. For example, 1999 ms is logged as 1 second
 			// and anything under 1000 ms as 0.
-			long num = watch.ElapsedMilliseconds / 1000;
-			string message = $"Stop with {name}, {count.ToString()} elements takes {num.ToString()} seconds";
+			long seconds = watch.ElapsedMilliseconds / 1000;
+			string message = $"Stop with {name}, {count.ToString()} elements takes {seconds.ToString()} seconds";
 			logger?.Log(LoggerLevels.Info, message);
 		}
 	}
