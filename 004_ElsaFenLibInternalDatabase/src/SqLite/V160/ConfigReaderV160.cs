@@ -187,23 +187,22 @@ namespace ElsaFen.LibInternal.Database.SqLite.V160
 						ChangeDate = UtcTime((long)((DbDataReader)sQLiteDataReader)["CHANGE_DATE"]),
 						Active = ((long)((DbDataReader)sQLiteDataReader)["ACTIVE"] == 1)
 					};
-					NhTemplate nhTemplate2 = nhTemplate;
 					// The pattern match skips DBNull and leaves the property unset. Non-string
 					// values are skipped the same way.
 					if (((DbDataReader)sQLiteDataReader)["DESCRIPTION"] is string value)
 					{
-						nhTemplate2.Description = value;
+						nhTemplate.Description = value;
 					}
 					if (((DbDataReader)sQLiteDataReader)["DETAILS"] is string xml)
 					{
-						nhTemplate2.TemplateDetailsObject = new NhTemplateDetails();
-						nhTemplate2.TemplateDetailsObject.FromXml(xml);
+						nhTemplate.TemplateDetailsObject = new NhTemplateDetails();
+						nhTemplate.TemplateDetailsObject.FromXml(xml);
 					}
 					if (((DbDataReader)sQLiteDataReader)["NAME"] is string name)
 					{
-						nhTemplate2.Name = name;
+						nhTemplate.Name = name;
 					}
-					container.Add((long)((DbDataReader)sQLiteDataReader)["CURRENT_UUID"], nhTemplate2);
+					container.Add((long)((DbDataReader)sQLiteDataReader)["CURRENT_UUID"], nhTemplate);
 					count++;
 				}
 			}
@@ -238,7 +237,6 @@ namespace ElsaFen.LibInternal.Database.SqLite.V160
 						Active = ((long)((DbDataReader)sQLiteDataReader)["ACTIVE"] == 1),
 						ReadOnly = ((long)((DbDataReader)sQLiteDataReader)["READ_ONLY"] == 1)
 					};
-					NhMachine nhMachine2 = nhMachine;
 					// The structure is optional. When it is given but cannot be found, the read
 					// stops instead of leaving the machine detached.
 					if (!(((DbDataReader)sQLiteDataReader)["STRUCTURE"] is DBNull))
@@ -246,7 +244,7 @@ namespace ElsaFen.LibInternal.Database.SqLite.V160
 						NhStructure nhStructure = container.Get<NhStructure>(((DbDataReader)sQLiteDataReader)["STRUCTURE"]);
 						if (nhStructure != null)
 						{
-							nhMachine2.Structure = nhStructure;
+							nhMachine.Structure = nhStructure;
 						}
 						else
 						{
@@ -260,21 +258,21 @@ namespace ElsaFen.LibInternal.Database.SqLite.V160
 						NhMachine parent = container.Get<NhMachine>(((DbDataReader)sQLiteDataReader)["PARENT_UUID"]);
 						if (parent != null)
 						{
-							nhMachine2.Parent = parent;
+							nhMachine.Parent = parent;
 						}
 						else
 						{
 							// The parent machine may come later in the table, so the child is
 							// remembered by the parent's id. Several children may wait for the
 							// same unresolved parent.
-							pendingParents.Add(new KeyValuePair<long, NhMachine>((long)((DbDataReader)sQLiteDataReader)["PARENT_UUID"], nhMachine2));
+							pendingParents.Add(new KeyValuePair<long, NhMachine>((long)((DbDataReader)sQLiteDataReader)["PARENT_UUID"], nhMachine));
 						}
 					}
-					nhMachine2.Name = (string)((DbDataReader)sQLiteDataReader)["NAME"];
+					nhMachine.Name = (string)((DbDataReader)sQLiteDataReader)["NAME"];
 					if (!(((DbDataReader)sQLiteDataReader)["DETAILS"] is DBNull))
 					{
-						nhMachine2.MachineDetailsObject = new NhMachineDetails();
-						nhMachine2.MachineDetailsObject.FromXml((string)((DbDataReader)sQLiteDataReader)["DETAILS"]);
+						nhMachine.MachineDetailsObject = new NhMachineDetails();
+						nhMachine.MachineDetailsObject.FromXml((string)((DbDataReader)sQLiteDataReader)["DETAILS"]);
 					}
 					// Templates were read before machines, so a missing template here means a
 					// dangling id in the file.
@@ -283,7 +281,7 @@ namespace ElsaFen.LibInternal.Database.SqLite.V160
 						NhTemplate nhTemplate = container.Get<NhTemplate>(((DbDataReader)sQLiteDataReader)["TEMPLATE"]);
 						if (nhTemplate != null)
 						{
-							nhMachine2.Template = nhTemplate;
+							nhMachine.Template = nhTemplate;
 						}
 						else
 						{
@@ -294,7 +292,7 @@ namespace ElsaFen.LibInternal.Database.SqLite.V160
 					}
 					// The key is column 0, not CURRENT_UUID as in most readers. Lookups by other
 					// tables therefore rely on column 0 holding the id they refer to.
-					container.Add((long)((DbDataReader)sQLiteDataReader)[0], nhMachine2);
+					container.Add((long)((DbDataReader)sQLiteDataReader)[0], nhMachine);
 					count++;
 				}
 				// Pending parents are resolved only after every machine row is in the container. A
@@ -347,27 +345,26 @@ namespace ElsaFen.LibInternal.Database.SqLite.V160
 						ReadOnly = ((long)((DbDataReader)sQLiteDataReader)["READ_ONLY"] == 1),
 						Name = (string)((DbDataReader)sQLiteDataReader)["NAME"]
 					};
-					NhStructure nhStructure2 = nhStructure;
 					if (!(((DbDataReader)sQLiteDataReader)["PARENT"] is DBNull))
 					{
 						NhStructure parent = container.Get<NhStructure>(((DbDataReader)sQLiteDataReader)["PARENT"]);
 						if (parent != null)
 						{
-							nhStructure2.Parent = parent;
+							nhStructure.Parent = parent;
 						}
 						else
 						{
 							// A structure may refer to a parent later in the table. Deferral
 							// allows several pending children per missing parent id.
-							pendingParents.Add(new KeyValuePair<long, NhStructure>((long)((DbDataReader)sQLiteDataReader)["PARENT"], nhStructure2));
+							pendingParents.Add(new KeyValuePair<long, NhStructure>((long)((DbDataReader)sQLiteDataReader)["PARENT"], nhStructure));
 						}
 					}
 					if (!(((DbDataReader)sQLiteDataReader)["DETAILS"] is DBNull))
 					{
-						nhStructure2.StructureDetailsObject = new NhStructureDetails();
-						nhStructure2.StructureDetailsObject.FromXml((string)((DbDataReader)sQLiteDataReader)["DETAILS"]);
+						nhStructure.StructureDetailsObject = new NhStructureDetails();
+						nhStructure.StructureDetailsObject.FromXml((string)((DbDataReader)sQLiteDataReader)["DETAILS"]);
 					}
-					container.Add((long)((DbDataReader)sQLiteDataReader)["CURRENT_UUID"], nhStructure2);
+					container.Add((long)((DbDataReader)sQLiteDataReader)["CURRENT_UUID"], nhStructure);
 					count++;
 				}
 				// Structures whose parent is still unknown after the full scan cause
@@ -430,13 +427,12 @@ namespace ElsaFen.LibInternal.Database.SqLite.V160
 							BallSpinFrequency = (double)((DbDataReader)sQLiteDataReader)["BALL_SPIN_FREQUENCY"],
 							FundamentalTrainFrequency = (double)((DbDataReader)sQLiteDataReader)["FUNDAMENTAL_TRAIN_FREQUENCY"]
 						};
-						NhBearing nhBearing2 = nhBearing;
 						if (!(((DbDataReader)sQLiteDataReader)["COMMENT"] is DBNull))
 						{
-							nhBearing2.Comment = (string)((DbDataReader)sQLiteDataReader)["COMMENT"];
+							nhBearing.Comment = (string)((DbDataReader)sQLiteDataReader)["COMMENT"];
 						}
-						nhBearing2.ReadOnly = ((long)((DbDataReader)sQLiteDataReader)["READ_ONLY"] == 1);
-						container.Add((long)((DbDataReader)sQLiteDataReader)["CURRENT_UUID"], nhBearing2);
+						nhBearing.ReadOnly = ((long)((DbDataReader)sQLiteDataReader)["READ_ONLY"] == 1);
+						container.Add((long)((DbDataReader)sQLiteDataReader)["CURRENT_UUID"], nhBearing);
 						count++;
 					}
 					catch (KeyNotFoundException)
@@ -475,19 +471,18 @@ namespace ElsaFen.LibInternal.Database.SqLite.V160
 						ChangeDate = UtcTime(((DbDataReader)sQLiteDataReader)["CHANGE_DATE"]),
 						Active = ((long)((DbDataReader)sQLiteDataReader)["ACTIVE"] == 1)
 					};
-					NhBearingManufacturer nhBearingManufacturer2 = nhBearingManufacturer;
 					if (!(((DbDataReader)sQLiteDataReader)["NAME"] is DBNull))
 					{
-						nhBearingManufacturer2.Name = (string)((DbDataReader)sQLiteDataReader)["NAME"];
+						nhBearingManufacturer.Name = (string)((DbDataReader)sQLiteDataReader)["NAME"];
 						// The comparison is case-insensitive through ToLower, with the two fixed
 						// manufacturer names from the constants. Matching manufacturers are marked
 						// read-only. All others keep the default.
-						if (nhBearingManufacturer2.Name.ToLower() == FagName || nhBearingManufacturer2.Name.ToLower() == InaName)
+						if (nhBearingManufacturer.Name.ToLower() == FagName || nhBearingManufacturer.Name.ToLower() == InaName)
 						{
-							nhBearingManufacturer2.ReadOnly = true;
+							nhBearingManufacturer.ReadOnly = true;
 						}
 					}
-					container.Add((long)((DbDataReader)sQLiteDataReader)["CURRENT_UUID"], nhBearingManufacturer2);
+					container.Add((long)((DbDataReader)sQLiteDataReader)["CURRENT_UUID"], nhBearingManufacturer);
 					count++;
 				}
 			}
@@ -522,20 +517,19 @@ namespace ElsaFen.LibInternal.Database.SqLite.V160
 						Name = (string)((DbDataReader)sQLiteDataReader)["NAME"],
 						DeviceDetailsObject = new NhDeviceDetails()
 					};
-					NhDevice nhDevice2 = nhDevice;
-					nhDevice2.DeviceDetailsObject.FromXml((string)((DbDataReader)sQLiteDataReader)["DETAILS"]);
+					nhDevice.DeviceDetailsObject.FromXml((string)((DbDataReader)sQLiteDataReader)["DETAILS"]);
 					if (!(((DbDataReader)sQLiteDataReader)["PARENT"] is DBNull))
 					{
 						NhDevice parent = container.Get<NhDevice>(((DbDataReader)sQLiteDataReader)["PARENT"]);
 						if (parent != null)
 						{
-							nhDevice2.Parent = parent;
+							nhDevice.Parent = parent;
 						}
 						else
 						{
 							// Deferred like machines and structures. Several pending children are
 							// allowed per unresolved parent id.
-							pendingParents.Add(new KeyValuePair<long, NhDevice>((long)((DbDataReader)sQLiteDataReader)["PARENT"], nhDevice2));
+							pendingParents.Add(new KeyValuePair<long, NhDevice>((long)((DbDataReader)sQLiteDataReader)["PARENT"], nhDevice));
 						}
 					}
 					if (!(((DbDataReader)sQLiteDataReader)["STRUCTURE"] is DBNull))
@@ -543,7 +537,7 @@ namespace ElsaFen.LibInternal.Database.SqLite.V160
 						NhStructure nhStructure = container.Get<NhStructure>(((DbDataReader)sQLiteDataReader)["STRUCTURE"]);
 						if (nhStructure != null)
 						{
-							nhDevice2.Structure = nhStructure;
+							nhDevice.Structure = nhStructure;
 						}
 						else
 						{
@@ -557,7 +551,7 @@ namespace ElsaFen.LibInternal.Database.SqLite.V160
 					NhDeviceType nhDeviceType = container.Get<NhDeviceType>(((DbDataReader)sQLiteDataReader)["DEVICE_TYPE"]);
 					if (nhDeviceType != null)
 					{
-						nhDevice2.DeviceType = nhDeviceType;
+						nhDevice.DeviceType = nhDeviceType;
 					}
 					else
 					{
@@ -565,7 +559,7 @@ namespace ElsaFen.LibInternal.Database.SqLite.V160
 						long dbId = (long)((DbDataReader)sQLiteDataReader)["DEVICE_TYPE"];
 						throw new SqLiteReaderException(table, dbId);
 					}
-					container.Add((long)((DbDataReader)sQLiteDataReader)["CURRENT_UUID"], nhDevice2);
+					container.Add((long)((DbDataReader)sQLiteDataReader)["CURRENT_UUID"], nhDevice);
 					count++;
 				}
 				// Forward parent references between devices are resolved here. A missing parent
@@ -609,18 +603,17 @@ namespace ElsaFen.LibInternal.Database.SqLite.V160
 						CurrentUuid = guids[(long)((DbDataReader)sQLiteDataReader)["CURRENT_UUID"]],
 						Name = (string)((DbDataReader)sQLiteDataReader)["NAME"]
 					};
-					NhChannel nhChannel2 = nhChannel;
 					if (!(((DbDataReader)sQLiteDataReader)["CHANNEL_DEVICE"] is DBNull))
 					{
-						nhChannel2.ChannelDevice = (string)((DbDataReader)sQLiteDataReader)["CHANNEL_DEVICE"];
+						nhChannel.ChannelDevice = (string)((DbDataReader)sQLiteDataReader)["CHANNEL_DEVICE"];
 					}
 					// Convert.ToInt32 throws OverflowException for type indexes outside the int
 					// range.
-					nhChannel2.TypeIndex = Convert.ToInt32((long)((DbDataReader)sQLiteDataReader)["TYPE_INDEX"]);
+					nhChannel.TypeIndex = Convert.ToInt32((long)((DbDataReader)sQLiteDataReader)["TYPE_INDEX"]);
 					NhChannelType nhChannelType = container.Get<NhChannelType>(((DbDataReader)sQLiteDataReader)["CHANNEL_TYPE"]);
 					if (nhChannelType != null)
 					{
-						nhChannel2.ChannelType = nhChannelType;
+						nhChannel.ChannelType = nhChannelType;
 					}
 					else
 					{
@@ -631,7 +624,7 @@ namespace ElsaFen.LibInternal.Database.SqLite.V160
 					NhModule nhModule = container.Get<NhModule>(((DbDataReader)sQLiteDataReader)["MODULE"]);
 					if (nhModule != null)
 					{
-						nhChannel2.Module = nhModule;
+						nhChannel.Module = nhModule;
 					}
 					else
 					{
@@ -639,7 +632,7 @@ namespace ElsaFen.LibInternal.Database.SqLite.V160
 						long dbId = (long)((DbDataReader)sQLiteDataReader)["MODULE"];
 						throw new SqLiteReaderException(table, dbId);
 					}
-					container.Add((long)((DbDataReader)sQLiteDataReader)["CURRENT_UUID"], nhChannel2);
+					container.Add((long)((DbDataReader)sQLiteDataReader)["CURRENT_UUID"], nhChannel);
 					count++;
 				}
 			}
@@ -670,18 +663,17 @@ namespace ElsaFen.LibInternal.Database.SqLite.V160
 						Name = (string)((DbDataReader)sQLiteDataReader)["NAME"],
 						ChannelTypeDetailsObject = new NhChannelTypeDetails()
 					};
-					NhChannelType nhChannelType2 = nhChannelType;
-					nhChannelType2.ChannelTypeDetailsObject.FromXml((string)((DbDataReader)sQLiteDataReader)["DETAILS"]);
+					nhChannelType.ChannelTypeDetailsObject.FromXml((string)((DbDataReader)sQLiteDataReader)["DETAILS"]);
 					// Flag columns hold 0 or 1. Any value other than 1 reads as false.
-					nhChannelType2.IsDigital = ((long)((DbDataReader)sQLiteDataReader)["IS_DIGITAL"] == 1);
-					nhChannelType2.IsInput = ((long)((DbDataReader)sQLiteDataReader)["IS_INPUT"] == 1);
-					nhChannelType2.IsPermanent = ((long)((DbDataReader)sQLiteDataReader)["PERMANENT"] == 1);
+					nhChannelType.IsDigital = ((long)((DbDataReader)sQLiteDataReader)["IS_DIGITAL"] == 1);
+					nhChannelType.IsInput = ((long)((DbDataReader)sQLiteDataReader)["IS_INPUT"] == 1);
+					nhChannelType.IsPermanent = ((long)((DbDataReader)sQLiteDataReader)["PERMANENT"] == 1);
 					if (!(((DbDataReader)sQLiteDataReader)["DEFAULT_FILTER"] is DBNull))
 					{
 						NhFilterConfig nhFilterConfig = container.Get<NhFilterConfig>(((DbDataReader)sQLiteDataReader)["DEFAULT_FILTER"]);
 						if (nhFilterConfig != null)
 						{
-							nhChannelType2.FilterConfig = nhFilterConfig;
+							nhChannelType.FilterConfig = nhFilterConfig;
 						}
 						else
 						{
@@ -690,7 +682,7 @@ namespace ElsaFen.LibInternal.Database.SqLite.V160
 							throw new SqLiteReaderException(table, dbId);
 						}
 					}
-					container.Add((long)((DbDataReader)sQLiteDataReader)["CURRENT_UUID"], nhChannelType2);
+					container.Add((long)((DbDataReader)sQLiteDataReader)["CURRENT_UUID"], nhChannelType);
 					count++;
 				}
 			}
@@ -722,11 +714,10 @@ namespace ElsaFen.LibInternal.Database.SqLite.V160
 						Attached = ((long)((DbDataReader)sQLiteDataReader)["ATTACHED"] == 1),
 						Removable = ((long)((DbDataReader)sQLiteDataReader)["REMOVEABLE"] == 1)
 					};
-					NhModule nhModule2 = nhModule;
 					NhDevice nhDevice = container.Get<NhDevice>(((DbDataReader)sQLiteDataReader)["DEVICE"]);
 					if (nhDevice != null)
 					{
-						nhModule2.Device = nhDevice;
+						nhModule.Device = nhDevice;
 					}
 					else
 					{
@@ -734,7 +725,7 @@ namespace ElsaFen.LibInternal.Database.SqLite.V160
 						long dbId = (long)((DbDataReader)sQLiteDataReader)["DEVICE"];
 						throw new SqLiteReaderException(table, dbId);
 					}
-					container.Add((long)((DbDataReader)sQLiteDataReader)["CURRENT_UUID"], nhModule2);
+					container.Add((long)((DbDataReader)sQLiteDataReader)["CURRENT_UUID"], nhModule);
 					count++;
 				}
 			}
@@ -765,13 +756,12 @@ namespace ElsaFen.LibInternal.Database.SqLite.V160
 						Name = (string)((DbDataReader)sQLiteDataReader)["NAME"],
 						FilterDetailsObject = new NhFilterDetails()
 					};
-					NhFilterConfig nhFilterConfig2 = nhFilterConfig;
-					nhFilterConfig2.FilterDetailsObject.FromXml((string)((DbDataReader)sQLiteDataReader)["DETAILS"]);
-					nhFilterConfig2.CreateDate = UtcTime((long)((DbDataReader)sQLiteDataReader)["CREATE_DATE"]);
+					nhFilterConfig.FilterDetailsObject.FromXml((string)((DbDataReader)sQLiteDataReader)["DETAILS"]);
+					nhFilterConfig.CreateDate = UtcTime((long)((DbDataReader)sQLiteDataReader)["CREATE_DATE"]);
 					NhDeviceType nhDeviceType = container.Get<NhDeviceType>(((DbDataReader)sQLiteDataReader)["DEVICE_TYPE"]);
 					if (nhDeviceType != null)
 					{
-						nhFilterConfig2.DeviceType = nhDeviceType;
+						nhFilterConfig.DeviceType = nhDeviceType;
 					}
 					else
 					{
@@ -779,7 +769,7 @@ namespace ElsaFen.LibInternal.Database.SqLite.V160
 						long dbId = (long)((DbDataReader)sQLiteDataReader)["DEVICE_TYPE"];
 						throw new SqLiteReaderException(table, dbId);
 					}
-					container.Add((long)((DbDataReader)sQLiteDataReader)["CURRENT_UUID"], nhFilterConfig2);
+					container.Add((long)((DbDataReader)sQLiteDataReader)["CURRENT_UUID"], nhFilterConfig);
 					count++;
 				}
 			}
@@ -810,10 +800,9 @@ namespace ElsaFen.LibInternal.Database.SqLite.V160
 						Name = (string)((DbDataReader)sQLiteDataReader)["NAME"],
 						DeviceTypeDetailsObject = new NhDeviceTypeDetails()
 					};
-					NhDeviceType nhDeviceType2 = nhDeviceType;
-					nhDeviceType2.DeviceTypeDetailsObject.FromXml((string)((DbDataReader)sQLiteDataReader)["DETAILS"]);
+					nhDeviceType.DeviceTypeDetailsObject.FromXml((string)((DbDataReader)sQLiteDataReader)["DETAILS"]);
 					// Keyed by column 0, like machines.
-					container.Add((long)((DbDataReader)sQLiteDataReader)[0], nhDeviceType2);
+					container.Add((long)((DbDataReader)sQLiteDataReader)[0], nhDeviceType);
 					count++;
 				}
 			}
@@ -851,12 +840,11 @@ namespace ElsaFen.LibInternal.Database.SqLite.V160
 						Unit = guids[(long)((DbDataReader)sQLiteDataReader)["DISPLAY_UNIT"]],
 						Scale = (double)((DbDataReader)sQLiteDataReader)["SCALE"]
 					};
-					NhLogicalInputChannel nhLogicalInputChannel2 = nhLogicalInputChannel;
 					// OFFSET exists only in some schema versions. Without the column, Offset keeps
 					// its default.
 					if (ColumnExists(sQLiteDataReader, "OFFSET"))
 					{
-						nhLogicalInputChannel2.Offset = (double)((DbDataReader)sQLiteDataReader)["OFFSET"];
+						nhLogicalInputChannel.Offset = (double)((DbDataReader)sQLiteDataReader)["OFFSET"];
 					}
 					if (!(((DbDataReader)sQLiteDataReader)["EXTERNAL_SOURCE"] is DBNull))
 					{
@@ -865,7 +853,7 @@ namespace ElsaFen.LibInternal.Database.SqLite.V160
 						NhExternalSource nhExternalSource = container.Get<NhExternalSource>((long)((DbDataReader)sQLiteDataReader)["EXTERNAL_SOURCE"]);
 						if (nhExternalSource != null)
 						{
-							nhLogicalInputChannel2.ExternalSource = nhExternalSource;
+							nhLogicalInputChannel.ExternalSource = nhExternalSource;
 						}
 						else
 						{
@@ -879,7 +867,7 @@ namespace ElsaFen.LibInternal.Database.SqLite.V160
 						NhInputConfig nhInputConfig = container.Get<NhInputConfig>(((DbDataReader)sQLiteDataReader)["INPUT_CONFIG"]);
 						if (nhInputConfig != null)
 						{
-							nhLogicalInputChannel2.InputConfig = nhInputConfig;
+							nhLogicalInputChannel.InputConfig = nhInputConfig;
 						}
 						else
 						{
@@ -893,7 +881,7 @@ namespace ElsaFen.LibInternal.Database.SqLite.V160
 						NhLogicalInputChannelType nhLogicalInputChannelType = container.Get<NhLogicalInputChannelType>(((DbDataReader)sQLiteDataReader)["LOGICAL_INPUT_CHANNEL_TYPE"]);
 						if (nhLogicalInputChannelType != null)
 						{
-							nhLogicalInputChannel2.LogicalInputChannelType = nhLogicalInputChannelType;
+							nhLogicalInputChannel.LogicalInputChannelType = nhLogicalInputChannelType;
 						}
 						else
 						{
@@ -902,7 +890,7 @@ namespace ElsaFen.LibInternal.Database.SqLite.V160
 							throw new SqLiteReaderException(table, dbId);
 						}
 					}
-					container.Add((long)((DbDataReader)sQLiteDataReader)["CURRENT_UUID"], nhLogicalInputChannel2);
+					container.Add((long)((DbDataReader)sQLiteDataReader)["CURRENT_UUID"], nhLogicalInputChannel);
 					count++;
 				}
 			}
@@ -936,15 +924,14 @@ namespace ElsaFen.LibInternal.Database.SqLite.V160
 						CreateUser = Uuid(((DbDataReader)sQLiteDataReader)["CREATE_USER"]),
 						ChangeUser = Uuid(((DbDataReader)sQLiteDataReader)["CHANGE_USER"])
 					};
-					NhSensor nhSensor2 = nhSensor;
 					if (!(((DbDataReader)sQLiteDataReader)["DETAILS"] is DBNull))
 					{
-						nhSensor2.SensorDetailsObject = new NhSensorDetails();
-						nhSensor2.SensorDetailsObject.FromXml((string)((DbDataReader)sQLiteDataReader)["DETAILS"]);
+						nhSensor.SensorDetailsObject = new NhSensorDetails();
+						nhSensor.SensorDetailsObject.FromXml((string)((DbDataReader)sQLiteDataReader)["DETAILS"]);
 					}
-					nhSensor2.Name = (string)((DbDataReader)sQLiteDataReader)["NAME"];
-					nhSensor2.ReadOnly = ((long)((DbDataReader)sQLiteDataReader)["READ_ONLY"] == 1);
-					container.Add((long)((DbDataReader)sQLiteDataReader)["CURRENT_UUID"], nhSensor2);
+					nhSensor.Name = (string)((DbDataReader)sQLiteDataReader)["NAME"];
+					nhSensor.ReadOnly = ((long)((DbDataReader)sQLiteDataReader)["READ_ONLY"] == 1);
+					container.Add((long)((DbDataReader)sQLiteDataReader)["CURRENT_UUID"], nhSensor);
 					count++;
 				}
 			}
@@ -1059,31 +1046,30 @@ namespace ElsaFen.LibInternal.Database.SqLite.V160
 						ChangeUser = Uuid(((DbDataReader)reader)["CHANGE_USER"]),
 						JobConfigDetailsObject = new NhJobConfigDetails()
 					};
-					NhJobConfig nhJobConfig2 = nhJobConfig;
 					// Both columns may be absent in older files, so each one is checked before it
 					// is read. When both are present and non-null, the second assignment decides
 					// JobType.
 					if (DataReaderExtensions.HasColumn(reader, "JOB_TYPE") && !(((DbDataReader)reader)["JOB_TYPE"] is DBNull))
 					{
-						nhJobConfig2.JobType = (int)(long)((DbDataReader)reader)["JOB_TYPE"];
+						nhJobConfig.JobType = (int)(long)((DbDataReader)reader)["JOB_TYPE"];
 					}
 					if (DataReaderExtensions.HasColumn(reader, "IS_TRIGGER_VALIDATOR_JOB") && !(((DbDataReader)reader)["IS_TRIGGER_VALIDATOR_JOB"] is DBNull))
 					{
-						nhJobConfig2.JobType = (int)(long)((DbDataReader)reader)["IS_TRIGGER_VALIDATOR_JOB"];
+						nhJobConfig.JobType = (int)(long)((DbDataReader)reader)["IS_TRIGGER_VALIDATOR_JOB"];
 					}
-					nhJobConfig2.JobConfigDetailsObject.FromXml((string)((DbDataReader)reader)["DETAILS"]);
+					nhJobConfig.JobConfigDetailsObject.FromXml((string)((DbDataReader)reader)["DETAILS"]);
 					// Jobs read from the device always start out editable and disabled, whatever
 					// the file says. Each job is stamped with the firmware version passed to
 					// ReadConfigurations.
-					nhJobConfig2.ReadOnly = false;
-					nhJobConfig2.Enabled = false;
-					nhJobConfig2.FirmwareVersion = version;
+					nhJobConfig.ReadOnly = false;
+					nhJobConfig.Enabled = false;
+					nhJobConfig.FirmwareVersion = version;
 					if (!(((DbDataReader)reader)["DEVICE"] is DBNull))
 					{
 						NhDevice nhDevice = container.Get<NhDevice>(((DbDataReader)reader)["DEVICE"]);
 						if (nhDevice != null)
 						{
-							nhJobConfig2.Device = nhDevice;
+							nhJobConfig.Device = nhDevice;
 						}
 						else
 						{
@@ -1099,7 +1085,7 @@ namespace ElsaFen.LibInternal.Database.SqLite.V160
 						NhCharacteristicValueConfig nhCharacteristicValueConfig = container.Get<NhCharacteristicValueConfig>(((DbDataReader)reader)["PARENT_CHARACTERISTIC_VALUE"]);
 						if (nhCharacteristicValueConfig != null)
 						{
-							nhJobConfig2.ParentCharacteristicValue = nhCharacteristicValueConfig;
+							nhJobConfig.ParentCharacteristicValue = nhCharacteristicValueConfig;
 						}
 						else
 						{
@@ -1108,7 +1094,7 @@ namespace ElsaFen.LibInternal.Database.SqLite.V160
 							throw new SqLiteReaderException(table, dbId);
 						}
 					}
-					container.Add((long)((DbDataReader)reader)["CURRENT_UUID"], nhJobConfig2);
+					container.Add((long)((DbDataReader)reader)["CURRENT_UUID"], nhJobConfig);
 					count++;
 				}
 			}
@@ -1144,24 +1130,23 @@ namespace ElsaFen.LibInternal.Database.SqLite.V160
 						CreateUser = Uuid(((DbDataReader)sQLiteDataReader)["CREATE_USER"]),
 						ChangeUser = Uuid(((DbDataReader)sQLiteDataReader)["CHANGE_USER"])
 					};
-					NhMeasurementConfig nhMeasurementConfig2 = nhMeasurementConfig;
 					// A NULL in DEMODULATION leaves the property at its default, not false.
 					if (!(((DbDataReader)sQLiteDataReader)["DEMODULATION"] is DBNull))
 					{
-						nhMeasurementConfig2.Demodulation = (long)((DbDataReader)sQLiteDataReader)["DEMODULATION"] == 1;
+						nhMeasurementConfig.Demodulation = (long)((DbDataReader)sQLiteDataReader)["DEMODULATION"] == 1;
 					}
-					nhMeasurementConfig2.MeasurementConfigDetailsObject = new NhMeasurementConfigDetails();
-					nhMeasurementConfig2.MeasurementConfigDetailsObject.FromXml((string)((DbDataReader)sQLiteDataReader)["DETAILS"]);
-					nhMeasurementConfig2.FirmwareVersion = version;
+					nhMeasurementConfig.MeasurementConfigDetailsObject = new NhMeasurementConfigDetails();
+					nhMeasurementConfig.MeasurementConfigDetailsObject.FromXml((string)((DbDataReader)sQLiteDataReader)["DETAILS"]);
+					nhMeasurementConfig.FirmwareVersion = version;
 					// Unit is stored as a GUID taken from the id map, not as an entity. An unknown
 					// UNIT id throws KeyNotFoundException.
-					nhMeasurementConfig2.Unit = guids[(long)((DbDataReader)sQLiteDataReader)["UNIT"]];
+					nhMeasurementConfig.Unit = guids[(long)((DbDataReader)sQLiteDataReader)["UNIT"]];
 					if (!(((DbDataReader)sQLiteDataReader)["LOGICAL_INPUT_CHANNEL"] is DBNull))
 					{
 						NhLogicalInputChannel nhLogicalInputChannel = container.Get<NhLogicalInputChannel>(((DbDataReader)sQLiteDataReader)["LOGICAL_INPUT_CHANNEL"]);
 						if (nhLogicalInputChannel != null)
 						{
-							nhMeasurementConfig2.LogicalInputChannel = nhLogicalInputChannel;
+							nhMeasurementConfig.LogicalInputChannel = nhLogicalInputChannel;
 						}
 						else
 						{
@@ -1175,7 +1160,7 @@ namespace ElsaFen.LibInternal.Database.SqLite.V160
 						NhFilterConfig nhFilterConfig = container.Get<NhFilterConfig>(((DbDataReader)sQLiteDataReader)["INPUT_FILTER"]);
 						if (nhFilterConfig != null)
 						{
-							nhMeasurementConfig2.FilterConfigInput = nhFilterConfig;
+							nhMeasurementConfig.FilterConfigInput = nhFilterConfig;
 						}
 						else
 						{
@@ -1186,10 +1171,10 @@ namespace ElsaFen.LibInternal.Database.SqLite.V160
 					}
 					if (!(((DbDataReader)sQLiteDataReader)["OUTPUT_FILTER"] is DBNull))
 					{
-						NhFilterConfig nhFilterConfig2 = container.Get<NhFilterConfig>(((DbDataReader)sQLiteDataReader)["OUTPUT_FILTER"]);
-						if (nhFilterConfig2 != null)
+						NhFilterConfig outputFilter = container.Get<NhFilterConfig>(((DbDataReader)sQLiteDataReader)["OUTPUT_FILTER"]);
+						if (outputFilter != null)
 						{
-							nhMeasurementConfig2.FilterConfigOutput = nhFilterConfig2;
+							nhMeasurementConfig.FilterConfigOutput = outputFilter;
 						}
 						else
 						{
@@ -1203,7 +1188,7 @@ namespace ElsaFen.LibInternal.Database.SqLite.V160
 						NhJobConfig nhJobConfig = container.Get<NhJobConfig>(((DbDataReader)sQLiteDataReader)["JOB_CONFIG"]);
 						if (nhJobConfig != null)
 						{
-							nhMeasurementConfig2.JobConfig = nhJobConfig;
+							nhMeasurementConfig.JobConfig = nhJobConfig;
 						}
 						else
 						{
@@ -1217,7 +1202,7 @@ namespace ElsaFen.LibInternal.Database.SqLite.V160
 						NhMeasuringPoint nhMeasuringPoint = container.Get<NhMeasuringPoint>(((DbDataReader)sQLiteDataReader)["MEASURING_POINT"]);
 						if (nhMeasuringPoint != null)
 						{
-							nhMeasurementConfig2.MeasuringPoint = nhMeasuringPoint;
+							nhMeasurementConfig.MeasuringPoint = nhMeasuringPoint;
 						}
 						else
 						{
@@ -1226,7 +1211,7 @@ namespace ElsaFen.LibInternal.Database.SqLite.V160
 							throw new SqLiteReaderException(table, dbId);
 						}
 					}
-					container.Add((long)((DbDataReader)sQLiteDataReader)["CURRENT_UUID"], nhMeasurementConfig2);
+					container.Add((long)((DbDataReader)sQLiteDataReader)["CURRENT_UUID"], nhMeasurementConfig);
 					count++;
 				}
 			}
@@ -1320,7 +1305,6 @@ namespace ElsaFen.LibInternal.Database.SqLite.V160
 						ChangeUser = Uuid(((DbDataReader)sQLiteDataReader)["CHANGE_USER"]),
 						ExternalOutputDetailsObject = new NhExternalOutputDetails()
 					};
-					NhExternalOutput nhExternalOutput2 = nhExternalOutput;
 					string xml = (string)((DbDataReader)sQLiteDataReader)["DETAILS"];
 					// Outputs whose details XML contains this marker are skipped before parsing.
 					// They are neither added nor counted, and any reference to them from elsewhere
@@ -1329,13 +1313,13 @@ namespace ElsaFen.LibInternal.Database.SqLite.V160
 					{
 						continue;
 					}
-					nhExternalOutput2.ExternalOutputDetailsObject.FromXml(xml);
+					nhExternalOutput.ExternalOutputDetailsObject.FromXml(xml);
 					if (!(((DbDataReader)sQLiteDataReader)["CHARACTERISTIC_VALUE_CONFIG"] is DBNull))
 					{
 						NhCharacteristicValueConfig nhCharacteristicValueConfig = container.Get<NhCharacteristicValueConfig>(((DbDataReader)sQLiteDataReader)["CHARACTERISTIC_VALUE_CONFIG"]);
 						if (nhCharacteristicValueConfig != null)
 						{
-							nhExternalOutput2.CharacteristicValueConfig = nhCharacteristicValueConfig;
+							nhExternalOutput.CharacteristicValueConfig = nhCharacteristicValueConfig;
 						}
 						else
 						{
@@ -1349,7 +1333,7 @@ namespace ElsaFen.LibInternal.Database.SqLite.V160
 						NhExternalDevice nhExternalDevice = container.Get<NhExternalDevice>(((DbDataReader)sQLiteDataReader)["EXTERNAL_DEVICE"]);
 						if (nhExternalDevice != null)
 						{
-							nhExternalOutput2.ExternalDevice = nhExternalDevice;
+							nhExternalOutput.ExternalDevice = nhExternalDevice;
 						}
 						else
 						{
@@ -1358,7 +1342,7 @@ namespace ElsaFen.LibInternal.Database.SqLite.V160
 							throw new SqLiteReaderException(table, dbId);
 						}
 					}
-					container.Add((long)((DbDataReader)sQLiteDataReader)["CURRENT_UUID"], nhExternalOutput2);
+					container.Add((long)((DbDataReader)sQLiteDataReader)["CURRENT_UUID"], nhExternalOutput);
 					count++;
 				}
 			}
@@ -1398,35 +1382,34 @@ namespace ElsaFen.LibInternal.Database.SqLite.V160
 						ChangeUser = Uuid(((DbDataReader)sQLiteDataReader)["CHANGE_USER"]),
 						Name = (string)((DbDataReader)sQLiteDataReader)["NAME"]
 					};
-					NhCharacteristicValueConfig nhCharacteristicValueConfig2 = nhCharacteristicValueConfig;
 					// FIXED_OUTER_RACE is optional. NULL leaves the default in place.
 					if (!(((DbDataReader)sQLiteDataReader)["FIXED_OUTER_RACE"] is DBNull))
 					{
-						nhCharacteristicValueConfig2.FixedOuterRace = (long)((DbDataReader)sQLiteDataReader)["FIXED_OUTER_RACE"] == 1;
+						nhCharacteristicValueConfig.FixedOuterRace = (long)((DbDataReader)sQLiteDataReader)["FIXED_OUTER_RACE"] == 1;
 					}
-					nhCharacteristicValueConfig2.CharacteristicValueConfigDetailsObject = new NhCharacteristicValueConfigDetails();
-					nhCharacteristicValueConfig2.CharacteristicValueConfigDetailsObject.FromXml((string)((DbDataReader)sQLiteDataReader)["DETAILS"]);
-					nhCharacteristicValueConfig2.Unit = guids[(long)((DbDataReader)sQLiteDataReader)["UNIT"]];
-					nhCharacteristicValueConfig2.AlarmConfigDetailsObject = new NhAlarmConfigDetails();
-					nhCharacteristicValueConfig2.AlarmConfigDetailsObject.FromXml((string)((DbDataReader)sQLiteDataReader)["ALARM_CONFIG_DETAILS"]);
+					nhCharacteristicValueConfig.CharacteristicValueConfigDetailsObject = new NhCharacteristicValueConfigDetails();
+					nhCharacteristicValueConfig.CharacteristicValueConfigDetailsObject.FromXml((string)((DbDataReader)sQLiteDataReader)["DETAILS"]);
+					nhCharacteristicValueConfig.Unit = guids[(long)((DbDataReader)sQLiteDataReader)["UNIT"]];
+					nhCharacteristicValueConfig.AlarmConfigDetailsObject = new NhAlarmConfigDetails();
+					nhCharacteristicValueConfig.AlarmConfigDetailsObject.FromXml((string)((DbDataReader)sQLiteDataReader)["ALARM_CONFIG_DETAILS"]);
 					// Default alarm maps are filled in before the config is stored, so consumers
 					// can rely on the three map strings being non-empty whenever an AlarmMapConfig
 					// with a first dimension exists.
-					InitializeAlarmMapDimension(nhCharacteristicValueConfig2.AlarmConfigDetailsObject);
-					nhCharacteristicValueConfig2.FirmwareVersion = version;
+					InitializeAlarmMapDimension(nhCharacteristicValueConfig.AlarmConfigDetailsObject);
+					nhCharacteristicValueConfig.FirmwareVersion = version;
 					if (!(((DbDataReader)sQLiteDataReader)["SPEED_SOURCE"] is DBNull))
 					{
 						NhCharacteristicValueConfig speedSource = container.Get<NhCharacteristicValueConfig>(((DbDataReader)sQLiteDataReader)["SPEED_SOURCE"]);
 						if (speedSource != null)
 						{
-							nhCharacteristicValueConfig2.SpeedSource = speedSource;
+							nhCharacteristicValueConfig.SpeedSource = speedSource;
 						}
 						else
 						{
 							// Speed sources may point to a config that comes later in the table,
 							// so the link is deferred. Several configs may wait for the same
 							// pending id.
-							pendingSpeedSources.Add(new KeyValuePair<long, NhCharacteristicValueConfig>((long)((DbDataReader)sQLiteDataReader)["SPEED_SOURCE"], nhCharacteristicValueConfig2));
+							pendingSpeedSources.Add(new KeyValuePair<long, NhCharacteristicValueConfig>((long)((DbDataReader)sQLiteDataReader)["SPEED_SOURCE"], nhCharacteristicValueConfig));
 						}
 					}
 					if (!(((DbDataReader)sQLiteDataReader)["ALARMMAP_FIRST_DIMENSION"] is DBNull))
@@ -1434,7 +1417,7 @@ namespace ElsaFen.LibInternal.Database.SqLite.V160
 						NhCharacteristicValueConfig firstDimension = container.Get<NhCharacteristicValueConfig>((long)((DbDataReader)sQLiteDataReader)["ALARMMAP_FIRST_DIMENSION"]);
 						if (firstDimension != null)
 						{
-							nhCharacteristicValueConfig2.AlarmMapFirstDimension = firstDimension;
+							nhCharacteristicValueConfig.AlarmMapFirstDimension = firstDimension;
 						}
 						else
 						{
@@ -1454,7 +1437,7 @@ namespace ElsaFen.LibInternal.Database.SqLite.V160
 							}
 							else
 							{
-								pendingFirstDimensions.Add(firstDimensionId, nhCharacteristicValueConfig2);
+								pendingFirstDimensions.Add(firstDimensionId, nhCharacteristicValueConfig);
 							}
 						}
 					}
@@ -1463,7 +1446,7 @@ namespace ElsaFen.LibInternal.Database.SqLite.V160
 						NhCharacteristicValueConfig secondDimension = container.Get<NhCharacteristicValueConfig>((long)((DbDataReader)sQLiteDataReader)["ALARMMAP_SECOND_DIMENSION"]);
 						if (secondDimension != null)
 						{
-							nhCharacteristicValueConfig2.AlarmMapSecondDimension = secondDimension;
+							nhCharacteristicValueConfig.AlarmMapSecondDimension = secondDimension;
 						}
 						else
 						{
@@ -1479,7 +1462,7 @@ namespace ElsaFen.LibInternal.Database.SqLite.V160
 							}
 							else
 							{
-								pendingSecondDimensions.Add(secondDimensionId, nhCharacteristicValueConfig2);
+								pendingSecondDimensions.Add(secondDimensionId, nhCharacteristicValueConfig);
 							}
 						}
 					}
@@ -1488,7 +1471,7 @@ namespace ElsaFen.LibInternal.Database.SqLite.V160
 						NhMachine nhMachine = container.Get<NhMachine>(((DbDataReader)sQLiteDataReader)["MACHINE"]);
 						if (nhMachine != null)
 						{
-							nhCharacteristicValueConfig2.Machine = nhMachine;
+							nhCharacteristicValueConfig.Machine = nhMachine;
 						}
 						else
 						{
@@ -1502,7 +1485,7 @@ namespace ElsaFen.LibInternal.Database.SqLite.V160
 						NhDevice nhDevice = container.Get<NhDevice>(((DbDataReader)sQLiteDataReader)["DEVICE"]);
 						if (nhDevice != null)
 						{
-							nhCharacteristicValueConfig2.Device = nhDevice;
+							nhCharacteristicValueConfig.Device = nhDevice;
 						}
 						else
 						{
@@ -1516,7 +1499,7 @@ namespace ElsaFen.LibInternal.Database.SqLite.V160
 						NhBearing nhBearing = container.Get<NhBearing>(((DbDataReader)sQLiteDataReader)["BEARING"]);
 						if (nhBearing != null)
 						{
-							nhCharacteristicValueConfig2.Bearing = nhBearing;
+							nhCharacteristicValueConfig.Bearing = nhBearing;
 						}
 						else
 						{
@@ -1530,7 +1513,7 @@ namespace ElsaFen.LibInternal.Database.SqLite.V160
 						NhTemplate nhTemplate = container.Get<NhTemplate>(((DbDataReader)sQLiteDataReader)["TEMPLATE"]);
 						if (nhTemplate != null)
 						{
-							nhCharacteristicValueConfig2.Template = nhTemplate;
+							nhCharacteristicValueConfig.Template = nhTemplate;
 						}
 						else
 						{
@@ -1539,7 +1522,7 @@ namespace ElsaFen.LibInternal.Database.SqLite.V160
 							throw new SqLiteReaderException(table, dbId);
 						}
 					}
-					container.Add((long)((DbDataReader)sQLiteDataReader)["CURRENT_UUID"], nhCharacteristicValueConfig2);
+					container.Add((long)((DbDataReader)sQLiteDataReader)["CURRENT_UUID"], nhCharacteristicValueConfig);
 					count++;
 				}
 				// Deferred speed sources are resolved once all rows are in the container. An id
@@ -1696,7 +1679,6 @@ namespace ElsaFen.LibInternal.Database.SqLite.V160
 						ChangeUser = Uuid(((DbDataReader)sQLiteDataReader)["CHANGE_USER"]),
 						ExternalDeviceDetailsObject = new NhExternalDeviceDetails()
 					};
-					NhExternalDevice nhExternalDevice2 = nhExternalDevice;
 					string xml = (string)((DbDataReader)sQLiteDataReader)["DETAILS"];
 					// External devices with this marker in their details are skipped. External
 					// sources and outputs that point at them then fail with SqLiteReaderException
@@ -1705,13 +1687,13 @@ namespace ElsaFen.LibInternal.Database.SqLite.V160
 					{
 						continue;
 					}
-					nhExternalDevice2.ExternalDeviceDetailsObject.FromXml(xml);
+					nhExternalDevice.ExternalDeviceDetailsObject.FromXml(xml);
 					if (!(((DbDataReader)sQLiteDataReader)["DEVICE"] is DBNull))
 					{
 						NhDevice nhDevice = container.Get<NhDevice>(((DbDataReader)sQLiteDataReader)["DEVICE"]);
 						if (nhDevice != null)
 						{
-							nhExternalDevice2.Device = nhDevice;
+							nhExternalDevice.Device = nhDevice;
 						}
 						else
 						{
@@ -1720,7 +1702,7 @@ namespace ElsaFen.LibInternal.Database.SqLite.V160
 							throw new SqLiteReaderException(table, dbId);
 						}
 					}
-					container.Add((long)((DbDataReader)sQLiteDataReader)["CURRENT_UUID"], nhExternalDevice2);
+					container.Add((long)((DbDataReader)sQLiteDataReader)["CURRENT_UUID"], nhExternalDevice);
 					count++;
 				}
 			}
@@ -1805,16 +1787,15 @@ namespace ElsaFen.LibInternal.Database.SqLite.V160
 						ChangeUser = Uuid(((DbDataReader)sQLiteDataReader)["CHANGE_USER"]),
 						OutputConfigDetailsObject = new NhOutputConfigDetails()
 					};
-					NhOutputConfig nhOutputConfig2 = nhOutputConfig;
-					nhOutputConfig2.OutputConfigDetailsObject.FromXml((string)((DbDataReader)sQLiteDataReader)["DETAILS"]);
-					nhOutputConfig2.ReadOnly = ((long)((DbDataReader)sQLiteDataReader)["READ_ONLY"] == 1);
-					nhOutputConfig2.Name = (string)((DbDataReader)sQLiteDataReader)["NAME"];
+					nhOutputConfig.OutputConfigDetailsObject.FromXml((string)((DbDataReader)sQLiteDataReader)["DETAILS"]);
+					nhOutputConfig.ReadOnly = ((long)((DbDataReader)sQLiteDataReader)["READ_ONLY"] == 1);
+					nhOutputConfig.Name = (string)((DbDataReader)sQLiteDataReader)["NAME"];
 					if (!(((DbDataReader)sQLiteDataReader)["CHANNEL"] is DBNull))
 					{
 						NhChannel nhChannel = container.Get<NhChannel>(((DbDataReader)sQLiteDataReader)["CHANNEL"]);
 						if (nhChannel != null)
 						{
-							nhOutputConfig2.Channel = nhChannel;
+							nhOutputConfig.Channel = nhChannel;
 						}
 						else
 						{
@@ -1828,7 +1809,7 @@ namespace ElsaFen.LibInternal.Database.SqLite.V160
 						NhCharacteristicValueConfig nhCharacteristicValueConfig = container.Get<NhCharacteristicValueConfig>(((DbDataReader)sQLiteDataReader)["CHARACTERISTIC_VALUE_CONFIG"]);
 						if (nhCharacteristicValueConfig != null)
 						{
-							nhOutputConfig2.CharacteristicValueConfig = nhCharacteristicValueConfig;
+							nhOutputConfig.CharacteristicValueConfig = nhCharacteristicValueConfig;
 						}
 						else
 						{
@@ -1837,7 +1818,7 @@ namespace ElsaFen.LibInternal.Database.SqLite.V160
 							throw new SqLiteReaderException(table, dbId);
 						}
 					}
-					container.Add((long)((DbDataReader)sQLiteDataReader)["CURRENT_UUID"], nhOutputConfig2);
+					container.Add((long)((DbDataReader)sQLiteDataReader)["CURRENT_UUID"], nhOutputConfig);
 					count++;
 				}
 			}
@@ -1873,15 +1854,14 @@ namespace ElsaFen.LibInternal.Database.SqLite.V160
 						ChangeUser = Uuid(((DbDataReader)sQLiteDataReader)["CHANGE_USER"]),
 						TriggerDetailsObject = new NhTriggerDetails()
 					};
-					NhTrigger nhTrigger2 = nhTrigger;
-					nhTrigger2.TriggerDetailsObject.FromXml((string)((DbDataReader)sQLiteDataReader)["DETAILS"]);
-					nhTrigger2.Name = (string)((DbDataReader)sQLiteDataReader)["NAME"];
+					nhTrigger.TriggerDetailsObject.FromXml((string)((DbDataReader)sQLiteDataReader)["DETAILS"]);
+					nhTrigger.Name = (string)((DbDataReader)sQLiteDataReader)["NAME"];
 					if (!(((DbDataReader)sQLiteDataReader)["MEASUREMENT_CONFIG"] is DBNull))
 					{
 						NhMeasurementConfig nhMeasurementConfig = container.Get<NhMeasurementConfig>(((DbDataReader)sQLiteDataReader)["MEASUREMENT_CONFIG"]);
 						if (nhMeasurementConfig != null)
 						{
-							nhTrigger2.MeasurementConfig = nhMeasurementConfig;
+							nhTrigger.MeasurementConfig = nhMeasurementConfig;
 						}
 						else
 						{
@@ -1890,7 +1870,7 @@ namespace ElsaFen.LibInternal.Database.SqLite.V160
 							throw new SqLiteReaderException(table, dbId);
 						}
 					}
-					container.Add((long)((DbDataReader)sQLiteDataReader)["CURRENT_UUID"], nhTrigger2);
+					container.Add((long)((DbDataReader)sQLiteDataReader)["CURRENT_UUID"], nhTrigger);
 					count++;
 				}
 			}
@@ -1926,15 +1906,14 @@ namespace ElsaFen.LibInternal.Database.SqLite.V160
 						ChangeUser = Uuid(((DbDataReader)sQLiteDataReader)["CHANGE_USER"]),
 						ValidatorDetailsObject = new NhValidatorDetails()
 					};
-					NhValidator nhValidator2 = nhValidator;
-					nhValidator2.ValidatorDetailsObject.FromXml((string)((DbDataReader)sQLiteDataReader)["DETAILS"]);
-					nhValidator2.Name = (string)((DbDataReader)sQLiteDataReader)["NAME"];
+					nhValidator.ValidatorDetailsObject.FromXml((string)((DbDataReader)sQLiteDataReader)["DETAILS"]);
+					nhValidator.Name = (string)((DbDataReader)sQLiteDataReader)["NAME"];
 					if (!(((DbDataReader)sQLiteDataReader)["MEASUREMENT_CONFIG"] is DBNull))
 					{
 						NhMeasurementConfig nhMeasurementConfig = container.Get<NhMeasurementConfig>(((DbDataReader)sQLiteDataReader)["MEASUREMENT_CONFIG"]);
 						if (nhMeasurementConfig != null)
 						{
-							nhValidator2.MeasurementConfig = nhMeasurementConfig;
+							nhValidator.MeasurementConfig = nhMeasurementConfig;
 						}
 						else
 						{
@@ -1943,7 +1922,7 @@ namespace ElsaFen.LibInternal.Database.SqLite.V160
 							throw new SqLiteReaderException(table, dbId);
 						}
 					}
-					container.Add((long)((DbDataReader)sQLiteDataReader)["CURRENT_UUID"], nhValidator2);
+					container.Add((long)((DbDataReader)sQLiteDataReader)["CURRENT_UUID"], nhValidator);
 					count++;
 				}
 			}
@@ -1976,12 +1955,11 @@ namespace ElsaFen.LibInternal.Database.SqLite.V160
 						Value = (string)((DbDataReader)sQLiteDataReader)["VALUE"],
 						Name = (string)((DbDataReader)sQLiteDataReader)["NAME"]
 					};
-					NhVersionInfo nhVersionInfo2 = nhVersionInfo;
 					if (!(((DbDataReader)sQLiteDataReader)["COMMENT"] is DBNull))
 					{
-						nhVersionInfo2.Comment = (string)((DbDataReader)sQLiteDataReader)["COMMENT"];
+						nhVersionInfo.Comment = (string)((DbDataReader)sQLiteDataReader)["COMMENT"];
 					}
-					container.Add(-1L, nhVersionInfo2);
+					container.Add(-1L, nhVersionInfo);
 					count++;
 				}
 			}
@@ -2013,11 +1991,10 @@ namespace ElsaFen.LibInternal.Database.SqLite.V160
 						TemplateInputId = (string)((DbDataReader)sQLiteDataReader)["TEMPLATE_INPUT_ID"],
 						Value = (string)((DbDataReader)sQLiteDataReader)["VALUE"]
 					};
-					NhTemplateCharacteristicValueConfigMap nhTemplateCharacteristicValueConfigMap2 = nhTemplateCharacteristicValueConfigMap;
 					NhTemplate nhTemplate = container.Get<NhTemplate>(((DbDataReader)sQLiteDataReader)["TEMPLATE"]);
 					if (nhTemplate != null)
 					{
-						nhTemplateCharacteristicValueConfigMap2.Template = nhTemplate;
+						nhTemplateCharacteristicValueConfigMap.Template = nhTemplate;
 					}
 					else
 					{
@@ -2028,7 +2005,7 @@ namespace ElsaFen.LibInternal.Database.SqLite.V160
 					NhCharacteristicValueConfig nhCharacteristicValueConfig = container.Get<NhCharacteristicValueConfig>(((DbDataReader)sQLiteDataReader)["CHARACTERISTIC_VALUE_CONFIG"]);
 					if (nhCharacteristicValueConfig != null)
 					{
-						nhTemplateCharacteristicValueConfigMap2.CharacteristicValueConfig = nhCharacteristicValueConfig;
+						nhTemplateCharacteristicValueConfigMap.CharacteristicValueConfig = nhCharacteristicValueConfig;
 					}
 					else
 					{
@@ -2039,7 +2016,7 @@ namespace ElsaFen.LibInternal.Database.SqLite.V160
 					// Link rows are stored under -1 with a fresh GUID, so nothing can reference
 					// them afterwards. Missing template or characteristic value references abort
 					// the read, because these columns have no DBNull check.
-					container.Add(-1L, nhTemplateCharacteristicValueConfigMap2);
+					container.Add(-1L, nhTemplateCharacteristicValueConfigMap);
 					count++;
 				}
 			}
@@ -2069,13 +2046,12 @@ namespace ElsaFen.LibInternal.Database.SqLite.V160
 						CurrentUuid = Guid.NewGuid(),
 						Active = ((long)((DbDataReader)sQLiteDataReader)["ACTIVE"] == 1)
 					};
-					NhJobConfigValidatorMap nhJobConfigValidatorMap2 = nhJobConfigValidatorMap;
 					if (!(((DbDataReader)sQLiteDataReader)["JOB_CONFIG"] is DBNull))
 					{
 						NhJobConfig nhJobConfig = container.Get<NhJobConfig>(((DbDataReader)sQLiteDataReader)["JOB_CONFIG"]);
 						if (nhJobConfig != null)
 						{
-							nhJobConfigValidatorMap2.JobConfig = nhJobConfig;
+							nhJobConfigValidatorMap.JobConfig = nhJobConfig;
 						}
 						else
 						{
@@ -2089,7 +2065,7 @@ namespace ElsaFen.LibInternal.Database.SqLite.V160
 						NhValidator nhValidator = container.Get<NhValidator>(((DbDataReader)sQLiteDataReader)["VALIDATOR"]);
 						if (nhValidator != null)
 						{
-							nhJobConfigValidatorMap2.Validator = nhValidator;
+							nhJobConfigValidatorMap.Validator = nhValidator;
 						}
 						else
 						{
@@ -2098,7 +2074,7 @@ namespace ElsaFen.LibInternal.Database.SqLite.V160
 							throw new SqLiteReaderException(table, dbId);
 						}
 					}
-					container.Add(-1L, nhJobConfigValidatorMap2);
+					container.Add(-1L, nhJobConfigValidatorMap);
 					count++;
 				}
 			}
@@ -2128,13 +2104,12 @@ namespace ElsaFen.LibInternal.Database.SqLite.V160
 						CurrentUuid = Guid.NewGuid(),
 						Active = ((long)((DbDataReader)sQLiteDataReader)["ACTIVE"] == 1)
 					};
-					NhJobConfigTriggerMap nhJobConfigTriggerMap2 = nhJobConfigTriggerMap;
 					if (!(((DbDataReader)sQLiteDataReader)["JOB_CONFIG"] is DBNull))
 					{
 						NhJobConfig nhJobConfig = container.Get<NhJobConfig>(((DbDataReader)sQLiteDataReader)["JOB_CONFIG"]);
 						if (nhJobConfig != null)
 						{
-							nhJobConfigTriggerMap2.JobConfig = nhJobConfig;
+							nhJobConfigTriggerMap.JobConfig = nhJobConfig;
 						}
 						else
 						{
@@ -2148,7 +2123,7 @@ namespace ElsaFen.LibInternal.Database.SqLite.V160
 						NhTrigger nhTrigger = container.Get<NhTrigger>(((DbDataReader)sQLiteDataReader)["TRIGGER"]);
 						if (nhTrigger != null)
 						{
-							nhJobConfigTriggerMap2.Trigger = nhTrigger;
+							nhJobConfigTriggerMap.Trigger = nhTrigger;
 						}
 						else
 						{
@@ -2157,7 +2132,7 @@ namespace ElsaFen.LibInternal.Database.SqLite.V160
 							throw new SqLiteReaderException(table, dbId);
 						}
 					}
-					container.Add(-1L, nhJobConfigTriggerMap2);
+					container.Add(-1L, nhJobConfigTriggerMap);
 					count++;
 				}
 			}
@@ -2187,13 +2162,12 @@ namespace ElsaFen.LibInternal.Database.SqLite.V160
 						CurrentUuid = Guid.NewGuid(),
 						Active = ((long)((DbDataReader)sQLiteDataReader)["ACTIVE"] == 1)
 					};
-					NhCharacteristicValueConfigMeasurementConfigMap nhCharacteristicValueConfigMeasurementConfigMap2 = nhCharacteristicValueConfigMeasurementConfigMap;
 					if (!(((DbDataReader)sQLiteDataReader)["CHARACTERISTIC_VALUE_CONFIG"] is DBNull))
 					{
 						NhCharacteristicValueConfig nhCharacteristicValueConfig = container.Get<NhCharacteristicValueConfig>(((DbDataReader)sQLiteDataReader)["CHARACTERISTIC_VALUE_CONFIG"]);
 						if (nhCharacteristicValueConfig != null)
 						{
-							nhCharacteristicValueConfigMeasurementConfigMap2.CharacteristicValueConfig = nhCharacteristicValueConfig;
+							nhCharacteristicValueConfigMeasurementConfigMap.CharacteristicValueConfig = nhCharacteristicValueConfig;
 						}
 						else
 						{
@@ -2207,7 +2181,7 @@ namespace ElsaFen.LibInternal.Database.SqLite.V160
 						NhMeasurementConfig nhMeasurementConfig = container.Get<NhMeasurementConfig>(((DbDataReader)sQLiteDataReader)["MEASUREMENT_CONFIG"]);
 						if (nhMeasurementConfig != null)
 						{
-							nhCharacteristicValueConfigMeasurementConfigMap2.MeasurementConfig = nhMeasurementConfig;
+							nhCharacteristicValueConfigMeasurementConfigMap.MeasurementConfig = nhMeasurementConfig;
 						}
 						else
 						{
@@ -2216,7 +2190,7 @@ namespace ElsaFen.LibInternal.Database.SqLite.V160
 							throw new SqLiteReaderException(table, dbId);
 						}
 					}
-					container.Add(-1L, nhCharacteristicValueConfigMeasurementConfigMap2);
+					container.Add(-1L, nhCharacteristicValueConfigMeasurementConfigMap);
 					count++;
 				}
 			}
@@ -2247,7 +2221,6 @@ namespace ElsaFen.LibInternal.Database.SqLite.V160
 						Active = ((long)((DbDataReader)sQLiteDataReader)["ACTIVE"] == 1),
 						VariableName = (string)((DbDataReader)sQLiteDataReader)["VARIABLE_NAME"]
 					};
-					NhCharacteristicValueConfigCharacteristicValueConfigMap nhCharacteristicValueConfigCharacteristicValueConfigMap2 = nhCharacteristicValueConfigCharacteristicValueConfigMap;
 					// Unlike the other link tables, a missing child or parent here is logged and
 					// the row is dropped instead of aborting. Dropped rows are not counted.
 					if (!(((DbDataReader)sQLiteDataReader)["CHILD"] is DBNull))
@@ -2255,11 +2228,11 @@ namespace ElsaFen.LibInternal.Database.SqLite.V160
 						NhCharacteristicValueConfig nhCharacteristicValueConfig = container.Get<NhCharacteristicValueConfig>(((DbDataReader)sQLiteDataReader)["CHILD"]);
 						if (nhCharacteristicValueConfig != null)
 						{
-							nhCharacteristicValueConfigCharacteristicValueConfigMap2.ChildCharacteristicValueConfig = nhCharacteristicValueConfig;
+							nhCharacteristicValueConfigCharacteristicValueConfigMap.ChildCharacteristicValueConfig = nhCharacteristicValueConfig;
 							// This writes the link's variable name onto the child config itself.
 							// It happens before the parent is checked, so the child keeps that
 							// name even when the row is then dropped for a missing parent.
-							nhCharacteristicValueConfig.CharacteristicValueConfigDetailsObject.Variable = nhCharacteristicValueConfigCharacteristicValueConfigMap2.VariableName;
+							nhCharacteristicValueConfig.CharacteristicValueConfigDetailsObject.Variable = nhCharacteristicValueConfigCharacteristicValueConfigMap.VariableName;
 						}
 						else
 						{
@@ -2269,10 +2242,10 @@ namespace ElsaFen.LibInternal.Database.SqLite.V160
 					}
 					if (!(((DbDataReader)sQLiteDataReader)["PARENT"] is DBNull))
 					{
-						NhCharacteristicValueConfig nhCharacteristicValueConfig2 = container.Get<NhCharacteristicValueConfig>(((DbDataReader)sQLiteDataReader)["PARENT"]);
-						if (nhCharacteristicValueConfig2 != null)
+						NhCharacteristicValueConfig parent = container.Get<NhCharacteristicValueConfig>(((DbDataReader)sQLiteDataReader)["PARENT"]);
+						if (parent != null)
 						{
-							nhCharacteristicValueConfigCharacteristicValueConfigMap2.ParentCharacteristicValueConfig = nhCharacteristicValueConfig2;
+							nhCharacteristicValueConfigCharacteristicValueConfigMap.ParentCharacteristicValueConfig = parent;
 						}
 						else
 						{
@@ -2280,7 +2253,7 @@ namespace ElsaFen.LibInternal.Database.SqLite.V160
 							continue;
 						}
 					}
-					container.Add(-1L, nhCharacteristicValueConfigCharacteristicValueConfigMap2);
+					container.Add(-1L, nhCharacteristicValueConfigCharacteristicValueConfigMap);
 					count++;
 				}
 			}
@@ -2346,26 +2319,25 @@ namespace ElsaFen.LibInternal.Database.SqLite.V160
 						CreateUser = Uuid(((DbDataReader)sQLiteDataReader)["CREATE_USER"]),
 						ChangeUser = Uuid(((DbDataReader)sQLiteDataReader)["CHANGE_USER"])
 					};
-					NhUser nhUser2 = nhUser;
 					// A NULL password leaves UserPassword at its default. The stored string is
 					// taken as is, with no conversion.
 					if (!(((DbDataReader)sQLiteDataReader)["PASSWORD"] is DBNull))
 					{
-						nhUser2.UserPassword = (string)((DbDataReader)sQLiteDataReader)["PASSWORD"];
+						nhUser.UserPassword = (string)((DbDataReader)sQLiteDataReader)["PASSWORD"];
 					}
-					nhUser2.IsReadonly = (long)((DbDataReader)sQLiteDataReader)["READ_ONLY"] == 1;
+					nhUser.IsReadonly = (long)((DbDataReader)sQLiteDataReader)["READ_ONLY"] == 1;
 					// Every user read from this file is marked as a device user. Each one is bound
 					// to the one device the container returns. With no device, the read aborts and
 					// the exception carries id -1.
-					nhUser2.IsDeviceUser = true;
-					nhUser2.UserName = (string)((DbDataReader)sQLiteDataReader)["USER_ID"];
+					nhUser.IsDeviceUser = true;
+					nhUser.UserName = (string)((DbDataReader)sQLiteDataReader)["USER_ID"];
 					// UserGroup holds the group's GUID from the id map, not the group object read
 					// above.
-					nhUser2.UserGroup = guids[(long)((DbDataReader)sQLiteDataReader)["USER_GROUP"]];
+					nhUser.UserGroup = guids[(long)((DbDataReader)sQLiteDataReader)["USER_GROUP"]];
 					NhDevice device = container.GetDevice();
 					if (device != null)
 					{
-						nhUser2.Device = device;
+						nhUser.Device = device;
 					}
 					else
 					{
@@ -2373,7 +2345,7 @@ namespace ElsaFen.LibInternal.Database.SqLite.V160
 						long dbId = -1L;
 						throw new SqLiteReaderException(table, dbId);
 					}
-					container.Add(-1L, nhUser2);
+					container.Add(-1L, nhUser);
 					count++;
 				}
 			}
