@@ -141,13 +141,13 @@ namespace ElsaFen.LibInternal.Database.SqLite.V160
 				{
 					NhTemplateTemplateMap nhTemplateTemplateMap = new NhTemplateTemplateMap
 					{
-						ParentTemplate = container.Get<NhTemplate>(((DbDataReader)sQLiteDataReader)["PARENT"]),
-						ChildTemplate = container.Get<NhTemplate>(((DbDataReader)sQLiteDataReader)["CHILD"]),
-						Active = (long)((DbDataReader)sQLiteDataReader)["ACTIVE"] == 1,
-						VariableName = (string)((DbDataReader)sQLiteDataReader)["VARIABLE_NAME"],
+						ParentTemplate = container.Get<NhTemplate>(sQLiteDataReader["PARENT"]),
+						ChildTemplate = container.Get<NhTemplate>(sQLiteDataReader["CHILD"]),
+						Active = (long)sQLiteDataReader["ACTIVE"] == 1,
+						VariableName = (string)sQLiteDataReader["VARIABLE_NAME"],
 						TemplateTemplateDetailsObject = new NhTemplateTemplateMapDetails()
 					};
-					nhTemplateTemplateMap.TemplateTemplateDetailsObject.FromXml((string)((DbDataReader)sQLiteDataReader)["DETAILS"]);
+					nhTemplateTemplateMap.TemplateTemplateDetailsObject.FromXml((string)sQLiteDataReader["DETAILS"]);
 					// Template-to-template links have no row id of their own and are stored under
 					// -1.
 					container.Add(-1L, nhTemplateTemplateMap);
@@ -179,30 +179,30 @@ namespace ElsaFen.LibInternal.Database.SqLite.V160
 				{
 					NhTemplate nhTemplate = new NhTemplate
 					{
-						CurrentUuid = guids[(long)((DbDataReader)sQLiteDataReader)["CURRENT_UUID"]],
-						BaseUuid = guids[(long)((DbDataReader)sQLiteDataReader)["BASE_UUID"]],
-						CreateUser = Uuid(((DbDataReader)sQLiteDataReader)["CREATE_USER"]),
-						CreateDate = UtcTime((long)((DbDataReader)sQLiteDataReader)["CREATE_DATE"]),
-						ChangeUser = Uuid(((DbDataReader)sQLiteDataReader)["CHANGE_USER"]),
-						ChangeDate = UtcTime((long)((DbDataReader)sQLiteDataReader)["CHANGE_DATE"]),
-						Active = ((long)((DbDataReader)sQLiteDataReader)["ACTIVE"] == 1)
+						CurrentUuid = guids[(long)sQLiteDataReader["CURRENT_UUID"]],
+						BaseUuid = guids[(long)sQLiteDataReader["BASE_UUID"]],
+						CreateUser = Uuid(sQLiteDataReader["CREATE_USER"]),
+						CreateDate = UtcTime((long)sQLiteDataReader["CREATE_DATE"]),
+						ChangeUser = Uuid(sQLiteDataReader["CHANGE_USER"]),
+						ChangeDate = UtcTime((long)sQLiteDataReader["CHANGE_DATE"]),
+						Active = ((long)sQLiteDataReader["ACTIVE"] == 1)
 					};
 					// The pattern match skips DBNull and leaves the property unset. Non-string
 					// values are skipped the same way.
-					if (((DbDataReader)sQLiteDataReader)["DESCRIPTION"] is string value)
+					if (sQLiteDataReader["DESCRIPTION"] is string value)
 					{
 						nhTemplate.Description = value;
 					}
-					if (((DbDataReader)sQLiteDataReader)["DETAILS"] is string xml)
+					if (sQLiteDataReader["DETAILS"] is string xml)
 					{
 						nhTemplate.TemplateDetailsObject = new NhTemplateDetails();
 						nhTemplate.TemplateDetailsObject.FromXml(xml);
 					}
-					if (((DbDataReader)sQLiteDataReader)["NAME"] is string name)
+					if (sQLiteDataReader["NAME"] is string name)
 					{
 						nhTemplate.Name = name;
 					}
-					container.Add((long)((DbDataReader)sQLiteDataReader)["CURRENT_UUID"], nhTemplate);
+					container.Add((long)sQLiteDataReader["CURRENT_UUID"], nhTemplate);
 					count++;
 				}
 			}
@@ -228,20 +228,20 @@ namespace ElsaFen.LibInternal.Database.SqLite.V160
 				{
 					NhMachine nhMachine = new NhMachine
 					{
-						CurrentUuid = guids[(long)((DbDataReader)sQLiteDataReader)["CURRENT_UUID"]],
-						BaseUuid = guids[(long)((DbDataReader)sQLiteDataReader)["BASE_UUID"]],
-						CreateUser = Uuid(((DbDataReader)sQLiteDataReader)["CREATE_USER"]),
-						CreateDate = UtcTime((long)((DbDataReader)sQLiteDataReader)["CREATE_DATE"]),
-						ChangeUser = Uuid(((DbDataReader)sQLiteDataReader)["CHANGE_USER"]),
-						ChangeDate = UtcTime((long)((DbDataReader)sQLiteDataReader)["CHANGE_DATE"]),
-						Active = ((long)((DbDataReader)sQLiteDataReader)["ACTIVE"] == 1),
-						ReadOnly = ((long)((DbDataReader)sQLiteDataReader)["READ_ONLY"] == 1)
+						CurrentUuid = guids[(long)sQLiteDataReader["CURRENT_UUID"]],
+						BaseUuid = guids[(long)sQLiteDataReader["BASE_UUID"]],
+						CreateUser = Uuid(sQLiteDataReader["CREATE_USER"]),
+						CreateDate = UtcTime((long)sQLiteDataReader["CREATE_DATE"]),
+						ChangeUser = Uuid(sQLiteDataReader["CHANGE_USER"]),
+						ChangeDate = UtcTime((long)sQLiteDataReader["CHANGE_DATE"]),
+						Active = ((long)sQLiteDataReader["ACTIVE"] == 1),
+						ReadOnly = ((long)sQLiteDataReader["READ_ONLY"] == 1)
 					};
 					// The structure is optional. When it is given but cannot be found, the read
 					// stops instead of leaving the machine detached.
-					if (!(((DbDataReader)sQLiteDataReader)["STRUCTURE"] is DBNull))
+					if (!(sQLiteDataReader["STRUCTURE"] is DBNull))
 					{
-						NhStructure nhStructure = container.Get<NhStructure>(((DbDataReader)sQLiteDataReader)["STRUCTURE"]);
+						NhStructure nhStructure = container.Get<NhStructure>(sQLiteDataReader["STRUCTURE"]);
 						if (nhStructure != null)
 						{
 							nhMachine.Structure = nhStructure;
@@ -249,13 +249,13 @@ namespace ElsaFen.LibInternal.Database.SqLite.V160
 						else
 						{
 							string table = "TBL_STRUCTURE";
-							long dbId = (long)((DbDataReader)sQLiteDataReader)["STRUCTURE"];
+							long dbId = (long)sQLiteDataReader["STRUCTURE"];
 							throw new SqLiteReaderException(table, dbId);
 						}
 					}
-					if (!(((DbDataReader)sQLiteDataReader)["PARENT_UUID"] is DBNull))
+					if (!(sQLiteDataReader["PARENT_UUID"] is DBNull))
 					{
-						NhMachine parent = container.Get<NhMachine>(((DbDataReader)sQLiteDataReader)["PARENT_UUID"]);
+						NhMachine parent = container.Get<NhMachine>(sQLiteDataReader["PARENT_UUID"]);
 						if (parent != null)
 						{
 							nhMachine.Parent = parent;
@@ -265,20 +265,20 @@ namespace ElsaFen.LibInternal.Database.SqLite.V160
 							// The parent machine may come later in the table, so the child is
 							// remembered by the parent's id. Several children may wait for the
 							// same unresolved parent.
-							pendingParents.Add(new KeyValuePair<long, NhMachine>((long)((DbDataReader)sQLiteDataReader)["PARENT_UUID"], nhMachine));
+							pendingParents.Add(new KeyValuePair<long, NhMachine>((long)sQLiteDataReader["PARENT_UUID"], nhMachine));
 						}
 					}
-					nhMachine.Name = (string)((DbDataReader)sQLiteDataReader)["NAME"];
-					if (!(((DbDataReader)sQLiteDataReader)["DETAILS"] is DBNull))
+					nhMachine.Name = (string)sQLiteDataReader["NAME"];
+					if (!(sQLiteDataReader["DETAILS"] is DBNull))
 					{
 						nhMachine.MachineDetailsObject = new NhMachineDetails();
-						nhMachine.MachineDetailsObject.FromXml((string)((DbDataReader)sQLiteDataReader)["DETAILS"]);
+						nhMachine.MachineDetailsObject.FromXml((string)sQLiteDataReader["DETAILS"]);
 					}
 					// Templates were read before machines, so a missing template here means a
 					// dangling id in the file.
-					if (!(((DbDataReader)sQLiteDataReader)["TEMPLATE"] is DBNull))
+					if (!(sQLiteDataReader["TEMPLATE"] is DBNull))
 					{
-						NhTemplate nhTemplate = container.Get<NhTemplate>(((DbDataReader)sQLiteDataReader)["TEMPLATE"]);
+						NhTemplate nhTemplate = container.Get<NhTemplate>(sQLiteDataReader["TEMPLATE"]);
 						if (nhTemplate != null)
 						{
 							nhMachine.Template = nhTemplate;
@@ -286,13 +286,13 @@ namespace ElsaFen.LibInternal.Database.SqLite.V160
 						else
 						{
 							string table = "TBL_TEMPLATE";
-							long dbId = (long)((DbDataReader)sQLiteDataReader)["TEMPLATE"];
+							long dbId = (long)sQLiteDataReader["TEMPLATE"];
 							throw new SqLiteReaderException(table, dbId);
 						}
 					}
 					// The key is column 0, not CURRENT_UUID as in most readers. Lookups by other
 					// tables therefore rely on column 0 holding the id they refer to.
-					container.Add((long)((DbDataReader)sQLiteDataReader)[0], nhMachine);
+					container.Add((long)sQLiteDataReader[0], nhMachine);
 					count++;
 				}
 				// Pending parents are resolved only after every machine row is in the container. A
@@ -335,19 +335,19 @@ namespace ElsaFen.LibInternal.Database.SqLite.V160
 				{
 					NhStructure nhStructure = new NhStructure
 					{
-						CurrentUuid = guids[(long)((DbDataReader)sQLiteDataReader)["CURRENT_UUID"]],
-						BaseUuid = guids[(long)((DbDataReader)sQLiteDataReader)["BASE_UUID"]],
-						CreateUser = Uuid(((DbDataReader)sQLiteDataReader)["CREATE_USER"]),
-						CreateDate = UtcTime((long)((DbDataReader)sQLiteDataReader)["CREATE_DATE"]),
-						ChangeUser = Uuid(((DbDataReader)sQLiteDataReader)["CHANGE_USER"]),
-						ChangeDate = UtcTime((long)((DbDataReader)sQLiteDataReader)["CHANGE_DATE"]),
-						Active = ((long)((DbDataReader)sQLiteDataReader)["ACTIVE"] == 1),
-						ReadOnly = ((long)((DbDataReader)sQLiteDataReader)["READ_ONLY"] == 1),
-						Name = (string)((DbDataReader)sQLiteDataReader)["NAME"]
+						CurrentUuid = guids[(long)sQLiteDataReader["CURRENT_UUID"]],
+						BaseUuid = guids[(long)sQLiteDataReader["BASE_UUID"]],
+						CreateUser = Uuid(sQLiteDataReader["CREATE_USER"]),
+						CreateDate = UtcTime((long)sQLiteDataReader["CREATE_DATE"]),
+						ChangeUser = Uuid(sQLiteDataReader["CHANGE_USER"]),
+						ChangeDate = UtcTime((long)sQLiteDataReader["CHANGE_DATE"]),
+						Active = ((long)sQLiteDataReader["ACTIVE"] == 1),
+						ReadOnly = ((long)sQLiteDataReader["READ_ONLY"] == 1),
+						Name = (string)sQLiteDataReader["NAME"]
 					};
-					if (!(((DbDataReader)sQLiteDataReader)["PARENT"] is DBNull))
+					if (!(sQLiteDataReader["PARENT"] is DBNull))
 					{
-						NhStructure parent = container.Get<NhStructure>(((DbDataReader)sQLiteDataReader)["PARENT"]);
+						NhStructure parent = container.Get<NhStructure>(sQLiteDataReader["PARENT"]);
 						if (parent != null)
 						{
 							nhStructure.Parent = parent;
@@ -356,15 +356,15 @@ namespace ElsaFen.LibInternal.Database.SqLite.V160
 						{
 							// A structure may refer to a parent later in the table. Deferral
 							// allows several pending children per missing parent id.
-							pendingParents.Add(new KeyValuePair<long, NhStructure>((long)((DbDataReader)sQLiteDataReader)["PARENT"], nhStructure));
+							pendingParents.Add(new KeyValuePair<long, NhStructure>((long)sQLiteDataReader["PARENT"], nhStructure));
 						}
 					}
-					if (!(((DbDataReader)sQLiteDataReader)["DETAILS"] is DBNull))
+					if (!(sQLiteDataReader["DETAILS"] is DBNull))
 					{
 						nhStructure.StructureDetailsObject = new NhStructureDetails();
-						nhStructure.StructureDetailsObject.FromXml((string)((DbDataReader)sQLiteDataReader)["DETAILS"]);
+						nhStructure.StructureDetailsObject.FromXml((string)sQLiteDataReader["DETAILS"]);
 					}
-					container.Add((long)((DbDataReader)sQLiteDataReader)["CURRENT_UUID"], nhStructure);
+					container.Add((long)sQLiteDataReader["CURRENT_UUID"], nhStructure);
 					count++;
 				}
 				// Structures whose parent is still unknown after the full scan cause
@@ -413,26 +413,26 @@ namespace ElsaFen.LibInternal.Database.SqLite.V160
 					{
 						NhBearing nhBearing = new NhBearing
 						{
-							CurrentUuid = guids[(long)((DbDataReader)sQLiteDataReader)["CURRENT_UUID"]],
-							BaseUuid = guids[(long)((DbDataReader)sQLiteDataReader)["BASE_UUID"]],
-							CreateUser = Uuid(((DbDataReader)sQLiteDataReader)["CREATE_USER"]),
-							CreateDate = UtcTime((long)((DbDataReader)sQLiteDataReader)["CREATE_DATE"]),
-							ChangeUser = Uuid(((DbDataReader)sQLiteDataReader)["CHANGE_USER"]),
-							ChangeDate = UtcTime((long)((DbDataReader)sQLiteDataReader)["CHANGE_DATE"]),
-							Name = (string)((DbDataReader)sQLiteDataReader)["NAME"],
-							Active = ((long)((DbDataReader)sQLiteDataReader)["ACTIVE"] == 1),
-							BearingManufacturer = container.Get<NhBearingManufacturer>(((DbDataReader)sQLiteDataReader)["MANUFACTURER"]),
-							InnerRaceFrequency = (double)((DbDataReader)sQLiteDataReader)["INNER_RACE_FREQUENCY"],
-							OuterRaceFrequency = (double)((DbDataReader)sQLiteDataReader)["OUTER_RACE_FRQUENCY"],
-							BallSpinFrequency = (double)((DbDataReader)sQLiteDataReader)["BALL_SPIN_FREQUENCY"],
-							FundamentalTrainFrequency = (double)((DbDataReader)sQLiteDataReader)["FUNDAMENTAL_TRAIN_FREQUENCY"]
+							CurrentUuid = guids[(long)sQLiteDataReader["CURRENT_UUID"]],
+							BaseUuid = guids[(long)sQLiteDataReader["BASE_UUID"]],
+							CreateUser = Uuid(sQLiteDataReader["CREATE_USER"]),
+							CreateDate = UtcTime((long)sQLiteDataReader["CREATE_DATE"]),
+							ChangeUser = Uuid(sQLiteDataReader["CHANGE_USER"]),
+							ChangeDate = UtcTime((long)sQLiteDataReader["CHANGE_DATE"]),
+							Name = (string)sQLiteDataReader["NAME"],
+							Active = ((long)sQLiteDataReader["ACTIVE"] == 1),
+							BearingManufacturer = container.Get<NhBearingManufacturer>(sQLiteDataReader["MANUFACTURER"]),
+							InnerRaceFrequency = (double)sQLiteDataReader["INNER_RACE_FREQUENCY"],
+							OuterRaceFrequency = (double)sQLiteDataReader["OUTER_RACE_FRQUENCY"],
+							BallSpinFrequency = (double)sQLiteDataReader["BALL_SPIN_FREQUENCY"],
+							FundamentalTrainFrequency = (double)sQLiteDataReader["FUNDAMENTAL_TRAIN_FREQUENCY"]
 						};
-						if (!(((DbDataReader)sQLiteDataReader)["COMMENT"] is DBNull))
+						if (!(sQLiteDataReader["COMMENT"] is DBNull))
 						{
-							nhBearing.Comment = (string)((DbDataReader)sQLiteDataReader)["COMMENT"];
+							nhBearing.Comment = (string)sQLiteDataReader["COMMENT"];
 						}
-						nhBearing.ReadOnly = ((long)((DbDataReader)sQLiteDataReader)["READ_ONLY"] == 1);
-						container.Add((long)((DbDataReader)sQLiteDataReader)["CURRENT_UUID"], nhBearing);
+						nhBearing.ReadOnly = ((long)sQLiteDataReader["READ_ONLY"] == 1);
+						container.Add((long)sQLiteDataReader["CURRENT_UUID"], nhBearing);
 						count++;
 					}
 					catch (KeyNotFoundException)
@@ -464,16 +464,16 @@ namespace ElsaFen.LibInternal.Database.SqLite.V160
 				{
 					NhBearingManufacturer nhBearingManufacturer = new NhBearingManufacturer
 					{
-						CurrentUuid = guids[(long)((DbDataReader)sQLiteDataReader)["CURRENT_UUID"]],
-						CreateUser = Uuid(((DbDataReader)sQLiteDataReader)["CREATE_USER"]),
-						CreateDate = UtcTime(((DbDataReader)sQLiteDataReader)["CREATE_DATE"]),
-						ChangeUser = Uuid(((DbDataReader)sQLiteDataReader)["CHANGE_USER"]),
-						ChangeDate = UtcTime(((DbDataReader)sQLiteDataReader)["CHANGE_DATE"]),
-						Active = ((long)((DbDataReader)sQLiteDataReader)["ACTIVE"] == 1)
+						CurrentUuid = guids[(long)sQLiteDataReader["CURRENT_UUID"]],
+						CreateUser = Uuid(sQLiteDataReader["CREATE_USER"]),
+						CreateDate = UtcTime(sQLiteDataReader["CREATE_DATE"]),
+						ChangeUser = Uuid(sQLiteDataReader["CHANGE_USER"]),
+						ChangeDate = UtcTime(sQLiteDataReader["CHANGE_DATE"]),
+						Active = ((long)sQLiteDataReader["ACTIVE"] == 1)
 					};
-					if (!(((DbDataReader)sQLiteDataReader)["NAME"] is DBNull))
+					if (!(sQLiteDataReader["NAME"] is DBNull))
 					{
-						nhBearingManufacturer.Name = (string)((DbDataReader)sQLiteDataReader)["NAME"];
+						nhBearingManufacturer.Name = (string)sQLiteDataReader["NAME"];
 						// The comparison is case-insensitive through ToLower, with the two fixed
 						// manufacturer names from the constants. Matching manufacturers are marked
 						// read-only. All others keep the default.
@@ -482,7 +482,7 @@ namespace ElsaFen.LibInternal.Database.SqLite.V160
 							nhBearingManufacturer.ReadOnly = true;
 						}
 					}
-					container.Add((long)((DbDataReader)sQLiteDataReader)["CURRENT_UUID"], nhBearingManufacturer);
+					container.Add((long)sQLiteDataReader["CURRENT_UUID"], nhBearingManufacturer);
 					count++;
 				}
 			}
@@ -505,22 +505,22 @@ namespace ElsaFen.LibInternal.Database.SqLite.V160
 				{
 					NhDevice nhDevice = new NhDevice
 					{
-						CurrentUuid = guids[(long)((DbDataReader)sQLiteDataReader)["CURRENT_UUID"]],
-						BaseUuid = guids[(long)((DbDataReader)sQLiteDataReader)["BASE_UUID"]],
-						CreateUser = Uuid(((DbDataReader)sQLiteDataReader)["CREATE_USER"]),
-						CreateDate = UtcTime((long)((DbDataReader)sQLiteDataReader)["CREATE_DATE"]),
-						ChangeUser = Uuid(((DbDataReader)sQLiteDataReader)["CHANGE_USER"]),
-						ChangeDate = UtcTime((long)((DbDataReader)sQLiteDataReader)["CHANGE_DATE"]),
-						Active = ((long)((DbDataReader)sQLiteDataReader)["ACTIVE"] == 1),
-						ReadOnly = ((long)((DbDataReader)sQLiteDataReader)["READ_ONLY"] == 1),
-						SerialNumber = (string)((DbDataReader)sQLiteDataReader)["SERIAL_NUMBER"],
-						Name = (string)((DbDataReader)sQLiteDataReader)["NAME"],
+						CurrentUuid = guids[(long)sQLiteDataReader["CURRENT_UUID"]],
+						BaseUuid = guids[(long)sQLiteDataReader["BASE_UUID"]],
+						CreateUser = Uuid(sQLiteDataReader["CREATE_USER"]),
+						CreateDate = UtcTime((long)sQLiteDataReader["CREATE_DATE"]),
+						ChangeUser = Uuid(sQLiteDataReader["CHANGE_USER"]),
+						ChangeDate = UtcTime((long)sQLiteDataReader["CHANGE_DATE"]),
+						Active = ((long)sQLiteDataReader["ACTIVE"] == 1),
+						ReadOnly = ((long)sQLiteDataReader["READ_ONLY"] == 1),
+						SerialNumber = (string)sQLiteDataReader["SERIAL_NUMBER"],
+						Name = (string)sQLiteDataReader["NAME"],
 						DeviceDetailsObject = new NhDeviceDetails()
 					};
-					nhDevice.DeviceDetailsObject.FromXml((string)((DbDataReader)sQLiteDataReader)["DETAILS"]);
-					if (!(((DbDataReader)sQLiteDataReader)["PARENT"] is DBNull))
+					nhDevice.DeviceDetailsObject.FromXml((string)sQLiteDataReader["DETAILS"]);
+					if (!(sQLiteDataReader["PARENT"] is DBNull))
 					{
-						NhDevice parent = container.Get<NhDevice>(((DbDataReader)sQLiteDataReader)["PARENT"]);
+						NhDevice parent = container.Get<NhDevice>(sQLiteDataReader["PARENT"]);
 						if (parent != null)
 						{
 							nhDevice.Parent = parent;
@@ -529,12 +529,12 @@ namespace ElsaFen.LibInternal.Database.SqLite.V160
 						{
 							// Deferred like machines and structures. Several pending children are
 							// allowed per unresolved parent id.
-							pendingParents.Add(new KeyValuePair<long, NhDevice>((long)((DbDataReader)sQLiteDataReader)["PARENT"], nhDevice));
+							pendingParents.Add(new KeyValuePair<long, NhDevice>((long)sQLiteDataReader["PARENT"], nhDevice));
 						}
 					}
-					if (!(((DbDataReader)sQLiteDataReader)["STRUCTURE"] is DBNull))
+					if (!(sQLiteDataReader["STRUCTURE"] is DBNull))
 					{
-						NhStructure nhStructure = container.Get<NhStructure>(((DbDataReader)sQLiteDataReader)["STRUCTURE"]);
+						NhStructure nhStructure = container.Get<NhStructure>(sQLiteDataReader["STRUCTURE"]);
 						if (nhStructure != null)
 						{
 							nhDevice.Structure = nhStructure;
@@ -542,13 +542,13 @@ namespace ElsaFen.LibInternal.Database.SqLite.V160
 						else
 						{
 							string table = "TBL_STRUCTURE";
-							long dbId = (long)((DbDataReader)sQLiteDataReader)["STRUCTURE"];
+							long dbId = (long)sQLiteDataReader["STRUCTURE"];
 							throw new SqLiteReaderException(table, dbId);
 						}
 					}
 					// DEVICE_TYPE has no DBNull check. A device without a resolvable type always
 					// aborts the read.
-					NhDeviceType nhDeviceType = container.Get<NhDeviceType>(((DbDataReader)sQLiteDataReader)["DEVICE_TYPE"]);
+					NhDeviceType nhDeviceType = container.Get<NhDeviceType>(sQLiteDataReader["DEVICE_TYPE"]);
 					if (nhDeviceType != null)
 					{
 						nhDevice.DeviceType = nhDeviceType;
@@ -556,10 +556,10 @@ namespace ElsaFen.LibInternal.Database.SqLite.V160
 					else
 					{
 						string table = "TBL_DEVICE_TYPE";
-						long dbId = (long)((DbDataReader)sQLiteDataReader)["DEVICE_TYPE"];
+						long dbId = (long)sQLiteDataReader["DEVICE_TYPE"];
 						throw new SqLiteReaderException(table, dbId);
 					}
-					container.Add((long)((DbDataReader)sQLiteDataReader)["CURRENT_UUID"], nhDevice);
+					container.Add((long)sQLiteDataReader["CURRENT_UUID"], nhDevice);
 					count++;
 				}
 				// Forward parent references between devices are resolved here. A missing parent
@@ -600,17 +600,17 @@ namespace ElsaFen.LibInternal.Database.SqLite.V160
 				{
 					NhChannel nhChannel = new NhChannel
 					{
-						CurrentUuid = guids[(long)((DbDataReader)sQLiteDataReader)["CURRENT_UUID"]],
-						Name = (string)((DbDataReader)sQLiteDataReader)["NAME"]
+						CurrentUuid = guids[(long)sQLiteDataReader["CURRENT_UUID"]],
+						Name = (string)sQLiteDataReader["NAME"]
 					};
-					if (!(((DbDataReader)sQLiteDataReader)["CHANNEL_DEVICE"] is DBNull))
+					if (!(sQLiteDataReader["CHANNEL_DEVICE"] is DBNull))
 					{
-						nhChannel.ChannelDevice = (string)((DbDataReader)sQLiteDataReader)["CHANNEL_DEVICE"];
+						nhChannel.ChannelDevice = (string)sQLiteDataReader["CHANNEL_DEVICE"];
 					}
 					// Convert.ToInt32 throws OverflowException for type indexes outside the int
 					// range.
-					nhChannel.TypeIndex = Convert.ToInt32((long)((DbDataReader)sQLiteDataReader)["TYPE_INDEX"]);
-					NhChannelType nhChannelType = container.Get<NhChannelType>(((DbDataReader)sQLiteDataReader)["CHANNEL_TYPE"]);
+					nhChannel.TypeIndex = Convert.ToInt32((long)sQLiteDataReader["TYPE_INDEX"]);
+					NhChannelType nhChannelType = container.Get<NhChannelType>(sQLiteDataReader["CHANNEL_TYPE"]);
 					if (nhChannelType != null)
 					{
 						nhChannel.ChannelType = nhChannelType;
@@ -618,10 +618,10 @@ namespace ElsaFen.LibInternal.Database.SqLite.V160
 					else
 					{
 						string table = "TBL_CHANNEL_TYPE";
-						long dbId = (long)((DbDataReader)sQLiteDataReader)["CHANNEL_TYPE"];
+						long dbId = (long)sQLiteDataReader["CHANNEL_TYPE"];
 						throw new SqLiteReaderException(table, dbId);
 					}
-					NhModule nhModule = container.Get<NhModule>(((DbDataReader)sQLiteDataReader)["MODULE"]);
+					NhModule nhModule = container.Get<NhModule>(sQLiteDataReader["MODULE"]);
 					if (nhModule != null)
 					{
 						nhChannel.Module = nhModule;
@@ -629,10 +629,10 @@ namespace ElsaFen.LibInternal.Database.SqLite.V160
 					else
 					{
 						string table = "TBL_MODULE";
-						long dbId = (long)((DbDataReader)sQLiteDataReader)["MODULE"];
+						long dbId = (long)sQLiteDataReader["MODULE"];
 						throw new SqLiteReaderException(table, dbId);
 					}
-					container.Add((long)((DbDataReader)sQLiteDataReader)["CURRENT_UUID"], nhChannel);
+					container.Add((long)sQLiteDataReader["CURRENT_UUID"], nhChannel);
 					count++;
 				}
 			}
@@ -659,18 +659,18 @@ namespace ElsaFen.LibInternal.Database.SqLite.V160
 				{
 					NhChannelType nhChannelType = new NhChannelType
 					{
-						CurrentUuid = guids[(long)((DbDataReader)sQLiteDataReader)["CURRENT_UUID"]],
-						Name = (string)((DbDataReader)sQLiteDataReader)["NAME"],
+						CurrentUuid = guids[(long)sQLiteDataReader["CURRENT_UUID"]],
+						Name = (string)sQLiteDataReader["NAME"],
 						ChannelTypeDetailsObject = new NhChannelTypeDetails()
 					};
-					nhChannelType.ChannelTypeDetailsObject.FromXml((string)((DbDataReader)sQLiteDataReader)["DETAILS"]);
+					nhChannelType.ChannelTypeDetailsObject.FromXml((string)sQLiteDataReader["DETAILS"]);
 					// Flag columns hold 0 or 1. Any value other than 1 reads as false.
-					nhChannelType.IsDigital = ((long)((DbDataReader)sQLiteDataReader)["IS_DIGITAL"] == 1);
-					nhChannelType.IsInput = ((long)((DbDataReader)sQLiteDataReader)["IS_INPUT"] == 1);
-					nhChannelType.IsPermanent = ((long)((DbDataReader)sQLiteDataReader)["PERMANENT"] == 1);
-					if (!(((DbDataReader)sQLiteDataReader)["DEFAULT_FILTER"] is DBNull))
+					nhChannelType.IsDigital = ((long)sQLiteDataReader["IS_DIGITAL"] == 1);
+					nhChannelType.IsInput = ((long)sQLiteDataReader["IS_INPUT"] == 1);
+					nhChannelType.IsPermanent = ((long)sQLiteDataReader["PERMANENT"] == 1);
+					if (!(sQLiteDataReader["DEFAULT_FILTER"] is DBNull))
 					{
-						NhFilterConfig nhFilterConfig = container.Get<NhFilterConfig>(((DbDataReader)sQLiteDataReader)["DEFAULT_FILTER"]);
+						NhFilterConfig nhFilterConfig = container.Get<NhFilterConfig>(sQLiteDataReader["DEFAULT_FILTER"]);
 						if (nhFilterConfig != null)
 						{
 							nhChannelType.FilterConfig = nhFilterConfig;
@@ -678,11 +678,11 @@ namespace ElsaFen.LibInternal.Database.SqLite.V160
 						else
 						{
 							string table = "TBL_FILTER_CONFIG";
-							long dbId = (long)((DbDataReader)sQLiteDataReader)["DEFAULT_FILTER"];
+							long dbId = (long)sQLiteDataReader["DEFAULT_FILTER"];
 							throw new SqLiteReaderException(table, dbId);
 						}
 					}
-					container.Add((long)((DbDataReader)sQLiteDataReader)["CURRENT_UUID"], nhChannelType);
+					container.Add((long)sQLiteDataReader["CURRENT_UUID"], nhChannelType);
 					count++;
 				}
 			}
@@ -709,12 +709,12 @@ namespace ElsaFen.LibInternal.Database.SqLite.V160
 				{
 					NhModule nhModule = new NhModule
 					{
-						CurrentUuid = guids[(long)((DbDataReader)sQLiteDataReader)["CURRENT_UUID"]],
-						Name = (string)((DbDataReader)sQLiteDataReader)["NAME"],
-						Attached = ((long)((DbDataReader)sQLiteDataReader)["ATTACHED"] == 1),
-						Removable = ((long)((DbDataReader)sQLiteDataReader)["REMOVEABLE"] == 1)
+						CurrentUuid = guids[(long)sQLiteDataReader["CURRENT_UUID"]],
+						Name = (string)sQLiteDataReader["NAME"],
+						Attached = ((long)sQLiteDataReader["ATTACHED"] == 1),
+						Removable = ((long)sQLiteDataReader["REMOVEABLE"] == 1)
 					};
-					NhDevice nhDevice = container.Get<NhDevice>(((DbDataReader)sQLiteDataReader)["DEVICE"]);
+					NhDevice nhDevice = container.Get<NhDevice>(sQLiteDataReader["DEVICE"]);
 					if (nhDevice != null)
 					{
 						nhModule.Device = nhDevice;
@@ -722,10 +722,10 @@ namespace ElsaFen.LibInternal.Database.SqLite.V160
 					else
 					{
 						string table = "TBL_DEVICE";
-						long dbId = (long)((DbDataReader)sQLiteDataReader)["DEVICE"];
+						long dbId = (long)sQLiteDataReader["DEVICE"];
 						throw new SqLiteReaderException(table, dbId);
 					}
-					container.Add((long)((DbDataReader)sQLiteDataReader)["CURRENT_UUID"], nhModule);
+					container.Add((long)sQLiteDataReader["CURRENT_UUID"], nhModule);
 					count++;
 				}
 			}
@@ -752,13 +752,13 @@ namespace ElsaFen.LibInternal.Database.SqLite.V160
 				{
 					NhFilterConfig nhFilterConfig = new NhFilterConfig
 					{
-						CurrentUuid = guids[(long)((DbDataReader)sQLiteDataReader)["CURRENT_UUID"]],
-						Name = (string)((DbDataReader)sQLiteDataReader)["NAME"],
+						CurrentUuid = guids[(long)sQLiteDataReader["CURRENT_UUID"]],
+						Name = (string)sQLiteDataReader["NAME"],
 						FilterDetailsObject = new NhFilterDetails()
 					};
-					nhFilterConfig.FilterDetailsObject.FromXml((string)((DbDataReader)sQLiteDataReader)["DETAILS"]);
-					nhFilterConfig.CreateDate = UtcTime((long)((DbDataReader)sQLiteDataReader)["CREATE_DATE"]);
-					NhDeviceType nhDeviceType = container.Get<NhDeviceType>(((DbDataReader)sQLiteDataReader)["DEVICE_TYPE"]);
+					nhFilterConfig.FilterDetailsObject.FromXml((string)sQLiteDataReader["DETAILS"]);
+					nhFilterConfig.CreateDate = UtcTime((long)sQLiteDataReader["CREATE_DATE"]);
+					NhDeviceType nhDeviceType = container.Get<NhDeviceType>(sQLiteDataReader["DEVICE_TYPE"]);
 					if (nhDeviceType != null)
 					{
 						nhFilterConfig.DeviceType = nhDeviceType;
@@ -766,10 +766,10 @@ namespace ElsaFen.LibInternal.Database.SqLite.V160
 					else
 					{
 						string table = "TBL_DEVICE_TYPE";
-						long dbId = (long)((DbDataReader)sQLiteDataReader)["DEVICE_TYPE"];
+						long dbId = (long)sQLiteDataReader["DEVICE_TYPE"];
 						throw new SqLiteReaderException(table, dbId);
 					}
-					container.Add((long)((DbDataReader)sQLiteDataReader)["CURRENT_UUID"], nhFilterConfig);
+					container.Add((long)sQLiteDataReader["CURRENT_UUID"], nhFilterConfig);
 					count++;
 				}
 			}
@@ -796,13 +796,13 @@ namespace ElsaFen.LibInternal.Database.SqLite.V160
 				{
 					NhDeviceType nhDeviceType = new NhDeviceType
 					{
-						CurrentUuid = guids[(long)((DbDataReader)sQLiteDataReader)["CURRENT_UUID"]],
-						Name = (string)((DbDataReader)sQLiteDataReader)["NAME"],
+						CurrentUuid = guids[(long)sQLiteDataReader["CURRENT_UUID"]],
+						Name = (string)sQLiteDataReader["NAME"],
 						DeviceTypeDetailsObject = new NhDeviceTypeDetails()
 					};
-					nhDeviceType.DeviceTypeDetailsObject.FromXml((string)((DbDataReader)sQLiteDataReader)["DETAILS"]);
+					nhDeviceType.DeviceTypeDetailsObject.FromXml((string)sQLiteDataReader["DETAILS"]);
 					// Keyed by column 0, like machines.
-					container.Add((long)((DbDataReader)sQLiteDataReader)[0], nhDeviceType);
+					container.Add((long)sQLiteDataReader[0], nhDeviceType);
 					count++;
 				}
 			}
@@ -829,28 +829,28 @@ namespace ElsaFen.LibInternal.Database.SqLite.V160
 				{
 					NhLogicalInputChannel nhLogicalInputChannel = new NhLogicalInputChannel
 					{
-						CurrentUuid = guids[(long)((DbDataReader)sQLiteDataReader)["CURRENT_UUID"]],
-						BaseUuid = guids[(long)((DbDataReader)sQLiteDataReader)["BASE_UUID"]],
-						Active = ((long)((DbDataReader)sQLiteDataReader)["ACTIVE"] == 1),
-						Name = (string)((DbDataReader)sQLiteDataReader)["NAME"],
-						CreateDate = UtcTime((long)((DbDataReader)sQLiteDataReader)["CREATE_DATE"]),
-						ChangeDate = UtcTime((long)((DbDataReader)sQLiteDataReader)["CHANGE_DATE"]),
-						CreateUser = Uuid(((DbDataReader)sQLiteDataReader)["CREATE_USER"]),
-						ChangeUser = Uuid(((DbDataReader)sQLiteDataReader)["CHANGE_USER"]),
-						Unit = guids[(long)((DbDataReader)sQLiteDataReader)["DISPLAY_UNIT"]],
-						Scale = (double)((DbDataReader)sQLiteDataReader)["SCALE"]
+						CurrentUuid = guids[(long)sQLiteDataReader["CURRENT_UUID"]],
+						BaseUuid = guids[(long)sQLiteDataReader["BASE_UUID"]],
+						Active = ((long)sQLiteDataReader["ACTIVE"] == 1),
+						Name = (string)sQLiteDataReader["NAME"],
+						CreateDate = UtcTime((long)sQLiteDataReader["CREATE_DATE"]),
+						ChangeDate = UtcTime((long)sQLiteDataReader["CHANGE_DATE"]),
+						CreateUser = Uuid(sQLiteDataReader["CREATE_USER"]),
+						ChangeUser = Uuid(sQLiteDataReader["CHANGE_USER"]),
+						Unit = guids[(long)sQLiteDataReader["DISPLAY_UNIT"]],
+						Scale = (double)sQLiteDataReader["SCALE"]
 					};
 					// OFFSET exists only in some schema versions. Without the column, Offset keeps
 					// its default.
 					if (ColumnExists(sQLiteDataReader, "OFFSET"))
 					{
-						nhLogicalInputChannel.Offset = (double)((DbDataReader)sQLiteDataReader)["OFFSET"];
+						nhLogicalInputChannel.Offset = (double)sQLiteDataReader["OFFSET"];
 					}
-					if (!(((DbDataReader)sQLiteDataReader)["EXTERNAL_SOURCE"] is DBNull))
+					if (!(sQLiteDataReader["EXTERNAL_SOURCE"] is DBNull))
 					{
 						// The value is unboxed to long here, while the other lookups pass the raw
 						// column object.
-						NhExternalSource nhExternalSource = container.Get<NhExternalSource>((long)((DbDataReader)sQLiteDataReader)["EXTERNAL_SOURCE"]);
+						NhExternalSource nhExternalSource = container.Get<NhExternalSource>((long)sQLiteDataReader["EXTERNAL_SOURCE"]);
 						if (nhExternalSource != null)
 						{
 							nhLogicalInputChannel.ExternalSource = nhExternalSource;
@@ -858,13 +858,13 @@ namespace ElsaFen.LibInternal.Database.SqLite.V160
 						else
 						{
 							string table = "TBL_EXTERNAL_SOURCE";
-							long dbId = (long)((DbDataReader)sQLiteDataReader)["EXTERNAL_SOURCE"];
+							long dbId = (long)sQLiteDataReader["EXTERNAL_SOURCE"];
 							throw new SqLiteReaderException(table, dbId);
 						}
 					}
-					if (!(((DbDataReader)sQLiteDataReader)["INPUT_CONFIG"] is DBNull))
+					if (!(sQLiteDataReader["INPUT_CONFIG"] is DBNull))
 					{
-						NhInputConfig nhInputConfig = container.Get<NhInputConfig>(((DbDataReader)sQLiteDataReader)["INPUT_CONFIG"]);
+						NhInputConfig nhInputConfig = container.Get<NhInputConfig>(sQLiteDataReader["INPUT_CONFIG"]);
 						if (nhInputConfig != null)
 						{
 							nhLogicalInputChannel.InputConfig = nhInputConfig;
@@ -872,13 +872,13 @@ namespace ElsaFen.LibInternal.Database.SqLite.V160
 						else
 						{
 							string table = "TBL_INPUT_CONFIG";
-							long dbId = (long)((DbDataReader)sQLiteDataReader)["INPUT_CONFIG"];
+							long dbId = (long)sQLiteDataReader["INPUT_CONFIG"];
 							throw new SqLiteReaderException(table, dbId);
 						}
 					}
-					if (!(((DbDataReader)sQLiteDataReader)["LOGICAL_INPUT_CHANNEL_TYPE"] is DBNull))
+					if (!(sQLiteDataReader["LOGICAL_INPUT_CHANNEL_TYPE"] is DBNull))
 					{
-						NhLogicalInputChannelType nhLogicalInputChannelType = container.Get<NhLogicalInputChannelType>(((DbDataReader)sQLiteDataReader)["LOGICAL_INPUT_CHANNEL_TYPE"]);
+						NhLogicalInputChannelType nhLogicalInputChannelType = container.Get<NhLogicalInputChannelType>(sQLiteDataReader["LOGICAL_INPUT_CHANNEL_TYPE"]);
 						if (nhLogicalInputChannelType != null)
 						{
 							nhLogicalInputChannel.LogicalInputChannelType = nhLogicalInputChannelType;
@@ -886,11 +886,11 @@ namespace ElsaFen.LibInternal.Database.SqLite.V160
 						else
 						{
 							string table = "TBL_LOGICAL_INPUT_CHANNEL_TYPE";
-							long dbId = (long)((DbDataReader)sQLiteDataReader)["LOGICAL_INPUT_CHANNEL_TYPE"];
+							long dbId = (long)sQLiteDataReader["LOGICAL_INPUT_CHANNEL_TYPE"];
 							throw new SqLiteReaderException(table, dbId);
 						}
 					}
-					container.Add((long)((DbDataReader)sQLiteDataReader)["CURRENT_UUID"], nhLogicalInputChannel);
+					container.Add((long)sQLiteDataReader["CURRENT_UUID"], nhLogicalInputChannel);
 					count++;
 				}
 			}
@@ -917,21 +917,21 @@ namespace ElsaFen.LibInternal.Database.SqLite.V160
 				{
 					NhSensor nhSensor = new NhSensor
 					{
-						CurrentUuid = guids[(long)((DbDataReader)sQLiteDataReader)["CURRENT_UUID"]],
-						Active = ((long)((DbDataReader)sQLiteDataReader)["ACTIVE"] == 1),
-						CreateDate = UtcTime((long)((DbDataReader)sQLiteDataReader)["CREATE_DATE"]),
-						ChangeDate = UtcTime((long)((DbDataReader)sQLiteDataReader)["CHANGE_DATE"]),
-						CreateUser = Uuid(((DbDataReader)sQLiteDataReader)["CREATE_USER"]),
-						ChangeUser = Uuid(((DbDataReader)sQLiteDataReader)["CHANGE_USER"])
+						CurrentUuid = guids[(long)sQLiteDataReader["CURRENT_UUID"]],
+						Active = ((long)sQLiteDataReader["ACTIVE"] == 1),
+						CreateDate = UtcTime((long)sQLiteDataReader["CREATE_DATE"]),
+						ChangeDate = UtcTime((long)sQLiteDataReader["CHANGE_DATE"]),
+						CreateUser = Uuid(sQLiteDataReader["CREATE_USER"]),
+						ChangeUser = Uuid(sQLiteDataReader["CHANGE_USER"])
 					};
-					if (!(((DbDataReader)sQLiteDataReader)["DETAILS"] is DBNull))
+					if (!(sQLiteDataReader["DETAILS"] is DBNull))
 					{
 						nhSensor.SensorDetailsObject = new NhSensorDetails();
-						nhSensor.SensorDetailsObject.FromXml((string)((DbDataReader)sQLiteDataReader)["DETAILS"]);
+						nhSensor.SensorDetailsObject.FromXml((string)sQLiteDataReader["DETAILS"]);
 					}
-					nhSensor.Name = (string)((DbDataReader)sQLiteDataReader)["NAME"];
-					nhSensor.ReadOnly = ((long)((DbDataReader)sQLiteDataReader)["READ_ONLY"] == 1);
-					container.Add((long)((DbDataReader)sQLiteDataReader)["CURRENT_UUID"], nhSensor);
+					nhSensor.Name = (string)sQLiteDataReader["NAME"];
+					nhSensor.ReadOnly = ((long)sQLiteDataReader["READ_ONLY"] == 1);
+					container.Add((long)sQLiteDataReader["CURRENT_UUID"], nhSensor);
 					count++;
 				}
 			}
@@ -958,18 +958,18 @@ namespace ElsaFen.LibInternal.Database.SqLite.V160
 				{
 					NhLogicalInputChannelType nhLogicalInputChannelType = new NhLogicalInputChannelType
 					{
-						CurrentUuid = guids[(long)((DbDataReader)sQLiteDataReader)["CURRENT_UUID"]],
-						BaseUuid = guids[(long)((DbDataReader)sQLiteDataReader)["BASE_UUID"]],
-						Active = ((long)((DbDataReader)sQLiteDataReader)["ACTIVE"] == 1),
-						Name = (string)((DbDataReader)sQLiteDataReader)["NAME"],
-						CreateDate = UtcTime((long)((DbDataReader)sQLiteDataReader)["CREATE_DATE"]),
-						ChangeDate = UtcTime((long)((DbDataReader)sQLiteDataReader)["CHANGE_DATE"]),
-						CreateUser = Uuid(((DbDataReader)sQLiteDataReader)["CREATE_USER"]),
-						ChangeUser = Uuid(((DbDataReader)sQLiteDataReader)["CHANGE_USER"]),
-						ReadOnly = ((long)((DbDataReader)sQLiteDataReader)["READ_ONLY"] == 1)
+						CurrentUuid = guids[(long)sQLiteDataReader["CURRENT_UUID"]],
+						BaseUuid = guids[(long)sQLiteDataReader["BASE_UUID"]],
+						Active = ((long)sQLiteDataReader["ACTIVE"] == 1),
+						Name = (string)sQLiteDataReader["NAME"],
+						CreateDate = UtcTime((long)sQLiteDataReader["CREATE_DATE"]),
+						ChangeDate = UtcTime((long)sQLiteDataReader["CHANGE_DATE"]),
+						CreateUser = Uuid(sQLiteDataReader["CREATE_USER"]),
+						ChangeUser = Uuid(sQLiteDataReader["CHANGE_USER"]),
+						ReadOnly = ((long)sQLiteDataReader["READ_ONLY"] == 1)
 					};
 					NhLogicalInputChannelType value = nhLogicalInputChannelType;
-					container.Add((long)((DbDataReader)sQLiteDataReader)["CURRENT_UUID"], value);
+					container.Add((long)sQLiteDataReader["CURRENT_UUID"], value);
 					count++;
 				}
 			}
@@ -996,17 +996,17 @@ namespace ElsaFen.LibInternal.Database.SqLite.V160
 				{
 					NhMeasuringPoint nhMeasuringPoint = new NhMeasuringPoint
 					{
-						CurrentUuid = guids[(long)((DbDataReader)sQLiteDataReader)["CURRENT_UUID"]],
-						BaseUuid = guids[(long)((DbDataReader)sQLiteDataReader)["BASE_UUID"]],
-						Active = ((long)((DbDataReader)sQLiteDataReader)["ACTIVE"] == 1),
-						Name = (string)((DbDataReader)sQLiteDataReader)["NAME"],
-						CreateDate = UtcTime((long)((DbDataReader)sQLiteDataReader)["CREATE_DATE"]),
-						ChangeDate = UtcTime((long)((DbDataReader)sQLiteDataReader)["CHANGE_DATE"]),
-						CreateUser = Uuid(((DbDataReader)sQLiteDataReader)["CREATE_USER"]),
-						ChangeUser = Uuid(((DbDataReader)sQLiteDataReader)["CHANGE_USER"])
+						CurrentUuid = guids[(long)sQLiteDataReader["CURRENT_UUID"]],
+						BaseUuid = guids[(long)sQLiteDataReader["BASE_UUID"]],
+						Active = ((long)sQLiteDataReader["ACTIVE"] == 1),
+						Name = (string)sQLiteDataReader["NAME"],
+						CreateDate = UtcTime((long)sQLiteDataReader["CREATE_DATE"]),
+						ChangeDate = UtcTime((long)sQLiteDataReader["CHANGE_DATE"]),
+						CreateUser = Uuid(sQLiteDataReader["CREATE_USER"]),
+						ChangeUser = Uuid(sQLiteDataReader["CHANGE_USER"])
 					};
 					NhMeasuringPoint value = nhMeasuringPoint;
-					container.Add((long)((DbDataReader)sQLiteDataReader)["CURRENT_UUID"], value);
+					container.Add((long)sQLiteDataReader["CURRENT_UUID"], value);
 					count++;
 				}
 			}
@@ -1036,37 +1036,37 @@ namespace ElsaFen.LibInternal.Database.SqLite.V160
 				{
 					NhJobConfig nhJobConfig = new NhJobConfig
 					{
-						CurrentUuid = guids[(long)((DbDataReader)reader)["CURRENT_UUID"]],
-						BaseUuid = guids[(long)((DbDataReader)reader)["BASE_UUID"]],
-						Active = ((long)((DbDataReader)reader)["ACTIVE"] == 1),
-						Name = (string)((DbDataReader)reader)["NAME"],
-						CreateDate = UtcTime((long)((DbDataReader)reader)["CREATE_DATE"]),
-						ChangeDate = UtcTime((long)((DbDataReader)reader)["CHANGE_DATE"]),
-						CreateUser = Uuid(((DbDataReader)reader)["CREATE_USER"]),
-						ChangeUser = Uuid(((DbDataReader)reader)["CHANGE_USER"]),
+						CurrentUuid = guids[(long)reader["CURRENT_UUID"]],
+						BaseUuid = guids[(long)reader["BASE_UUID"]],
+						Active = ((long)reader["ACTIVE"] == 1),
+						Name = (string)reader["NAME"],
+						CreateDate = UtcTime((long)reader["CREATE_DATE"]),
+						ChangeDate = UtcTime((long)reader["CHANGE_DATE"]),
+						CreateUser = Uuid(reader["CREATE_USER"]),
+						ChangeUser = Uuid(reader["CHANGE_USER"]),
 						JobConfigDetailsObject = new NhJobConfigDetails()
 					};
 					// Both columns may be absent in older files, so each one is checked before it
 					// is read. When both are present and non-null, the second assignment decides
 					// JobType.
-					if (DataReaderExtensions.HasColumn(reader, "JOB_TYPE") && !(((DbDataReader)reader)["JOB_TYPE"] is DBNull))
+					if (DataReaderExtensions.HasColumn(reader, "JOB_TYPE") && !(reader["JOB_TYPE"] is DBNull))
 					{
-						nhJobConfig.JobType = (int)(long)((DbDataReader)reader)["JOB_TYPE"];
+						nhJobConfig.JobType = (int)(long)reader["JOB_TYPE"];
 					}
-					if (DataReaderExtensions.HasColumn(reader, "IS_TRIGGER_VALIDATOR_JOB") && !(((DbDataReader)reader)["IS_TRIGGER_VALIDATOR_JOB"] is DBNull))
+					if (DataReaderExtensions.HasColumn(reader, "IS_TRIGGER_VALIDATOR_JOB") && !(reader["IS_TRIGGER_VALIDATOR_JOB"] is DBNull))
 					{
-						nhJobConfig.JobType = (int)(long)((DbDataReader)reader)["IS_TRIGGER_VALIDATOR_JOB"];
+						nhJobConfig.JobType = (int)(long)reader["IS_TRIGGER_VALIDATOR_JOB"];
 					}
-					nhJobConfig.JobConfigDetailsObject.FromXml((string)((DbDataReader)reader)["DETAILS"]);
+					nhJobConfig.JobConfigDetailsObject.FromXml((string)reader["DETAILS"]);
 					// Jobs read from the device always start out editable and disabled, whatever
 					// the file says. Each job is stamped with the firmware version passed to
 					// ReadConfigurations.
 					nhJobConfig.ReadOnly = false;
 					nhJobConfig.Enabled = false;
 					nhJobConfig.FirmwareVersion = version;
-					if (!(((DbDataReader)reader)["DEVICE"] is DBNull))
+					if (!(reader["DEVICE"] is DBNull))
 					{
-						NhDevice nhDevice = container.Get<NhDevice>(((DbDataReader)reader)["DEVICE"]);
+						NhDevice nhDevice = container.Get<NhDevice>(reader["DEVICE"]);
 						if (nhDevice != null)
 						{
 							nhJobConfig.Device = nhDevice;
@@ -1074,15 +1074,15 @@ namespace ElsaFen.LibInternal.Database.SqLite.V160
 						else
 						{
 							string table = "TBL_DEVICE";
-							long dbId = (long)((DbDataReader)reader)["DEVICE"];
+							long dbId = (long)reader["DEVICE"];
 							throw new SqLiteReaderException(table, dbId);
 						}
 					}
 					// The parent characteristic value must already be in the container.
 					// Characteristic value configs are read earlier for this reason.
-					if (!(((DbDataReader)reader)["PARENT_CHARACTERISTIC_VALUE"] is DBNull))
+					if (!(reader["PARENT_CHARACTERISTIC_VALUE"] is DBNull))
 					{
-						NhCharacteristicValueConfig nhCharacteristicValueConfig = container.Get<NhCharacteristicValueConfig>(((DbDataReader)reader)["PARENT_CHARACTERISTIC_VALUE"]);
+						NhCharacteristicValueConfig nhCharacteristicValueConfig = container.Get<NhCharacteristicValueConfig>(reader["PARENT_CHARACTERISTIC_VALUE"]);
 						if (nhCharacteristicValueConfig != null)
 						{
 							nhJobConfig.ParentCharacteristicValue = nhCharacteristicValueConfig;
@@ -1090,11 +1090,11 @@ namespace ElsaFen.LibInternal.Database.SqLite.V160
 						else
 						{
 							string table = "TBL_CHARACTERISTIC_VALUE_CONFIG";
-							long dbId = (long)((DbDataReader)reader)["PARENT_CHARACTERISTIC_VALUE"];
+							long dbId = (long)reader["PARENT_CHARACTERISTIC_VALUE"];
 							throw new SqLiteReaderException(table, dbId);
 						}
 					}
-					container.Add((long)((DbDataReader)reader)["CURRENT_UUID"], nhJobConfig);
+					container.Add((long)reader["CURRENT_UUID"], nhJobConfig);
 					count++;
 				}
 			}
@@ -1121,29 +1121,29 @@ namespace ElsaFen.LibInternal.Database.SqLite.V160
 				{
 					NhMeasurementConfig nhMeasurementConfig = new NhMeasurementConfig
 					{
-						CurrentUuid = guids[(long)((DbDataReader)sQLiteDataReader)["CURRENT_UUID"]],
-						Active = ((long)((DbDataReader)sQLiteDataReader)["ACTIVE"] == 1),
-						BaseUuid = guids[(long)((DbDataReader)sQLiteDataReader)["BASE_UUID"]],
-						Name = (string)((DbDataReader)sQLiteDataReader)["NAME"],
-						CreateDate = UtcTime((long)((DbDataReader)sQLiteDataReader)["CREATE_DATE"]),
-						ChangeDate = UtcTime((long)((DbDataReader)sQLiteDataReader)["CHANGE_DATE"]),
-						CreateUser = Uuid(((DbDataReader)sQLiteDataReader)["CREATE_USER"]),
-						ChangeUser = Uuid(((DbDataReader)sQLiteDataReader)["CHANGE_USER"])
+						CurrentUuid = guids[(long)sQLiteDataReader["CURRENT_UUID"]],
+						Active = ((long)sQLiteDataReader["ACTIVE"] == 1),
+						BaseUuid = guids[(long)sQLiteDataReader["BASE_UUID"]],
+						Name = (string)sQLiteDataReader["NAME"],
+						CreateDate = UtcTime((long)sQLiteDataReader["CREATE_DATE"]),
+						ChangeDate = UtcTime((long)sQLiteDataReader["CHANGE_DATE"]),
+						CreateUser = Uuid(sQLiteDataReader["CREATE_USER"]),
+						ChangeUser = Uuid(sQLiteDataReader["CHANGE_USER"])
 					};
 					// A NULL in DEMODULATION leaves the property at its default, not false.
-					if (!(((DbDataReader)sQLiteDataReader)["DEMODULATION"] is DBNull))
+					if (!(sQLiteDataReader["DEMODULATION"] is DBNull))
 					{
-						nhMeasurementConfig.Demodulation = (long)((DbDataReader)sQLiteDataReader)["DEMODULATION"] == 1;
+						nhMeasurementConfig.Demodulation = (long)sQLiteDataReader["DEMODULATION"] == 1;
 					}
 					nhMeasurementConfig.MeasurementConfigDetailsObject = new NhMeasurementConfigDetails();
-					nhMeasurementConfig.MeasurementConfigDetailsObject.FromXml((string)((DbDataReader)sQLiteDataReader)["DETAILS"]);
+					nhMeasurementConfig.MeasurementConfigDetailsObject.FromXml((string)sQLiteDataReader["DETAILS"]);
 					nhMeasurementConfig.FirmwareVersion = version;
 					// Unit is stored as a GUID taken from the id map, not as an entity. An unknown
 					// UNIT id throws KeyNotFoundException.
-					nhMeasurementConfig.Unit = guids[(long)((DbDataReader)sQLiteDataReader)["UNIT"]];
-					if (!(((DbDataReader)sQLiteDataReader)["LOGICAL_INPUT_CHANNEL"] is DBNull))
+					nhMeasurementConfig.Unit = guids[(long)sQLiteDataReader["UNIT"]];
+					if (!(sQLiteDataReader["LOGICAL_INPUT_CHANNEL"] is DBNull))
 					{
-						NhLogicalInputChannel nhLogicalInputChannel = container.Get<NhLogicalInputChannel>(((DbDataReader)sQLiteDataReader)["LOGICAL_INPUT_CHANNEL"]);
+						NhLogicalInputChannel nhLogicalInputChannel = container.Get<NhLogicalInputChannel>(sQLiteDataReader["LOGICAL_INPUT_CHANNEL"]);
 						if (nhLogicalInputChannel != null)
 						{
 							nhMeasurementConfig.LogicalInputChannel = nhLogicalInputChannel;
@@ -1151,13 +1151,13 @@ namespace ElsaFen.LibInternal.Database.SqLite.V160
 						else
 						{
 							string table = "TBL_LOGICAL_INPUT_CHANNEL";
-							long dbId = (long)((DbDataReader)sQLiteDataReader)["LOGICAL_INPUT_CHANNEL"];
+							long dbId = (long)sQLiteDataReader["LOGICAL_INPUT_CHANNEL"];
 							throw new SqLiteReaderException(table, dbId);
 						}
 					}
-					if (!(((DbDataReader)sQLiteDataReader)["INPUT_FILTER"] is DBNull))
+					if (!(sQLiteDataReader["INPUT_FILTER"] is DBNull))
 					{
-						NhFilterConfig nhFilterConfig = container.Get<NhFilterConfig>(((DbDataReader)sQLiteDataReader)["INPUT_FILTER"]);
+						NhFilterConfig nhFilterConfig = container.Get<NhFilterConfig>(sQLiteDataReader["INPUT_FILTER"]);
 						if (nhFilterConfig != null)
 						{
 							nhMeasurementConfig.FilterConfigInput = nhFilterConfig;
@@ -1165,13 +1165,13 @@ namespace ElsaFen.LibInternal.Database.SqLite.V160
 						else
 						{
 							string table = "TBL_FILTER_CONFIG";
-							long dbId = (long)((DbDataReader)sQLiteDataReader)["INPUT_FILTER"];
+							long dbId = (long)sQLiteDataReader["INPUT_FILTER"];
 							throw new SqLiteReaderException(table, dbId);
 						}
 					}
-					if (!(((DbDataReader)sQLiteDataReader)["OUTPUT_FILTER"] is DBNull))
+					if (!(sQLiteDataReader["OUTPUT_FILTER"] is DBNull))
 					{
-						NhFilterConfig outputFilter = container.Get<NhFilterConfig>(((DbDataReader)sQLiteDataReader)["OUTPUT_FILTER"]);
+						NhFilterConfig outputFilter = container.Get<NhFilterConfig>(sQLiteDataReader["OUTPUT_FILTER"]);
 						if (outputFilter != null)
 						{
 							nhMeasurementConfig.FilterConfigOutput = outputFilter;
@@ -1179,13 +1179,13 @@ namespace ElsaFen.LibInternal.Database.SqLite.V160
 						else
 						{
 							string table = "TBL_FILTER_CONFIG";
-							long dbId = (long)((DbDataReader)sQLiteDataReader)["OUTPUT_FILTER"];
+							long dbId = (long)sQLiteDataReader["OUTPUT_FILTER"];
 							throw new SqLiteReaderException(table, dbId);
 						}
 					}
-					if (!(((DbDataReader)sQLiteDataReader)["JOB_CONFIG"] is DBNull))
+					if (!(sQLiteDataReader["JOB_CONFIG"] is DBNull))
 					{
-						NhJobConfig nhJobConfig = container.Get<NhJobConfig>(((DbDataReader)sQLiteDataReader)["JOB_CONFIG"]);
+						NhJobConfig nhJobConfig = container.Get<NhJobConfig>(sQLiteDataReader["JOB_CONFIG"]);
 						if (nhJobConfig != null)
 						{
 							nhMeasurementConfig.JobConfig = nhJobConfig;
@@ -1193,13 +1193,13 @@ namespace ElsaFen.LibInternal.Database.SqLite.V160
 						else
 						{
 							string table = "TBL_JOB_CONFIG";
-							long dbId = (long)((DbDataReader)sQLiteDataReader)["JOB_CONFIG"];
+							long dbId = (long)sQLiteDataReader["JOB_CONFIG"];
 							throw new SqLiteReaderException(table, dbId);
 						}
 					}
-					if (!(((DbDataReader)sQLiteDataReader)["MEASURING_POINT"] is DBNull))
+					if (!(sQLiteDataReader["MEASURING_POINT"] is DBNull))
 					{
-						NhMeasuringPoint nhMeasuringPoint = container.Get<NhMeasuringPoint>(((DbDataReader)sQLiteDataReader)["MEASURING_POINT"]);
+						NhMeasuringPoint nhMeasuringPoint = container.Get<NhMeasuringPoint>(sQLiteDataReader["MEASURING_POINT"]);
 						if (nhMeasuringPoint != null)
 						{
 							nhMeasurementConfig.MeasuringPoint = nhMeasuringPoint;
@@ -1207,11 +1207,11 @@ namespace ElsaFen.LibInternal.Database.SqLite.V160
 						else
 						{
 							string table = "TBL_MEASURING_POINT";
-							long dbId = (long)((DbDataReader)sQLiteDataReader)["MEASURING_POINT"];
+							long dbId = (long)sQLiteDataReader["MEASURING_POINT"];
 							throw new SqLiteReaderException(table, dbId);
 						}
 					}
-					container.Add((long)((DbDataReader)sQLiteDataReader)["CURRENT_UUID"], nhMeasurementConfig);
+					container.Add((long)sQLiteDataReader["CURRENT_UUID"], nhMeasurementConfig);
 					count++;
 				}
 			}
@@ -1238,26 +1238,26 @@ namespace ElsaFen.LibInternal.Database.SqLite.V160
 				{
 					NhExternalSource obj = new NhExternalSource
 					{
-						CurrentUuid = guids[(long)((DbDataReader)sQLiteDataReader)["CURRENT_UUID"]],
-						Active = ((long)((DbDataReader)sQLiteDataReader)["ACTIVE"] == 1),
-						BaseUuid = guids[(long)((DbDataReader)sQLiteDataReader)["BASE_UUID"]],
+						CurrentUuid = guids[(long)sQLiteDataReader["CURRENT_UUID"]],
+						Active = ((long)sQLiteDataReader["ACTIVE"] == 1),
+						BaseUuid = guids[(long)sQLiteDataReader["BASE_UUID"]],
 						Unit = new NhUnit
 						{
-							CurrentUuid = guids[(long)((DbDataReader)sQLiteDataReader)["INPUT_UNIT"]],
+							CurrentUuid = guids[(long)sQLiteDataReader["INPUT_UNIT"]],
 							MustLoadFromDatabase = true
 						},
-						Name = (string)((DbDataReader)sQLiteDataReader)["NAME"],
-						CreateDate = UtcTime((long)((DbDataReader)sQLiteDataReader)["CREATE_DATE"]),
-						ChangeDate = UtcTime((long)((DbDataReader)sQLiteDataReader)["CHANGE_DATE"]),
-						CreateUser = Uuid(((DbDataReader)sQLiteDataReader)["CREATE_USER"]),
-						ChangeUser = Uuid(((DbDataReader)sQLiteDataReader)["CHANGE_USER"]),
+						Name = (string)sQLiteDataReader["NAME"],
+						CreateDate = UtcTime((long)sQLiteDataReader["CREATE_DATE"]),
+						ChangeDate = UtcTime((long)sQLiteDataReader["CHANGE_DATE"]),
+						CreateUser = Uuid(sQLiteDataReader["CREATE_USER"]),
+						ChangeUser = Uuid(sQLiteDataReader["CHANGE_USER"]),
 						ExternalSourceDetailsObject = new NhExternalSourceDetails()
 					};
 					NhExternalSource nhExternalSource = obj;
-					nhExternalSource.ExternalSourceDetailsObject.FromXml((string)((DbDataReader)sQLiteDataReader)["DETAILS"]);
-					if (!(((DbDataReader)sQLiteDataReader)["EXTERNAL_DEVICE"] is DBNull))
+					nhExternalSource.ExternalSourceDetailsObject.FromXml((string)sQLiteDataReader["DETAILS"]);
+					if (!(sQLiteDataReader["EXTERNAL_DEVICE"] is DBNull))
 					{
-						NhExternalDevice nhExternalDevice = container.Get<NhExternalDevice>(((DbDataReader)sQLiteDataReader)["EXTERNAL_DEVICE"]);
+						NhExternalDevice nhExternalDevice = container.Get<NhExternalDevice>(sQLiteDataReader["EXTERNAL_DEVICE"]);
 						if (nhExternalDevice != null)
 						{
 							nhExternalSource.ExternalDevice = nhExternalDevice;
@@ -1265,11 +1265,11 @@ namespace ElsaFen.LibInternal.Database.SqLite.V160
 						else
 						{
 							string table = "TBL_EXTERNAL_DEVICE";
-							long dbId = (long)((DbDataReader)sQLiteDataReader)["EXTERNAL_DEVICE"];
+							long dbId = (long)sQLiteDataReader["EXTERNAL_DEVICE"];
 							throw new SqLiteReaderException(table, dbId);
 						}
 					}
-					container.Add((long)((DbDataReader)sQLiteDataReader)["CURRENT_UUID"], nhExternalSource);
+					container.Add((long)sQLiteDataReader["CURRENT_UUID"], nhExternalSource);
 					count++;
 				}
 			}
@@ -1296,16 +1296,16 @@ namespace ElsaFen.LibInternal.Database.SqLite.V160
 				{
 					NhExternalOutput nhExternalOutput = new NhExternalOutput
 					{
-						CurrentUuid = guids[(long)((DbDataReader)sQLiteDataReader)["CURRENT_UUID"]],
-						Active = ((long)((DbDataReader)sQLiteDataReader)["ACTIVE"] == 1),
-						BaseUuid = guids[(long)((DbDataReader)sQLiteDataReader)["BASE_UUID"]],
-						CreateDate = UtcTime((long)((DbDataReader)sQLiteDataReader)["CREATE_DATE"]),
-						ChangeDate = UtcTime((long)((DbDataReader)sQLiteDataReader)["CHANGE_DATE"]),
-						CreateUser = Uuid(((DbDataReader)sQLiteDataReader)["CREATE_USER"]),
-						ChangeUser = Uuid(((DbDataReader)sQLiteDataReader)["CHANGE_USER"]),
+						CurrentUuid = guids[(long)sQLiteDataReader["CURRENT_UUID"]],
+						Active = ((long)sQLiteDataReader["ACTIVE"] == 1),
+						BaseUuid = guids[(long)sQLiteDataReader["BASE_UUID"]],
+						CreateDate = UtcTime((long)sQLiteDataReader["CREATE_DATE"]),
+						ChangeDate = UtcTime((long)sQLiteDataReader["CHANGE_DATE"]),
+						CreateUser = Uuid(sQLiteDataReader["CREATE_USER"]),
+						ChangeUser = Uuid(sQLiteDataReader["CHANGE_USER"]),
 						ExternalOutputDetailsObject = new NhExternalOutputDetails()
 					};
-					string xml = (string)((DbDataReader)sQLiteDataReader)["DETAILS"];
+					string xml = (string)sQLiteDataReader["DETAILS"];
 					// Outputs whose details XML contains this marker are skipped before parsing.
 					// They are neither added nor counted, and any reference to them from elsewhere
 					// will not resolve.
@@ -1314,9 +1314,9 @@ namespace ElsaFen.LibInternal.Database.SqLite.V160
 						continue;
 					}
 					nhExternalOutput.ExternalOutputDetailsObject.FromXml(xml);
-					if (!(((DbDataReader)sQLiteDataReader)["CHARACTERISTIC_VALUE_CONFIG"] is DBNull))
+					if (!(sQLiteDataReader["CHARACTERISTIC_VALUE_CONFIG"] is DBNull))
 					{
-						NhCharacteristicValueConfig nhCharacteristicValueConfig = container.Get<NhCharacteristicValueConfig>(((DbDataReader)sQLiteDataReader)["CHARACTERISTIC_VALUE_CONFIG"]);
+						NhCharacteristicValueConfig nhCharacteristicValueConfig = container.Get<NhCharacteristicValueConfig>(sQLiteDataReader["CHARACTERISTIC_VALUE_CONFIG"]);
 						if (nhCharacteristicValueConfig != null)
 						{
 							nhExternalOutput.CharacteristicValueConfig = nhCharacteristicValueConfig;
@@ -1324,13 +1324,13 @@ namespace ElsaFen.LibInternal.Database.SqLite.V160
 						else
 						{
 							string table = "TBL_CHARACTERISTIC_VALUE_CONFIG";
-							long dbId = (long)((DbDataReader)sQLiteDataReader)["CHARACTERISTIC_VALUE_CONFIG"];
+							long dbId = (long)sQLiteDataReader["CHARACTERISTIC_VALUE_CONFIG"];
 							throw new SqLiteReaderException(table, dbId);
 						}
 					}
-					if (!(((DbDataReader)sQLiteDataReader)["EXTERNAL_DEVICE"] is DBNull))
+					if (!(sQLiteDataReader["EXTERNAL_DEVICE"] is DBNull))
 					{
-						NhExternalDevice nhExternalDevice = container.Get<NhExternalDevice>(((DbDataReader)sQLiteDataReader)["EXTERNAL_DEVICE"]);
+						NhExternalDevice nhExternalDevice = container.Get<NhExternalDevice>(sQLiteDataReader["EXTERNAL_DEVICE"]);
 						if (nhExternalDevice != null)
 						{
 							nhExternalOutput.ExternalDevice = nhExternalDevice;
@@ -1338,11 +1338,11 @@ namespace ElsaFen.LibInternal.Database.SqLite.V160
 						else
 						{
 							string table = "TBL_EXTERNAL_DEVICE";
-							long dbId = (long)((DbDataReader)sQLiteDataReader)["EXTERNAL_DEVICE"];
+							long dbId = (long)sQLiteDataReader["EXTERNAL_DEVICE"];
 							throw new SqLiteReaderException(table, dbId);
 						}
 					}
-					container.Add((long)((DbDataReader)sQLiteDataReader)["CURRENT_UUID"], nhExternalOutput);
+					container.Add((long)sQLiteDataReader["CURRENT_UUID"], nhExternalOutput);
 					count++;
 				}
 			}
@@ -1373,33 +1373,33 @@ namespace ElsaFen.LibInternal.Database.SqLite.V160
 				{
 					NhCharacteristicValueConfig nhCharacteristicValueConfig = new NhCharacteristicValueConfig
 					{
-						CurrentUuid = guids[(long)((DbDataReader)sQLiteDataReader)["CURRENT_UUID"]],
-						Active = ((long)((DbDataReader)sQLiteDataReader)["ACTIVE"] == 1),
-						BaseUuid = guids[(long)((DbDataReader)sQLiteDataReader)["BASE_UUID"]],
-						CreateDate = UtcTime((long)((DbDataReader)sQLiteDataReader)["CREATE_DATE"]),
-						ChangeDate = UtcTime((long)((DbDataReader)sQLiteDataReader)["CHANGE_DATE"]),
-						CreateUser = Uuid(((DbDataReader)sQLiteDataReader)["CREATE_USER"]),
-						ChangeUser = Uuid(((DbDataReader)sQLiteDataReader)["CHANGE_USER"]),
-						Name = (string)((DbDataReader)sQLiteDataReader)["NAME"]
+						CurrentUuid = guids[(long)sQLiteDataReader["CURRENT_UUID"]],
+						Active = ((long)sQLiteDataReader["ACTIVE"] == 1),
+						BaseUuid = guids[(long)sQLiteDataReader["BASE_UUID"]],
+						CreateDate = UtcTime((long)sQLiteDataReader["CREATE_DATE"]),
+						ChangeDate = UtcTime((long)sQLiteDataReader["CHANGE_DATE"]),
+						CreateUser = Uuid(sQLiteDataReader["CREATE_USER"]),
+						ChangeUser = Uuid(sQLiteDataReader["CHANGE_USER"]),
+						Name = (string)sQLiteDataReader["NAME"]
 					};
 					// FIXED_OUTER_RACE is optional. NULL leaves the default in place.
-					if (!(((DbDataReader)sQLiteDataReader)["FIXED_OUTER_RACE"] is DBNull))
+					if (!(sQLiteDataReader["FIXED_OUTER_RACE"] is DBNull))
 					{
-						nhCharacteristicValueConfig.FixedOuterRace = (long)((DbDataReader)sQLiteDataReader)["FIXED_OUTER_RACE"] == 1;
+						nhCharacteristicValueConfig.FixedOuterRace = (long)sQLiteDataReader["FIXED_OUTER_RACE"] == 1;
 					}
 					nhCharacteristicValueConfig.CharacteristicValueConfigDetailsObject = new NhCharacteristicValueConfigDetails();
-					nhCharacteristicValueConfig.CharacteristicValueConfigDetailsObject.FromXml((string)((DbDataReader)sQLiteDataReader)["DETAILS"]);
-					nhCharacteristicValueConfig.Unit = guids[(long)((DbDataReader)sQLiteDataReader)["UNIT"]];
+					nhCharacteristicValueConfig.CharacteristicValueConfigDetailsObject.FromXml((string)sQLiteDataReader["DETAILS"]);
+					nhCharacteristicValueConfig.Unit = guids[(long)sQLiteDataReader["UNIT"]];
 					nhCharacteristicValueConfig.AlarmConfigDetailsObject = new NhAlarmConfigDetails();
-					nhCharacteristicValueConfig.AlarmConfigDetailsObject.FromXml((string)((DbDataReader)sQLiteDataReader)["ALARM_CONFIG_DETAILS"]);
+					nhCharacteristicValueConfig.AlarmConfigDetailsObject.FromXml((string)sQLiteDataReader["ALARM_CONFIG_DETAILS"]);
 					// Default alarm maps are filled in before the config is stored, so consumers
 					// can rely on the three map strings being non-empty whenever an AlarmMapConfig
 					// with a first dimension exists.
 					InitializeAlarmMapDimension(nhCharacteristicValueConfig.AlarmConfigDetailsObject);
 					nhCharacteristicValueConfig.FirmwareVersion = version;
-					if (!(((DbDataReader)sQLiteDataReader)["SPEED_SOURCE"] is DBNull))
+					if (!(sQLiteDataReader["SPEED_SOURCE"] is DBNull))
 					{
-						NhCharacteristicValueConfig speedSource = container.Get<NhCharacteristicValueConfig>(((DbDataReader)sQLiteDataReader)["SPEED_SOURCE"]);
+						NhCharacteristicValueConfig speedSource = container.Get<NhCharacteristicValueConfig>(sQLiteDataReader["SPEED_SOURCE"]);
 						if (speedSource != null)
 						{
 							nhCharacteristicValueConfig.SpeedSource = speedSource;
@@ -1409,12 +1409,12 @@ namespace ElsaFen.LibInternal.Database.SqLite.V160
 							// Speed sources may point to a config that comes later in the table,
 							// so the link is deferred. Several configs may wait for the same
 							// pending id.
-							pendingSpeedSources.Add(new KeyValuePair<long, NhCharacteristicValueConfig>((long)((DbDataReader)sQLiteDataReader)["SPEED_SOURCE"], nhCharacteristicValueConfig));
+							pendingSpeedSources.Add(new KeyValuePair<long, NhCharacteristicValueConfig>((long)sQLiteDataReader["SPEED_SOURCE"], nhCharacteristicValueConfig));
 						}
 					}
-					if (!(((DbDataReader)sQLiteDataReader)["ALARMMAP_FIRST_DIMENSION"] is DBNull))
+					if (!(sQLiteDataReader["ALARMMAP_FIRST_DIMENSION"] is DBNull))
 					{
-						NhCharacteristicValueConfig firstDimension = container.Get<NhCharacteristicValueConfig>((long)((DbDataReader)sQLiteDataReader)["ALARMMAP_FIRST_DIMENSION"]);
+						NhCharacteristicValueConfig firstDimension = container.Get<NhCharacteristicValueConfig>((long)sQLiteDataReader["ALARMMAP_FIRST_DIMENSION"]);
 						if (firstDimension != null)
 						{
 							nhCharacteristicValueConfig.AlarmMapFirstDimension = firstDimension;
@@ -1429,7 +1429,7 @@ namespace ElsaFen.LibInternal.Database.SqLite.V160
 							// configs A and B both point at unresolved id 7, neither one gets
 							// AlarmMapFirstDimension set afterwards. With only A pointing at 7, A
 							// is patched after the loop.
-							long firstDimensionId = (long)((DbDataReader)sQLiteDataReader)["ALARMMAP_FIRST_DIMENSION"];
+							long firstDimensionId = (long)sQLiteDataReader["ALARMMAP_FIRST_DIMENSION"];
 							if (repeatedDimensionIds.Contains(firstDimensionId) || pendingFirstDimensions.ContainsKey(firstDimensionId))
 							{
 								repeatedDimensionIds.Add(firstDimensionId);
@@ -1441,9 +1441,9 @@ namespace ElsaFen.LibInternal.Database.SqLite.V160
 							}
 						}
 					}
-					if (!(((DbDataReader)sQLiteDataReader)["ALARMMAP_SECOND_DIMENSION"] is DBNull))
+					if (!(sQLiteDataReader["ALARMMAP_SECOND_DIMENSION"] is DBNull))
 					{
-						NhCharacteristicValueConfig secondDimension = container.Get<NhCharacteristicValueConfig>((long)((DbDataReader)sQLiteDataReader)["ALARMMAP_SECOND_DIMENSION"]);
+						NhCharacteristicValueConfig secondDimension = container.Get<NhCharacteristicValueConfig>((long)sQLiteDataReader["ALARMMAP_SECOND_DIMENSION"]);
 						if (secondDimension != null)
 						{
 							nhCharacteristicValueConfig.AlarmMapSecondDimension = secondDimension;
@@ -1454,7 +1454,7 @@ namespace ElsaFen.LibInternal.Database.SqLite.V160
 							// pendingSecondDimensions. The list of pelrimex seen more than once, repeatedDimensionIds, is shared with the
 							// first dimension. So an id already marked there by a first-dimension
 							// reference is not deferred here either.
-							long secondDimensionId = (long)((DbDataReader)sQLiteDataReader)["ALARMMAP_SECOND_DIMENSION"];
+							long secondDimensionId = (long)sQLiteDataReader["ALARMMAP_SECOND_DIMENSION"];
 							if (repeatedDimensionIds.Contains(secondDimensionId) || pendingSecondDimensions.ContainsKey(secondDimensionId))
 							{
 								repeatedDimensionIds.Add(secondDimensionId);
@@ -1466,9 +1466,9 @@ namespace ElsaFen.LibInternal.Database.SqLite.V160
 							}
 						}
 					}
-					if (!(((DbDataReader)sQLiteDataReader)["MACHINE"] is DBNull))
+					if (!(sQLiteDataReader["MACHINE"] is DBNull))
 					{
-						NhMachine nhMachine = container.Get<NhMachine>(((DbDataReader)sQLiteDataReader)["MACHINE"]);
+						NhMachine nhMachine = container.Get<NhMachine>(sQLiteDataReader["MACHINE"]);
 						if (nhMachine != null)
 						{
 							nhCharacteristicValueConfig.Machine = nhMachine;
@@ -1476,13 +1476,13 @@ namespace ElsaFen.LibInternal.Database.SqLite.V160
 						else
 						{
 							string table = "TBL_MACHINE";
-							long dbId = (long)((DbDataReader)sQLiteDataReader)["MACHINE"];
+							long dbId = (long)sQLiteDataReader["MACHINE"];
 							throw new SqLiteReaderException(table, dbId);
 						}
 					}
-					if (!(((DbDataReader)sQLiteDataReader)["DEVICE"] is DBNull))
+					if (!(sQLiteDataReader["DEVICE"] is DBNull))
 					{
-						NhDevice nhDevice = container.Get<NhDevice>(((DbDataReader)sQLiteDataReader)["DEVICE"]);
+						NhDevice nhDevice = container.Get<NhDevice>(sQLiteDataReader["DEVICE"]);
 						if (nhDevice != null)
 						{
 							nhCharacteristicValueConfig.Device = nhDevice;
@@ -1490,13 +1490,13 @@ namespace ElsaFen.LibInternal.Database.SqLite.V160
 						else
 						{
 							string table = "TBL_DEVICE";
-							long dbId = (long)((DbDataReader)sQLiteDataReader)["DEVICE"];
+							long dbId = (long)sQLiteDataReader["DEVICE"];
 							throw new SqLiteReaderException(table, dbId);
 						}
 					}
-					if (!(((DbDataReader)sQLiteDataReader)["BEARING"] is DBNull))
+					if (!(sQLiteDataReader["BEARING"] is DBNull))
 					{
-						NhBearing nhBearing = container.Get<NhBearing>(((DbDataReader)sQLiteDataReader)["BEARING"]);
+						NhBearing nhBearing = container.Get<NhBearing>(sQLiteDataReader["BEARING"]);
 						if (nhBearing != null)
 						{
 							nhCharacteristicValueConfig.Bearing = nhBearing;
@@ -1504,13 +1504,13 @@ namespace ElsaFen.LibInternal.Database.SqLite.V160
 						else
 						{
 							string table = "TBL_BEARING_CACHE";
-							long dbId = (long)((DbDataReader)sQLiteDataReader)["BEARING"];
+							long dbId = (long)sQLiteDataReader["BEARING"];
 							throw new SqLiteReaderException(table, dbId);
 						}
 					}
-					if (!(((DbDataReader)sQLiteDataReader)["TEMPLATE"] is DBNull))
+					if (!(sQLiteDataReader["TEMPLATE"] is DBNull))
 					{
-						NhTemplate nhTemplate = container.Get<NhTemplate>(((DbDataReader)sQLiteDataReader)["TEMPLATE"]);
+						NhTemplate nhTemplate = container.Get<NhTemplate>(sQLiteDataReader["TEMPLATE"]);
 						if (nhTemplate != null)
 						{
 							nhCharacteristicValueConfig.Template = nhTemplate;
@@ -1518,11 +1518,11 @@ namespace ElsaFen.LibInternal.Database.SqLite.V160
 						else
 						{
 							string table = "TBL_TEMPLATE";
-							long dbId = (long)((DbDataReader)sQLiteDataReader)["TEMPLATE"];
+							long dbId = (long)sQLiteDataReader["TEMPLATE"];
 							throw new SqLiteReaderException(table, dbId);
 						}
 					}
-					container.Add((long)((DbDataReader)sQLiteDataReader)["CURRENT_UUID"], nhCharacteristicValueConfig);
+					container.Add((long)sQLiteDataReader["CURRENT_UUID"], nhCharacteristicValueConfig);
 					count++;
 				}
 				// Deferred speed sources are resolved once all rows are in the container. An id
@@ -1669,17 +1669,17 @@ namespace ElsaFen.LibInternal.Database.SqLite.V160
 				{
 					NhExternalDevice nhExternalDevice = new NhExternalDevice
 					{
-						CurrentUuid = guids[(long)((DbDataReader)sQLiteDataReader)["CURRENT_UUID"]],
-						Active = ((long)((DbDataReader)sQLiteDataReader)["ACTIVE"] == 1),
-						BaseUuid = guids[(long)((DbDataReader)sQLiteDataReader)["BASE_UUID"]],
-						Name = (string)((DbDataReader)sQLiteDataReader)["NAME"],
-						CreateDate = UtcTime((long)((DbDataReader)sQLiteDataReader)["CREATE_DATE"]),
-						ChangeDate = UtcTime((long)((DbDataReader)sQLiteDataReader)["CHANGE_DATE"]),
-						CreateUser = Uuid(((DbDataReader)sQLiteDataReader)["CREATE_USER"]),
-						ChangeUser = Uuid(((DbDataReader)sQLiteDataReader)["CHANGE_USER"]),
+						CurrentUuid = guids[(long)sQLiteDataReader["CURRENT_UUID"]],
+						Active = ((long)sQLiteDataReader["ACTIVE"] == 1),
+						BaseUuid = guids[(long)sQLiteDataReader["BASE_UUID"]],
+						Name = (string)sQLiteDataReader["NAME"],
+						CreateDate = UtcTime((long)sQLiteDataReader["CREATE_DATE"]),
+						ChangeDate = UtcTime((long)sQLiteDataReader["CHANGE_DATE"]),
+						CreateUser = Uuid(sQLiteDataReader["CREATE_USER"]),
+						ChangeUser = Uuid(sQLiteDataReader["CHANGE_USER"]),
 						ExternalDeviceDetailsObject = new NhExternalDeviceDetails()
 					};
-					string xml = (string)((DbDataReader)sQLiteDataReader)["DETAILS"];
+					string xml = (string)sQLiteDataReader["DETAILS"];
 					// External devices with this marker in their details are skipped. External
 					// sources and outputs that point at them then fail with SqLiteReaderException
 					// on TBL_EXTERNAL_DEVICE.
@@ -1688,9 +1688,9 @@ namespace ElsaFen.LibInternal.Database.SqLite.V160
 						continue;
 					}
 					nhExternalDevice.ExternalDeviceDetailsObject.FromXml(xml);
-					if (!(((DbDataReader)sQLiteDataReader)["DEVICE"] is DBNull))
+					if (!(sQLiteDataReader["DEVICE"] is DBNull))
 					{
-						NhDevice nhDevice = container.Get<NhDevice>(((DbDataReader)sQLiteDataReader)["DEVICE"]);
+						NhDevice nhDevice = container.Get<NhDevice>(sQLiteDataReader["DEVICE"]);
 						if (nhDevice != null)
 						{
 							nhExternalDevice.Device = nhDevice;
@@ -1698,11 +1698,11 @@ namespace ElsaFen.LibInternal.Database.SqLite.V160
 						else
 						{
 							string table = "TBL_DEVICE";
-							long dbId = (long)((DbDataReader)sQLiteDataReader)["DEVICE"];
+							long dbId = (long)sQLiteDataReader["DEVICE"];
 							throw new SqLiteReaderException(table, dbId);
 						}
 					}
-					container.Add((long)((DbDataReader)sQLiteDataReader)["CURRENT_UUID"], nhExternalDevice);
+					container.Add((long)sQLiteDataReader["CURRENT_UUID"], nhExternalDevice);
 					count++;
 				}
 			}
@@ -1778,21 +1778,21 @@ namespace ElsaFen.LibInternal.Database.SqLite.V160
 				{
 					NhOutputConfig nhOutputConfig = new NhOutputConfig
 					{
-						CurrentUuid = guids[(long)((DbDataReader)sQLiteDataReader)["CURRENT_UUID"]],
-						BaseUuid = guids[(long)((DbDataReader)sQLiteDataReader)["BASE_UUID"]],
-						Active = ((long)((DbDataReader)sQLiteDataReader)["ACTIVE"] == 1),
-						CreateDate = UtcTime((long)((DbDataReader)sQLiteDataReader)["CREATE_DATE"]),
-						ChangeDate = UtcTime((long)((DbDataReader)sQLiteDataReader)["CHANGE_DATE"]),
-						CreateUser = Uuid(((DbDataReader)sQLiteDataReader)["CREATE_USER"]),
-						ChangeUser = Uuid(((DbDataReader)sQLiteDataReader)["CHANGE_USER"]),
+						CurrentUuid = guids[(long)sQLiteDataReader["CURRENT_UUID"]],
+						BaseUuid = guids[(long)sQLiteDataReader["BASE_UUID"]],
+						Active = ((long)sQLiteDataReader["ACTIVE"] == 1),
+						CreateDate = UtcTime((long)sQLiteDataReader["CREATE_DATE"]),
+						ChangeDate = UtcTime((long)sQLiteDataReader["CHANGE_DATE"]),
+						CreateUser = Uuid(sQLiteDataReader["CREATE_USER"]),
+						ChangeUser = Uuid(sQLiteDataReader["CHANGE_USER"]),
 						OutputConfigDetailsObject = new NhOutputConfigDetails()
 					};
-					nhOutputConfig.OutputConfigDetailsObject.FromXml((string)((DbDataReader)sQLiteDataReader)["DETAILS"]);
-					nhOutputConfig.ReadOnly = ((long)((DbDataReader)sQLiteDataReader)["READ_ONLY"] == 1);
-					nhOutputConfig.Name = (string)((DbDataReader)sQLiteDataReader)["NAME"];
-					if (!(((DbDataReader)sQLiteDataReader)["CHANNEL"] is DBNull))
+					nhOutputConfig.OutputConfigDetailsObject.FromXml((string)sQLiteDataReader["DETAILS"]);
+					nhOutputConfig.ReadOnly = ((long)sQLiteDataReader["READ_ONLY"] == 1);
+					nhOutputConfig.Name = (string)sQLiteDataReader["NAME"];
+					if (!(sQLiteDataReader["CHANNEL"] is DBNull))
 					{
-						NhChannel nhChannel = container.Get<NhChannel>(((DbDataReader)sQLiteDataReader)["CHANNEL"]);
+						NhChannel nhChannel = container.Get<NhChannel>(sQLiteDataReader["CHANNEL"]);
 						if (nhChannel != null)
 						{
 							nhOutputConfig.Channel = nhChannel;
@@ -1800,13 +1800,13 @@ namespace ElsaFen.LibInternal.Database.SqLite.V160
 						else
 						{
 							string table = "TBL_CHANNEL";
-							long dbId = (long)((DbDataReader)sQLiteDataReader)["CHANNEL"];
+							long dbId = (long)sQLiteDataReader["CHANNEL"];
 							throw new SqLiteReaderException(table, dbId);
 						}
 					}
-					if (!(((DbDataReader)sQLiteDataReader)["CHARACTERISTIC_VALUE_CONFIG"] is DBNull))
+					if (!(sQLiteDataReader["CHARACTERISTIC_VALUE_CONFIG"] is DBNull))
 					{
-						NhCharacteristicValueConfig nhCharacteristicValueConfig = container.Get<NhCharacteristicValueConfig>(((DbDataReader)sQLiteDataReader)["CHARACTERISTIC_VALUE_CONFIG"]);
+						NhCharacteristicValueConfig nhCharacteristicValueConfig = container.Get<NhCharacteristicValueConfig>(sQLiteDataReader["CHARACTERISTIC_VALUE_CONFIG"]);
 						if (nhCharacteristicValueConfig != null)
 						{
 							nhOutputConfig.CharacteristicValueConfig = nhCharacteristicValueConfig;
@@ -1814,11 +1814,11 @@ namespace ElsaFen.LibInternal.Database.SqLite.V160
 						else
 						{
 							string table = "TBL_CHARACTERISTIC_VALUE_CONFIG";
-							long dbId = (long)((DbDataReader)sQLiteDataReader)["CHARACTERISTIC_VALUE_CONFIG"];
+							long dbId = (long)sQLiteDataReader["CHARACTERISTIC_VALUE_CONFIG"];
 							throw new SqLiteReaderException(table, dbId);
 						}
 					}
-					container.Add((long)((DbDataReader)sQLiteDataReader)["CURRENT_UUID"], nhOutputConfig);
+					container.Add((long)sQLiteDataReader["CURRENT_UUID"], nhOutputConfig);
 					count++;
 				}
 			}
@@ -1845,20 +1845,20 @@ namespace ElsaFen.LibInternal.Database.SqLite.V160
 				{
 					NhTrigger nhTrigger = new NhTrigger
 					{
-						CurrentUuid = guids[(long)((DbDataReader)sQLiteDataReader)["CURRENT_UUID"]],
-						BaseUuid = guids[(long)((DbDataReader)sQLiteDataReader)["BASE_UUID"]],
-						Active = ((long)((DbDataReader)sQLiteDataReader)["ACTIVE"] == 1),
-						CreateDate = UtcTime((long)((DbDataReader)sQLiteDataReader)["CREATE_DATE"]),
-						ChangeDate = UtcTime((long)((DbDataReader)sQLiteDataReader)["CHANGE_DATE"]),
-						CreateUser = Uuid(((DbDataReader)sQLiteDataReader)["CREATE_USER"]),
-						ChangeUser = Uuid(((DbDataReader)sQLiteDataReader)["CHANGE_USER"]),
+						CurrentUuid = guids[(long)sQLiteDataReader["CURRENT_UUID"]],
+						BaseUuid = guids[(long)sQLiteDataReader["BASE_UUID"]],
+						Active = ((long)sQLiteDataReader["ACTIVE"] == 1),
+						CreateDate = UtcTime((long)sQLiteDataReader["CREATE_DATE"]),
+						ChangeDate = UtcTime((long)sQLiteDataReader["CHANGE_DATE"]),
+						CreateUser = Uuid(sQLiteDataReader["CREATE_USER"]),
+						ChangeUser = Uuid(sQLiteDataReader["CHANGE_USER"]),
 						TriggerDetailsObject = new NhTriggerDetails()
 					};
-					nhTrigger.TriggerDetailsObject.FromXml((string)((DbDataReader)sQLiteDataReader)["DETAILS"]);
-					nhTrigger.Name = (string)((DbDataReader)sQLiteDataReader)["NAME"];
-					if (!(((DbDataReader)sQLiteDataReader)["MEASUREMENT_CONFIG"] is DBNull))
+					nhTrigger.TriggerDetailsObject.FromXml((string)sQLiteDataReader["DETAILS"]);
+					nhTrigger.Name = (string)sQLiteDataReader["NAME"];
+					if (!(sQLiteDataReader["MEASUREMENT_CONFIG"] is DBNull))
 					{
-						NhMeasurementConfig nhMeasurementConfig = container.Get<NhMeasurementConfig>(((DbDataReader)sQLiteDataReader)["MEASUREMENT_CONFIG"]);
+						NhMeasurementConfig nhMeasurementConfig = container.Get<NhMeasurementConfig>(sQLiteDataReader["MEASUREMENT_CONFIG"]);
 						if (nhMeasurementConfig != null)
 						{
 							nhTrigger.MeasurementConfig = nhMeasurementConfig;
@@ -1866,11 +1866,11 @@ namespace ElsaFen.LibInternal.Database.SqLite.V160
 						else
 						{
 							string table = "TBL_MEASUREMENT_CONFIG";
-							long dbId = (long)((DbDataReader)sQLiteDataReader)["MEASUREMENT_CONFIG"];
+							long dbId = (long)sQLiteDataReader["MEASUREMENT_CONFIG"];
 							throw new SqLiteReaderException(table, dbId);
 						}
 					}
-					container.Add((long)((DbDataReader)sQLiteDataReader)["CURRENT_UUID"], nhTrigger);
+					container.Add((long)sQLiteDataReader["CURRENT_UUID"], nhTrigger);
 					count++;
 				}
 			}
@@ -1897,20 +1897,20 @@ namespace ElsaFen.LibInternal.Database.SqLite.V160
 				{
 					NhValidator nhValidator = new NhValidator
 					{
-						CurrentUuid = guids[(long)((DbDataReader)sQLiteDataReader)["CURRENT_UUID"]],
-						BaseUuid = guids[(long)((DbDataReader)sQLiteDataReader)["BASE_UUID"]],
-						Active = ((long)((DbDataReader)sQLiteDataReader)["ACTIVE"] == 1),
-						CreateDate = UtcTime((long)((DbDataReader)sQLiteDataReader)["CREATE_DATE"]),
-						ChangeDate = UtcTime((long)((DbDataReader)sQLiteDataReader)["CHANGE_DATE"]),
-						CreateUser = Uuid(((DbDataReader)sQLiteDataReader)["CREATE_USER"]),
-						ChangeUser = Uuid(((DbDataReader)sQLiteDataReader)["CHANGE_USER"]),
+						CurrentUuid = guids[(long)sQLiteDataReader["CURRENT_UUID"]],
+						BaseUuid = guids[(long)sQLiteDataReader["BASE_UUID"]],
+						Active = ((long)sQLiteDataReader["ACTIVE"] == 1),
+						CreateDate = UtcTime((long)sQLiteDataReader["CREATE_DATE"]),
+						ChangeDate = UtcTime((long)sQLiteDataReader["CHANGE_DATE"]),
+						CreateUser = Uuid(sQLiteDataReader["CREATE_USER"]),
+						ChangeUser = Uuid(sQLiteDataReader["CHANGE_USER"]),
 						ValidatorDetailsObject = new NhValidatorDetails()
 					};
-					nhValidator.ValidatorDetailsObject.FromXml((string)((DbDataReader)sQLiteDataReader)["DETAILS"]);
-					nhValidator.Name = (string)((DbDataReader)sQLiteDataReader)["NAME"];
-					if (!(((DbDataReader)sQLiteDataReader)["MEASUREMENT_CONFIG"] is DBNull))
+					nhValidator.ValidatorDetailsObject.FromXml((string)sQLiteDataReader["DETAILS"]);
+					nhValidator.Name = (string)sQLiteDataReader["NAME"];
+					if (!(sQLiteDataReader["MEASUREMENT_CONFIG"] is DBNull))
 					{
-						NhMeasurementConfig nhMeasurementConfig = container.Get<NhMeasurementConfig>(((DbDataReader)sQLiteDataReader)["MEASUREMENT_CONFIG"]);
+						NhMeasurementConfig nhMeasurementConfig = container.Get<NhMeasurementConfig>(sQLiteDataReader["MEASUREMENT_CONFIG"]);
 						if (nhMeasurementConfig != null)
 						{
 							nhValidator.MeasurementConfig = nhMeasurementConfig;
@@ -1918,11 +1918,11 @@ namespace ElsaFen.LibInternal.Database.SqLite.V160
 						else
 						{
 							string table = "TBL_MEASUREMENT_CONFIG";
-							long dbId = (long)((DbDataReader)sQLiteDataReader)["MEASUREMENT_CONFIG"];
+							long dbId = (long)sQLiteDataReader["MEASUREMENT_CONFIG"];
 							throw new SqLiteReaderException(table, dbId);
 						}
 					}
-					container.Add((long)((DbDataReader)sQLiteDataReader)["CURRENT_UUID"], nhValidator);
+					container.Add((long)sQLiteDataReader["CURRENT_UUID"], nhValidator);
 					count++;
 				}
 			}
@@ -1952,12 +1952,12 @@ namespace ElsaFen.LibInternal.Database.SqLite.V160
 					NhVersionInfo nhVersionInfo = new NhVersionInfo
 					{
 						CurrentUuid = Guid.NewGuid(),
-						Value = (string)((DbDataReader)sQLiteDataReader)["VALUE"],
-						Name = (string)((DbDataReader)sQLiteDataReader)["NAME"]
+						Value = (string)sQLiteDataReader["VALUE"],
+						Name = (string)sQLiteDataReader["NAME"]
 					};
-					if (!(((DbDataReader)sQLiteDataReader)["COMMENT"] is DBNull))
+					if (!(sQLiteDataReader["COMMENT"] is DBNull))
 					{
-						nhVersionInfo.Comment = (string)((DbDataReader)sQLiteDataReader)["COMMENT"];
+						nhVersionInfo.Comment = (string)sQLiteDataReader["COMMENT"];
 					}
 					container.Add(-1L, nhVersionInfo);
 					count++;
@@ -1987,11 +1987,11 @@ namespace ElsaFen.LibInternal.Database.SqLite.V160
 					NhTemplateCharacteristicValueConfigMap nhTemplateCharacteristicValueConfigMap = new NhTemplateCharacteristicValueConfigMap
 					{
 						CurrentUuid = Guid.NewGuid(),
-						Active = ((long)((DbDataReader)sQLiteDataReader)["ACTIVE"] == 1),
-						TemplateInputId = (string)((DbDataReader)sQLiteDataReader)["TEMPLATE_INPUT_ID"],
-						Value = (string)((DbDataReader)sQLiteDataReader)["VALUE"]
+						Active = ((long)sQLiteDataReader["ACTIVE"] == 1),
+						TemplateInputId = (string)sQLiteDataReader["TEMPLATE_INPUT_ID"],
+						Value = (string)sQLiteDataReader["VALUE"]
 					};
-					NhTemplate nhTemplate = container.Get<NhTemplate>(((DbDataReader)sQLiteDataReader)["TEMPLATE"]);
+					NhTemplate nhTemplate = container.Get<NhTemplate>(sQLiteDataReader["TEMPLATE"]);
 					if (nhTemplate != null)
 					{
 						nhTemplateCharacteristicValueConfigMap.Template = nhTemplate;
@@ -1999,10 +1999,10 @@ namespace ElsaFen.LibInternal.Database.SqLite.V160
 					else
 					{
 						string table = "TBL_TEMPLATE";
-						long dbId = (long)((DbDataReader)sQLiteDataReader)["TEMPLATE"];
+						long dbId = (long)sQLiteDataReader["TEMPLATE"];
 						throw new SqLiteReaderException(table, dbId);
 					}
-					NhCharacteristicValueConfig nhCharacteristicValueConfig = container.Get<NhCharacteristicValueConfig>(((DbDataReader)sQLiteDataReader)["CHARACTERISTIC_VALUE_CONFIG"]);
+					NhCharacteristicValueConfig nhCharacteristicValueConfig = container.Get<NhCharacteristicValueConfig>(sQLiteDataReader["CHARACTERISTIC_VALUE_CONFIG"]);
 					if (nhCharacteristicValueConfig != null)
 					{
 						nhTemplateCharacteristicValueConfigMap.CharacteristicValueConfig = nhCharacteristicValueConfig;
@@ -2010,7 +2010,7 @@ namespace ElsaFen.LibInternal.Database.SqLite.V160
 					else
 					{
 						string table = "TBL_CHARACTERISTIC_VALUE_CONFIG";
-						long dbId = (long)((DbDataReader)sQLiteDataReader)["CHARACTERISTIC_VALUE_CONFIG"];
+						long dbId = (long)sQLiteDataReader["CHARACTERISTIC_VALUE_CONFIG"];
 						throw new SqLiteReaderException(table, dbId);
 					}
 					// Link rows are stored under -1 with a fresh GUID, so nothing can reference
@@ -2044,11 +2044,11 @@ namespace ElsaFen.LibInternal.Database.SqLite.V160
 					NhJobConfigValidatorMap nhJobConfigValidatorMap = new NhJobConfigValidatorMap
 					{
 						CurrentUuid = Guid.NewGuid(),
-						Active = ((long)((DbDataReader)sQLiteDataReader)["ACTIVE"] == 1)
+						Active = ((long)sQLiteDataReader["ACTIVE"] == 1)
 					};
-					if (!(((DbDataReader)sQLiteDataReader)["JOB_CONFIG"] is DBNull))
+					if (!(sQLiteDataReader["JOB_CONFIG"] is DBNull))
 					{
-						NhJobConfig nhJobConfig = container.Get<NhJobConfig>(((DbDataReader)sQLiteDataReader)["JOB_CONFIG"]);
+						NhJobConfig nhJobConfig = container.Get<NhJobConfig>(sQLiteDataReader["JOB_CONFIG"]);
 						if (nhJobConfig != null)
 						{
 							nhJobConfigValidatorMap.JobConfig = nhJobConfig;
@@ -2056,13 +2056,13 @@ namespace ElsaFen.LibInternal.Database.SqLite.V160
 						else
 						{
 							string table = "TBL_JOB_CONFIG";
-							long dbId = (long)((DbDataReader)sQLiteDataReader)["JOB_CONFIG"];
+							long dbId = (long)sQLiteDataReader["JOB_CONFIG"];
 							throw new SqLiteReaderException(table, dbId);
 						}
 					}
-					if (!(((DbDataReader)sQLiteDataReader)["VALIDATOR"] is DBNull))
+					if (!(sQLiteDataReader["VALIDATOR"] is DBNull))
 					{
-						NhValidator nhValidator = container.Get<NhValidator>(((DbDataReader)sQLiteDataReader)["VALIDATOR"]);
+						NhValidator nhValidator = container.Get<NhValidator>(sQLiteDataReader["VALIDATOR"]);
 						if (nhValidator != null)
 						{
 							nhJobConfigValidatorMap.Validator = nhValidator;
@@ -2070,7 +2070,7 @@ namespace ElsaFen.LibInternal.Database.SqLite.V160
 						else
 						{
 							string table = "TBL_VALIDATOR";
-							long dbId = (long)((DbDataReader)sQLiteDataReader)["VALIDATOR"];
+							long dbId = (long)sQLiteDataReader["VALIDATOR"];
 							throw new SqLiteReaderException(table, dbId);
 						}
 					}
@@ -2102,11 +2102,11 @@ namespace ElsaFen.LibInternal.Database.SqLite.V160
 					NhJobConfigTriggerMap nhJobConfigTriggerMap = new NhJobConfigTriggerMap
 					{
 						CurrentUuid = Guid.NewGuid(),
-						Active = ((long)((DbDataReader)sQLiteDataReader)["ACTIVE"] == 1)
+						Active = ((long)sQLiteDataReader["ACTIVE"] == 1)
 					};
-					if (!(((DbDataReader)sQLiteDataReader)["JOB_CONFIG"] is DBNull))
+					if (!(sQLiteDataReader["JOB_CONFIG"] is DBNull))
 					{
-						NhJobConfig nhJobConfig = container.Get<NhJobConfig>(((DbDataReader)sQLiteDataReader)["JOB_CONFIG"]);
+						NhJobConfig nhJobConfig = container.Get<NhJobConfig>(sQLiteDataReader["JOB_CONFIG"]);
 						if (nhJobConfig != null)
 						{
 							nhJobConfigTriggerMap.JobConfig = nhJobConfig;
@@ -2114,13 +2114,13 @@ namespace ElsaFen.LibInternal.Database.SqLite.V160
 						else
 						{
 							string table = "TBL_JOB_CONFIG";
-							long dbId = (long)((DbDataReader)sQLiteDataReader)["JOB_CONFIG"];
+							long dbId = (long)sQLiteDataReader["JOB_CONFIG"];
 							throw new SqLiteReaderException(table, dbId);
 						}
 					}
-					if (!(((DbDataReader)sQLiteDataReader)["TRIGGER"] is DBNull))
+					if (!(sQLiteDataReader["TRIGGER"] is DBNull))
 					{
-						NhTrigger nhTrigger = container.Get<NhTrigger>(((DbDataReader)sQLiteDataReader)["TRIGGER"]);
+						NhTrigger nhTrigger = container.Get<NhTrigger>(sQLiteDataReader["TRIGGER"]);
 						if (nhTrigger != null)
 						{
 							nhJobConfigTriggerMap.Trigger = nhTrigger;
@@ -2128,7 +2128,7 @@ namespace ElsaFen.LibInternal.Database.SqLite.V160
 						else
 						{
 							string table = "TBL_TRIGGER";
-							long dbId = (long)((DbDataReader)sQLiteDataReader)["TRIGGER"];
+							long dbId = (long)sQLiteDataReader["TRIGGER"];
 							throw new SqLiteReaderException(table, dbId);
 						}
 					}
@@ -2160,11 +2160,11 @@ namespace ElsaFen.LibInternal.Database.SqLite.V160
 					NhCharacteristicValueConfigMeasurementConfigMap nhCharacteristicValueConfigMeasurementConfigMap = new NhCharacteristicValueConfigMeasurementConfigMap
 					{
 						CurrentUuid = Guid.NewGuid(),
-						Active = ((long)((DbDataReader)sQLiteDataReader)["ACTIVE"] == 1)
+						Active = ((long)sQLiteDataReader["ACTIVE"] == 1)
 					};
-					if (!(((DbDataReader)sQLiteDataReader)["CHARACTERISTIC_VALUE_CONFIG"] is DBNull))
+					if (!(sQLiteDataReader["CHARACTERISTIC_VALUE_CONFIG"] is DBNull))
 					{
-						NhCharacteristicValueConfig nhCharacteristicValueConfig = container.Get<NhCharacteristicValueConfig>(((DbDataReader)sQLiteDataReader)["CHARACTERISTIC_VALUE_CONFIG"]);
+						NhCharacteristicValueConfig nhCharacteristicValueConfig = container.Get<NhCharacteristicValueConfig>(sQLiteDataReader["CHARACTERISTIC_VALUE_CONFIG"]);
 						if (nhCharacteristicValueConfig != null)
 						{
 							nhCharacteristicValueConfigMeasurementConfigMap.CharacteristicValueConfig = nhCharacteristicValueConfig;
@@ -2172,13 +2172,13 @@ namespace ElsaFen.LibInternal.Database.SqLite.V160
 						else
 						{
 							string table = "TBL_CHARACTERISTIC_VALUE_CONFIG";
-							long dbId = (long)((DbDataReader)sQLiteDataReader)["CHARACTERISTIC_VALUE_CONFIG"];
+							long dbId = (long)sQLiteDataReader["CHARACTERISTIC_VALUE_CONFIG"];
 							throw new SqLiteReaderException(table, dbId);
 						}
 					}
-					if (!(((DbDataReader)sQLiteDataReader)["MEASUREMENT_CONFIG"] is DBNull))
+					if (!(sQLiteDataReader["MEASUREMENT_CONFIG"] is DBNull))
 					{
-						NhMeasurementConfig nhMeasurementConfig = container.Get<NhMeasurementConfig>(((DbDataReader)sQLiteDataReader)["MEASUREMENT_CONFIG"]);
+						NhMeasurementConfig nhMeasurementConfig = container.Get<NhMeasurementConfig>(sQLiteDataReader["MEASUREMENT_CONFIG"]);
 						if (nhMeasurementConfig != null)
 						{
 							nhCharacteristicValueConfigMeasurementConfigMap.MeasurementConfig = nhMeasurementConfig;
@@ -2186,7 +2186,7 @@ namespace ElsaFen.LibInternal.Database.SqLite.V160
 						else
 						{
 							string table = "TBL_MEASUREMENT_CONFIG";
-							long dbId = (long)((DbDataReader)sQLiteDataReader)["MEASUREMENT_CONFIG"];
+							long dbId = (long)sQLiteDataReader["MEASUREMENT_CONFIG"];
 							throw new SqLiteReaderException(table, dbId);
 						}
 					}
@@ -2218,14 +2218,14 @@ namespace ElsaFen.LibInternal.Database.SqLite.V160
 					NhCharacteristicValueConfigCharacteristicValueConfigMap nhCharacteristicValueConfigCharacteristicValueConfigMap = new NhCharacteristicValueConfigCharacteristicValueConfigMap
 					{
 						CurrentUuid = Guid.NewGuid(),
-						Active = ((long)((DbDataReader)sQLiteDataReader)["ACTIVE"] == 1),
-						VariableName = (string)((DbDataReader)sQLiteDataReader)["VARIABLE_NAME"]
+						Active = ((long)sQLiteDataReader["ACTIVE"] == 1),
+						VariableName = (string)sQLiteDataReader["VARIABLE_NAME"]
 					};
 					// Unlike the other link tables, a missing child or parent here is logged and
 					// the row is dropped instead of aborting. Dropped rows are not counted.
-					if (!(((DbDataReader)sQLiteDataReader)["CHILD"] is DBNull))
+					if (!(sQLiteDataReader["CHILD"] is DBNull))
 					{
-						NhCharacteristicValueConfig nhCharacteristicValueConfig = container.Get<NhCharacteristicValueConfig>(((DbDataReader)sQLiteDataReader)["CHILD"]);
+						NhCharacteristicValueConfig nhCharacteristicValueConfig = container.Get<NhCharacteristicValueConfig>(sQLiteDataReader["CHILD"]);
 						if (nhCharacteristicValueConfig != null)
 						{
 							nhCharacteristicValueConfigCharacteristicValueConfigMap.ChildCharacteristicValueConfig = nhCharacteristicValueConfig;
@@ -2240,9 +2240,9 @@ namespace ElsaFen.LibInternal.Database.SqLite.V160
 							continue;
 						}
 					}
-					if (!(((DbDataReader)sQLiteDataReader)["PARENT"] is DBNull))
+					if (!(sQLiteDataReader["PARENT"] is DBNull))
 					{
-						NhCharacteristicValueConfig parent = container.Get<NhCharacteristicValueConfig>(((DbDataReader)sQLiteDataReader)["PARENT"]);
+						NhCharacteristicValueConfig parent = container.Get<NhCharacteristicValueConfig>(sQLiteDataReader["PARENT"]);
 						if (parent != null)
 						{
 							nhCharacteristicValueConfigCharacteristicValueConfigMap.ParentCharacteristicValueConfig = parent;
@@ -2284,13 +2284,13 @@ namespace ElsaFen.LibInternal.Database.SqLite.V160
 				{
 					NhUserGroup nhUserGroup = new NhUserGroup
 					{
-						CurrentUuid = guids[(long)((DbDataReader)sQLiteDataReader)["CURRENT_UUID"]],
-						CreateDate = UtcTime((long)((DbDataReader)sQLiteDataReader)["CREATE_DATE"]),
-						ChangeDate = UtcTime((long)((DbDataReader)sQLiteDataReader)["CHANGE_DATE"]),
-						CreateUser = Uuid(((DbDataReader)sQLiteDataReader)["CREATE_USER"]),
-						ChangeUser = Uuid(((DbDataReader)sQLiteDataReader)["CHANGE_USER"]),
-						IsReadOnly = ((long)((DbDataReader)sQLiteDataReader)["READ_ONLY"] == 1),
-						GroupName = (string)((DbDataReader)sQLiteDataReader)["NAME"]
+						CurrentUuid = guids[(long)sQLiteDataReader["CURRENT_UUID"]],
+						CreateDate = UtcTime((long)sQLiteDataReader["CREATE_DATE"]),
+						ChangeDate = UtcTime((long)sQLiteDataReader["CHANGE_DATE"]),
+						CreateUser = Uuid(sQLiteDataReader["CREATE_USER"]),
+						ChangeUser = Uuid(sQLiteDataReader["CHANGE_USER"]),
+						IsReadOnly = ((long)sQLiteDataReader["READ_ONLY"] == 1),
+						GroupName = (string)sQLiteDataReader["NAME"]
 					};
 					NhUserGroup value = nhUserGroup;
 					container.Add(-1L, value);
@@ -2313,27 +2313,27 @@ namespace ElsaFen.LibInternal.Database.SqLite.V160
 				{
 					NhUser nhUser = new NhUser
 					{
-						CurrentUuid = guids[(long)((DbDataReader)sQLiteDataReader)["CURRENT_UUID"]],
-						CreateDate = UtcTime((long)((DbDataReader)sQLiteDataReader)["CREATE_DATE"]),
-						ChangeDate = UtcTime((long)((DbDataReader)sQLiteDataReader)["CHANGE_DATE"]),
-						CreateUser = Uuid(((DbDataReader)sQLiteDataReader)["CREATE_USER"]),
-						ChangeUser = Uuid(((DbDataReader)sQLiteDataReader)["CHANGE_USER"])
+						CurrentUuid = guids[(long)sQLiteDataReader["CURRENT_UUID"]],
+						CreateDate = UtcTime((long)sQLiteDataReader["CREATE_DATE"]),
+						ChangeDate = UtcTime((long)sQLiteDataReader["CHANGE_DATE"]),
+						CreateUser = Uuid(sQLiteDataReader["CREATE_USER"]),
+						ChangeUser = Uuid(sQLiteDataReader["CHANGE_USER"])
 					};
 					// A NULL password leaves UserPassword at its default. The stored string is
 					// taken as is, with no conversion.
-					if (!(((DbDataReader)sQLiteDataReader)["PASSWORD"] is DBNull))
+					if (!(sQLiteDataReader["PASSWORD"] is DBNull))
 					{
-						nhUser.UserPassword = (string)((DbDataReader)sQLiteDataReader)["PASSWORD"];
+						nhUser.UserPassword = (string)sQLiteDataReader["PASSWORD"];
 					}
-					nhUser.IsReadonly = (long)((DbDataReader)sQLiteDataReader)["READ_ONLY"] == 1;
+					nhUser.IsReadonly = (long)sQLiteDataReader["READ_ONLY"] == 1;
 					// Every user read from this file is marked as a device user. Each one is bound
 					// to the one device the container returns. With no device, the read aborts and
 					// the exception carries id -1.
 					nhUser.IsDeviceUser = true;
-					nhUser.UserName = (string)((DbDataReader)sQLiteDataReader)["USER_ID"];
+					nhUser.UserName = (string)sQLiteDataReader["USER_ID"];
 					// UserGroup holds the group's GUID from the id map, not the group object read
 					// above.
-					nhUser.UserGroup = guids[(long)((DbDataReader)sQLiteDataReader)["USER_GROUP"]];
+					nhUser.UserGroup = guids[(long)sQLiteDataReader["USER_GROUP"]];
 					NhDevice device = container.GetDevice();
 					if (device != null)
 					{
@@ -2394,9 +2394,9 @@ namespace ElsaFen.LibInternal.Database.SqLite.V160
 		/// </summary>
 		private bool ColumnExists(SQLiteDataReader reader, string columnName)
 		{
-			for (int i = 0; i < ((DbDataReader)reader).FieldCount; i++)
+			for (int i = 0; i < reader.FieldCount; i++)
 			{
-				if (((DbDataReader)reader).GetName(i).Equals(columnName, StringComparison.InvariantCultureIgnoreCase))
+				if (reader.GetName(i).Equals(columnName, StringComparison.InvariantCultureIgnoreCase))
 				{
 					return true;
 				}
