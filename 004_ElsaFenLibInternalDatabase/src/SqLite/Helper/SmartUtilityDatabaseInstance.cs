@@ -252,9 +252,9 @@ namespace ElsaFen.LibInternal.Database.SqLite.Helper
 
                     if (!nhCharacteristicValueConfig.Active)
                     {
-                        foreach (var nhCharacteristicValueConfig2 in characValueConfigs)
+                        foreach (var sibling in characValueConfigs)
                         {
-                            if (nhCharacteristicValueConfig2.Active && nhCharacteristicValueConfig.BaseUuid == nhCharacteristicValueConfig2.BaseUuid)
+                            if (sibling.Active && nhCharacteristicValueConfig.BaseUuid == sibling.BaseUuid)
                             {
                                 found = true;
                                 break;

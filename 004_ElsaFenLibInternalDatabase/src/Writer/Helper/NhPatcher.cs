@@ -225,17 +225,17 @@ namespace ElsaFen.LibInternal.Database.Writer.Helper
             {
                 foreach (var measurementConfig in config.Configuration.MeasurementConfigs)
                 {
-                    foreach (var inputConfig in config.Configuration.LogicalInputChannels)
+                    foreach (var logicalInputChannel in config.Configuration.LogicalInputChannels)
                     {
-                        if (inputConfig.CurrentUuid.Equals(measurementConfig.LogicalInputChannelGuid))
+                        if (logicalInputChannel.CurrentUuid.Equals(measurementConfig.LogicalInputChannelGuid))
                         {
-                            foreach (var inputConfig1 in config.Configuration.InputConfigs)
+                            foreach (var inputConfig in config.Configuration.InputConfigs)
                             {
-                                if (inputConfig1.CurrentUuid.Equals(inputConfig.InputConfigGuid))
+                                if (inputConfig.CurrentUuid.Equals(logicalInputChannel.InputConfigGuid))
                                 {
                                     foreach (var channel in config.Features.Channels)
                                     {
-                                        if (channel.CurrentUuid.Equals(inputConfig1.ChannelGuid))
+                                        if (channel.CurrentUuid.Equals(inputConfig.ChannelGuid))
                                         {
                                             // Measurement time is fitted for every channel type
                                             // except the two listed type GUIDs. The loops stop at
