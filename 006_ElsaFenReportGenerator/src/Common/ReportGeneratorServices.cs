@@ -91,7 +91,7 @@ namespace ElsaFen.ReportGenerator.Common
 			// database consumers below it.
 			ServiceAggregator.Add<IClipboard>(new ClipboardContainer());
 			ServiceAggregator.Add<ISmartUtilityDatabaseCacheService>(new SmartUtilityDatabaseCacheService());
-			ServiceAggregator.Add<JALVIFENLiteGuidMapReader>(new SQLiteGuidMapReader());
+			ServiceAggregator.Add<ISQLiteGuidMapReader>(new SQLiteGuidMapReader());
 		}
 	}
 }

@@ -5,7 +5,7 @@ using ElsaFen.LibInternal.Database.SqLite.Helper;
 namespace ElsaFen.LibInternal.Database.SqLite.Services
 {
     /// <inheritdoc />
-    public class SQLiteGuidMapReader : JALVIFENLiteGuidMapReader
+    public class SQLiteGuidMapReader : ISQLiteGuidMapReader
     {
         /// <inheritdoc />
         public List<System.Tuple<System.Guid, long>> ReadGuidMap(IDbConnection connection)

@@ -67,7 +67,7 @@ namespace ElsaFen.Viewer.Viewer.InterOp.SmartUtility
         {
             ServiceAggregator.Add<ILoggerService>(new LoggerService());
             ServiceAggregator.Add<ISmartUtilityDatabaseService>(dbService);
-            ServiceAggregator.Add<JALVIFENLiteGuidMapReader>(new SQLiteGuidMapReader());
+            ServiceAggregator.Add<ISQLiteGuidMapReader>(new SQLiteGuidMapReader());
             ServiceAggregator.Add<IFilesAndFolders>(new FilesAndFolders());
             ServiceAggregator.Add<IDeviceDeleteStatementBuilder>(new DeviceDeleteStatementBuilder<NhDevice>());
             ServiceAggregator.Add<ICharacteristicValueConfigDeleteStatementBuilder>(new CharacteristicValueConfigDeleteStatementBuilder<NhCharacteristicValueConfig>());

@@ -7,7 +7,7 @@ namespace ElsaFen.LibInternal.Database.SqLite.Services
     /// <summary>
     /// Each tuple pairs a Guid with the long value stored for it in the SQLite map.
     /// </summary>
-    public interface JALVIFENLiteGuidMapReader
+    public interface ISQLiteGuidMapReader
     {
         /// <summary>
         /// Read the complete GUID map from the SQLite database
