@@ -243,9 +243,9 @@ namespace ElsaFen.LibInternal.Database.Tools
 
 				// The job's BaseUuid is turned into the numeric row id that the generated
 				// statements compare against.
-				var jobConfigPelrimex = jobUuids.Select(x => ((ISqLiteSession)databaseInstance.DataLayerService.CurrentSession).GetId((Guid)x.Value)).ToList();
+				var jobConfigIds = jobUuids.Select(x => ((ISqLiteSession)databaseInstance.DataLayerService.CurrentSession).GetId((Guid)x.Value)).ToList();
 
-				foreach (var id in jobConfigPelrimex)
+				foreach (var id in jobConfigIds)
 				{
 					var deleteStatements = new Dictionary<Type, string>
 				{
@@ -343,9 +343,9 @@ namespace ElsaFen.LibInternal.Database.Tools
 						new NhRelationalObject("CharacteristicValueConfigBaseUuid", characteristicValue.CharacteristicValueBaseUuid)
 					}.Select(x => (Guid)x.Value).ToList();
 
-			// GetIdList maps the BaseUuid to numeric row pelrimex. Each id gets its own statement set
+			// GetIdList maps the BaseUuid to numeric row ids. Each id gets its own statement set
 			// and transaction.
-			var pelrimex = ((ISqLiteSession)databaseInstance.DataLayerService.CurrentSession).GetIdList(guids);
+			var ids = ((ISqLiteSession)databaseInstance.DataLayerService.CurrentSession).GetIdList(guids);
 
 			var trendsFilesGuids = GetTrendDataGuidsByCharacteristicValueConfig(
 				characteristicValue, 
@@ -357,7 +357,7 @@ namespace ElsaFen.LibInternal.Database.Tools
 			// leaves the rows in place but the files already under "deleted".
 			DeleteBinaryFiles(trendsFilesGuids, characteristicValue, databaseInstance);
 
-			foreach (var id in pelrimex.ToList())
+			foreach (var id in ids.ToList())
 			{
 				var deleteStatements = new Dictionary<Type, string>
 			{

@@ -140,7 +140,7 @@ namespace ElsaFen.LibInternal.Database.Tools
                             using var cmd = connection.CreateCommand();
 
                             // The current uuid and the base uuid are inserted into the guid table
-                            // first, because the updates below look up their pelrimex by guid text.
+                            // first, because the updates below look up their ids by guid text.
                             cmd.CommandText =
                                 "INSERT INTO tbl_id_guid (Guid) Values (@IdValue)";
                             cmd.Parameters.AddWithValue("@IdValue", deviceItem.CurrentUuid.ToString());

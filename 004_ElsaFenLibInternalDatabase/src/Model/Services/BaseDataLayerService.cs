@@ -1120,7 +1120,7 @@ namespace ElsaFen.LibInternal.Database.Model.Services
 		{
 			var numberOfParameters = 0;
 			List<Tuple<int, string>> memoList = new List<Tuple<int, string>>();
-			// Worked example: one list of 40000 pelrimex plus two scalar criteria gives 40002 values,
+			// Worked example: one list of 40000 ids plus two scalar criteria gives 40002 values,
 			// which is above 32766.
 			foreach (var criterion in criteriaProperties)
 			{
@@ -1169,7 +1169,7 @@ namespace ElsaFen.LibInternal.Database.Model.Services
 				}
 			}
 
-			// Worked example with 70000 pelrimex: slice 0 takes elements 0 to 31999, and slice 1 takes
+			// Worked example with 70000 ids: slice 0 takes elements 0 to 31999, and slice 1 takes
 			// 32000 to 63999. Slice 2 takes the last 6000 (70000 - 64000). Its check 70000 - 96000
 			// <= 0 ends the loop, giving three slices.
 			do

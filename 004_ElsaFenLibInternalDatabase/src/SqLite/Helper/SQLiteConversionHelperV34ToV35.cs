@@ -101,7 +101,7 @@ namespace ElsaFen.LibInternal.Database.SqLite.Helper
                 // The keys are UUIDs of old manufacturers whose name already exists in the new
                 // database with a different id. Bearings that point at such a manufacturer are
                 // redirected to the existing one.
-                var duplicateNames = FindDuplicateNamesWithDifferentPelrimex(oldManufactures, newManufactures);
+                var duplicateNames = FindDuplicateNamesWithDifferentIds(oldManufactures, newManufactures);
                 foreach (var bearing in copyBearing)
                 {
                     if (duplicateNames.ContainsKey(bearing.BearingManufacturer.CurrentUuid))
@@ -193,16 +193,16 @@ namespace ElsaFen.LibInternal.Database.SqLite.Helper
         {
             // Succeeds without a repair when no update is required. Otherwise the result of the
             // repair decides.
-            return !CheckIfTemplateUpdateIsRequired(fileName, out var pelrimex) ||
+            return !CheckIfTemplateUpdateIsRequired(fileName, out var ids) ||
                    SQLiteTemplateRemapper.RepairTemplateUuids(fileName);
         }
 
-        private bool CheckIfTemplateUpdateIsRequired(string fileName, out long[] pelrimex)
+        private bool CheckIfTemplateUpdateIsRequired(string fileName, out long[] ids)
         {
-            pelrimex = SQLiteTemplateHelper.GetPossibleInvalidTemplatePelrimex(fileName);
-            // A repair is needed only when exactly 44 possibly invalid template pelrimex are found.
+            ids = SQLiteTemplateHelper.GetPossibleInvalidTemplateIds(fileName);
+            // A repair is needed only when exactly 44 possibly invalid template ids are found.
             // Null or any other count means no repair.
-            return pelrimex != null && pelrimex.Length == 44;
+            return ids != null && ids.Length == 44;
         }
 
         /// <summary>
@@ -254,7 +254,7 @@ namespace ElsaFen.LibInternal.Database.SqLite.Helper
             return result;
         }
 
-        private Dictionary<Guid, NhBearingManufacturer> FindDuplicateNamesWithDifferentPelrimex(List<NhBearingManufacturer> source, List<NhBearingManufacturer> destination)
+        private Dictionary<Guid, NhBearingManufacturer> FindDuplicateNamesWithDifferentIds(List<NhBearingManufacturer> source, List<NhBearingManufacturer> destination)
         {
             var result = new Dictionary<Guid, NhBearingManufacturer>();
             for (var i = 0; i < source.Count; i++)

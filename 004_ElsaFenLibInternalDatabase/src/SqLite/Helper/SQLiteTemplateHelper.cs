@@ -12,11 +12,11 @@ namespace ElsaFen.LibInternal.Database.SqLite.Helper
         /// The ids of the templates that have no entry in tbl_id_guid; null when the file can't be
         /// read.
         /// </summary>
-        public static long[] GetPossibleInvalidTemplatePelrimex(string fileName)
+        public static long[] GetPossibleInvalidTemplateIds(string fileName)
         {
             try
             {
-                var pelrimex = new List<long>();
+                var ids = new List<long>();
                 using (var connection = SqliteConnector.Connect(fileName))
                 {
                     connection.Open();
@@ -27,13 +27,13 @@ namespace ElsaFen.LibInternal.Database.SqLite.Helper
                         {
                             while (reader.Read())
                             {
-                                pelrimex.Add(reader.GetInt64(0));
+                                ids.Add(reader.GetInt64(0));
                             }
                         }
                     }
                 }
 
-                return pelrimex.ToArray();
+                return ids.ToArray();
             }
             catch (System.Data.Common.DbException)
             {

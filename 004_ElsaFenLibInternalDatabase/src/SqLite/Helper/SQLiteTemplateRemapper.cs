@@ -13,8 +13,8 @@ namespace ElsaFen.LibInternal.Database.SqLite.Helper
         /// </summary>
         public static bool RepairTemplateUuids(string fileName)
         {
-            var pelrimex = SQLiteTemplateHelper.GetPossibleInvalidTemplatePelrimex(fileName);
-            if (pelrimex == null)
+            var ids = SQLiteTemplateHelper.GetPossibleInvalidTemplateIds(fileName);
+            if (ids == null)
             {
                 return false;
             }
@@ -28,7 +28,7 @@ namespace ElsaFen.LibInternal.Database.SqLite.Helper
                     using (var command = connection.CreateCommand())
                     {
                         command.CommandText = "INSERT INTO tbl_id_guid (Id, Guid) VALUES (@id, @guid)";
-                        foreach (var id in pelrimex)
+                        foreach (var id in ids)
                         {
                             command.Parameters.Clear();
                             command.Parameters.AddWithValue("@id", id);

@@ -207,12 +207,12 @@ namespace ElsaFen.LibInternal.Database.SqLite.Helper
                 characValueConfigs = DataLayerService.LoadEntities<NhCharacteristicValueConfig>(criterias, NhSortOrder.Descending, orderBy: null);
                 characValueConfigMeasurementConfigs = new List<NhCharacteristicValueConfigMeasurementConfigMap>();
 
-                // Row pelrimex, not Guids, are used as the Contains filter for both map queries.
-                var listNhCharacteristicValueConfigPelrimex = new List<long>();
+                // Row ids, not Guids, are used as the Contains filter for both map queries.
+                var listNhCharacteristicValueConfigIds = new List<long>();
 
                 foreach (var characValueConfig in characValueConfigs)
                 {
-                    listNhCharacteristicValueConfigPelrimex.Add(characValueConfig.CurrentId);
+                    listNhCharacteristicValueConfigIds.Add(characValueConfig.CurrentId);
                 }
 
                 characValueConfigMeasurementConfigs =
@@ -221,7 +221,7 @@ namespace ElsaFen.LibInternal.Database.SqLite.Helper
                         {
                             new NhRelationalObject(
                                 nameof(NhCharacteristicValueConfigMeasurementConfigMap.CharacteristicValueConfig),
-                                listNhCharacteristicValueConfigPelrimex,
+                                listNhCharacteristicValueConfigIds,
                                 SqlRelationalOperator.In
                             )
                         },
@@ -235,7 +235,7 @@ namespace ElsaFen.LibInternal.Database.SqLite.Helper
                         {
                             new NhRelationalObject(
                                 nameof(NhCharacteristicValueConfigCharacteristicValueConfigMap.ParentCharacteristicValueConfig),
-                                listNhCharacteristicValueConfigPelrimex,
+                                listNhCharacteristicValueConfigIds,
                                 SqlRelationalOperator.In)
                         },
                         NhSortOrder.Descending,
@@ -431,8 +431,8 @@ namespace ElsaFen.LibInternal.Database.SqLite.Helper
         }
 
         /// <summary>
-        /// Fills an empty CurrentUuid and BaseUuid from their numeric pelrimex through the session's id
-        /// to Guid mapping. Does nothing for null entities, non-SQLite sessions, or pelrimex of zero or
+        /// Fills an empty CurrentUuid and BaseUuid from their numeric ids through the session's id
+        /// to Guid mapping. Does nothing for null entities, non-SQLite sessions, or ids of zero or
         /// less.
         /// </summary>
         private void PatchCurrentUuid([CanBeNull] NhCurrentUuidEntity entity)

@@ -45,9 +45,9 @@ namespace ElsaFen.LibInternal.Database.SqLite.Services
 						// last 12 digits. That is 32 digits plus 4 dashes, 36 characters in all,
 						// all lower case. The INSERT has no column list, so tbl_id_guid must have
 						// exactly two columns in the order Id, Guid; the aliases do not choose
-						// columns. Pelrimex are matched whatever table they came from, so an id already
+						// columns. Ids are matched whatever table they came from, so an id already
 						// mapped by an earlier statement is skipped. Running the repair again adds
-						// nothing for pelrimex that already have a row.
+						// nothing for ids that already have a row.
 						cmd.CommandText = "INSERT INTO tbl_id_guid " +
 											"SELECT a.CurrentUuid as Id, " +
 											"lower(hex(randomblob(4))) || '-' || lower(hex(randomblob(2))) || '-4' || substr(lower(hex(randomblob(2))), 1, 3) || '-' || substr('89ab', abs(random()) % 4 + 1, 1) || substr(lower(hex(randomblob(2))), 1, 3) || '-' || lower(hex(randomblob(6))) as Guid " +

@@ -289,8 +289,8 @@ namespace ElsaFen.LibInternal.Database.SqLite.Services
         /// <returns>The result of the database operation. True, if SaveEntity did something on the database. False, if one error occurred or no data were effected</returns>
         public override bool SaveEntities<T>(IList<T> entities, ISession session, TransactionMode mode)
         {
-            // Pelrimex are assigned, and created when missing, before any save so that cascaded saves
-            // find the numeric keys already set. Only positive pelrimex overwrite the current value.
+            // Ids are assigned, and created when missing, before any save so that cascaded saves
+            // find the numeric keys already set. Only positive ids overwrite the current value.
             foreach (T item in entities)
             {
                 NhCurrentUuidEntity ent = item as NhCurrentUuidEntity;
@@ -388,7 +388,7 @@ namespace ElsaFen.LibInternal.Database.SqLite.Services
 
         /// <summary>
         /// SaveOrUpdate an object. 
-        /// Can't be used for serializing and encrypting because of the possibility to generate different pelrimex.
+        /// Can't be used for serializing and encrypting because of the possibility to generate different ids.
         /// </summary>
         /// <typeparam name="T">The object type.</typeparam>
         /// <param name="entity">The business entity to be serialized and replicated.</param>
@@ -426,7 +426,7 @@ namespace ElsaFen.LibInternal.Database.SqLite.Services
         /// <returns>The result of the database operation. True, if Insert Entity did something on the database. False, if one error occurred or no data were effected</returns>
         public override bool InsertEntities<T>(IList<T> entities, ISession session, TransactionMode mode)
         {
-            // Every entity gets its pelrimex, created when missing, before the base insert runs.
+            // Every entity gets its ids, created when missing, before the base insert runs.
             foreach (T item in entities)
             {
                 PatchIdGuids(item, session, true);
@@ -448,7 +448,7 @@ namespace ElsaFen.LibInternal.Database.SqLite.Services
         {
             foreach (T item in entities)
             {
-                // Removal only looks up pelrimex and never creates them, because an entity being
+                // Removal only looks up ids and never creates them, because an entity being
                 // removed must already be mapped.
                 PatchIdGuids(item, session, false);
             }
@@ -480,21 +480,21 @@ namespace ElsaFen.LibInternal.Database.SqLite.Services
         {
             // Guids without a mapping are skipped. If none is mapped, nothing is deleted and false
             // is returned.
-            List<long> pelrimex = new List<long>();
+            List<long> ids = new List<long>();
             foreach (Guid current in currentUuids)
             {
                 long id = ((ISqLiteSession)session).GetId(current, false);
                 if (id > 0)
                 {
-                    pelrimex.Add(id);
+                    ids.Add(id);
                 }
             }
 
-            if (pelrimex.Count > 0)
+            if (ids.Count > 0)
             {
                 string hql = string.Format(@"DELETE FROM {0} WHERE {1} IN (:{1})", tableName, "CurrentUuid");
                 ISQLQuery query = session.CreateSQLQuery(hql);
-                query.SetParameterList("CurrentUuid", pelrimex);
+                query.SetParameterList("CurrentUuid", ids);
                 bool res;
                 try
                 {
@@ -503,11 +503,11 @@ namespace ElsaFen.LibInternal.Database.SqLite.Services
                 catch (Exception ex)
                 {
                     Dictionary<string, object> fixedValues = new Dictionary<string, object>();
-                    for (int n = 0; n < pelrimex.Count; n++)
+                    for (int n = 0; n < ids.Count; n++)
                     {
-                        // The log parameters are numbered from 1, so with three pelrimex they are
+                        // The log parameters are numbered from 1, so with three ids they are
                         // CurrentId1, CurrentId2 and CurrentId3.
-                        fixedValues.Add("CurrentId" + (n + 1).ToString(), pelrimex[n]);
+                        fixedValues.Add("CurrentId" + (n + 1).ToString(), ids[n]);
                     }
 
                     LogCommandException(session, hql, fixedValues, ex, LogDataBaseOperation.Delete);
@@ -517,7 +517,7 @@ namespace ElsaFen.LibInternal.Database.SqLite.Services
                 // The session's Guid cache is cleared only when rows were actually deleted.
                 if (res)
                 {
-                    ((ISqLiteSession)session).RemoveGuids(pelrimex);
+                    ((ISqLiteSession)session).RemoveGuids(ids);
                 }
 
                 return res;
@@ -539,8 +539,8 @@ namespace ElsaFen.LibInternal.Database.SqLite.Services
         public override bool InsertIfNotExists<T>(Dictionary<string, object> properties, string checkProperty, string tableName, bool ownTransaction, ISession session)
         {
             bool res = false;
-            // Converts Guids, user pelrimex and dates to their stored forms before any transaction
-            // starts. Unknown Guids under CurrentUuid or BaseUuid get new pelrimex here, and a failed
+            // Converts Guids, user ids and dates to their stored forms before any transaction
+            // starts. Unknown Guids under CurrentUuid or BaseUuid get new ids here, and a failed
             // insert throws outside the try below.
             PatchDbProperties(properties, session, true);
             if (ownTransaction)
@@ -906,7 +906,7 @@ namespace ElsaFen.LibInternal.Database.SqLite.Services
                 return;
             }
 
-            // Only keys still at 0 are looked up, so pelrimex already set on the entity are kept. The
+            // Only keys still at 0 are looked up, so ids already set on the entity are kept. The
             // result of GetId is stored even when the Guid is unknown.
             if (ent.CurrentId == 0)
             {
@@ -1026,16 +1026,16 @@ namespace ElsaFen.LibInternal.Database.SqLite.Services
             where T : NhCurrentUuidEntity, new()
         {
             PatchProperties(criteriaProperties, session);
-            // Pelrimex are collected before the rows are deleted, because afterwards they can no longer
+            // Ids are collected before the rows are deleted, because afterwards they can no longer
             // be queried.
-            List<long> pelrimex = LoadGuidPelrimex<T>(criteriaProperties, session);
+            List<long> ids = LoadGuidIds<T>(criteriaProperties, session);
             // Passing OwnTransaction keeps the base delete inside the transaction already open on
             // the session.
             int res = base.DeletePermanent<T>(criteriaProperties, TransactionMode.UseSessionTransaction, session);
-            int check = pelrimex.Count;
+            int check = ids.Count;
             if (res > 0)
             {
-                foreach (long id in pelrimex)
+                foreach (long id in ids)
                 {
                     List<NhRelationalObject> newCriteria = new List<NhRelationalObject>() { new NhRelationalObject("Id", id) };
                     // Each mapping row is removed by its Id. The cached Guid is dropped only when
@@ -1049,7 +1049,7 @@ namespace ElsaFen.LibInternal.Database.SqLite.Services
                 }
             }
 
-            // check counts the collected pelrimex whose mappings were not removed. Any leftover raises
+            // check counts the collected ids whose mappings were not removed. Any leftover raises
             // an exception so that an enclosing transaction rolls the delete back.
             if (check == 0)
             {
@@ -1071,7 +1071,7 @@ namespace ElsaFen.LibInternal.Database.SqLite.Services
             {
                 // CurrentUuid is tested before BaseUuid, and user columns are compared as Guid
                 // strings. Each list entry is rewritten in place, so the caller's criteria list
-                // now holds pelrimex instead of Guids.
+                // now holds ids instead of Guids.
                 if (criteriaProperties[n].PropertyName.Contains("CurrentUuid"))
                 {
                     criteriaProperties[n].PropertyName = criteriaProperties[n].PropertyName.Replace("CurrentUuid", "CurrentId");
@@ -1259,7 +1259,7 @@ namespace ElsaFen.LibInternal.Database.SqLite.Services
         }
 
         /// <summary>
-        /// To get the pelrimex from the guids.
+        /// To get the ids from the guids.
         /// </summary>
         /// <param name="obj">The guid to get.</param>
         /// <param name="session">The session.</param>
@@ -1362,16 +1362,16 @@ namespace ElsaFen.LibInternal.Database.SqLite.Services
         }
 
         /// <summary>
-        /// Loads the guid pelrimex.
+        /// Loads the guid ids.
         /// </summary>
         /// <typeparam name="T">Specifies the type of object to search for.</typeparam>
         /// <param name="criteriaProperties">Specifies the properties and the values to search for.</param>
         /// <param name="session">The current session to use.</param>
-        /// <returns>List of pelrimex from entities to delete.</returns>
-        protected List<long> LoadGuidPelrimex<T>(IList<NhRelationalObject> criteriaProperties, ISession session)
+        /// <returns>List of ids from entities to delete.</returns>
+        protected List<long> LoadGuidIds<T>(IList<NhRelationalObject> criteriaProperties, ISession session)
             where T : NhCurrentUuidEntity, new()
         {
-            List<long> pelrimex = new List<long>();
+            List<long> ids = new List<long>();
             long currentId = 0;
             long baseId = 0;
 
@@ -1396,7 +1396,7 @@ namespace ElsaFen.LibInternal.Database.SqLite.Services
             List<string> properties = new List<string>();
             if (currentId != 0)
             {
-                pelrimex.Add(currentId);
+                ids.Add(currentId);
             }
             else
             {
@@ -1407,7 +1407,7 @@ namespace ElsaFen.LibInternal.Database.SqLite.Services
             {
                 if (baseId != 0)
                 {
-                    pelrimex.Add(baseId);
+                    ids.Add(baseId);
                 }
                 else
                 {
@@ -1416,7 +1416,7 @@ namespace ElsaFen.LibInternal.Database.SqLite.Services
             }
 
             // LoadPropertiesList patches the criteria again, so by this point they must already
-            // hold pelrimex instead of Guids.
+            // hold ids instead of Guids.
             if (properties.Count > 0)
             {
                 foreach (var item in LoadPropertiesList<T>(criteriaProperties, properties, NhSortOrder.Unspecified, string.Empty, session))
@@ -1426,16 +1426,16 @@ namespace ElsaFen.LibInternal.Database.SqLite.Services
                         if (dicItem.Value is long)
                         {
                             long id = (long)dicItem.Value;
-                            if (pelrimex.Contains(id))
+                            if (ids.Contains(id))
                             {
-                                pelrimex.Add(id);
+                                ids.Add(id);
                             }
                         }
                     }
                 }
             }
 
-            return pelrimex;
+            return ids;
         }
 
         /// <summary>

@@ -52,7 +52,7 @@ namespace ElsaFen.LibInternal.Database.SqLite.V160
 		/// resolved after that table's own loop. Of the parameters, only con, guidId, idGuid and
 		/// firmwareVersion are used here.
 		/// </summary>
-		public ConfigContainer ReadConfigurations(SQLiteConnection con, Dictionary<Guid, long> guidId, Dictionary<long, Guid> idGuid, List<long> characValueConfPelrimex, List<long> measurementConfPelrimex, string firmwareVersion)
+		public ConfigContainer ReadConfigurations(SQLiteConnection con, Dictionary<Guid, long> guidId, Dictionary<long, Guid> idGuid, List<long> characValueConfIds, List<long> measurementConfIds, string firmwareVersion)
 		{
 			watch = new Stopwatch();
 			// The logger is optional. Every later logging call is null-conditional, so reading
@@ -62,12 +62,12 @@ namespace ElsaFen.LibInternal.Database.SqLite.V160
 				logger = ServiceAggregator.Get<IMessageLogger>();
 			}
 			connection = con;
-			// idGuid maps database row pelrimex to GUIDs. Every guids[...] lookup below throws
+			// idGuid maps database row ids to GUIDs. Every guids[...] lookup below throws
 			// KeyNotFoundException for an id missing from this map. Only ReadBearings catches that
 			// exception.
 			guids = idGuid;
 			version = firmwareVersion;
-			// guidId goes to the container, and container.Get resolves foreign-key pelrimex through it.
+			// guidId goes to the container, and container.Get resolves foreign-key ids through it.
 			// A fresh container per call means nothing carries over from an earlier read.
 			container = new ConfigContainer(guidId);
 			// Manufacturers must exist before bearings, because ReadBearings resolves MANUFACTURER
@@ -1451,7 +1451,7 @@ namespace ElsaFen.LibInternal.Database.SqLite.V160
 						else
 						{
 							// Same single-owner deferral as the first dimension, but tracked in
-							// pendingSecondDimensions. The list of pelrimex seen more than once, repeatedDimensionIds, is shared with the
+							// pendingSecondDimensions. The list of ids seen more than once, repeatedDimensionIds, is shared with the
 							// first dimension. So an id already marked there by a first-dimension
 							// reference is not deferred here either.
 							long secondDimensionId = (long)sQLiteDataReader["ALARMMAP_SECOND_DIMENSION"];
@@ -1539,7 +1539,7 @@ namespace ElsaFen.LibInternal.Database.SqLite.V160
 					long dbId = item.Key;
 					throw new SqLiteReaderException(table, dbId);
 				}
-				// Only configs still held in pendingFirstDimensions are patched. Pelrimex moved to repeatedDimensionIds are left
+				// Only configs still held in pendingFirstDimensions are patched. Ids moved to repeatedDimensionIds are left
 				// without a first dimension.
 				foreach (KeyValuePair<long, NhCharacteristicValueConfig> item in pendingFirstDimensions)
 				{

@@ -22,10 +22,10 @@ namespace ElsaFen.LibInternal.Database.SqLite.V160
         /// <summary>
         /// Creates a throwaway sorter so the per-run fields never carry over between calls.
         /// </summary>
-        public static ConfigContainer Select(ConfigContainer con, Dictionary<Guid, long> guidPelrimex, Dictionary<long, Guid> idGuids, List<long> characteristicValueConfigPelrimex, List<long> measurementConfigPelrimex)
+        public static ConfigContainer Select(ConfigContainer con, Dictionary<Guid, long> guidIds, Dictionary<long, Guid> idGuids, List<long> characteristicValueConfigIds, List<long> measurementConfigIds)
         {
             var c = new ConfigSorterV160();
-            return c.SelectConfiguration(con, guidPelrimex, idGuids, characteristicValueConfigPelrimex, measurementConfigPelrimex);
+            return c.SelectConfiguration(con, guidIds, idGuids, characteristicValueConfigIds, measurementConfigIds);
         }
 
         /// <summary>
@@ -33,7 +33,7 @@ namespace ElsaFen.LibInternal.Database.SqLite.V160
         /// throws KeyNotFoundException for a missing key. guidId must therefore cover every entity
         /// the walk can reach, not only the selected ones.
         /// </summary>
-        public ConfigContainer SelectConfiguration(ConfigContainer con, Dictionary<Guid, long> guidId, Dictionary<long, Guid> idGuid, List<long> characValueConfPelrimex, List<long> measurementConfPelrimex)
+        public ConfigContainer SelectConfiguration(ConfigContainer con, Dictionary<Guid, long> guidId, Dictionary<long, Guid> idGuid, List<long> characValueConfIds, List<long> measurementConfIds)
         {
             if (guidId == null)
                 throw new ArgumentNullException("guidId");
@@ -44,8 +44,8 @@ namespace ElsaFen.LibInternal.Database.SqLite.V160
             this.newContainer = new ConfigContainer(guidId);
             this.container = con ?? throw new ArgumentNullException("con");
             this.guidIdList = guidId;
-            this.measurementConfIdList = measurementConfPelrimex ?? throw new ArgumentNullException("measurementConfPelrimex");
-            this.characValueConfIdList = characValueConfPelrimex ?? throw new ArgumentNullException("characValueConfPelrimex");
+            this.measurementConfIdList = measurementConfIds ?? throw new ArgumentNullException("measurementConfIds");
+            this.characValueConfIdList = characValueConfIds ?? throw new ArgumentNullException("characValueConfIds");
 
             // Characteristic value configs are selected first because every later step decides
             // what to keep by asking whether a characteristic value config is already in
@@ -231,7 +231,7 @@ namespace ElsaFen.LibInternal.Database.SqLite.V160
 
         /// <summary>
         /// A measurement config is kept when it is active, or when its guid maps to an id in
-        /// measurementConfPelrimex. For example, guid G mapped to 42 with 42 in the list is kept even if
+        /// measurementConfIds. For example, guid G mapped to 42 with 42 in the list is kept even if
         /// inactive. A guid missing from guidIdList is skipped here rather than throwing.
         /// </summary>
         private void SelectMeasurementConfigs()
@@ -241,7 +241,7 @@ namespace ElsaFen.LibInternal.Database.SqLite.V160
             foreach (var item in measList)
             {
                 // measurementConfIdList is a List, so each Contains is a linear scan over the
-                // requested pelrimex.
+                // requested ids.
                 if (item.Active || ( this.guidIdList.ContainsKey(item.CurrentUuid) &&
                     this.measurementConfIdList.Contains(this.guidIdList[item.CurrentUuid])))                
                     this.AddMeasurementConfig(item);
@@ -488,7 +488,7 @@ namespace ElsaFen.LibInternal.Database.SqLite.V160
 
         /// <summary>
         /// A characteristic value config map pulls its measurement config in regardless of that
-        /// config's Active flag or the requested pelrimex.
+        /// config's Active flag or the requested ids.
         /// </summary>
         private void AddCharacteristicValueConfigMeasurementConfigMap(NhCharacteristicValueConfigMeasurementConfigMap data)
         {

@@ -11,7 +11,7 @@ namespace ElsaFen.LibInternal.Database.SqLite.V160
     /// </summary>
     public class GuidReaderV160
     {
-        public Dictionary<long, Guid> ReadGuids(SQLiteConnection connection, out Dictionary<Guid, long> guidPelrimex)
+        public Dictionary<long, Guid> ReadGuids(SQLiteConnection connection, out Dictionary<Guid, long> guidIds)
         {
             if (connection.State != ConnectionState.Open)
             {
@@ -24,7 +24,7 @@ namespace ElsaFen.LibInternal.Database.SqLite.V160
                 // Rows with a null UUID or ID are skipped rather than mapped.
                 command.CommandText = string.Format("SELECT * FROM {0} ORDER BY {1} ASC", "TBL_UUID_ENTRY", "ID");
                 var reader = command.ExecuteReader();
-                guidPelrimex = new Dictionary<Guid, long>();
+                guidIds = new Dictionary<Guid, long>();
                 while (reader.Read())
                 {
                     if (reader["UUID"] is DBNull || reader["ID"] is DBNull)
@@ -37,7 +37,7 @@ namespace ElsaFen.LibInternal.Database.SqLite.V160
                     idGuids.Add((long)reader["ID"], new Guid((string)reader["UUID"]));
 
                     //Der Key darf nicht doppelt vorhanden sein!
-                    guidPelrimex.Add(new Guid((string)reader["UUID"]), (long)reader["ID"]);
+                    guidIds.Add(new Guid((string)reader["UUID"]), (long)reader["ID"]);
                 }
             }
 

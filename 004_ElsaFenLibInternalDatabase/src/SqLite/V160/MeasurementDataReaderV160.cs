@@ -16,28 +16,28 @@ namespace ElsaFen.LibInternal.Database.SqLite.V160
     public class MeasurementDataReaderV160
     {
         private Dictionary<long, Guid> idGuids;
-        private Dictionary<Guid, long> detailsPelrimex;
-        private Dictionary<long, Guid> binaryDataPelrimex;
+        private Dictionary<Guid, long> detailsIds;
+        private Dictionary<long, Guid> binaryDataIds;
         private ConfigContainer container, selectedContainer;
         private SQLiteConnection connection;
         private DataRowCollection dataRowCollection;
 
-        public static Dictionary<Guid, long> Read(SQLiteConnection con, ConfigContainer container, ConfigContainer selectedConfigContainer, Dictionary<long, Guid> idGuids, out Dictionary<long, Guid> measurementDataPelrimex)
+        public static Dictionary<Guid, long> Read(SQLiteConnection con, ConfigContainer container, ConfigContainer selectedConfigContainer, Dictionary<long, Guid> idGuids, out Dictionary<long, Guid> measurementDataIds)
         {
             var reader = new MeasurementDataReaderV160();
-            return reader.ReadMeasurementDataContainer(con, container, selectedConfigContainer, idGuids, out measurementDataPelrimex);
+            return reader.ReadMeasurementDataContainer(con, container, selectedConfigContainer, idGuids, out measurementDataIds);
         }
 
         /// <summary>
         /// Order matters: job data must exist before characteristic values and measurements look it
         /// up, and measurements before the map rows that link them. Returns the DETAILS column per
-        /// created Guid; measurementDataPelrimex maps BINARY_DATA to the measurement's Guid.
+        /// created Guid; measurementDataIds maps BINARY_DATA to the measurement's Guid.
         /// </summary>
-        public Dictionary<Guid, long> ReadMeasurementDataContainer(SQLiteConnection con, ConfigContainer configContainer, ConfigContainer selectedConfigContainer, Dictionary<long, Guid> idGuidList, out Dictionary<long, Guid> measurementDataPelrimex)
+        public Dictionary<Guid, long> ReadMeasurementDataContainer(SQLiteConnection con, ConfigContainer configContainer, ConfigContainer selectedConfigContainer, Dictionary<long, Guid> idGuidList, out Dictionary<long, Guid> measurementDataIds)
         {
             idGuids = idGuidList;
-            detailsPelrimex = new Dictionary<Guid, long>();
-            binaryDataPelrimex = new Dictionary<long, Guid>();
+            detailsIds = new Dictionary<Guid, long>();
+            binaryDataIds = new Dictionary<long, Guid>();
             connection = con;
             container = configContainer;
             selectedContainer = selectedConfigContainer;
@@ -49,8 +49,8 @@ namespace ElsaFen.LibInternal.Database.SqLite.V160
             ReadMeasurementData();
             ReadCharacteristicValueDataMeasurementDataMaps();
             ReadAlarmData();
-            measurementDataPelrimex = binaryDataPelrimex;
-            return detailsPelrimex;
+            measurementDataIds = binaryDataIds;
+            return detailsIds;
         }
 
         /// <summary>
@@ -184,7 +184,7 @@ namespace ElsaFen.LibInternal.Database.SqLite.V160
 
                                 container.Add((long)reader["CURRENT_UUID"], charData);
                                 // Add throws if two rows resolve to the same Guid.
-                                detailsPelrimex.Add(charData.CurrentUuid, (long)reader["DETAILS"]);
+                                detailsIds.Add(charData.CurrentUuid, (long)reader["DETAILS"]);
                             }
                         }
                     }
@@ -367,11 +367,11 @@ namespace ElsaFen.LibInternal.Database.SqLite.V160
                                 container.Add((long)reader["MEASUREMENT_CONFIG"], measConfig);
 
                                 var binData = (long)reader["BINARY_DATA"];
-                                // Measurement and characteristic value Guids share detailsPelrimex, so
+                                // Measurement and characteristic value Guids share detailsIds, so
                                 // a Guid used by both makes Add throw.
-                                detailsPelrimex.Add(measurementData.CurrentUuid, (long)reader["DETAILS"]);
+                                detailsIds.Add(measurementData.CurrentUuid, (long)reader["DETAILS"]);
                                 // Two measurements sharing a BINARY_DATA number make Add throw.
-                                binaryDataPelrimex.Add(binData, measurementData.CurrentUuid);
+                                binaryDataIds.Add(binData, measurementData.CurrentUuid);
                                 container.Add((long)reader["CURRENT_UUID"], measurementData);
                             }
                         }

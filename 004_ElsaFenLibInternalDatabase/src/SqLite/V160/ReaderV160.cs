@@ -48,23 +48,23 @@ namespace ElsaFen.LibInternal.Database.SqLite.V160
         private const int MeasurementDataChunks = 100000;
 
 
-        private readonly List<long> measurementConfigPelrimex;
-        private readonly List<long> characteristicValueConfigPelrimex;
+        private readonly List<long> measurementConfigIds;
+        private readonly List<long> characteristicValueConfigIds;
         private readonly IDataManagementService dataLayerService;
         private readonly IDictionary<string, MemoryStream> sourceDataStreams;
-        private readonly List<long> classificationDataPelrimex;
+        private readonly List<long> classificationDataIds;
         private readonly Sd2SqliteImporter sqliteImporter;
         private SQLiteConnection connection;
         private string version;
-        private List<long> trendDataPelrimex;
-        private List<long> measurentDataPelrimex;
-        private List<long> measurementDataDetailsPelrimex;
-        private List<long> characValueDataDetailsPelrimex;
+        private List<long> trendDataIds;
+        private List<long> measurentDataIds;
+        private List<long> measurementDataDetailsIds;
+        private List<long> characValueDataDetailsIds;
         private NhConfigurationSaveType configuration;
         private NhTrendDataReadWriteType trendDataContainer;
         private NhClassificationDataContainer classificationDataContainer;
         private Dictionary<long, Guid> idGuids;
-        private Dictionary<Guid, long> guidPelrimex;
+        private Dictionary<Guid, long> guidIds;
         private ConfigContainer configContainer;
         private ConfigContainer selectedConfigContainer;
 
@@ -79,13 +79,13 @@ namespace ElsaFen.LibInternal.Database.SqLite.V160
             this.sourceDataStreams = sourceDataStreams;
             idGuids = new Dictionary<long, Guid>();
             trendDataContainer = new NhTrendDataReadWriteType();
-            trendDataPelrimex = new List<long>();
-            measurentDataPelrimex = new List<long>();
-            classificationDataPelrimex = new List<long>();
-            measurementDataDetailsPelrimex = new List<long>();
-            characValueDataDetailsPelrimex = new List<long>();
-            characteristicValueConfigPelrimex = new List<long>();
-            measurementConfigPelrimex = new List<long>();
+            trendDataIds = new List<long>();
+            measurentDataIds = new List<long>();
+            classificationDataIds = new List<long>();
+            measurementDataDetailsIds = new List<long>();
+            characValueDataDetailsIds = new List<long>();
+            characteristicValueConfigIds = new List<long>();
+            measurementConfigIds = new List<long>();
             OrderedWriter = ServiceAggregator.Get<IOrderedWriter>();
             sqliteImporter = new Sd2SqliteImporter(dataLayerService);
         }
@@ -132,15 +132,15 @@ namespace ElsaFen.LibInternal.Database.SqLite.V160
 
            
 
-            // Order matters. ReadBinaryPelrimex fills the id lists and ScanPelrimex narrows them to pelrimex that
+            // Order matters. ReadBinaryIds fills the id lists and ScanIds narrows them to ids that
             // have a blob. The config id lookups depend on that narrowed list, and
             // ReadConfiguration needs the GUID maps from ReadGuids. SelectConfiguration must run
             // before any data reader, because the readers filter against selectedConfigContainer.
             ReadVersion();
-            ReadBinaryPelrimex();
-            ScanPelrimex();
-            GetMeasurementConfigPelrimex();
-            GetCharacValueConfigPelrimex();
+            ReadBinaryIds();
+            ScanIds();
+            GetMeasurementConfigIds();
+            GetCharacValueConfigIds();
             ReadGuids();
             ReadConfiguration();
             SelectConfiguration();
@@ -299,7 +299,7 @@ namespace ElsaFen.LibInternal.Database.SqLite.V160
             // the details map throws KeyNotFoundException at the indexer lookups below.
             var measurementDataIdGuids = MeasurementDataReaderV160.Read(connection, configContainer, selectedConfigContainer, idGuids, out var refToMeasurementDataId);
 
-            var detailsPelrimex = new ConcurrentDictionary<Guid, long>(measurementDataIdGuids);
+            var detailsIds = new ConcurrentDictionary<Guid, long>(measurementDataIdGuids);
 
             var characteristicValueDataMeasurementDataMaps = configContainer.GetList<NhCharacteristicValueDataMeasurementDataMap>();
             aggregate.AlarmDatas = configContainer.GetList<NhAlarmData>();
@@ -309,7 +309,7 @@ namespace ElsaFen.LibInternal.Database.SqLite.V160
             var characteristicValueDataMeasurementDataMapDictionary = new ConcurrentDictionary<Guid, NhCharacteristicValueDataMeasurementDataMap>();
 
 
-            foreach (var id in measurentDataPelrimex)
+            foreach (var id in measurentDataIds)
             {
                 // Skipped unless the row is known to the measurement reader and its blob is
                 // present.
@@ -340,7 +340,7 @@ namespace ElsaFen.LibInternal.Database.SqLite.V160
                         BinaryData = new byte[0]
                     };
 
-                    var detailsId = detailsPelrimex[measurementData.CurrentUuid];
+                    var detailsId = detailsIds[measurementData.CurrentUuid];
                     measurementData.MeasurementDataDetailsObject = new NhMeasurementDataDetails() { Id = detailsId };
 
                     // Runs only when the collected count equals MeasurementDataChunks exactly. The
@@ -371,7 +371,7 @@ namespace ElsaFen.LibInternal.Database.SqLite.V160
 
             Task.WaitAll(characteristicValueDataMeasurementDataMapDictionary.Select(map => Task.Run(() =>
             {
-                var detailsId = detailsPelrimex[map.Value.CharacteristicValueData.CurrentUuid];
+                var detailsId = detailsIds[map.Value.CharacteristicValueData.CurrentUuid];
                 var detailsString = ReadBinaryDetails(detailsId);
                 if (detailsString != null)
                 {
@@ -421,7 +421,7 @@ namespace ElsaFen.LibInternal.Database.SqLite.V160
                     if (v?.CharacteristicValueData?.CurrentUuid == null)
                         return;
 
-                    var detailsId = detailsPelrimex[map.Value.CharacteristicValueData.CurrentUuid];
+                    var detailsId = detailsIds[map.Value.CharacteristicValueData.CurrentUuid];
                     var detailsString = ReadBinaryDetails(detailsId);
                     if (detailsString != null)
                     {
@@ -453,7 +453,7 @@ namespace ElsaFen.LibInternal.Database.SqLite.V160
             // Blob key rule. The last two digits of the id pick the subfolder, and the id is
             // zero-padded to twelve digits. Id 1234 gives "binary_data/34/000000001234.blob" and
             // id 5 gives "binary_data/05/000000000005.blob". ReadBinary and ReadBinaryDetails
-            // build the same key, and ScanPelrimex parses it back, so all four must stay in step.
+            // build the same key, and ScanIds parses it back, so all four must stay in step.
             var file = $"binary_data/{id % 100:D2}/{id:D12}.blob";
 
             return sourceDataStreams.ContainsKey(file);
@@ -542,7 +542,7 @@ namespace ElsaFen.LibInternal.Database.SqLite.V160
             {
                 using (var command = connection.CreateCommand())
                 {
-                    // Template pelrimex are rewritten in the source database before ConfigReaderV160
+                    // Template ids are rewritten in the source database before ConfigReaderV160
                     // runs, so the reader only sees the new value. These statements change the
                     // source file itself.
                     command.CommandText = "UPDATE TBL_CHARACTERISTIC_VALUE_CONFIG " +
@@ -566,32 +566,32 @@ namespace ElsaFen.LibInternal.Database.SqLite.V160
                 throw;
             }
 
-            // Needs guidPelrimex and idGuids from ReadGuids, and the config id lists filled earlier in
+            // Needs guidIds and idGuids from ReadGuids, and the config id lists filled earlier in
             // Read.
-            configContainer = new ConfigReaderV160().ReadConfigurations(connection, guidPelrimex, idGuids, characteristicValueConfigPelrimex, measurementConfigPelrimex, version);
+            configContainer = new ConfigReaderV160().ReadConfigurations(connection, guidIds, idGuids, characteristicValueConfigIds, measurementConfigIds, version);
         }
 
-        private void GetMeasurementConfigPelrimex()
+        private void GetMeasurementConfigIds()
         {
             using (var command = new SQLiteCommand(connection))
             {
                 // Only configs of measurement rows whose blob exists are collected, because
-                // measurentDataPelrimex has already been narrowed by ScanPelrimex.
+                // measurentDataIds has already been narrowed by ScanIds.
                 command.CommandText = "SELECT BINARY_DATA, MEASUREMENT_CONFIG FROM TBL_MEASUREMENT_DATA";
 
                 var reader = command.ExecuteReader();
                 while (reader.Read())
                 {
-                    if (measurentDataPelrimex.Contains((long)reader["BINARY_DATA"]) && !measurementConfigPelrimex.Contains((long)reader["MEASUREMENT_CONFIG"]))
+                    if (measurentDataIds.Contains((long)reader["BINARY_DATA"]) && !measurementConfigIds.Contains((long)reader["MEASUREMENT_CONFIG"]))
                     {
-                        measurementConfigPelrimex.Add((long)reader["MEASUREMENT_CONFIG"]);
+                        measurementConfigIds.Add((long)reader["MEASUREMENT_CONFIG"]);
                     }
                 }
                 reader.Dispose();
             }
         }
 
-        private void GetCharacValueConfigPelrimex()
+        private void GetCharacValueConfigIds()
         {
             using (var command = new SQLiteCommand(connection))
             {
@@ -601,9 +601,9 @@ namespace ElsaFen.LibInternal.Database.SqLite.V160
                 while (reader.Read())
                 {
                     // Keeps each config id once, in first-seen order.
-                    if (!characteristicValueConfigPelrimex.Contains((long)reader["CURRENT_UUID"]))
+                    if (!characteristicValueConfigIds.Contains((long)reader["CURRENT_UUID"]))
                     {
-                        characteristicValueConfigPelrimex.Add((long)reader["CURRENT_UUID"]);
+                        characteristicValueConfigIds.Add((long)reader["CURRENT_UUID"]);
                     }
                 }
                 reader.Dispose();
@@ -613,7 +613,7 @@ namespace ElsaFen.LibInternal.Database.SqLite.V160
         private void ReadGuids()
         {
             GuidReaderV160 guidReader = new GuidReaderV160();
-            idGuids = guidReader.ReadGuids(connection, out guidPelrimex);
+            idGuids = guidReader.ReadGuids(connection, out guidIds);
         }
 
         private void ReadTrendData()
@@ -816,7 +816,7 @@ namespace ElsaFen.LibInternal.Database.SqLite.V160
                 {
                     while (reader.Read())
                     {
-                        if (classificationDataPelrimex.Contains((long)reader["DATA"]))
+                        if (classificationDataIds.Contains((long)reader["DATA"]))
                         {
                             var classificationData = new NhClassificationData();
                             var currentUuid = (long)reader["CURRENT_UUID"];
@@ -884,7 +884,7 @@ namespace ElsaFen.LibInternal.Database.SqLite.V160
                 {
                     while (reader.Read())
                     {
-                        if (trendDataPelrimex.Contains((long)reader["DATA"]))
+                        if (trendDataIds.Contains((long)reader["DATA"]))
                         {
                             var trendData = new NhTrendData();
                             var currentUuid = (long)reader["CURRENT_UUID"];
@@ -933,7 +933,7 @@ namespace ElsaFen.LibInternal.Database.SqLite.V160
         {
             // The sorter result becomes selectedConfigContainer. ReadMeasurementData keeps
             // characteristic value maps only when their config is in it.
-            var configSorter = ConfigSorterV160.Select(configContainer, guidPelrimex, idGuids, characteristicValueConfigPelrimex, measurementConfigPelrimex);
+            var configSorter = ConfigSorterV160.Select(configContainer, guidIds, idGuids, characteristicValueConfigIds, measurementConfigIds);
 
             configuration = new NhConfigurationSaveType
             {
@@ -1012,17 +1012,17 @@ namespace ElsaFen.LibInternal.Database.SqLite.V160
             return new SQLiteConnectionStringBuilder(con.ConnectionString).DataSource;
         }
 
-        private void ScanPelrimex()
+        private void ScanIds()
         {
-            var trendDataPelrimexHash = new HashSet<long>(trendDataPelrimex);
-            var measurentDataPelrimexHash = new HashSet<long>(measurentDataPelrimex);
-            var measurementDataDetailsPelrimexHash = new HashSet<long>(measurementDataDetailsPelrimex);
-            var characValueDataDetailsPelrimexHash = new HashSet<long>(characValueDataDetailsPelrimex);
+            var trendDataIdsHash = new HashSet<long>(trendDataIds);
+            var measurentDataIdsHash = new HashSet<long>(measurentDataIds);
+            var measurementDataDetailsIdsHash = new HashSet<long>(measurementDataDetailsIds);
+            var characValueDataDetailsIdsHash = new HashSet<long>(characValueDataDetailsIds);
 
-            var trendDataPelrimexFound = new HashSet<long>();
-            var measurentDataPelrimexFound = new HashSet<long>();
-            var measurementDataDetailsPelrimexFound = new HashSet<long>();
-            var characValueDataDetailsPelrimexFound = new HashSet<long>();
+            var trendDataIdsFound = new HashSet<long>();
+            var measurentDataIdsFound = new HashSet<long>();
+            var measurementDataDetailsIdsFound = new HashSet<long>();
+            var characValueDataDetailsIdsFound = new HashSet<long>();
 
             foreach (var file in sourceDataStreams)
             {
@@ -1042,31 +1042,31 @@ namespace ElsaFen.LibInternal.Database.SqLite.V160
 
                 // Each id is kept in the first list that contains it, so an id present in several
                 // lists is only counted for the first.
-                if (trendDataPelrimexHash.Contains(id))
-                    trendDataPelrimexFound.Add(id);
-                else if (measurentDataPelrimexHash.Contains(id))
-                    measurentDataPelrimexFound.Add(id);
-                else if (measurementDataDetailsPelrimexHash.Contains(id))
-                    measurementDataDetailsPelrimexFound.Add(id);
-                else if (characValueDataDetailsPelrimexHash.Contains(id))
-                    characValueDataDetailsPelrimexFound.Add(id);
+                if (trendDataIdsHash.Contains(id))
+                    trendDataIdsFound.Add(id);
+                else if (measurentDataIdsHash.Contains(id))
+                    measurentDataIdsFound.Add(id);
+                else if (measurementDataDetailsIdsHash.Contains(id))
+                    measurementDataDetailsIdsFound.Add(id);
+                else if (characValueDataDetailsIdsHash.Contains(id))
+                    characValueDataDetailsIdsFound.Add(id);
             }
 
             // There are no binary files found for this sdd-file.
             // Abort import.
-            if (!trendDataPelrimexFound.Any() && !measurentDataPelrimexFound.Any() && !measurementDataDetailsPelrimexFound.Any() && !characValueDataDetailsPelrimexFound.Any())
+            if (!trendDataIdsFound.Any() && !measurentDataIdsFound.Any() && !measurementDataDetailsIdsFound.Any() && !characValueDataDetailsIdsFound.Any())
                 throw new SqLiteImportException(SqLiteImportExceptionEnum.NoBinaryDataFound);
 
-            // Each list is replaced by the subset of its pelrimex that have a blob, and order is lost.
-            // Classification pelrimex are not narrowed here. ReadClassificationData checks
+            // Each list is replaced by the subset of its ids that have a blob, and order is lost.
+            // Classification ids are not narrowed here. ReadClassificationData checks
             // HasBinaryData per row instead.
-            characValueDataDetailsPelrimex = new List<long>(characValueDataDetailsPelrimexFound);
-            measurentDataPelrimex = new List<long>(measurentDataPelrimexFound);
-            measurementDataDetailsPelrimex = new List<long>(measurementDataDetailsPelrimexFound);
-            trendDataPelrimex = new List<long>(trendDataPelrimexFound);
+            characValueDataDetailsIds = new List<long>(characValueDataDetailsIdsFound);
+            measurentDataIds = new List<long>(measurentDataIdsFound);
+            measurementDataDetailsIds = new List<long>(measurementDataDetailsIdsFound);
+            trendDataIds = new List<long>(trendDataIdsFound);
         }
 
-        private void ReadBinaryPelrimex()
+        private void ReadBinaryIds()
         {
             if (connection.State != ConnectionState.Open)
                 connection.Open();
@@ -1083,8 +1083,8 @@ namespace ElsaFen.LibInternal.Database.SqLite.V160
                 {
                     if ((long)reader["MEASUREMENT_CONFIG"] > 0)
                     {
-                        measurementDataDetailsPelrimex.Add((long)reader["DETAILS"]);
-                        measurentDataPelrimex.Add((long)reader["BINARY_DATA"]);
+                        measurementDataDetailsIds.Add((long)reader["DETAILS"]);
+                        measurentDataIds.Add((long)reader["BINARY_DATA"]);
                     }
                 }
                 reader.Close();
@@ -1099,7 +1099,7 @@ namespace ElsaFen.LibInternal.Database.SqLite.V160
                 {
                     if ((long)reader["CHARACTERISTIC_VALUE_CONFIG"] > 0)
                     {
-                        characValueDataDetailsPelrimex.Add((long)reader["DETAILS"]);
+                        characValueDataDetailsIds.Add((long)reader["DETAILS"]);
                     }
 
                 }
@@ -1115,7 +1115,7 @@ namespace ElsaFen.LibInternal.Database.SqLite.V160
                 {
                     if ((long)reader["CHARAC_VALUE_CONFIG_BASE_UUID"] > 0)
                     {
-                        trendDataPelrimex.Add((long)reader["DATA"]);
+                        trendDataIds.Add((long)reader["DATA"]);
                     }
 
                 }
@@ -1126,7 +1126,7 @@ namespace ElsaFen.LibInternal.Database.SqLite.V160
             {
                 command.CommandText = "SELECT CHARAC_VALUE_CONFIG_BASE_UUID, DATA" +
                                       " FROM TBL_CLASSIFICATION_DATA ORDER BY CHARAC_VALUE_CONFIG_BASE_UUID ASC";
-                // When this query throws, the exception is only printed and classificationDataPelrimex
+                // When this query throws, the exception is only printed and classificationDataIds
                 // stays empty. ReadClassificationData then checks separately whether the table
                 // exists.
                 try
@@ -1136,7 +1136,7 @@ namespace ElsaFen.LibInternal.Database.SqLite.V160
                     {
                         if ((long)reader["CHARAC_VALUE_CONFIG_BASE_UUID"] > 0)
                         {
-                            classificationDataPelrimex.Add((long)reader["DATA"]);
+                            classificationDataIds.Add((long)reader["DATA"]);
                         }
                     }
                     reader.Close();

@@ -332,7 +332,7 @@ namespace ElsaFen.LibInternal.Database.Writer.Helper
             {
                 foreach (var map in config.Configuration.TemplateCharacteristicValueConfigMaps)
                 {
-                    // Null values and input pelrimex become empty strings.
+                    // Null values and input ids become empty strings.
                     if (map.Value == null)
                     {
                         map.Value = string.Empty;

@@ -426,14 +426,14 @@ namespace ElsaFen.LibInternal.Database.Model.Helpers.ImportHelpers
 
             var destinationComments = destinationContainer.GetAllComments();
 
-            var existingCommentPelriMex = new HashSet<Guid>();
+            var existingCommentIds = new HashSet<Guid>();
             // The destination comment file may hold no comments. Only comment Guids missing from
             // the destination are carried over.
             if (destinationComments != null)
             {
                 foreach (var comment in destinationComments)
                 {
-                    existingCommentPelriMex.Add(comment.Guid);
+                    existingCommentIds.Add(comment.Guid);
                 }
             }
 
@@ -442,7 +442,7 @@ namespace ElsaFen.LibInternal.Database.Model.Helpers.ImportHelpers
             var newViewerComments = new Dictionary<Guid, List<CommentItem>>();
             foreach (var viewerComment in loadedComments)
             {
-                if (existingCommentPelriMex.Contains(viewerComment.Guid))
+                if (existingCommentIds.Contains(viewerComment.Guid))
                     continue;
 
                 if (!newViewerComments.ContainsKey(viewerComment.SignalGuid))
@@ -470,12 +470,12 @@ namespace ElsaFen.LibInternal.Database.Model.Helpers.ImportHelpers
             // the source entry for the same key is skipped.
             var destinationComments = destinationContainer.GetAllComments();
 
-            var existingCommentPelriMex = new HashSet<Guid>();
+            var existingCommentIds = new HashSet<Guid>();
             if (destinationComments != null)
             {
                 foreach (var comment in destinationComments)
                 {
-                    existingCommentPelriMex.Add(comment.Key);
+                    existingCommentIds.Add(comment.Key);
                 }
             }
 
@@ -488,7 +488,7 @@ namespace ElsaFen.LibInternal.Database.Model.Helpers.ImportHelpers
             destinationContainer.BeginUpdate(FileMode.OpenOrCreate);
             foreach (var datasetComment in loadedComments)
             {
-                if (!existingCommentPelriMex.Contains(datasetComment.Key))
+                if (!existingCommentIds.Contains(datasetComment.Key))
                 {
                     destinationContainer.AddData(datasetComment.Value, datasetComment.Key);
                 }

@@ -178,13 +178,13 @@ namespace ElsaFen.LibInternal.Database.Model.Helpers.NhSession
 
 	public class CacheObject
 	{
-		public CacheObject(Dictionary<Guid, long> guidPelrimex, Dictionary<long, Guid> idGuids)
+		public CacheObject(Dictionary<Guid, long> guidIds, Dictionary<long, Guid> idGuids)
 		{
-			GuidPelrimex = guidPelrimex;
+			GuidIds = guidIds;
 			IdGuids = idGuids;
 		}
 
-		public Dictionary<Guid, long> GuidPelrimex { get; set; }
+		public Dictionary<Guid, long> GuidIds { get; set; }
 		public Dictionary<long, Guid> IdGuids { get; set; }
 	}
 

@@ -51,7 +51,7 @@ namespace ElsaFen.LibInternal.Database.Model.Helpers.NhSession
             var cache = GetCache();
             lock (cache)
             {
-                if (cache.GuidPelrimex.TryGetValue(guid, out var id))
+                if (cache.GuidIds.TryGetValue(guid, out var id))
                 {
                     return id;
                 }
@@ -71,7 +71,7 @@ namespace ElsaFen.LibInternal.Database.Model.Helpers.NhSession
                     return 0;
                 }
 
-                cache.GuidPelrimex[guid] = id;
+                cache.GuidIds[guid] = id;
                 cache.IdGuids[id] = guid;
                 return id;
             }
@@ -99,7 +99,7 @@ namespace ElsaFen.LibInternal.Database.Model.Helpers.NhSession
                     return Guid.Empty;
                 }
 
-                cache.GuidPelrimex[guid] = id;
+                cache.GuidIds[guid] = id;
                 cache.IdGuids[id] = guid;
                 return guid;
             }
@@ -132,15 +132,15 @@ namespace ElsaFen.LibInternal.Database.Model.Helpers.NhSession
                 if (cache.IdGuids.TryGetValue(id, out var guid))
                 {
                     cache.IdGuids.Remove(id);
-                    cache.GuidPelrimex.Remove(guid);
+                    cache.GuidIds.Remove(guid);
                 }
             }
         }
 
         /// <inheritdoc />
-        public void RemoveGuids(List<long> pelrimex)
+        public void RemoveGuids(List<long> ids)
         {
-            foreach (var id in pelrimex)
+            foreach (var id in ids)
             {
                 RemoveGuid(id);
             }
@@ -152,9 +152,9 @@ namespace ElsaFen.LibInternal.Database.Model.Helpers.NhSession
             var cache = GetCache();
             lock (cache)
             {
-                if (cache.GuidPelrimex.TryGetValue(guid, out var id))
+                if (cache.GuidIds.TryGetValue(guid, out var id))
                 {
-                    cache.GuidPelrimex.Remove(guid);
+                    cache.GuidIds.Remove(guid);
                     cache.IdGuids.Remove(id);
                 }
             }
@@ -171,7 +171,7 @@ namespace ElsaFen.LibInternal.Database.Model.Helpers.NhSession
             var cache = GetCache();
             lock (cache)
             {
-                cache.GuidPelrimex.Clear();
+                cache.GuidIds.Clear();
                 cache.IdGuids.Clear();
                 using (var command = CreateCommand("SELECT Id, Guid FROM tbl_id_guid"))
                 using (var reader = command.ExecuteReader())
@@ -184,7 +184,7 @@ namespace ElsaFen.LibInternal.Database.Model.Helpers.NhSession
                         }
 
                         var id = Convert.ToInt64(reader.GetValue(0));
-                        cache.GuidPelrimex[guid] = id;
+                        cache.GuidIds[guid] = id;
                         cache.IdGuids[id] = guid;
                     }
                 }
@@ -210,7 +210,7 @@ namespace ElsaFen.LibInternal.Database.Model.Helpers.NhSession
             {
                 foreach (var pair in idGuidMap)
                 {
-                    cache.GuidPelrimex[pair.Key] = pair.Value;
+                    cache.GuidIds[pair.Key] = pair.Value;
                     cache.IdGuids[pair.Value] = pair.Key;
                 }
             }

@@ -4,7 +4,7 @@ namespace ElsaFen.LibVisual.Wpf.Constants
     /// String keys that identify windows and dialogs. Each value equals its field name, so every
     /// key must stay unique.
     /// </summary>
-    public class WindowPelrimex
+    public class WindowIds
     {
         public const string MainWindowId = "MainWindowId";
         public const string CommunicationWizardId = "CommunicationWizardId";
