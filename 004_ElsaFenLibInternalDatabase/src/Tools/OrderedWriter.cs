@@ -70,8 +70,8 @@ namespace ElsaFen.LibInternal.Database.Tools
 
             // The raw SQLite session is needed for the guid table lookups and the guid mapping
             // cache, which the data layer does not expose.
-            var jalvifenLiteSession = (ISqLiteSession)service!.CurrentSession;
-            jalvifenLiteSession.RefreshGuidIpMappings();
+            var sqLiteSession = (ISqLiteSession)service!.CurrentSession;
+            sqLiteSession.RefreshGuidIpMappings();
 
             if (features != null)
             {
@@ -109,7 +109,7 @@ namespace ElsaFen.LibInternal.Database.Tools
                     // guid table is re-linked: its new uuids are registered and written onto the
                     // existing device row, so the import merges into it rather than adding a
                     // second device.
-                    if (destinationDevices.Exists(d => d.SerialNumber == deviceItem.SerialNumber) && !jalvifenLiteSession.GuidExists(deviceItem.BaseUuid) && !jalvifenLiteSession.GuidExists(deviceItem.CurrentUuid))
+                    if (destinationDevices.Exists(d => d.SerialNumber == deviceItem.SerialNumber) && !sqLiteSession.GuidExists(deviceItem.BaseUuid) && !sqLiteSession.GuidExists(deviceItem.CurrentUuid))
                     {
                         dbImporter.DeviceExists = true;
 
@@ -119,7 +119,7 @@ namespace ElsaFen.LibInternal.Database.Tools
                             // enforcement switched on, so the raw statements below are checked
                             // against the referenced tables.
                             var connectionStringBuilder =
-                                new SQLiteConnectionStringBuilder(jalvifenLiteSession.Connection.ConnectionString)
+                                new SQLiteConnectionStringBuilder(sqLiteSession.Connection.ConnectionString)
                                 {
                                     ForeignKeys = true,
                                 };
@@ -130,7 +130,7 @@ namespace ElsaFen.LibInternal.Database.Tools
                             // the separate connection writes, so the session neither overwrites
                             // these rows nor keeps stale copies of the device.
                             dataLayerService.Flush();
-                            jalvifenLiteSession.Clear();
+                            sqLiteSession.Clear();
 
                             if (connection.State != ConnectionState.Open)
                             {
@@ -173,7 +173,7 @@ namespace ElsaFen.LibInternal.Database.Tools
 
                         // The cached guid mappings and the device list are reloaded so the
                         // following devices in the loop see the new guid entries.
-                        jalvifenLiteSession.RefreshGuidIpMappings(true);
+                        sqLiteSession.RefreshGuidIpMappings(true);
                         destinationDevices = dbImporter.GetDestinationDevices();
                     }
 
@@ -181,7 +181,7 @@ namespace ElsaFen.LibInternal.Database.Tools
                     // registered, even if its serial number is not.
                     if (!dbImporter.DeviceExists)
                     {
-                        if (jalvifenLiteSession.GuidExists(deviceItem.BaseUuid) || jalvifenLiteSession.GuidExists(deviceItem.CurrentUuid))
+                        if (sqLiteSession.GuidExists(deviceItem.BaseUuid) || sqLiteSession.GuidExists(deviceItem.CurrentUuid))
                         {
                             dbImporter.DeviceExists = true;
                         }
@@ -201,10 +201,10 @@ namespace ElsaFen.LibInternal.Database.Tools
 
                 if (!dbImporter.DeviceExists)
                 {
-                    jalvifenLiteSession.RefreshGuidIpMappings(true);
+                    sqLiteSession.RefreshGuidIpMappings(true);
                     dbImporter.DeviceExists = features?.Devices.Find(x =>
-                                                  jalvifenLiteSession.GuidExists(x.BaseUuid) ||
-                                                  jalvifenLiteSession.GuidExists(x.CurrentUuid)) != null;
+                                                  sqLiteSession.GuidExists(x.BaseUuid) ||
+                                                  sqLiteSession.GuidExists(x.CurrentUuid)) != null;
                 }
 
                 return success;

@@ -16,7 +16,7 @@ namespace ElsaFen.LibInternal.Database.SqLite.Helper
     /// database made from the current template and puts that in place of the old file. Each copy
     /// takes the columns that the old and the new table have in common.
     /// </summary>
-    public class SQLiteConversionHelperV33ToV34 : JALVIFENLiteDatabaseConverter
+    public class SQLiteConversionHelperV33ToV34 : ISQLiteDatabaseConverter
     {
         /// <summary>
         /// Name under which the new database is attached to the connection of the old one.

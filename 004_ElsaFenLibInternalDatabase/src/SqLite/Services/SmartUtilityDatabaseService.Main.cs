@@ -37,8 +37,8 @@ namespace ElsaFen.LibInternal.Database.SqLite.Services
 
         private readonly object lockCopySqliteFile = new object();
         private readonly object lockCreateInstance = new object();
-        private readonly List<JALVIFENLiteDatabaseConverter> converters;
-        private readonly JALVIFENLiteDatabaseConverter bearingMerger;
+        private readonly List<ISQLiteDatabaseConverter> converters;
+        private readonly ISQLiteDatabaseConverter bearingMerger;
         private ISmartUtilityDatabaseCacheService databaseCacheService;
         private IFilesAndFolders filesAndFolders;
         private ISqliteHelper sqliteHelper;
@@ -53,7 +53,7 @@ namespace ElsaFen.LibInternal.Database.SqLite.Services
 
         public SmartUtilityDatabaseService(ILoggerService loggerService)
         {
-            converters = new List<JALVIFENLiteDatabaseConverter>
+            converters = new List<ISQLiteDatabaseConverter>
             {
                 new SQLiteConversionHelperV34ToV35(loggerService),
                 new SQLiteConversionHelperV35toV36(loggerService),

@@ -6,7 +6,7 @@ namespace ElsaFen.LibInternal.Basics.Interfaces.Database
     /// Converts a SqliteDatabase container
     /// <para>In implementations use the <see cref="SqliteConverterAttribute"/> </para>
     /// </summary>
-    public interface JALVIFENLiteDatabaseConverter
+    public interface ISQLiteDatabaseConverter
     {
         /// <summary>
         /// The version of the database to convert
