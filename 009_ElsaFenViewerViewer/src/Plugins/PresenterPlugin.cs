@@ -262,7 +262,7 @@ namespace ElsaFen.Viewer.Viewer.Plugins
 				lastBaseCursorX = cursorChange.BaseCursorValues.X;
 				lastMeasureCursorX = cursorChange.MeasureCursorValues.X;
 			}
-			else if (change is ZoomChange && (int)currentDisplayType == 32768)
+			else if (change is ZoomChange && currentDisplayType == DisplayTypes.Orbit)
 			{
 				UpdateOrbitPlot();
 			}
@@ -302,7 +302,7 @@ namespace ElsaFen.Viewer.Viewer.Plugins
 			// BeginUpdate and EndUpdate bracket the whole batch, so the container sees one update
 			// instead of one per signal.
 			SignalContainer!.BeginUpdate();
-			if ((int)currentDisplayType == 32768)
+			if (currentDisplayType == DisplayTypes.Orbit)
 			{
 				List<IBaseData> list = new List<IBaseData>();
 				foreach (T signal in signals)
@@ -345,7 +345,7 @@ namespace ElsaFen.Viewer.Viewer.Plugins
 			// For display types 32 and above, a spectrum container whose signals have different
 			// units falls back to its default display type. The view is rebuilt before vertices
 			// are set up below.
-			if ((int)currentDisplayType >= 32)
+			if (currentDisplayType >= DisplayTypes.Wireframe)
 			{
 				if (SignalContainer is SpectrumContainer spectrumContainer && !spectrumContainer.CheckAllTheSameUnits())
 				{
@@ -354,7 +354,7 @@ namespace ElsaFen.Viewer.Viewer.Plugins
 					ViewStyleChanged();
 				}
 			}
-			if ((int)currentDisplayType == 32768)
+			if (currentDisplayType == DisplayTypes.Orbit)
 			{
 				signalRenderer.CurrentView.ReorderCoordinateSystemsForOrbit();
 			}
@@ -406,7 +406,7 @@ namespace ElsaFen.Viewer.Viewer.Plugins
 			{
 				distributionTrend.AlarmsVisible = showAlarms;
 			}
-			if (SignalContainer is SpectrumContainer spectrumContainer && (int)currentDisplayType >= 32 && !spectrumContainer.CheckAllTheSameUnits())
+			if (SignalContainer is SpectrumContainer spectrumContainer && currentDisplayType >= DisplayTypes.Wireframe && !spectrumContainer.CheckAllTheSameUnits())
 			{
 				wrapper.SetDisplayTypes(SignalContainer.AllowedDisplayTypes, SignalContainer.DefaultDisplayType);
 				currentDisplayType = SignalContainer.DefaultDisplayType;
@@ -420,7 +420,7 @@ namespace ElsaFen.Viewer.Viewer.Plugins
 			// For display types 128 and above, the whole spectrum container is reset and rebuilt,
 			// because one new signal changes the shared layout. Lower display types only need
 			// vertices for the new signal.
-			if ((int)currentDisplayType >= 128)
+			if (currentDisplayType >= DisplayTypes.Spectrogram2D)
 			{
 				if (signal.CoordinateSystem.Signals is SpectrumContainer spectrumContainer2)
 				{
@@ -522,7 +522,7 @@ namespace ElsaFen.Viewer.Viewer.Plugins
 				demodulationForm.UpdateInterface();
 			}
 			wrapper?.SetTurningFrequency(((CurrentSignal as SignalItem)?.CurrentTurningFrequency).GetValueOrDefault());
-			wrapper?.EnableAutoNormalize((int)currentDisplayType < 32 || (int)currentDisplayType == 32768);
+			wrapper?.EnableAutoNormalize(currentDisplayType < DisplayTypes.Wireframe || currentDisplayType == DisplayTypes.Orbit);
 			SetShowAlarms();
 		}
 
@@ -757,7 +757,7 @@ namespace ElsaFen.Viewer.Viewer.Plugins
 				wrapper.SetSignalContainer(SignalContainer, CurrentSignal);
 				wrapper.EnableIntegration(SignalContainer is SpectrumContainer && SignalContainer.CheckCanIntegrateAnySignal(true));
 				wrapper.EnableDifferentiation(SignalContainer is SpectrumContainer && SignalContainer.CheckCanDifferentiateAnySignal(true));
-				wrapper.EnableSpectrogramSettings(SignalContainer is SpectrumContainer && ((int)currentDisplayType == 128 || (int)currentDisplayType == 256));
+				wrapper.EnableSpectrogramSettings(SignalContainer is SpectrumContainer && (currentDisplayType == DisplayTypes.Spectrogram2D || currentDisplayType == DisplayTypes.Spectrogram3D));
 				wrapper.EnableOrders(SignalContainer.CheckCanCreateOrderSpectrums(true));
 			}
 			if (SignalContainer is SpectrumContainer spectrumContainer && CurrentSignal is Spectrum spectrum)
@@ -1031,7 +1031,7 @@ namespace ElsaFen.Viewer.Viewer.Plugins
 			signalRenderer.TextureProperties.IgnoreTimestamps = value;
 			// With no current signal, no view, no coordinate system or a display type below 128,
 			// only the flag is stored. It takes effect at the next view rebuild.
-			if (CurrentSignal == null || signalRenderer.CurrentView == null || signalRenderer.CurrentView.CoordinateSystemsCount == 0 || (int)signalRenderer.CurrentView.DisplayType < 128)
+			if (CurrentSignal == null || signalRenderer.CurrentView == null || signalRenderer.CurrentView.CoordinateSystemsCount == 0 || signalRenderer.CurrentView.DisplayType < DisplayTypes.Spectrogram2D)
 			{
 				return;
 			}
@@ -1045,7 +1045,7 @@ namespace ElsaFen.Viewer.Viewer.Plugins
 				spectrumContainer.OverrideZValues();
 				signalRenderer.CurrentView[0].Setup();
 				spectrumContainer.SetupVertices(signalRenderer.CurrentView.DisplayType, signalRenderer.CurrentView[0].GetLogSettings());
-				if ((int)signalRenderer.CurrentView.DisplayType == 128)
+				if (signalRenderer.CurrentView.DisplayType == DisplayTypes.Spectrogram2D)
 				{
 					// When timestamps are ignored, the time axis has no unit. It is the Y axis in
 					// display type 128 and the Z axis otherwise.
@@ -1469,7 +1469,7 @@ namespace ElsaFen.Viewer.Viewer.Plugins
 			// with a Delta of 0.5 the smallest accepted value is 1.0. Without a SignalItem as
 			// current signal every value is rejected.
 			data.Accept = signalItem != null && e.Data.Value >= 2.0 * signalItem.Delta;
-			if (e.Data.Accept && ((int)currentDisplayType == 128 || (int)currentDisplayType == 256))
+			if (e.Data.Accept && (currentDisplayType == DisplayTypes.Spectrogram2D || currentDisplayType == DisplayTypes.Spectrogram3D))
 			{
 				if (signalRenderer.CurrentView[0].Signals is SpectrumContainer spectrumContainer && spectrumContainer.Count > 0)
 				{
@@ -1668,7 +1668,7 @@ namespace ElsaFen.Viewer.Viewer.Plugins
 			bool flag = displaytype != currentDisplayType;
 			if (flag)
 			{
-				if ((int)displaytype >= 32 && SignalContainer is SpectrumContainer spectrumContainer)
+				if (displaytype >= DisplayTypes.Wireframe && SignalContainer is SpectrumContainer spectrumContainer)
 				{
 					// For display types 32 and above, a spectrum container accepts the switch only
 					// when all signals share one unit. Otherwise the error is shown and the
@@ -1695,7 +1695,7 @@ namespace ElsaFen.Viewer.Viewer.Plugins
 			{
 				return;
 			}
-			if ((int)currentDisplayType == 32768)
+			if (currentDisplayType == DisplayTypes.Orbit)
 			{
 				List<IBaseData> list = new List<IBaseData>();
 				foreach (IBaseData item in timeSignalContainer)
@@ -1720,7 +1720,7 @@ namespace ElsaFen.Viewer.Viewer.Plugins
 			}
 			// Leaving display type 32768 removes all orbit signals, and with them their linked
 			// time signals' partners.
-			if ((int)currentDisplayType != 32768)
+			if (currentDisplayType != DisplayTypes.Orbit)
 			{
 				List<IBaseData> list2 = new List<IBaseData>();
 				foreach (IBaseData item2 in SignalContainer!)
@@ -1767,7 +1767,7 @@ namespace ElsaFen.Viewer.Viewer.Plugins
 		{
 			// The gradient only applies when the first signal is shown with display type 128 or
 			// 256. The redraw happens in every case.
-			if (signalRenderer.CurrentView[0].Signals is SpectrumContainer spectrumContainer && spectrumContainer[0] != null && ((int)spectrumContainer[0].CurrentDisplayType == 128 || (int)spectrumContainer[0].CurrentDisplayType == 256))
+			if (signalRenderer.CurrentView[0].Signals is SpectrumContainer spectrumContainer && spectrumContainer[0] != null && (spectrumContainer[0].CurrentDisplayType == DisplayTypes.Spectrogram2D || spectrumContainer[0].CurrentDisplayType == DisplayTypes.Spectrogram3D))
 			{
 				signalRenderer.SetTextureProps(e.Data);
 			}
@@ -2130,7 +2130,7 @@ namespace ElsaFen.Viewer.Viewer.Plugins
 		private void ViewStyleChanged()
 		{
 			// Auto normalize is offered only for display types below 32 and for 32768.
-			wrapper.EnableAutoNormalize((int)currentDisplayType < 32 || (int)currentDisplayType == 32768);
+			wrapper.EnableAutoNormalize(currentDisplayType < DisplayTypes.Wireframe || currentDisplayType == DisplayTypes.Orbit);
 			signalRenderer.DisplayType = currentDisplayType;
 			// Without a view the coordinate systems are built from scratch. Otherwise the existing
 			// view is reassigned to the new display type.
@@ -2146,7 +2146,7 @@ namespace ElsaFen.Viewer.Viewer.Plugins
 			{
 				NormalizeAutomatically();
 			}
-			wrapper.EnableSpectrogramSettings(SignalContainer is SpectrumContainer && ((int)currentDisplayType == 128 || (int)currentDisplayType == 256));
+			wrapper.EnableSpectrogramSettings(SignalContainer is SpectrumContainer && (currentDisplayType == DisplayTypes.Spectrogram2D || currentDisplayType == DisplayTypes.Spectrogram3D));
 			DoPluginChangeCallback(this, new ViewStyleChange(currentDisplayType));
 			DoPluginChangeCallback(this, new PresenterChange(signalRenderer.CurrentView));
 			axisSettingsForm?.SetSignal(CurrentSignal);
@@ -2169,13 +2169,13 @@ namespace ElsaFen.Viewer.Viewer.Plugins
 			}
 			signalRenderer.CurrentView.Signals.CurrentDisplayType = signalRenderer.DisplayType;
 			signalRenderer.CurrentView.ReassignAxes();
-			if ((int)signalRenderer.DisplayType == 128)
+			if (signalRenderer.DisplayType == DisplayTypes.Spectrogram2D)
 			{
 				// The axis holding time gets an unknown unit when timestamps are ignored, matching
 				// OnIgnoreTimeStampsChanged.
 				signalRenderer.CurrentView[0].YAxis.OriginalUnit = ((signalRenderer.TextureProperties != null && signalRenderer.TextureProperties.IgnoreTimestamps) ? DefaultUnits.Unknown : CurrentSignal.UnitY);
 			}
-			else if ((int)signalRenderer.CurrentView.DisplayType == 256)
+			else if (signalRenderer.CurrentView.DisplayType == DisplayTypes.Spectrogram3D)
 			{
 				signalRenderer.CurrentView[0].ZAxis.OriginalUnit = ((signalRenderer.TextureProperties != null && signalRenderer.TextureProperties.IgnoreTimestamps) ? DefaultUnits.Unknown : CurrentSignal.UnitZ);
 			}
@@ -2201,7 +2201,7 @@ namespace ElsaFen.Viewer.Viewer.Plugins
 				// Display type 256 sets vertices only for spectrum containers, and only after the
 				// timestamp option is copied. Display type 512 handles only distribution
 				// containers.
-				if ((int)currentDisplayType == 256)
+				if (currentDisplayType == DisplayTypes.Spectrogram3D)
 				{
 					if (signalRenderer.CurrentView[i].Signals is SpectrumContainer spectrumContainer)
 					{
@@ -2209,7 +2209,7 @@ namespace ElsaFen.Viewer.Viewer.Plugins
 						spectrumContainer.SetupVertices(currentDisplayType, signalRenderer.CurrentView[i].GetLogSettings());
 					}
 				}
-				else if ((int)currentDisplayType == 512)
+				else if (currentDisplayType == DisplayTypes.Distribution3D)
 				{
 					if (signalRenderer.CurrentView[i].Signals is DistributionContainer distributionContainer)
 					{
