@@ -133,12 +133,12 @@ namespace ElsaFen.Viewer.Viewer.Classes
         public static int GetDecimalPlaces(double value)
         {
             int decimalPlaces = 0;
-            double value2 = value;
+            double shiftedValue = value;
 
             // Counts digits after the point by shifting left until the fractional part vanishes,
             // e.g. 2.25 -> 22.5 -> 225 gives 2. Binary fractions like 0.1 never become exact, so
             // the loop is capped at 9 places.
-            for (; value2 - (int)value2 != 0; value2 *= 10, decimalPlaces += 1)
+            for (; shiftedValue - (int)shiftedValue != 0; shiftedValue *= 10, decimalPlaces += 1)
             {
                 if (decimalPlaces == 9)
                 {

@@ -96,15 +96,15 @@ namespace ElsaFen.Viewer.Viewer.Cursors
                     {
                         var upper = ViewerMath.ComputeNormalizedVector(value, Signal.CoordinateSystem.Signals.MinimumValues, Signal.CoordinateSystem.Signals.MaximumValues, Signal.CoordinateSystem.GetLogSettings());
 
-                        var vector2 = Signal.CoordinateSystem.GetDataTranslationVector() + upper.MultiplyComponents(Signal.CoordinateSystem.GetDataScaleVector());
+                        var mousePoint = Signal.CoordinateSystem.GetDataTranslationVector() + upper.MultiplyComponents(Signal.CoordinateSystem.GetDataScaleVector());
                         var lower = Signal.CoordinateSystem.GetDataTranslationVector() + Coordinates.MultiplyComponents(Signal.CoordinateSystem.GetDataScaleVector());
 
                         // Only X is kept from the cursor, so the test measures horizontal pixel
                         // distance to the cursor line at the mouse height.
-                        lower.Y = vector2.Y;
-                        lower.Z = vector2.Z;
+                        lower.Y = mousePoint.Y;
+                        lower.Z = mousePoint.Z;
 
-                        result = ViewerMath.CalculateSquaredDistance(DX.Instance.Project(lower), DX.Instance.Project(vector2)) < ToleranceSquared;
+                        result = ViewerMath.CalculateSquaredDistance(DX.Instance.Project(lower), DX.Instance.Project(mousePoint)) < ToleranceSquared;
                     }
                 }
             }
@@ -169,9 +169,9 @@ namespace ElsaFen.Viewer.Viewer.Cursors
                 // reports false, this cursor returns to its old position.
                 if (CursorMove != null && (keys & Keys.Control) == Keys.Control)
                 {
-                    CursorMove.Invoke(this, valueDelta.X, out var result2);
+                    CursorMove.Invoke(this, valueDelta.X, out var canMove);
 
-                    if (!result2)
+                    if (!canMove)
                     {
                         Values = valueOld;
                         RefreshCoordinates();
@@ -265,9 +265,9 @@ namespace ElsaFen.Viewer.Viewer.Cursors
 
                         if (CursorMove != null)
                         {
-                            CursorMove.Invoke(this, valueDelta.X, out var result2);
+                            CursorMove.Invoke(this, valueDelta.X, out var canMove);
 
-                            if (!result2)
+                            if (!canMove)
                             {
                                 Values = valueOld;
                                 RefreshCoordinates();
@@ -327,9 +327,9 @@ namespace ElsaFen.Viewer.Viewer.Cursors
 
                         if (CursorMove != null)
                         {
-                            CursorMove.Invoke(this, value_delta.X, out var result2);
+                            CursorMove.Invoke(this, value_delta.X, out var canMove);
 
-                            if (!result2)
+                            if (!canMove)
                             {
                                 Values = valueOld;
                                 RefreshCoordinates();

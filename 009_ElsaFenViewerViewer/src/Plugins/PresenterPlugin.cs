@@ -685,20 +685,20 @@ namespace ElsaFen.Viewer.Viewer.Plugins
 			// Calculation is refused when the target tab already holds a demodulated copy of the
 			// current signal. That copy's guid is the source guid plus "_demod" plus the high pass
 			// value.
-			bool flag = CurrentSignal != null && viewer != null && viewer.ContainsSignalWithGuid(CurrentSignal.Guid + "_demod" + demodulationForm.HighPass);
+			bool demodulatedCopyExists = CurrentSignal != null && viewer != null && viewer.ContainsSignalWithGuid(CurrentSignal.Guid + "_demod" + demodulationForm.HighPass);
 			IBaseData currentSignal = CurrentSignal;
-			bool result;
+			bool isRawTimeSignal;
 			if (currentSignal != null)
 			{
 				SignalType signalType = currentSignal.SignalType;
-				result = signalType == SignalType.RawTimesignal;
+				isRawTimeSignal = signalType == SignalType.RawTimesignal;
 			}
 			else
 			{
-				result = false;
+				isRawTimeSignal = false;
 			}
 			// Only a current signal of type Time can be demodulated.
-			return result && !flag;
+			return isRawTimeSignal && !demodulatedCopyExists;
 		}
 
 		private void OnGetDemodulatedTimesignal(string tabTitle, int lowpass)
@@ -781,7 +781,7 @@ namespace ElsaFen.Viewer.Viewer.Plugins
 			{
 				return;
 			}
-			bool flag = true;
+			bool allHaveTurningFrequency = true;
 			foreach (IBaseData item in spectrumContainer)
 			{
 				if (item is Spectrum spectrum)
@@ -789,10 +789,10 @@ namespace ElsaFen.Viewer.Viewer.Plugins
 					// The infobar is hidden only when every spectrum has a non-zero turning
 					// frequency. Non-spectrum items do not affect the result, and a container
 					// without spectra counts as complete.
-					flag = flag && spectrum.CurrentTurningFrequency.HasValue && Math.Abs(spectrum.CurrentTurningFrequency.Value) > 0.0;
+					allHaveTurningFrequency = allHaveTurningFrequency && spectrum.CurrentTurningFrequency.HasValue && Math.Abs(spectrum.CurrentTurningFrequency.Value) > 0.0;
 				}
 			}
-			if (flag)
+			if (allHaveTurningFrequency)
 			{
 				HideInfobarCallback?.Invoke();
 			}
@@ -1665,17 +1665,17 @@ namespace ElsaFen.Viewer.Viewer.Plugins
 			}
 			// Choosing the same display type skips the rebuild, but the marker and orbit handling
 			// below still runs.
-			bool flag = displaytype != currentDisplayType;
-			if (flag)
+			bool switchAccepted = displaytype != currentDisplayType;
+			if (switchAccepted)
 			{
 				if (displaytype >= DisplayTypes.Wireframe && SignalContainer is SpectrumContainer spectrumContainer)
 				{
 					// For display types 32 and above, a spectrum container accepts the switch only
 					// when all signals share one unit. Otherwise the error is shown and the
 					// selector is set back.
-					flag = spectrumContainer.CheckAllTheSameUnits();
+					switchAccepted = spectrumContainer.CheckAllTheSameUnits();
 				}
-				if (flag)
+				if (switchAccepted)
 				{
 					currentDisplayType = displaytype;
 					ViewStyleChanged();
@@ -1697,7 +1697,7 @@ namespace ElsaFen.Viewer.Viewer.Plugins
 			}
 			if (currentDisplayType == DisplayTypes.Orbit)
 			{
-				List<IBaseData> list = new List<IBaseData>();
+				List<IBaseData> orbitSignals = new List<IBaseData>();
 				foreach (IBaseData item in timeSignalContainer)
 				{
 					// The "_orbit" guid suffix prevents a second orbit signal for a time signal
@@ -1711,10 +1711,10 @@ namespace ElsaFen.Viewer.Viewer.Plugins
 						};
 						timeSignal.LinkedSignal = orbitSignal;
 						orbitSignal.LoadData(timeSignal);
-						list.Add(orbitSignal);
+						orbitSignals.Add(orbitSignal);
 					}
 				}
-				Add(list);
+				Add(orbitSignals);
 				signalRenderer.CurrentView.ReorderCoordinateSystemsForOrbit();
 				return;
 			}
@@ -1722,15 +1722,15 @@ namespace ElsaFen.Viewer.Viewer.Plugins
 			// time signals' partners.
 			if (currentDisplayType != DisplayTypes.Orbit)
 			{
-				List<IBaseData> list2 = new List<IBaseData>();
-				foreach (IBaseData item2 in SignalContainer!)
+				List<IBaseData> orbitSignals = new List<IBaseData>();
+				foreach (IBaseData item in SignalContainer!)
 				{
-					if (item2 is OrbitSignal)
+					if (item is OrbitSignal)
 					{
-						list2.Add(item2);
+						orbitSignals.Add(item);
 					}
 				}
-				Remove(list2);
+				Remove(orbitSignals);
 			}
 		}
 
@@ -2232,7 +2232,7 @@ namespace ElsaFen.Viewer.Viewer.Plugins
 		private void OnOptionsChange(object? sender, EventArgs e)
 		{
 			synchronousAxes = Options.Options.Instance.ViewerOptions.SynchronousAxes;
-			int num = Options.Options.Instance.ViewerOptions.DecimalPlaces;
+			int decimalPlaces = Options.Options.Instance.ViewerOptions.DecimalPlaces;
 			// Synchronous axes are always read from the options, but decimal places are only
 			// applied when a current signal and a view exist.
 			if (CurrentSignal != null && signalRenderer?.CurrentView != null)
@@ -2241,13 +2241,13 @@ namespace ElsaFen.Viewer.Viewer.Plugins
 				{
 					if (synchronousAxes)
 					{
-						signalRenderer.CurrentView.SetDecimalPlacesX(coordinateSystem2D, num);
-						signalRenderer.CurrentView.SetDecimalPlacesY(coordinateSystem2D, num);
+						signalRenderer.CurrentView.SetDecimalPlacesX(coordinateSystem2D, decimalPlaces);
+						signalRenderer.CurrentView.SetDecimalPlacesY(coordinateSystem2D, decimalPlaces);
 					}
 					else
 					{
-						coordinateSystem2D.YAxis.DecimalPlaces = num;
-						coordinateSystem2D.XAxis.DecimalPlaces = num;
+						coordinateSystem2D.YAxis.DecimalPlaces = decimalPlaces;
+						coordinateSystem2D.XAxis.DecimalPlaces = decimalPlaces;
 					}
 					signalRenderer.CurrentView.UpdateAxisLabels(force: true);
 					PerformAxisChangeNotification(coordinateSystem2D.YAxis, AxisChange.Nothing);
@@ -2256,11 +2256,11 @@ namespace ElsaFen.Viewer.Viewer.Plugins
 				{
 					if (synchronousAxes)
 					{
-						signalRenderer.CurrentView.SetDecimalPlacesZ(coordinateSystem3D, num);
+						signalRenderer.CurrentView.SetDecimalPlacesZ(coordinateSystem3D, decimalPlaces);
 					}
 					else
 					{
-						coordinateSystem3D.ZAxis.DecimalPlaces = num;
+						coordinateSystem3D.ZAxis.DecimalPlaces = decimalPlaces;
 					}
 					PerformAxisChangeNotification(coordinateSystem3D.ZAxis, AxisChange.Nothing);
 				}
@@ -2477,9 +2477,9 @@ namespace ElsaFen.Viewer.Viewer.Plugins
 				coordinateSystemBase.EnableClipping();
 				// Signals are walked from last to first. Bands are drawn for each visible
 				// spectrum, using that spectrum's turning frequency and log settings.
-				for (int num = coordinateSystemBase.Signals.Count - 1; num >= 0; num--)
+				for (int signalIndex = coordinateSystemBase.Signals.Count - 1; signalIndex >= 0; signalIndex--)
 				{
-					if (coordinateSystemBase.Signals[num].Visible && coordinateSystemBase.Signals[num] is Spectrum spectrum)
+					if (coordinateSystemBase.Signals[signalIndex].Visible && coordinateSystemBase.Signals[signalIndex] is Spectrum spectrum)
 					{
 						Tripel normalizeFactors = coordinateSystemBase.Signals.GetNormalizeFactors(coordinateSystemBase.GetLogSettings());
 						foreach (FrequencyBands value in BearingsCache.Values)
@@ -2551,7 +2551,7 @@ namespace ElsaFen.Viewer.Viewer.Plugins
 
 		private void UpdateOrbitPlot()
 		{
-			bool flag = false;
+			bool orbitReloaded = false;
 			foreach (IBaseData signal in SignalContainer!)
 			{
 				if (signal is TimeSignal timeSignal && timeSignal.LinkedSignal is OrbitSignal orbitSignal)
@@ -2562,12 +2562,12 @@ namespace ElsaFen.Viewer.Viewer.Plugins
 					double maximum = timeSignal.CoordinateSystem.XAxis.Maximum;
 					orbitSignal.LoadData(timeSignal, minimum, maximum);
 					orbitSignal.CoordinateSystem.Setup();
-					flag = true;
+					orbitReloaded = true;
 				}
 				SignalContainer.UpdateAllMinMax();
 			}
 			// Vertices are rebuilt only when at least one orbit signal was reloaded.
-			if (flag)
+			if (orbitReloaded)
 			{
 				for (int i = 0; i < signalRenderer.CurrentView.CoordinateSystemsCount; i++)
 				{

@@ -192,13 +192,13 @@ namespace ElsaFen.Viewer.Viewer.Renderer
 
             Color color = Viewer.Options.Options.Instance.ViewerOptions.HeaderColor;
             // The bottom edge fades to alpha 100 so the bar shades from solid at the top.
-            Color color1 = ElsaFen.Viewer.Viewer.Options.Options.Instance.ViewerOptions.HeaderColor.NewAlpha((byte)100);
+            Color bottomColor = ElsaFen.Viewer.Viewer.Options.Options.Instance.ViewerOptions.HeaderColor.NewAlpha((byte)100);
             int triangleCount = 4;
             dict.Add(CaptionComponents.Gradient, new ColoredPrimitive(SharpDX.Direct3D.PrimitiveTopology.TriangleStrip, list.Count, triangleCount));
             list.Add(new PositionColored(-1, 1, 0, color));
             list.Add(new PositionColored(1, 1, 0, color));
-            list.Add(new PositionColored(-1, -1, 0, color1));
-            list.Add(new PositionColored(1, -1, 0, color1));
+            list.Add(new PositionColored(-1, -1, 0, bottomColor));
+            list.Add(new PositionColored(1, -1, 0, bottomColor));
         }
 
         private static void ProcessInactiveVertices(ICollection<PositionColored> list, IDictionary<CaptionComponents, PrimitiveBase> dict)
@@ -216,13 +216,13 @@ namespace ElsaFen.Viewer.Viewer.Renderer
             Color color = Viewer.Options.Options.Instance.ViewerOptions.InActiveHeaderColor;
             // The inactive bar fades toward the half-transparent background colour, not toward the
             // header colour.
-            Color color1 = ElsaFen.Viewer.Viewer.Options.Options.Instance.ViewerOptions.BackgroundColor.NewAlpha((byte)128);
+            Color bottomColor = ElsaFen.Viewer.Viewer.Options.Options.Instance.ViewerOptions.BackgroundColor.NewAlpha((byte)128);
             int triangleCount = 4;
             dict.Add(CaptionComponents.InactiveGradient, new ColoredPrimitive(SharpDX.Direct3D.PrimitiveTopology.TriangleStrip, list.Count, triangleCount));
             list.Add(new PositionColored(-1, 1, 0, color));
             list.Add(new PositionColored(1, 1, 0, color));
-            list.Add(new PositionColored(-1, -1, 0, color1));
-            list.Add(new PositionColored(1, -1, 0, color1));
+            list.Add(new PositionColored(-1, -1, 0, bottomColor));
+            list.Add(new PositionColored(1, -1, 0, bottomColor));
         }
 
         /// <summary>

@@ -263,10 +263,10 @@ namespace ElsaFen.Viewer.Viewer.UserControls
                     // Every row is cleared first, because only one row may be shaded at a time.
                     foreach (object item in this.panelItems.Controls)
                     {
-                        Control control1 = item as Control;
-                        if (control1 != null)
+                        Control rowControl = item as Control;
+                        if (rowControl != null)
                         {
-                            control1.BackColor = Color.Transparent;
+                            rowControl.BackColor = Color.Transparent;
                         }
                     }
                     labelSelection.Text = control.Text;
