@@ -85,7 +85,7 @@ namespace ElsaFen.Viewer.Viewer.Forms
         /// </summary>
         private void DoStep(string currentItemText)
         {
-            this.LabelProgressText.Text = !string.IsNullOrEmpty(this.Description) ? string.Format("{0}{1} {2}", (object)this.Description, (object)Strings.Colon, (object)currentItemText) : currentItemText;
+            this.LabelProgressText.Text = !string.IsNullOrEmpty(this.Description) ? string.Format("{0}{1} {2}", this.Description, Strings.Colon, currentItemText) : currentItemText;
             // Stepping past Maximum makes the bar throw, so callers must not step more times than
             // the step count.
             this.ProgressBar.SetProgressNoAnimation(this.ProgressBar.Value + 1);

@@ -38,7 +38,7 @@ namespace ElsaFen.Viewer.Viewer.SignalContainers
         /// The time range comes from Z here, because Z holds the timestamps in this type.
         /// </summary>
         public override string DiagramTopText
-           => this.ConfigurationAndJobName + " / " + this.CharacValueName + "\n" + DateTime.FromOADate(this.MinZ).ToLocalTime().ToString((IFormatProvider)ResourceHelperBase.Culture) + " - " + DateTime.FromOADate(this.MaxZ).ToLocalTime().ToString((IFormatProvider)ResourceHelperBase.Culture);
+           => this.ConfigurationAndJobName + " / " + this.CharacValueName + "\n" + DateTime.FromOADate(this.MinZ).ToLocalTime().ToString(ResourceHelperBase.Culture) + " - " + DateTime.FromOADate(this.MaxZ).ToLocalTime().ToString(ResourceHelperBase.Culture);
 
         /// <summary>
         /// A lower pre-alarm counts as defined only when its first entry is not NaN.

@@ -147,7 +147,7 @@ namespace ElsaFen.Viewer.Viewer.SignalContainers
                 frequency *= 1.00001;
             }
 
-            OriginalTurningFrequency = (double) 60;
+            OriginalTurningFrequency = 60;
 
             UnitX = DefaultUnits.TimeSignalX;
             UnitY = UnitConverter.Instance.GetUnitByGuid(new Guid("96724211-DD85-4BFF-935C-ED8881CE0A4D"));
@@ -169,7 +169,7 @@ namespace ElsaFen.Viewer.Viewer.SignalContainers
                 YValues[i] = r.NextDouble() * 2;
             }
 
-            OriginalTurningFrequency = (double) 60;
+            OriginalTurningFrequency = 60;
 
             UnitX = DefaultUnits.TimeSignalX;
             UnitY = UnitConverter.Instance.GetUnitByGuid(new Guid("96724211-DD85-4BFF-935C-ED8881CE0A4D"));
@@ -188,7 +188,7 @@ namespace ElsaFen.Viewer.Viewer.SignalContainers
                 YValues[i] = value;
             }
 
-            OriginalTurningFrequency = (double) 60;
+            OriginalTurningFrequency = 60;
 
             UnitX = DefaultUnits.TimeSignalX;
             UnitY = UnitConverter.Instance.GetUnitByGuid(new Guid("96724211-DD85-4BFF-935C-ED8881CE0A4D"));

@@ -31,10 +31,10 @@ namespace ElsaFen.Viewer.Viewer.UserControls.Feedback
       this.InitializeComponent();
       // The click handler reads the level back from Tag. Button index n maps to Confidence(n+1),
       // so Level0 is Confidence1.
-      this.radioButtonLevel0.Tag = (object) DamageConfidence.Level0;
-      this.radioButtonLevel1.Tag = (object) DamageConfidence.Level1;
-      this.radioButtonLevel2.Tag = (object) DamageConfidence.Level2;
-      this.radioButtonLevel3.Tag = (object) DamageConfidence.Level3;
+      this.radioButtonLevel0.Tag = DamageConfidence.Level0;
+      this.radioButtonLevel1.Tag = DamageConfidence.Level1;
+      this.radioButtonLevel2.Tag = DamageConfidence.Level2;
+      this.radioButtonLevel3.Tag = DamageConfidence.Level3;
     }
 
     public DamageConfidence DamageConfidence
@@ -101,7 +101,7 @@ namespace ElsaFen.Viewer.Viewer.UserControls.Feedback
         EventHandler<DamageConfidence> change = this.Change;
         if (change == null)
           return;
-        change((object) this, this.damageConfidence);
+        change(this, this.damageConfidence);
       }
     }
 

@@ -45,14 +45,14 @@ namespace ElsaFen.Viewer.Viewer.UserControls.Feedback
     public DamageConfidenceControl()
     {
       this.InitializeComponent();
-      this.radioButtonLevel0.Tag = (object) DamageConfidence.Level0;
-      this.radioButtonLevel1.Tag = (object) DamageConfidence.Level1;
-      this.radioButtonLevel2.Tag = (object) DamageConfidence.Level2;
-      this.radioButtonLevel3.Tag = (object) DamageConfidence.Level3;
-      this.radioButtonSeverity0.Tag = (object) ExpertDamageSeverity.Green;
-      this.radioButtonSeverity1.Tag = (object) ExpertDamageSeverity.Yellow;
-      this.radioButtonSeverity2.Tag = (object) ExpertDamageSeverity.Orange;
-      this.radioButtonSeverity3.Tag = (object) ExpertDamageSeverity.Red;
+      this.radioButtonLevel0.Tag = DamageConfidence.Level0;
+      this.radioButtonLevel1.Tag = DamageConfidence.Level1;
+      this.radioButtonLevel2.Tag = DamageConfidence.Level2;
+      this.radioButtonLevel3.Tag = DamageConfidence.Level3;
+      this.radioButtonSeverity0.Tag = ExpertDamageSeverity.Green;
+      this.radioButtonSeverity1.Tag = ExpertDamageSeverity.Yellow;
+      this.radioButtonSeverity2.Tag = ExpertDamageSeverity.Orange;
+      this.radioButtonSeverity3.Tag = ExpertDamageSeverity.Red;
     }
 
     public DamageConfidence DamageConfidence
