@@ -52,8 +52,7 @@ namespace ElsaFen.Viewer.Viewer.Planes
             var unprojectStart = DX.Instance.Unproject(new Vector3(x, y, DX.Instance.ViewPort.MinDepth));
             var unprojectEnd = DX.Instance.Unproject(new Vector3(x, y, DX.Instance.ViewPort.MaxDepth));
 
-            var result = DX.Instance.PlaneIntersectLine(Plane, unprojectStart, unprojectEnd, out point);
-            return result;
+            return DX.Instance.PlaneIntersectLine(Plane, unprojectStart, unprojectEnd, out point);
         }
 
         /// <summary>

@@ -690,8 +690,7 @@ namespace ElsaFen.Viewer.Viewer.Plugins
 			bool isRawTimeSignal;
 			if (currentSignal != null)
 			{
-				SignalType signalType = currentSignal.SignalType;
-				isRawTimeSignal = signalType == SignalType.RawTimesignal;
+				isRawTimeSignal = currentSignal.SignalType == SignalType.RawTimesignal;
 			}
 			else
 			{

@@ -50,8 +50,7 @@ namespace ElsaFen.Viewer.Viewer.SignalContainers
             {
                 // MinX and MaxX are OADate timestamps here, so the second line shows the covered
                 // time range in local time.
-                string str = (!string.IsNullOrEmpty(this.CharacValueName) ? this.CharacValueName + " / " : string.Empty) + this.ConfigurationAndJobName + "\n" + DateTime.FromOADate(this.MinX).ToLocalTime().ToString(ResourceHelperBase.Culture) + " - " + DateTime.FromOADate(this.MaxX).ToLocalTime().ToString(ResourceHelperBase.Culture);
-                return str;
+                return (!string.IsNullOrEmpty(this.CharacValueName) ? this.CharacValueName + " / " : string.Empty) + this.ConfigurationAndJobName + "\n" + DateTime.FromOADate(this.MinX).ToLocalTime().ToString(ResourceHelperBase.Culture) + " - " + DateTime.FromOADate(this.MaxX).ToLocalTime().ToString(ResourceHelperBase.Culture);
             }
         }
 
