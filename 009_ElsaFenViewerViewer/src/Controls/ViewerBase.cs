@@ -592,7 +592,7 @@ namespace ElsaFen.Viewer.Viewer.Controls
       {
         // 256 and 260 are WM_KEYDOWN and WM_SYSKEYDOWN. Keys a plugin handles are consumed and
         // trigger a redraw; all other keys go to normal processing.
-        if (msg.Msg == 256 || msg.Msg == 260)
+        if (msg.Msg == Globals.WM_KEYDOWN || msg.Msg == Globals.WM_SYSKEYDOWN)
         {
           if (PluginList != null && PluginList.KeyDown(keyData, ModifierKeys))
           {

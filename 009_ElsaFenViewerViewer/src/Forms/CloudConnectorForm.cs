@@ -97,7 +97,7 @@ namespace ElsaFen.Viewer.Viewer.Forms
         {
             // 0x100 and 0x104 are WM_KEYDOWN and WM_SYSKEYDOWN; other messages neither advance nor
             // reset the sequence.
-            if (msg.Msg == 0x100 || msg.Msg == 0x104)
+            if (msg.Msg == Globals.WM_KEYDOWN || msg.Msg == Globals.WM_SYSKEYDOWN)
             {
                 if (keyData == (Keys.Control | Keys.Shift | Keys.E))
                 {

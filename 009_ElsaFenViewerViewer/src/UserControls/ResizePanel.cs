@@ -311,7 +311,7 @@ namespace ElsaFen.Viewer.Viewer.UserControls
         /// </summary>
         protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
         {
-            if (msg.Msg == (int)Globals.WM_KEYDOWN || msg.Msg == (int)Globals.WM_SYSKEYDOWN)
+            if (msg.Msg == Globals.WM_KEYDOWN || msg.Msg == Globals.WM_SYSKEYDOWN)
             {
                 if (keyData == (Keys.Z | Keys.Control))
                 {

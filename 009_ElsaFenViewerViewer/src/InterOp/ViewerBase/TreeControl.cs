@@ -443,7 +443,7 @@ namespace ElsaFen.Viewer.Viewer.InterOp.ViewerBase
         /// </summary>
         protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
         {
-            if ((msg.Msg == 0x100) || (msg.Msg == 0x104))
+            if ((msg.Msg == Globals.WM_KEYDOWN) || (msg.Msg == Globals.WM_SYSKEYDOWN))
                 // WM_KEYDOWN | WM_SYSKEYDOWN
             {
                 if (keyData == Keys.F5)

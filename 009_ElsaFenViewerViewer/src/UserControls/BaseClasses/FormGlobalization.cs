@@ -3,6 +3,7 @@ using System.ComponentModel;
 using System.Globalization;
 using System.IO;
 using System.Windows.Forms;
+using ElsaFen.Viewer.Viewer.Classes;
 using ElsaFen.Viewer.Viewer.Delegates;
 using ElsaFen.Viewer.Viewer.Helper;
 using ElsaFen.Viewer.Viewer.Interfaces;
@@ -102,7 +103,7 @@ namespace ElsaFen.Viewer.Viewer.UserControls.BaseClasses
             {
                 // Only key-down messages count, 0x0100 for a normal key and 0x0104 for a system
                 // key, so a key release never takes a second set of screenshots.
-                if (msg.Msg == 0x0100 || msg.Msg == 0x0104)
+                if (msg.Msg == Globals.WM_KEYDOWN || msg.Msg == Globals.WM_SYSKEYDOWN)
                 {
                     if (keyData == (Keys.F12 | Keys.Control))
                     {
