@@ -323,11 +323,11 @@ namespace ElsaFen.Viewer.Viewer.Cursors
                         }
 
                         EndDragging();
-                        var value_delta = Values - valueOld;
+                        var valueDelta = Values - valueOld;
 
                         if (CursorMove != null)
                         {
-                            CursorMove.Invoke(this, value_delta.X, out var canMove);
+                            CursorMove.Invoke(this, valueDelta.X, out var canMove);
 
                             if (!canMove)
                             {

@@ -198,9 +198,9 @@ namespace ElsaFen.Viewer.Viewer.UserControls
             EventHandler<CancelEventArgs> handler = BeforeDelete;
             if (handler != null)
             {
-                var e1 = new CancelEventArgs();
-                handler(this, e1);
-                if (e1.Cancel)
+                var deleteArgs = new CancelEventArgs();
+                handler(this, deleteArgs);
+                if (deleteArgs.Cancel)
                 {
                     MessageBoxContainer.Show(
                         () => string.Format(Strings.ErrorMessageManufacturerNotDeleted,
