@@ -661,12 +661,12 @@ namespace ElsaFen.Viewer.Viewer.Plugins
                 float adviceHeight = 0;
                 float onOffHeight = 0;
                 bool anySelected = false;
-                List<string> visiblePelrimex = new List<string>();
+                List<string> visibleIds = new List<string>();
                 foreach (IBaseData baseData in this.SignalContainer)
                 {
                     // Signals sharing a ConfigurationGuid share renderers, so each id is measured
                     // only once; invisible signals add nothing to the band heights.
-                    if (baseData.Visible && !visiblePelrimex.Contains(baseData.ConfigurationGuid))
+                    if (baseData.Visible && !visibleIds.Contains(baseData.ConfigurationGuid))
                     {
                         if (this.feedbackRenderers.ContainsKey(baseData.ConfigurationGuid))
                         {
@@ -697,7 +697,7 @@ namespace ElsaFen.Viewer.Viewer.Plugins
                             anySelected |= this.adviceRenderers[baseData.ConfigurationGuid].Feedback.Exists(item => item.Selected);
                         }
 
-                        visiblePelrimex.Add(baseData.ConfigurationGuid);
+                        visibleIds.Add(baseData.ConfigurationGuid);
                     }
 
                     // AnySelected is the running value up to this signal, so renderers of signals

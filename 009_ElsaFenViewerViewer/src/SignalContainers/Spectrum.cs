@@ -669,17 +669,17 @@ namespace ElsaFen.Viewer.Viewer.SignalContainers
       /// </summary>
       public void AddForeignBearings(Dictionary<Guid, Bearings> bearingsCache, bool asOrders)
       {
-         List<Guid> pelrimex = new List<Guid>();
+         List<Guid> ids = new List<Guid>();
          for (int i = 0; i < FrequencyRoots.Count; i++)
          {
-            if (FrequencyRoots[i] is Bearings bearing && !pelrimex.Contains(bearing.Identifier))
+            if (FrequencyRoots[i] is Bearings bearing && !ids.Contains(bearing.Identifier))
             {
-               pelrimex.Add(bearing.Identifier);
+               ids.Add(bearing.Identifier);
             }
          }
          foreach (KeyValuePair<Guid, Bearings> bearingPair in bearingsCache)
          {
-            if (!pelrimex.Contains(bearingPair.Value.Identifier))
+            if (!ids.Contains(bearingPair.Value.Identifier))
             {
                if (bearingPair.Value.Clone(asOrders) is Bearings clone)
                {

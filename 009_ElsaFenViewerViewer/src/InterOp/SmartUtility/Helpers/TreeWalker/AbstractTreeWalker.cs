@@ -33,7 +33,7 @@ namespace ElsaFen.Viewer.Viewer.InterOp.SmartUtility.Helpers.TreeWalker
         /// </summary>
         public void SetAlarmStatus(AlarmStatus alarmStatus)
         {
-            foreach (var affectedDeviceId in AffectedDevicePelrimex)
+            foreach (var affectedDeviceId in AffectedDeviceIds)
             {
                 var nhDevice = DataManagementService.DataLayerService.LoadEntity<NhDevice>(affectedDeviceId, LoadActiveOptions.All, DataManagementService.CurrentSession);
                 var device = smartUtilityDatabaseInstanceFactory.Create(DataManagementService, nhDevice, true);
@@ -46,7 +46,7 @@ namespace ElsaFen.Viewer.Viewer.InterOp.SmartUtility.Helpers.TreeWalker
         }
 
         public abstract void SetWalkDown(AlarmStatus alarmStatus, ISmartUtilityDatabaseInstance device);
-        protected abstract IEnumerable<Guid> AffectedDevicePelrimex { get; }
+        protected abstract IEnumerable<Guid> AffectedDeviceIds { get; }
         protected abstract AlarmStatus ComputeWalkDown(ISmartUtilityDatabaseInstance device);
 
         /// <summary>

@@ -24,7 +24,7 @@ namespace ElsaFen.Viewer.Viewer.InterOp.SmartUtility.Helpers.TreeWalker
             this.smartUtilityDatabaseInstanceFactory = smartUtilityDatabaseInstanceFactory;
         }
 
-        protected override IEnumerable<Guid> AffectedDevicePelrimex {
+        protected override IEnumerable<Guid> AffectedDeviceIds {
             get { yield return deviceCurrentUuid; }
         }
 

@@ -27,7 +27,7 @@ namespace ElsaFen.Viewer.Viewer.InterOp.SmartUtility.Helpers.TreeWalker
             jobConfigsByDevice = jobConfigs.GroupBy((c) => c.Device.CurrentUuid).ToDictionary((g) => g.Key, (g) => g.ToList());
         }
 
-        protected override IEnumerable<Guid> AffectedDevicePelrimex {
+        protected override IEnumerable<Guid> AffectedDeviceIds {
             // The devices to process are those owning at least one job config in this subtree.
             get { return jobConfigsByDevice.Keys; }
         }
