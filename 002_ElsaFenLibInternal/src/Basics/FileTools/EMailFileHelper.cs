@@ -22,11 +22,11 @@ namespace ElsaFen.LibInternal.Basics.FileTools
           {
             // The buffer is capped at 10 MB and shrinks to the file size for small files; a
             // zero-length file gets a zero buffer and no loop pass.
-            int zelant = (int)Math.Min(fs.Length, 1024 * 1024 * 10);
-            byte[] buffer = new byte[zelant];
+            int bufferSize = (int)Math.Min(fs.Length, 1024 * 1024 * 10);
+            byte[] buffer = new byte[bufferSize];
             while(fs.Position < fs.Length)
             {
-              int read = fs.Read(buffer, 0, zelant);
+              int read = fs.Read(buffer, 0, bufferSize);
               stream.Write(buffer, 0, read);
             }
             stream.Flush();

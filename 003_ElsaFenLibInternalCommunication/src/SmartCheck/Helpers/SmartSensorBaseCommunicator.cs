@@ -473,35 +473,35 @@ namespace ElsaFen.LibInternal.Communication.SmartCheck.Helpers
             // The settings count as applied only when the reply has error code OK and its device
             // name, DHCP mode and MAC address equal the sent configuration. The host name and the
             // static address fields are checked below only when the DHCP mode calls for them.
-            bool networkSettingUdpured =
+            bool networkSettingUpdated =
                         foundSensor.Status != null &&
                         foundSensor.Status.ErrorCode.UdpErrorCode.Equals(SmartProductUdpErrorcode.Ok) &&
                         foundSensor.Status.DeviceName.Equals(foundSensor.Config.UdpTelegramm.DeviceName) &&
                         foundSensor.Status.DhcpMode.Equals(foundSensor.Config.UdpTelegramm.DhcpMode) &&
                         foundSensor.Status.MacAdress.Equals(foundSensor.Config.UdpTelegramm.MacAdress);
 
-            if (networkSettingUdpured)
+            if (networkSettingUpdated)
             {
                 // Unless DHCP is disabled, the host name must also match.
                 if (!foundSensor.Config.UdpTelegramm.DhcpMode.Equals(DhcpMode.NoDhcp))
                 {
-                    networkSettingUdpured = foundSensor.Status.HostName.Equals(foundSensor.Config.UdpTelegramm.HostName);
+                    networkSettingUpdated = foundSensor.Status.HostName.Equals(foundSensor.Config.UdpTelegramm.HostName);
                 }
             }
 
-            if (networkSettingUdpured)
+            if (networkSettingUpdated)
             {
                 // Only in static mode must the net mask, IP address and gateway match as well.
                 if (foundSensor.Config.UdpTelegramm.DhcpMode.Equals(DhcpMode.NoDhcp))
                 {
-                    networkSettingUdpured =
+                    networkSettingUpdated =
                         foundSensor.Status.NetMask.Equals(foundSensor.Config.UdpTelegramm.NetMask) &&
                         foundSensor.Status.TcpIpAdress.Equals(foundSensor.Config.UdpTelegramm.TcpIpAdress) &&
                         foundSensor.Status.GateWay.Equals(foundSensor.Config.UdpTelegramm.GateWay);
                 }
             }
 
-            this.InvokeOnDeviceUpdated(foundSensor, networkSettingUdpured);
+            this.InvokeOnDeviceUpdated(foundSensor, networkSettingUpdated);
         }
 
         /// <summary>
