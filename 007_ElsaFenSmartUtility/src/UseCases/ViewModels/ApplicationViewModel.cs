@@ -346,8 +346,8 @@ namespace ElsaFen.SmartUtility.UseCases.ViewModels
 			}
 			// The backup is the "backup" folder beside the selected database, where the database
 			// import keeps it (C:\Data\backup for a database in C:\Data).
-			string str1 = Path.Combine(directoryName, "backup");
-			if (this.BackupHelper.BackupExists(str1))
+			string backupDirectory = Path.Combine(directoryName, "backup");
+			if (this.BackupHelper.BackupExists(backupDirectory))
 			{
 				ModalResult modalResult = this.MessageService.ShowWarning(Strings.CaptionRestoreBackup, Strings.AskRestoreBackup, OkCancelButtons.YesNo, null, Visibility.Collapsed);
 				if (modalResult == ModalResult.Yes)
@@ -355,7 +355,7 @@ namespace ElsaFen.SmartUtility.UseCases.ViewModels
 					// Returns false only when the restore and the deletion of the backup both
 					// succeed. If either fails, the result is true, so true here means the backup
 					// is still on disk, not that it was restored.
-					if (this.BackupHelper.RestoreBackup(str1, directoryName) && this.BackupHelper.DeleteBackup(str1))
+					if (this.BackupHelper.RestoreBackup(backupDirectory, directoryName) && this.BackupHelper.DeleteBackup(backupDirectory))
 					{
 						return false;
 					}
@@ -366,7 +366,7 @@ namespace ElsaFen.SmartUtility.UseCases.ViewModels
 					// A No to the restore question leads to a second question. The result is false
 					// only when the user agrees and the backup is deleted; otherwise true, because
 					// the backup stays and will be found again.
-					if (this.MessageService.ShowQuestion(Strings.CaptionDeleteBackup, Strings.AskDeleteBackup, OkCancelButtons.YesNo, null, Visibility.Collapsed) == ModalResult.Yes && this.BackupHelper.DeleteBackup(str1))
+					if (this.MessageService.ShowQuestion(Strings.CaptionDeleteBackup, Strings.AskDeleteBackup, OkCancelButtons.YesNo, null, Visibility.Collapsed) == ModalResult.Yes && this.BackupHelper.DeleteBackup(backupDirectory))
 					{
 						return false;
 					}
@@ -395,13 +395,13 @@ namespace ElsaFen.SmartUtility.UseCases.ViewModels
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public bool CheckIfTemplatesChangedFirstStart(Version lastVersion)
 		{
-			TemplateHistoryHelper lastVersion1 = new TemplateHistoryHelper(this.ReadTemplateHistory());
-			this.templateHistoryHelper = lastVersion1;
+			TemplateHistoryHelper historyHelper = new TemplateHistoryHelper(this.ReadTemplateHistory());
+			this.templateHistoryHelper = historyHelper;
 			// Both versions are mapped to their closest entries in the history before the
 			// comparison. Versions between listed entries share one template set.
-			KeyValuePair<Version, IEnumerable<string>> bestMatch = lastVersion1.GetBestMatch(lastVersion);
-			KeyValuePair<Version, IEnumerable<string>> keyValuePair = this.templateHistoryHelper.GetBestMatch(DefaultPath.CurrentVersion);
-			return this.templateHistoryHelper.TemplatesBeenChanged(bestMatch.Key, keyValuePair.Key);
+			KeyValuePair<Version, IEnumerable<string>> lastVersionMatch = historyHelper.GetBestMatch(lastVersion);
+			KeyValuePair<Version, IEnumerable<string>> currentVersionMatch = this.templateHistoryHelper.GetBestMatch(DefaultPath.CurrentVersion);
+			return this.templateHistoryHelper.TemplatesBeenChanged(lastVersionMatch.Key, currentVersionMatch.Key);
 		}
 
 		/// <summary>
@@ -436,7 +436,7 @@ namespace ElsaFen.SmartUtility.UseCases.ViewModels
 				// left unchanged.
 				return;
 			}
-			string str1 = Path.Combine(directoriesSettingsContent.SelectedDataDirectory, Resources.GlobalConstants.DatabaseName);
+			string databaseFile = Path.Combine(directoriesSettingsContent.SelectedDataDirectory, Resources.GlobalConstants.DatabaseName);
 			ISmartUtilityDatabaseService smartUtilityDatabaseService = this.SmartUtilityDatabaseService;
 			if (smartUtilityDatabaseService == null)
 			{
@@ -445,15 +445,15 @@ namespace ElsaFen.SmartUtility.UseCases.ViewModels
 			// The settings are saved only after the instances are created, so the configuration
 			// never points at a database that was not set up here. The saved list holds only the
 			// new file.
-			smartUtilityDatabaseService.CreateNewInstances(str1);
+			smartUtilityDatabaseService.CreateNewInstances(databaseFile);
 			DatabaseSettingsContent databaseSettingsContent = new DatabaseSettingsContent()
 			{
-				SelectedDatabase = str1
+				SelectedDatabase = databaseFile
 			};
 			DatabaseSettingsContent databaseSettingsContent1 = databaseSettingsContent;
 			DirectoryList directoryLists = new DirectoryList()
 			{
-				str1
+				databaseFile
 			};
 			databaseSettingsContent1.Databases = directoryLists;
 			this.ConfigurationHelper.SaveDatabases(databaseSettingsContent);
@@ -557,11 +557,11 @@ namespace ElsaFen.SmartUtility.UseCases.ViewModels
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal bool IsSuDbDamaged(string fileFullName)
 		{
-			ISmartUtilityDatabaseService item = ServiceAggregator.Get<ISmartUtilityDatabaseService>();
+			ISmartUtilityDatabaseService databaseService = ServiceAggregator.Get<ISmartUtilityDatabaseService>();
 			List<ISmartUtilityDatabaseInstance> instancesByFile = null;
 			try
 			{
-				instancesByFile = item.GetInstancesByFile(fileFullName);
+				instancesByFile = databaseService.GetInstancesByFile(fileFullName);
 				// A file with no instances is treated as damaged, the same as one that throws.
 				if (instancesByFile == null || instancesByFile.Count == 0)
 				{
@@ -604,11 +604,11 @@ namespace ElsaFen.SmartUtility.UseCases.ViewModels
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal Dictionary<Version, IEnumerable<string>> ReadTemplateHistory()
 		{
-			Dictionary<Version, IEnumerable<string>> str1 = new Dictionary<Version, IEnumerable<string>>();
+			Dictionary<Version, IEnumerable<string>> templateHistory = new Dictionary<Version, IEnumerable<string>>();
 			NameValueCollection section = ConfigurationManager.GetSection("templateHistory") as NameValueCollection;
 			if (section == null)
 			{
-				return str1;
+				return templateHistory;
 			}
 			foreach (string key in section.AllKeys)
 			{
@@ -619,10 +619,10 @@ namespace ElsaFen.SmartUtility.UseCases.ViewModels
 				{
 					// Dictionary.Add throws on a duplicate version, for example keys "1.0" and
 					// "1.0.0" do not collide, but two keys that parse to the same version would.
-					str1.Add(version, section[key].Split(new char[] { '|' }));
+					templateHistory.Add(version, section[key].Split(new char[] { '|' }));
 				}
 			}
-			return str1;
+			return templateHistory;
 		}
 
 		/// <summary>
