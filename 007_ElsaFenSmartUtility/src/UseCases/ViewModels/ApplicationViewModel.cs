@@ -78,12 +78,10 @@ namespace ElsaFen.SmartUtility.UseCases.ViewModels
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
-				IController controller;
 				// Each of these getters creates or fetches its dependency on first access and
 				// caches it. A value given to the setter replaces the cached one, which is how
 				// tests can supply their own helpers.
-				controller = (this.applicationFirstStartController != null ? this.applicationFirstStartController : this.applicationFirstStartController = ServiceAggregator.Get<IController>());
-				return controller;
+				return (this.applicationFirstStartController != null ? this.applicationFirstStartController : this.applicationFirstStartController = ServiceAggregator.Get<IController>());
 			}
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
@@ -100,9 +98,7 @@ namespace ElsaFen.SmartUtility.UseCases.ViewModels
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
-				IBackupHelper backupHelper;
-				backupHelper = (this.backupHelper != null ? this.backupHelper : this.backupHelper = new ElsaFen.LibInternal.Basics.Helpers.BackupHelper());
-				return backupHelper;
+				return (this.backupHelper != null ? this.backupHelper : this.backupHelper = new ElsaFen.LibInternal.Basics.Helpers.BackupHelper());
 			}
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
@@ -119,9 +115,7 @@ namespace ElsaFen.SmartUtility.UseCases.ViewModels
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
-				ICheckForUpdateHelper checkForUpdateHelper;
-				checkForUpdateHelper = (this.checkForUpdateHelper != null ? this.checkForUpdateHelper : this.checkForUpdateHelper = this.CreateCheckForUpdateHelper());
-				return checkForUpdateHelper;
+				return (this.checkForUpdateHelper != null ? this.checkForUpdateHelper : this.checkForUpdateHelper = this.CreateCheckForUpdateHelper());
 			}
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
@@ -139,9 +133,7 @@ namespace ElsaFen.SmartUtility.UseCases.ViewModels
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
-				IDeviceStatusService deviceStatusService;
-				deviceStatusService = (this.deviceStatusService != null ? this.deviceStatusService : this.deviceStatusService = ElsaFen.LibInternal.Communication.SmartCheck.Services.DeviceStatusService.ServiceInstance);
-				return deviceStatusService;
+				return (this.deviceStatusService != null ? this.deviceStatusService : this.deviceStatusService = ElsaFen.LibInternal.Communication.SmartCheck.Services.DeviceStatusService.ServiceInstance);
 			}
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
@@ -165,8 +157,7 @@ namespace ElsaFen.SmartUtility.UseCases.ViewModels
 				// an empty string does not clear the name.
 				if (string.IsNullOrEmpty(this.loggerName))
 				{
-					ProductManager instance = ProductManager.Instance;
-					this.loggerName = instance.ApplicationName;
+					this.loggerName = ProductManager.Instance.ApplicationName;
 				}
 				return this.loggerName;
 			}
@@ -185,9 +176,7 @@ namespace ElsaFen.SmartUtility.UseCases.ViewModels
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
-				IController controller;
-				controller = (this.mainWindowController != null ? this.mainWindowController : this.mainWindowController = new MainWindowController());
-				return controller;
+				return (this.mainWindowController != null ? this.mainWindowController : this.mainWindowController = new MainWindowController());
 			}
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
@@ -207,9 +196,7 @@ namespace ElsaFen.SmartUtility.UseCases.ViewModels
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
-				IWpfMessageService wpfMessageService;
-				wpfMessageService = (this.messageService != null ? this.messageService : this.messageService = ServiceAggregator.Get<IWpfMessageService>());
-				return wpfMessageService;
+				return (this.messageService != null ? this.messageService : this.messageService = ServiceAggregator.Get<IWpfMessageService>());
 			}
 		}
 
@@ -221,9 +208,7 @@ namespace ElsaFen.SmartUtility.UseCases.ViewModels
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
-				IConfigurationHelper configurationHelper;
-				configurationHelper = (this.configurationHelper != null ? this.configurationHelper : this.configurationHelper = ServiceAggregator.Get<IConfigurationHelper>());
-				return configurationHelper;
+				return (this.configurationHelper != null ? this.configurationHelper : this.configurationHelper = ServiceAggregator.Get<IConfigurationHelper>());
 			}
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
@@ -240,11 +225,9 @@ namespace ElsaFen.SmartUtility.UseCases.ViewModels
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
-				IFilesAndFolders fileAndFolders;
 				// Assigns through the property setter, which stores into fileTools, so the next
 				// get reuses the same instance.
-				fileAndFolders = (this.fileTools != null ? this.fileTools : this.FilesAndFolderTools = new ElsaFen.LibInternal.Basics.FileTools.FilesAndFolders());
-				return fileAndFolders;
+				return (this.fileTools != null ? this.fileTools : this.FilesAndFolderTools = new ElsaFen.LibInternal.Basics.FileTools.FilesAndFolders());
 			}
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
@@ -450,12 +433,10 @@ namespace ElsaFen.SmartUtility.UseCases.ViewModels
 			{
 				SelectedDatabase = databaseFile
 			};
-			DatabaseSettingsContent databaseSettingsContent1 = databaseSettingsContent;
-			DirectoryList directoryLists = new DirectoryList()
+			databaseSettingsContent.Databases = new DirectoryList()
 			{
 				databaseFile
 			};
-			databaseSettingsContent1.Databases = directoryLists;
 			this.ConfigurationHelper.SaveDatabases(databaseSettingsContent);
 		}
 
@@ -509,10 +490,7 @@ namespace ElsaFen.SmartUtility.UseCases.ViewModels
 			string str;
 			if (ServiceAggregator.Contains<IMessageLogger>())
 			{
-				ProductManager instance = ProductManager.Instance;
-				ProductManager applicationGuid = ProductManager.Instance;
-				ProductManager productVersion = ProductManager.Instance;
-				str = string.Format("{0} {1} {2}", instance.ApplicationName, applicationGuid.ApplicationGuid, productVersion.ProductVersion);
+				str = string.Format("{0} {1} {2}", ProductManager.Instance.ApplicationName, ProductManager.Instance.ApplicationGuid, ProductManager.Instance.ProductVersion);
 				ServiceAggregator.Get<IMessageLogger>().Log(LoggerLevels.Fatal, str);
 			}
 			// The shutdown line is logged before the aggregator shuts down, while the message
@@ -647,9 +625,8 @@ namespace ElsaFen.SmartUtility.UseCases.ViewModels
 			{
 				Settings.Instance.Save();
 			}
-			catch (Exception exception1)
+			catch (Exception exception)
 			{
-				Exception exception = exception1;
 				if (ServiceAggregator.Contains<IMessageLogger>())
 				{
 					ServiceAggregator.Get<IMessageLogger>().LogEx(exception.Message, exception, true, false);
