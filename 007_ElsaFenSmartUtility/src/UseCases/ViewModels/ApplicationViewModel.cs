@@ -289,7 +289,7 @@ namespace ElsaFen.SmartUtility.UseCases.ViewModels
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public void AddUdpServices()
 		{
-			ElsaFen.LibInternal.Tools.Aggregators.ServiceAggregator.Add<ElsaFen.LibInternal.Basics.Interfaces.Communication.IUdpCommunicatorService>((ElsaFen.LibInternal.Basics.Interfaces.Communication.IUdpCommunicatorService)new ElsaFen.LibInternal.Communication.SmartCheck.Services.UdpCommunicationService());
+			ElsaFen.LibInternal.Tools.Aggregators.ServiceAggregator.Add<ElsaFen.LibInternal.Basics.Interfaces.Communication.IUdpCommunicatorService>(new ElsaFen.LibInternal.Communication.SmartCheck.Services.UdpCommunicationService());
 		}
 
 		/// <summary>
@@ -568,7 +568,7 @@ namespace ElsaFen.SmartUtility.UseCases.ViewModels
 				{
 					foreach (ISmartUtilityDatabaseInstance instance in instancesByFile)
 					{
-						((IDisposable)instance).Dispose();
+						instance.Dispose();
 					}
 				}
 			}
