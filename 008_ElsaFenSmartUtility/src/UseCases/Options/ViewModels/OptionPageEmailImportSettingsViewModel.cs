@@ -413,8 +413,8 @@ namespace ElsaFen.SmartUtility.UseCases.Options.ViewModels
           rule.SetDestinationMailboxFolderCommand = this.CreateRuleDestinationPathModifyCommand(rule);
           rule.DeleteSelectionChangedCommand = this.CreateRuleMailDeleteStatementCommand(rule);
           rule.SetDatabaseMailFolderCommand = this.DatabaseSelectedCommand(rule);
-          IMailBoxItem folderItemByPath1 = this.mailboxRepository.GetFolderItemByPath(rule.SourceMailboxFolderPath);
-          if (folderItemByPath1 == null)
+          IMailBoxItem sourceFolderItem = this.mailboxRepository.GetFolderItemByPath(rule.SourceMailboxFolderPath);
+          if (sourceFolderItem == null)
           {
             rule.SourceNotAvailable = true;
           }
@@ -422,14 +422,14 @@ namespace ElsaFen.SmartUtility.UseCases.Options.ViewModels
           {
             rule.SourceNotAvailable = false;
             // Available sources are reserved so that they cannot be picked again for a new rule.
-            this.mailboxRepository.SetNotAvailable(folderItemByPath1, true);
+            this.mailboxRepository.SetNotAvailable(sourceFolderItem, true);
           }
-          IMailBoxItem folderItemByPath2 = (IMailBoxItem) null;
+          IMailBoxItem destinationFolderItem = (IMailBoxItem) null;
           if (!string.IsNullOrEmpty(rule.DestinationMailboxFolderPath))
-            folderItemByPath2 = this.mailboxRepository.GetFolderItemByPath(rule.DestinationMailboxFolderPath);
+            destinationFolderItem = this.mailboxRepository.GetFolderItemByPath(rule.DestinationMailboxFolderPath);
           if (this.configurationHelper == null)
             this.configurationHelper = ServiceAggregator.Get<IConfigurationHelper>();
-          if (!string.IsNullOrEmpty(rule.DestinationMailboxFolderPath) && folderItemByPath2 == null)
+          if (!string.IsNullOrEmpty(rule.DestinationMailboxFolderPath) && destinationFolderItem == null)
             rule.DestinationNotAvailable = true;
           else
             rule.DestinationNotAvailable = false;
