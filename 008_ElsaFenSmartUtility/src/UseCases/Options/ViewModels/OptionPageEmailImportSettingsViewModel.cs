@@ -70,11 +70,11 @@ namespace ElsaFen.SmartUtility.UseCases.Options.ViewModels
       // constructed.
       this.logger = ServiceAggregator.Get<IMessageLogger>();
       this.NoError = true;
-      this.mailboxRepository = (IBaseMailboxRepository) new OutlookMailboxRepository();
+      this.mailboxRepository = new OutlookMailboxRepository();
       this.mailSettings = Settings.Instance.Proto.MailSettings;
       // The command is set before the rules are loaded, so it exists even when loading the rules
       // fails.
-      this.CreateNewRuleCommand = (ICommand) new RelayCommand(new Action(this.CreateNewImportRule));
+      this.CreateNewRuleCommand = new RelayCommand(new Action(this.CreateNewImportRule));
       // Gives the view an empty list until InstantiateRules replaces it, and keeps Rules non-null
       // if that call throws early.
       this.Rules = new ObservableCollection<MailImportRule>();
@@ -99,7 +99,7 @@ namespace ElsaFen.SmartUtility.UseCases.Options.ViewModels
 
     public IFilesAndFolders FilesAndFolders
     {
-      get => this.filesAndFolders ?? (this.filesAndFolders = (IFilesAndFolders) new FilesAndFolders());
+      get => this.filesAndFolders ?? (this.filesAndFolders = new FilesAndFolders());
       internal set => this.filesAndFolders = value;
     }
 
@@ -239,9 +239,9 @@ namespace ElsaFen.SmartUtility.UseCases.Options.ViewModels
         // failure are not written back to settings.
         this.NoError = false;
         this.OutlookInteractionError = true;
-        this.logger.LogEx((object) "Outlook Interaction Error", ex);
+        this.logger.LogEx("Outlook Interaction Error", ex);
       }
-      return (IMailBoxItem) null;
+      return null;
     }
 
     private void CreateNewImportRule()
@@ -287,27 +287,27 @@ namespace ElsaFen.SmartUtility.UseCases.Options.ViewModels
 
     private ICommand CreateImportRuleDeleteCommand(MailImportRule ruleToDelete)
     {
-      return (ICommand) new RelayCommand((Action) (() => this.DeleteRule(ruleToDelete)));
+      return new RelayCommand(() => this.DeleteRule(ruleToDelete));
     }
 
     private ICommand DatabaseSelectedCommand(MailImportRule ruleToAdd)
     {
-      return (ICommand) new RelayCommand((Action) (() => this.CreateDatabase(ruleToAdd)));
+      return new RelayCommand(() => this.CreateDatabase(ruleToAdd));
     }
 
     private ICommand CreateRuleSourcePathModifyCommand(MailImportRule ruleToModify)
     {
-      return (ICommand) new RelayCommand((Action) (() => this.ModifyImportRuleSourcePath(ruleToModify)));
+      return new RelayCommand(() => this.ModifyImportRuleSourcePath(ruleToModify));
     }
 
     private ICommand CreateRuleDestinationPathModifyCommand(MailImportRule ruleToModify)
     {
-      return (ICommand) new RelayCommand((Action) (() => this.ModifyImportRuleDestinationPath(ruleToModify)));
+      return new RelayCommand(() => this.ModifyImportRuleDestinationPath(ruleToModify));
     }
 
     private ICommand CreateRuleMailDeleteStatementCommand(MailImportRule ruleToModify)
     {
-      return (ICommand) new RelayCommand((Action) (() => this.ModifyImportRuleDeleteMailStatement(ruleToModify)));
+      return new RelayCommand(() => this.ModifyImportRuleDeleteMailStatement(ruleToModify));
     }
 
     /// <summary>
@@ -317,7 +317,7 @@ namespace ElsaFen.SmartUtility.UseCases.Options.ViewModels
     private void DeleteRule(MailImportRule ruleToDelete)
     {
       ObservableCollection<MailImportRule> observableCollection = new ObservableCollection<MailImportRule>();
-      foreach (MailImportRule rule in (Collection<MailImportRule>) this.Rules)
+      foreach (MailImportRule rule in this.Rules)
       {
         // Uses Equals, so if MailImportRule overrides it, every rule equal to this one is removed.
         if (!rule.Equals((object) ruleToDelete))
@@ -381,7 +381,7 @@ namespace ElsaFen.SmartUtility.UseCases.Options.ViewModels
       if (!this.NoError)
         return;
       ObservableCollection<MailImportRule> observableCollection = new ObservableCollection<MailImportRule>();
-      foreach (MailImportRule rule in (Collection<MailImportRule>) this.Rules)
+      foreach (MailImportRule rule in this.Rules)
         observableCollection.Add(rule);
       this.ReloadRuleCollection(observableCollection);
     }
@@ -391,8 +391,8 @@ namespace ElsaFen.SmartUtility.UseCases.Options.ViewModels
       this.Rules = newRuleCollection;
       // Writes both the cached settings reference and the global instance; they are normally the
       // same object, and each gets its own list copy.
-      this.mailSettings.MailImportRules = new List<MailImportRule>((IEnumerable<MailImportRule>) newRuleCollection);
-      Settings.Instance.Proto.MailSettings.MailImportRules = new List<MailImportRule>((IEnumerable<MailImportRule>) newRuleCollection);
+      this.mailSettings.MailImportRules = new List<MailImportRule>(newRuleCollection);
+      Settings.Instance.Proto.MailSettings.MailImportRules = new List<MailImportRule>(newRuleCollection);
     }
 
     /// <summary>
@@ -406,7 +406,7 @@ namespace ElsaFen.SmartUtility.UseCases.Options.ViewModels
       // as being in error.
       try
       {
-        foreach (MailImportRule rule in (Collection<MailImportRule>) this.Rules)
+        foreach (MailImportRule rule in this.Rules)
         {
           rule.DeleteMe = this.CreateImportRuleDeleteCommand(rule);
           rule.SetSourceMailboxFolderCommand = this.CreateRuleSourcePathModifyCommand(rule);
@@ -424,7 +424,7 @@ namespace ElsaFen.SmartUtility.UseCases.Options.ViewModels
             // Available sources are reserved so that they cannot be picked again for a new rule.
             this.mailboxRepository.SetNotAvailable(sourceFolderItem, true);
           }
-          IMailBoxItem destinationFolderItem = (IMailBoxItem) null;
+          IMailBoxItem destinationFolderItem = null;
           if (!string.IsNullOrEmpty(rule.DestinationMailboxFolderPath))
             destinationFolderItem = this.mailboxRepository.GetFolderItemByPath(rule.DestinationMailboxFolderPath);
           if (this.configurationHelper == null)
@@ -446,7 +446,7 @@ namespace ElsaFen.SmartUtility.UseCases.Options.ViewModels
       {
         this.NoError = false;
         this.OutlookInteractionError = true;
-        this.logger.LogEx((object) "Outlook Interaction Error", ex);
+        this.logger.LogEx("Outlook Interaction Error", ex);
       }
     }
 
