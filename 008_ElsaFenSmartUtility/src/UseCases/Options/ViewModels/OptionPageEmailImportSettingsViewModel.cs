@@ -195,13 +195,13 @@ namespace ElsaFen.SmartUtility.UseCases.Options.ViewModels
       string selectedDirectory = this.FolderBrowserDialog.SelectedDirectory;
       // Set even when the path is already listed, so choosing an existing entry still switches the
       // rule to it.
-      rule.SelectedDatabaseEmail = Path.Combine(selectedDirectory, "su.db");
+      rule.SelectedDatabaseEmail = Path.Combine(selectedDirectory, Resources.GlobalConstants.DatabaseName);
       if (rule.ListDatabaseSelected == null)
         rule.ListDatabaseSelected = new DirectoryList();
       // Despite its name, CheckItemAlreadyExits returns true only when the path is new, so this
       // adds only paths not yet listed.
       if (this.CheckItemAlreadyExits(rule.SelectedDatabaseEmail, rule))
-        rule.ListDatabaseSelected.Add(Path.Combine(selectedDirectory, "su.db"));
+        rule.ListDatabaseSelected.Add(Path.Combine(selectedDirectory, Resources.GlobalConstants.DatabaseName));
       this.ReloadRuleCollection();
     }
 
@@ -275,12 +275,12 @@ namespace ElsaFen.SmartUtility.UseCases.Options.ViewModels
       rule.DeleteSelectionChangedCommand = this.CreateRuleMailDeleteStatementCommand(rule);
       rule.DeleteImportedMails = false;
       rule.SetDatabaseMailFolderCommand = this.DatabaseSelectedCommand(rule);
-      rule.SelectedDatabaseEmail = Path.Combine(selectedDataDirectory, "su.db");
+      rule.SelectedDatabaseEmail = Path.Combine(selectedDataDirectory, Resources.GlobalConstants.DatabaseName);
       if (rule.ListDatabaseSelected == null)
         rule.ListDatabaseSelected = new DirectoryList();
       // The default database path is added without a duplicate check, because the list was just
       // created and is empty.
-      rule.ListDatabaseSelected.Add(Path.Combine(selectedDataDirectory, "su.db"));
+      rule.ListDatabaseSelected.Add(Path.Combine(selectedDataDirectory, Resources.GlobalConstants.DatabaseName));
       this.Rules.Add(rule);
       this.ReloadRuleCollection();
     }
@@ -438,7 +438,7 @@ namespace ElsaFen.SmartUtility.UseCases.Options.ViewModels
           if (string.IsNullOrEmpty(rule.SelectedDatabaseEmail))
           {
             string selectedDataDirectory = this.configurationHelper.GetContent(new DirectoriesSettingsContent()).SelectedDataDirectory;
-            rule.SelectedDatabaseEmail = Path.Combine(selectedDataDirectory, "su.db");
+            rule.SelectedDatabaseEmail = Path.Combine(selectedDataDirectory, Resources.GlobalConstants.DatabaseName);
           }
         }
       }
