@@ -791,7 +791,7 @@ namespace ElsaFen.SmartUtility.UseCases.Options.Models
         public void OnSaveDevices()
         {
             var smartDeviceInfoService = ServiceAggregator.Get<IDeviceInformationService>();
-            var tempList = new System.Collections.Generic.List<DeviceInformation>();
+            var savedDevices = new System.Collections.Generic.List<DeviceInformation>();
 
             foreach (var device in this.Devices)
             {
@@ -801,13 +801,13 @@ namespace ElsaFen.SmartUtility.UseCases.Options.Models
                     // the information service.
                     device.ManuallSensor = true;
                     smartDeviceInfoService.SetDeviceSpecificInformation(device);
-                    tempList.Add(device);
+                    savedDevices.Add(device);
                 }
             }
 
             // Selected devices are removed after the loop, because removing them while enumerating
             // Devices would invalidate the enumerator.
-            foreach (DeviceInformation item in tempList)
+            foreach (DeviceInformation item in savedDevices)
             {
                 this.Devices.Remove(item);
             }
@@ -842,12 +842,12 @@ namespace ElsaFen.SmartUtility.UseCases.Options.Models
             // the next search button and its corresponding textboxes found hold the values we are interested in
             foreach (var item in senderGrid.Children)
             {
-                if (item is Button tempButton)
+                if (item is Button button)
                 {
                     var buttonNameBuffer = new char[ButtonNameLengthConst];
-                    if (!string.IsNullOrEmpty(tempButton.Name))
+                    if (!string.IsNullOrEmpty(button.Name))
                     {
-                        new StringReader(tempButton.Name).ReadBlock(buttonNameBuffer, 0, ButtonNameLengthConst);
+                        new StringReader(button.Name).ReadBlock(buttonNameBuffer, 0, ButtonNameLengthConst);
                         // ReadBlock fills at most ButtonNameLengthConst characters. A shorter name
                         // leaves '\0' padding, so the comparison fails and the loop stops at the
                         // first button that is not a search button.
@@ -858,7 +858,7 @@ namespace ElsaFen.SmartUtility.UseCases.Options.Models
 
                         // Same decoding as in OnSearchDevices: the number after "SearchButton"
                         // minus IndexCountConst is the row's first Contents slot.
-                        int firstTextBoxIndex = int.Parse(new StringBuilder(tempButton.Name).Remove(0, ButtonNameLengthConst).ToString()) - IndexCountConst;
+                        int firstTextBoxIndex = int.Parse(new StringBuilder(button.Name).Remove(0, ButtonNameLengthConst).ToString()) - IndexCountConst;
 
                         // delete child from SearchRangeOptions list of smartcheckd
                         for (int i = this.InternalSettings.Proto.SearchRangeOptions.Count - 1; i >= 0; i--)
@@ -947,21 +947,21 @@ namespace ElsaFen.SmartUtility.UseCases.Options.Models
 
             this.UseDefaultUsernamePassword.Add(true);
             this.savedRanges.Add(null);
-            var tempControl1 = new ItemsControl { Name = uniqueKey };
+            var rowControl = new ItemsControl { Name = uniqueKey };
             
             // Format placeholders {0}..{9} bind the ten Contents slots of the newest row, which
             // was just appended, so they count back from Contents.Count. {10} is Contents.Count
             // itself and becomes the button suffix; OnSearchDevices subtracts IndexCountConst to
             // get back the first slot. {11} is the row number. With 20 entries, slots 10..19 are
             // bound, the button is SearchButton20 and the row index is 1.
-            var tempControl = XamlReader.Load(XmlReader.Create(new StringReader(string.Format(GridLayoutConst, this.Contents.Count - IndexCountConst, this.Contents.Count - PasswordIndexConst, this.Contents.Count - UsernameIndexConst, this.Contents.Count - 7, this.Contents.Count - 6, this.Contents.Count - 5, this.Contents.Count - 4, this.Contents.Count - 3, this.Contents.Count - 2, this.Contents.Count - 1, this.Contents.Count, (this.Contents.Count / IndexCountConst) - 1)))) as Grid;
-            if (tempControl == null)
+            var rowGrid = XamlReader.Load(XmlReader.Create(new StringReader(string.Format(GridLayoutConst, this.Contents.Count - IndexCountConst, this.Contents.Count - PasswordIndexConst, this.Contents.Count - UsernameIndexConst, this.Contents.Count - 7, this.Contents.Count - 6, this.Contents.Count - 5, this.Contents.Count - 4, this.Contents.Count - 3, this.Contents.Count - 2, this.Contents.Count - 1, this.Contents.Count, (this.Contents.Count / IndexCountConst) - 1)))) as Grid;
+            if (rowGrid == null)
             {
                 return list;
             }
 
-            tempControl1.Items.Add(tempControl);
-            list.Add(tempControl1);
+            rowControl.Items.Add(rowGrid);
+            list.Add(rowControl);
             return list;
         }
 
@@ -1067,15 +1067,15 @@ namespace ElsaFen.SmartUtility.UseCases.Options.Models
                     // advances by IndexCountConst only for loaded rows. {10} is still
                     // Contents.Count, so the button suffix minus IndexCountConst equals position.
                     // The first row gets SearchButton10 and first slot 0.
-                    var temp = XamlReader.Load(XmlReader.Create(new StringReader(string.Format(GridLayoutConst, position + FirstTextBoxIndexConst, position + SecondTextBoxIndexConst, position + ThirdTextBoxIndexConst, position + FourthTextBoxIndexConst, position + FifthTextBoxIndexConst, position + SixthTextBoxIndexConst, position + SeventhTextBoxIndexConst, position + EighthTextBoxIndexConst, position + UsernameIndexConst, position + PasswordIndexConst, this.Contents.Count, (this.Contents.Count / IndexCountConst) - 1)))) as Grid;
-                    var tempC = new ItemsControl();
-                    tempC.Items.Add(temp);
+                    var rowGrid = XamlReader.Load(XmlReader.Create(new StringReader(string.Format(GridLayoutConst, position + FirstTextBoxIndexConst, position + SecondTextBoxIndexConst, position + ThirdTextBoxIndexConst, position + FourthTextBoxIndexConst, position + FifthTextBoxIndexConst, position + SixthTextBoxIndexConst, position + SeventhTextBoxIndexConst, position + EighthTextBoxIndexConst, position + UsernameIndexConst, position + PasswordIndexConst, this.Contents.Count, (this.Contents.Count / IndexCountConst) - 1)))) as Grid;
+                    var rowControl = new ItemsControl();
+                    rowControl.Items.Add(rowGrid);
 
                     // A new ItemsControl is compared against the list, so this only matches if
                     // ItemsControl equality finds one. When it does, the row just appended is
                     // rolled back: ten Contents slots and its flag, whose index equals the row
                     // count after RemoveRange.
-                    if (this.ChildrenList.Contains(tempC))
+                    if (this.ChildrenList.Contains(rowControl))
                     {
                         // after there was already some children deleted before
                         // delete previously added settings
@@ -1085,7 +1085,7 @@ namespace ElsaFen.SmartUtility.UseCases.Options.Models
                         return;
                     }
 
-                    this.ChildrenList.Add(tempC);
+                    this.ChildrenList.Add(rowControl);
 
                     position += IndexCountConst;
                 }
