@@ -636,8 +636,8 @@ namespace ElsaFen.SmartUtility.UseCases.Options.Models
                 var j = i * IndexCountConst;
                 var startIp = this.Contents[j] + "." + this.Contents[j + 1] + "." + this.Contents[j + 2] + "." + this.Contents[j + 3];
                 var endIp = this.Contents[j + 4] + "." + this.Contents[j + 5] + "." + this.Contents[j + 6] + "." + this.Contents[j + 7];
-                var username = this.Contents[j + 8];
-                var password = this.Contents[j + 9];
+                var username = this.Contents[j + UsernameIndexConst];
+                var password = this.Contents[j + PasswordIndexConst];
                 // UseDefaultUsernamePassword must have one entry per row. CreateChildren and
                 // LoadChildren add one with each ten-slot block.
                 var useDefaultUserNamePw = this.UseDefaultUsernamePassword[i];
@@ -866,8 +866,8 @@ namespace ElsaFen.SmartUtility.UseCases.Options.Models
                             SearchRangeOptions search = this.InternalSettings.Proto.SearchRangeOptions[i];
                             var startIp = this.Contents[firstTextBoxIndex] + "." + this.Contents[firstTextBoxIndex + 1] + "." + this.Contents[firstTextBoxIndex + 2] + "." + this.Contents[firstTextBoxIndex + 3];
                             var endIp = this.Contents[firstTextBoxIndex + 4] + "." + this.Contents[firstTextBoxIndex + 5] + "." + this.Contents[firstTextBoxIndex + 6] + "." + this.Contents[firstTextBoxIndex + 7];
-                            var username = this.Contents[firstTextBoxIndex + 8];
-                            var password = this.Contents[firstTextBoxIndex + 9];
+                            var username = this.Contents[firstTextBoxIndex + UsernameIndexConst];
+                            var password = this.Contents[firstTextBoxIndex + PasswordIndexConst];
                             // UseDefaultUserPw is not compared. Only the first matching stored
                             // range is removed because of the break.
                             if (search.EndIp == endIp && search.Password == password && search.StartIp == startIp && search.Username == username)
