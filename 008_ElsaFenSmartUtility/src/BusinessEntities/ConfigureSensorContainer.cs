@@ -94,28 +94,28 @@ namespace ElsaFen.SmartUtility.BusinessEntities
         public string GatewayPartFour
         {
             get => (string)GetValue(GatewayPartFourProperty);
-            set => this.SetValue(GatewayPartFourProperty, (object)value);
+            set => this.SetValue(GatewayPartFourProperty, value);
         }
         public string GatewayPartOne
         {
             get => (string)GetValue(GatewayPartOneProperty);
-            set => this.SetValue(GatewayPartOneProperty, (object)value);
+            set => this.SetValue(GatewayPartOneProperty, value);
         }
 
         public string GatewayPartThree
         {
             get => (string)GetValue(GatewayPartThreeProperty);
-            set => this.SetValue(GatewayPartThreeProperty, (object)value);
+            set => this.SetValue(GatewayPartThreeProperty, value);
         }
         public string GatewayPartTwo
         {
             get => (string)GetValue(GatewayPartTwoProperty);
-            set => this.SetValue(GatewayPartTwoProperty, (object)value);
+            set => this.SetValue(GatewayPartTwoProperty, value);
         }
         public string Hostname
         {
             get => (string)GetValue(HostnameProperty);
-            set => this.SetValue(HostnameProperty, (object)value);
+            set => this.SetValue(HostnameProperty, value);
         }
         /// <summary>
         /// Same read and write rules as Gateway: text parts are parsed on each get, invalid parts
@@ -143,28 +143,28 @@ namespace ElsaFen.SmartUtility.BusinessEntities
         public string IpAdressPartFour
         {
             get => (string)GetValue(IpAdressPartFourProperty);
-            set => this.SetValue(IpAdressPartFourProperty, (object)value);
+            set => this.SetValue(IpAdressPartFourProperty, value);
         }
         public string IpAdressPartOne
         {
             get => (string)GetValue(IpAdressPartOneProperty);
-            set => this.SetValue(IpAdressPartOneProperty, (object)value);
+            set => this.SetValue(IpAdressPartOneProperty, value);
         }
         public string IpAdressPartThree
         {
             get => (string)GetValue(IpAdressPartThreeProperty);
-            set => this.SetValue(IpAdressPartThreeProperty, (object)value);
+            set => this.SetValue(IpAdressPartThreeProperty, value);
         }
         public string IpAdressPartTwo
         {
             get => (string)GetValue(IpAdressPartTwoProperty);
-            set => this.SetValue(IpAdressPartTwoProperty, (object)value);
+            set => this.SetValue(IpAdressPartTwoProperty, value);
         }
         public EnumContentsCollection Mode => mode;        
         public string Name
         {
             get => (string)this.GetValue(NameProperty);
-            set => this.SetValue(NameProperty, (object)value);
+            set => this.SetValue(NameProperty, value);
         }
         /// <summary>
         /// Same rules as Gateway; invalid or empty parts read as 0.
@@ -191,27 +191,27 @@ namespace ElsaFen.SmartUtility.BusinessEntities
         public string NetmaskPartFour
         {
             get => (string)GetValue(NetmaskPartFourProperty);
-            set => this.SetValue(NetmaskPartFourProperty, (object)value);
+            set => this.SetValue(NetmaskPartFourProperty, value);
         }
         public string NetmaskPartOne
         {
             get => (string)GetValue(NetmaskPartOneProperty);
-            set => this.SetValue(NetmaskPartOneProperty, (object)value);
+            set => this.SetValue(NetmaskPartOneProperty, value);
         }
         public string NetmaskPartThree
         {
             get => (string)GetValue(NetmaskPartThreeProperty);
-            set => this.SetValue(NetmaskPartThreeProperty, (object)value);
+            set => this.SetValue(NetmaskPartThreeProperty, value);
         }
         public string NetmaskPartTwo
         {
             get => (string)GetValue(NetmaskPartTwoProperty);
-            set => this.SetValue(NetmaskPartTwoProperty, (object)value);
+            set => this.SetValue(NetmaskPartTwoProperty, value);
         }        
         public EnumContent SelectedMode
         {
             get => (EnumContent)this.GetValue(SelectedModeProperty);
-            set => this.SetValue(SelectedModeProperty, (object)value);
+            set => this.SetValue(SelectedModeProperty, value);
         }
         #endregion
 

@@ -27,23 +27,23 @@ namespace ElsaFen.SmartUtility.UseCases.Options.Models;
 /// </summary>
 public class OptionPageUpdateCheckSettingsModel : BaseModel, IOptionPageUpdateCheckSettingsModel
 {
-    public static readonly DependencyProperty ProxyAddressErrorProperty = DependencyProperty.Register("ProxyAddressError", typeof(ErrorObject), typeof(OptionPageUpdateCheckSettingsModel), (PropertyMetadata)new PropertyMetadata((object)null));
+    public static readonly DependencyProperty ProxyAddressErrorProperty = DependencyProperty.Register("ProxyAddressError", typeof(ErrorObject), typeof(OptionPageUpdateCheckSettingsModel), new PropertyMetadata((object)null));
 
-    public static readonly DependencyProperty ProxyAddressProperty = DependencyProperty.Register("ProxyAddress", typeof(string), typeof(OptionPageUpdateCheckSettingsModel), (PropertyMetadata)new PropertyMetadata((object)null));
+    public static readonly DependencyProperty ProxyAddressProperty = DependencyProperty.Register("ProxyAddress", typeof(string), typeof(OptionPageUpdateCheckSettingsModel), new PropertyMetadata((object)null));
 
-    public static readonly DependencyProperty IntervalsProperty = DependencyProperty.Register("Intervals", typeof(List<OptionUpdateIntervalCombo>), typeof(OptionPageUpdateCheckSettingsModel), (PropertyMetadata)new PropertyMetadata((object)null));
+    public static readonly DependencyProperty IntervalsProperty = DependencyProperty.Register("Intervals", typeof(List<OptionUpdateIntervalCombo>), typeof(OptionPageUpdateCheckSettingsModel), new PropertyMetadata((object)null));
 
-    public static readonly DependencyProperty SelectedIntervalProperty = DependencyProperty.Register("SelectedInterval", typeof(OptionUpdateIntervalCombo), typeof(OptionPageUpdateCheckSettingsModel), (PropertyMetadata)new PropertyMetadata((object)null));
+    public static readonly DependencyProperty SelectedIntervalProperty = DependencyProperty.Register("SelectedInterval", typeof(OptionUpdateIntervalCombo), typeof(OptionPageUpdateCheckSettingsModel), new PropertyMetadata((object)null));
 
     private bool useProxyServer;
 
-    public static readonly DependencyProperty ProxyPortProperty = DependencyProperty.Register("ProxyPort", typeof(SiamIntegerUpDownValueObject), typeof(OptionPageUpdateCheckSettingsModel), (PropertyMetadata)new PropertyMetadata((object)null));
+    public static readonly DependencyProperty ProxyPortProperty = DependencyProperty.Register("ProxyPort", typeof(SiamIntegerUpDownValueObject), typeof(OptionPageUpdateCheckSettingsModel), new PropertyMetadata((object)null));
 
     /// <summary>
     /// The change callback writes the flag straight into the settings object, so it is in memory
     /// before Save runs, though it is written out only when the settings are saved.
     /// </summary>
-    public static readonly DependencyProperty ShowMessageNoUpdateInfoProperty = DependencyProperty.Register("ShowMessageNoUpdateInfo", typeof(bool), typeof(OptionPageUpdateCheckSettingsModel), (PropertyMetadata)new PropertyMetadata((object)false, ShowMessageNoUpdateInfoCallback));
+    public static readonly DependencyProperty ShowMessageNoUpdateInfoProperty = DependencyProperty.Register("ShowMessageNoUpdateInfo", typeof(bool), typeof(OptionPageUpdateCheckSettingsModel), new PropertyMetadata(false, ShowMessageNoUpdateInfoCallback));
 
     private ISettings internalSettings;
 
