@@ -210,7 +210,7 @@ namespace ElsaFen.SmartUtility.Helpers
                 // The handler is detached before Dispose so that the disposed form keeps no
                 // reference back to this helper.
                 this.viewerForm.Closed -= this.ViewerFormOnClosed;
-                ((IDisposable)this.viewerForm).Dispose();
+                this.viewerForm.Dispose();
             }
 
             this.viewerForm = null;

@@ -406,7 +406,7 @@ namespace ElsaFen.SmartUtility.UseCases.Common.Models
 
         public void RefreshSensorList()
         {
-            ((IDeviceStatusQuery)StatusService).RefreshStatus();
+            StatusService.RefreshStatus();
         }
 
         public override bool Save()

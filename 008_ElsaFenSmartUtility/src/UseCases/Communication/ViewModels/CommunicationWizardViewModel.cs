@@ -44,7 +44,7 @@ namespace ElsaFen.SmartUtility.UseCases.Communication.ViewModels {
       // WizardModel is disposed and cleared after this; later calls to DeselectAllDevices return
       // early.
       this.Dispose();
-      ((IDisposable)this.WizardModel).Dispose();
+      this.WizardModel.Dispose();
       this.WizardModel = null;
     }
 

@@ -115,9 +115,9 @@ namespace ElsaFen.SmartUtility.UseCases.Communication.ViewModels
                 return;
             }
 
-            ((IResultContainerModel) CommunicationWizardModel).ClearResults();
+            CommunicationWizardModel.ClearResults();
             Model.SelectedDevices = CommunicationWizardModel.SelectedDevices;
-            Model.AddResult = ((IResultContainerModel) CommunicationWizardModel).AddResult;
+            Model.AddResult = CommunicationWizardModel.AddResult;
             Model.LoadConfiguration();
             
             ActionResult?.Invoke(this, true);

@@ -73,7 +73,7 @@ namespace ElsaFen.SmartUtility.UseCases.Communication.ViewModels
         {
             if (Model != null && communicationWizardModel != null)
             {
-                Model.AddDataDownloadResult = ((IResultContainerModel) communicationWizardModel).AddResult;
+                Model.AddDataDownloadResult = communicationWizardModel.AddResult;
             }
 
             ResetErrorProvider();

@@ -690,7 +690,7 @@ namespace ElsaFen.SmartUtility.UseCases.Options.Models
 
             if (ServiceAggregator.Contains<IDeviceStatusService>())
             {
-                ((IDeviceStatusQuery)ServiceAggregator.Get<IDeviceStatusService>()).ReloadServiceSettings();
+                ServiceAggregator.Get<IDeviceStatusService>().ReloadServiceSettings();
             }
 
             IUdpCommunicatorService alarmService = null;
