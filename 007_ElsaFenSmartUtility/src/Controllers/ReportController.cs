@@ -292,26 +292,26 @@ public class ReportController : IController
 
         // The options are split by the helper into a dictionary, and each key later starts its own
         // report process.
-        string? m_xPath = DefaultPath.GetUserPath(true, true, true, true, fieldCount: 3);
+        string? userPath = DefaultPath.GetUserPath(true, true, true, true, fieldCount: 3);
         GlobalSettings.GuiCulture = TranslationManager.Instance.CurrentLanguage.Name;
-        Dictionary<string, IReportOptions>? newopts = SplitReportSettingsHelper.SaveReportOptions(GlobalSettings, m_xPath, 1);
+        Dictionary<string, IReportOptions>? splitOptions = SplitReportSettingsHelper.SaveReportOptions(GlobalSettings, userPath, 1);
         // A null dictionary marks every selected device as an error, so the result page still
         // lists one row per device.
-        if (newopts == null) {
+        if (splitOptions == null) {
             // no data found
             InternalReportResultHelper.ClearResults();
             foreach (DeviceInformation device in GlobalSettings.SelectedDevices) {
                 // The page's own list is cleared inside the loop, so it is emptied again for each
                 // device. LoadResults then refills it from the helper's list.
                 InsertPageResult.Model.ClearResults();
-                string text = string.Format("{0} - {1}\n", Strings.ReportResultError, Strings.SeeLogForDetailsSuAndRpg);
+                string message = string.Format("{0} - {1}\n", Strings.ReportResultError, Strings.SeeLogForDetailsSuAndRpg);
                 UiResult uiResult = new UiResult
                 {
                     DeviceName = device.Name,
                     IpAdress = device.Address,
                     ResultState = ActionResultIcon.IconRed,
                     SerialNumber = device.SerialNumber,
-                    Message = text,
+                    Message = message,
                     ResultStateImageName = ImageResourceHelper.RedPoint16x16ResourceName()
                 };
                 InternalReportResultHelper.ReportResult.Add(uiResult);
@@ -334,10 +334,10 @@ public class ReportController : IController
         progressService.RegisterProgressFormClosed(ProgressFormClosed);
         progressService.ShowOverAll = false;
         // The options are handed to DoReportGenerate as the one element of the work argument.
-        object[] entity = new object[1] { newopts };
+        object[] workArgument = new object[1] { splitOptions };
         // The progress is registered with one step and shown as a marquee.
-        Guid item = progressService.AddProgress(Strings.CaptionReportCreateProgress, 1, marque: true, DoReportGenerate, entity);
-        progressService.StartProgress(item, 100);
+        Guid progressId = progressService.AddProgress(Strings.CaptionReportCreateProgress, 1, marque: true, DoReportGenerate, workArgument);
+        progressService.StartProgress(progressId, 100);
     }
 
     /// <summary>

@@ -81,23 +81,23 @@ namespace ElsaFen.SmartUtility.Helpers
             {
                 foreach (var file in files ?? new string[0])
                 {
-                    var text = Path.ChangeExtension(file, ".txt");
+                    var textFile = Path.ChangeExtension(file, ".txt");
                     switch (Path.GetExtension(file))
                     {
                         case ".sctd":
                             // A trend is written as its values, one line a measurement.
                             var trend = new NhTrendDataContainer();
                             trend.LoadFromStream(new MemoryStream(BaseSerializer.LoadFromProtoFile<Trend>(file).BinaryData ?? new byte[0]));
-                            File.WriteAllLines(text, trend.DataArray.Select(e => string.Format(CultureInfo.InvariantCulture, "{0:yyyy-MM-dd HH:mm:ss.fff};{1}", DataContainerHelper.ConvertSmartProductTicksToMaToolUtcDateTime(e.TimeStampOfMeasurement), (float)e.TrendValue)));
+                            File.WriteAllLines(textFile, trend.DataArray.Select(e => string.Format(CultureInfo.InvariantCulture, "{0:yyyy-MM-dd HH:mm:ss.fff};{1}", DataContainerHelper.ConvertSmartProductTicksToMaToolUtcDateTime(e.TimeStampOfMeasurement), (float)e.TrendValue)));
                             break;
                         case ".scdc":
-                            BaseSerializer.SaveToFile(text, BaseSerializer.LoadFromProtoFile<DeviceConfig>(file), false);
+                            BaseSerializer.SaveToFile(textFile, BaseSerializer.LoadFromProtoFile<DeviceConfig>(file), false);
                             break;
                         case ".scts":
-                            BaseSerializer.SaveToFile(text, BaseSerializer.LoadFromProtoFile<TimeSignal>(file), false);
+                            BaseSerializer.SaveToFile(textFile, BaseSerializer.LoadFromProtoFile<TimeSignal>(file), false);
                             break;
                         case ".sccd":
-                            BaseSerializer.SaveToFile(text, BaseSerializer.LoadFromProtoFile<ClassificationData>(file), false);
+                            BaseSerializer.SaveToFile(textFile, BaseSerializer.LoadFromProtoFile<ClassificationData>(file), false);
                             break;
                     }
                 }

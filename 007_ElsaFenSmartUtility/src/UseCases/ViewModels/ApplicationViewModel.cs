@@ -487,11 +487,11 @@ namespace ElsaFen.SmartUtility.UseCases.ViewModels
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public void Shutdown()
 		{
-			string str;
+			string shutdownLine;
 			if (ServiceAggregator.Contains<IMessageLogger>())
 			{
-				str = string.Format("{0} {1} {2}", ProductManager.Instance.ApplicationName, ProductManager.Instance.ApplicationGuid, ProductManager.Instance.ProductVersion);
-				ServiceAggregator.Get<IMessageLogger>().Log(LoggerLevels.Fatal, str);
+				shutdownLine = string.Format("{0} {1} {2}", ProductManager.Instance.ApplicationName, ProductManager.Instance.ApplicationGuid, ProductManager.Instance.ProductVersion);
+				ServiceAggregator.Get<IMessageLogger>().Log(LoggerLevels.Fatal, shutdownLine);
 			}
 			// The shutdown line is logged before the aggregator shuts down, while the message
 			// logger can still be reached.
