@@ -353,13 +353,13 @@ namespace ElsaFen.SmartUtility.UseCases.ImportExport.Model
 
                 this.Successful(result, sensor);
             }
-            catch (Exception e2)
+            catch (Exception ex)
             {
                 // Logging is optional; the error is still shown to the user when no logger is
                 // registered.
                 if (ServiceAggregator.Contains<IMessageLogger>())
                 {
-                    ServiceAggregator.Get<IMessageLogger>()?.LogEx(e2.Message, e2);
+                    ServiceAggregator.Get<IMessageLogger>()?.LogEx(ex.Message, ex);
                 }
 
                 this.PublishImportError(sensor, Strings.ImportError);
