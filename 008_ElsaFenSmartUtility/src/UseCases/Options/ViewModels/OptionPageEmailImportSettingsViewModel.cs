@@ -320,7 +320,7 @@ namespace ElsaFen.SmartUtility.UseCases.Options.ViewModels
       foreach (MailImportRule rule in this.Rules)
       {
         // Uses Equals, so if MailImportRule overrides it, every rule equal to this one is removed.
-        if (!rule.Equals((object) ruleToDelete))
+        if (!rule.Equals(ruleToDelete))
           observableCollection.Add(rule);
       }
       // Releasing the source folder is best effort; a folder that is missing or unreachable must
