@@ -489,9 +489,9 @@ namespace ElsaFen.SmartUtility.UseCases.Options.Models
       {
         // Invalid file characters are replaced first; when only whitespace is left, the raw value
         // stays as typed and CheckFullName reports it as empty.
-        string s = FilesAndFolders.ReplaceInvalidFileChars(e.NewValue.ToString());
+        string cleanedName = FilesAndFolders.ReplaceInvalidFileChars(e.NewValue.ToString());
 
-        if (!string.IsNullOrWhiteSpace(s))
+        if (!string.IsNullOrWhiteSpace(cleanedName))
         {
           // Set the flag before the write and clear it in finally, so a throwing setter cannot
           // leave later user edits ignored.
@@ -499,7 +499,7 @@ namespace ElsaFen.SmartUtility.UseCases.Options.Models
 
           try
           {
-            model.NewUserTemplate = ForceRtfExtension(s);
+            model.NewUserTemplate = ForceRtfExtension(cleanedName);
           }
           finally
           {

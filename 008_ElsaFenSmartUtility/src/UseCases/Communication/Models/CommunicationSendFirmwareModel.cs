@@ -973,13 +973,13 @@ namespace ElsaFen.SmartUtility.UseCases.Communication.Models
                 minSoftwareVersion = eventArg.VersionInfo[VersionInfoHelper.MinimumSoftwareVersion] == null ? null : eventArg.VersionInfo[VersionInfoHelper.MinimumSoftwareVersion].Value;
                 fallbackSystemVersion = eventArg.VersionInfo[VersionInfoHelper.FallbackSystem] == null ? null : eventArg.VersionInfo[VersionInfoHelper.FallbackSystem].Value;
                 databaseVersion = eventArg.VersionInfo[VersionInfoHelper.Database] == null ? null : eventArg.VersionInfo[VersionInfoHelper.Database].Value;
-                var br = VersionParser.GetVersionFromVersionString(Container.Version, '.');
-                var ecrv = new Version(br.Major, br.Minor, br.Build);
+                var containerVersion = VersionParser.GetVersionFromVersionString(Container.Version, '.');
+                var packageVersion = new Version(containerVersion.Major, containerVersion.Minor, containerVersion.Build);
 
                 // When an update path caps the device's current firmware and the package version
                 // is above that cap, the device is reported as HasMaxVersion. In that case the
                 // device's database grade does not enter the minimum.
-                if (LibInternal.Tools.FirmwareContainer.UpdatePaths.Instance.HasMaxVersion(VersionParser.GetVersionFromVersionString(firmwareVersion, '.'), out minimumVersion) && ecrv > minimumVersion)
+                if (LibInternal.Tools.FirmwareContainer.UpdatePaths.Instance.HasMaxVersion(VersionParser.GetVersionFromVersionString(firmwareVersion, '.'), out minimumVersion) && packageVersion > minimumVersion)
                 {
                     res = FirmwareCompareResult.NoUpdatePath;
                 }

@@ -784,8 +784,8 @@ namespace ElsaFen.SmartUtility.UseCases.Options.Models
             var arguments = new System.Collections.Generic.List<object> { startIp, endIp, this.Contents[firstTextBoxIndex + UsernameIndexConst], this.Contents[firstTextBoxIndex + PasswordIndexConst] };
 
             // register the search worker and start it
-            var g = this.progressService.AddProgress(Strings.OptionPageCommunicationSettingsSearchDevicesSearchingDevices, 1, true, this.SearchDevices, arguments.ToArray());
-            this.progressService.StartProgress(g, 100);
+            var progressId = this.progressService.AddProgress(Strings.OptionPageCommunicationSettingsSearchDevicesSearchingDevices, 1, true, this.SearchDevices, arguments.ToArray());
+            this.progressService.StartProgress(progressId, 100);
         }
 
         public void OnSaveDevices()

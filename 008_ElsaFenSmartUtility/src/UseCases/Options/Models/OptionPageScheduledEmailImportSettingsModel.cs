@@ -363,14 +363,14 @@ namespace ElsaFen.SmartUtility.UseCases.Options.Models
         /// </summary>
         private static void StartTimeHourValidate(DependencyObject d, DependencyPropertyChangedEventArgs e)
         {
-            var sef = (OptionPageScheduledEmailImportSettingsModel)d;
+            var model = (OptionPageScheduledEmailImportSettingsModel)d;
             var regex = new Regex("^([01]?[0-9]|2[0-3]):[0-5][0-9]$");
-            string s = e.NewValue as string;
-            sef.StartTimeHourError = null;
+            string startTime = e.NewValue as string;
+            model.StartTimeHourError = null;
 
-            if (string.IsNullOrEmpty(s) || !regex.IsMatch(s))
+            if (string.IsNullOrEmpty(startTime) || !regex.IsMatch(startTime))
             {
-                sef.StartTimeHourError = new ErrorObject(Strings.ScheduledEmailImportSettingsStartTimeHourMessageInvalid);
+                model.StartTimeHourError = new ErrorObject(Strings.ScheduledEmailImportSettingsStartTimeHourMessageInvalid);
             }
         }
 
