@@ -49,7 +49,7 @@ namespace ElsaFen.SmartUtility.Helpers
         /// <summary>
         /// The measurement databases shown in the viewer.
         /// </summary>
-        private List<MeasurementHelperBase> viewerDevivecDatabases;
+        private List<MeasurementHelperBase> viewerDeviceDatabases;
 
         /// <summary>
         /// Initializes a new instance of the <see cref="ViewerShowHelper"/> class.
@@ -108,7 +108,7 @@ namespace ElsaFen.SmartUtility.Helpers
                 var fileExtension = Path.GetExtension(configfile);
                 // The extension comparison is ordinal and case-sensitive, so a differently cased
                 // extension leads to the ArgumentException.
-                if (fileExtension != null && fileExtension.Equals(FileExtensions.LibInternalTmdspmFileExtension))
+                if (fileExtension != null && fileExtension.Equals(FileExtensions.LibInternalDatabaseFileExtension))
                 {
                     var databaseHelper = new SqliteMeasurementHelper(configfile);
                     databaseHelper.Init();
@@ -133,7 +133,7 @@ namespace ElsaFen.SmartUtility.Helpers
             WindowsFormsHost.EnableWindowsFormsInterop();
             // The list is created only when absent, so a later call made while the viewer is open
             // keeps the earlier entries for the close-time disposal.
-            this.viewerDevivecDatabases = this.viewerDevivecDatabases ?? new List<MeasurementHelperBase>();
+            this.viewerDeviceDatabases = this.viewerDeviceDatabases ?? new List<MeasurementHelperBase>();
 
             if (this.mustShowViewer)
             {
@@ -158,7 +158,7 @@ namespace ElsaFen.SmartUtility.Helpers
                 // neither shown nor disposed on close.
                 if (pair.Value is MeasurementHelperBase databaseHelper)
                 {
-                    this.viewerDevivecDatabases.Add(databaseHelper);
+                    this.viewerDeviceDatabases.Add(databaseHelper);
                     // Dictionary.Add throws on a duplicate key; since viewerdata is itself a
                     // dictionary, its keys are already unique.
                     viewerdatabases.Add(pair.Key, databaseHelper);
@@ -189,22 +189,22 @@ namespace ElsaFen.SmartUtility.Helpers
         private void ViewerFormOnClosed(object sender, EventArgs eventArgs)
         {
             TrendDisplayContainerContainer.Clear();
-            if (this.viewerDevivecDatabases != null)
+            if (this.viewerDeviceDatabases != null)
             {
-                foreach (var database in this.viewerDevivecDatabases)
+                foreach (var database in this.viewerDeviceDatabases)
                 {
                     // These helpers are disposed here, when the viewer closes; the caller must not
                     // dispose them while the viewer is open.
                     database.Dispose();
                 }
 
-                this.viewerDevivecDatabases.Clear();
+                this.viewerDeviceDatabases.Clear();
             }
 
             // Setting the list to null and the form to null makes the next call to
             // ShowDataInViewer build a fresh list and, through the ViewerForm getter, a fresh
             // form.
-            this.viewerDevivecDatabases = null;
+            this.viewerDeviceDatabases = null;
             if (this.viewerForm != null)
             {
                 // The handler is detached before Dispose so that the disposed form keeps no

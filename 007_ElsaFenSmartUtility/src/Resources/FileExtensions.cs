@@ -8,6 +8,6 @@ namespace ElsaFen.SmartUtility.Resources
         /// <summary>
         /// The extension of a sensor database (the import's su.db), which the viewer opens after a data load.
         /// </summary>
-        public const string LibInternalTmdspmFileExtension = ".db";
+        public const string LibInternalDatabaseFileExtension = ".db";
     }
 }

@@ -140,21 +140,21 @@ namespace ElsaFen.SmartUtility.UseCases.Communication.Models
                                 {
                                     new NhRelationalObject(nameof(NhCharacteristicValueConfig.Device), device.CurrentUuid)
                                 });
-                                var valueConfigPelrimex = new List<long>();
+                                var valueConfigIds = new List<long>();
                                 //die Db-Value-Configs haben die gleiche Id wie die SmartUtilitCommon-Value-Configs
                                 foreach (var config in configs)
                                 {
-                                    valueConfigPelrimex.Add(config.CurrentId);
+                                    valueConfigIds.Add(config.CurrentId);
                                 }
 
                                 // An empty id list would give an empty IN clause, so the count
                                 // query is skipped in that case.
-                                if (valueConfigPelrimex.Count > 0)
+                                if (valueConfigIds.Count > 0)
                                 {
                                     //prüfen ob es Klassierungsdaten zu diesen Configs gibt
                                     if (dataManager.NumberOfEntities<NhClassificationData>(new List<NhRelationalObject>
                                         {
-                                            new NhRelationalObject(nameof(NhClassificationData.CharacteristicValueConfig), valueConfigPelrimex, SqlRelationalOperator.In)
+                                            new NhRelationalObject(nameof(NhClassificationData.CharacteristicValueConfig), valueConfigIds, SqlRelationalOperator.In)
                                         }) > 0)
                                     {
                                         //falls es Daten gibt einfach die entsprechende Eigenschaft setzen
