@@ -22,7 +22,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
         return new EmailOutputType()
         {
           Body = value.Body,
-          MeasurementJob = value.MeasurementJob == null ? (MeasurementJobOutputType[]) null : service.Translate<MeasurementJobOutputType[]>((object) value.MeasurementJob),
+          MeasurementJob = value.MeasurementJob == null ? (MeasurementJobOutputType[]) null : service.Translate<MeasurementJobOutputType[]>(value.MeasurementJob),
           Recipient = value.Recipient,
           Subject = value.Subject,
           Timer = value.Timer == null ? (TimerOuputType) null : service.Translate<TimerOuputType>(value.Timer),
@@ -47,7 +47,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
         return new NhEmailOutput()
         {
           Body = value.Body,
-          MeasurementJob = value.MeasurementJob == null ? (NhMeasurementJobOutput[]) null : service.Translate<NhMeasurementJobOutput[]>((object) value.MeasurementJob),
+          MeasurementJob = value.MeasurementJob == null ? (NhMeasurementJobOutput[]) null : service.Translate<NhMeasurementJobOutput[]>(value.MeasurementJob),
           Recipient = value.Recipient,
           Subject = value.Subject,
           Timer = value.Timer == null ? (NhTimerOutput) null : service.Translate<NhTimerOutput>(value.Timer),

@@ -33,27 +33,27 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
 				// ToArray copies each list before translating, so the result does not share
 				// storage with the business entity. Changing the list afterwards leaves the
 				// translated array as it was.
-				serviceEntityReflectedProperties.CharacteristicValueConfig = value.CharacteristicValueConfigs == null ? (CharacteristicValueConfigType[]) null : service.Translate<CharacteristicValueConfigType[]>((object) value.CharacteristicValueConfigs.ToArray());
-				serviceEntityReflectedProperties.CharacteristicValueConfigCharacteristicValueConfigMap = value.CharacteristicValueConfigCharacteristicValueConfigMaps == null ? (CharacteristicValueConfigCharacteristicValueConfigMapType[]) null : service.Translate<CharacteristicValueConfigCharacteristicValueConfigMapType[]>((object)value.CharacteristicValueConfigCharacteristicValueConfigMaps.ToArray());
-				serviceEntityReflectedProperties.CharacteristicValueConfigMeasurementConfigMap = value.CharacteristicValueConfigMeasurementConfigMaps == null ? (CharacteristicValueConfigMeasurementConfigMapType[]) null : service.Translate<CharacteristicValueConfigMeasurementConfigMapType[]>((object)value.CharacteristicValueConfigMeasurementConfigMaps.ToArray());
-				serviceEntityReflectedProperties.InputConfig = value.InputConfigs == null ? (InputConfigType[]) null : service.Translate<InputConfigType[]>((object) value.InputConfigs.ToArray());
-				serviceEntityReflectedProperties.JobConfig = value.JobConfigs == null ? (JobConfigType[]) null : service.Translate<JobConfigType[]>((object) value.JobConfigs.ToArray());
-				serviceEntityReflectedProperties.JobConfigTriggerMap = value.JobConfigTriggerMaps == null ? (JobConfigTriggerMapType[]) null : service.Translate<JobConfigTriggerMapType[]>((object) value.JobConfigTriggerMaps.ToArray());
-				serviceEntityReflectedProperties.JobConfigValidatorMap = value.JobConfigValidatorMaps == null ? (JobConfigValidatorMapType[]) null : service.Translate<JobConfigValidatorMapType[]>((object) value.JobConfigValidatorMaps.ToArray());
-				serviceEntityReflectedProperties.MeasurementConfig = value.MeasurementConfigs == null ? (MeasurementConfigType[]) null : service.Translate<MeasurementConfigType[]>((object) value.MeasurementConfigs.ToArray());
-				serviceEntityReflectedProperties.MeasuringPoint = value.MeasuringPoints == null ? (MeasuringPointType[]) null : service.Translate<MeasuringPointType[]>((object) value.MeasuringPoints.ToArray());
-				serviceEntityReflectedProperties.OutputConfig = value.OutputConfigs == null ? (OutputConfigType[]) null : service.Translate<OutputConfigType[]>((object) value.OutputConfigs.ToArray());
-				serviceEntityReflectedProperties.LogicalInputChannel = value.LogicalInputChannels == null ? (LogicalInputChannelType[]) null : service.Translate<LogicalInputChannelType[]>((object) value.LogicalInputChannels.ToArray());
-				serviceEntityReflectedProperties.LogicalInputChannelType = value.LogicalInputChannelTypes == null ? (LogicalInputChannelTypeType[]) null : service.Translate<LogicalInputChannelTypeType[]>((object) value.LogicalInputChannelTypes.ToArray());
-				serviceEntityReflectedProperties.Sensor = value.Sensors == null ? (SensorType[]) null : service.Translate<SensorType[]>((object) value.Sensors.ToArray());
-				serviceEntityReflectedProperties.TemplateCharacteristicValueConfigMap = value.TemplateCharacteristicValueConfigMaps == null ? (TemplateCharacteristicValueConfigMapType[]) null : service.Translate<TemplateCharacteristicValueConfigMapType[]>((object) value.TemplateCharacteristicValueConfigMaps.ToArray());
-				serviceEntityReflectedProperties.Trigger = value.Triggers == null ? (TriggerType[]) null : service.Translate<TriggerType[]>((object) value.Triggers.ToArray());
-				serviceEntityReflectedProperties.Validator = value.Validators == null ? (ValidatorType[]) null : service.Translate<ValidatorType[]>((object) value.Validators.ToArray());
-				serviceEntityReflectedProperties.ExternalDevice = value.ExternalDevices == null ? (ExternalDeviceType[])null : service.Translate<ExternalDeviceType[]>((object)value.ExternalDevices.ToArray());
+				serviceEntityReflectedProperties.CharacteristicValueConfig = value.CharacteristicValueConfigs == null ? (CharacteristicValueConfigType[]) null : service.Translate<CharacteristicValueConfigType[]>(value.CharacteristicValueConfigs.ToArray());
+				serviceEntityReflectedProperties.CharacteristicValueConfigCharacteristicValueConfigMap = value.CharacteristicValueConfigCharacteristicValueConfigMaps == null ? (CharacteristicValueConfigCharacteristicValueConfigMapType[]) null : service.Translate<CharacteristicValueConfigCharacteristicValueConfigMapType[]>(value.CharacteristicValueConfigCharacteristicValueConfigMaps.ToArray());
+				serviceEntityReflectedProperties.CharacteristicValueConfigMeasurementConfigMap = value.CharacteristicValueConfigMeasurementConfigMaps == null ? (CharacteristicValueConfigMeasurementConfigMapType[]) null : service.Translate<CharacteristicValueConfigMeasurementConfigMapType[]>(value.CharacteristicValueConfigMeasurementConfigMaps.ToArray());
+				serviceEntityReflectedProperties.InputConfig = value.InputConfigs == null ? (InputConfigType[]) null : service.Translate<InputConfigType[]>(value.InputConfigs.ToArray());
+				serviceEntityReflectedProperties.JobConfig = value.JobConfigs == null ? (JobConfigType[]) null : service.Translate<JobConfigType[]>(value.JobConfigs.ToArray());
+				serviceEntityReflectedProperties.JobConfigTriggerMap = value.JobConfigTriggerMaps == null ? (JobConfigTriggerMapType[]) null : service.Translate<JobConfigTriggerMapType[]>(value.JobConfigTriggerMaps.ToArray());
+				serviceEntityReflectedProperties.JobConfigValidatorMap = value.JobConfigValidatorMaps == null ? (JobConfigValidatorMapType[]) null : service.Translate<JobConfigValidatorMapType[]>(value.JobConfigValidatorMaps.ToArray());
+				serviceEntityReflectedProperties.MeasurementConfig = value.MeasurementConfigs == null ? (MeasurementConfigType[]) null : service.Translate<MeasurementConfigType[]>(value.MeasurementConfigs.ToArray());
+				serviceEntityReflectedProperties.MeasuringPoint = value.MeasuringPoints == null ? (MeasuringPointType[]) null : service.Translate<MeasuringPointType[]>(value.MeasuringPoints.ToArray());
+				serviceEntityReflectedProperties.OutputConfig = value.OutputConfigs == null ? (OutputConfigType[]) null : service.Translate<OutputConfigType[]>(value.OutputConfigs.ToArray());
+				serviceEntityReflectedProperties.LogicalInputChannel = value.LogicalInputChannels == null ? (LogicalInputChannelType[]) null : service.Translate<LogicalInputChannelType[]>(value.LogicalInputChannels.ToArray());
+				serviceEntityReflectedProperties.LogicalInputChannelType = value.LogicalInputChannelTypes == null ? (LogicalInputChannelTypeType[]) null : service.Translate<LogicalInputChannelTypeType[]>(value.LogicalInputChannelTypes.ToArray());
+				serviceEntityReflectedProperties.Sensor = value.Sensors == null ? (SensorType[]) null : service.Translate<SensorType[]>(value.Sensors.ToArray());
+				serviceEntityReflectedProperties.TemplateCharacteristicValueConfigMap = value.TemplateCharacteristicValueConfigMaps == null ? (TemplateCharacteristicValueConfigMapType[]) null : service.Translate<TemplateCharacteristicValueConfigMapType[]>(value.TemplateCharacteristicValueConfigMaps.ToArray());
+				serviceEntityReflectedProperties.Trigger = value.Triggers == null ? (TriggerType[]) null : service.Translate<TriggerType[]>(value.Triggers.ToArray());
+				serviceEntityReflectedProperties.Validator = value.Validators == null ? (ValidatorType[]) null : service.Translate<ValidatorType[]>(value.Validators.ToArray());
+				serviceEntityReflectedProperties.ExternalDevice = value.ExternalDevices == null ? (ExternalDeviceType[])null : service.Translate<ExternalDeviceType[]>(value.ExternalDevices.ToArray());
 				// The business property here is ExternalOutput, with no plural, unlike its
 				// neighbours. Renaming it means editing both directions.
-				serviceEntityReflectedProperties.ExternalOutput = value.ExternalOutput == null ? (ExternalOutputType[])null : service.Translate<ExternalOutputType[]>((object)value.ExternalOutput.ToArray());
-				serviceEntityReflectedProperties.ExternalSource = value.ExternalSources == null ? (ExternalSourceType[])null : service.Translate<ExternalSourceType[]>((object)value.ExternalSources.ToArray());
+				serviceEntityReflectedProperties.ExternalOutput = value.ExternalOutput == null ? (ExternalOutputType[])null : service.Translate<ExternalOutputType[]>(value.ExternalOutput.ToArray());
+				serviceEntityReflectedProperties.ExternalSource = value.ExternalSources == null ? (ExternalSourceType[])null : service.Translate<ExternalSourceType[]>(value.ExternalSources.ToArray());
 				return serviceEntityReflectedProperties;
       }
       catch (Exception ex)
@@ -82,27 +82,27 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
 				// The translator returns an array, and ToList copies it into a new list. If the
 				// service array is non-null but empty, the result is an empty list, the same as
 				// for a null array.
-				configurationReadWriteType.CharacteristicValueConfigs = value.CharacteristicValueConfig != null ? service.Translate<NhCharacteristicValueConfig[]>((object)value.CharacteristicValueConfig).ToList() : new List<NhCharacteristicValueConfig>();
-				configurationReadWriteType.CharacteristicValueConfigCharacteristicValueConfigMaps = value.CharacteristicValueConfigCharacteristicValueConfigMap != null ? service.Translate<NhCharacteristicValueConfigCharacteristicValueConfigMap[]>((object)value.CharacteristicValueConfigCharacteristicValueConfigMap).ToList() : new List<NhCharacteristicValueConfigCharacteristicValueConfigMap>();
-				configurationReadWriteType.CharacteristicValueConfigMeasurementConfigMaps = value.CharacteristicValueConfigMeasurementConfigMap != null ? service.Translate<NhCharacteristicValueConfigMeasurementConfigMap[]>((object)value.CharacteristicValueConfigMeasurementConfigMap).ToList() : new List<NhCharacteristicValueConfigMeasurementConfigMap>();
-				configurationReadWriteType.InputConfigs = value.InputConfig != null ? service.Translate<NhInputConfig[]>((object)value.InputConfig).ToList() : new List<NhInputConfig>();
-				configurationReadWriteType.JobConfigs = value.JobConfig != null ? service.Translate<NhJobConfig[]>((object)value.JobConfig).ToList() : new List<NhJobConfig>();
-				configurationReadWriteType.JobConfigTriggerMaps = value.JobConfigTriggerMap != null ? service.Translate<NhJobConfigTriggerMap[]>((object)value.JobConfigTriggerMap).ToList() : new List<NhJobConfigTriggerMap>();
-				configurationReadWriteType.JobConfigValidatorMaps = value.JobConfigValidatorMap != null ? service.Translate<NhJobConfigValidatorMap[]>((object)value.JobConfigValidatorMap).ToList() : new List<NhJobConfigValidatorMap>();
-				configurationReadWriteType.MeasurementConfigs = value.MeasurementConfig != null ? service.Translate<NhMeasurementConfig[]>((object)value.MeasurementConfig).ToList() : new List<NhMeasurementConfig>();
-				configurationReadWriteType.MeasuringPoints = value.MeasuringPoint != null ? service.Translate<NhMeasuringPoint[]>((object)value.MeasuringPoint).ToList() : new List<NhMeasuringPoint>();
-				configurationReadWriteType.OutputConfigs = value.OutputConfig != null ? service.Translate<NhOutputConfig[]>((object)value.OutputConfig).ToList() : new List<NhOutputConfig>();
-				configurationReadWriteType.LogicalInputChannels = value.LogicalInputChannel != null ? service.Translate<NhLogicalInputChannel[]>((object)value.LogicalInputChannel).ToList() : new List<NhLogicalInputChannel>();
-				configurationReadWriteType.LogicalInputChannelTypes = value.LogicalInputChannelType != null ? service.Translate<NhLogicalInputChannelType[]>((object)value.LogicalInputChannelType).ToList() : new List<NhLogicalInputChannelType>();
-				configurationReadWriteType.Sensors = value.Sensor != null ? service.Translate<NhSensor[]>((object)value.Sensor).ToList() : new List<NhSensor>();
-				configurationReadWriteType.TemplateCharacteristicValueConfigMaps = value.TemplateCharacteristicValueConfigMap != null ? service.Translate<NhTemplateCharacteristicValueConfigMap[]>((object)value.TemplateCharacteristicValueConfigMap).ToList() : new List<NhTemplateCharacteristicValueConfigMap>();
-				configurationReadWriteType.Triggers = value.Trigger != null ? service.Translate<NhTrigger[]>((object)value.Trigger).ToList() : new List<NhTrigger>();
-				configurationReadWriteType.Validators = value.Validator != null ? service.Translate<NhValidator[]>((object)value.Validator).ToList() : new List<NhValidator>();
-				configurationReadWriteType.ExternalDevices = value.ExternalDevice != null ? service.Translate<NhExternalDevice[]>((object)value.ExternalDevice).ToList() : new List<NhExternalDevice>();
+				configurationReadWriteType.CharacteristicValueConfigs = value.CharacteristicValueConfig != null ? service.Translate<NhCharacteristicValueConfig[]>(value.CharacteristicValueConfig).ToList() : new List<NhCharacteristicValueConfig>();
+				configurationReadWriteType.CharacteristicValueConfigCharacteristicValueConfigMaps = value.CharacteristicValueConfigCharacteristicValueConfigMap != null ? service.Translate<NhCharacteristicValueConfigCharacteristicValueConfigMap[]>(value.CharacteristicValueConfigCharacteristicValueConfigMap).ToList() : new List<NhCharacteristicValueConfigCharacteristicValueConfigMap>();
+				configurationReadWriteType.CharacteristicValueConfigMeasurementConfigMaps = value.CharacteristicValueConfigMeasurementConfigMap != null ? service.Translate<NhCharacteristicValueConfigMeasurementConfigMap[]>(value.CharacteristicValueConfigMeasurementConfigMap).ToList() : new List<NhCharacteristicValueConfigMeasurementConfigMap>();
+				configurationReadWriteType.InputConfigs = value.InputConfig != null ? service.Translate<NhInputConfig[]>(value.InputConfig).ToList() : new List<NhInputConfig>();
+				configurationReadWriteType.JobConfigs = value.JobConfig != null ? service.Translate<NhJobConfig[]>(value.JobConfig).ToList() : new List<NhJobConfig>();
+				configurationReadWriteType.JobConfigTriggerMaps = value.JobConfigTriggerMap != null ? service.Translate<NhJobConfigTriggerMap[]>(value.JobConfigTriggerMap).ToList() : new List<NhJobConfigTriggerMap>();
+				configurationReadWriteType.JobConfigValidatorMaps = value.JobConfigValidatorMap != null ? service.Translate<NhJobConfigValidatorMap[]>(value.JobConfigValidatorMap).ToList() : new List<NhJobConfigValidatorMap>();
+				configurationReadWriteType.MeasurementConfigs = value.MeasurementConfig != null ? service.Translate<NhMeasurementConfig[]>(value.MeasurementConfig).ToList() : new List<NhMeasurementConfig>();
+				configurationReadWriteType.MeasuringPoints = value.MeasuringPoint != null ? service.Translate<NhMeasuringPoint[]>(value.MeasuringPoint).ToList() : new List<NhMeasuringPoint>();
+				configurationReadWriteType.OutputConfigs = value.OutputConfig != null ? service.Translate<NhOutputConfig[]>(value.OutputConfig).ToList() : new List<NhOutputConfig>();
+				configurationReadWriteType.LogicalInputChannels = value.LogicalInputChannel != null ? service.Translate<NhLogicalInputChannel[]>(value.LogicalInputChannel).ToList() : new List<NhLogicalInputChannel>();
+				configurationReadWriteType.LogicalInputChannelTypes = value.LogicalInputChannelType != null ? service.Translate<NhLogicalInputChannelType[]>(value.LogicalInputChannelType).ToList() : new List<NhLogicalInputChannelType>();
+				configurationReadWriteType.Sensors = value.Sensor != null ? service.Translate<NhSensor[]>(value.Sensor).ToList() : new List<NhSensor>();
+				configurationReadWriteType.TemplateCharacteristicValueConfigMaps = value.TemplateCharacteristicValueConfigMap != null ? service.Translate<NhTemplateCharacteristicValueConfigMap[]>(value.TemplateCharacteristicValueConfigMap).ToList() : new List<NhTemplateCharacteristicValueConfigMap>();
+				configurationReadWriteType.Triggers = value.Trigger != null ? service.Translate<NhTrigger[]>(value.Trigger).ToList() : new List<NhTrigger>();
+				configurationReadWriteType.Validators = value.Validator != null ? service.Translate<NhValidator[]>(value.Validator).ToList() : new List<NhValidator>();
+				configurationReadWriteType.ExternalDevices = value.ExternalDevice != null ? service.Translate<NhExternalDevice[]>(value.ExternalDevice).ToList() : new List<NhExternalDevice>();
 				// This assigns the singular ExternalOutput property on the business side, matching
 				// the property BusinessToService reads from.
-				configurationReadWriteType.ExternalOutput = value.ExternalOutput != null ? service.Translate<NhExternalOutput[]>((object)value.ExternalOutput).ToList() : new List<NhExternalOutput>();
-				configurationReadWriteType.ExternalSources = value.ExternalSource != null ? service.Translate<NhExternalSource[]>((object)value.ExternalSource).ToList() : new List<NhExternalSource>();
+				configurationReadWriteType.ExternalOutput = value.ExternalOutput != null ? service.Translate<NhExternalOutput[]>(value.ExternalOutput).ToList() : new List<NhExternalOutput>();
+				configurationReadWriteType.ExternalSources = value.ExternalSource != null ? service.Translate<NhExternalSource[]>(value.ExternalSource).ToList() : new List<NhExternalSource>();
 				return configurationReadWriteType;
       }
       catch (Exception ex)

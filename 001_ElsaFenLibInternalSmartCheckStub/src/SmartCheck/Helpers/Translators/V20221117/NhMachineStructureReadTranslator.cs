@@ -16,9 +16,9 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
             try {
                 return new MachineStructureReadType()
                 {
-                    Machine = value.Machines != null ? service.Translate<MachineType[]>((object) value.Machines.ToArray()) : (MachineType[]) null,
-                    MachineBearingCacheMap = value.MachineBearingMaps != null ? service.Translate<MachineBearingCacheMapType[]>((object) value.MachineBearingMaps.ToArray()) : (MachineBearingCacheMapType[]) null,
-                    Structure = value.Structures != null ? service.Translate<StructureType[]>((object) value.Structures.ToArray()) : (StructureType[]) null
+                    Machine = value.Machines != null ? service.Translate<MachineType[]>(value.Machines.ToArray()) : (MachineType[]) null,
+                    MachineBearingCacheMap = value.MachineBearingMaps != null ? service.Translate<MachineBearingCacheMapType[]>(value.MachineBearingMaps.ToArray()) : (MachineBearingCacheMapType[]) null,
+                    Structure = value.Structures != null ? service.Translate<StructureType[]>(value.Structures.ToArray()) : (StructureType[]) null
                 };
             } catch (Exception ex) {
                 throw new CommunicationTranslatorException(string.Format("Cannot translate {0}", typeof (NhMachineStructureReadWriteType)), ex);
@@ -32,9 +32,9 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
             try {
                 return new NhMachineStructureReadWriteType()
                 {
-                    Machines = value.Machine != null ? service.Translate<NhMachine[]>((object) value.Machine).ToList<NhMachine>() : (System.Collections.Generic.List<NhMachine>) null,
-                    MachineBearingMaps = value.MachineBearingCacheMap != null ? service.Translate<NhMachineBearingMap[]>((object) value.MachineBearingCacheMap).ToList<NhMachineBearingMap>() : (System.Collections.Generic.List<NhMachineBearingMap>) null,
-                    Structures = value.Structure != null ? service.Translate<NhStructure[]>((object) value.Structure).ToList<NhStructure>() : (System.Collections.Generic.List<NhStructure>) null
+                    Machines = value.Machine != null ? service.Translate<NhMachine[]>(value.Machine).ToList<NhMachine>() : (System.Collections.Generic.List<NhMachine>) null,
+                    MachineBearingMaps = value.MachineBearingCacheMap != null ? service.Translate<NhMachineBearingMap[]>(value.MachineBearingCacheMap).ToList<NhMachineBearingMap>() : (System.Collections.Generic.List<NhMachineBearingMap>) null,
+                    Structures = value.Structure != null ? service.Translate<NhStructure[]>(value.Structure).ToList<NhStructure>() : (System.Collections.Generic.List<NhStructure>) null
                 };
             } catch (Exception ex) {
                 throw new CommunicationTranslatorException(string.Format("Cannot translate {0}", typeof (MachineStructureReadType)), ex);

@@ -16,10 +16,10 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
             try {
                 return new ConfigurationWriteType()
                 {
-                    ExternalSource = service.Translate<ExternalSourceType[]>((object) value.ExternalSources.ToArray()),
-                    Machine = service.Translate<MachineType[]>((object) value.Machines.ToArray()),
-                    MachineBearingCacheMap = service.Translate<MachineBearingCacheMapType[]>((object) value.MachineBearingMaps.ToArray()),
-                    Structure = service.Translate<StructureType[]>((object) value.Structures.ToArray())
+                    ExternalSource = service.Translate<ExternalSourceType[]>(value.ExternalSources.ToArray()),
+                    Machine = service.Translate<MachineType[]>(value.Machines.ToArray()),
+                    MachineBearingCacheMap = service.Translate<MachineBearingCacheMapType[]>(value.MachineBearingMaps.ToArray()),
+                    Structure = service.Translate<StructureType[]>(value.Structures.ToArray())
                 };
             } catch (Exception ex) {
                 throw new CommunicationTranslatorException(string.Format("Cannot translate {0}", typeof (NhMachineStructureReadWriteType)), ex);
@@ -33,10 +33,10 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
             try {
                 return new NhMachineStructureReadWriteType()
                 {
-                    ExternalSources = value.ExternalSource != null ? service.Translate<NhExternalSource[]>((object) value.ExternalSource).ToList<NhExternalSource>() : new List<NhExternalSource>(),
-                    Machines = value.Machine != null ? service.Translate<NhMachine[]>((object) value.Machine).ToList<NhMachine>() : new List<NhMachine>(),
-                    MachineBearingMaps = value.MachineBearingCacheMap != null ? service.Translate<NhMachineBearingMap[]>((object) value.MachineBearingCacheMap).ToList<NhMachineBearingMap>() : new List<NhMachineBearingMap>(),
-                    Structures = value.Structure != null ? service.Translate<NhStructure[]>((object) value.Structure).ToList<NhStructure>() : new List<NhStructure>()
+                    ExternalSources = value.ExternalSource != null ? service.Translate<NhExternalSource[]>(value.ExternalSource).ToList<NhExternalSource>() : new List<NhExternalSource>(),
+                    Machines = value.Machine != null ? service.Translate<NhMachine[]>(value.Machine).ToList<NhMachine>() : new List<NhMachine>(),
+                    MachineBearingMaps = value.MachineBearingCacheMap != null ? service.Translate<NhMachineBearingMap[]>(value.MachineBearingCacheMap).ToList<NhMachineBearingMap>() : new List<NhMachineBearingMap>(),
+                    Structures = value.Structure != null ? service.Translate<NhStructure[]>(value.Structure).ToList<NhStructure>() : new List<NhStructure>()
                 };
             } catch (Exception ex) {
                 throw new CommunicationTranslatorException(string.Format("Cannot translate {0}", typeof (ConfigurationWriteType)), ex);

@@ -24,10 +24,10 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
         {
           BinaryFileHash = value.BinaryFileHash,
           BinaryFileName = value.BinaryFileName,
-          CharacteristicValueGroup = service.Translate<MeasurementDataDetailsXmlTypeSignalCharacteristicValue[]>((object) value.CharacteristicValueGroup),
+          CharacteristicValueGroup = service.Translate<MeasurementDataDetailsXmlTypeSignalCharacteristicValue[]>(value.CharacteristicValueGroup),
           HeaderInfo = service.Translate<MeasuredDataHeaderInfoType>(value.HeaderInfo),
           Trigger = value.Trigger == null ? (MeasurementDataDetailsXmlTypeSignalTrigger) null : service.Translate<MeasurementDataDetailsXmlTypeSignalTrigger>(value.Trigger),
-          ValidatorGroup = service.Translate<MeasurementDataDetailsXmlTypeSignalValidator[]>((object) value.ValidatorGroup)
+          ValidatorGroup = service.Translate<MeasurementDataDetailsXmlTypeSignalValidator[]>(value.ValidatorGroup)
         };
       }
       catch (Exception ex)
@@ -50,10 +50,10 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
         {
           BinaryFileHash = value.BinaryFileHash,
           BinaryFileName = value.BinaryFileName,
-          CharacteristicValueGroup = service.Translate<NhMeasurementDataDetailsSignalCharacteristicValue[]>((object) value.CharacteristicValueGroup),
+          CharacteristicValueGroup = service.Translate<NhMeasurementDataDetailsSignalCharacteristicValue[]>(value.CharacteristicValueGroup),
           HeaderInfo = service.Translate<NhMeasurementDataHeaderInfo>(value.HeaderInfo),
           Trigger = value.Trigger == null ? (NhMeasurementDataDetailsSignalTrigger) null : service.Translate<NhMeasurementDataDetailsSignalTrigger>(value.Trigger),
-          ValidatorGroup = service.Translate<NhMeasurementDataDetailsSignalValidator[]>((object) value.ValidatorGroup)
+          ValidatorGroup = service.Translate<NhMeasurementDataDetailsSignalValidator[]>(value.ValidatorGroup)
         };
       }
       catch (Exception ex)
