@@ -18,9 +18,9 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
             {
                 return new ISO10816Type { Speed = value.Speed };
             }
-            catch (System.Exception value1)
+            catch (System.Exception ex)
             {
-                throw new CommunicationTranslatorException($"Cannot translate {typeof(NhCharacValueCalculationIso10816)}", value1);
+                throw new CommunicationTranslatorException($"Cannot translate {typeof(NhCharacValueCalculationIso10816)}", ex);
             }
         }
 
@@ -30,9 +30,9 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
             {
                 return new NhCharacValueCalculationIso10816 { Speed = value.Speed };
             }
-            catch (System.Exception value1)
+            catch (System.Exception ex)
             {
-                throw new CommunicationTranslatorException($"Cannot translate {typeof(ISO10816Type)}", value1);
+                throw new CommunicationTranslatorException($"Cannot translate {typeof(ISO10816Type)}", ex);
             }
         }
     }

@@ -64,9 +64,9 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
 
                 return result;
             }
-            catch (System.Exception value1)
+            catch (System.Exception ex)
             {
-                throw new CommunicationTranslatorException($"Cannot translate {typeof(NhInputChannel)}", value1);
+                throw new CommunicationTranslatorException($"Cannot translate {typeof(NhInputChannel)}", ex);
             }
         }
 
@@ -117,9 +117,9 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
 
                 return result;
             }
-            catch (System.Exception value1)
+            catch (System.Exception ex)
             {
-                throw new CommunicationTranslatorException($"Cannot translate {typeof(InputChannelType)}", value1);
+                throw new CommunicationTranslatorException($"Cannot translate {typeof(InputChannelType)}", ex);
             }
         }
     }

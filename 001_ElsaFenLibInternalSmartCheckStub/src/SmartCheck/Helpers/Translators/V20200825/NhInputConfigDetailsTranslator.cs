@@ -29,9 +29,9 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
                         throw new CommunicationTranslatorException($"No choice for translator: {typeof(NhInputConfigDetails)}");
                 }
             }
-            catch (System.Exception value1)
+            catch (System.Exception ex)
             {
-                throw new CommunicationTranslatorException($"Cannot translate {typeof(NhInputConfigDetails)}", value1);
+                throw new CommunicationTranslatorException($"Cannot translate {typeof(NhInputConfigDetails)}", ex);
             }
         }
 
@@ -53,9 +53,9 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
                         throw new CommunicationTranslatorException($"No choice for translator: {typeof(InputConfigDetailsXmlType)}");
                 }
             }
-            catch (System.Exception value1)
+            catch (System.Exception ex)
             {
-                throw new CommunicationTranslatorException($"Cannot translate {typeof(InputConfigDetailsXmlType)}", value1);
+                throw new CommunicationTranslatorException($"Cannot translate {typeof(InputConfigDetailsXmlType)}", ex);
             }
         }
     }

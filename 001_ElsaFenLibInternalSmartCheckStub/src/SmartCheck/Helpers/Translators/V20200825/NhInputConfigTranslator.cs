@@ -38,9 +38,9 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
 
                 return result;
             }
-            catch (System.Exception value1)
+            catch (System.Exception ex)
             {
-                throw new CommunicationTranslatorException($"Cannot translate {typeof(NhInputConfig)}", value1);
+                throw new CommunicationTranslatorException($"Cannot translate {typeof(NhInputConfig)}", ex);
             }
         }
 
@@ -68,9 +68,9 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
 
                 return result;
             }
-            catch (System.Exception value1)
+            catch (System.Exception ex)
             {
-                throw new CommunicationTranslatorException($"Cannot translate {typeof(InputConfigType)}", value1);
+                throw new CommunicationTranslatorException($"Cannot translate {typeof(InputConfigType)}", ex);
             }
         }
     }

@@ -18,9 +18,9 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
             {
                 return new InputCurrentType() { Range = service.Translate<InputCurrentRangeType>(value.Range) };
             }
-            catch (System.Exception value1)
+            catch (System.Exception ex)
             {
-                throw new CommunicationTranslatorException($"Cannot translate {typeof(NhInputCurrent)}", value1);
+                throw new CommunicationTranslatorException($"Cannot translate {typeof(NhInputCurrent)}", ex);
             }
         }
 
@@ -30,9 +30,9 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
             {
                 return new NhInputCurrent() { Range = service.Translate<Basics.Enumerations.InputCurrentRange>(value.Range) };
             }
-            catch (System.Exception value1)
+            catch (System.Exception ex)
             {
-                throw new CommunicationTranslatorException($"Cannot translate {typeof(InputCurrentType)}", value1);
+                throw new CommunicationTranslatorException($"Cannot translate {typeof(InputCurrentType)}", ex);
             }
         }
     }

@@ -18,9 +18,9 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
             {
                 return new InputVoltageType() { Range = service.Translate<InputVoltageRangeType>(value.Range) };
             }
-            catch (System.Exception value1)
+            catch (System.Exception ex)
             {
-                throw new CommunicationTranslatorException($"Cannot translate {typeof(NhInputVoltage)}", value1);
+                throw new CommunicationTranslatorException($"Cannot translate {typeof(NhInputVoltage)}", ex);
             }
         }
 
@@ -30,9 +30,9 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
             {
                 return new NhInputVoltage() { Range = service.Translate<Basics.Enumerations.InputVoltageRange>(value.Range) };
             }
-            catch (System.Exception value1)
+            catch (System.Exception ex)
             {
-                throw new CommunicationTranslatorException($"Cannot translate {typeof(InputVoltageType)}", value1);
+                throw new CommunicationTranslatorException($"Cannot translate {typeof(InputVoltageType)}", ex);
             }
         }
     }

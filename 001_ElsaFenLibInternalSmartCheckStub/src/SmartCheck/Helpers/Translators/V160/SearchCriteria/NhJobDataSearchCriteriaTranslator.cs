@@ -56,13 +56,13 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V160
 			// the Base search criteria types.
 			try
 			{
-				NhJobDataSearchCriteria value2 = new NhJobDataSearchCriteria()
+				NhJobDataSearchCriteria entity = new NhJobDataSearchCriteria()
 				{
 					CurrentUuid = (value.CurrentUuid == null) ? null : service.Translate<NhBusinessEntities.CommunicationSearchCriterias.Base.NhUuidSearchCriteria>(value.CurrentUuid),
 					JobConfig = (value.JobConfig == null) ? null : service.Translate<NhBusinessEntities.CommunicationSearchCriterias.Base.NhUuidSearchCriteria>(value.JobConfig),
 					MeasurementTimeStamp = (value.MeasurementTimeStamp == null) ? null : service.Translate<NhBusinessEntities.CommunicationSearchCriterias.Base.NhTimeStampSearchCriteria>(value.MeasurementTimeStamp),
 				};
-				return value2;
+				return entity;
 			}
 			catch (Exception e)
 			{

@@ -54,12 +54,12 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V160
 			// NhUInt32SearchCriteria.
 			try
 			{
-				NhLogBookSearchCriteria value2 = new NhLogBookSearchCriteria()
+				NhLogBookSearchCriteria entity = new NhLogBookSearchCriteria()
 				{
 					CurrentUuid = (value.CurrentUuid == null) ? null : service.Translate<NhBusinessEntities.CommunicationSearchCriterias.Base.NhUuidSearchCriteria>(value.CurrentUuid),
 					Level = (value.Level == null) ? null : service.Translate<NhBusinessEntities.CommunicationSearchCriterias.Base.NhUInt32SearchCriteria>(value.Level),
 				};
-				return value2;
+				return entity;
 			}
 			catch (Exception e)
 			{

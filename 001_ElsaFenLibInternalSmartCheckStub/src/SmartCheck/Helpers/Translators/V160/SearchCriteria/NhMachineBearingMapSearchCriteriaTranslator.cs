@@ -52,11 +52,11 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V160
 			// set" distinct from an explicit false, so null to service and back stays null.
 			try
 			{
-				NhBusinessEntities.CommunicationSearchCriterias.NhMachineBearingMapSearchCriteria value2 = new NhBusinessEntities.CommunicationSearchCriterias.NhMachineBearingMapSearchCriteria()
+				NhBusinessEntities.CommunicationSearchCriterias.NhMachineBearingMapSearchCriteria entity = new NhBusinessEntities.CommunicationSearchCriterias.NhMachineBearingMapSearchCriteria()
 				{
 					ActiveOnly = value.ActiveOnlySpecified ? value.ActiveOnly : default(bool?),
 				};
-				return value2;
+				return entity;
 			}
 			catch (Exception e)
 			{

@@ -51,11 +51,11 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V160
 			// null, so unset never turns into false.
 			try
 			{
-				NhBusinessEntities.CommunicationSearchCriterias.NhMachineSearchCriteria value2 = new NhBusinessEntities.CommunicationSearchCriterias.NhMachineSearchCriteria()
+				NhBusinessEntities.CommunicationSearchCriterias.NhMachineSearchCriteria entity = new NhBusinessEntities.CommunicationSearchCriterias.NhMachineSearchCriteria()
 				{
 					ActiveOnly = value.ActiveOnlySpecified ? value.ActiveOnly : default(bool?),
 				};
-				return value2;
+				return entity;
 			}
 			catch (Exception e)
 			{

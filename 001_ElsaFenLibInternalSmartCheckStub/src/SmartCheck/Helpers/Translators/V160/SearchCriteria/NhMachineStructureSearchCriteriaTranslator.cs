@@ -54,12 +54,12 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V160
 			// depends on the translator service.
 			try
 			{
-				NhMachineStructureSearchCriteria value2 = new NhMachineStructureSearchCriteria()
+				NhMachineStructureSearchCriteria entity = new NhMachineStructureSearchCriteria()
 				{
 					Machine = service.Translate<NhBusinessEntities.CommunicationSearchCriterias.NhMachineSearchCriteria[]>(value.Machine),
 					MachineBearingCacheMap = service.Translate<NhBusinessEntities.CommunicationSearchCriterias.NhMachineBearingMapSearchCriteria[]>(value.MachineBearingCacheMap),
 				};
-				return value2;
+				return entity;
 			}
 			catch (Exception e)
 			{

@@ -60,14 +60,14 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V160
 			{
 				// Keep these four assignments in step with BusinessToService, so a criteria sent
 				// and read back keeps every field.
-				NhMeasurementDataSearchCriteria value2 = new NhMeasurementDataSearchCriteria()
+				NhMeasurementDataSearchCriteria entity = new NhMeasurementDataSearchCriteria()
 				{
 					MeasurementConfig = (value.MeasurementConfig == null) ? null : service.Translate<NhBusinessEntities.CommunicationSearchCriterias.Base.NhUuidSearchCriteria>(value.MeasurementConfig),
 					JobData = (value.JobData == null) ? null : service.Translate<NhBusinessEntities.CommunicationSearchCriterias.Base.NhUuidSearchCriteria>(value.JobData),
 					CurrentUuid = (value.CurrentUuid == null) ? null : service.Translate<NhBusinessEntities.CommunicationSearchCriterias.Base.NhUuidSearchCriteria>(value.CurrentUuid),
 					MeasurementTimeStamp = (value.MeasurementTimeStamp == null) ? null : service.Translate<NhBusinessEntities.CommunicationSearchCriterias.Base.NhTimeStampSearchCriteria>(value.MeasurementTimeStamp),
 				};
-				return value2;
+				return entity;
 			}
 			catch (Exception e)
 			{

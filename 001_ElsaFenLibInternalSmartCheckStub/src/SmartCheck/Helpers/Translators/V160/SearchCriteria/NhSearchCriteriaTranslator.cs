@@ -52,11 +52,11 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V160
 			// the translator service.
 			try
 			{
-				NhBusinessEntities.CommunicationSearchCriterias.Base.NhSearchCriteria value2 = new NhBusinessEntities.CommunicationSearchCriterias.Base.NhSearchCriteria()
+				NhBusinessEntities.CommunicationSearchCriterias.Base.NhSearchCriteria entity = new NhBusinessEntities.CommunicationSearchCriterias.Base.NhSearchCriteria()
 				{
 					Operator = service.Translate<Basics.Enumerations.SearchCriteriaOperator>(value.Operator),
 				};
-				return value2;
+				return entity;
 			}
 			catch (Exception e)
 			{

@@ -50,11 +50,11 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V160
 			// stays null rather than becoming false.
 			try
 			{
-				NhBusinessEntities.CommunicationSearchCriterias.NhStructureSearchCriteria value2 = new NhBusinessEntities.CommunicationSearchCriterias.NhStructureSearchCriteria()
+				NhBusinessEntities.CommunicationSearchCriterias.NhStructureSearchCriteria entity = new NhBusinessEntities.CommunicationSearchCriterias.NhStructureSearchCriteria()
 				{
 					ActiveOnly = value.ActiveOnlySpecified ? value.ActiveOnly : default(bool?),
 				};
-				return value2;
+				return entity;
 			}
 			catch (Exception e)
 			{

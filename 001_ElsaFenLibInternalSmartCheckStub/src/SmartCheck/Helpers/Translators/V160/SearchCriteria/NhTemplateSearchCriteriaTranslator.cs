@@ -51,11 +51,11 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V160
 			// unset distinct from false.
 			try
 			{
-				NhBusinessEntities.CommunicationSearchCriterias.NhTemplateSearchCriteria value2 = new NhBusinessEntities.CommunicationSearchCriterias.NhTemplateSearchCriteria()
+				NhBusinessEntities.CommunicationSearchCriterias.NhTemplateSearchCriteria entity = new NhBusinessEntities.CommunicationSearchCriterias.NhTemplateSearchCriteria()
 				{
 					ActiveOnly = value.ActiveOnlySpecified ? value.ActiveOnly : default(bool?),
 				};
-				return value2;
+				return entity;
 			}
 			catch (Exception e)
 			{

@@ -51,12 +51,12 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V160
 			// Reverse direction with the same null passthrough for both arrays.
 			try
 			{
-				NhTemplatesSearchCriteria value2 = new NhTemplatesSearchCriteria()
+				NhTemplatesSearchCriteria entity = new NhTemplatesSearchCriteria()
 				{
 					Template = (value.Template == null) ? null : service.Translate<NhBusinessEntities.CommunicationSearchCriterias.NhTemplateSearchCriteria[]>(value.Template),
 					TemplateTemplateMap = (value.TemplateTemplateMap == null) ? null : service.Translate<NhBusinessEntities.CommunicationSearchCriterias.NhTemplateTemplateMapSearchCriteria[]>(value.TemplateTemplateMap),
 				};
-				return value2;
+				return entity;
 			}
 			catch (Exception e)
 			{
