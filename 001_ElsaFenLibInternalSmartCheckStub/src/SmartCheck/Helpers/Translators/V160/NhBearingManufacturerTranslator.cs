@@ -17,10 +17,10 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V160
           Active = value.Active,
           ChangeDate = value.ChangeDate.GetValueOrDefault(),
           ChangeDateSpecified = value.ChangeDate.HasValue,
-          ChangeUser = value.ChangeUser.HasValue ? value.ChangeUser.ToString() : (string) null,
+          ChangeUser = value.ChangeUser.HasValue ? value.ChangeUser.ToString() : null,
           CreateDate = value.CreateDate.GetValueOrDefault(),
           CreateDateSpecified = value.CreateDate.HasValue,
-          CreateUser = value.CreateUser.HasValue ? value.CreateUser.ToString() : (string) null,
+          CreateUser = value.CreateUser.HasValue ? value.CreateUser.ToString() : null,
           CurrentUuid = ((ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Base.NhCurrentUuidEntity) value).CurrentUuid.ToString(),
           Name = value.Name
         };

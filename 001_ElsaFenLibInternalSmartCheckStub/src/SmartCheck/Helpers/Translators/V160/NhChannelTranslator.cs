@@ -20,9 +20,9 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V160
         // value, for example -1 becomes 4294967295.
         return new ChannelType()
         {
-          ChannelType1 = value.ChannelTypeGuid.HasValue ? value.ChannelTypeGuid.ToString() : (string) null,
+          ChannelType1 = value.ChannelTypeGuid.HasValue ? value.ChannelTypeGuid.ToString() : null,
           CurrentUuid = value.CurrentUuid.ToString(),
-          Module = value.ModuleGuid.HasValue ? value.ModuleGuid.ToString() : (string) null,
+          Module = value.ModuleGuid.HasValue ? value.ModuleGuid.ToString() : null,
           ChannelDevice = value.ChannelDevice,
           Name = value.Name,
           TypeIndex = (uint) value.TypeIndex

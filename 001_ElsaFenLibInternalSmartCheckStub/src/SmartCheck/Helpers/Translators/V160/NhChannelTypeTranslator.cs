@@ -18,7 +18,7 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V160
           CurrentUuid = ((ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Base.NhCurrentUuidEntity) value).CurrentUuid.ToString(),
           IsInput = value.IsInput,
           IsDigital = value.IsDigital,
-          DefaultFilter = value.FilterConfigGuid.HasValue ? value.FilterConfigGuid.ToString() : (string) null,
+          DefaultFilter = value.FilterConfigGuid.HasValue ? value.FilterConfigGuid.ToString() : null,
           Name = value.Name,
           Permanent = value.IsPermanent
         };

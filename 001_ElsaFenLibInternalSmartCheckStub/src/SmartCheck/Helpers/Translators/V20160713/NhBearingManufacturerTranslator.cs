@@ -23,10 +23,10 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
                     Active = value.Active,
                     ChangeDate = value.ChangeDate ?? default(DateTime),
                     ChangeDateSpecified = value.ChangeDate != null,
-                    ChangeUser = value.ChangeUser == null ? (string) null : value.ChangeUser.ToString(),
+                    ChangeUser = value.ChangeUser == null ? null : value.ChangeUser.ToString(),
                     CreateDate = value.CreateDate ?? default(DateTime),
                     CreateDateSpecified = value.CreateDate != null,
-                    CreateUser = value.CreateUser == null ? (string) null : value.CreateUser.ToString(),
+                    CreateUser = value.CreateUser == null ? null : value.CreateUser.ToString(),
                     CurrentUuid = value.CurrentUuid.ToString(),
                     Name = value.Name,
                 };

@@ -20,17 +20,17 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V201
                 // EnabledSpecified false.
                 return new ChannelType
                 {
-                    ChannelType1 = value.ChannelTypeGuid == null ? (string) null : value.ChannelTypeGuid.ToString(),
+                    ChannelType1 = value.ChannelTypeGuid == null ? null : value.ChannelTypeGuid.ToString(),
                     ChangeDate = value.ChangeDate ?? default(DateTime),
                     ChangeDateSpecified = value.ChangeDate != null,
-                    ChangeUser = value.ChangeUser == null ? (string) null : value.ChangeUser.ToString(),
+                    ChangeUser = value.ChangeUser == null ? null : value.ChangeUser.ToString(),
                     CreateDate = value.CreateDate ?? default(DateTime),
                     CreateDateSpecified = value.CreateDate != null,
-                    CreateUser = value.CreateUser == null ? (string) null : value.CreateUser.ToString(),
+                    CreateUser = value.CreateUser == null ? null : value.CreateUser.ToString(),
                     CurrentUuid = value.CurrentUuid.ToString(),
                     Enabled = value.Enabled ?? default(bool),
                     EnabledSpecified = value.Enabled != null,
-                    Module = value.ModuleGuid == null ? (string) null : value.ModuleGuid.ToString(),
+                    Module = value.ModuleGuid == null ? null : value.ModuleGuid.ToString(),
                     ChannelDevice = value.ChannelDevice,
                     Name = value.Name,
                     TypeIndex = (uint) value.TypeIndex,

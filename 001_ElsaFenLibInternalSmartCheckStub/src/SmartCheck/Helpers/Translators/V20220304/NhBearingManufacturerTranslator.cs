@@ -24,10 +24,10 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
           Active = value.Active,
           ChangeDate = value.ChangeDate.GetValueOrDefault(),
           ChangeDateSpecified = value.ChangeDate.HasValue,
-          ChangeUser = value.ChangeUser.HasValue ? value.ChangeUser.ToString() : (string) null,
+          ChangeUser = value.ChangeUser.HasValue ? value.ChangeUser.ToString() : null,
           CreateDate = value.CreateDate.GetValueOrDefault(),
           CreateDateSpecified = value.CreateDate.HasValue,
-          CreateUser = value.CreateUser.HasValue ? value.CreateUser.ToString() : (string) null,
+          CreateUser = value.CreateUser.HasValue ? value.CreateUser.ToString() : null,
           CurrentUuid = ((NhCurrentUuidEntity) value).CurrentUuid.ToString(),
           Name = value.Name
         };

@@ -19,17 +19,17 @@ namespace ElsaFen.LibInternal.SmartCheckStub.SmartCheck.Helpers.Translators.V202
       {
         return new ChannelType()
         {
-          ChannelType1 = value.ChannelTypeGuid.HasValue ? value.ChannelTypeGuid.ToString() : (string) null,
+          ChannelType1 = value.ChannelTypeGuid.HasValue ? value.ChannelTypeGuid.ToString() : null,
           ChangeDate = value.ChangeDate.GetValueOrDefault(),
           ChangeDateSpecified = value.ChangeDate.HasValue,
-          ChangeUser = value.ChangeUser.HasValue ? value.ChangeUser.ToString() : (string) null,
+          ChangeUser = value.ChangeUser.HasValue ? value.ChangeUser.ToString() : null,
           CreateDate = value.CreateDate.GetValueOrDefault(),
           CreateDateSpecified = value.CreateDate.HasValue,
-          CreateUser = value.CreateUser.HasValue ? value.CreateUser.ToString() : (string) null,
+          CreateUser = value.CreateUser.HasValue ? value.CreateUser.ToString() : null,
           CurrentUuid = ((NhCurrentUuidEntity) value).CurrentUuid.ToString(),
           Enabled = value.Enabled.GetValueOrDefault(),
           EnabledSpecified = value.Enabled.HasValue,
-          Module = value.ModuleGuid.HasValue ? value.ModuleGuid.ToString() : (string) null,
+          Module = value.ModuleGuid.HasValue ? value.ModuleGuid.ToString() : null,
           ChannelDevice = value.ChannelDevice,
           Name = value.Name,
           TypeIndex = (uint) value.TypeIndex,
