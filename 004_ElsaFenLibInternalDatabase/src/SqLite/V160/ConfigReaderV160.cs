@@ -1,7 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.ComponentModel;
-using System.Data.Common;
 using System.Data.SQLite;
 using System.Diagnostics;
 using System.Linq;
@@ -156,8 +154,8 @@ namespace ElsaFen.LibInternal.Database.SqLite.V160
 			}
 			finally
 			{
-				((DbDataReader)sQLiteDataReader).Dispose();
-				((Component)sQLiteCommand).Dispose();
+				sQLiteDataReader.Dispose();
+				sQLiteCommand.Dispose();
 				// StopTime sits in finally, so the timing line is logged even when a row throws.
 				// The count then covers only the rows finished before the failure.
 				StopTime("ReadTemplateTemplateMaps", count);
@@ -208,8 +206,8 @@ namespace ElsaFen.LibInternal.Database.SqLite.V160
 			}
 			finally
 			{
-				((DbDataReader)sQLiteDataReader).Dispose();
-				((Component)sQLiteCommand).Dispose();
+				sQLiteDataReader.Dispose();
+				sQLiteCommand.Dispose();
 				StopTime("ReadTemplates", count);
 			}
 		}
@@ -315,8 +313,8 @@ namespace ElsaFen.LibInternal.Database.SqLite.V160
 			}
 			finally
 			{
-				((DbDataReader)sQLiteDataReader).Dispose();
-				((Component)sQLiteCommand).Dispose();
+				sQLiteDataReader.Dispose();
+				sQLiteCommand.Dispose();
 				StopTime("ReadMachine", count);
 			}
 		}
@@ -385,8 +383,8 @@ namespace ElsaFen.LibInternal.Database.SqLite.V160
 			}
 			finally
 			{
-				((DbDataReader)sQLiteDataReader).Dispose();
-				((Component)sQLiteCommand).Dispose();
+				sQLiteDataReader.Dispose();
+				sQLiteCommand.Dispose();
 				StopTime("ReadStructure", count);
 			}
 		}
@@ -442,8 +440,8 @@ namespace ElsaFen.LibInternal.Database.SqLite.V160
 			}
 			finally
 			{
-				((DbDataReader)sQLiteDataReader).Dispose();
-				((Component)sQLiteCommand).Dispose();
+				sQLiteDataReader.Dispose();
+				sQLiteCommand.Dispose();
 				StopTime("ReadBearings", count);
 			}
 		}
@@ -579,8 +577,8 @@ namespace ElsaFen.LibInternal.Database.SqLite.V160
 			}
 			finally
 			{
-				((DbDataReader)sQLiteDataReader).Dispose();
-				((Component)sQLiteCommand).Dispose();
+				sQLiteDataReader.Dispose();
+				sQLiteCommand.Dispose();
 				StopTime("ReadDevices", count);
 			}
 		}
@@ -638,8 +636,8 @@ namespace ElsaFen.LibInternal.Database.SqLite.V160
 			}
 			finally
 			{
-				((DbDataReader)sQLiteDataReader).Dispose();
-				((Component)sQLiteCommand).Dispose();
+				sQLiteDataReader.Dispose();
+				sQLiteCommand.Dispose();
 				StopTime("ReadChannels", count);
 			}
 		}
@@ -688,8 +686,8 @@ namespace ElsaFen.LibInternal.Database.SqLite.V160
 			}
 			finally
 			{
-				((DbDataReader)sQLiteDataReader).Dispose();
-				((Component)sQLiteCommand).Dispose();
+				sQLiteDataReader.Dispose();
+				sQLiteCommand.Dispose();
 				StopTime("ReadChannelType", count);
 			}
 		}
@@ -731,8 +729,8 @@ namespace ElsaFen.LibInternal.Database.SqLite.V160
 			}
 			finally
 			{
-				((DbDataReader)sQLiteDataReader).Dispose();
-				((Component)sQLiteCommand).Dispose();
+				sQLiteDataReader.Dispose();
+				sQLiteCommand.Dispose();
 				StopTime("ReadModules", count);
 			}
 		}
@@ -775,8 +773,8 @@ namespace ElsaFen.LibInternal.Database.SqLite.V160
 			}
 			finally
 			{
-				((DbDataReader)sQLiteDataReader).Dispose();
-				((Component)sQLiteCommand).Dispose();
+				sQLiteDataReader.Dispose();
+				sQLiteCommand.Dispose();
 				StopTime("ReadFilterConfig", count);
 			}
 		}
@@ -808,8 +806,8 @@ namespace ElsaFen.LibInternal.Database.SqLite.V160
 			}
 			finally
 			{
-				((DbDataReader)sQLiteDataReader).Dispose();
-				((Component)sQLiteCommand).Dispose();
+				sQLiteDataReader.Dispose();
+				sQLiteCommand.Dispose();
 				StopTime("ReadDeviceTypes", count);
 			}
 		}
@@ -896,8 +894,8 @@ namespace ElsaFen.LibInternal.Database.SqLite.V160
 			}
 			finally
 			{
-				((DbDataReader)sQLiteDataReader).Dispose();
-				((Component)sQLiteCommand).Dispose();
+				sQLiteDataReader.Dispose();
+				sQLiteCommand.Dispose();
 				StopTime("ReadLogicalInputChannels", count);
 			}
 		}
@@ -937,8 +935,8 @@ namespace ElsaFen.LibInternal.Database.SqLite.V160
 			}
 			finally
 			{
-				((DbDataReader)sQLiteDataReader).Dispose();
-				((Component)sQLiteCommand).Dispose();
+				sQLiteDataReader.Dispose();
+				sQLiteCommand.Dispose();
 				StopTime("ReadSensors", count);
 			}
 		}
@@ -975,8 +973,8 @@ namespace ElsaFen.LibInternal.Database.SqLite.V160
 			}
 			finally
 			{
-				((DbDataReader)sQLiteDataReader).Dispose();
-				((Component)sQLiteCommand).Dispose();
+				sQLiteDataReader.Dispose();
+				sQLiteCommand.Dispose();
 				StopTime("ReadLogicalInputChannelTypes", count);
 			}
 		}
@@ -1012,8 +1010,8 @@ namespace ElsaFen.LibInternal.Database.SqLite.V160
 			}
 			finally
 			{
-				((DbDataReader)sQLiteDataReader).Dispose();
-				((Component)sQLiteCommand).Dispose();
+				sQLiteDataReader.Dispose();
+				sQLiteCommand.Dispose();
 				StopTime("ReadMeasuringPoints", count);
 			}
 		}
@@ -1100,8 +1098,8 @@ namespace ElsaFen.LibInternal.Database.SqLite.V160
 			}
 			finally
 			{
-				((DbDataReader)reader).Dispose();
-				((Component)sQLiteCommand).Dispose();
+				reader.Dispose();
+				sQLiteCommand.Dispose();
 				StopTime("ReadJobConfig", count);
 			}
 		}
@@ -1217,8 +1215,8 @@ namespace ElsaFen.LibInternal.Database.SqLite.V160
 			}
 			finally
 			{
-				((DbDataReader)sQLiteDataReader).Dispose();
-				((Component)sQLiteCommand).Dispose();
+				sQLiteDataReader.Dispose();
+				sQLiteCommand.Dispose();
 				StopTime("ReadMeasurementConfig", count);
 			}
 		}
@@ -1275,8 +1273,8 @@ namespace ElsaFen.LibInternal.Database.SqLite.V160
 			}
 			finally
 			{
-				((DbDataReader)sQLiteDataReader).Dispose();
-				((Component)sQLiteCommand).Dispose();
+				sQLiteDataReader.Dispose();
+				sQLiteCommand.Dispose();
 				StopTime("ReadExternalSources", count);
 			}
 		}
@@ -1348,8 +1346,8 @@ namespace ElsaFen.LibInternal.Database.SqLite.V160
 			}
 			finally
 			{
-				((DbDataReader)sQLiteDataReader).Dispose();
-				((Component)sQLiteCommand).Dispose();
+				sQLiteDataReader.Dispose();
+				sQLiteCommand.Dispose();
 				StopTime("ReadExternalOutputs", count);
 			}
 		}
@@ -1568,8 +1566,8 @@ namespace ElsaFen.LibInternal.Database.SqLite.V160
 			}
 			finally
 			{
-				((DbDataReader)sQLiteDataReader).Dispose();
-				((Component)sQLiteCommand).Dispose();
+				sQLiteDataReader.Dispose();
+				sQLiteCommand.Dispose();
 				StopTime("ReadCharacValueConfigs", count);
 			}
 		}
@@ -1708,8 +1706,8 @@ namespace ElsaFen.LibInternal.Database.SqLite.V160
 			}
 			finally
 			{
-				((DbDataReader)sQLiteDataReader).Dispose();
-				((Component)sQLiteCommand).Dispose();
+				sQLiteDataReader.Dispose();
+				sQLiteCommand.Dispose();
 				StopTime("ReadExternalDevices", count);
 			}
 		}
@@ -1824,8 +1822,8 @@ namespace ElsaFen.LibInternal.Database.SqLite.V160
 			}
 			finally
 			{
-				((DbDataReader)sQLiteDataReader).Dispose();
-				((Component)sQLiteCommand).Dispose();
+				sQLiteDataReader.Dispose();
+				sQLiteCommand.Dispose();
 				StopTime("ReadOutputConfig", count);
 			}
 		}
@@ -1876,8 +1874,8 @@ namespace ElsaFen.LibInternal.Database.SqLite.V160
 			}
 			finally
 			{
-				((DbDataReader)sQLiteDataReader).Dispose();
-				((Component)sQLiteCommand).Dispose();
+				sQLiteDataReader.Dispose();
+				sQLiteCommand.Dispose();
 				StopTime("ReadTrigger", count);
 			}
 		}
@@ -1928,8 +1926,8 @@ namespace ElsaFen.LibInternal.Database.SqLite.V160
 			}
 			finally
 			{
-				((DbDataReader)sQLiteDataReader).Dispose();
-				((Component)sQLiteCommand).Dispose();
+				sQLiteDataReader.Dispose();
+				sQLiteCommand.Dispose();
 				StopTime("ReadValidator", count);
 			}
 		}
@@ -1965,8 +1963,8 @@ namespace ElsaFen.LibInternal.Database.SqLite.V160
 			}
 			finally
 			{
-				((DbDataReader)sQLiteDataReader).Dispose();
-				((Component)sQLiteCommand).Dispose();
+				sQLiteDataReader.Dispose();
+				sQLiteCommand.Dispose();
 				StopTime("ReadVersionInfo", count);
 			}
 		}
@@ -2022,8 +2020,8 @@ namespace ElsaFen.LibInternal.Database.SqLite.V160
 			}
 			finally
 			{
-				((DbDataReader)sQLiteDataReader).Dispose();
-				((Component)sQLiteCommand).Dispose();
+				sQLiteDataReader.Dispose();
+				sQLiteCommand.Dispose();
 				StopTime("ReadTemplateCharacValueConfig", count);
 			}
 		}
@@ -2080,8 +2078,8 @@ namespace ElsaFen.LibInternal.Database.SqLite.V160
 			}
 			finally
 			{
-				((DbDataReader)sQLiteDataReader).Dispose();
-				((Component)sQLiteCommand).Dispose();
+				sQLiteDataReader.Dispose();
+				sQLiteCommand.Dispose();
 				StopTime("ReadJobConfigValidator", count);
 			}
 		}
@@ -2138,8 +2136,8 @@ namespace ElsaFen.LibInternal.Database.SqLite.V160
 			}
 			finally
 			{
-				((DbDataReader)sQLiteDataReader).Dispose();
-				((Component)sQLiteCommand).Dispose();
+				sQLiteDataReader.Dispose();
+				sQLiteCommand.Dispose();
 				StopTime("ReadJobConfigTrigger", count);
 			}
 		}
@@ -2196,8 +2194,8 @@ namespace ElsaFen.LibInternal.Database.SqLite.V160
 			}
 			finally
 			{
-				((DbDataReader)sQLiteDataReader).Dispose();
-				((Component)sQLiteCommand).Dispose();
+				sQLiteDataReader.Dispose();
+				sQLiteCommand.Dispose();
 				StopTime("ReadCharacValueConfigMeasurementConfig", count);
 			}
 		}
@@ -2259,8 +2257,8 @@ namespace ElsaFen.LibInternal.Database.SqLite.V160
 			}
 			finally
 			{
-				((DbDataReader)sQLiteDataReader).Dispose();
-				((Component)sQLiteCommand).Dispose();
+				sQLiteDataReader.Dispose();
+				sQLiteCommand.Dispose();
 				StopTime("ReadCharacValueConfigCharacValueConfig", count);
 			}
 		}
@@ -2299,8 +2297,8 @@ namespace ElsaFen.LibInternal.Database.SqLite.V160
 			}
 			finally
 			{
-				((DbDataReader)sQLiteDataReader).Dispose();
-				((Component)sQLiteCommand).Dispose();
+				sQLiteDataReader.Dispose();
+				sQLiteCommand.Dispose();
 			}
 			sQLiteCommand = new SQLiteCommand(connection)
 			{
@@ -2351,8 +2349,8 @@ namespace ElsaFen.LibInternal.Database.SqLite.V160
 			}
 			finally
 			{
-				((DbDataReader)sQLiteDataReader).Dispose();
-				((Component)sQLiteCommand).Dispose();
+				sQLiteDataReader.Dispose();
+				sQLiteCommand.Dispose();
 				StopTime("ReadUser", count);
 			}
 		}
