@@ -264,7 +264,7 @@ namespace ElsaFen.LibVisual.Wpf.Helper
         {
             Log(LoggerLevels.Debug, @"CheckForUpdates.ModuleController.FillReader() start");
 
-            var url = string.IsNullOrEmpty(ProductManager.Instance.UpdateUrl) ? "http://updates.example/software/updates/product_info.xml" : ProductManager.Instance.UpdateUrl;
+            var url = string.IsNullOrEmpty(ProductManager.Instance.UpdateUrl) ? "https://updates.example/software/updates/product_info.xml" : ProductManager.Instance.UpdateUrl;
 
             using (var webClient = new WebClient())
             {
