@@ -233,7 +233,7 @@ namespace ElsaFen.SmartUtility.Helpers
         private void FillReader(out XmlTextReader xmlTextReader, out MemoryStream stream)
         {
             this.Log(LoggerLevels.Debug, "CheckForUpdates.ModuleController.FillReader() start");
-            const string UpdateUrl = "http://www.vendor.example/software/updates/product_info.xml";
+            const string UpdateUrl = "https://www.vendor.example/software/updates/product_info.xml";
             var url = string.IsNullOrEmpty(ProductManager.Instance.UpdateUrl) ? UpdateUrl : ProductManager.Instance.UpdateUrl;
 
             using (var client = new WebClient())
