@@ -1,8 +1,10 @@
 using System;
 using System.IO;
+using System.Threading.Tasks;
 using ElsaFen.LibInternal.Basics.Constants;
 using ElsaFen.LibInternal.Basics.Enumerations;
 using ElsaFen.LibInternal.Basics.LoggingWrapper.Helpers.Wrapper;
+using ElsaFen.LibInternal.NhBusinessEntities.Exceptions;
 using ElsaFen.LibInternal.Tools.FirmwareContainer;
 using ElsaFen.LibInternal.Tools.Persistence.Helpers;
 using ElsaFen.LibInternal.Tools.Persistence.Readers;
@@ -60,6 +62,15 @@ namespace ElsaFen.Tests.LibInternal
             File.WriteAllBytes(file, bytes);
 
             Assert.Throws<ValidationException>(() => new FirmwareReader(Log4NetWrapper.GetLogger(this)).ReadFirmwareFile(file, new MemoryStream(), out _));
+        }
+
+        [Fact]
+        public void ModulesWithAnotherChildTagAreRefusedInsteadOfHanging()
+        {
+            var modules = new Modules();
+            var read = Task.Run(() => Assert.Throws<NhXmlReaderException>(() => modules.FromXml("<Modules><Module>app</Module><Part>x</Part></Modules>")));
+            Assert.True(read.Wait(5000));
+            Assert.Equal(new[] { "app" }, modules.Module);
         }
     }
 }

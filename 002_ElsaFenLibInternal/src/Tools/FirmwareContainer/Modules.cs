@@ -80,9 +80,6 @@ namespace ElsaFen.LibInternal.Tools.FirmwareContainer
                             if (!reader.IsEmptyElement)
                             {
                                 curNodeName = reader.LocalName;
-                                // An unknown non-empty child tag matches no branch and nothing
-                                // advances the reader here. The loop then comes back to the same
-                                // node.
                                 if (nameHelper.IsProperty("Module", curNodeName))
                                 {
                                     curPropName = "Module";
@@ -90,6 +87,12 @@ namespace ElsaFen.LibInternal.Tools.FirmwareContainer
                                     curNodeValue = reader.ReadElementContentAsString();
                                     // Duplicate names are kept in document order.
                                     this.Module.Add(curNodeValue);
+                                }
+                                else
+                                {
+                                    // Any non-empty child tag other than Module aborts the whole
+                                    // read, as in HardwareVersion.
+                                    throw new NhXmlReaderException(NhXmlReaderExceptionEnum.TagNotFound, this.GetType(), elementName, curNodeName, "");
                                 }
                             }
                             else
