@@ -46,6 +46,16 @@ namespace ElsaFen.Tests.LibInternal
             item.Dispose();
         }
 
+        [Theory]
+        [InlineData("Status (01/05 12:30)")]
+        [InlineData("Status (12:30) 01/05")]
+        public void SubjectWithADateAndTimeInItsLastBracketIsNoSplitMail(string subject)
+        {
+            var item = new OutlookMailItem(new Mail { Subject = subject });
+            Assert.Equal(subject, item.Name);
+            Assert.Equal(0, item.ContextMaxIndex);
+        }
+
         private sealed class Mail : MailItem
         {
             public List<Attachment> Files { get; } = new List<Attachment>();

@@ -108,12 +108,12 @@ namespace ElsaFen.LibInternal.Tools.MailboxRepository.MailItem
                     var index = identifier.IndexOf("-", System.StringComparison.Ordinal);
                     identifier = identifier.Remove(index, 1);
                 }
-                var count = context.Substring(context.IndexOf(':') + 1,
-                    context.IndexOf('/') - context.IndexOf(':') - 1);
-                var max = context.Substring(context.IndexOf('/') + 1,
-                    context.IndexOf(')') - context.IndexOf('/') - 1);
                 try
                 {
+                    var count = context.Substring(context.IndexOf(':') + 1,
+                        context.IndexOf('/') - context.IndexOf(':') - 1);
+                    var max = context.Substring(context.IndexOf('/') + 1,
+                        context.IndexOf(')') - context.IndexOf('/') - 1);
                     ContextIndex = System.Convert.ToInt32(count);
                     ContextMaxIndex = System.Convert.ToInt32(max);
                     ContextIdentifier = new System.Guid(identifier);
