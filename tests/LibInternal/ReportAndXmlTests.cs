@@ -70,5 +70,18 @@ namespace ElsaFen.Tests.LibInternal
             Assert.Equal("1;0", (string)readAlarm.UseLearningModes);
             Assert.True(readAlarm.UseLearningModes);
         }
+
+        [Fact]
+        public void BearingFavouriteLinkKeepsItsBearingAndFavourite()
+        {
+            var link = new NhBearingFavouriteBearingMap { CurrentUuid = Guid.NewGuid(), BearingGuid = Guid.NewGuid(), BearingFavouriteGuid = Guid.NewGuid() };
+
+            var read = new NhBearingFavouriteBearingMap();
+            read.FromXml(link.ToXml());
+
+            Assert.Equal(link.CurrentUuid, read.CurrentUuid);
+            Assert.Equal(link.BearingGuid, read.BearingGuid);
+            Assert.Equal(link.BearingFavouriteGuid, read.BearingFavouriteGuid);
+        }
     }
 }

@@ -20,9 +20,8 @@ using ElsaFen.LibInternal.NhBusinessEntities.Interfaces;
 namespace ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities
 {
     /// <summary>
-    /// Link record between a bearing and a favourite list. Only CurrentUuid is written to and read
-    /// from XML; the two related objects are ignored by the XML serializer and are exposed only as
-    /// Guids.
+    /// Link record between a bearing and a favourite list. CurrentUuid and the Guids of the two
+    /// related objects are written to and read from XML; the objects themselves are not.
     /// </summary>
     [Serializable]
     [XmlType(Namespace = "http://vendor.example/synergia/")]
@@ -35,6 +34,7 @@ namespace ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities
         /// The bearing.
         /// </value>
         [XmlIgnore()]
+        [XmlName("Bearing")]
         public virtual NhBearing Bearing { get; set; }
 
         private Guid? bearingGuid = null;
@@ -69,6 +69,7 @@ namespace ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities
         /// The bearing favourite.
         /// </value>
         [XmlIgnore()]
+        [XmlName("BearingFavourite")]
         public virtual NhBearingFavourite BearingFavourite { get; set; }
 
         private Guid? bearingFavouriteGuid = null;
@@ -196,6 +197,18 @@ namespace ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities
                                 usedText = reader.ReadElementContentAsString();
                                 this.CurrentUuid = Guid.Parse(usedText);
                             }
+                            else if (nameHelper.IsProperty("Bearing", usedElementName))
+                            {
+                                // A Guid-only element gives a bearing marked to load from the
+                                // database.
+                                this.Bearing = new NhBearing();
+                                this.Bearing.FromXml(reader);
+                            }
+                            else if (nameHelper.IsProperty("BearingFavourite", usedElementName))
+                            {
+                                this.BearingFavourite = new NhBearingFavourite();
+                                this.BearingFavourite.FromXml(reader);
+                            }
                             else
                             {
                                 // Any element name that is neither known nor ignored fails the
@@ -274,11 +287,22 @@ namespace ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities
             if (nameHelper == null)
                 nameHelper = new XmlNameHelper(typeof(NhBearingFavouriteBearingMap));
 
-            // Only CurrentUuid is written, and FromXml accepts only that element, so both methods
-            // stay symmetric.
+            // The related objects are written as their Guids only, and a missing one is omitted.
+            if (BearingGuid != null)
+            {
+                writer.WriteStartElement("Bearing");
+                writer.WriteValue(BearingGuid.Value.ToString());
+                writer.WriteEndElement();
+            }
             writer.WriteStartElement("CurrentUuid");
             writer.WriteValue(this.CurrentUuid.ToString());
             writer.WriteEndElement();
+            if (BearingFavouriteGuid != null)
+            {
+                writer.WriteStartElement("BearingFavourite");
+                writer.WriteValue(BearingFavouriteGuid.Value.ToString());
+                writer.WriteEndElement();
+            }
 
 
 

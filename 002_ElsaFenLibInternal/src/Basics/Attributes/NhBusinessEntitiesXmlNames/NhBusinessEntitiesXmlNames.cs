@@ -259,8 +259,7 @@ namespace ElsaFen.LibInternal.Basics.Attributes
 
 
     /// <summary>
-    /// This is the name table for bearing favourite map records. It holds only the CurrentUuid
-    /// entry.
+    /// This is the name table for bearing favourite map records.
     /// </summary>
     public static class NhBearingFavouriteBearingMapNames
     {
@@ -273,10 +272,11 @@ namespace ElsaFen.LibInternal.Basics.Attributes
             {
                 "NhBearingFavouriteBearingMap",
             };
-            // With one entry, any other property has no key in this table.
             PropertyNames = new Dictionary<string, List<string>>()
             {
                 { "CurrentUuid", new List<string>() { "CurrentUuid", } },
+                { "Bearing", new List<string>() { "Bearing", } },
+                { "BearingFavourite", new List<string>() { "BearingFavourite", } },
             };
         }
 
