@@ -72,6 +72,18 @@ namespace ElsaFen.Tests.LibInternal
         }
 
         [Fact]
+        public void OilChangeTimeSurvivesItsXml()
+        {
+            var oilChange = new NhOilChange { OverlapHours = 12, LastOilChange = new DateTime(2024, 5, 1, 6, 30, 15, 250, DateTimeKind.Utc) };
+
+            var read = new NhOilChange();
+            read.FromXml(oilChange.ToXml());
+
+            Assert.Equal(oilChange.LastOilChange, read.LastOilChange);
+            Assert.Equal(DateTimeKind.Utc, read.LastOilChange.Value.Kind);
+        }
+
+        [Fact]
         public void BearingFavouriteLinkKeepsItsBearingAndFavourite()
         {
             var link = new NhBearingFavouriteBearingMap { CurrentUuid = Guid.NewGuid(), BearingGuid = Guid.NewGuid(), BearingFavouriteGuid = Guid.NewGuid() };

@@ -258,9 +258,9 @@ namespace ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Details.Charac
             if(LastOilChange.HasValue)
             {
                 writer.WriteStartElement("LastOilChange");
-                // The invariant culture writes a format that the invariant DateTime.Parse in
-                // FromXml accepts again.
-                writer.WriteValue(LastOilChange.GetValueOrDefault().ToString(CultureInfo.InvariantCulture));
+                // The round-trip format keeps the fractions and the UTC mark or offset, so FromXml
+                // gives back the same instant as UTC.
+                writer.WriteValue(LastOilChange.GetValueOrDefault().ToString("O", CultureInfo.InvariantCulture));
                 writer.WriteEndElement();
             }
 
