@@ -1,6 +1,9 @@
 using System;
+using System.Globalization;
+using System.Threading;
 using ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities;
 using ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Details.CharacteristicValue;
+using ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Details.MeasurementData;
 using ElsaFen.LibInternal.Tools.Report.Engine.BusinessEntities;
 using ElsaFen.LibInternal.Tools.Report.Engine.Helpers;
 using Xunit;
@@ -81,6 +84,29 @@ namespace ElsaFen.Tests.LibInternal
 
             Assert.Equal(oilChange.LastOilChange, read.LastOilChange);
             Assert.Equal(DateTimeKind.Utc, read.LastOilChange.Value.Kind);
+        }
+
+        [Fact]
+        public void RotationalFrequencyIsReadBackInAnotherCulture()
+        {
+            var culture = Thread.CurrentThread.CurrentCulture;
+            try
+            {
+                Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+                var xml = new NhMeasurementDataHeaderInfo { RotationalFrequency = 12.5f }.ToXml();
+                var old = new NhMeasurementDataHeaderInfo();
+                old.FromXml(xml.Replace(">12.5<", ">12,5<"));
+                Assert.Equal(12.5f, old.RotationalFrequency);
+
+                Thread.CurrentThread.CurrentCulture = new CultureInfo("en-US");
+                var read = new NhMeasurementDataHeaderInfo();
+                read.FromXml(xml);
+                Assert.Equal(12.5f, read.RotationalFrequency);
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = culture;
+            }
         }
 
         [Fact]

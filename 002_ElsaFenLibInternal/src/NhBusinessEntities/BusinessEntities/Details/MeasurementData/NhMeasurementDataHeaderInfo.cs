@@ -347,9 +347,10 @@ namespace ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Details.Measur
                                 exceptionPropertyName = "RotationalFrequency";
                                 exceptionPropertyType = typeof(float);
                                 currentValue = reader.ReadElementContentAsString();
-                                // Uses the current culture, matching the culture-dependent
-                                // ToString in ToXml.
-                                RotationalFrequency = float.Parse(currentValue);
+                                // ToXml writes the invariant culture; older text was written in
+                                // the current culture, so text that is no invariant number (a
+                                // decimal comma) is read in the current culture.
+                                RotationalFrequency = float.TryParse(currentValue, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out var rotationalFrequency) ? rotationalFrequency : float.Parse(currentValue);
                             }
                             else if (helper.IsProperty("TimeStampFirstSample", currentProperty))
                             {
@@ -484,7 +485,7 @@ namespace ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Details.Measur
             writer.WriteValue(DeltaX.ToString(System.Globalization.CultureInfo.InvariantCulture));
             writer.WriteEndElement();
             writer.WriteStartElement("RotationalFrequency");
-            writer.WriteValue(RotationalFrequency.ToString());
+            writer.WriteValue(RotationalFrequency.ToString(System.Globalization.CultureInfo.InvariantCulture));
             writer.WriteEndElement();
             writer.WriteStartElement("TimeStampFirstSample");
             writer.WriteValue(TimeStampFirstSample.HasValue ? TimeStampFirstSample.Value.ToString("O", System.Globalization.CultureInfo.InvariantCulture) : null);
