@@ -1,7 +1,9 @@
 using System.Linq;
 using System.Windows.Forms;
 using BrightIdeasSoftware;
+using ElsaFen.Viewer.Viewer.Forms;
 using ElsaFen.Viewer.Viewer.InterOp.ViewerBase.Wave.Gui;
+using ElsaFen.Viewer.Viewer.UserControls;
 using ElsaFen.Viewer.Viewer.UserControls.TabControl;
 using Xunit;
 
@@ -27,6 +29,22 @@ namespace ElsaFen.Tests.Viewer
                 Assert.Contains("Pump - 00:07:5B:00:11:22", texts);
                 Assert.Contains("RMS", texts);
 
+                form.Close();
+            }
+        }
+
+        [Fact]
+        public void NewDatabasePageAskedForAtThePageLimitAddsNothing()
+        {
+            using (var form = ViewerWindow.Open())
+            {
+                var engine = ViewerWindow.Find<ViewerEngine>(form).Single();
+                engine.MaxPages = engine.PageCount;
+                ViewerWindow.Answer<ChooseViewerTypeForm>(dialog => ViewerWindow.Click(dialog, DialogResult.OK));
+
+                engine.NewPageRequested();
+
+                Assert.Equal(engine.MaxPages, engine.PageCount);
                 form.Close();
             }
         }

@@ -220,9 +220,13 @@ namespace ElsaFen.Viewer.Viewer.Forms
                         // way as the database page.
                         case PageType.SmartUtilityDatabase:
                         {
-                            // AddPage can return null at the page limit, and these lines do not
-                            // check for it.
+                            // AddPage returns null at the page limit; then nothing is added.
                             SmartCheckPage page = AddPage<SmartCheckPage>();
+                            if (page == null)
+                            {
+                                return;
+                            }
+
                             page.ObjectFactory = ObjectFactory;
                             // The title is set through CurrentPage, which assumes the new page has
                             // just become the current one.
