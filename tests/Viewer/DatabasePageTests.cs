@@ -7,6 +7,7 @@ using System.Windows.Forms;
 using BrightIdeasSoftware;
 using ElsaFen.LibInternal.Globalization.ResourceHelper;
 using ElsaFen.Viewer.Viewer.Axes;
+using ElsaFen.Viewer.Viewer.Forms;
 using ElsaFen.Viewer.Viewer.Interfaces;
 using Xunit;
 
@@ -82,6 +83,26 @@ namespace ElsaFen.Tests.Viewer
                         Assert.Contains(Enumerable.Range(0, cell.Width), x => bitmap.GetPixel(x, cell.Height / 2).GetBrightness() < 0.5);
                     }
                 }
+            }
+        }
+
+        [Fact]
+        public void PreviewShownAgainWhileVisibleStillHidesAfterItsTime()
+        {
+            using (var preview = new PreviewForm())
+            {
+                var timer = (Timer)typeof(PreviewForm).GetField("timer", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(preview);
+                timer.Interval = 100;
+                preview.ShowAtMousePosition(null);
+                preview.ShowAtMousePosition(null);
+
+                var shown = DateTime.Now;
+                while (preview.Visible && DateTime.Now - shown < TimeSpan.FromSeconds(3))
+                {
+                    Application.DoEvents();
+                }
+
+                Assert.False(preview.Visible);
             }
         }
     }

@@ -67,10 +67,11 @@ namespace ElsaFen.Viewer.Viewer.Forms
             if (!this.Visible)
             {
                 Show(owner);
-                // The 10 s auto-hide countdown restarts only when the window is newly shown. If it
-                // was already visible, it is only repositioned.
-                timer.Start();
             }
+
+            // The 10 s auto-hide countdown starts again each time, whether the window is newly
+            // shown or only repositioned.
+            timer.Start();
         }
 
         public void AddSignal(IBaseData signal)
