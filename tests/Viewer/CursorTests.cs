@@ -3,7 +3,9 @@ using System.Linq;
 using System.Windows.Forms;
 using ElsaFen.LibInternal.Basics.Enumerations.Viewer;
 using ElsaFen.LibInternal.Globalization.ResourceHelper;
+using ElsaFen.Viewer.Viewer.Cursors;
 using ElsaFen.Viewer.Viewer.Forms;
+using ElsaFen.Viewer.Viewer.Interfaces;
 using ElsaFen.Viewer.Viewer.SignalContainers;
 using ElsaFen.Viewer.Viewer.UserControls;
 using Xunit;
@@ -53,6 +55,23 @@ namespace ElsaFen.Tests.Viewer
                 string properties = ViewerWindow.Find<RichTextBox>(Application.OpenForms.OfType<SignalProperties>().Single()).Single().Text;
                 Assert.Contains("Sample rate 10 kHz", properties);
                 Assert.Contains("RMS", properties);
+            }
+        }
+
+        [Fact]
+        public void CursorAtTheSpectrumsEndCannotMovePastItInAWiderAxis()
+        {
+            using (var window = new MeasurementWindow())
+            {
+                var spectrum = Assert.Single(ViewerWindow.Shown(window.Spectra).OfType<ISpectrum>());
+                var cursor = new MeasureCursor(window.Spectra);
+                cursor.SetSignal(spectrum);
+                cursor.Values = spectrum.Interpolate(spectrum.MaxX);
+                // The axis widened as a wider spectrum of the same unit widens it.
+                spectrum.CoordinateSystem.XAxis.NormalizedMaximum = 2 * spectrum.MaxX;
+
+                Assert.False(cursor.CanMove(spectrum.MaxX / 2));
+                Assert.True(cursor.CanMove(-spectrum.MaxX / 2));
             }
         }
 

@@ -73,9 +73,9 @@ namespace ElsaFen.Viewer.Viewer.Cursors
                 return false;
             }
 
-            // Compares in normalized units, so delta must be in the same normalized scale as
-            // Values.X.
-            return Values.X + delta >= Signal.CoordinateSystem.GetMinimumNormalizedValues().X && Values.X + delta <= Signal.CoordinateSystem.GetMaximumNormalizedValues().X;
+            // Compares against the signal's own X range, the range MoveByValue keeps the cursor
+            // in, so delta must be in the same data units as Values.X.
+            return Values.X + delta >= Signal.MinX && Values.X + delta <= Signal.MaxX;
         }
 
         public bool IsMouseInLineRange(int x, int y)
