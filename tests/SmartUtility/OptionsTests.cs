@@ -1,4 +1,5 @@
 using System;
+using System.ComponentModel;
 using System.Globalization;
 using System.IO;
 using System.Linq;
@@ -66,6 +67,42 @@ namespace ElsaFen.Tests.SmartUtility
                 Assert.Equal(CheckForUpdatesInterval.Weekly, updateCheckAgain.SelectedInterval.Interval);
                 Assert.Equal(outputFolder, new OptionPageReportSettingsViewModel(null).Model.LastSelectedReportOutputFolder);
                 Assert.Equal(outputFolder, new OptionPageGeneralSettingsViewModel(null).Model.DirectoriesSettingsContent.SelectedDataDirectory);
+            }
+            finally
+            {
+                Directory.Delete(outputFolder, true);
+                settings.ClearAllSettings();
+                settings.Save();
+            }
+        }
+
+        /// <summary>
+        /// OK on an invalid page saves nothing and keeps the dialog open; when the entry is then put
+        /// right and the dialog closed another way, the stored settings are read again.
+        /// </summary>
+        [Fact]
+        public void ClosingAnotherWayAfterOkOnAnInvalidPageReadsTheStoredSettingsAgain()
+        {
+            var settings = Settings.Instance;
+            settings.ClearAllSettings();
+            settings.Save();
+            var outputFolder = Path.Combine(Path.GetTempPath(), "options-" + Guid.NewGuid().ToString("N"));
+            var dialog = Dialog();
+            var report = Show(dialog, new OptionPageReportSettingsViewModel(dialog));
+            report.Model.LastSelectedReportOutputFolder = outputFolder;
+            dialog.OptionsOkCommand.Execute(null);
+
+            Directory.CreateDirectory(outputFolder);
+            try
+            {
+                // an edit held in memory only, as the mail import page makes them
+                settings.Proto.CheckForUpdatesOptions.ProxyPort = 3128;
+                var closing = new CancelEventArgs();
+                dialog.OnModalWindowClosing(null, closing);
+                Assert.False(closing.Cancel);
+                dialog.OnModalWindowClosed(null, EventArgs.Empty);
+
+                Assert.Equal(8080, settings.Proto.CheckForUpdatesOptions.ProxyPort);
             }
             finally
             {

@@ -180,18 +180,19 @@ namespace ElsaFen.SmartUtility.UseCases.Options.ViewModels
         }
 
         /// <summary>
-        /// The flag is set before validation, so a close that follows the click does not reload the
-        /// settings. Only the current page is validated. All pages are saved before the main model,
-        /// and AfterSave runs only once everything has been stored.
+        /// The flag is set only once the current page is valid, so the close that follows a save
+        /// does not reload the settings, while OK on an invalid page (whose close is refused) leaves
+        /// a later close to reload them. Only the current page is validated. All pages are saved
+        /// before the main model, and AfterSave runs only once everything has been stored.
         /// </summary>
         private void SaveOptions()
         {
-            saveOptionsClicked = true;
             if (!IsValid())
             {
                 return;
             }
 
+            saveOptionsClicked = true;
             foreach (var page in Pages)
             {
                 page?.Save();

@@ -170,11 +170,11 @@ namespace ElsaFen.SmartUtility.UseCases.Options.ViewModels
 
     private void SaveOptions()
     {
-      // Set before validation, so a failed save still makes OnModalWindowClosed skip refreshing
-      // settings.
-      this.saveOptionsClicked = true;
+      // Set only once the page is valid: OK on an invalid page keeps the window open, and a later
+      // close of another kind must still make OnModalWindowClosed refresh the settings.
       if (!this.IsValid())
         return;
+      this.saveOptionsClicked = true;
       // Pages write into the settings first, then the model saves them all, then pages react to
       // the save.
       foreach (IWizardPageViewModelBase page in this.Pages)
