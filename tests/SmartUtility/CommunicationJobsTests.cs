@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Generic;
+using System.Collections.Specialized;
 using System.ComponentModel;
+using System.Configuration;
 using System.IO;
 using System.Linq;
 using System.Net.Sockets;
@@ -8,6 +10,7 @@ using System.Text;
 using System.Threading;
 using System.Windows.Threading;
 using ElsaFen.LibInternal.Basics.Communication;
+using ElsaFen.LibInternal.Basics.Constants;
 using ElsaFen.LibInternal.Basics.Cryptography;
 using ElsaFen.LibInternal.Basics.Enumerations;
 using ElsaFen.LibInternal.Basics.Generic;
@@ -33,6 +36,7 @@ using ElsaFen.LibInternal.Tools.Persistence.Interfaces;
 using ElsaFen.LibInternal.Tools.Persistence.Helpers.Writers;
 using ElsaFen.LibInternal.Tools.Report.Interfaces;
 using ElsaFen.LibInternal.Tools.Settings;
+using ElsaFen.LibInternal.Tools.UserConfiguration.Interfaces;
 using ElsaFen.SmartUtility.BusinessEntities;
 using ElsaFen.SmartUtility.Controllers;
 using ElsaFen.SmartUtility.Helpers;
@@ -218,6 +222,23 @@ namespace ElsaFen.Tests.SmartUtility
         }
 
         /// <summary>
+        /// Send firmware's summary: where the sensors keep their configuration but not their data
+        /// over the update (as in the light edition), the warning before the update tells of the
+        /// loss of the data alone.
+        /// </summary>
+        [Fact]
+        public void SendFirmwareSummaryWarnsOfTheDataLossAloneWhenTheConfigurationIsKept()
+        {
+            var messages = new Messages();
+            messages.Answers.Enqueue(ModalResult.Ok);
+            ServiceAggregator.Add<IWpfMessageService>(messages);
+            var page = new FirmwareUpdateSummaryWizardPageViewModel(null, "CaptionCommunicationUpdateFirmware", "HintCommunicationFirmwareUpdateProcedure", new LightEdition()) { Model = new CommunicationSendFirmwareModel() };
+
+            Assert.True(page.CanBeLeft());
+            Assert.Equal(Strings.HintCommunicationFirmwareWarningDataLoss + " " + Strings.HintCommunicationFirmwareUpdateProcedure, Assert.Single(messages.Warnings));
+        }
+
+        /// <summary>
         /// Configure a sensor: the network settings entered for the sensor found by discovery are
         /// sent over UDP; the sensor's answer, with the settings it took, updates the sensor list
         /// and gives a successful result row. The model runs on a thread with a dispatcher, which
@@ -377,6 +398,27 @@ namespace ElsaFen.Tests.SmartUtility
             public int CurrentPostion(Guid identifier) => 0;
             public int MaxSteps(Guid identifier) => 0;
             public void Dispose() { }
+        }
+
+        /// <summary>The light edition of the program: only its product id is asked.</summary>
+        private sealed class LightEdition : IProductManager
+        {
+            public Guid ApplicationGuid => ProductGuids.SmartUtilityLightGuid;
+            public string ApplicationName { get => throw new NotSupportedException(); set => throw new NotSupportedException(); }
+            public bool CanCheckForUpdate => throw new NotSupportedException();
+            public string Description => throw new NotSupportedException();
+            public string FsFriendlyName => throw new NotSupportedException();
+            public string Name => throw new NotSupportedException();
+            public Version ProductVersion => throw new NotSupportedException();
+            public string Suffix => throw new NotSupportedException();
+            public string StartupLanguage => throw new NotSupportedException();
+            public string UpdateUrl => throw new NotSupportedException();
+            public string GetImageResourceName(string image) => throw new NotSupportedException();
+            public SettingsPropertyValueCollection GetPropertyValues(SettingsContext context, SettingsPropertyCollection collection) => throw new NotSupportedException();
+            public void Initialize(string name, NameValueCollection config) => throw new NotSupportedException();
+            public void SetPropertyValues(SettingsContext context, SettingsPropertyValueCollection collection) => throw new NotSupportedException();
+            public void UpdateStartupLanguage(string value) => throw new NotSupportedException();
+            public void SaveSettings() => throw new NotSupportedException();
         }
     }
 }

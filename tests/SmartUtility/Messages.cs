@@ -7,12 +7,14 @@ using ElsaFen.LibInternal.Basics.Interfaces.Messaging;
 namespace ElsaFen.Tests.SmartUtility
 {
     /// <summary>
-    /// The user at the message boxes: records the errors shown and answers the questions and
-    /// warnings in the order given.
+    /// The user at the message boxes: records the errors and warnings shown and answers the
+    /// questions and warnings in the order given.
     /// </summary>
     internal sealed class Messages : IWpfMessageService
     {
         public List<string> Errors { get; } = new List<string>();
+
+        public List<string> Warnings { get; } = new List<string>();
 
         public Queue<ModalResult> Answers { get; } = new Queue<ModalResult>();
 
@@ -22,7 +24,11 @@ namespace ElsaFen.Tests.SmartUtility
             return ModalResult.Ok;
         }
 
-        public ModalResult ShowWarning(string title, string message, OkCancelButtons buttonMode = OkCancelButtons.OkCancel, string messageId = null, Visibility closeButtonVisibility = Visibility.Collapsed) => Answers.Dequeue();
+        public ModalResult ShowWarning(string title, string message, OkCancelButtons buttonMode = OkCancelButtons.OkCancel, string messageId = null, Visibility closeButtonVisibility = Visibility.Collapsed)
+        {
+            Warnings.Add(message);
+            return Answers.Dequeue();
+        }
 
         public ModalResult ShowQuestion(string title, string message, OkCancelButtons buttonMode = OkCancelButtons.YesNo, string messageId = null, Visibility closeButtonVisibility = Visibility.Collapsed) => Answers.Dequeue();
 

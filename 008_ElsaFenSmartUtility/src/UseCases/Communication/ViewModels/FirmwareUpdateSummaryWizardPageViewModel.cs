@@ -103,7 +103,7 @@ public class FirmwareUpdateSummaryWizardPageViewModel : WizardPageViewModelBase
         if (!Model.CanKeepDataOnUpdate())
         {
             var keepConfigOnUpdate = Model.CanKeepConfigOnUpdate() || ProductManagerInstance.ApplicationGuid == ProductGuids.SmartUtilityLightGuid;
-            FirmwareWarningString = (keepConfigOnUpdate ? Strings.HintCommunicationFirmwareWarning
+            FirmwareWarningString = (keepConfigOnUpdate ? Strings.HintCommunicationFirmwareWarningDataLoss
                                                        : Strings.HintCommunicationFirmwareWarning)
                                                        + " "
                                                        + FirmwareWarningString;
