@@ -66,7 +66,7 @@ namespace ElsaFen.SmartUtility.UseCases.Communication.Models
                 string user = device.User;
                 string pass = device.Password.Value;
 
-                string yearMonthDay = $"{DateTime.Now.Year}{DateTime.Now.Month}{DateTime.Now.Day}{DateTime.Now.Hour}{DateTime.Now.Minute}";
+                string yearMonthDay = $"0000{DateTime.Now.Year:0000}{DateTime.Now.Month:00}{DateTime.Now.Day:00}{DateTime.Now.Hour:00}{DateTime.Now.Minute:00}";
                 pass = AesForJavaScript.Encrypt(pass, yearMonthDay);
 
                 string deviceComplete = $"{device.Name}_{device.SerialNumber}";
