@@ -39,10 +39,11 @@ public class SmartWebDownloadVersion1ImportHelper : ImportHelperBase
             foreach (var fileInfo in entry.Value)
             {
                 SequenceResult singleReturnValue;
-                // Every file except "synergia.db" starts a full import of sourceData, while
-                // "synergia.db" itself yields a Fatal result. importIncidentGuid holds the
-                // incident of the last import run.
-                if (!fileInfo.Name.Equals("synergia.db"))
+                // sourceData holds one device database, which is imported once, with the first
+                // file, whatever its name (the container, "synergia.db" or another file of the
+                // package); the other files add no result. importIncidentGuid holds the incident
+                // of that import.
+                if (returnValues.Count == 0)
                     singleReturnValue = string.IsNullOrWhiteSpace(path)
                         ? new SequenceResult
                         {
@@ -53,12 +54,7 @@ public class SmartWebDownloadVersion1ImportHelper : ImportHelperBase
                         : Import(sourceData, onDeviceInformationLoaded, onBinaryFileWritten, out importIncidentGuid,
                             currentUser);
                 else
-                    singleReturnValue = new SequenceResult
-                    {
-                        Message = "File was not successfully extracted",
-                        DeviceSerialnumber = fileInfo.Name,
-                        State = ResultState.Error
-                    };
+                    singleReturnValue = null;
 
                 if (singleReturnValue != null) returnValues.Add(singleReturnValue);
             }
