@@ -1,10 +1,14 @@
 using System;
+using System.Collections.Generic;
 using System.Data.SQLite;
 using System.IO;
 using System.Linq;
+using ElsaFen.LibInternal.Basics.Enumerations;
 using ElsaFen.LibInternal.Basics.Interfaces.Vhf;
+using ElsaFen.LibInternal.Basics.NhContainer;
 using ElsaFen.LibInternal.Database;
 using ElsaFen.LibInternal.Database.SqLite.Helper;
+using ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities;
 using Xunit;
 
 namespace ElsaFen.Tests.Database
@@ -76,6 +80,24 @@ namespace ElsaFen.Tests.Database
 
             Assert.Equal(50L, Scalar(file, "SELECT Template FROM tbl_charac_value_config WHERE CurrentUuid = 7"));
             Assert.Equal(50L, Scalar(file, "SELECT Template FROM tblc_template_characteristic_value_config WHERE CurrentUuid = 8"));
+        }
+
+        [Fact]
+        public void DeviceIsFoundByItsNameAndAnIdListLongerThanOneQueryTakes()
+        {
+            var file = CopyOfNewDatabase(out var service);
+            Execute(file,
+                "INSERT INTO tbl_id_guid (Id, Guid) VALUES (1, '6f1c2a9e-2d0b-4d43-9a55-0d7b2c1a4e01'), (2, '6f1c2a9e-2d0b-4d43-9a55-0d7b2c1a4e02');" +
+                "INSERT INTO tbl_device (CurrentUuid, BaseUuid, Name, SerialNumber, Active, ReadOnly) VALUES (1, 2, 'Pump', '00:07:5B:00:11:22', 1, 0);");
+            var ids = Enumerable.Range(2, 40000).Select(i => (long)i).Concat(new[] { 1L }).ToList();
+
+            var devices = service.GetDataManagementService(file).LoadEntities<NhDevice>(new List<NhRelationalObject>
+            {
+                new NhRelationalObject("Name", "Pump"),
+                new NhRelationalObject("CurrentId", ids, SqlRelationalOperator.In),
+            });
+
+            Assert.Equal("00:07:5B:00:11:22", Assert.Single(devices).SerialNumber);
         }
 
         [Fact]

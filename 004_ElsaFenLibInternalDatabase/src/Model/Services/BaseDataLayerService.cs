@@ -1159,16 +1159,6 @@ namespace ElsaFen.LibInternal.Database.Model.Services
 			const int maxInClause = 32000;
 			int sliceNumber = 0;
 
-			var restCritList = new List<NhRelationalObject>();
-			// Criteria whose value is not a List<long> are copied unchanged into every slice.
-			foreach (var criterion in criteriaProperties)
-			{
-				if (!(criterion.Value is List<long>))
-				{
-					restCritList.Add(criterion);
-				}
-			}
-
 			// Worked example with 70000 ids: slice 0 takes elements 0 to 31999, and slice 1 takes
 			// 32000 to 63999. Slice 2 takes the last 6000 (70000 - 64000). Its check 70000 - 96000
 			// <= 0 ends the loop, giving three slices.
@@ -1204,7 +1194,12 @@ namespace ElsaFen.LibInternal.Database.Model.Services
 						criTmp.Value = fullList.GetRange(sliceNumber * maxInClause, currentMaxInClause);
 						MessageLogger.Log(LoggerLevels.Error, $"#7705: Slice of Type: {NHibernate.Util.ReflectHelper.GetCollectionElementType(whereInClause)} and Count: {whereInClause.Count} for Operator: {criterion.Operator.ToString()} with Size: {currentMaxInClause}");
 						singleSlice.Add(criTmp);
-						singleSlice.AddRange(restCritList);
+					}
+					else
+					{
+						// Other criteria are copied unchanged into every slice, each in its own
+						// place, as the HQL names the parameters by position.
+						singleSlice.Add(criterion);
 					}
 				}
 
