@@ -1415,18 +1415,19 @@ namespace ElsaFen.LibInternal.Database.SqLite.Services
                 }
             }
 
-            // LoadPropertiesList patches the criteria again, so by this point they must already
-            // hold ids instead of Guids.
+            // The base LoadPropertiesList neither patches the criteria nor turns the loaded ids
+            // back into Guids, so by this point the criteria must already hold ids instead of
+            // Guids.
             if (properties.Count > 0)
             {
-                foreach (var item in LoadPropertiesList<T>(criteriaProperties, properties, NhSortOrder.Unspecified, string.Empty, session))
+                foreach (var item in base.LoadPropertiesList<T>(criteriaProperties, properties, NhSortOrder.Unspecified, string.Empty, session))
                 {
                     foreach (var dicItem in item)
                     {
                         if (dicItem.Value is long)
                         {
                             long id = (long)dicItem.Value;
-                            if (ids.Contains(id))
+                            if (!ids.Contains(id))
                             {
                                 ids.Add(id);
                             }
