@@ -4,6 +4,7 @@ using System.IO;
 using ElsaFen.LibInternal.Basics.Enumerations;
 using ElsaFen.LibInternal.Basics.Interfaces.Database;
 using ElsaFen.LibInternal.Database.Tools;
+using ElsaFen.LibInternal.Database.Writer.DataLayer;
 using ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities;
 using ElsaFen.LibInternal.NhBusinessEntities.BusinessEntities.Details.CharacteristicValue;
 using ElsaFen.LibInternal.NhBusinessEntities.ReadWriteTypes;
@@ -47,6 +48,20 @@ namespace ElsaFen.Tests.Database
 
             var calculation = Assert.IsType<NhCharacValueCalculationOilTotalUsageTime>(stored.CharacteristicValueConfigDetailsObject.CalculationType.Item);
             Assert.Equal(3u, calculation.RuntimeCorrection);
+        }
+
+        [Fact]
+        public void FilterConfigOfAPackageIsFoundAndReplacedInThePackage()
+        {
+            var configuration = NewConfiguration(out _);
+            var filter = new NhFilterConfig { CurrentUuid = Guid.NewGuid(), Name = "Low pass" };
+            configuration.Features.FilterConfigs.Add(filter);
+            var package = new NhSaveTypeDataLayer { ConfigSaveType = configuration };
+
+            package.Save(new NhFilterConfig { CurrentUuid = filter.CurrentUuid, Name = "High pass" });
+
+            Assert.Equal("High pass", Assert.Single(configuration.Features.FilterConfigs).Name);
+            Assert.Equal(filter.CurrentUuid, package.LoadEntity<NhFilterConfig>(new Dictionary<string, object> { { "Name", "High pass" } }).CurrentUuid);
         }
 
         private static NhConfigurationSaveType NewConfiguration(out NhDevice device)

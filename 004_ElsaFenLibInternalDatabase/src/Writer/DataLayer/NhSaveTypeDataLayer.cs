@@ -148,7 +148,7 @@ namespace ElsaFen.LibInternal.Database.Writer.DataLayer
                     {
                         ConfigSaveType.Features.DeviceTypes
                     });
-                    objectMappings.Add(typeof(NhFile), new List<System.Collections.IList>
+                    objectMappings.Add(typeof(NhFilterConfig), new List<System.Collections.IList>
                     {
                         ConfigSaveType.Features.FilterConfigs
                     });
