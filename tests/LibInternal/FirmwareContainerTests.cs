@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Text;
 using System.Threading.Tasks;
 using ElsaFen.LibInternal.Basics.Constants;
 using ElsaFen.LibInternal.Basics.Enumerations;
@@ -62,6 +63,43 @@ namespace ElsaFen.Tests.LibInternal
             File.WriteAllBytes(file, bytes);
 
             Assert.Throws<ValidationException>(() => new FirmwareReader(Log4NetWrapper.GetLogger(this)).ReadFirmwareFile(file, new MemoryStream(), out _));
+        }
+
+        [Fact]
+        public void RescueFirmwareLoadedAfterAMissingFileGivesItsOwnPayload()
+        {
+            var rescue = Path.ChangeExtension(file, ".sf2");
+            var header = Encoding.UTF8.GetBytes(new FirmwareInfo(SmartProductId.ProductSmartCheck, "3.5.0", "hash").ToXml());
+            using (var writer = new BinaryWriter(File.Create(rescue)))
+            {
+                // magic, key store version and initial vector, payload, header, signature, their size, magic
+                writer.Write(Encoding.ASCII.GetBytes("SMF2"));
+                writer.Write(new byte[32]);
+                writer.Write(new byte[] { 5, 6, 7 });
+                writer.Write(header);
+                writer.Write(new byte[256]);
+                writer.Write(35L);
+                writer.Write(Encoding.ASCII.GetBytes("SMF2"));
+            }
+
+            try
+            {
+                var logger = Log4NetWrapper.GetLogger(this);
+                var container = new FirmwareContainerRescueBased(file, logger);
+                Assert.True(container.Load(rescue));
+                Assert.Equal(new byte[] { 5, 6, 7 }, container.Payload);
+
+                using (var stream = File.OpenRead(rescue))
+                {
+                    var fromStream = new FirmwareContainerRescueBased(file, logger);
+                    Assert.True(fromStream.Load(stream));
+                    Assert.Equal(new byte[] { 5, 6, 7 }, fromStream.Payload);
+                }
+            }
+            finally
+            {
+                File.Delete(rescue);
+            }
         }
 
         [Fact]

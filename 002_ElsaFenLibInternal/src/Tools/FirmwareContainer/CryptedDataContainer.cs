@@ -13,7 +13,7 @@ namespace ElsaFen.LibInternal.Tools.FirmwareContainer {
         private const int SignatureSize = 256;
         private const int BinaryContentSizeSize = 8;
 
-        private readonly bool fileRead;
+        private bool fileRead;
         private readonly IMessageLogger logger;
         private string fileName;
 
@@ -128,11 +128,15 @@ namespace ElsaFen.LibInternal.Tools.FirmwareContainer {
                     Valid = Valid && !string.IsNullOrWhiteSpace(XmlHeader.Hash);
                 }
 
+                // The payload is read later from the file this header came from, so a file
+                // stream's file becomes the container's file; another stream leaves none to read.
+                if(stream is FileStream file) fileName = file.Name;
+                fileRead = Valid && stream is FileStream;
                 return Valid;
             }
             catch(Exception e) {
                 logger.LogEx(e.Message, e, false);
-                Valid = false;
+                Valid = fileRead = false;
                 return Valid;
             }
         }
