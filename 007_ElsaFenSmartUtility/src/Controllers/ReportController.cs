@@ -326,6 +326,9 @@ public class ReportController : IController
             }
             return;
         }
+        // The processes started below add their results to the list, so it is emptied of an
+        // earlier run's (the user may go back from the result page and report again).
+        InternalReportResultHelper.ClearResults();
         InternalReportResultHelper.GlobalSettings = GlobalSettings;
 
         //start multiprogress report creation
@@ -478,12 +481,11 @@ public class ReportController : IController
     [MethodImpl(MethodImplOptions.NoInlining)]
     private PipeMessage OnMessage(object? sender, PipeMessage pmessage)
     {
-        // A result message replaces the whole shared result list with the results sent by the
-        // process.
+        // A result message adds the results sent by its process to the shared result list, which
+        // each report run starts empty, so the results of every process of the run stay.
         if (pmessage.Header.ControllerMessageCode == ControllerPipeMessageCode.SendResult) {
             ReportResultHelper reportResult = new SendResulHelper().ConvertToResultHelper(pmessage.Message);
 
-            InternalReportResultHelper.ReportResult.Clear();
             foreach (UiResult uiResult in reportResult.ReportResult) {
                 InternalReportResultHelper.ReportResult.Add(uiResult);
             }
