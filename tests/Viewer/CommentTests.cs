@@ -2,8 +2,10 @@ using System.Drawing;
 using System.Drawing.Imaging;
 using System.Linq;
 using System.Windows.Forms;
+using BrightIdeasSoftware;
 using ElsaFen.Viewer.Viewer.Classes;
 using ElsaFen.Viewer.Viewer.Interfaces;
+using ElsaFen.Viewer.Viewer.Plugins;
 using ElsaFen.Viewer.Viewer.UserControls;
 using Xunit;
 
@@ -43,6 +45,28 @@ namespace ElsaFen.Tests.Viewer
                     Assert.True(DarkPixels(box, 2, 28) > 40);
                     Assert.True(DarkPixels(box, 33, 46) > 20);
                 }
+            }
+        }
+
+        [Fact]
+        public void DatasetCommentEditedInOneWindowReachesTheSameMeasurementInAnother()
+        {
+            using (var first = new MeasurementWindow(2))
+            using (var second = new MeasurementWindow(2, first.Database))
+            {
+                // The dataset comment of the current time signal is typed into the first window's
+                // grid; with the comments window open, the user then turns to the other signal.
+                IBaseData current = first.TimeSignals.GetPlugin<PresenterPlugin>().CurrentSignal;
+                var grid = ViewerWindow.Find<ObjectListView>(first.Grid).First();
+                grid.EditSubItem(grid.ModelToItem(first.Grid.Signals.Single(row => row.Guid == current.Guid)), grid.Columns.IndexOf(grid.AllColumns.Single(c => c.AspectName == "Comment")));
+                ViewerWindow.Find<TextBox>(grid).Single().Text = "Bearing noise";
+                grid.FinishCellEdit();
+                ViewerWindow.Command(first.TimeSignals, "ViewerComments");
+                var signals = ViewerWindow.Find<ToolStrip>(ViewerWindow.Find<TopBar>(first.TimeSignals).Single()).Single().Items.OfType<ToolStripComboBox>().First();
+                signals.SelectedIndex = 1 - signals.SelectedIndex;
+                Application.DoEvents();
+
+                Assert.Equal("Bearing noise", ViewerWindow.Shown(second.TimeSignals).Single(s => s.Guid == current.Guid).DatasetComment);
             }
         }
 

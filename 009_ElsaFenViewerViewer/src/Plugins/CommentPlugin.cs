@@ -840,9 +840,9 @@ namespace ElsaFen.Viewer.Viewer.Plugins
             {
                 foreach( IBaseData signaldata in SignalContainer )
                 {
-                    // A matching signal is found through the Guid of the comment's signal, and an
-                    // event with no Comment changes nothing.
-                    if( e.Data.Comment != null && signaldata.Guid.Equals( e.Data.Comment.Signal.Guid ) )
+                    // A matching signal is found through the Guid of the notified signal, and an
+                    // event with no Signal changes nothing.
+                    if( e.Data.Signal != null && signaldata.Guid.Equals( e.Data.Signal.Guid ) )
                     {
                         signaldata.DatasetComment = e.Data.Signal.DatasetComment;
                     }
