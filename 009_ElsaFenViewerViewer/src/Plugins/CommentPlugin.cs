@@ -176,8 +176,8 @@ namespace ElsaFen.Viewer.Viewer.Plugins
         public override void PluginChange( object sender, BasePluginChange change )
         {
             // This runs before base.PluginChange, so BufferSignal captures the signal that was
-            // current before the change. The dataset comment notifications later send that earlier
-            // signal.
+            // current before the change. The dataset comment notification of the switch
+            // (CurrentSignalChanged) later sends that earlier signal.
             if( change is CurrentSignalChange )
             {
                 BufferSignal = CurrentSignal;
@@ -306,7 +306,7 @@ namespace ElsaFen.Viewer.Viewer.Plugins
         {
             if( CurrentSignal == null )
             {
-                // The text is set on CurrentSignal, but the notification sends BufferSignal.
+                // The text is set on CurrentSignal, and the notification sends that signal.
                 throw new NullReferenceException( "The current signal is not set!" );
             }
 
@@ -317,7 +317,7 @@ namespace ElsaFen.Viewer.Viewer.Plugins
                 new EventArgs<CommentChange>(
                     new CommentChange
                     {
-                        Signal = BufferSignal
+                        Signal = CurrentSignal
                     }
                 )
             );
