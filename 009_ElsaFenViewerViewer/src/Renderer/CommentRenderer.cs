@@ -404,10 +404,13 @@ namespace ElsaFen.Viewer.Viewer.Renderer
                                 //Vec3 Umrechnung
                                 Vector3 loca1;
 
-                                // For spectrograms the tip is projected from values normalized
-                                // against the Y/Z-swapped minimum and maximum of the container,
-                                // taking log scaling into account.
-                                if (data.CurrentDisplayType == DisplayTypes.Spectrogram2D)
+                                // For spectrograms of a SpectrumContainer that does not ignore
+                                // timestamps the tip is projected from values normalized against
+                                // the Y/Z-swapped minimum and maximum of the container, taking log
+                                // scaling into account; otherwise from the stored TipLocation, as
+                                // RenderTips places the tip.
+                                if (signals is SpectrumContainer container && !container.IgnoreTimestampsInSpectogram &&
+                                    data.CurrentDisplayType == DisplayTypes.Spectrogram2D)
                                 {
                                     Vector3 normalizedVector = ViewerMath.ComputeNormalizedVector(
                                         comment.Values.FlipYz(),
