@@ -101,6 +101,23 @@ namespace ElsaFen.Tests.Database
         }
 
         [Fact]
+        public void DeviceIsLoadedByAnIdListLongerThanOneQueryTakesThoughOnlyOnePartHoldsIt()
+        {
+            var file = CopyOfNewDatabase(out var service);
+            Execute(file,
+                "INSERT INTO tbl_id_guid (Id, Guid) VALUES (1, '6f1c2a9e-2d0b-4d43-9a55-0d7b2c1a4e01'), (2, '6f1c2a9e-2d0b-4d43-9a55-0d7b2c1a4e02');" +
+                "INSERT INTO tbl_device (CurrentUuid, BaseUuid, Name, SerialNumber, Active, ReadOnly) VALUES (1, 2, 'Pump', '00:07:5B:00:11:22', 1, 0);");
+            var ids = Enumerable.Range(1, 40000).Select(i => (long)i).ToList();
+
+            var device = service.GetDataManagementService(file).LoadEntity<NhDevice>(new List<NhRelationalObject>
+            {
+                new NhRelationalObject("CurrentId", ids, SqlRelationalOperator.In),
+            });
+
+            Assert.Equal("00:07:5B:00:11:22", device.SerialNumber);
+        }
+
+        [Fact]
         public void FileThatIsNoDatabaseHasNoVersion()
         {
             var file = Path.Combine(DatabaseServices.NewFolder(), "notes.sqlite");

@@ -122,15 +122,15 @@ namespace ElsaFen.LibInternal.Database.Model.Services
 					var query = session.CreateQuery(hql);
 					SetParameter(query, criteria);
 
-					// Across slices, the first non-empty batch seeds the result and each later
-					// batch keeps only the entities that are also in it.
+					// Each slice holds other ids of the list, so across slices the first non-empty
+					// batch seeds the result and each later batch adds its entities to it.
 					if (result.Count == 0)
 					{
 						result.AddRange(query.List<T>());
 					}
 					else
 					{
-						result = result.Intersect(new List<T>(query.List<T>())).ToList();
+						result = result.Union(new List<T>(query.List<T>())).ToList();
 					}
 				}
 			}
