@@ -118,6 +118,20 @@ namespace ElsaFen.Tests.Database
         }
 
         [Fact]
+        public void NoDeviceIsLoadedByAnIdListLongerThanOneQueryTakesThatHoldsNone()
+        {
+            var file = CopyOfNewDatabase(out var service);
+            var ids = Enumerable.Range(1, 40000).Select(i => (long)i).ToList();
+
+            var device = service.GetDataManagementService(file).LoadEntity<NhDevice>(new List<NhRelationalObject>
+            {
+                new NhRelationalObject("CurrentId", ids, SqlRelationalOperator.In),
+            });
+
+            Assert.Null(device);
+        }
+
+        [Fact]
         public void FileThatIsNoDatabaseHasNoVersion()
         {
             var file = Path.Combine(DatabaseServices.NewFolder(), "notes.sqlite");

@@ -155,7 +155,9 @@ namespace ElsaFen.LibInternal.Database.Model.Services
 				}
 			}
 
-			return result[0];
+			// A split query that matched in no slice leaves the list empty, and null is returned
+			// as for the unsliced query.
+			return result.FirstOrDefault();
 		}
 
 		public virtual List<T> LoadEntities<T>(LoadActiveOptions options, ISession session) where T : NhCurrentUuidEntity, new()
