@@ -132,6 +132,18 @@ namespace ElsaFen.Tests.Database
         }
 
         [Fact]
+        public void BearingsSavedTogetherKeepTheirBase()
+        {
+            var file = CopyOfNewDatabase(out var service);
+            var bearing = new NhBearing { CurrentUuid = Guid.NewGuid(), BaseUuid = Guid.NewGuid(), Name = "6205", Active = true };
+            var dataManagement = service.GetDataManagementService(file);
+
+            Assert.True(dataManagement.DataLayerService.SaveEntities(new List<NhBearing> { bearing }, dataManagement.CurrentSession, TransactionMode.CreateTransaction));
+
+            Assert.Equal(bearing.BaseUuid.ToString(), Scalar(file, "SELECT g.Guid FROM tbl_bearing_cache b JOIN tbl_id_guid g ON g.Id = b.BaseUuid"));
+        }
+
+        [Fact]
         public void FileThatIsNoDatabaseHasNoVersion()
         {
             var file = Path.Combine(DatabaseServices.NewFolder(), "notes.sqlite");

@@ -304,8 +304,9 @@ namespace ElsaFen.LibInternal.Database.SqLite.Services
                 }
             }
 
-            // Brutal fix for some special *-To-One-Cascade.SaveOrUpdate-case
-            if (typeof(T).IsAssignableFrom(typeof(NhBaseUuidEntity)))
+            // Brutal fix for some special *-To-One-Cascade.SaveOrUpdate-case. It runs for lists of
+            // a type derived from NhBaseUuidEntity and for lists of a base type that may hold them.
+            if (typeof(T).IsAssignableFrom(typeof(NhBaseUuidEntity)) || HasBaseUuid(typeof(T)))
             {
                 foreach (T itemB in entities)
                 {
