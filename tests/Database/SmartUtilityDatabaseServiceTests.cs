@@ -144,6 +144,19 @@ namespace ElsaFen.Tests.Database
         }
 
         [Fact]
+        public void RemovedBearingIsKeptInactive()
+        {
+            var file = CopyOfNewDatabase(out var service);
+            var bearing = new NhBearing { CurrentUuid = Guid.NewGuid(), BaseUuid = Guid.NewGuid(), Name = "6205", Active = true, ChangeDate = DateTime.UtcNow };
+            var dataManagement = service.GetDataManagementService(file);
+            dataManagement.DataLayerService.SaveEntity(bearing, dataManagement.CurrentSession, TransactionMode.CreateTransaction);
+
+            Assert.True(dataManagement.DataLayerService.RemoveEntities(new List<NhBearing> { bearing }, dataManagement.CurrentSession, TransactionMode.CreateTransaction, Guid.NewGuid()));
+
+            Assert.Equal(0L, Scalar(file, "SELECT Active FROM tbl_bearing_cache WHERE Name = '6205'"));
+        }
+
+        [Fact]
         public void FileThatIsNoDatabaseHasNoVersion()
         {
             var file = Path.Combine(DatabaseServices.NewFolder(), "notes.sqlite");

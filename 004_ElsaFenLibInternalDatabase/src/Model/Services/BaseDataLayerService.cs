@@ -465,9 +465,10 @@ namespace ElsaFen.LibInternal.Database.Model.Services
 				changeProperty.Add("ChangeUser", userId);
 			}
 
-			// The criteria list is shared across the loop, and each item appends its own
-			// CurrentUuid to it before UpdateEntities runs.
-			var uuids = new List<NhRelationalObject>() { new NhRelationalObject("CurrentUuid", false) };
+			// Removal sets Active to false. The criteria list is shared across the loop, and each
+			// item appends its own CurrentId to it before UpdateEntities runs.
+			changeProperty.Add("Active", false);
+			var uuids = new List<NhRelationalObject>();
 
 			try
 			{
@@ -476,7 +477,7 @@ namespace ElsaFen.LibInternal.Database.Model.Services
 					foreach (T item in entities)
 					{
 						entity = item;
-						uuids.Add(new NhRelationalObject("CurrentUuid", ((ICurrentUuidSearchable)item).CurrentUuid));
+						uuids.Add(new NhRelationalObject("CurrentId", item.CurrentId));
 						if (HasChangeProperty(typeof(T)))
 						{
 							// ChangeDate is taken from each item, so every update carries that
@@ -497,7 +498,7 @@ namespace ElsaFen.LibInternal.Database.Model.Services
 						foreach (T item in entities)
 						{
 							entity = item;
-							uuids.Add(new NhRelationalObject("CurrentUuid", ((ICurrentUuidSearchable)item).CurrentUuid));
+							uuids.Add(new NhRelationalObject("CurrentId", item.CurrentId));
 							if (HasChangeProperty(typeof(T)))
 							{
 								changeProperty["ChangeDate"] = ((IChangeData)item).ChangeDate;
