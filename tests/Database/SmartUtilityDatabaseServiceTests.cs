@@ -144,16 +144,18 @@ namespace ElsaFen.Tests.Database
         }
 
         [Fact]
-        public void RemovedBearingIsKeptInactive()
+        public void RemovedBearingIsKeptInactiveWithItsRemover()
         {
             var file = CopyOfNewDatabase(out var service);
             var bearing = new NhBearing { CurrentUuid = Guid.NewGuid(), BaseUuid = Guid.NewGuid(), Name = "6205", Active = true, ChangeDate = DateTime.UtcNow };
+            var user = Guid.NewGuid();
             var dataManagement = service.GetDataManagementService(file);
             dataManagement.DataLayerService.SaveEntity(bearing, dataManagement.CurrentSession, TransactionMode.CreateTransaction);
 
-            Assert.True(dataManagement.DataLayerService.RemoveEntities(new List<NhBearing> { bearing }, dataManagement.CurrentSession, TransactionMode.CreateTransaction, Guid.NewGuid()));
+            Assert.True(dataManagement.DataLayerService.RemoveEntities(new List<NhBearing> { bearing }, dataManagement.CurrentSession, TransactionMode.CreateTransaction, user));
 
             Assert.Equal(0L, Scalar(file, "SELECT Active FROM tbl_bearing_cache WHERE Name = '6205'"));
+            Assert.Equal(user.ToString(), Scalar(file, "SELECT ChangeUser FROM tbl_bearing_cache WHERE Name = '6205'"));
         }
 
         [Fact]

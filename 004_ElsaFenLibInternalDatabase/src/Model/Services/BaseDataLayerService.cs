@@ -461,8 +461,9 @@ namespace ElsaFen.LibInternal.Database.Model.Services
 
 			if (HasChangeProperty(typeof(T)))
 			{
-				// ChangeUser is written only for types implementing IChangeData.
-				changeProperty.Add("ChangeUser", userId);
+				// ChangeUser is written only for types implementing IChangeData, as the text of
+				// the mapped ChangeUserString.
+				changeProperty.Add("ChangeUserString", userId?.ToString());
 			}
 
 			// Removal sets Active to false. The criteria list is shared across the loop, and each
