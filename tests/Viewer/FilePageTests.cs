@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Text;
 using System.Windows.Forms;
 using BrightIdeasSoftware;
 using ElsaFen.Viewer.Viewer.Classes;
@@ -57,6 +58,36 @@ namespace ElsaFen.Tests.Viewer
             bytes.RemoveRange(4, 4);
             bytes.InsertRange(4, BitConverter.GetBytes(bytes.Count - 8));
             File.WriteAllBytes(file, bytes.ToArray());
+            var signals = Open("pump.wav", (UnitSelector dialog) => ChooseUnit(dialog, "g"));
+
+            var signal = Assert.Single(signals.TimeSignals);
+            Assert.Equal(ViewerFiles.SampleCount, signal.Count);
+            Assert.InRange(signal.YValues.Max(), 0.49, 0.51);
+        }
+
+        [Fact]
+        public void WaveFileOfThirtyTwoBitFloatSamplesOpensInTheUnitChosen()
+        {
+            using (var writer = new BinaryWriter(File.Create(Path.Combine(files.Folder, "pump.wav"))))
+            {
+                writer.Write(Encoding.ASCII.GetBytes("RIFF"));
+                writer.Write(36 + ViewerFiles.SampleCount * 4);
+                writer.Write(Encoding.ASCII.GetBytes("WAVEfmt "));
+                writer.Write(16);
+                writer.Write((short)3);
+                writer.Write((short)1);
+                writer.Write((int)ViewerFiles.SampleRate);
+                writer.Write((int)ViewerFiles.SampleRate * 4);
+                writer.Write((short)4);
+                writer.Write((short)32);
+                writer.Write(Encoding.ASCII.GetBytes("data"));
+                writer.Write(ViewerFiles.SampleCount * 4);
+                for (int i = 0; i < ViewerFiles.SampleCount; i++)
+                {
+                    writer.Write((float)ViewerFiles.Sine(i, 0.5));
+                }
+            }
+
             var signals = Open("pump.wav", (UnitSelector dialog) => ChooseUnit(dialog, "g"));
 
             var signal = Assert.Single(signals.TimeSignals);

@@ -171,11 +171,17 @@ namespace ElsaFen.Viewer.Viewer.InterOp.ViewerBase.Wave.BigTimeSignal
                             // scaleFactor 10 gives about 5.0.
                             Data[j][i] = BitConverter.ToInt16(sample, 0) / 32767.0 * scaleFactor;
                         }
+                        else if (AudioFormat == 3)
+                        {
+                            // IEEE float samples (format 3) already lie in about -1.0 to 1.0: 4
+                            // bytes are a float, 8 bytes a double.
+                            Data[j][i] = (bytesPerSample == 8 ? BitConverter.ToDouble(sample, 0) : BitConverter.ToSingle(sample, 0)) * scaleFactor;
+                        }
                         else
                         {
-                            // Samples of 4 bytes or more are stored as raw integer values without
-                            // the scale factor; only the first 4 bytes of each sample are read.
-                            Data[j][i] = BitConverter.ToInt32(sample, 0);
+                            // Integer samples of 4 bytes or more are mapped like the 16-bit ones,
+                            // dividing by 2147483647; only the first 4 bytes of each sample are read.
+                            Data[j][i] = BitConverter.ToInt32(sample, 0) / 2147483647.0 * scaleFactor;
                         }
                     }
                 }
