@@ -61,7 +61,7 @@ namespace ElsaFen.Viewer.Viewer.SignalContainers
 			}
 
 			// The primitive covers the list from vertex 0 to vertices.Count.
-			var coloredPrimitive = new ColoredPrimitive( PrimitiveTopology.TriangleList, 0, vertices.Count );
+			var coloredPrimitive = new ColoredPrimitive( PrimitiveTopology.TriangleList, DX.Instance.CreateVertexBuffer( vertices ), 0, vertices.Count );
 			Primitives.Add( coloredPrimitive );
 
 			#endregion
