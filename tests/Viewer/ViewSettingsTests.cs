@@ -46,6 +46,24 @@ namespace ElsaFen.Tests.Viewer
         }
 
         [Fact]
+        public void DiagramNotClickedIsStillFramed()
+        {
+            using (var window = new MeasurementWindow())
+            {
+                ViewerWindow.Raise(window.TimeSignals, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
+                window.Spectra.ForceUpdate();
+                window.Spectra.Refresh();
+
+                Assert.False(window.Spectra.Active);
+                using (var picture = DX.Instance.TakeScreenshot(window.Spectra.ClientSize.Width, window.Spectra.ClientSize.Height))
+                {
+                    var background = ElsaFen.Viewer.Viewer.Options.Options.Instance.ViewerOptions.BackgroundColor;
+                    Assert.NotEqual(background.ToArgb(), picture.GetPixel(0, picture.Height / 2).ToArgb());
+                }
+            }
+        }
+
+        [Fact]
         public void CameraAndSpectrogramSettingsReachTheSpectra()
         {
             using (var window = new MeasurementWindow(2))

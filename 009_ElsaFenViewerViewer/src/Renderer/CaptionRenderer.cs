@@ -25,15 +25,13 @@ namespace ElsaFen.Viewer.Viewer.Renderer
 
         public void RenderBorder(bool active)
         {
-            if (active)
-            {
-                Setup();
-                // Shrinking by one pixel's worth of clip space on each axis pulls the strip
-                // inward; at a width of 800 the x scale is 1 - 1/800 = 0.99875. The zero z scale
-                // flattens the frame onto one plane. An inactive panel draws no border here.
-                DX.Instance.SetWorldMatrix(Matrix.Scaling(1 - 1f / DX.Instance.WidthAsFloat, 1 - 1f / DX.Instance.HeightAsFloat, 0), Matrix.Translation(0, 0, 0));
-                RenderInternal(CaptionComponents.ActiveBorder);
-            }
+            Setup();
+            // Shrinking by one pixel's worth of clip space on each axis pulls the strip
+            // inward; at a width of 800 the x scale is 1 - 1/800 = 0.99875. The zero z scale
+            // flattens the frame onto one plane. An inactive panel gets the frame at half
+            // transparency.
+            DX.Instance.SetWorldMatrix(Matrix.Scaling(1 - 1f / DX.Instance.WidthAsFloat, 1 - 1f / DX.Instance.HeightAsFloat, 0), Matrix.Translation(0, 0, 0));
+            RenderInternal(active ? CaptionComponents.ActiveBorder : CaptionComponents.InactiveBorder);
         }
 
         public void RenderCaptionBar(float height, bool active)
