@@ -66,6 +66,23 @@ namespace ElsaFen.Tests.Viewer
         }
 
         [Fact]
+        public void WaveFileWithAnOddSizedListChunkBeforeItsDataOpens()
+        {
+            // A chunk of odd size is followed by a pad byte: here a LIST chunk of 5 bytes.
+            string file = files.Wave("pump.wav", 0.5);
+            var bytes = File.ReadAllBytes(file).ToList();
+            bytes.InsertRange(36, Encoding.ASCII.GetBytes("LIST").Concat(BitConverter.GetBytes(5)).Concat(Encoding.ASCII.GetBytes("INFOx\0")));
+            bytes.RemoveRange(4, 4);
+            bytes.InsertRange(4, BitConverter.GetBytes(bytes.Count - 8));
+            File.WriteAllBytes(file, bytes.ToArray());
+            var signals = Open("pump.wav", (UnitSelector dialog) => ChooseUnit(dialog, "g"));
+
+            var signal = Assert.Single(signals.TimeSignals);
+            Assert.Equal(ViewerFiles.SampleCount, signal.Count);
+            Assert.InRange(signal.YValues.Max(), 0.49, 0.51);
+        }
+
+        [Fact]
         public void WaveFileOfThirtyTwoBitFloatSamplesOpensInTheUnitChosen()
         {
             using (var writer = new BinaryWriter(File.Create(Path.Combine(files.Folder, "pump.wav"))))

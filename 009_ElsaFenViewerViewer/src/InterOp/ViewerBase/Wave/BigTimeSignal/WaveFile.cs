@@ -83,14 +83,15 @@ namespace ElsaFen.Viewer.Viewer.InterOp.ViewerBase.Wave.BigTimeSignal
         private void LoadFactChunk(Stream fs)
         {
             int chunkSize = ReadInt32(fs);
-            fs.Seek(chunkSize, SeekOrigin.Current);
+            // A chunk of odd size is followed by one pad byte, which belongs to it.
+            fs.Seek(chunkSize + (chunkSize & 1), SeekOrigin.Current);
         }
 
         private void LoadBextChunk(Stream fs)
         {
             // this chunk just contains comments that we don't care about
             int chunkSize = ReadInt32(fs);
-            fs.Seek(chunkSize, SeekOrigin.Current);
+            fs.Seek(chunkSize + (chunkSize & 1), SeekOrigin.Current);
         }
 
         private void LoadRiffChunk(Stream fs)
