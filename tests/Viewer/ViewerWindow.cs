@@ -155,9 +155,9 @@ namespace ElsaFen.Tests.Viewer
         }
 
         /// <summary>Drags models from one list onto another, as the mouse does.</summary>
-        public static void Drop(ObjectListView from, ObjectListView to, IList models)
+        public static void Drop(ObjectListView from, ObjectListView to, IList models, object target = null, DropTargetLocation location = DropTargetLocation.None)
         {
-            var args = new ModelDropEventArgs { DataObject = new OLVDataObject(from, models), ListView = to, SourceListView = from, SourceModels = models };
+            var args = new ModelDropEventArgs { DataObject = new OLVDataObject(from, models), ListView = to, SourceListView = from, SourceModels = models, TargetModel = target, DropTargetLocation = location };
             Raise(to, "OnModelCanDrop", args);
             if (args.Effect != DragDropEffects.None)
             {

@@ -1163,8 +1163,8 @@ namespace ElsaFen.Viewer.Viewer.InterOp.SmartUtility
                             return;
                         }
 
-                        // A job must land inside a level, never at root level.
-                        if (sourceModel.Tag is VhfJobInfo && treeModel == null)
+                        // A job or a map must land inside a level, never at root level.
+                        if ((sourceModel.Tag is VhfJobInfo || sourceModel.Tag is NhPlanningLevelJobConfigMap) && treeModel == null)
                         {
                             e.InfoMessage = Strings.InvalidDropTarget;
                             e.Effect = DragDropEffects.None;
