@@ -1,6 +1,7 @@
 using System;
 using System.Collections;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using BrightIdeasSoftware;
 using ElsaFen.LibInternal.Basics.Enumerations;
@@ -64,6 +65,23 @@ namespace ElsaFen.Tests.Viewer
                 {
                     saved.Remove(trend.Guid);
                 }
+            }
+        }
+
+        [Fact]
+        public void AveragingFormOpenedAgainListsEachUnitOnce()
+        {
+            using (var window = new MeasurementWindow())
+            {
+                ViewerWindow.Command(window.Trends, "ViewerAveragingOptions");
+                var form = Application.OpenForms.OfType<AveragingForm>().Last();
+                var units = ViewerWindow.Find<ViewerCombobox>(form).Single();
+                var rows = (Control)typeof(ViewerCombobox).GetField("panelItems", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(units);
+                int count = rows.Controls.Count;
+                ViewerWindow.Command(window.Trends, "ViewerAveragingOptions");
+
+                Assert.NotEqual(0, count);
+                Assert.Equal(count, rows.Controls.Count);
             }
         }
 

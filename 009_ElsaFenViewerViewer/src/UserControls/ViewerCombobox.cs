@@ -62,7 +62,6 @@ namespace ElsaFen.Viewer.Viewer.UserControls
         {
             this.model.Clear();
             this.model.AddRange(value);
-            // The existing row labels in panelItems are not removed here.
             AddListviewItems();
         }
 
@@ -182,6 +181,8 @@ namespace ElsaFen.Viewer.Viewer.UserControls
         /// </summary>
         private void AddListviewItems()
         {
+            // The rows of an earlier model are dropped, so the popup lists this model only.
+            this.panelItems.Controls.Clear();
             string lastheader = string.Empty;
             foreach (ComboBoxItemBase value in this.model)
             {
