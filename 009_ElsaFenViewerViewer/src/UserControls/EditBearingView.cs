@@ -347,6 +347,9 @@ namespace ElsaFen.Viewer.Viewer.UserControls
             {
                 return;
             }
+            // The manufacturer-change flag is captured on both OK and Cancel before the listeners
+            // run, so they and the caller learn about list edits whichever way the dialog closes.
+            ManufacturerChanged = BearingManufacturerControlMain.ManufacturersChanged;
             // Listeners run before the dialog result is set, so an OK handler still sees the view
             // open and can read Bearing.
             OkButtonClick?.Invoke(sender, e);
@@ -354,9 +357,6 @@ namespace ElsaFen.Viewer.Viewer.UserControls
             {
                 ParentForm.DialogResult = DialogResult.OK;
             }
-            // The manufacturer-change flag is captured on both OK and Cancel, so the caller learns
-            // about list edits whichever way the dialog closes.
-            ManufacturerChanged = BearingManufacturerControlMain.ManufacturersChanged;
             DialogResult = DialogResult.OK;
             okCancel.DialogResultButtonOk = DialogResult.OK;
         }
