@@ -106,8 +106,8 @@ namespace ElsaFen.Viewer.Viewer.UserControls
             }
             set
             {
-                // -1 clears every check; an index past the end becomes -1; with no buttons any
-                // value is stored as -1, so an index given before the buttons are built is lost.
+                // -1 clears every check; with buttons an index past the end becomes -1; with no
+                // buttons the value is kept and checked when the buttons are built.
                 if (value == -1)
                 {
                     checkedIndex = value;
@@ -130,7 +130,7 @@ namespace ElsaFen.Viewer.Viewer.UserControls
                 }
                 else
                 {
-                    checkedIndex = -1;
+                    checkedIndex = value;
                 }
             }
         }
