@@ -86,9 +86,7 @@ namespace ElsaFen.Tests.Database
         public void DeviceIsFoundByItsNameAndAnIdListLongerThanOneQueryTakes()
         {
             var file = CopyOfNewDatabase(out var service);
-            Execute(file,
-                "INSERT INTO tbl_id_guid (Id, Guid) VALUES (1, '6f1c2a9e-2d0b-4d43-9a55-0d7b2c1a4e01'), (2, '6f1c2a9e-2d0b-4d43-9a55-0d7b2c1a4e02');" +
-                "INSERT INTO tbl_device (CurrentUuid, BaseUuid, Name, SerialNumber, Active, ReadOnly) VALUES (1, 2, 'Pump', '00:07:5B:00:11:22', 1, 0);");
+            InsertPump(file);
             var ids = Enumerable.Range(2, 40000).Select(i => (long)i).Concat(new[] { 1L }).ToList();
 
             var devices = service.GetDataManagementService(file).LoadEntities<NhDevice>(new List<NhRelationalObject>
@@ -104,9 +102,7 @@ namespace ElsaFen.Tests.Database
         public void DeviceIsLoadedByAnIdListLongerThanOneQueryTakesThoughOnlyOnePartHoldsIt()
         {
             var file = CopyOfNewDatabase(out var service);
-            Execute(file,
-                "INSERT INTO tbl_id_guid (Id, Guid) VALUES (1, '6f1c2a9e-2d0b-4d43-9a55-0d7b2c1a4e01'), (2, '6f1c2a9e-2d0b-4d43-9a55-0d7b2c1a4e02');" +
-                "INSERT INTO tbl_device (CurrentUuid, BaseUuid, Name, SerialNumber, Active, ReadOnly) VALUES (1, 2, 'Pump', '00:07:5B:00:11:22', 1, 0);");
+            InsertPump(file);
             var ids = Enumerable.Range(1, 40000).Select(i => (long)i).ToList();
 
             var device = service.GetDataManagementService(file).LoadEntity<NhDevice>(new List<NhRelationalObject>
@@ -176,6 +172,14 @@ namespace ElsaFen.Tests.Database
             var file = Path.Combine(folder, "SmartUtility.sqlite");
             File.Copy(template, file);
             return file;
+        }
+
+        /// <summary>Stores the device "Pump" (serial 00:07:5B:00:11:22) with the row id 1.</summary>
+        private static void InsertPump(string file)
+        {
+            Execute(file,
+                "INSERT INTO tbl_id_guid (Id, Guid) VALUES (1, '6f1c2a9e-2d0b-4d43-9a55-0d7b2c1a4e01'), (2, '6f1c2a9e-2d0b-4d43-9a55-0d7b2c1a4e02');" +
+                "INSERT INTO tbl_device (CurrentUuid, BaseUuid, Name, SerialNumber, Active, ReadOnly) VALUES (1, 2, 'Pump', '00:07:5B:00:11:22', 1, 0);");
         }
 
         private static object Scalar(string file, string sql) => Execute(file, sql, true);
