@@ -155,6 +155,20 @@ namespace ElsaFen.Tests.Database
         }
 
         [Fact]
+        public void DeviceGivenANewBaseKeepsItsChanger()
+        {
+            var file = CopyOfNewDatabase(out var service);
+            InsertPump(file);
+            var user = Guid.NewGuid();
+            var change = new Dictionary<string, object> { { "BaseUuid", new Guid("6f1c2a9e-2d0b-4d43-9a55-0d7b2c1a4e01") }, { "ChangeUser", user } };
+
+            Assert.True(service.GetDataManagementService(file).UpdateEntities<NhDevice>(change, new List<NhRelationalObject> { new NhRelationalObject("Name", "Pump") }, true));
+
+            Assert.Equal(1L, Scalar(file, "SELECT BaseUuid FROM tbl_device WHERE Name = 'Pump'"));
+            Assert.Equal(user.ToString(), Scalar(file, "SELECT ChangeUser FROM tbl_device WHERE Name = 'Pump'"));
+        }
+
+        [Fact]
         public void FileThatIsNoDatabaseHasNoVersion()
         {
             var file = Path.Combine(DatabaseServices.NewFolder(), "notes.sqlite");

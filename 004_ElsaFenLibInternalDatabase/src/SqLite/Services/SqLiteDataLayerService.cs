@@ -1120,29 +1120,29 @@ namespace ElsaFen.LibInternal.Database.SqLite.Services
         /// <returns><c>true</c> if success; otherwise <c>false</c>.</returns>
         protected bool PatchProperties(Dictionary<string, object> properties, ISession session, bool insert = false)
         {
-            // Because of the else-if chain, only the first matching key is converted. A dictionary
-            // holding both CurrentUuid and BaseUuid has only CurrentUuid rewritten.
+            // Each matching key is converted, so a dictionary holding both CurrentUuid and BaseUuid
+            // has both rewritten.
             if (properties.ContainsKey("CurrentUuid"))
             {
                 object obj = GetId(properties["CurrentUuid"], session, insert);
                 properties.Remove("CurrentUuid");
                 properties.Add("CurrentId", obj);
             }
-            else if (properties.ContainsKey("BaseUuid"))
+            if (properties.ContainsKey("BaseUuid"))
             {
                 object obj = GetId(properties["BaseUuid"], session, insert);
                 properties.Remove("BaseUuid");
                 properties.Add("BaseId", obj);
             }
-            else if (properties.ContainsKey("ChangeUser"))
+            if (properties.ContainsKey("ChangeUser"))
             {
                 properties["ChangeUser"] = properties["ChangeUser"].ToString();
             }
-            else if (properties.ContainsKey("ImportUser"))
+            if (properties.ContainsKey("ImportUser"))
             {
                 properties["ImportUser"] = properties["ImportUser"].ToString();
             }
-            else if (properties.ContainsKey("CreateUser"))
+            if (properties.ContainsKey("CreateUser"))
             {
                 properties["CreateUser"] = properties["CreateUser"].ToString();
             }
