@@ -128,6 +128,24 @@ namespace ElsaFen.Tests.Database
         }
 
         [Fact]
+        public void DeviceIsFoundByASerialNumberListLongerThanOneQueryTakes()
+        {
+            var file = CopyOfNewDatabase(out var service);
+            InsertPump(file);
+            var serialNumbers = Enumerable.Range(1, 40000).Select(i => i.ToString()).Concat(new[] { "00:07:5B:00:11:22" }).ToList();
+            var dataManagement = service.GetDataManagementService(file);
+            // SQLite's default limit of bound values, which the system's SQLite build raises
+            ((SQLiteConnection)dataManagement.CurrentSession.Connection).SetLimitOption(SQLiteLimitOpsEnum.SQLITE_LIMIT_VARIABLE_NUMBER, 32766);
+
+            var devices = dataManagement.LoadEntities<NhDevice>(new List<NhRelationalObject>
+            {
+                new NhRelationalObject("SerialNumber", serialNumbers, SqlRelationalOperator.In),
+            });
+
+            Assert.Equal("Pump", Assert.Single(devices).Name);
+        }
+
+        [Fact]
         public void BearingsSavedTogetherKeepTheirBase()
         {
             var file = CopyOfNewDatabase(out var service);

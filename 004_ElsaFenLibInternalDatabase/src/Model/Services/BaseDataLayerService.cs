@@ -1159,7 +1159,7 @@ namespace ElsaFen.LibInternal.Database.Model.Services
 			var resultList = new List<IList<NhRelationalObject>>();
 			bool isFinalSlice = false;
 
-			// Each slice carries at most 32000 elements of a List<long> criterion.
+			// Each slice carries at most 32000 elements of a list criterion.
 			const int maxInClause = 32000;
 			int sliceNumber = 0;
 
@@ -1171,12 +1171,16 @@ namespace ElsaFen.LibInternal.Database.Model.Services
 				var singleSlice = new List<NhRelationalObject>();
 				foreach (var criterion in criteriaProperties)
 				{
-					var whereInClause = criterion.Value as IList<long>;
-					if (whereInClause != null)
+					// A list of ids is always sliced. A list of another type is sliced only when it
+					// alone is over the limit, so a short one beside a long id list stays whole.
+					var whereInClause = criterion.Value as IList;
+					if (whereInClause != null && (whereInClause is IList<long> || whereInClause.Count > maxInClause))
 					{
 						// A new criterion is created so that the caller's list is not altered.
 						var criTmp = new NhRelationalObject(criterion.PropertyName, null, criterion.Operator);
-						var fullList = new List<long>(whereInClause);
+						// The copy is a List of the caller's element type, so that each slice binds as the
+						// caller's list would.
+						var fullList = (IList)Activator.CreateInstance(typeof(List<>).MakeGenericType(NHibernate.Util.ReflectHelper.GetCollectionElementType(whereInClause)), whereInClause);
 
 						int currentMaxInClause = whereInClause.Count;
 						if (whereInClause.Count > maxInClause)
@@ -1195,7 +1199,7 @@ namespace ElsaFen.LibInternal.Database.Model.Services
 							isFinalSlice = true;
 						}
 
-						criTmp.Value = fullList.GetRange(sliceNumber * maxInClause, currentMaxInClause);
+						criTmp.Value = fullList.GetType().GetMethod("GetRange").Invoke(fullList, new object[] { sliceNumber * maxInClause, currentMaxInClause });
 						MessageLogger.Log(LoggerLevels.Error, $"#7705: Slice of Type: {NHibernate.Util.ReflectHelper.GetCollectionElementType(whereInClause)} and Count: {whereInClause.Count} for Operator: {criterion.Operator.ToString()} with Size: {currentMaxInClause}");
 						singleSlice.Add(criTmp);
 					}
