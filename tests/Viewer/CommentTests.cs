@@ -1,5 +1,7 @@
+using System;
 using System.Drawing;
 using System.Drawing.Imaging;
+using System.Globalization;
 using System.Linq;
 using System.Windows.Forms;
 using BrightIdeasSoftware;
@@ -67,6 +69,24 @@ namespace ElsaFen.Tests.Viewer
                 Application.DoEvents();
 
                 Assert.Equal("Bearing noise", ViewerWindow.Shown(second.TimeSignals).Single(s => s.Guid == current.Guid).DatasetComment);
+            }
+        }
+
+        [Fact]
+        public void CommentMovedInOneWindowHasItsTipMovedInAnother()
+        {
+            using (var first = new MeasurementWindow())
+            using (var second = new MeasurementWindow(1, first.Database))
+            {
+                CommentsControl comments = AddComment(first);
+                var comment = ViewerWindow.Shown(first.TimeSignals).Single().Comments.Single();
+                // The user types 10 ms into the comment's X box and leaves it.
+                var x = ViewerWindow.Find<TextBox>(ViewerWindow.Find<DoubleInputBox>(comments).Single()).Single();
+                x.Text = comment.Signal.CoordinateSystem.XAxis.ScaleValue(0.01).ToString(CultureInfo.CurrentCulture);
+                ViewerWindow.Raise(x, "OnLeave", EventArgs.Empty);
+
+                Assert.Equal(0.01, comment.Values.X, 6);
+                Assert.Equal(comment.TipLocation, ViewerWindow.Shown(second.TimeSignals).Single().Comments.Single().TipLocation);
             }
         }
 

@@ -785,10 +785,12 @@ namespace ElsaFen.Viewer.Viewer.Plugins
                     {
                         if( e.Data.Comment.Guid.Equals( myComment.Guid ) )
                         {
-                            // Only Values and Text are copied. Other state such as TipLocation,
-                            // size or screen position stays as this view computed it.
+                            // Only Values and Text are copied, and the tip location and texture
+                            // are rebuilt from them. Size and screen position stay as this view
+                            // computed them.
                             myComment.Values = e.Data.Comment.Values;
                             myComment.Text = e.Data.Comment.Text;
+                            signaldata.PrepareComments();
                             changed = true;
                         }
                     }
