@@ -73,6 +73,21 @@ namespace ElsaFen.Tests.Viewer
         }
 
         [Fact]
+        public void CommentAddedInOneWindowIsPlacedAsThereInAnother()
+        {
+            using (var first = new MeasurementWindow())
+            using (var second = new MeasurementWindow(1, first.Database))
+            {
+                AddComment(first);
+                var comment = ViewerWindow.Shown(first.TimeSignals).Single().Comments.Single();
+                var copy = ViewerWindow.Shown(second.TimeSignals).Single().Comments.Single();
+
+                Assert.Equal(comment.TipLocation, copy.TipLocation);
+                Assert.Equal(comment.RectLocation, copy.RectLocation);
+            }
+        }
+
+        [Fact]
         public void CommentMovedInOneWindowHasItsTipMovedInAnother()
         {
             using (var first = new MeasurementWindow())

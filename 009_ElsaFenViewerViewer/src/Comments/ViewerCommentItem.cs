@@ -274,6 +274,7 @@ namespace ElsaFen.Viewer.Viewer.Comments
             scaleItem.Signal = Signal;
             scaleItem.Text = Text;
             scaleItem.RectSize = RectSize;
+            scaleItem.RectLocation = RectLocation;
             scaleItem.Values = Values;
             scaleItem.Guid = Guid;
             scaleItem.SignalGuid = SignalGuid;

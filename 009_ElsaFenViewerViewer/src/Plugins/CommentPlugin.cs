@@ -739,6 +739,7 @@ namespace ElsaFen.Viewer.Viewer.Plugins
                         signaldata.Comments.BeginUpdate();
                         signaldata.Comments.Add( tmp );
                         signaldata.Comments.EndUpdate();
+                        signaldata.PrepareComments();
                         changed = true;
                     }
                 }
