@@ -105,6 +105,21 @@ namespace ElsaFen.Tests.Viewer
             }
         }
 
+        [Fact]
+        public void CommentDeletedInOneWindowIsGoneFromAnother()
+        {
+            using (var first = new MeasurementWindow())
+            using (var second = new MeasurementWindow(1, first.Database))
+            {
+                CommentsControl comments = AddComment(first);
+                ViewerWindow.Find<Button>(comments).Single(button => button.Name == "buttonDeleteComments").PerformClick();
+                Application.DoEvents();
+
+                Assert.Empty(ViewerWindow.Shown(first.TimeSignals).Single().Comments);
+                Assert.Empty(ViewerWindow.Shown(second.TimeSignals).Single().Comments);
+            }
+        }
+
         /// <summary>Adds a comment to the time signal in the comments window.</summary>
         private static CommentsControl AddComment(MeasurementWindow window)
         {

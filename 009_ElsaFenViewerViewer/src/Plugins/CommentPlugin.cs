@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Diagnostics.CodeAnalysis;
 using System.Drawing;
+using System.Linq;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 using ElsaFen.Viewer.Viewer.Axes;
@@ -821,9 +822,9 @@ namespace ElsaFen.Viewer.Viewer.Plugins
             {
                 foreach( IBaseData signaldata in SignalContainer )
                 {
-                    // Remove matches the item with the collection's own equality, so this relies
-                    // on the passed item being found in this view's list.
-                    ret |= signaldata.Comments.Remove( comment );
+                    // This view's item is found by Guid, because other views hold clones, not the
+                    // passed item.
+                    ret |= signaldata.Comments.Remove( signaldata.Comments.FirstOrDefault( c => c.Guid.Equals( comment.Guid ) ) );
                 }
             }
 
