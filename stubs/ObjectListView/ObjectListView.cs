@@ -889,10 +889,11 @@ namespace BrightIdeasSoftware
 
         #region Hit tests
 
-        /// <summary>What lies at the given point of the list: row, cell and the part of the cell.</summary>
+        /// <summary>What lies at the given point of the list: row, cell and the part of the cell.
+        /// A point outside the list hits nothing (Mono's ListView throws there).</summary>
         public virtual OlvListViewHitTestInfo OlvHitTest(int x, int y)
         {
-            ListViewHitTestInfo info = HitTest(x, y);
+            ListViewHitTestInfo info = ClientRectangle.Contains(x, y) ? HitTest(x, y) : new ListViewHitTestInfo(null, null, ListViewHitTestLocations.None);
             var hti = new OlvListViewHitTestInfo
             {
                 Item = info.Item as OLVListItem,
